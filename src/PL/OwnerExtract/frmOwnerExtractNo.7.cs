@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using FastReport;
+using CompleteDateTimePicker;
+using System.Net.NetworkInformation;
+using System.Management;
+using ALTENIX.Properties;
+using System.IO.Compression;
+using ALTENIX.BL;
+
+namespace ALTENIX.PL.OwnerExtract
+{
+    public partial class frmOwnerExtractNo : Form
+    {
+        public frmOwnerExtractNo()
+        {
+            InitializeComponent();
+
+            // Every TextBox on the form, at any depth, turns yellow while focused and white again
+            // when focus leaves it.
+            foreach (Control c in GetAll(this, typeof(TextBox)))
+            {
+                if (c is TextBox)
+                {
+                    ((TextBox)c).LostFocus += new EventHandler(this.txt_leave);
+                    ((TextBox)c).Enter += new EventHandler(this.txt_enter);
+
+                }
+            }
+        }
+
+        private void frmConExtract_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == (Keys.Control | Keys.O))
+            {
+                if (toolStripButton10.Enabled)
+                {
+                    toolStripButton10_Click(toolStripButton10, new EventArgs());
+                }
+            }
+            if (e.KeyCode == Keys.Escape) Close();
+            // Press enter go next test box
+            if (e.KeyData == Keys.Return)
+            {
+                this.GetNextControl(this.ActiveControl, true).Focus();
+
+                //-- Suppress the "Enter" key so it doesn't add a carriage return to the text box
+                e.SuppressKeyPress = true;
+            }
+            if (e.Shift && e.Control && e.KeyCode == Keys.E)
+            {
+                // select is reset before the shared list opens, so a pick from an earlier opening
+                // is not taken as a new one. Only 1 fills the claim number.
+                frmConsultingExtractSerialize.get_ConsultExtractSerialize.select = 0;
+                frmConsultingExtractSerialize.get_ConsultExtractSerialize.ShowDialog();
+
+                if (frmConsultingExtractSerialize.get_ConsultExtractSerialize.select == 1)
+                {
+                    txtSubExtractNo.Text = frmConsultingExtractSerialize.get_ConsultExtractSerialize.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                    txtExtractOnAcc.Focus();
+                }
+            }
+        }
+        private void frmConExtract_Shown(object sender, EventArgs e)
+        {
+            // Focus starts on the claim number box.
+            this.ActiveControl = (Control)txtSubExtractNo;
+        }
+
+
+        #region Color Changes
+        /// <summary>
+        /// get all controls .
+        /// </summary>
+        /// <param name="control">which control u need to get it's children.</param>
+        /// <param name="type">just type of children u need to get.</param>
+        public IEnumerable<Control> GetAll(Control control, Type type)
+        {
+            var controls = control.Controls.Cast<Control>();
+            // Checks children before the direct controls and matches the exact type only, so
+            // classes derived from TextBox are not returned.
+            return controls.SelectMany(ctrl => GetAll(ctrl, type))
+                                      .Concat(controls)
+                                      .Where(c => c.GetType() == type);
+        }
+
+        private void txt_enter(object sender, EventArgs e)
+        {
+            ((TextBox)sender).BackColor = Color.Yellow;
+        }
+
+        private void txt_leave(object sender, EventArgs e)
+        {
+            ((TextBox)sender).BackColor = Color.White;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,7 @@
+using Greensoft.Controls;
+namespace ALTENIX.PL.Stock
+{
+    partial class frmServiceVocher
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ALTENIX.PL.Subcontractor
+{
+    public partial class frmSubcontractorCont : Form
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Linq;
+using System.Data;
+using System.Windows.Forms;
+using System.Security.Cryptography;
+using ALTENIX;
+using ALTENIX.PL;
+using ALTENIX.PL.Inventory;
+using ALTENIX.PL.Voucher;
+using ALTENIX.PL.Report;
+using ALTENIX.PL.Masters;
+using ALTENIX.PL.Master;
+using ALTENIX.DL;
+using System.Data.SqlClient;
+using FastReport;
+using FastReport.Data;
+using FastReport.Export.Pdf;
+using FastReport.Preview;
+using ALTENIX.PL.GST;
+using ALTENIX.DL.Admin;
+using System.Management;
+using Greensoft;
+using Greensoft.TlvLib;
+using Microsoft.SqlServer.Management.Common;
+
+
+namespace ALTENIX.PL.Voucher
+{
+    public partial class frmDebitNote : Form
+    {
+        /// <summary>
+        /// Walks the whole control tree lazily, only when the result is enumerated, so it sees the
+        /// controls present at that moment.
+        /// </summary>
+        private IEnumerable<Control> GetAll(Control control, Type type)
+        {
+            // Matches the exact runtime type, so subclasses are skipped. Nested controls come
+            // before the container's direct children.
+            return control.Controls.Cast<Control>().SelectMany(ctrl => GetAll(ctrl, type)).
+                    Concat(control.Controls.Cast<Control>()).Where(c => c.GetType() == type);
+        }
+    }
+}

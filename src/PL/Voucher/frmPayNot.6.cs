@@ -1,0 +1,6 @@
+namespace ALTENIX.PL.Voucher
+{
+    public partial class frmPayNot : System.Windows.Forms.Form
+    {
+    }
+}
