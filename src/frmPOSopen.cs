@@ -120,10 +120,10 @@ namespace ALTENIX
                     // another user, read-only user.
                     if (string.IsNullOrEmpty(txtID.Text.Trim()))
                     {
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "يجب تحديد رقم نقطة البيع\nThe POS number must be specified ";
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب تحديد رقم نقطة البيع\nThe POS number must be specified ";
+                        ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                        ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                        ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                         txtID.Focus();
 
 
@@ -131,10 +131,10 @@ namespace ALTENIX
 
                     else if (string.IsNullOrEmpty(txtWardia.Text.Trim()))
                     {
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "يجب تحديد أمين الصندوق\nThe cashier  must be specified ";
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب تحديد أمين الصندوق\nThe cashier  must be specified ";
+                        ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                        ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                        ALTENIX.PL.frmOK.get_Ok.ShowDialog();
 
                         // Opens the cashier picker straight after the message.
                         btnWardia.PerformClick();
@@ -148,10 +148,10 @@ namespace ALTENIX
                         setDT = POS.getPosCardSetting(txtID.Text);
                         if (setDT.Rows.Count == 0)
                         {
-                            ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "نقطة البيع غير معرفة\nPoint of sale is unknown";
-                            ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                            ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                            ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                            ALTENIX.PL.frmOK.get_Ok.lblText.Text = "نقطة البيع غير معرفة\nPoint of sale is unknown";
+                            ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                            ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                            ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                             return;
                         }
                         DataTable dt = new DataTable();
@@ -165,10 +165,10 @@ namespace ALTENIX
 
                             if (gen.getUserWardiaPermmession(txtWardia.Text).Rows.Count == 0)
                             {
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "ليس لديكم الاذن  لاستخدام " + txtWardia.Text + "\nYou do not have permission to use" + txtWardia.Text;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "ليس لديكم الاذن  لاستخدام " + txtWardia.Text + "\nYou do not have permission to use" + txtWardia.Text;
+                                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                                 return;
                             }
 
@@ -182,10 +182,10 @@ namespace ALTENIX
                         {
                             if (gen.chkPosNoByMashineName(System.Environment.MachineName, txtID.Text).Rows.Count == 0)
                             {
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "ليس لدى جهازكم الأذونات الكافية لاستخدام نقطة البيع رقم  " + txtID.Text + "\nYour PC do not have permission to use" + txtID.Text;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "ليس لدى جهازكم الأذونات الكافية لاستخدام نقطة البيع رقم  " + txtID.Text + "\nYour PC do not have permission to use" + txtID.Text;
+                                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                                 return;
                             }
                         }
@@ -194,17 +194,17 @@ namespace ALTENIX
                         otherUserDT = POS.chkIfPosOpendOtherUser(txtID.Text);
                     if (otherUserDT.Rows.Count > 0)
                     {
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "نقطة البيع محجوزة للجهاز " + otherUserDT.Rows[0][0].ToString() + " للمستخدم " + otherUserDT.Rows[0][1].ToString();
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text = "نقطة البيع محجوزة للجهاز " + otherUserDT.Rows[0][0].ToString() + " للمستخدم " + otherUserDT.Rows[0][1].ToString();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                        ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                        ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                     }
              else if (Convert.ToBoolean(gen.chech_admin_user(Settings.Default.User).Rows[0][4].ToString()))
                 {
-                    ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                                ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                    ALTENIX.PL.frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
+                                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                             }
                             else
                             {
@@ -236,10 +236,10 @@ namespace ALTENIX
                         setDT = POS.getPosCardSetting(txtID.Text);
                         if (setDT.Rows.Count == 0)
                         {
-                            ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "نقطة البيع غير معرفة\nPoint of sale is unknown";
-                            ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                            ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                            ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                            ALTENIX.PL.frmOK.get_Ok.lblText.Text = "نقطة البيع غير معرفة\nPoint of sale is unknown";
+                            ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                            ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                            ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                             // Unknown numbers are cleared and focus returns, so an unknown
                             // terminal never stays in the box.
                             txtID.Clear();
@@ -254,10 +254,10 @@ namespace ALTENIX
                 {
                     if (string.IsNullOrEmpty(txtID.Text.Trim()))
                     {
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "يجب تحديد رقم نقطة البيع\nThe POS number must be specified ";
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب تحديد رقم نقطة البيع\nThe POS number must be specified ";
+                        ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                        ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                        ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                         txtID.Focus();
                         txtCashBalance.Clear();
 
@@ -266,10 +266,10 @@ namespace ALTENIX
 
                     else if (string.IsNullOrEmpty(txtWardia.Text.Trim()))
                     {
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text = "يجب تحديد أمين الصندوق\nThe cashier  must be specified ";
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                        ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب تحديد أمين الصندوق\nThe cashier  must be specified ";
+                        ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                        ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                        ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                         txtWardia.Focus();
                         txtCashBalance.Clear();
 

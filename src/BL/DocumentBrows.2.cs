@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using ALTENIX.VAL;
 
 namespace ALTENIX.BL      //DocumentBrows
 {

@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using ALTENIX.DAL;
 using System.Data.SqlClient;
-using ALTENIX.PL.IncomeStatement;
 using ALTENIX.PL.AllDocument;
-using ALTENIX.PL.AllTransactionFind;
-using ALTENIX.BL.SysLanguage;
-using ALTENIX.PL.AllTransactionRP;
 
 namespace ALTENIX.BL
 {

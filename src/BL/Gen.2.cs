@@ -2,7 +2,6 @@ using System.Data;
 using ALTENIX.Properties;
 using ALTENIX.DAL;
 using System.Data.SqlClient;
-using ALTENIX.Main;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System;

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Custom_Tool_Strip;
 using System.Management;
 
 namespace ALTENIX.BL

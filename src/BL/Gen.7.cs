@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using ALTENIX.DAL;
 using ALTENIX.PL;
 using ALTENIX.PL.Stock;
-using Hasp;
 using System.Drawing;
 using System.Windows.Forms;
 

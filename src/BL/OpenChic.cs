@@ -13,7 +13,6 @@ using ALTENIX.Properties;
 
 
 
-using ALTENIX.GData;
 
 using System.Windows.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using ALTENIX.DAL;
-using ALTENIX.Model;
 using System.Data.SqlClient;
 
 namespace ALTENIX.BL

@@ -86,6 +86,16 @@ namespace ALTENIX.DAL
             return dt;
         }
 
+        public DataTable SelectData(string stored_procedure)
+        {
+            return SelectData(stored_procedure, null);
+        }
+
+        public void ExecuteCommand(string stored_procedure)
+        {
+            ExecuteCommand(stored_procedure, null);
+        }
+
         //===============================USED TO EXCUTE COMMAND ON THE DATA BASE ====================     
         public void ExecuteCommand(string stored_procedure, SqlParameter[] Param)
         {

@@ -6,8 +6,6 @@ using System.IO;
 using System.Management;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using ALTENIX.BLL;
-using ALTENIX.ALTENIX.PL;
 
 namespace ALTENIX.PL
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ALTENIX.Custom_Controls;
 using ALTENIX.PL;
 namespace ALTENIX.PL
 {

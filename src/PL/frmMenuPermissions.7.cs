@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using ALTENIX.DL;
 using System.Security.Cryptography;
 
 namespace ALTENIX.PL

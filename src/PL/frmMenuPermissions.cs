@@ -2,20 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using ALTENIX.PL;
 using ALTENIX.BL;
-using ALTENIX.DL;
-using l = ALTENIX.PL.frmLogin;
-using clsGenFunctions.BL;
-using clsGenFunctions.PL.Security;
-using ALTENIX.DL.Model;
-using ALTENIX.DL.Filters;
-using clsGenFunctions.PL;
-using ALTENIX.RPT.Models;
-using ALTENIX.RPT.Services;
-using clsGenFunctions.PL.Dialogs;
-using ALTENIX.CoponManagement.BL;
 using Ionic.Zip;
-using ALTENIX.PL.FncLibrary.BL;
-using ALTENIX.DL.Session;
 using Aladdin.HASP;
 
 namespace ALTENIX.PL

@@ -59,10 +59,10 @@ namespace ALTENIX.PL
                     if (txtPrdSearch.Text == string.Empty) return;
                     if (prd.search_get_prd(txtPrdSearch.Text).Rows.Count == 0)
                     {
-                        ALTENIX.PL.Stock.frmOK.get_Ok.lblText.Text="المادة غير معرفة\nThe item is not defined";
-                    ALTENIX.PL.Stock.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                    ALTENIX.PL.Stock.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                     ALTENIX.PL.Stock.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text="المادة غير معرفة\nThe item is not defined";
+                    ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                     ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                         txtPrdSearch.Clear();
                         txtPrdID.Text = "";
                         txtPrdName.Text = "";

@@ -127,7 +127,7 @@ namespace ALTENIX.PL.Account
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -141,7 +141,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch1_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID1.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID1.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -155,7 +155,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch2_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID2.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID2.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -169,7 +169,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch3_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID3.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID3.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -183,7 +183,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch4_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID4.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID4.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -197,7 +197,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch5_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID5.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID5.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -211,7 +211,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch6_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID6.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID6.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -225,7 +225,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch7_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID7.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID7.Text;
             Properties.Settings.Default.Save();
             // mode is not set here, nor in btnSearch8_Click. This matches KeyDown, which also
@@ -240,7 +240,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch8_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID8.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID8.Text;
             Properties.Settings.Default.Save();
             frm.ShowDialog();
@@ -533,7 +533,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch9_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID9.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID9.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -547,7 +547,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch10_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID10.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID10.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -561,7 +561,7 @@ namespace ALTENIX.PL.Account
 
         private void btnSearch11_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.frmAccNameSearch frm = new ALTENIX.PL.frmAccNameSearch();
+            ALTENIX.PL.Account.frmAccNameSearch frm = new ALTENIX.PL.Account.frmAccNameSearch();
             if (txtAccID11.Text != string.Empty) Properties.Settings.Default.AccID = txtAccID11.Text;
             Properties.Settings.Default.Save();
             frm.mode = 1;
@@ -579,7 +579,7 @@ namespace ALTENIX.PL.Account
             dataGridView1.DataSource = acc.get_acc_closingTable();
             dataGridView1.Columns[0].HeaderText = "الحساب الختامي";
             dataGridView1.Columns[1].HeaderText = "Result Account";
-            ALTENIX.PL.frmFinal frm = new ALTENIX.PL.frmFinal();
+            ALTENIX.PL.Account.frmFinal frm = new ALTENIX.PL.Account.frmFinal();
             frm.ShowDialog();
         }
 
@@ -659,13 +659,13 @@ namespace ALTENIX.PL.Account
                                     // prefilled with the typed text. For txtAccID7 and txtAccID8
                                     // it keeps whatever mode it last had.
                                     if (!txtAccID7.Focused && !txtAccID8.Focused)
-                                        ALTENIX.PL.frmAccNameSearch.get_AccNameSearch.mode = 1;
-                                    ALTENIX.PL.frmAccNameSearch.get_AccNameSearch.txtSearch.Text = txt[i].Text;
-                                    ALTENIX.PL.frmAccNameSearch.get_AccNameSearch.ShowDialog();
-                                    if (ALTENIX.PL.frmAccNameSearch.get_AccNameSearch.select == 1)
+                                        ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.mode = 1;
+                                    ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.txtSearch.Text = txt[i].Text;
+                                    ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.ShowDialog();
+                                    if (ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.select == 1)
                                     {
-                                        txt[i].Text = ALTENIX.PL.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                                        txt2[i].Text = ALTENIX.PL.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                                        txt[i].Text = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                                        txt2[i].Text = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                                     }
                                 }
                         }

@@ -340,7 +340,7 @@ namespace ALTENIX.PL.Account
         /// </summary>
         private void btnAddAttach_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.frmAddAttachToVoucher frm = new ALTENIX.PL.Account.frmAddAttachToVoucher();
+            ALTENIX.PL.frmAddAttachToVoucher frm = new ALTENIX.PL.frmAddAttachToVoucher();
             frm.Doc = this.txtPrjIID.Text;
             frm.Voucher = "PrjRecord";
             frm.lblVoucher.Visible = false;
@@ -350,7 +350,7 @@ namespace ALTENIX.PL.Account
 
         private void btngetAttach_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.frmGetAttachVoucher frm = new ALTENIX.PL.Account.frmGetAttachVoucher();
+            ALTENIX.PL.frmGetAttachVoucher frm = new ALTENIX.PL.frmGetAttachVoucher();
             frm.doc = this.txtPrjIID.Text;
             frm.lblVoucher.Text = this.txtPrjName.Text;
             frm.ShowDialog();

@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using System.Data;
 using System.Data.SqlClient;
 using ALTENIX.BL;
-using ALTENIX.DL;
 using System.Drawing;
 
 

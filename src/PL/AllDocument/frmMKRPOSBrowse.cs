@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ALTENIX.PL.market;
-using ALTENIX.PL.ManageForms;
-using ALTENIX.DLL;
 using System.Drawing;
 using ALTENIX.BL;
 using System.Data.SqlClient;

@@ -634,7 +634,7 @@ namespace ALTENIX.PL.OwnerExtract
 
         private void btnFastReprt_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.OwnerExtract.frmFastReportVoucher frmFastRpt =
+            ALTENIX.PL.frmFastReportVoucher frmFastRpt =
               new frmFastReportVoucher();
             frmFastRpt.voucher = "PrjContract";
 

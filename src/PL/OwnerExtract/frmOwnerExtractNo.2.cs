@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ALTENIX.repository;
 using ALTENIX.BL;
 using System.Drawing;
 using wiaFormatID = WIA.FormatID;
@@ -9,7 +8,6 @@ using WIA;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Management;
-using ALTENIX.PL.Forms;
 using ALTENIX.PL.OwnerExtract;
 
 namespace ALTENIX.PL.OwnerExtract

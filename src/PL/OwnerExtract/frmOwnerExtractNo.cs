@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using ALTENIX.BL;
 using ALTENIX.PL.Stock;
 using ALTENIX.Properties;
-using Spends.BL;
 
 namespace ALTENIX.PL.OwnerExtract
 {

@@ -172,10 +172,10 @@ namespace ALTENIX.PL.Salary
                             // failed lookup, clears both boxes.
                             if (rec.searach_acc_by_ID(txtAccID.Text, "").Rows[0][2].ToString() != "حساب تفصيلي")
                             {
-                                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + txtAccName.Text + " ليست من نوع حساب تفصيلي ";
-                                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + txtAccName.Text + " ليست من نوع حساب تفصيلي ";
+                                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                                 txtAccName.Clear();
                                 txtAccID.Clear();
 
@@ -276,7 +276,7 @@ namespace ALTENIX.PL.Salary
             worker.RunWorkerAsync();
             // Callers read reversedDt as soon as this returns. That works because ShowDialog
             // blocks until the worker closes the loading form through Invoke once fillData ends.
-            ALTENIX.Forms.frmLoading.get_frmLoading.ShowDialog();
+            ALTENIX.PL.frmLoading.get_frmLoading.ShowDialog();
             
         }
         public void worker_DoWork(object sender, DoWorkEventArgs e)
@@ -285,7 +285,7 @@ namespace ALTENIX.PL.Salary
             fillData();
             this.Invoke(new MethodInvoker(() =>
             {
-                ALTENIX.Forms.frmLoading.get_frmLoading.Close();  
+                ALTENIX.PL.frmLoading.get_frmLoading.Close();  
                  
             }));
              
@@ -406,10 +406,10 @@ namespace ALTENIX.PL.Salary
         {
             if (txtMonth.Text == String.Empty)
             {
-                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "يجب تحديد الشهر";
-                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب تحديد الشهر";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 txtMonth.Focus();
                 return;
             }
@@ -428,9 +428,9 @@ namespace ALTENIX.PL.Salary
             worker.RunWorkerAsync();
             // A form that is already visible cannot be shown modally, so it is hidden first in
             // case an earlier run left it visible.
-            ALTENIX.Forms.frmLoading1.get_loading.Visible = false;
-            ALTENIX.Forms.frmLoading1.get_loading.ShowDialog();
-            ALTENIX.Forms.frmLoading1.get_loading.Update();
+            ALTENIX.PL.frmLoading1.get_loading.Visible = false;
+            ALTENIX.PL.frmLoading1.get_loading.ShowDialog();
+            ALTENIX.PL.frmLoading1.get_loading.Update();
         }
       
         public void worker_DoWork1(object sender, DoWorkEventArgs e)
@@ -441,8 +441,8 @@ namespace ALTENIX.PL.Salary
             this.Invoke(new MethodInvoker(() =>
             {
                  save_entry();
-                ALTENIX.Forms.frmLoading1.get_loading.Update();
-                ALTENIX.Forms.frmLoading1.get_loading.Close();
+                ALTENIX.PL.frmLoading1.get_loading.Update();
+                ALTENIX.PL.frmLoading1.get_loading.Close();
                 // Closing here raises FormClosing, which stores the chosen accounts before the
                 // voucher opens. Doc was set by save_entry just above and is still readable after
                 // Close.
@@ -461,58 +461,58 @@ namespace ALTENIX.PL.Salary
                         dtUser = getP.get_menu_permmesions(ALTENIX.Properties.Settings.Default.User);
                         if (!Convert.ToBoolean(dtUser.Rows[0][14].ToString()))
                         {
-                            ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "ليس لديكم الأذن لتنفيذ هذا الإجراء\nYou do not Have Permission to Perform this Action";
-                            ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                            ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                            ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                            ALTENIX.PL.frmOK.get_Ok.lblText.Text = "ليس لديكم الأذن لتنفيذ هذا الإجراء\nYou do not Have Permission to Perform this Action";
+                            ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                            ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                            ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                             return;
                         }
 
-                        if (ALTENIX.PL.MDI.frmMain.get_main.EntVoucher == null)
+                        if (ALTENIX.PL.frmMain.get_main.EntVoucher == null)
                         {
 
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher = new ALTENIX.PL.Voucher.frmEntVoucher1();
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.mode = 1;
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtPosition.Text = dtBrows.Rows[0][2].ToString();
+                            ALTENIX.PL.frmMain.get_main.EntVoucher = new ALTENIX.PL.Voucher.frmEntVoucher1();
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.mode = 1;
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.txtPosition.Text = dtBrows.Rows[0][2].ToString();
                             // The stored position is one-based and the voucher form's position is
                             // zero-based.
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.position = Convert.ToInt32(dtBrows.Rows[0][2].ToString()) - 1;
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtBookNo.Text = dtBrows.Rows[0][1].ToString();
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtBookName.Text = dtBrows.Rows[0][3].ToString();
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtStartNo.Text = dtBrows.Rows[0][4].ToString();
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.position = Convert.ToInt32(dtBrows.Rows[0][2].ToString()) - 1;
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.txtBookNo.Text = dtBrows.Rows[0][1].ToString();
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.txtBookName.Text = dtBrows.Rows[0][3].ToString();
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.txtStartNo.Text = dtBrows.Rows[0][4].ToString();
                           
                            
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.MdiParent = ALTENIX.PL.MDI.frmMain.get_main;
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.InsertEnt = true;
-                            ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.Show();
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.MdiParent = ALTENIX.PL.frmMain.get_main;
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.InsertEnt = true;
+                            ALTENIX.PL.frmMain.get_main.EntVoucher.Show();
                             return;
                         }
 
                         // A voucher open in edit mode is never replaced, so unsaved edits there
                         // are kept. Otherwise it is closed and rebuilt. These settings repeat the
                         // block above, so keep both in step.
-                        if (ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.edit == 1)
+                        if (ALTENIX.PL.frmMain.get_main.EntVoucher.edit == 1)
                         {
-                            ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "يجب الانسحاب من وضع التعديل للسند المفتوح أولاً\nYou Must Exit the Edit mode for the Open Document first";
+                            ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب الانسحاب من وضع التعديل للسند المفتوح أولاً\nYou Must Exit the Edit mode for the Open Document first";
 
-                            ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                            ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                            ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                            ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                            ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                            ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                             return;
                         }
 
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.Close();
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher = new ALTENIX.PL.Voucher.frmEntVoucher1();
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.mode = 1;
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtPosition.Text = dtBrows.Rows[0][2].ToString();
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.position = Convert.ToInt32(dtBrows.Rows[0][2].ToString()) - 1;
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtBookNo.Text = dtBrows.Rows[0][1].ToString();
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtBookName.Text = dtBrows.Rows[0][3].ToString();
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.txtStartNo.Text = dtBrows.Rows[0][4].ToString();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.Close();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher = new ALTENIX.PL.Voucher.frmEntVoucher1();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.mode = 1;
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.txtPosition.Text = dtBrows.Rows[0][2].ToString();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.position = Convert.ToInt32(dtBrows.Rows[0][2].ToString()) - 1;
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.txtBookNo.Text = dtBrows.Rows[0][1].ToString();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.txtBookName.Text = dtBrows.Rows[0][3].ToString();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.txtStartNo.Text = dtBrows.Rows[0][4].ToString();
                       
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.MdiParent = ALTENIX.PL.MDI.frmMain.get_main;
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.InsertEnt = true;
-                        ALTENIX.PL.MDI.frmMain.get_main.EntVoucher.Show();
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.MdiParent = ALTENIX.PL.frmMain.get_main;
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.InsertEnt = true;
+                        ALTENIX.PL.frmMain.get_main.EntVoucher.Show();
                       
                     }
                 }
@@ -522,11 +522,11 @@ namespace ALTENIX.PL.Salary
         }
         private void save_entry()
         {
-            ALTENIX.Forms.frmLoading1.get_loading.progressBar1.Maximum = reversedDt.Rows.Count;
-            ALTENIX.Forms.frmLoading1.get_loading.progressBar1.Value = 0;
-            ALTENIX.Forms.frmLoading1.get_loading.lblProcess.Text = "جار الحفظ";
-            ALTENIX.Forms.frmLoading1.get_loading.lblMax.Text = reversedDt.Rows.Count.ToString();
-            ALTENIX.Forms.frmLoading1.get_loading.Update();
+            ALTENIX.PL.frmLoading1.get_loading.progressBar1.Maximum = reversedDt.Rows.Count;
+            ALTENIX.PL.frmLoading1.get_loading.progressBar1.Value = 0;
+            ALTENIX.PL.frmLoading1.get_loading.lblProcess.Text = "جار الحفظ";
+            ALTENIX.PL.frmLoading1.get_loading.lblMax.Text = reversedDt.Rows.Count.ToString();
+            ALTENIX.PL.frmLoading1.get_loading.Update();
             String opID = "";
             string db = "0", cr = "0";
             EntID = acc.get_last_entID("").Rows[0][0].ToString();
@@ -569,9 +569,9 @@ namespace ALTENIX.PL.Salary
                    Doc, dtpDate.Value, "غير مرحل", EntNo, EntID, "no", reversedDt.Rows[i][5].ToString(),
                       reversedDt.Rows[i][7].ToString(), "", "", "", "", "", "", "", "", txtBookNo.Text, opID,
                       "", "", "", "", "", "", "", "", "", "", "", "");
-                ALTENIX.Forms.frmLoading1.get_loading.progressBar1.Value = i + 1;
-                ALTENIX.Forms.frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
-                ALTENIX.Forms.frmLoading1.get_loading.Update();
+                ALTENIX.PL.frmLoading1.get_loading.progressBar1.Value = i + 1;
+                ALTENIX.PL.frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
+                ALTENIX.PL.frmLoading1.get_loading.Update();
             }
         }
         private void btnGenerateEntry_Click(object sender, EventArgs e)
@@ -580,38 +580,38 @@ namespace ALTENIX.PL.Salary
             // stops at the first failure and moves the user to the missing input.
             if (Convert.ToBoolean(gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][4].ToString()))
             {
-                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
 
-                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 return;
             }
             else if (txtMonth.Text == String.Empty)
             {
-                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "يجب تحديد الشهر";
-                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب تحديد الشهر";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 txtMonth.Focus();
                 return;
             }
             else if (BookNo == String.Empty)
             {
-                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "يجب اختيار دفتر سندات القيد";
-                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب اختيار دفتر سندات القيد";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 txtBookNo.PerformClick();
                 return;
             }
 
             else if (txtAccID.Text == String.Empty)
             {
-                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "حساب الرواتب غير محدد";
-                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "حساب الرواتب غير محدد";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 btnSearch.PerformClick();
                 return;
             }
@@ -625,20 +625,20 @@ namespace ALTENIX.PL.Salary
             {
                 if (reversedDt.Rows[i][3].ToString() == string.Empty)
                 {
-                    ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "يوجد حسابات مفقودة ضمن قيد الرواتب";
+                    ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يوجد حسابات مفقودة ضمن قيد الرواتب";
 
-                    ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                    ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                    ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                    ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                     return;
                 }
             }
             if (reversedDt.Rows.Count == 0)
             {
-                ALTENIX.Forms.frmOK.get_Ok.lblText.Text = "لا يوجد سجلات على حسب المدخلات المحددة";
-                ALTENIX.Forms.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                ALTENIX.Forms.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                ALTENIX.Forms.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "لا يوجد سجلات على حسب المدخلات المحددة";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 txtAccID.Focus();
                 return;
             }

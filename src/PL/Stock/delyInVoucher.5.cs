@@ -6,11 +6,8 @@ using System.Data.SqlClient;
 using System.IO;
 using System.IO.Ports;
 using System.Net.Mail;
-using ALTENIX.Classes;
 using ALTENIX.DAL;
 using ALTENIX.BL;
-using ALTENIX.MODEL;
-using Owf.Controls;
 using System.Drawing;
 using System.Drawing.Text;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
-using ALTENIX.PL.Acount_Reports;
 using System.Data;
 using System.Linq;
 

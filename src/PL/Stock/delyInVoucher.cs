@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ALTENIX.BL.general;
-using ALTENIX.PL.Coast;
 
 namespace ALTENIX.PL.Stock
 {

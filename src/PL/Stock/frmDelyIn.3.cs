@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using ALTENIX.Windows;
 
 
 namespace ALTENIX.PL.Stock

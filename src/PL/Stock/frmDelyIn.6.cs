@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ALTENIX.PL.Acc;
 using ALTENIX.BL;
 using ALTENIX.PL.Voucher;
-using ALTENIX.Lib;
 namespace ALTENIX.PL.Stock
 {
     public partial class frmDelyIn : Form

@@ -3,14 +3,9 @@ using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ALTENIX.SQL;
 using System.Data.OleDb;
-using CommonClassLibrary;
 using System.Collections.Generic;
-using ALTENIX.PL.Sittings;
-using ALTENIX.PL.Accounts;
 using System.Drawing.Imaging;
-using ALTENIX.PL.PopSearch;
 using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {

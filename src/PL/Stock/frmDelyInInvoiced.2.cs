@@ -1,7 +1,5 @@
 using Greensoft.TlvLib;
 using ALTENIX.BL;
-using ALTENIX.BL.ExpenseDAC;
-using ALTENIX.BL.ProductDAC;
 using ALTENIX.PL.Account;
 using ALTENIX.PL.Stock;
 using System;

@@ -3,27 +3,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using ALTENIX.GeneralLib;
-using ALTENIX.PL.BaseForms;
-using AL.Aid;
-using ALTENIX.PL.Etc;
-using AL;
 using System.Data;
-using ALTENIX.PL.Tools;
-using ALTENIX.Common;
-using ALTENIX.UserMgmt;
 using ALTENIX.DAL;
-using System.Deployment.Application;
-using ALTENIX.PL.NoteForms;
 using FastReport;
-using ALTENIX.PL.Property;
 using FastReport.Utils;
 using System.Data.SqlClient;
 using ALTENIX.BL;
-using ALTENIX.UL.ERP;
 using System.Security.Cryptography;
 using ALTENIX.Properties;
-using ALTENIX.UL.Common;
 #endregion
 
 namespace ALTENIX.PL.Stock

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using ALTENIX.DL;
 using ALTENIX.BL;
 
 namespace ALTENIX.PL.Stock

@@ -11,9 +11,6 @@ using ALTENIX.BL;
 using ALTENIX.PL.Account;
 using System.Data.Common;
 using ALTENIX.Properties;
-using ALTENIX.PL.Account.AccReports;
-using ALTENIX.PL.WF;
-using ALTENIX.PL.Stock.StockReports;
 
 namespace ALTENIX.PL.Stock
 {

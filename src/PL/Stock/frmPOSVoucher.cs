@@ -536,10 +536,10 @@ namespace ALTENIX.PL.Stock
                     if (rowPrice == string.Empty) rowPrice = "0";
                     if (Convert.ToDouble(rowPrice) <= 0)
                     {
-                        ALTENIX.frmOK.get_Ok.lblText.Text = "لم اجد سعر للمادة " + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "\nI did not find a price for the item " + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
-                        ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                        ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                        ALTENIX.frmOK.get_Ok.ShowDialog();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.Text = "لم اجد سعر للمادة " + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "\nI did not find a price for the item " + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
+                        ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                        ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                        ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                         DGV_voucher.Rows.RemoveAt(DGV_voucher.CurrentRow.Index);
                     }
                 }
@@ -742,10 +742,10 @@ namespace ALTENIX.PL.Stock
 
             if (prd.search_get_prd(PRDID).Rows.Count == 0)
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "المادة غير معرفة\nThe item is not defined";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "المادة غير معرفة\nThe item is not defined";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 txtQty.Clear();
             }
             else
@@ -814,11 +814,11 @@ namespace ALTENIX.PL.Stock
             txtPrd.Focus();
             if (!edit) return;
             if (DGV_voucher.Rows.Count == 1) return;
-            ALTENIX.frmTowBtn.get_TowBtn.lblText.Text = "الغاء سطر /اسطر ؟\nDelete Line/Lines";
-            ALTENIX.frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Red;
-            ALTENIX.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.GradientInactiveCaption;
-            ALTENIX.frmTowBtn.get_TowBtn.ShowDialog();
-            if (ALTENIX.frmTowBtn.get_TowBtn.select == 0) return;
+            ALTENIX.PL.frmTowBtn.get_TowBtn.lblText.Text = "الغاء سطر /اسطر ؟\nDelete Line/Lines";
+            ALTENIX.PL.frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Red;
+            ALTENIX.PL.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.GradientInactiveCaption;
+            ALTENIX.PL.frmTowBtn.get_TowBtn.ShowDialog();
+            if (ALTENIX.PL.frmTowBtn.get_TowBtn.select == 0) return;
 
             try
             {
@@ -991,10 +991,10 @@ namespace ALTENIX.PL.Stock
 
             if (!Convert.ToBoolean(Dt.Rows[0][0].ToString()))
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "تم اغلاق نقطة البيع من قبل مشرف النظام\nThe point of sale was closed by the system administrator";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تم اغلاق نقطة البيع من قبل مشرف النظام\nThe point of sale was closed by the system administrator";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 lblPost.Visible = true;
                 lblPost.Text = "نقطة البيع مغلقة";
                 lblPost.BackColor = Color.Red;
@@ -1071,9 +1071,9 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
-                    ALTENIX.frmOK.get_Ok.lblText.Text = "تعذر فتح ملف التقارير";
-                    ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                    ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تعذر فتح ملف التقارير";
+                    ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 }
 
             }
@@ -1090,10 +1090,10 @@ namespace ALTENIX.PL.Stock
 
             if (!don.Stock() & don.trial())
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "رخصتكم لا تحوي على الفعالية المطلوبة لتنيفذ هذ الاجراء";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "رخصتكم لا تحوي على الفعالية المطلوبة لتنيفذ هذ الاجراء";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 return;
             }
 
@@ -1101,10 +1101,10 @@ namespace ALTENIX.PL.Stock
 
             if (PosClosed)
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "نقطة البيع مغلقة\nThe point of sale is closed";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "نقطة البيع مغلقة\nThe point of sale is closed";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 return;
             }
 
@@ -1113,10 +1113,10 @@ namespace ALTENIX.PL.Stock
 
             if (!Convert.ToBoolean(Dt.Rows[0][0].ToString()))
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "تم اغلاق نقطة البيع من قبل مشرف النظام\nThe point of sale was closed by the system administrator";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تم اغلاق نقطة البيع من قبل مشرف النظام\nThe point of sale was closed by the system administrator";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 lblPost.Visible = true;
                 lblPost.Text = "نقطة البيع مغلقة";
                 lblPost.BackColor = Color.Red;
@@ -1242,9 +1242,9 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
-                    ALTENIX.frmOK.get_Ok.lblText.Text = "تعذر فتح ملف التقارير";
-                    ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                    ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تعذر فتح ملف التقارير";
+                    ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 }
             }
 
@@ -1309,9 +1309,9 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
-                    ALTENIX.frmOK.get_Ok.lblText.Text = "تعذر فتح ملف التقارير";
-                    ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                    ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تعذر فتح ملف التقارير";
+                    ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 }
             }
 
@@ -1424,10 +1424,10 @@ namespace ALTENIX.PL.Stock
             txtPrd.Clear();
             if (prd.search_get_prd(PRDID).Rows.Count == 0)
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "المادة غير معرفة\nThe item is not defined";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "المادة غير معرفة\nThe item is not defined";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 txtQty.Clear();
             }
             else
@@ -1549,10 +1549,10 @@ namespace ALTENIX.PL.Stock
 
             if (PosClosed)
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "نقطة البيع مغلقة\nThe point of sale is closed";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "نقطة البيع مغلقة\nThe point of sale is closed";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 return;
             }
 
@@ -1561,10 +1561,10 @@ namespace ALTENIX.PL.Stock
 
             if (!Convert.ToBoolean(Dt.Rows[0][0].ToString()))
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "تم اغلاق نقطة البيع من قبل مشرف النظام\nThe point of sale was closed by the system administrator";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تم اغلاق نقطة البيع من قبل مشرف النظام\nThe point of sale was closed by the system administrator";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 lblPost.Visible = true;
                 lblPost.Text = "نقطة البيع مغلقة";
                 lblPost.BackColor = Color.Red;
@@ -1641,14 +1641,14 @@ namespace ALTENIX.PL.Stock
         {
             if (edit)
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "يجب الانسحاب من وضع التعديل لفاتورة نقطة البيع أولاً\nYou must exit the edit mode first";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب الانسحاب من وضع التعديل لفاتورة نقطة البيع أولاً\nYou must exit the edit mode first";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 e.Cancel = true;
             }
             // frmMain's reference is cleared whether or not the close goes ahead.
-            ALTENIX.frmMain.get_main.POSVoucher = null;
+            ALTENIX.PL.frmMain.get_main.POSVoucher = null;
         }
 
         private void DGV_voucher_ColumnHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -1734,10 +1734,10 @@ namespace ALTENIX.PL.Stock
         {
             if (edit)
             {
-                ALTENIX.frmOK.get_Ok.lblText.Text = "يجب الانسحاب من وضع التعديل لفاتورة نقطة البيع أولاً\nYou must exit the edit mode first";
-                ALTENIX.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-                ALTENIX.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-                ALTENIX.frmOK.get_Ok.ShowDialog();
+                ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يجب الانسحاب من وضع التعديل لفاتورة نقطة البيع أولاً\nYou must exit the edit mode first";
+                ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ALTENIX.PL.frmOK.get_Ok.ShowDialog();
             }
             else Close();
         }

@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using ALTENIX.Properties;
 using ALTENIX.BL;
 using ALTENIX.DAL;
-using ALTENIX.PL.Users;
-using ALTENIX.PL.Gen;
 using ALTENIX.PL.Stock;
-using ALTENIX.Rpts;
-using ALTENIX.PL.Stock.Stores;
 
 namespace ALTENIX.PL.Stock
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using ALTENIX.PL.DataBank;
 using System.Text;
 using System.Windows.Forms;
 using ALTENIX.BL;
@@ -1148,7 +1147,7 @@ namespace ALTENIX.PL.Stock
             // btnAddNewRow
             // 
             this.btnAddNewRow.BackColor = System.Drawing.SystemColors.Control;
-            this.btnAddNewRow.BackgroundImage = global::ALTENIX.PL.Properties.Resources.addrr;
+            this.btnAddNewRow.BackgroundImage = global::ALTENIX.Properties.Resources.addrr;
             this.btnAddNewRow.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnAddNewRow, "btnAddNewRow");
             this.btnAddNewRow.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1160,7 +1159,7 @@ namespace ALTENIX.PL.Stock
             // btnMoveDown
             // 
             this.btnMoveDown.BackColor = System.Drawing.SystemColors.Control;
-            this.btnMoveDown.BackgroundImage = global::ALTENIX.PL.Properties.Resources.go_down;
+            this.btnMoveDown.BackgroundImage = global::ALTENIX.Properties.Resources.go_down;
             this.btnMoveDown.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnMoveDown, "btnMoveDown");
             this.btnMoveDown.Name = "btnMoveDown";
@@ -1171,7 +1170,7 @@ namespace ALTENIX.PL.Stock
             // btnMoveUp
             // 
             this.btnMoveUp.BackColor = System.Drawing.SystemColors.Control;
-            this.btnMoveUp.BackgroundImage = global::ALTENIX.PL.Properties.Resources.go_up;
+            this.btnMoveUp.BackgroundImage = global::ALTENIX.Properties.Resources.go_up;
             this.btnMoveUp.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnMoveUp, "btnMoveUp");
             this.btnMoveUp.Name = "btnMoveUp";
@@ -1182,7 +1181,7 @@ namespace ALTENIX.PL.Stock
             // btnInertRow
             // 
             this.btnInertRow.BackColor = System.Drawing.SystemColors.Control;
-            this.btnInertRow.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Inertrr;
+            this.btnInertRow.BackgroundImage = global::ALTENIX.Properties.Resources.Inertrr;
             this.btnInertRow.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnInertRow, "btnInertRow");
             this.btnInertRow.Name = "btnInertRow";
@@ -1193,7 +1192,7 @@ namespace ALTENIX.PL.Stock
             // btnDelRow
             // 
             this.btnDelRow.BackColor = System.Drawing.SystemColors.Control;
-            this.btnDelRow.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Del_row;
+            this.btnDelRow.BackgroundImage = global::ALTENIX.Properties.Resources.Del_row;
             this.btnDelRow.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnDelRow, "btnDelRow");
             this.btnDelRow.Name = "btnDelRow";
@@ -1204,7 +1203,7 @@ namespace ALTENIX.PL.Stock
             // btnDuplicate
             // 
             this.btnDuplicate.BackColor = System.Drawing.SystemColors.Control;
-            this.btnDuplicate.BackgroundImage = global::ALTENIX.PL.Properties.Resources.copy_64;
+            this.btnDuplicate.BackgroundImage = global::ALTENIX.Properties.Resources.copy_64;
             this.btnDuplicate.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnDuplicate, "btnDuplicate");
             this.btnDuplicate.Name = "btnDuplicate";
@@ -1224,14 +1223,14 @@ namespace ALTENIX.PL.Stock
             // btnSwtch
             // 
             resources.ApplyResources(this.btnSwtch, "btnSwtch");
-            this.btnSwtch.Image = global::ALTENIX.PL.Properties.Resources.switchauto;
+            this.btnSwtch.Image = global::ALTENIX.Properties.Resources.switchauto;
             this.btnSwtch.Name = "btnSwtch";
             this.btnSwtch.Click += new System.EventHandler(this.btnSwitch_Click);
             // 
             // btnBookPass
             // 
             this.btnBookPass.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.btnBookPass.BackgroundImage = global::ALTENIX.PL.Properties.Resources.lock_pass;
+            this.btnBookPass.BackgroundImage = global::ALTENIX.Properties.Resources.lock_pass;
             this.btnBookPass.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnBookPass, "btnBookPass");
             this.btnBookPass.Name = "btnBookPass";
@@ -1243,7 +1242,7 @@ namespace ALTENIX.PL.Stock
             // txtPosition
             // 
             this.txtPosition.BackColor = System.Drawing.Color.Transparent;
-            this.txtPosition.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Btn;
+            this.txtPosition.BackgroundImage = global::ALTENIX.Properties.Resources.Btn;
             this.txtPosition.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.txtPosition, "txtPosition");
             this.txtPosition.FlatAppearance.BorderColor = System.Drawing.Color.White;
@@ -1259,7 +1258,7 @@ namespace ALTENIX.PL.Stock
             // btnBack
             // 
             this.btnBack.BackColor = System.Drawing.Color.Transparent;
-            this.btnBack.BackgroundImage = global::ALTENIX.PL.Properties.Resources.prev1;
+            this.btnBack.BackgroundImage = global::ALTENIX.Properties.Resources.prev1;
             this.btnBack.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnBack, "btnBack");
             this.btnBack.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
@@ -1270,7 +1269,7 @@ namespace ALTENIX.PL.Stock
             // btnfirstest
             // 
             this.btnfirstest.BackColor = System.Drawing.Color.White;
-            this.btnfirstest.BackgroundImage = global::ALTENIX.PL.Properties.Resources.first;
+            this.btnfirstest.BackgroundImage = global::ALTENIX.Properties.Resources.first;
             this.btnfirstest.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnfirstest, "btnfirstest");
             this.btnfirstest.Name = "btnfirstest";
@@ -1289,7 +1288,7 @@ namespace ALTENIX.PL.Stock
             // btnNext
             // 
             this.btnNext.BackColor = System.Drawing.Color.Transparent;
-            this.btnNext.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Next1;
+            this.btnNext.BackgroundImage = global::ALTENIX.Properties.Resources.Next1;
             this.btnNext.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnNext, "btnNext");
             this.btnNext.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
@@ -1300,7 +1299,7 @@ namespace ALTENIX.PL.Stock
             // btnReload
             // 
             this.btnReload.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.btnReload.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Reload;
+            this.btnReload.BackgroundImage = global::ALTENIX.Properties.Resources.Reload;
             resources.ApplyResources(this.btnReload, "btnReload");
             this.btnReload.Name = "btnReload";
             this.toolTip1.SetToolTip(this.btnReload, resources.GetString("btnReload.ToolTip"));
@@ -1373,7 +1372,7 @@ namespace ALTENIX.PL.Stock
             // btnPrintGroup
             // 
             this.btnPrintGroup.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrintGroup.BackgroundImage = global::ALTENIX.PL.Properties.Resources.group2;
+            this.btnPrintGroup.BackgroundImage = global::ALTENIX.Properties.Resources.group2;
             this.btnPrintGroup.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnPrintGroup, "btnPrintGroup");
             this.btnPrintGroup.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1385,7 +1384,7 @@ namespace ALTENIX.PL.Stock
             // btnAddGroup
             // 
             this.btnAddGroup.BackColor = System.Drawing.Color.Transparent;
-            this.btnAddGroup.BackgroundImage = global::ALTENIX.PL.Properties.Resources.grp;
+            this.btnAddGroup.BackgroundImage = global::ALTENIX.Properties.Resources.grp;
             resources.ApplyResources(this.btnAddGroup, "btnAddGroup");
             this.btnAddGroup.Name = "btnAddGroup";
             this.btnAddGroup.UseVisualStyleBackColor = false;
@@ -1402,7 +1401,7 @@ namespace ALTENIX.PL.Stock
             // btnChkSort
             // 
             this.btnChkSort.BackColor = System.Drawing.SystemColors.Control;
-            this.btnChkSort.BackgroundImage = global::ALTENIX.PL.Properties.Resources.sort;
+            this.btnChkSort.BackgroundImage = global::ALTENIX.Properties.Resources.sort;
             resources.ApplyResources(this.btnChkSort, "btnChkSort");
             this.btnChkSort.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnChkSort.Name = "btnChkSort";
@@ -1458,7 +1457,7 @@ namespace ALTENIX.PL.Stock
             // btnSort
             // 
             this.btnSort.BackColor = System.Drawing.SystemColors.Control;
-            this.btnSort.BackgroundImage = global::ALTENIX.PL.Properties.Resources.sort;
+            this.btnSort.BackgroundImage = global::ALTENIX.Properties.Resources.sort;
             this.btnSort.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnSort, "btnSort");
             this.btnSort.Name = "btnSort";
@@ -1480,7 +1479,7 @@ namespace ALTENIX.PL.Stock
             // btnBook
             // 
             this.btnBook.BackColor = System.Drawing.Color.Transparent;
-            this.btnBook.BackgroundImage = global::ALTENIX.PL.Properties.Resources.option;
+            this.btnBook.BackgroundImage = global::ALTENIX.Properties.Resources.option;
             this.btnBook.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnBook, "btnBook");
             this.btnBook.UseCompatibleTextRendering = true;
@@ -1490,7 +1489,7 @@ namespace ALTENIX.PL.Stock
             // button1
             // 
             this.button1.BackColor = System.Drawing.Color.Transparent;
-            this.button1.BackgroundImage = global::ALTENIX.PL.Properties.Resources.setting;
+            this.button1.BackgroundImage = global::ALTENIX.Properties.Resources.setting;
             this.button1.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.button1, "button1");
             this.button1.UseCompatibleTextRendering = true;
@@ -1577,7 +1576,7 @@ namespace ALTENIX.PL.Stock
             // btnPrintPreviw
             // 
             this.btnPrintPreviw.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnPrintPreviw.BackgroundImage = global::ALTENIX.PL.Properties.Resources.preview;
+            this.btnPrintPreviw.BackgroundImage = global::ALTENIX.Properties.Resources.preview;
             this.btnPrintPreviw.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnPrintPreviw, "btnPrintPreviw");
             this.btnPrintPreviw.Name = "btnPrintPreviw";
@@ -1588,7 +1587,7 @@ namespace ALTENIX.PL.Stock
             // btnFastReprt
             // 
             this.btnFastReprt.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnFastReprt.BackgroundImage = global::ALTENIX.PL.Properties.Resources.FastReport_YellowWhite_icon;
+            this.btnFastReprt.BackgroundImage = global::ALTENIX.Properties.Resources.FastReport_YellowWhite_icon;
             this.btnFastReprt.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnFastReprt, "btnFastReprt");
             this.btnFastReprt.Name = "btnFastReprt";
@@ -1609,7 +1608,7 @@ namespace ALTENIX.PL.Stock
             // btnNew
             // 
             this.btnNew.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnNew.BackgroundImage = global::ALTENIX.PL.Properties.Resources.new_s;
+            this.btnNew.BackgroundImage = global::ALTENIX.Properties.Resources.new_s;
             resources.ApplyResources(this.btnNew, "btnNew");
             this.btnNew.Name = "btnNew";
             this.btnNew.UseVisualStyleBackColor = false;
@@ -1618,7 +1617,7 @@ namespace ALTENIX.PL.Stock
             // btnEdit
             // 
             this.btnEdit.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnEdit.BackgroundImage = global::ALTENIX.PL.Properties.Resources.edit;
+            this.btnEdit.BackgroundImage = global::ALTENIX.Properties.Resources.edit;
             this.btnEdit.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnEdit, "btnEdit");
             this.btnEdit.Name = "btnEdit";
@@ -1628,7 +1627,7 @@ namespace ALTENIX.PL.Stock
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnSave.BackgroundImage = global::ALTENIX.PL.Properties.Resources.save;
+            this.btnSave.BackgroundImage = global::ALTENIX.Properties.Resources.save;
             this.btnSave.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnSave.ForeColor = System.Drawing.SystemColors.ActiveCaption;
             resources.ApplyResources(this.btnSave, "btnSave");
@@ -1640,7 +1639,7 @@ namespace ALTENIX.PL.Stock
             // btnDelete
             // 
             this.btnDelete.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnDelete.BackgroundImage = global::ALTENIX.PL.Properties.Resources.delete;
+            this.btnDelete.BackgroundImage = global::ALTENIX.Properties.Resources.delete;
             this.btnDelete.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnDelete, "btnDelete");
             this.btnDelete.Name = "btnDelete";
@@ -1650,7 +1649,7 @@ namespace ALTENIX.PL.Stock
             // btnExit
             // 
             this.btnExit.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnExit.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Ext;
+            this.btnExit.BackgroundImage = global::ALTENIX.Properties.Resources.Ext;
             this.btnExit.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnExit, "btnExit");
             this.btnExit.Name = "btnExit";
@@ -1660,7 +1659,7 @@ namespace ALTENIX.PL.Stock
             // btnDuplicatVocher
             // 
             this.btnDuplicatVocher.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnDuplicatVocher.BackgroundImage = global::ALTENIX.PL.Properties.Resources.duplicat;
+            this.btnDuplicatVocher.BackgroundImage = global::ALTENIX.Properties.Resources.duplicat;
             this.btnDuplicatVocher.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnDuplicatVocher, "btnDuplicatVocher");
             this.btnDuplicatVocher.Name = "btnDuplicatVocher";
@@ -1690,7 +1689,7 @@ namespace ALTENIX.PL.Stock
             // btnEmportFromExel
             // 
             this.btnEmportFromExel.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnEmportFromExel.BackgroundImage = global::ALTENIX.PL.Properties.Resources.emportexel;
+            this.btnEmportFromExel.BackgroundImage = global::ALTENIX.Properties.Resources.emportexel;
             this.btnEmportFromExel.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnEmportFromExel, "btnEmportFromExel");
             this.btnEmportFromExel.Name = "btnEmportFromExel";
@@ -1700,7 +1699,7 @@ namespace ALTENIX.PL.Stock
             // btnExportToExel
             // 
             this.btnExportToExel.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnExportToExel.BackgroundImage = global::ALTENIX.PL.Properties.Resources.export_exel;
+            this.btnExportToExel.BackgroundImage = global::ALTENIX.Properties.Resources.export_exel;
             this.btnExportToExel.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnExportToExel, "btnExportToExel");
             this.btnExportToExel.Name = "btnExportToExel";
@@ -1710,7 +1709,7 @@ namespace ALTENIX.PL.Stock
             // btnAccStatment
             // 
             this.btnAccStatment.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnAccStatment.BackgroundImage = global::ALTENIX.PL.Properties.Resources.accstatment;
+            this.btnAccStatment.BackgroundImage = global::ALTENIX.Properties.Resources.accstatment;
             this.btnAccStatment.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnAccStatment, "btnAccStatment");
             this.btnAccStatment.Name = "btnAccStatment";
@@ -1720,7 +1719,7 @@ namespace ALTENIX.PL.Stock
             // btnAddAttach
             // 
             this.btnAddAttach.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnAddAttach.BackgroundImage = global::ALTENIX.PL.Properties.Resources.Attatch;
+            this.btnAddAttach.BackgroundImage = global::ALTENIX.Properties.Resources.Attatch;
             this.btnAddAttach.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnAddAttach, "btnAddAttach");
             this.btnAddAttach.Name = "btnAddAttach";
@@ -1730,7 +1729,7 @@ namespace ALTENIX.PL.Stock
             // btnPrint
             // 
             this.btnPrint.BackColor = System.Drawing.SystemColors.ActiveCaption;
-            this.btnPrint.BackgroundImage = global::ALTENIX.PL.Properties.Resources.print1;
+            this.btnPrint.BackgroundImage = global::ALTENIX.Properties.Resources.print1;
             this.btnPrint.Cursor = System.Windows.Forms.Cursors.Hand;
             resources.ApplyResources(this.btnPrint, "btnPrint");
             this.btnPrint.Name = "btnPrint";

@@ -8,11 +8,9 @@ using System.Reflection;
 using ALTENIX.BL;
 using FastReport;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Security;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
 using FastReport.Utils;
-using ALTENIX.PL.Dashboard;
 using ALTENIX.Properties;
 using ALTENIX.PL.Stock;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.DL;
 using ALTENIX.Properties;
 using System.Data;
 namespace ALTENIX.PL.Stock

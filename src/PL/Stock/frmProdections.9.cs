@@ -3,14 +3,11 @@ using System.IO;
 using System.Windows.Forms;
 using ALTENIX;
 using ALTENIX.BL;
-using ALTENIX.PL.Master.Pref;
 using ALTENIX.PL.Master.GenForm;
 using System.Data.SqlClient;
 using System.Data;
 using ALTENIX.PL.Stock;
 using System.IO.Ports;
-using ALTENIX.PL.Sales.Invoice;
-using ALTENIX.PL.Sales.View;
 using System.Drawing;
 
 namespace ALTENIX.PL.Stock

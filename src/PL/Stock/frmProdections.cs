@@ -7,17 +7,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Aladdin.HASP;
-using fMessageBox;
 using FastReport;
 using FastReport.Export.Pdf;
 using FastReport.Utils;
 using Greensoft;
-using missingFileCreat;
 using ALTENIX.BL;
-using ALTENIX.PL.Cost;
 using ALTENIX.Properties;
-using IxleVo;
-using Wia;
 
 namespace ALTENIX.PL.Stock
 {

@@ -2,12 +2,9 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PL;
 using ALTENIX.BL;
 using ALTENIX.PL;
 using System.ComponentModel;
-using ALTENIX.PL.Purch;
-using ALTENIX.PL.SellPL;
 
 namespace ALTENIX.PL.Stock
 {

@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using ALTENIX.BL;
-using ALTENIX.DB;
 using System.Drawing;
 using ALTENIX.PL.Stock;
-using ALTENIX.PL.BOM;
 using ALTENIX.Properties;
 using ALTENIX.PL.Account;
 using ALTENIX.PL.Voucher;
-using ALTENIX.PL.BOM.Rep;
 
 using System.IO.Ports;
 namespace ALTENIX.PL.Stock

@@ -5,7 +5,6 @@ namespace ALTENIX.PL.Stock
 	using System.Windows.Forms;
 	using PopupControl;
 	using CompleteDateTimePicker;
-	using ALTENIX.DL;
 	using ALTENIX.BL;
 	using System.Drawing.Drawing2D;
 	using System.Drawing.Printing;

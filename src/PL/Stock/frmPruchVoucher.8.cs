@@ -8,14 +8,10 @@ using System.Net.Mail;
 using ALTENIX.BL;
 using ALTENIX.PL.Voucher;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Treaser;
 using ALTENIX.PL.Config;
-using ALTENIX.PL.Config.User;
 using ALTENIX.PL.Main;
 using ALTENIX.Properties;
-using ALTENIX.SkinFactory;
 using System.Management;
-using Microsoft.SqlServer.Management.Smo;
 
 namespace ALTENIX.PL.Stock
 {
@@ -791,7 +787,7 @@ namespace ALTENIX.PL.Stock
 
             // An account code not found in the account card table clears both code and name, so
             // column 3 keeps only known accounts.
-            if (ALTENIX.PL.Main.frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString() + "'").Length == 0)
+            if (ALTENIX.PL.frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString() + "'").Length == 0)
             {
                 dataGridView1.CurrentRow.Cells[3].Value = "";
                 dataGridView1.CurrentRow.Cells[4].Value = "";

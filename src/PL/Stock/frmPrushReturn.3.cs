@@ -6,8 +6,6 @@ using ALTENIX.Properties;
 using ALTENIX.BL;
 using PopupControl;
 using FastReport;
-using ProdID;
-using Sal.BL;
 
 namespace ALTENIX.PL.Stock
 {

@@ -8,7 +8,6 @@ using System.IO;
 using FastReport;
 using PopupControl;
 using ALTENIX.BL;
-using ALTENIX.BL.Voucher;
 using ALTENIX.DAL;
 using ALTENIX.PL.Account;
 using ALTENIX.PL.Voucher;

@@ -1,4 +1,3 @@
-using ALTENIX.DL;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,9 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using ALTENIX.BL;
-using ALTENIX.Tools;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

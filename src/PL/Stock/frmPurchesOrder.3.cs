@@ -5,10 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using ALTENIX.BLL.Accounts;
-using ALTENIX.BLL.Stock;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Product;
 using FastReport;
 using System.Net.NetworkInformation;
 

@@ -8,12 +8,8 @@ using System.Windows.Forms;
 using ALTENIX.BL;
 using ALTENIX.DAL;
 using System.Data.OleDb;
-using ALTENIX.Dialog;
-using ALTENIX.PL.Dialogs;
 using System.Drawing.Imaging;
-using ALTENIX.PL.Dialogs.StockDialogs;
 using System.Media;
-using ALTENIX.PL.SaleWare;
 using System.Collections;
 using FastReport;
 

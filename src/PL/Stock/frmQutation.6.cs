@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Common;
 using System.Drawing.Printing;
 using Greensoft.TlvLib;
 using FastReport.Utils;

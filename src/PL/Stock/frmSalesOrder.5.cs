@@ -682,7 +682,7 @@ namespace ALTENIX.PL.Stock
         private void btnFastReprt_Click(object sender, EventArgs e)
         {
             if (txtBook.Text == string.Empty) return;
-            ALTENIX.PL.Stock.frmFastReportVoucher frm = new ALTENIX.PL.Stock.frmFastReportVoucher();
+            ALTENIX.PL.frmFastReportVoucher frm = new ALTENIX.PL.frmFastReportVoucher();
             frm.RptNum1 = true;
             frm.lblRbtTitle1.Text = "طلبية المبيع";
             frm.voucher = "SalesOrder"; frm.book = txtBookNo.Text;

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using ALTENIX.BL;
 using ALTENIX.Properties;
 using ALTENIX.DAL;
-using ALTENIX.Utilities;
 using ZedGraph;
 using System.Drawing.Printing;
 using System.IO;

@@ -10,12 +10,7 @@ using System.Drawing.Drawing2D;
 
 
 using ALTENIX.BL;
-using ALTENIX.PL.Cach;
-using ALTENIX.PL.ReportPreviwe;
-using ALTENIX.PL.Settings;
-using ALTENIX.PL.Help;
 using FastReport;
-using ALTENIX.PL.Purch;
 using System.Management;
 using System.Security.Cryptography;
 

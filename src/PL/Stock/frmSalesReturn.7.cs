@@ -6,9 +6,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ChoeseFromListDllnamespace;
-using ALTENIX.BLL.ClsPrames;
-using ALTENIX.BLL;
 
 
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ALTENIX.BL;
 using ALTENIX.DAL;
-using ALTENIX.PL.Settings;
 using ALTENIX.Properties;
 using Button = System.Windows.Forms.Button;
 using CheckBox = System.Windows.Forms.CheckBox;
@@ -759,7 +758,7 @@ namespace ALTENIX.PL.Stock
         private void btnSelectReport_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            ALTENIX.PL.Settings.frmPrintDialog frm = new frmPrintDialog();
+            ALTENIX.PL.frmPrintDialog frm = new frmPrintDialog();
             frm.ShowDialog();
             try
             {

@@ -1,9 +1,5 @@
 using BarcodeLib;
-using ALTENIX.PL.User;
 using ALTENIX.BL;
-using ALTENIX.PL.Acount;
-using ALTENIX.PL.Admin;
-using ALTENIX.PL.Setting;
 
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using FastReport;
 using FastReport.Data;
 using ALTENIX.BL;
 using System.Data.SqlClient;
-using GregorianDateControl;
 using ALTENIX.Properties;
 using System.Net.Mail;
 using DataTable = System.Data.DataTable;

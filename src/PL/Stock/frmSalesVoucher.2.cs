@@ -4,14 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using ALTENIX.BL;
 using System.Data;
-using ALTENIX.PL.Accounts;
-using ALTENIX.PL.Payment;
 using System.Data.SqlClient;
 using ALTENIX.Properties;
 using System.Data.OleDb;
-using ALTENIX.PL.Stock.Reports;
-using ALTENIX.Aladdine;
-using ALTENIX.Resources;
 namespace ALTENIX.PL.Stock
 {
     public partial class frmSalesVoucher : Form

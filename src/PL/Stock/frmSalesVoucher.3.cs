@@ -3,9 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ALTENIX.BL.Master.AccountsTree;
-using ALTENIX.BL.Stock;
-using ALTENIX.DL;
 
 namespace ALTENIX.PL.Stock
 {

@@ -7,7 +7,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Collections;
 using ALTENIX.BL;
-using ALTENIX.BL.Sec;
 using ALTENIX.PL.Account;
 namespace ALTENIX.PL.Stock
 {

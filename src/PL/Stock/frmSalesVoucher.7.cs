@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.BL.Data;
 using ALTENIX.Properties;
 using System.Data.SqlClient;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ALTENIX.Properties;
-using ALTENIX.PL.SystemSetting;
 using ALTENIX.BL;
 using Microsoft.VisualBasic;
 using System.Data.OleDb;

@@ -7,10 +7,7 @@ using Microsoft.VisualBasic.PowerPacks.Printing;
 using System.Media;
 using System.Drawing.Printing;
 using System.Drawing;
-using ALTENIX.PL.Control;
-using Microsoft.SqlServer.Management.Smo;
 using ALTENIX;
-using ALTENIX.PL.Order;
 
 namespace ALTENIX.PL.Stock
 {

@@ -1,11 +1,7 @@
 using Aladdin.HASP;
 using FastReport;
 using FastReport.Export.Pdf;
-using Greensoft.Controls;
-using Greensoft.Sybase;
 using ALTENIX.BL;
-using ALTENIX.DAL.EDMX;
-using ALTENIX.Lip.TLV;
 using ALTENIX.PL.Account;
 using System;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using ALTENIX.BL;
-using ALTENIX.DataInfo;
 using PopupControl;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Greensoft.Controls;
 namespace ALTENIX.PL.Stock
 {
     partial class frmServiceVocher

@@ -8,7 +8,6 @@ using System.Media;
 using ALTENIX.BL;
 using ALTENIX.Properties;
 using ALTENIX.DAL;
-using ALTENIX.PL.Account.EInvoice;
 
 namespace ALTENIX.PL.Stock
 {

@@ -10,10 +10,8 @@ using System.Data;
 using FastReport;
 
 using ALTENIX.BL;
-using ALTENIX.BL.BLStock;
 using ALTENIX.PL.Account;
 using System.Diagnostics;
-using ALTENIX.PL.ArabicKeyBoard;
 
 namespace ALTENIX.PL.Stock
 {

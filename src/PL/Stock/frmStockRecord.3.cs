@@ -9,10 +9,8 @@ using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Management;
-using ALTENIX.BusinessLayer;
 using ALTENIX.BL;
 using ALTENIX.Properties;
-using ALTENIX.Entities;
 
 namespace ALTENIX.PL.Stock
 {

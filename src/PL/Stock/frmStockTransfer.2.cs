@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Management;
-using ALTENIX.BL.OverRide;
 using System.Linq;
 using FastReport;
 using System.Drawing.Imaging;

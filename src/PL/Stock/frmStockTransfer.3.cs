@@ -8,11 +8,9 @@ using System.Drawing.Printing;
 using Microsoft.Win32;
 using ALTENIX.BL;
 using ALTENIX.PL.Voucher;
-using ALTENIX.BL.PL;
 using FastReport;
 using System.Management;
 using Microsoft.VisualBasic;
-using ALTENIX.BL.DAL;
 
 namespace ALTENIX.PL.Stock
 {

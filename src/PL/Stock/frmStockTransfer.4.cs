@@ -9,9 +9,7 @@ using System.Data.SqlClient;
 using System.Collections;
 using ALTENIX.BL;
 using ALTENIX.Properties;
-using ALTENIX.DB;
 using ALTENIX.PL.Account;
-using ALTENIX.SH;
 using ALTENIX.PL;
 
 namespace ALTENIX.PL.Stock

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using ALTENIX.DAL;
-using ALTENIX.BL.StoredProcedures;
 using CompleteDateTimePicker;
 using System.IO;
 using ALTENIX.BL;

@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using FastReport;
 using ALTENIX.BL;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Coast;
-using ALTENIX.PL.Sales;
 
 namespace ALTENIX.PL.Stock
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.PL.Stock.Loadstock;
 namespace ALTENIX.PL.Stock
 {
     public partial class frmStorIn : Form

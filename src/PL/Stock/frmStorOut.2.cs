@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.Classes;
-using ALTENIX.EInvoice;
-using ALTENIX.PL.AccountFormulas;
-using ALTENIX.PL.API;
 using ALTENIX.Properties;
 namespace ALTENIX.PL.Stock
 {

@@ -5,7 +5,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using Dbase;
 using FastReport;
 using FastReport.Data;
 using System.Collections;
@@ -20,7 +19,6 @@ using ALTENIX.PL.Account;
 using ALTENIX.PL.Voucher;
 using System.Resources;
 using System.Reflection;
-using Greenshot;
 namespace ALTENIX.PL.Stock
 {
     public partial class frmStorOut : Form

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using ALTENIX.BL;
 using ALTENIX.DAL;
 using ALTENIX.Properties;
-using ALTENIX.PL.Reports;
 using System.IO;
 
 namespace ALTENIX.PL.Stock

@@ -4,12 +4,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PL.Lib;
 using System.Reflection;
 using ALTENIX.BL;
-using ALTENIX.PL.SystemSetting;
-using ALTENIX.Object;
-using ALTENIX.PL.Printing;
 using ALTENIX.PL.Stock;
 
 namespace ALTENIX.PL.Stock

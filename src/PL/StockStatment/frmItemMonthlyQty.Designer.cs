@@ -7,10 +7,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ALTENIX.BL;
-using ALTENIX.PL.Reports;
 using ALTENIX.PL.Stock;
 using System.Reflection;
-using ALTENIX.PL.ReceptQut;
 
 namespace ALTENIX.PL.StockStatment
 {

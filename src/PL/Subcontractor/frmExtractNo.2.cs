@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ALTENIX.DL;
 using ALTENIX.BL;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Resources;
 using ZedGraph;
 using FastReport;
-using ALTENIX.FR.Subcontractor;
 using ALTENIX;
 
 

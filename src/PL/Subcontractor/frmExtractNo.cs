@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
 using FastReport;
-using ALTENIX.PL.Subcontractor.Reports;
 using FastReport.Preview;
 
 namespace ALTENIX.PL.Subcontractor

@@ -3,9 +3,7 @@ namespace ALTENIX.PL.Subcontractor
     using FastReport;
     using FastReport.Export.Pdf;
     using ALTENIX;
-    using ALTENIX.BU;
     using ALTENIX.Properties;
-    using ALTENIX.SetForms;
     using System;
     using System.ComponentModel;
     using System.Data;

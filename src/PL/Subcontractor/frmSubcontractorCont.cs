@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using System.Data.SqlClient;
 
-using Microsoft.SqlServer.Management.Smo;
 
 
 using System.Linq;

@@ -1,16 +1,11 @@
 using ALTENIX.DAL;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Genral;
-using ALTENIX.PL.Initialization;
-using ALTENIX.PL.Other;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ALTENIX.PL.Ehsbat;
-using ALTENIX.PL.ElectInvoice;
 
 namespace ALTENIX.PL.Voucher
 {

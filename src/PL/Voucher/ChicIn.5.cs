@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Security.Principal;
-using ALTENIX.ClsVo;
 using FastReport.Export.Pdf;
 using ALTENIX.BL;
 using ALTENIX.PL;
@@ -762,7 +761,7 @@ namespace ALTENIX.PL.Voucher
             // The quick report needs txtBook filled. It is then opened for the book number in
             // txtBookNo.
             if (txtBook.Text == string.Empty) return;
-            ALTENIX.PL.Reports.frmFastReportVoucher frmFastReport = new ALTENIX.PL.Reports.frmFastReportVoucher();
+            ALTENIX.PL.frmFastReportVoucher frmFastReport = new ALTENIX.PL.frmFastReportVoucher();
             frmFastReport.voucher = "RecChkReceipt";
             frmFastReport.book = txtBookNo.Text;
             frmFastReport.RptNum1 = true; frmFastReport.RptNum2 = true;

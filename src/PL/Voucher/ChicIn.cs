@@ -6,12 +6,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.DL;
 using FastReport;
-using ALTENIX.PL.HELP;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using ALTENIX.PL.Report;
 using System.Collections;
 
 namespace ALTENIX.PL.Voucher

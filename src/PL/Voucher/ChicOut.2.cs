@@ -9,8 +9,6 @@ using ALTENIX.PL.Account;
 using ALTENIX.PL.Voucher;
 using System.Data;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
 using System.Drawing.Printing;
 using System.Threading;
 using System.Linq;

@@ -3,14 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.BL.INCOM;
 using ALTENIX.PL.Account;
 using System.Data;
 using ALTENIX.PL;
 using ALTENIX.Properties;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing.Printing;
-using ALTENIX.PL.Voucher.Payment;
 using FastReport;
 using System.Data.SqlClient;
 using FastReport.Utils;
@@ -19,8 +17,6 @@ using System.Security.Cryptography;
 using System.Data.SqlTypes;
 using FastReport.Barcode;
 using System.Data.Sql;
-using Microsoft.SqlServer.Management.Smo;
-using ALTENIX.BL.STOK;
 using ALTENIX;
 
 namespace ALTENIX.PL.Voucher

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.BaseData;
 using ALTENIX.Properties;
 using ALTENIX.PL;
 using Greensoft.TlvLib;
@@ -567,7 +566,7 @@ namespace ALTENIX.PL.Voucher
                 ALTENIX.PL.frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً\nDocument Status is Frozen"; ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red; ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption; ALTENIX.PL.frmOK.get_Ok.ShowDialog();
                 return;
             }
-            ALTENIX.PL.Voucher.frmAddAttachToVoucher frm = new ALTENIX.PL.Voucher.frmAddAttachToVoucher();
+            ALTENIX.PL.frmAddAttachToVoucher frm = new ALTENIX.PL.frmAddAttachToVoucher();
             frm.Doc = this.txtDoc.Text;
             frm.Voucher = "ChicOut";
             frm.VoucherID = txtLastIntID.Text;
@@ -600,7 +599,7 @@ namespace ALTENIX.PL.Voucher
             DataTable gr_dt = new DataTable();
             gr_dt = acc.get_last_ChecueOutNo_no(Convert.ToInt32(txtBookNo.Text));
             if (gr_dt.Rows.Count == 0) return;
-            ALTENIX.PL.frmDeleteGroup frm = new ALTENIX.PL.frmDeleteGroup();
+            ALTENIX.PL.Voucher.frmDeleteGroup frm = new ALTENIX.PL.Voucher.frmDeleteGroup();
             frm.lblFrom1.Text = txtStartNo.Text;
             frm.lblEntCount.Text = gr_dt.Rows[gr_dt.Rows.Count - 1][0].ToString();
             frm.txtBookNo.Text = txtBookNo.Text;

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using ALTENIX.BLL.Account;
-using ALTENIX.PL.Hr;
-using ALTENIX.PL.MainForm;
-using ALTENIX.PL.Sys;
 
 namespace ALTENIX.PL.Voucher
 

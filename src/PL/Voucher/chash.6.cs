@@ -12,16 +12,10 @@ using Microsoft.VisualBasic.PowerPacks;
 using Microsoft.VisualBasic.PowerPacks.Printing;
 using Microsoft.Win32;
 using Microsoft.SqlServer;
-using Microsoft.SqlServer.Management.Smo;
 using ZedGraph;
 using ALTENIX.BL;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Search;
-using ALTENIX.PL.librarie;
-using ALTENIX.PL.FastReport;
 using ALTENIX.PL.Voucher;
-using ALTENIX.PL.MasterTables;
-using ALTENIX.PL.Settings;
 
 
 namespace ALTENIX.PL.Voucher
@@ -318,7 +312,7 @@ namespace ALTENIX.PL.Voucher
         {
             ALTENIX.Properties.Settings.Default.cashBook = this.txtBookNo.Text;
             ALTENIX.Properties.Settings.Default.Save();
-            ALTENIX.PL.Account.frmCashBook frm = new ALTENIX.PL.Account.frmCashBook();
+            ALTENIX.PL.Voucher.frmCashBook frm = new ALTENIX.PL.Voucher.frmCashBook();
             frm.ShowDialog();
             if (frm.select == 1)
             {
@@ -583,7 +577,7 @@ namespace ALTENIX.PL.Voucher
         {
             if (txtBook.Text == string.Empty)
                 return;
-            ALTENIX.PL.FastReport.frmFastReportVoucher frm = new ALTENIX.PL.FastReport.frmFastReportVoucher();
+            ALTENIX.PL.frmFastReportVoucher frm = new ALTENIX.PL.frmFastReportVoucher();
             frm.voucher = "JournalFund";
             frm.book = txtBookNo.Text;
             frm.RptNum1 = true;
@@ -735,12 +729,12 @@ namespace ALTENIX.PL.Voucher
             {
                 // Direct printing skips the dialog and takes the copy count from the
                 // printer-selection form.
-                report.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.Settings.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
+                report.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
                 report.Print();
             }
             if (PrintMode == "prevew")
             {
-                ALTENIX.PL.FastReport.frmFastReportPrintPrevew frm = new ALTENIX.PL.FastReport.frmFastReportPrintPrevew();
+                ALTENIX.PL.frmFastReportPrintPrevew frm = new ALTENIX.PL.frmFastReportPrintPrevew();
                 // In preview, the print dialog is turned back on for printing from the preview
                 // window.
                 report.PrintSettings.ShowDialog = true;

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using ALTENIX.BL;
-using ALTENIX.PL.Properties;
-using ALTENIX.RF;
 
 namespace ALTENIX.PL.Voucher
 {

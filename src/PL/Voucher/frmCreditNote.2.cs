@@ -650,7 +650,7 @@ namespace ALTENIX.PL.Voucher
         {
             if (txtBook.Text == string.Empty) return;
 
-            ALTENIX.PL.Voucher.frmFastReportVoucher frm = new ALTENIX.PL.Voucher.frmFastReportVoucher();
+            ALTENIX.PL.frmFastReportVoucher frm = new ALTENIX.PL.frmFastReportVoucher();
             frm.voucher = "CreditNot";
             frm.book = txtBookNo.Text;
             frm.RptNum1 = true;

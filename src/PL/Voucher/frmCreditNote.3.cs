@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ALTENIX.DAL;
 using ALTENIX.Properties;
-using Hasp;
 using CompleteDateTimePicker;
 using System.Text;
 using BarcodeLib;

@@ -2,10 +2,8 @@ using System;
 using ALTENIX.BL;
 using System.Data;
 using System.Windows.Forms;
-using ALTENIX.PL.Resources;
 using Greensoft.TlvLib;
 using ALTENIX.DAL;
-using ALTENIX.Controller;
 using System.IO;
 using FastReport.Export.OpenXml;
 

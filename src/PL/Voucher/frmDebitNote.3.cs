@@ -7,23 +7,16 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using ALTENIX;
 using ALTENIX.PL;
-using ALTENIX.PL.Inventory;
 using ALTENIX.PL.Voucher;
-using ALTENIX.PL.Report;
-using ALTENIX.PL.Masters;
 using ALTENIX.PL.Master;
-using ALTENIX.DL;
 using System.Data.SqlClient;
 using FastReport;
 using FastReport.Data;
 using FastReport.Export.Pdf;
 using FastReport.Preview;
-using ALTENIX.PL.GST;
-using ALTENIX.DL.Admin;
 using System.Management;
 using Greensoft;
 using Greensoft.TlvLib;
-using Microsoft.SqlServer.Management.Common;
 
 
 namespace ALTENIX.PL.Voucher

@@ -14,7 +14,6 @@ using Greensoft.TlvLib;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Text;
-using ALTENIX.PL.Reports;
 
 namespace ALTENIX.PL.Voucher
 {

@@ -7,7 +7,6 @@ using ALTENIX.Properties;
 using ALTENIX.PL;
 using BarcodeLib;
 using System.Linq;
-using ALTENIX.PL.GriedControls;
 
 namespace ALTENIX.PL.Voucher
 {

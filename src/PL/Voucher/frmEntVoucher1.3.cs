@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
-using ALTENIX.PL.Message;
 using CompleteDateTimePicker;
 using System.Drawing;
 

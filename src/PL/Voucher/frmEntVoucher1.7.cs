@@ -8,23 +8,12 @@ using System.Data.SqlClient;
 using System.IO;
 using Greensoft.TlvLib;
 using System.Reflection;
-using MyCostume;
 using ZedGraph;
 using Aladdin.HASP;
 using BarcodeLib;
 using ALTENIX.BL;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Banks;
-using ALTENIX.PL.Item;
-using ALTENIX.PL.Management.Report;
-using ALTENIX.PL.Sales;
-using ALTENIX.PL.Customer;
 using ALTENIX.PL.Voucher;
-using ALTENIX.PL.Supplier;
-using ALTENIX.PL.Payment;
-using ALTENIX.PL.Services;
-using ALTENIX.PL.RentAndCons;
-using ALTENIX.PL.FixedAssets;
 using ALTENIX;
 
 namespace ALTENIX.PL.Voucher

@@ -2,8 +2,6 @@ namespace ALTENIX.PL.Voucher
 {
     using ALTENIX.BL;
     using ALTENIX.PL.Account.AccStatment;
-    using ALTENIX.PL.Reports;
-    using ALTENIX.PL.Serach;
     using ALTENIX.Properties;
     using System;
     using System.Data;

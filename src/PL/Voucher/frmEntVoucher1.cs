@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using ALTENIX.DL;
 using ALTENIX.BL;
 using System.Collections;
 using System.Collections.Generic;

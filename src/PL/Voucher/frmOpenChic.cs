@@ -1770,7 +1770,7 @@ namespace ALTENIX.PL.Voucher
             {
                 // Prints automatically after saving only when owner column 14 is true and the
                 // batch ended up posted.
-                ALTENIX.PL.Journal.frmPrintOption opt = new ALTENIX.PL.Journal.frmPrintOption();
+                ALTENIX.PL.frmPrintOption opt = new ALTENIX.PL.frmPrintOption();
                 opt.TableTitle = this.Text;
                 opt.load();
                 opt.TheDataGridView = dataGridView1;
@@ -2409,7 +2409,7 @@ namespace ALTENIX.PL.Voucher
 
         private void btnAddAttach_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Journal.frmAddAttachToVoucher frm = new ALTENIX.PL.Journal.frmAddAttachToVoucher();
+            ALTENIX.PL.frmAddAttachToVoucher frm = new ALTENIX.PL.frmAddAttachToVoucher();
             frm.Doc = txtDoc.Text;
             frm.Voucher = "OpenChic";
             frm.VoucherID = txtLastIntID.Text;
@@ -2526,7 +2526,7 @@ namespace ALTENIX.PL.Voucher
 
         private void button1_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Journal.frmGetAttachVoucher frm = new ALTENIX.PL.Journal.frmGetAttachVoucher();
+            ALTENIX.PL.frmGetAttachVoucher frm = new ALTENIX.PL.frmGetAttachVoucher();
             frm.IsChic = true;
             frm.doc = this.txtLastIntID.Text;
             frm.lblVoucher.Text = "المرفقات الخاصة بالسند " + this.txtDoc.Text;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Items;
 using ALTENIX.PL.Stock;
 using System.Linq;
 using System.Collections;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using ALTENIX.PL.FilesInformation;
 
 namespace ALTENIX.PL.Voucher
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using ALTENIX.PL.Voucher.Report;
 using ZedGraph;
 using System.Drawing.Printing;
 using WIA;

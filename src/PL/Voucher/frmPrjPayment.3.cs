@@ -3,11 +3,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.Properties;
-using ALTENIX.Class;
 using ALTENIX.PL;
 using ALTENIX.PL.Voucher;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.HR;
 
 namespace ALTENIX.PL.Voucher
 {

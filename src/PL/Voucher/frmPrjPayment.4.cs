@@ -7,7 +7,6 @@ using ZedGraph;
 using System.Drawing.Drawing2D;
 using ALTENIX.Properties;
 using ALTENIX.BL;
-using ALTENIX.DataBase;
 
 namespace ALTENIX.PL.Voucher
 {

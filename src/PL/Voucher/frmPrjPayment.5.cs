@@ -16,7 +16,6 @@ using DataTable = System.Data.DataTable;
 using Microsoft.Office.Interop.Access;
 using Application = Microsoft.Office.Interop.Access.Application;
 using CurrencyInfo1 = ALTENIX.BL.CurrencyInfo;
-using View = Microsoft.Office.Interop.Access.View;
 
 namespace ALTENIX.PL.Voucher
 {

@@ -434,7 +434,7 @@ namespace ALTENIX.PL.Voucher
                 frmTowBtn.get_TowBtn.lblText.Text = "اعادة ترقيم الدفتر بتسلسل تصاعدى واعادة تسمية المستند الموافق للرقم المتسلسل ؟";
                 frmTowBtn.get_TowBtn.lblText.BackColor = System.Drawing.SystemColors.ButtonFace;
                 frmTowBtn.get_TowBtn.ShowDialog();
-                if (ALTENIX.PL.Voucher.frmTowBtn.get_TowBtn.select == 1)
+                if (ALTENIX.PL.frmTowBtn.get_TowBtn.select == 1)
                 {
                     // Runs only after confirmation in the two-button dialog. The form then reloads
                     // to show the new numbers.

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using ALTENIX.Classes;
 
 
 namespace ALTENIX.PL.Voucher

@@ -7,8 +7,6 @@ using System.Resources;
  using System.Data.SqlClient;
 using ALTENIX.PL.Account;
 using ALTENIX.PL.Account.AccStatment;
-using ALTENIX.PL.BackUp;
-using ALTENIX.PL.Hr.Visa;
 using ALTENIX.Properties;
 
  namespace ALTENIX.PL.Voucher
@@ -734,26 +732,26 @@ using ALTENIX.Properties;
                 return;
             }
             if (txtDoc.Text == string.Empty) return;
-            if (ALTENIX.frmMain.get_main.journal==null)
+            if (ALTENIX.PL.frmMain.get_main.journal==null)
             {
-                ALTENIX.frmMain.get_main.journal = new frmJournalReprt();
+                ALTENIX.PL.frmMain.get_main.journal = new frmJournalReprt();
                  ALTENIX.PL.Account.frmSearchOption.frm = null;
-                 ALTENIX.frmMain.get_main.journal.stat = 0;
-                 ALTENIX.frmMain.get_main.journal.Doc = txtDoc.Text;
-                 ALTENIX.frmMain.get_main.journal.MdiParent = ALTENIX.frmMain.get_main;
-                 ALTENIX.frmMain.get_main.journal.Show();
+                 ALTENIX.PL.frmMain.get_main.journal.stat = 0;
+                 ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
+                 ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main;
+                 ALTENIX.PL.frmMain.get_main.journal.Show();
             }
             else
             {
                 // An open journal window is closed and replaced, so the journal always shows this
                 // document.
-                ALTENIX.frmMain.get_main.journal.Close();
-                ALTENIX.frmMain.get_main.journal = new frmJournalReprt();
+                ALTENIX.PL.frmMain.get_main.journal.Close();
+                ALTENIX.PL.frmMain.get_main.journal = new frmJournalReprt();
                  ALTENIX.PL.Account.frmSearchOption.frm = null;
-                 ALTENIX.frmMain.get_main.journal.stat = 0;
-                 ALTENIX.frmMain.get_main.journal.Doc = txtDoc.Text;
-                 ALTENIX.frmMain.get_main.journal.MdiParent = ALTENIX.frmMain.get_main;
-                 ALTENIX.frmMain.get_main.journal.Show();
+                 ALTENIX.PL.frmMain.get_main.journal.stat = 0;
+                 ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
+                 ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main;
+                 ALTENIX.PL.frmMain.get_main.journal.Show();
             }
         }
 

@@ -8,7 +8,6 @@ using ALTENIX.PL;
 using ALTENIX.PL.Account;
 using System.Data;
 using System.Linq;
-using ALTENIX.PL.main;
 using System.Management;
 
 

@@ -1002,7 +1002,7 @@ namespace ALTENIX.PL.Account.AccStatment
 
         private void btnFastReprt_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.frmFastReportVoucher frm = new ALTENIX.PL.Account.AccStatment.frmFastReportVoucher();
+            ALTENIX.PL.frmFastReportVoucher frm = new ALTENIX.PL.frmFastReportVoucher();
             frm.voucher = "AsmTrialBalance";
             frm.book = "1";
             frm.RptNum1 = true;
