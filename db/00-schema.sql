@@ -1,0 +1,1 @@
+-- Schema of the altenix database (placeholder; the database side fills db/).
