@@ -597,7 +597,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnBookPass_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Voucher.frmBookPassword frm = new ALTENIX.PL.Voucher.frmBookPassword();
+            ALTENIX.PL.frmBookPassword frm = new ALTENIX.PL.frmBookPassword();
             // A book password can be set only once a book is chosen.
             if (txtBookNo.Text == string.Empty) return;
             frm.SetPassord = true ;

@@ -421,7 +421,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnBookPass_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmBookPassword bookPass = new ALTENIX.PL.Stock.frmBookPassword();
+            ALTENIX.PL.frmBookPassword bookPass = new ALTENIX.PL.frmBookPassword();
             if (txtBookNo.Text == string.Empty)
                 return;
             // SetPassord true opens the dialog in set mode, for this book under the "StockTrans"
@@ -457,7 +457,7 @@ namespace ALTENIX.PL.Stock
             {
 
                 ALTENIX.PL.frmMain.get_main.journal = new ALTENIX.PL.Account.AccStatment.frmJournalReprt();
-                ALTENIX.PL.Account.AccStatment.frmSearchOption.frm = null;
+                ALTENIX.PL.frmSearchOption.frm = null;
                 ALTENIX.PL.frmMain.get_main.journal.stat = 0;
                 ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
                 ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main;
@@ -467,7 +467,7 @@ namespace ALTENIX.PL.Stock
             {
                 ALTENIX.PL.frmMain.get_main.journal.Close();
                 ALTENIX.PL.frmMain.get_main.journal = new ALTENIX.PL.Account.AccStatment.frmJournalReprt();
-                ALTENIX.PL.Account.AccStatment.frmSearchOption.frm = null;
+                ALTENIX.PL.frmSearchOption.frm = null;
                 ALTENIX.PL.frmMain.get_main.journal.stat = 0;
                 ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
                 ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main;

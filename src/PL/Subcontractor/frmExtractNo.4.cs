@@ -433,7 +433,7 @@ namespace ALTENIX.PL.Subcontractor
             if (ALTENIX.PL.frmMain.get_main.journal == null)
             {
                 ALTENIX.PL.frmMain.get_main.journal = new ALTENIX.PL.Account.AccStatment.frmJournalReprt();
-                ALTENIX.PL.Account.AccStatment.frmSearchOption.frm = null;
+                ALTENIX.PL.frmSearchOption.frm = null;
                 ALTENIX.PL.frmMain.get_main.journal.stat = 0;
                 ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
                 ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main as Form;
@@ -444,7 +444,7 @@ namespace ALTENIX.PL.Subcontractor
             ALTENIX.PL.frmMain.get_main.journal.Close();
 
             ALTENIX.PL.frmMain.get_main.journal = new ALTENIX.PL.Account.AccStatment.frmJournalReprt();
-            ALTENIX.PL.Account.AccStatment.frmSearchOption.frm = null;
+            ALTENIX.PL.frmSearchOption.frm = null;
             ALTENIX.PL.frmMain.get_main.journal.stat = 0;
             ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
             ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main as Form;

@@ -446,7 +446,7 @@ namespace ALTENIX.PL.Voucher
         /// </summary>
         private void btnBookPass_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.frmBookPassword frm = new frmBookPassword();
+            ALTENIX.PL.frmBookPassword frm = new frmBookPassword();
             if (txtBookNo.Text == string.Empty)
                 return;
             frm.SetPassord = true;

@@ -633,7 +633,7 @@ namespace ALTENIX.PL.Voucher
        
         private void btnBookPass_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Voucher.frmBookPassword frm = new frmBookPassword();
+            ALTENIX.PL.frmBookPassword frm = new frmBookPassword();
             // Without a book number there is no book to protect, so the dialog is not shown.
             if (txtBookNo.Text == string.Empty) return;
             frm.SetPassord = true;

@@ -735,7 +735,7 @@ using ALTENIX.Properties;
             if (ALTENIX.PL.frmMain.get_main.journal==null)
             {
                 ALTENIX.PL.frmMain.get_main.journal = new frmJournalReprt();
-                 ALTENIX.PL.Account.frmSearchOption.frm = null;
+                 ALTENIX.PL.frmSearchOption.frm = null;
                  ALTENIX.PL.frmMain.get_main.journal.stat = 0;
                  ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
                  ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main;
@@ -747,7 +747,7 @@ using ALTENIX.Properties;
                 // document.
                 ALTENIX.PL.frmMain.get_main.journal.Close();
                 ALTENIX.PL.frmMain.get_main.journal = new frmJournalReprt();
-                 ALTENIX.PL.Account.frmSearchOption.frm = null;
+                 ALTENIX.PL.frmSearchOption.frm = null;
                  ALTENIX.PL.frmMain.get_main.journal.stat = 0;
                  ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
                  ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main;
