@@ -210,9 +210,6 @@ namespace ALTENIX.PL
         public int edit = 0;
         frmOK ok = new frmOK();
         frmTowBtn btn = new frmTowBtn();
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ToolStripMenuItem المشاريعToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem مركزالكلفةToolStripMenuItem;
 
         /// <summary>
         /// Deleting a row is always cancelled, so the Delete key cannot remove a user from the
