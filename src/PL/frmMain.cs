@@ -53,10 +53,29 @@ namespace ALTENIX.PL
         public bool contPermmision = true;
         public bool CostPermission = true;
 
+        // The administrator's tools, which have no permission flag of their own.
+        ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
+
         public frmMain()
         {
             InitializeComponent();
             if (frm == null) frm = this;
+            الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
+            Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
+            Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
+            Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
+            Admin.DropDownItems.Add("المستخدمون الحاليون", null, delegate { open(frmCurrentUser.get_User); });
+            menuStrip1.Items.Add(Admin);
+        }
+
+        /// <summary>
+        /// Shows a form inside the main window.
+        /// </summary>
+        void open(Form form)
+        {
+            form.MdiParent = this;
+            form.Show();
+            form.BringToFront();
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -72,6 +91,8 @@ namespace ALTENIX.PL
         {
             modify_name();
             menu_permissions();
+            DataTable admin = gen.chech_admin_user(Settings.Default.User);
+            Admin.Visible = admin.Rows.Count > 0 && admin.Rows[0][2].ToString() == "1";
             gen.call_Load_card();
         }
 
