@@ -1,0 +1,26 @@
+-- What the program cannot start without: the administrator, its rights, the company row,
+-- the administrator options and the printing switches.
+
+-- Administrator "admin", password "admin" in the form ALTENIXLicense.Encrypt sends it
+-- (Base64 of SHA-256 of the UTF-8 bytes); ID 1 makes it the administrator.
+INSERT INTO Users_tb (ID, UserName, Password, Unpost, ReadOnly, Post, ChkCkecked, ShowCostPrice, ModfiyCashAcc)
+VALUES (1, 'admin', encode(sha256(convert_to('admin', 'UTF8')), 'base64'), true, false, true, true, true, true);
+SELECT setval(pg_get_serial_sequence('users_tb', 'id'), 1);
+
+-- Every menu right for the administrator.
+INSERT INTO MenuPermission_tb
+SELECT * FROM jsonb_populate_record(NULL::MenuPermission_tb,
+    (SELECT jsonb_object_agg(column_name, true) FROM information_schema.columns
+     WHERE table_schema = 'public' AND table_name = 'menupermission_tb' AND data_type = 'boolean')
+    || '{"username": "admin"}');
+
+-- Every document right for the administrator.
+SELECT UpdateEmptyCmdSecre('admin');
+
+-- The company row (settings at their defaults; the name is set in the program).
+INSERT INTO Owner_tb (ID, CoNameArb, CoNameEn) VALUES (1, 'الشركة', 'Company');
+SELECT setval(pg_get_serial_sequence('owner_tb', 'id'), 1);
+
+-- Administrator options and printing switches (Access reports, no FastReport templates).
+INSERT INTO AdminOption_tb DEFAULT VALUES;
+INSERT INTO FastReportRpt_tb DEFAULT VALUES;
