@@ -141,6 +141,13 @@ class Session(TcpClient client)
         var f = Lookup(bare) ?? throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
         var cmd = new NpgsqlCommand { Connection = pg };
         var args = new List<string>();
+        if (f.Args is [("params", "jsonb")])   // over PostgreSQL's 100 arguments: one JSON object of them all
+        {
+            var all = ps.ToDictionary(p => p.Name.TrimStart('@'), p => p.Value is DBNull ? null : p.Value);
+            cmd.Parameters.Add(new NpgsqlParameter { Value = System.Text.Json.JsonSerializer.Serialize(all) });
+            args.Add("params => $1::jsonb");
+            ps = [];
+        }
         foreach (var (pn, v) in ps)
         {
             var a = f.Args.Find(x => string.Equals(x.Name, pn.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
