@@ -1,0 +1,60 @@
+// Stand-in for CompleteDateTimePicker: a small working replacement written from the callers' usage.
+// A DateTimePicker that shows DateFormat and TimeFormat. MinDate, MaxDate and Value are kept inside
+// the range a DateTimePicker supports; a Value before that range (the designer code's DateTime(0),
+// an empty date) shows today, as the forms' own empty-date check does.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CompleteDateTimePicker
+{
+    public class CompleteDateTimePickerControl : DateTimePicker
+    {
+        private string dateFormat = "";
+        private string timeFormat = "";
+
+        public CompleteDateTimePickerControl()
+        {
+            Format = DateTimePickerFormat.Custom;
+        }
+
+        public string DateFormat
+        {
+            get { return dateFormat; }
+            set { dateFormat = value ?? ""; CustomFormat = (dateFormat + " " + timeFormat).Trim(); }
+        }
+
+        public string TimeFormat
+        {
+            get { return timeFormat; }
+            set { timeFormat = value ?? ""; CustomFormat = (dateFormat + " " + timeFormat).Trim(); }
+        }
+
+        public new DateTime MinDate
+        {
+            get { return base.MinDate; }
+            set { base.MinDate = Clamp(value, MinimumDateTime, MaximumDateTime); }
+        }
+
+        public new DateTime MaxDate
+        {
+            get { return base.MaxDate; }
+            set { base.MaxDate = Clamp(value, MinimumDateTime, MaximumDateTime); }
+        }
+
+        public new DateTime Value
+        {
+            get { return base.Value; }
+            set { base.Value = Clamp(value < MinimumDateTime ? DateTime.Now : value, base.MinDate, base.MaxDate); }
+        }
+
+        public int SelectionStart { get; set; }
+        public int SelectionLength { get; set; }
+        public Color BorderColor { get; set; }
+
+        private static DateTime Clamp(DateTime value, DateTime min, DateTime max)
+        {
+            return value < min ? min : value > max ? max : value;
+        }
+    }
+}
