@@ -13,7 +13,6 @@ using System.IO;
 #endregion
 
 using FastReport;
-using FastReport.Utils;
 using ALTENIX.PL;
 using ALTENIX.DAL;
 namespace ALTENIX.PL.OwnerExtract

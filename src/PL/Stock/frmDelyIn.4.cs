@@ -7,7 +7,6 @@ using ALTENIX.BL;
 using ALTENIX.PL.Account;
 using ALTENIX.Properties;
 using Microsoft.VisualBasic;
-using FastReport.Utils;
 using System.Media;
 using ZedGraph;
 using System.Net.NetworkInformation;

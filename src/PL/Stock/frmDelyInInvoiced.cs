@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using ALTENIX.DAL;
 using FastReport;
-using FastReport.Utils;
 using System.Data.SqlClient;
 using ALTENIX.BL;
 using System.Security.Cryptography;

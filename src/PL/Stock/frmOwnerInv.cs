@@ -664,7 +664,7 @@ namespace ALTENIX.PL.Stock
 
                 // Any search window already open is closed, so only one works on the grid at a
                 // time.
-                Form fc = Application.OpenForms["frmColumnsSearch"];
+                Form fc = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (fc != null)
                     fc.Close();
 

@@ -10,7 +10,6 @@ using FastReport;
 using ALTENIX.PL.Account;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using FastReport.Utils;
 using ALTENIX.Properties;
 using ALTENIX.PL.Stock;
 

@@ -8,8 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Aladdin.HASP;
 using FastReport;
-using FastReport.Export.Pdf;
-using FastReport.Utils;
 using Greensoft;
 using ALTENIX.BL;
 using ALTENIX.Properties;

@@ -5,7 +5,6 @@ using ALTENIX.BL;
 using ALTENIX.Properties;
 using ZedGraph;
 using PopupControl;
-using FastReport.Data;
 using FastReport;
 using System.Drawing.Drawing2D;
 using System.Data.SqlClient;

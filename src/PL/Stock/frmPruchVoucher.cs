@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Data.SqlClient;
 using ZedGraph;
 using FastReport;
-using FastReport.Data;
 using System.Timers;
 using Greensoft.TlvLib;
 

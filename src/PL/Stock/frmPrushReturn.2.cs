@@ -6,7 +6,6 @@ using System.Linq;
 using System.Management;
 using System.Net.Mail;
 using System.Windows.Forms;
-using FastReport.Export.Pdf;
 using Microsoft.SqlServer.Server;
 using Greensoft.TlvLib;
 using ALTENIX.BL;

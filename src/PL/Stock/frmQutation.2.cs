@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using ALTENIX.BL;
 using System.Data.SqlClient;
 using PopupControl;
-using FastReport.Utils;
 using FastReport;
 using ALTENIX.Properties;
 using ZedGraph;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using Greensoft.TlvLib;
-using FastReport.Utils;
 using FastReport;
 using System.Linq;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using FastReport;
-using FastReport.Data;
 using ALTENIX.BL;
 using System.Data.SqlClient;
 using ALTENIX.Properties;

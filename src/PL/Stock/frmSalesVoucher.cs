@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ALTENIX.BL;
 using System.Collections;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using System.Media;
 using System.Drawing.Printing;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using Aladdin.HASP;
 using FastReport;
-using FastReport.Export.Pdf;
 using ALTENIX.BL;
 using ALTENIX.PL.Account;
 using System;

@@ -10,8 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.Properties;
 using FastReport;
-using FastReport.Data;
-using FastReport.Barcode;
 
 namespace ALTENIX.PL.Stock
 {

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.Data.Sql;
 using System.Management;
 using FastReport;
-using FastReport.Export.Pdf;
 
 using ALTENIX.BL;
 using ALTENIX.DAL;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using FastReport;
-using FastReport.Data;
 using System.Collections;
 using System.Data;
 using System.IO.Ports;

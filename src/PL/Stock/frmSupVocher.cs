@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Linq;
 using ALTENIX.BL ;
 using ALTENIX.DAL;
-using FastReport.Design.PageDesigners.Code;
 
 namespace ALTENIX.PL.Stock 
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using FastReport;
-using FastReport.Data;
 using System.Drawing;
 
 namespace ALTENIX.PL.StockStatment

@@ -1,7 +1,6 @@
 namespace ALTENIX.PL.Subcontractor
 {
     using FastReport;
-    using FastReport.Export.Pdf;
     using ALTENIX;
     using ALTENIX.Properties;
     using System;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Security.Principal;
-using FastReport.Export.Pdf;
 using ALTENIX.BL;
 using ALTENIX.PL;
 using System.Resources;

@@ -11,11 +11,8 @@ using System.Windows.Forms.VisualStyles;
 using System.Drawing.Printing;
 using FastReport;
 using System.Data.SqlClient;
-using FastReport.Utils;
-using FastReport.Data;
 using System.Security.Cryptography;
 using System.Data.SqlTypes;
-using FastReport.Barcode;
 using System.Data.Sql;
 using ALTENIX;
 

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using PopupControl;
 using CompleteDateTimePicker;
 using Microsoft.VisualBasic.PowerPacks;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using Microsoft.Win32;
 using Microsoft.SqlServer;
 using ZedGraph;

@@ -14,12 +14,10 @@ using System.Data.SqlClient;
 using FastReport;
 using ALTENIX.BL;
 
-using FastReport.Data;
 using System.IO.Compression;
 using Aladdin.HASP;
 
 using System.Security.Cryptography;
-using Greensoft.TlvLib.Tags;
 
 using Greensoft.TlvLib;
 

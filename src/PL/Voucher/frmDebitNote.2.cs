@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Greensoft.TlvLib;
 using ALTENIX.DAL;
 using System.IO;
-using FastReport.Export.OpenXml;
 
 namespace ALTENIX.PL.Voucher {
     public partial class frmDebitNote : Form {

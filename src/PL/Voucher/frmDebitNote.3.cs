@@ -11,8 +11,6 @@ using ALTENIX.PL.Voucher;
 using ALTENIX.PL.Master;
 using System.Data.SqlClient;
 using FastReport;
-using FastReport.Data;
-using FastReport.Export.Pdf;
 using FastReport.Preview;
 using System.Management;
 using Greensoft;

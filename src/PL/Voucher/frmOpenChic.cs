@@ -385,7 +385,7 @@ namespace ALTENIX.PL.Voucher
             // Reads the batch list and options, sets the navigation buttons, and loads the current
             // batch. With no batches, it returns after disabling the record buttons and never
             // touches the grid.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
             this.BringToFront();
             this.Focus();
             this.KeyPreview = true;
@@ -1477,7 +1477,7 @@ namespace ALTENIX.PL.Voucher
                 frm.dgv = dataGridView1;
                 frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
-                Form fs = Application.OpenForms["frmColumnsSearch"];
+                Form fs = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (fs != null) fs.Close();
                 frm.Show(this);
             }

@@ -492,7 +492,7 @@ namespace ALTENIX.PL.Account.AccStatment
                 fr.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column-search window stays open, because an existing one is closed
                 // before the new one is shown.
-                Form existingFrm = Application.OpenForms["frmColumnsSearch"];
+                Form existingFrm = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (existingFrm != null) existingFrm.Close();
                 fr.Show(this);
 
