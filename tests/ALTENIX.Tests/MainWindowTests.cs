@@ -1,0 +1,38 @@
+// The main window's menu follows the logged-in user's row of get_menu_permmesions: a user without a
+// row gets the empty one (nothing allowed), the seeded administrator gets everything.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using ALTENIX.PL;
+using ALTENIX.Properties;
+using Xunit;
+
+// The program keeps one main window and one set of settings: its tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ALTENIX.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void MenuItemsAreEnabledFromTheUsersRights()
+        {
+            string user = Settings.Default.User;
+            try
+            {
+                Settings.Default.User = "clerk" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                frmMain.get_main.Call_LoginDB();
+                Assert.False(frmMain.get_main.سندالقيدToolStripMenuItem.Enabled);
+                Assert.False(frmMain.get_main.Acc.Enabled);
+
+                Settings.Default.User = "admin";
+                frmMain.get_main.Call_LoginDB();
+                Assert.True(frmMain.get_main.سندالقيدToolStripMenuItem.Enabled);
+                Assert.True(frmMain.get_main.Acc.Enabled);
+            }
+            finally
+            {
+                Settings.Default.User = user;
+            }
+        }
+    }
+}
