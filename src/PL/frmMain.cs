@@ -90,6 +90,7 @@ namespace ALTENIX.PL
         public void Call_LoginDB()
         {
             modify_name();
+            gen.Coon_desCon_User(Settings.Default.User);
             menu_permissions();
             DataTable admin = gen.chech_admin_user(Settings.Default.User);
             Admin.Visible = admin.Rows.Count > 0 && admin.Rows[0][2].ToString() == "1";
