@@ -6,19 +6,21 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 PGPORT=${ALTENIX_PGPORT:-5433} DB=${ALTENIX_DB:-altenix} TDSPORT=${ALTENIX_TDSPORT:-1433}
 DATA=$PWD/.data BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+# As root the cluster runs as postgres; where that user cannot reach the checkout, the cluster lives in /var/tmp.
+PGD=$DATA; [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$PWD" && PGD=/var/tmp/altenix-pg-$(echo "$PWD" | md5sum | cut -c1-8)
 DLL=stubs/TdsBridge/bin/Release/net10.0/TdsBridge.dll
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 psql_() { psql -X -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p "$PGPORT" -U postgres "$@"; }
 up() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
-mkdir -p "$DATA/pg" "$DATA/run"
-[ "$(id -u)" = 0 ] && chown postgres: "$DATA" "$DATA/pg" "$DATA/run"
-chmod 700 "$DATA/pg"
-[ -f "$DATA/pg/PG_VERSION" ] ||
-  as_pg "$BIN/initdb" -D "$DATA/pg" -E UTF8 --locale=C.UTF-8 -A trust -U postgres > "$DATA/initdb.log"
-as_pg "$BIN/pg_ctl" -D "$DATA/pg" status > /dev/null ||
-  as_pg "$BIN/pg_ctl" -D "$DATA/pg" -l "$DATA/postgres.log" -w -t 60 \
-    -o "-p $PGPORT -k $DATA/run -c listen_addresses=127.0.0.1" start > /dev/null
+mkdir -p "$DATA" "$PGD/pg" "$PGD/run"
+[ "$(id -u)" = 0 ] && chown postgres: "$PGD" "$PGD/pg" "$PGD/run"
+chmod 700 "$PGD/pg"
+[ -f "$PGD/pg/PG_VERSION" ] ||
+  as_pg "$BIN/initdb" -D "$PGD/pg" -E UTF8 --locale=C.UTF-8 -A trust -U postgres > "$PGD/initdb.log"
+as_pg "$BIN/pg_ctl" -D "$PGD/pg" status > /dev/null ||
+  as_pg "$BIN/pg_ctl" -D "$PGD/pg" -l "$PGD/postgres.log" -w -t 60 \
+    -o "-p $PGPORT -k $PGD/run -c listen_addresses=127.0.0.1" start > /dev/null
 
 if [ -z "$(psql_ -d postgres -v db="$DB" -tA <<< "SELECT 1 FROM pg_database WHERE datname = :'db'")" ]; then
   psql_ -d postgres -v db="$DB" <<< "CREATE DATABASE :\"db\" ENCODING 'UTF8' TEMPLATE template0"
