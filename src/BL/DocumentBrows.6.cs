@@ -12,7 +12,7 @@ namespace ALTENIX.BL
    /// Queries return the DataTable it gives back; updates return nothing. Each method creates its
    /// own DataAccessLayer instance, so no connection state is shared between calls.
    /// </summary>
-   class DocumentBrows
+   partial class DocumentBrows
     {
 
        /// <summary>

@@ -18,22 +18,6 @@ namespace ALTENIX.PL.OwnerExtract
 {
     public partial class frmOwnerExtractNo : Form
     {
-        public frmOwnerExtractNo()
-        {
-            InitializeComponent();
-
-            // Every TextBox on the form, at any depth, turns yellow while focused and white again
-            // when focus leaves it.
-            foreach (Control c in GetAll(this, typeof(TextBox)))
-            {
-                if (c is TextBox)
-                {
-                    ((TextBox)c).LostFocus += new EventHandler(this.txt_leave);
-                    ((TextBox)c).Enter += new EventHandler(this.txt_enter);
-
-                }
-            }
-        }
 
         private void frmConExtract_KeyDown(object sender, KeyEventArgs e)
         {
@@ -72,33 +56,5 @@ namespace ALTENIX.PL.OwnerExtract
             // Focus starts on the claim number box.
             this.ActiveControl = (Control)txtSubExtractNo;
         }
-
-
-        #region Color Changes
-        /// <summary>
-        /// get all controls .
-        /// </summary>
-        /// <param name="control">which control u need to get it's children.</param>
-        /// <param name="type">just type of children u need to get.</param>
-        public IEnumerable<Control> GetAll(Control control, Type type)
-        {
-            var controls = control.Controls.Cast<Control>();
-            // Checks children before the direct controls and matches the exact type only, so
-            // classes derived from TextBox are not returned.
-            return controls.SelectMany(ctrl => GetAll(ctrl, type))
-                                      .Concat(controls)
-                                      .Where(c => c.GetType() == type);
-        }
-
-        private void txt_enter(object sender, EventArgs e)
-        {
-            ((TextBox)sender).BackColor = Color.Yellow;
-        }
-
-        private void txt_leave(object sender, EventArgs e)
-        {
-            ((TextBox)sender).BackColor = Color.White;
-        }
-        #endregion
     }
 }

@@ -9,9 +9,6 @@ namespace ALTENIX.PL.Stock
 {
     public partial class frmInventorySettlement : Form
     {
-        public int edit;
-        private ALTENIX.BL.Product prd;
-
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             if (e.Control is DataGridViewTextBoxEditingControl)

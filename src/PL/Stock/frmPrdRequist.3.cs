@@ -441,17 +441,5 @@ namespace ALTENIX.PL.Stock
                 btnFullSecreen.Image = global::ALTENIX.Properties.Resources.window_full_screen_icon;
             }
         }
-
-        /// <summary>
-        /// Disposes the designer-created components, such as the tooltip, along with the form.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

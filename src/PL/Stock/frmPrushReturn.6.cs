@@ -13,64 +13,6 @@ namespace ALTENIX.PL.Stock
 {
     public partial class frmPrushReturn : Form
     {
-        public Button btnBack;
-        public Button btnNext;
-        public TextBox txtLastIntID;
-        public TextBox txtBookNo;
-        public Button txtPosition;
-        public TextBox txtDoc;
-        public Label lblPost;
-        public TextBox txtBook;
-        public TextBox txtEntNo;
-        private TabControl tabControl1;
-        private DataGridView DGV_voucher;
-        private Button btnSelectReport;
-        public TextBox txtSno;
-        private TextBox txtRDescounName;
-        private TextBox txtRDescounID;
-        private TextBox txtDescounName;
-        private TextBox txtDescounID;
-        private TextBox txtSalesName;
-        private TextBox txtSalesID;
-        private TextBox txtCashName;
-        private TextBox txtCashID;
-        private TextBox txtRound;
-        private Button btnLastest;
-        private Button btnfirstest;
-        private Button btnOrgin;
-
-        private bool printGroup = false ;
-        /// <summary>
-        /// Index of the last column left unhighlighted. A value of 0 means no highlight.
-        /// </summary>
-        private int stopCol = 0;
-
-        private string PercentValue1;
-        private string Item_orgin = "";
-
-        
-        /// <summary>
-        /// dt holds the book's vouchers for navigation and printing. dt1 holds the lines of the
-        /// shown voucher.
-        /// </summary>
-        Preturn acc = new Preturn();
-        DataTable dt = new DataTable();
-        DataTable dt1 = new DataTable();
-        ALTENIX.BL.Gen book = new ALTENIX.BL.Gen();
-        ALTENIX.BL.records rec = new ALTENIX.BL.records();
-        ALTENIX.BL.Gen gen = new ALTENIX.BL.Gen();
-
-
-        /// <summary>
-        /// Zero-based index of the shown voucher within dt.
-        /// </summary>
-        public int position = new int();
-        public int mode = new int();  // mode = 1 ==> if form is open to show document
-        private int error= new int();
-        private string PrintMode ;
-
-
-
         private void btnTax_Click(object sender, EventArgs e)
         {
             ALTENIX.PL.Stock.frmTaxSetUP fm = new ALTENIX.PL.Stock.frmTaxSetUP();

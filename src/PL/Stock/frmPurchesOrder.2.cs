@@ -9,75 +9,6 @@ namespace ALTENIX.PL.Stock
     public partial class frmPurchesOrder : System.Windows.Forms.Form
     {
 
-        private System.Windows.Forms.Button btnSearch1;
-        public System.Windows.Forms.TextBox txtSalerName;
-        public System.Windows.Forms.TextBox txtSalerID;
-        private System.Windows.Forms.Button btnAddGroup;
-        public System.Windows.Forms.TextBox txtSnum;
-        private System.Windows.Forms.Button btnSearch;
-        public System.Windows.Forms.TextBox txtAccName;
-        public System.Windows.Forms.TextBox txtAccID;
-        private System.Windows.Forms.Button btnDuplicateAll;
-        public System.Windows.Forms.TextBox txtBookName;
-        public System.Windows.Forms.Button txtPosition;
-        private TabControl tabControl1;
-        private TabPage tabPage1;
-        public CompleteDateTimePicker.CompleteDateTimePickerControl dtpDate;
-        private System.Windows.Forms.Button btnAsmKit;
-        private System.Windows.Forms.Button btnOrgin;
-        private System.Windows.Forms.Button btnAddNewRow;
-        public TextBox txtLastIntID;
-        public System.Windows.Forms.TextBox txtDoc;
-        public System.Windows.Forms.TextBox txtBook;
-        public System.Windows.Forms.TextBox txtStartNo;
-        public System.Windows.Forms.TextBox txtBookNo;
-        public System.Windows.Forms.TextBox txtRemarks;
-        public System.Windows.Forms.TextBox txtEntNo;
-        private System.Windows.Forms.Button btnMoveDown;
-        private DataGridView DGV_voucher;
-        private System.Windows.Forms.Button btnMoveUp;
-        private System.Windows.Forms.Button btnInertRow;
-        private System.Windows.Forms.Button btnDelRow;
-        private System.Windows.Forms.Button btnDuplicate;
-        private TabPage tabPage3;
-        private System.Windows.Forms.CheckBox chkGetStror;
-        private System.Windows.Forms.CheckBox chkGetPrj;
-        private System.Windows.Forms.Button btnDeleteAll;
-        private System.Windows.Forms.Button btnPrintGroup;
-        public System.Windows.Forms.ComboBox cmbDefultPrice;
-        private System.Windows.Forms.TextBox txtDocName;
-        private System.Windows.Forms.Button btnChkSort;
-        private System.Windows.Forms.Button btnSort;
-        private System.Windows.Forms.Label lblRes;
-        public System.Windows.Forms.Button btnBook;
-        public System.Windows.Forms.Button btnBack;
-        private System.Windows.Forms.Button btnExportToExel;
-        public System.Windows.Forms.Button btnNew;
-        private System.Windows.Forms.Button btnEdit;
-        private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnDelete;
-        private System.Windows.Forms.Button btnPrint;
-        public System.Windows.Forms.Button btnNext;
-        private System.Windows.Forms.Button btnEmportFromExel;
-        private System.Windows.Forms.Button btnfirstest;
-        private System.Windows.Forms.Button btnLastest;
-        private System.Windows.Forms.Button btnAddAttach;
-        private System.Windows.Forms.Button btnDuplicatVocher;
-        public Button btnReload;
-        private System.Windows.Forms.Button btnAccStatment;
-        private System.Windows.Forms.Button btnFromQutation;
-        private System.Windows.Forms.TextBox btnPrj;
-        private System.Windows.Forms.Button btnSearch4;
-        private Label lblTax;
-        private CheckBox chkTax1;
-        public Panel tabControl2;
-        public Button btnStor;
-
-
-        private BL.EinvoiceCls Einvoice = new BL.EinvoiceCls();
-        public Boolean GoToEdit = false;
-        private frmDocNovigatAttach DocNovigatAttach = new frmDocNovigatAttach();
-
         /// <summary>
         /// Runs when the form opens. It picks an order book, checks the book password and positions
         /// the form on the newest order of that book. It returns early when no book is chosen or
@@ -778,36 +709,6 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// Point_DT holds the owner settings row read at load.
-        /// </summary>
-        private System.Data.DataTable Point_DT;
-        private BL.PurchasOrder acc = new BL.PurchasOrder();
-        /// <summary>
-        /// dt lists the order numbers of the current book. position indexes into it.
-        /// </summary>
-        private System.Data.DataTable dt = new System.Data.DataTable();
-        /// <summary>
-        /// dt1 holds the item lines bound to the grid.
-        /// </summary>
-        private System.Data.DataTable dt1 = new System.Data.DataTable();
-        private BL.Gen book = new BL.Gen();
-        /// <summary>
-        /// edit is 1 while a new or opened order is being edited, and 0 when browsing.
-        /// </summary>
-        public int edit = 0;
-        private BL.Gen gen = new BL.Gen();
-        private BL.Gen set1 = new BL.Gen();
-        private BL.Stor str = new BL.Stor();
-        private BL.Product prd = new BL.Product();
-        public int position = 0;
-        /// <summary>
-        /// mode 0 makes load open at the newest order of the first or picked book. Other values
-        /// keep the book fields already on the form.
-        /// </summary>
-        public int mode;
-        private int error;
-
-        /// <summary>
         /// While editing, Exit first asks whether to discard the changes. Answering yes reloads the
         /// order, releases the reservation and returns to browsing without closing the form. The
         /// form closes only when not editing.
@@ -1086,7 +987,6 @@ namespace ALTENIX.PL.Stock
             }
 ));
         }
-        private string Item_orgin;
     }
 
 

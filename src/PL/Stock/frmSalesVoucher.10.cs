@@ -10,9 +10,6 @@ namespace ALTENIX.PL.Stock
 {
     public partial class frmSalesVoucher : Form
     {
-        public System.Windows.Forms.TextBox txtSalerName;
-        public System.Windows.Forms.TextBox txtSalerID;
-
         private void dataGridView1_PreviewKeyDown_1(object sender, PreviewKeyDownEventArgs e)
         {
             // Keyboard shortcuts and Return navigation apply only in edit mode.

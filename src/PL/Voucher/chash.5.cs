@@ -52,19 +52,6 @@ namespace ALTENIX.PL.Voucher
             }
             catch { }
         }
-        /// <summary>
-        /// Returns controls at every depth whose type matches exactly; subclasses are not included.
-        /// Nested results come before the direct children. The query is lazy and walks the tree
-        /// again on each enumeration.
-        /// </summary>
-        public IEnumerable<Control> GetAll(Control control, Type type)
-        {
-            var controls = control.Controls.Cast<Control>();
-
-            return controls.SelectMany(ctrl => GetAll(ctrl, type))
-                .Concat(controls)
-                .Where(c => c.GetType() == type);
-        }
 
         private void txtAccID_Leave(object sender, EventArgs e)
         {
