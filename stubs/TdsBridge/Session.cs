@@ -90,6 +90,7 @@ class Session(TcpClient client)
         }
         catch (Exception e) when (e is not IOException)
         {
+            Console.Error.WriteLine($"error sent: {e.Message}");
             w.Error(e is SqlError se ? se.Number : 50000, 16, e is PostgresException pe ? pe.MessageText : e.Message);
             w.Done(doneToken, Err, 0, 0);
         }
