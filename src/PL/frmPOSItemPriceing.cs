@@ -91,14 +91,14 @@ namespace ALTENIX.PL
                 if (e.KeyCode == Keys.F12)
                 {
 
-                    ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.ShowDialog();
+                    ALTENIX.PL.frmPrdSearch.get_PrdSearch.ShowDialog();
                     // The picker result is read only when its select flag is 1. Otherwise the
                     // labels keep their previous values.
-                    if (ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.select == 1)
+                    if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.select == 1)
                     {
 
-                        txtPrdID.Text = ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                        txtPrdName.Text = ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        txtPrdID.Text = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        txtPrdName.Text = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
              if (PriceIndex!=string.Empty || PriceIndex!="0")
                             txtPrice.Text = str.get_unit_and_price(txtPrdID.Text).Rows[0][(4 + Convert.ToInt32(PriceIndex))].ToString();
                         if (txtPrice.Text == string.Empty) txtPrice.Text = "0";

@@ -48,7 +48,7 @@ namespace ALTENIX.PL
         /// </summary>
         Voucher.frmRecNotBook RecBook = new Voucher.frmRecNotBook();
         Voucher.frmPayNotBook payBook = new Voucher.frmPayNotBook();
-        Voucher.frmEntBook EntBook = new Voucher.frmEntBook();
+        ALTENIX.PL.frmEntBook EntBook = new ALTENIX.PL.frmEntBook();
         Voucher.frmChequeINBook chicInBook = new Voucher.frmChequeINBook();
         Voucher.frmChequeOutBook chicOutBook = new Voucher.frmChequeOutBook();
         Stock.frmPruchBook pruchBook = new Stock.frmPruchBook();

@@ -28,7 +28,7 @@ namespace ALTENIX.PL
         private frmOK ok = new frmOK();
         private DataTable dt = new DataTable();
         private BL.Tax tax = new BL.Tax();
-        private Voucher.frmSelectDate SelectDate = new Voucher.frmSelectDate();
+        private ALTENIX.PL.frmSelectDate SelectDate = new ALTENIX.PL.frmSelectDate();
 
         private IContainer components = null;
 

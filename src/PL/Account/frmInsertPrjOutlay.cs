@@ -88,7 +88,7 @@ namespace ALTENIX.PL.Account
         private void button1_Click(object sender, EventArgs e)
         {
 
-            ALTENIX.PL.Voucher.frmEntBook s = new ALTENIX.PL.Voucher.frmEntBook();
+            ALTENIX.PL.frmEntBook s = new ALTENIX.PL.frmEntBook();
             s.ShowDialog();
             if (s.select == 1)
             {

@@ -83,7 +83,7 @@ namespace ALTENIX.PL.AddNewAcc
             if (e.RowIndex == -1)
             {
                 int sender_index = dataGridView1.Columns[e.ColumnIndex].Index;
-                ALTENIX.PL.AddNewAcc.frmColumnsSearch frmcolsrc = new ALTENIX.PL.AddNewAcc.frmColumnsSearch();
+                ALTENIX.PL.frmColumnsSearch frmcolsrc = new ALTENIX.PL.frmColumnsSearch();
                 // A read-only column sets enable_replace to 1 on the search form.
                 if (dataGridView1.Columns[sender_index].ReadOnly)
                     frmcolsrc.enable_replace = 1;

@@ -255,11 +255,11 @@ namespace ALTENIX.PL.CoponFolder
 
         private void btnKey1_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frm = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("1");
-            Stock.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][0].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "1";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("1");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][0].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "1";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
 
             try
@@ -283,11 +283,11 @@ namespace ALTENIX.PL.CoponFolder
 
         private void btnKey2_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frm = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("2");
-            Stock.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][1].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "2";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("2");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][1].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "2";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
 
             try
@@ -307,11 +307,11 @@ namespace ALTENIX.PL.CoponFolder
 
         private void btnKey3_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frm = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("3");
-            Stock.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][2].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "3";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("3");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][2].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "3";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
 
             try
@@ -331,11 +331,11 @@ namespace ALTENIX.PL.CoponFolder
 
         private void btnKey4_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frm = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("4");
-            Stock.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][3].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "4";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("4");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][3].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "4";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
 
             try
@@ -355,11 +355,11 @@ namespace ALTENIX.PL.CoponFolder
 
         private void btnKey5_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frm = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("5");
-            Stock.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][4].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "5";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str.get_key_cat("5");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str.get_key_name().Rows[0][4].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "5";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
 
             try

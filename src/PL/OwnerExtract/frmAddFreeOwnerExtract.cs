@@ -162,10 +162,10 @@ namespace ALTENIX.PL.OwnerExtract
         {
             try
             {
-                PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                if (PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    txtPrj.Text = PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     // Focus returns to the project box, so leaving it later runs txtPrj_Leave and
                     // checks the project again.
                     txtPrj.Focus();

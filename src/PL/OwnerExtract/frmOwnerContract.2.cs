@@ -18,7 +18,7 @@ namespace ALTENIX.PL.OwnerExtract
             if (e.RowIndex == -1)
             {
                 int i = dataGridView1.Columns[e.ColumnIndex].Index;
-                ALTENIX.PL.Patchwork.frmColumnsSearch frm = new ALTENIX.PL.Patchwork.frmColumnsSearch();
+                ALTENIX.PL.frmColumnsSearch frm = new ALTENIX.PL.frmColumnsSearch();
                 // Column 3 is searched as a number.
                 if (i == 3)
                     frm.isNum = true;

@@ -332,13 +332,13 @@ namespace ALTENIX.PL.OwnerExtract
         {
             try
             {
-                Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
 
-                if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
 
                 {
 
-                    txtPrj.Text = Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     txtPrj.Focus();
                     DataTable t = new DataTable();
                     t = own.getPrjStartEndDtae(txtPrj.Text);

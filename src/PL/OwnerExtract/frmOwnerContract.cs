@@ -151,7 +151,7 @@ namespace ALTENIX.PL.OwnerExtract
         /// state objects that the rich text toolbar uses.
         /// </summary>
         bool IsShow = false;
-        PL.Stock.frmUnit Unit = new PL.Stock.frmUnit();
+        ALTENIX.PL.frmUnit Unit = new ALTENIX.PL.frmUnit();
         BL.records rec = new BL.records();
 
         DataTable Point_DT = new DataTable();

@@ -688,19 +688,19 @@ namespace ALTENIX.PL.OwnerExtract
 
         private void btnOrgin_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
-            if (ALTENIX.PL.Stock.frm_ItemOrigin.get_ItemOrigin.select == 1)
+            ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
+            if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select == 1)
             {
-                txtOrgin.Text = ALTENIX.PL.Stock.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                txtOrgin.Text = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
             }
         }
 
         private void btnTaxType_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmTaxType.get_TaxType.ShowDialog();
-            if (ALTENIX.PL.Stock.frmTaxType.get_TaxType.select == 1)
+            ALTENIX.PL.frmTaxType.get_TaxType.ShowDialog();
+            if (ALTENIX.PL.frmTaxType.get_TaxType.select == 1)
             {
-                txtTaxType.Text = ALTENIX.PL.Stock.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                txtTaxType.Text = ALTENIX.PL.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
             }
         }
 

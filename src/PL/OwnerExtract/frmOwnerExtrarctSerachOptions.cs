@@ -134,11 +134,11 @@ namespace ALTENIX.PL.OwnerExtract
             {
                 // Errors from the project search are ignored. If nothing is picked, txtPrj keeps
                 // its text.
-                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
 
-                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    txtPrj.Text = PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     txtPrj.Focus();
                 }
             }

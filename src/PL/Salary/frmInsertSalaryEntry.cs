@@ -72,7 +72,7 @@ namespace ALTENIX.PL.Salary
         }
         private void txtBookNo_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Voucher.frmEntBook entBk = new ALTENIX.PL.Voucher.frmEntBook();
+            ALTENIX.PL.frmEntBook entBk = new ALTENIX.PL.frmEntBook();
             entBk.ShowDialog();
             if (entBk.select == 1)
             {

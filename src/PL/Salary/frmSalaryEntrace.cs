@@ -1447,13 +1447,13 @@ namespace ALTENIX.PL.Salary
                 }
                 if (e.ColumnIndex == 10 && edit == 1 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1)
                 {
-                    ALTENIX.PL.Voucher.frmSelectDate.get_SelectDate.lblDate.Text = "تاريخ دوام";
-                    ALTENIX.PL.Voucher.frmSelectDate.get_SelectDate.ShowDialog();
-                    if (ALTENIX.PL.Voucher.frmSelectDate.get_SelectDate.select == 1)
+                    ALTENIX.PL.frmSelectDate.get_SelectDate.lblDate.Text = "تاريخ دوام";
+                    ALTENIX.PL.frmSelectDate.get_SelectDate.ShowDialog();
+                    if (ALTENIX.PL.frmSelectDate.get_SelectDate.select == 1)
                     {
                         // The date goes through ToShortDateString and back to drop the time of
                         // day, and it is parsed under the same culture that formatted it.
-                        dataGridView1.CurrentRow.Cells[10].Value =  Convert.ToDateTime(ALTENIX.PL.Voucher.frmSelectDate.get_SelectDate.dtpDate.Value.ToShortDateString());
+                        dataGridView1.CurrentRow.Cells[10].Value =  Convert.ToDateTime(ALTENIX.PL.frmSelectDate.get_SelectDate.dtpDate.Value.ToShortDateString());
                     auto_size_col(dataGridView1, 0);
                     }
                 }
@@ -1470,14 +1470,14 @@ namespace ALTENIX.PL.Salary
                 if (e.ColumnIndex == 6 && edit == 1 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1)
                 {
 
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                     try
                     {
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
                             dataGridView1.NotifyCurrentCellDirty(true);
                             dataGridView1.EndEdit();
-                            dataGridView1.Rows[current_row].Cells[6].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            dataGridView1.Rows[current_row].Cells[6].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                             auto_size_col(dataGridView1, 0);
                         }
                     }
@@ -1665,11 +1665,11 @@ namespace ALTENIX.PL.Salary
                 }
                 else
                 {
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = dataGridView1.CurrentRow.Cells[6].FormattedValue.ToString();
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                    if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = dataGridView1.CurrentRow.Cells[6].FormattedValue.ToString();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[6].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                        dataGridView1.CurrentRow.Cells[6].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                         row_num(dataGridView1);
                         auto_size_col(dataGridView1, 0);
 

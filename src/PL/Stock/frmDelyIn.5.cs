@@ -165,13 +165,13 @@ namespace ALTENIX.PL.Stock
                         if (DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() != String.Empty)
                         {
 
-                            ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
-                            ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.ShowDialog();
-                            if (ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.select == 1)
+                            ALTENIX.PL.frmPrdSearch.get_PrdSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
+                            ALTENIX.PL.frmPrdSearch.get_PrdSearch.ShowDialog();
+                            if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.select == 1)
                             {
-                                DGV_voucher.Rows[p].Cells[1].Value = ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                                DGV_voucher.Rows[p].Cells[2].Value = ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
-                                DGV_voucher.Rows[p].Cells[6].Value = str.get_unit_and_price(ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString()).Rows[0][21].ToString();
+                                DGV_voucher.Rows[p].Cells[1].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                                DGV_voucher.Rows[p].Cells[2].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                                DGV_voucher.Rows[p].Cells[6].Value = str.get_unit_and_price(ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString()).Rows[0][21].ToString();
                                 index = -1;
                                 change_unit();
 
@@ -218,17 +218,17 @@ namespace ALTENIX.PL.Stock
                             frmTowBtn.get_TowBtn.ShowDialog();
                             if (frmTowBtn.get_TowBtn.select == 1)
                             {
-                                PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
 
                                 try
                                 {
-                                    if (PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                     {
                                         // Commits any pending edit of the current cell before
                                         // column 14 is written.
                                         DGV_voucher.NotifyCurrentCellDirty(true);
                                         this.DGV_voucher.EndEdit();
-                                        DGV_voucher.Rows[p].Cells[14].Value = PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                        DGV_voucher.Rows[p].Cells[14].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                         auto_size_col(DGV_voucher, 0);
                                     }
 
@@ -270,15 +270,15 @@ namespace ALTENIX.PL.Stock
                                     frmTowBtn.get_TowBtn.ShowDialog();
                                     if (frmTowBtn.get_TowBtn.select == 1)
                                     {
-                                        PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
 
                                         try
                                         {
-                                            if (PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                            if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                             {
                                                 DGV_voucher.NotifyCurrentCellDirty(true);
                                                 this.DGV_voucher.EndEdit();
-                                                DGV_voucher.Rows[p].Cells[14].Value = PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                                DGV_voucher.Rows[p].Cells[14].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                                 auto_size_col(DGV_voucher, 0);
                                             }
 
@@ -353,11 +353,11 @@ namespace ALTENIX.PL.Stock
                     }
                     else
                     {
-                        PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString();
-                        PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                        if (PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString();
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
-                            DGV_voucher.CurrentRow.Cells[14].Value = PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            DGV_voucher.CurrentRow.Cells[14].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                             row_num(DGV_voucher);
                             auto_size_col(DGV_voucher, 0);
                         }

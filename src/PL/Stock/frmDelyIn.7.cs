@@ -164,7 +164,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            PL.Account.AccStatment.AccSummary frm = new PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary frm = new ALTENIX.PL.AccSummary();
             // The summary opens only when the account has summary rows.
             if (rec.Get_Acc_Summry(txtAccID.Text).Rows.Count > 0)
             {

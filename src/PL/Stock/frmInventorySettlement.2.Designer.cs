@@ -51,7 +51,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnCostSetting_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmCostSettingInVoucher f = new ALTENIX.PL.Stock.frmCostSettingInVoucher();
+            ALTENIX.PL.frmCostSettingInVoucher f = new ALTENIX.PL.frmCostSettingInVoucher();
             f.voucher = "StockAdjustment";
             f.book = txtBookNo.Text;
             f.ShowDialog();            

@@ -357,7 +357,7 @@ namespace ALTENIX.PL.Stock
                 if (e.ColumnIndex == 15 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
                 {
                     
-                    ALTENIX.PL.Voucher.frmSelectDate m = new ALTENIX.PL.Voucher.frmSelectDate();
+                    ALTENIX.PL.frmSelectDate m = new ALTENIX.PL.frmSelectDate();
                     m.ShowDialog();
                     if (m.select == 1)
                     {
@@ -368,7 +368,7 @@ namespace ALTENIX.PL.Stock
                 }
                 if (e.ColumnIndex == 20 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
                 {
-                    ALTENIX.PL.Stock.frmSearchPrdSerial m = new frmSearchPrdSerial();
+                    ALTENIX.PL.frmSearchPrdSerial m = new frmSearchPrdSerial();
                     m.ShowDialog();
                     if(m.select)
                     {

@@ -167,7 +167,7 @@ public partial class frmInventorySettlement
             dtpost = acc.get_last_InventorySettlement(Convert.ToInt32(txtBookNo.Text));
             if (dtpost.Rows.Count == 0)
                 return;
-            PL.Voucher.frmPostEnt frm = new PL.Voucher.frmPostEnt();
+            ALTENIX.PL.frmPostEnt frm = new ALTENIX.PL.frmPostEnt();
             frm.lblFrom1.Text = txtStartNo.Text;
             frm.lblEntCount.Text = dtpost.Rows[dtpost.Rows.Count - 1][0].ToString();
             frm.txtBookNo.Text = txtBookNo.Text;
@@ -210,7 +210,7 @@ public partial class frmInventorySettlement
             dtpost = acc.get_last_InventorySettlement(Convert.ToInt32(txtBookNo.Text));
             if (dtpost.Rows.Count == 0)
                 return;
-            PL.Voucher.frmPostEnt frm = new PL.Voucher.frmPostEnt();
+            ALTENIX.PL.frmPostEnt frm = new ALTENIX.PL.frmPostEnt();
             frm.lblFrom1.Text = txtStartNo.Text;
             frm.lblEntCount.Text = dtpost.Rows[dtpost.Rows.Count - 1][0].ToString();
             frm.txtBookNo.Text = txtBookNo.Text;

@@ -428,7 +428,7 @@ namespace ALTENIX.PL.Stock
 
             try
             {
-                ALTENIX.PL.Voucher.frmImportFromExel frm = new ALTENIX.PL.Voucher.frmImportFromExel();
+                ALTENIX.PL.frmImportFromExel frm = new ALTENIX.PL.frmImportFromExel();
                 frm.dataGridView1.DataSource = TheTable;
                 frm.colCount = dt1.Columns.Count - 0;
                 for (int i = 0; i < DGV_voucher.Columns.Count; i++)
@@ -495,7 +495,7 @@ namespace ALTENIX.PL.Stock
         private void MenuItemImportColumn_Click(object sender, EventArgs e)
         {
 
-            ALTENIX.PL.Voucher.frmImportSpecColExcel frm = new ALTENIX.PL.Voucher.frmImportSpecColExcel();
+            ALTENIX.PL.frmImportSpecColExcel frm = new ALTENIX.PL.frmImportSpecColExcel();
             frm.num[0] = 4;
             frm.num[2] = 5;
             frm.num[3] = 6;
@@ -723,7 +723,7 @@ namespace ALTENIX.PL.Stock
             if (PrintMode == "print")
             {
                 if (!printGroup)
-                    report.PrintSettings.Copies = Convert.ToInt32(Voucher.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
+                    report.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
                 if (printGroup)
                     report.PrintSettings.Copies = Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtCopies.Text);
                 report.Print();
@@ -732,7 +732,7 @@ namespace ALTENIX.PL.Stock
             //المعاينة
             if (PrintMode == "prevew")
             {
-                Voucher.frmFastReportPrintPrevew frm = new Voucher.frmFastReportPrintPrevew();
+                ALTENIX.PL.frmFastReportPrintPrevew frm = new ALTENIX.PL.frmFastReportPrintPrevew();
                 report.PrintSettings.ShowDialog = true;
                 report.Preview = frm.preview1;
                 report.Prepare();

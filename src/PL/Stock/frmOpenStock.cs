@@ -782,7 +782,7 @@ namespace ALTENIX.PL.Stock
                 if (e.ColumnIndex == 12 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
                 {
 
-                    ALTENIX.PL.Voucher.frmSelectDate find_open_date = new ALTENIX.PL.Voucher.frmSelectDate();
+                    ALTENIX.PL.frmSelectDate find_open_date = new ALTENIX.PL.frmSelectDate();
                     find_open_date.ShowDialog();
                     if (find_open_date.select == 1)
                     {

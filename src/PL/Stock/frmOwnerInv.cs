@@ -331,10 +331,10 @@ namespace ALTENIX.PL.Stock
         {
             try
             {
-                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     txtPrj.Focus();
 
                 }
@@ -846,11 +846,11 @@ namespace ALTENIX.PL.Stock
                     }
                     else
                     {
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = txtPrj.Text;
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = txtPrj.Text;
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
-                            txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                         }
                     }
                 }

@@ -1326,14 +1326,14 @@ namespace ALTENIX.PL.Stock
         {
             if (e.KeyCode == Keys.F12)
             {
-                ALTENIX.frmPrdSearch.get_PrdSearch.ShowDialog();
-                if (ALTENIX.frmPrdSearch.get_PrdSearch.select == 1)
+                ALTENIX.PL.frmPrdSearch.get_PrdSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.select == 1)
                 {
-                    for (int i = 0; i < ALTENIX.frmPrdSearch.get_PrdSearch.dataGridView1.Rows.Count; i++)
+                    for (int i = 0; i < ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.Rows.Count; i++)
                     {
-                        if (ALTENIX.frmPrdSearch.get_PrdSearch.dataGridView1.Rows[i].Selected)
+                        if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.Rows[i].Selected)
                         {
-                            txtPrd.Text = ALTENIX.frmPrdSearch.get_PrdSearch.dataGridView1.Rows[i].Cells[1].FormattedValue.ToString();
+                            txtPrd.Text = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.Rows[i].Cells[1].FormattedValue.ToString();
                             QtyAct();
                         }
                     }
@@ -1656,7 +1656,7 @@ namespace ALTENIX.PL.Stock
             if (e.RowIndex == -1)
             {
                 int ColIndex = DGV_voucher.Columns[e.ColumnIndex].Index;
-                ALTENIX.frmColumnsSearch ff = new ALTENIX.frmColumnsSearch();
+                ALTENIX.PL.frmColumnsSearch ff = new ALTENIX.PL.frmColumnsSearch();
                 if (DGV_voucher.Columns[ColIndex].ReadOnly) ff.enable_replace = 1;
                 ff.lblColName.Text = DGV_voucher.Columns[ColIndex].HeaderText;
                 ff.dgv = DGV_voucher;

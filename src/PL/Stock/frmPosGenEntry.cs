@@ -79,7 +79,7 @@ namespace ALTENIX.PL.Stock
 
         private void txtBookNo_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Voucher.frmEntBook frm = new ALTENIX.PL.Voucher.frmEntBook();
+            ALTENIX.PL.frmEntBook frm = new ALTENIX.PL.frmEntBook();
             frm.ShowDialog();
             if (frm.select == 1)
             {

@@ -130,7 +130,7 @@ namespace ALTENIX.PL.Stock
             {
                 // The copy count comes from the group-print form when printGroup is set, otherwise
                 // from the printer form. Non-numeric text throws a FormatException.
-                if (!printGroup) rpt.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.Stock.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
+                if (!printGroup) rpt.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
                 if (printGroup) rpt.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtCopies.Text);
                 rpt.Print();
             }
@@ -187,7 +187,7 @@ namespace ALTENIX.PL.Stock
         {
             if (edit == 1) return;
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            ALTENIX.PL.Stock.frmExportToExel f = new frmExportToExel();
+            ALTENIX.PL.frmExportToExel f = new frmExportToExel();
             f.dgv = dgvSideEnt;
             f.titl = this.Text;
             f.ShowDialog();
@@ -216,7 +216,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnCostSetting_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmCostSettingInVoucher f = new frmCostSettingInVoucher();
+            ALTENIX.PL.frmCostSettingInVoucher f = new frmCostSettingInVoucher();
             // Same voucher type and book key as the report template lookup.
             f.voucher = "Production";
             f.book = txtBookNo.Text;

@@ -215,7 +215,7 @@ namespace ALTENIX.PL.Stock
                 dt = acc.get_last_ProdectionNo(Convert.ToInt32(txtBookNo.Text));
                 if (dt.Rows.Count == 0) return;
 
-                ALTENIX.PL.Voucher.frmPostEnt frmPost = new ALTENIX.PL.Voucher.frmPostEnt();
+                ALTENIX.PL.frmPostEnt frmPost = new ALTENIX.PL.frmPostEnt();
                 frmPost.lblFrom1.Text = txtStartNo.Text;
                 // The first column of the last returned row becomes the upper bound shown in the
                 // posting dialog.
@@ -257,7 +257,7 @@ namespace ALTENIX.PL.Stock
                 dt = acc.get_last_ProdectionNo(Convert.ToInt32(txtBookNo.Text));
                 if (dt.Rows.Count == 0) return;
 
-                ALTENIX.PL.Voucher.frmPostEnt frmPost = new ALTENIX.PL.Voucher.frmPostEnt();
+                ALTENIX.PL.frmPostEnt frmPost = new ALTENIX.PL.frmPostEnt();
                 frmPost.lblFrom1.Text = txtStartNo.Text;
                 frmPost.lblEntCount.Text = dt.Rows[dt.Rows.Count - 1][0].ToString();
                 frmPost.txtBookNo.Text = txtBookNo.Text;
@@ -317,7 +317,7 @@ namespace ALTENIX.PL.Stock
         void btnAddGroup_Click(object sender, EventArgs e)
         {
             int x = 0;
-            ALTENIX.PL.Stock.frmLoadStockGrp frm = new ALTENIX.PL.Stock.frmLoadStockGrp();
+            ALTENIX.PL.frmLoadStockGrp frm = new ALTENIX.PL.frmLoadStockGrp();
             frm.ShowDialog();
             if (!(frm.select == 1)) return;
             Cursor.Current = Cursors.WaitCursor;
@@ -371,7 +371,7 @@ namespace ALTENIX.PL.Stock
         void btnAddGroup1_Click(object sender, EventArgs e)
         {
             int x = 0;
-            ALTENIX.PL.Stock.frmLoadStockGrp frm = new ALTENIX.PL.Stock.frmLoadStockGrp();
+            ALTENIX.PL.frmLoadStockGrp frm = new ALTENIX.PL.frmLoadStockGrp();
             frm.ShowDialog();
             if (!(frm.select == 1)) return;
             Cursor.Current = Cursors.WaitCursor;

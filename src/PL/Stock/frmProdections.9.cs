@@ -166,8 +166,8 @@ namespace ALTENIX.PL.Stock
                         // This is cleared before the printer dialog so PrintFastReport takes the
                         // copy count from frmSelectPrenter, not frmPrintAll.
                         printGroup = false;
-                        ALTENIX.PL.Master.GenForm.frmSelectPrenter.get_SelectPrenter.ShowDialog();
-                        if (ALTENIX.PL.Master.GenForm.frmSelectPrenter.get_SelectPrenter.select == 1)
+                        ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.ShowDialog();
+                        if (ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.select == 1)
                             printExtraFinance();
 
                     }
@@ -209,7 +209,7 @@ namespace ALTENIX.PL.Stock
 
             Cursor.Current = Cursors.WaitCursor;
 
-            PL.Voucher.frmPrintDialog frm = new PL.Voucher.frmPrintDialog();
+            ALTENIX.PL.frmPrintDialog frm = new ALTENIX.PL.frmPrintDialog();
             frm.ShowDialog();
 
             try

@@ -430,7 +430,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary acc = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary acc = new ALTENIX.PL.AccSummary();
             // The summary opens only for an account that has summary rows.
             if (rec.Get_Acc_Summry(txtAccID.Text).Rows.Count > 0)
             {

@@ -675,10 +675,10 @@ namespace ALTENIX.PL.Stock
                     && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1
                     && edit == 1)
                 {
-                    ALTENIX.PL.Config.frmTaxType.get_TaxType.ShowDialog();
-                    if (ALTENIX.PL.Config.frmTaxType.get_TaxType.select == 1)
+                    ALTENIX.PL.frmTaxType.get_TaxType.ShowDialog();
+                    if (ALTENIX.PL.frmTaxType.get_TaxType.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[6].Value = ALTENIX.PL.Config.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[6].Value = ALTENIX.PL.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                     }
                 }
 
@@ -686,11 +686,11 @@ namespace ALTENIX.PL.Stock
                     && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1
                     && edit == 1)
                 {
-                    ALTENIX.PL.Config.frmTaxNoList.get_TaxNoList.ShowDialog();
-                    if (ALTENIX.PL.Config.frmTaxNoList.get_TaxNoList.select == 1)
+                    ALTENIX.PL.frmTaxNoList.get_TaxNoList.ShowDialog();
+                    if (ALTENIX.PL.frmTaxNoList.get_TaxNoList.select == 1)
                     {
                         dataGridView1.EndEdit();
-                        dataGridView1.CurrentRow.Cells[9].Value = ALTENIX.PL.Config.frmTaxNoList.get_TaxNoList.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[9].Value = ALTENIX.PL.frmTaxNoList.get_TaxNoList.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                     }
                 }
 

@@ -143,7 +143,7 @@ namespace ALTENIX.PL.Stock
                     // No voucher numbers in the book means no dialog is shown.
                     if (list_rows.Rows.Count == 0) return;
 
-                    Voucher.frmPostEnt Pnt = new Voucher.frmPostEnt();
+                    ALTENIX.PL.frmPostEnt Pnt = new ALTENIX.PL.frmPostEnt();
                     Pnt.lblFrom1.Text = txtStartNo.Text;
                     // The end of the range is column 0 of the last returned row.
                     Pnt.lblEntCount.Text = list_rows.Rows[list_rows.Rows.Count - 1][0].ToString();
@@ -331,7 +331,7 @@ namespace ALTENIX.PL.Stock
                     list_rows = acc.get_last_Preturn_no(Convert.ToInt32(txtBookNo.Text));
                     if (list_rows.Rows.Count == 0) return;
 
-                    Voucher.frmPostEnt Pnt = new Voucher.frmPostEnt();
+                    ALTENIX.PL.frmPostEnt Pnt = new ALTENIX.PL.frmPostEnt();
                     Pnt.lblFrom1.Text = txtStartNo.Text;
                     Pnt.lblEntCount.Text = list_rows.Rows[list_rows.Rows.Count - 1][0].ToString();
                     Pnt.txtBookNo.Text = txtBookNo.Text;
@@ -649,7 +649,7 @@ namespace ALTENIX.PL.Stock
                     // The copy count comes from the single-print dialog or the group-print dialog,
                     // depending on printGroup. Print failures are swallowed.
                     if (!printGroup)
-                    { for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.Stock.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++) objAccess.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Type.Missing, Type.Missing); }
+                    { for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++) objAccess.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Type.Missing, Type.Missing); }
                     if (printGroup)
                     { for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtCopies.Text); i++) objAccess.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Type.Missing, Type.Missing); }
 
@@ -700,7 +700,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary accSumary = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary accSumary = new ALTENIX.PL.AccSummary();
             if (rec.Get_Acc_Summry(txtAccID.Text).Rows.Count > 0)
             {
                 accSumary.AccID = txtAccID.Text;

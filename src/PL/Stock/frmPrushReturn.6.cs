@@ -125,7 +125,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnOrgin_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frm_ItemOrigin frm_orgin = new ALTENIX.PL.Stock.frm_ItemOrigin();
+            ALTENIX.PL.frm_ItemOrigin frm_orgin = new ALTENIX.PL.frm_ItemOrigin();
             frm_orgin.ShowDialog();
             if (frm_orgin.select == 1)
             {
@@ -216,7 +216,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAsmKit_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmAssemblyKitSearch frm_add = new ALTENIX.PL.Stock.frmAssemblyKitSearch();
+            ALTENIX.PL.frmAssemblyKitSearch frm_add = new ALTENIX.PL.frmAssemblyKitSearch();
             frm_add.ShowDialog();
             int row_count = new int();
 
@@ -565,7 +565,7 @@ namespace ALTENIX.PL.Stock
 
             try
             {
-                ALTENIX.PL.Stock.frmImportFromExel fm = new ALTENIX.PL.Stock.frmImportFromExel();
+                ALTENIX.PL.frmImportFromExel fm = new ALTENIX.PL.frmImportFromExel();
                 fm.dataGridView1.DataSource = dt_copy;
                 fm.colCount = dt1.Columns.Count;
 
@@ -643,7 +643,7 @@ namespace ALTENIX.PL.Stock
 
         private void MenuItemImportColumn_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmImportSpecColExcel frm = new ALTENIX.PL.Stock.frmImportSpecColExcel();
+            ALTENIX.PL.frmImportSpecColExcel frm = new ALTENIX.PL.frmImportSpecColExcel();
             // change the colums Number if the colums order is changed//
 
             frm.num[0] = 4;

@@ -462,10 +462,10 @@ namespace ALTENIX.PL.Stock
         {
             try
             {
-                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    this.btnPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    this.btnPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     this.btnPrj.Focus();
                 }
             }

@@ -261,7 +261,7 @@ namespace ALTENIX.PL.Stock
         }
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            Account.AccStatment.AccSummary f = new Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary f = new ALTENIX.PL.AccSummary();
             if (rec.Get_Acc_Summry(txtAccID.Text).Rows.Count > 0)
             {
                 f.AccID = txtAccID.Text;

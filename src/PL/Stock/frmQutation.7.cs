@@ -591,7 +591,7 @@ namespace ALTENIX.PL.Stock
             }
             if (PrintMode == "prevew")
             {
-                ALTENIX.PL.Stock.frmFastReportPrintPrevew frmPrv = new frmFastReportPrintPrevew();
+                ALTENIX.PL.frmFastReportPrintPrevew frmPrv = new frmFastReportPrintPrevew();
                 report.PrintSettings.ShowDialog = true;
                 // The preview control must be attached before Prepare so the prepared pages show
                 // in frmPrv.

@@ -296,7 +296,7 @@ namespace ALTENIX.PL.Stock
             }
             if (PrintMode == "prevew")
             {
-                ALTENIX.PL.Stock.frmFastReportPrintPrevew frmprint = new frmFastReportPrintPrevew();
+                ALTENIX.PL.frmFastReportPrintPrevew frmprint = new frmFastReportPrintPrevew();
                 report.PrintSettings.ShowDialog = true;
                 report.Preview = frmprint.preview1;
                 report.Prepare();
@@ -378,7 +378,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnCostSetting_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmCostSettingInVoucher frmVocherCosting = new ALTENIX.PL.Stock.frmCostSettingInVoucher();
+            ALTENIX.PL.frmCostSettingInVoucher frmVocherCosting = new ALTENIX.PL.frmCostSettingInVoucher();
             // "RSales" is the same voucher key used to pick the print template.
             frmVocherCosting.voucher = "RSales";
             frmVocherCosting.book = txtBookNo.Text;

@@ -532,7 +532,7 @@ namespace ALTENIX.PL.Stock
                 // DateTime value.
                 if (e.ColumnIndex == DelyDate && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
                 {
-                    ALTENIX.PL.Voucher.frmSelectDate frm = new ALTENIX.PL.Voucher.frmSelectDate();
+                    ALTENIX.PL.frmSelectDate frm = new ALTENIX.PL.frmSelectDate();
                     frm.ShowDialog();
                     if (frm.select == 1)
                     {
@@ -584,7 +584,7 @@ namespace ALTENIX.PL.Stock
                 }
                 if (e.ColumnIndex == 19 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
                 {
-                    ALTENIX.PL.Voucher.frmSelectDate frm = new ALTENIX.PL.Voucher.frmSelectDate();
+                    ALTENIX.PL.frmSelectDate frm = new ALTENIX.PL.frmSelectDate();
                     frm.ShowDialog();
                     if (frm.select == 1)
                     {

@@ -53,7 +53,7 @@ namespace ALTENIX.PL.Stock
             if (dt.Rows.Count == 0) return;
 
 
-            Voucher.frmPostEnt frm = new Voucher.frmPostEnt();
+            ALTENIX.PL.frmPostEnt frm = new ALTENIX.PL.frmPostEnt();
             frm.lblFrom1.Text = this.txtStartNo.Text;
             // The last row's first column gives the upper end of the voucher range shown in the
             // dialog.
@@ -232,7 +232,7 @@ namespace ALTENIX.PL.Stock
 
 
           
-            Voucher.frmPostEnt frm = new Voucher.frmPostEnt();
+            ALTENIX.PL.frmPostEnt frm = new ALTENIX.PL.frmPostEnt();
             frm.lblFrom1.Text = this.txtStartNo.Text;
             frm.lblEntCount.Text = dt.Rows[dt.Rows.Count - 1][0].ToString();
             frm.txtBookNo.Text = this.txtBookNo.Text;
@@ -585,7 +585,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary frm = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary frm = new ALTENIX.PL.AccSummary();
             // The statement opens only for an account that has summary rows, so an empty or
             // unknown code does nothing.
             if (this.rec.Get_Acc_Summry(this.txtAccID.Text).Rows.Count > 0)

@@ -279,8 +279,8 @@ namespace ALTENIX.PL.Stock
                 try
                 {
                     printGroup = false;
-                    PL.Stock.frmSelectPrenter.get_SelectPrenter.ShowDialog();
-                    if (PL.Stock.frmSelectPrenter.get_SelectPrenter.select == 1)
+                    ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.ShowDialog();
+                    if (ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.select == 1)
                         printExtraFinance();
                 }
                 catch
@@ -363,7 +363,7 @@ namespace ALTENIX.PL.Stock
         {
             if (gen.UserCmdMsg("12", 2)) return;
             BL.Qutation q = new BL.Qutation();
-            PL.Stock.frmSearchQutaionSalesOrder f = new PL.Stock.frmSearchQutaionSalesOrder();
+            ALTENIX.PL.frmSearchQutaionSalesOrder f = new ALTENIX.PL.frmSearchQutaionSalesOrder();
             f.Text = "جلب من عروض الأسعار";
             f.IsQoutation = true;
             DataTable dtMainQper = new DataTable();
@@ -446,7 +446,7 @@ namespace ALTENIX.PL.Stock
         private void btnSelectReport1_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            PL.Rpt.frmPrintDialog c = new PL.Rpt.frmPrintDialog();
+            ALTENIX.PL.frmPrintDialog c = new ALTENIX.PL.frmPrintDialog();
             c.ShowDialog();
             try
             {
@@ -511,7 +511,7 @@ namespace ALTENIX.PL.Stock
             }
             try
             {
-                PL.Stock.frmImportFromExel newfrm = new PL.Stock.frmImportFromExel();
+                ALTENIX.PL.frmImportFromExel newfrm = new ALTENIX.PL.frmImportFromExel();
                 newfrm.dataGridView1.DataSource = dtb;
                 newfrm.colCount = dt1.Columns.Count;
                 for (int i = 0; i < DGV_voucher.Columns.Count; i++)
@@ -584,7 +584,7 @@ namespace ALTENIX.PL.Stock
 
         private void MenuItemImportColumn_Click(object sender, EventArgs e)
         {
-            PL.Stock.frmImportSpecColExcel newfrm = new PL.Stock.frmImportSpecColExcel();
+            ALTENIX.PL.frmImportSpecColExcel newfrm = new ALTENIX.PL.frmImportSpecColExcel();
             newfrm.num[0] = Qty1;
             newfrm.num[2] = Qty2;
             newfrm.num[3] = Qty3;

@@ -37,7 +37,7 @@ namespace ALTENIX.PL.Stock
             dtt = acc.get_last_sales_no(Convert.ToInt32(txtBookNo.Text));
             if (dtt.Rows.Count == 0) return;
 
-            ALTENIX.PL.Voucher.frmPostEnt frmPostEnt1 = new ALTENIX.PL.Voucher.frmPostEnt();
+            ALTENIX.PL.frmPostEnt frmPostEnt1 = new ALTENIX.PL.frmPostEnt();
             frmPostEnt1.lblFrom1.Text = txtStartNo.Text;
             frmPostEnt1.lblEntCount.Text = dtt.Rows[dtt.Rows.Count - 1][0].ToString();
             frmPostEnt1.txtBookNo.Text = txtBookNo.Text;
@@ -77,7 +77,7 @@ namespace ALTENIX.PL.Stock
             dtt = acc.get_last_sales_no(Convert.ToInt32(txtBookNo.Text));
             if (dtt.Rows.Count == 0) return;
 
-            ALTENIX.PL.Voucher.frmPostEnt frmPostEnt1 = new ALTENIX.PL.Voucher.frmPostEnt();
+            ALTENIX.PL.frmPostEnt frmPostEnt1 = new ALTENIX.PL.frmPostEnt();
             frmPostEnt1.lblFrom1.Text = txtStartNo.Text;
             frmPostEnt1.lblEntCount.Text = dtt.Rows[dtt.Rows.Count - 1][0].ToString();
             frmPostEnt1.txtBookNo.Text = txtBookNo.Text;

@@ -267,7 +267,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary frm = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary frm = new ALTENIX.PL.AccSummary();
             // The statement opens only for an account that has a summary.
             if (rec.Get_Acc_Summry(txtAccID.Text).Rows.Count > 0)
             {

@@ -691,7 +691,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary accSummary = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary accSummary = new ALTENIX.PL.AccSummary();
             // The summary opens only when the account has summary rows. Otherwise the click does
             // nothing.
             if(rec.Get_Acc_Summry(txtAccID.Text).Rows.Count>0)

@@ -3195,7 +3195,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnStor_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmStor str = new ALTENIX.PL.Stock.frmStor();
+            ALTENIX.PL.frmStor str = new ALTENIX.PL.frmStor();
             str.ShowDialog();
             if (str.select == 1)
                 btnStor.Text = str.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();

@@ -612,7 +612,7 @@ namespace ALTENIX.PL.Stock
                 DataTable transferNoAndEntCount = this.acc.get_last_STransferNo(Convert.ToInt32(this.txtBookNo.Text));
                 if (transferNoAndEntCount.Rows.Count == 0)
                     return;
-                ALTENIX.PL.Voucher.frmPostEnt frmPostEnt = new ALTENIX.PL.Voucher.frmPostEnt();
+                ALTENIX.PL.frmPostEnt frmPostEnt = new ALTENIX.PL.frmPostEnt();
                 frmPostEnt.lblFrom1.Text = this.txtStartNo.Text;
                 frmPostEnt.lblEntCount.Text = transferNoAndEntCount.Rows[transferNoAndEntCount.Rows.Count - 1][0].ToString();
                 frmPostEnt.txtBookNo.Text = this.txtBookNo.Text;
@@ -654,7 +654,7 @@ namespace ALTENIX.PL.Stock
                 DataTable transferNoAndEntCount = this.acc.get_last_STransferNo(Convert.ToInt32(this.txtBookNo.Text));
                 if (transferNoAndEntCount.Rows.Count == 0)
                     return;
-                ALTENIX.PL.Voucher.frmPostEnt frmPostEnt = new ALTENIX.PL.Voucher.frmPostEnt();
+                ALTENIX.PL.frmPostEnt frmPostEnt = new ALTENIX.PL.frmPostEnt();
                 frmPostEnt.lblFrom1.Text = this.txtStartNo.Text;
                 frmPostEnt.lblEntCount.Text = transferNoAndEntCount.Rows[transferNoAndEntCount.Rows.Count - 1][0].ToString();
                 frmPostEnt.txtBookNo.Text = this.txtBookNo.Text;

@@ -157,7 +157,7 @@ namespace ALTENIX.PL.Stock
                 {            if (!printGroup)
                     {
 
-                    for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.Stock.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++)
+                    for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++)
                         app.DoCmd.PrintOut(AcPrintRange.acPrintAll, Type.Missing, Type.Missing, AcPrintQuality.acHigh, Type.Missing, Type.Missing);
 
                     }

@@ -299,7 +299,7 @@ namespace ALTENIX.PL.Stock
                 //Check exp.Date
                 if (e.ColumnIndex == 10 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
                 {
-                    ALTENIX.PL.Voucher.frmSelectDate frm = new ALTENIX.PL.Voucher.frmSelectDate();
+                    ALTENIX.PL.frmSelectDate frm = new ALTENIX.PL.frmSelectDate();
                     frm.ShowDialog();
                     if (frm.select == 1)
                     {

@@ -146,11 +146,11 @@ namespace ALTENIX.PL.Stock
                         }
                         else
                         {
-                            Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = txtPrj.Text;
-                            Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                            if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = txtPrj.Text;
+                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                            if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                             {
-                                txtPrj.Text = Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
 
                             }
                         }
@@ -619,7 +619,7 @@ namespace ALTENIX.PL.Stock
                 DataTable EntriesIndex = new DataTable();
                 EntriesIndex = acc.get_last_StorOutNo(Convert.ToInt32(txtBookNo.Text));
                 if (EntriesIndex.Rows.Count == 0) return;
-                Voucher.frmPostEnt frm = new Voucher.frmPostEnt();
+                ALTENIX.PL.frmPostEnt frm = new ALTENIX.PL.frmPostEnt();
                 frm.lblFrom1.Text = txtStartNo.Text;
                 // The dialog receives the book's start number and the first column of the last row
                 // returned for the book.
@@ -662,7 +662,7 @@ namespace ALTENIX.PL.Stock
                 DataTable EntriesIndex = new DataTable();
                 EntriesIndex = acc.get_last_StorOutNo(Convert.ToInt32(txtBookNo.Text));
                 if (EntriesIndex.Rows.Count == 0) return;
-                Voucher.frmPostEnt frm = new Voucher.frmPostEnt();
+                ALTENIX.PL.frmPostEnt frm = new ALTENIX.PL.frmPostEnt();
                 frm.lblFrom1.Text = txtStartNo.Text;
                 frm.lblEntCount.Text = EntriesIndex.Rows[EntriesIndex.Rows.Count - 1][0].ToString();
                 frm.txtBookNo.Text = txtBookNo.Text;

@@ -342,7 +342,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnCostSetting_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmCostSettingInVoucher frm = new ALTENIX.PL.Stock.frmCostSettingInVoucher();
+            ALTENIX.PL.frmCostSettingInVoucher frm = new ALTENIX.PL.frmCostSettingInVoucher();
 
             frm.voucher = "StorOut";
             frm.book = txtBookNo.Text;

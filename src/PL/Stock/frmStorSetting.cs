@@ -533,7 +533,7 @@ namespace ALTENIX.PL.Stock
             if (e.RowIndex == -1)
             {
                 int col1 = dataGridView1.Columns[e.ColumnIndex].Index;
-                ALTENIX.PL.Stock.frmColumnsSearch frmcol = new ALTENIX.PL.Stock.frmColumnsSearch();
+                ALTENIX.PL.frmColumnsSearch frmcol = new ALTENIX.PL.frmColumnsSearch();
                 if (dataGridView1.Columns[col1].ReadOnly) frmcol.enable_replace = 1;
                 frmcol.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name;
                 frmcol.dgv = dataGridView1;

@@ -655,11 +655,11 @@ namespace ALTENIX.PL.StockStatment
         /// </summary>
         private void btnKey1_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frmKey = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("1");
-            Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][0].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "1";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frmKey = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("1");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][0].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "1";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frmKey.ShowDialog();
             // Exceptions from reading the chosen row are swallowed, and the previous filter is
             // kept.
@@ -676,11 +676,11 @@ namespace ALTENIX.PL.StockStatment
         }
         private void btnKey2_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frmKey = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("2");
-            Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][1].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "2";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frmKey = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("2");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][1].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "2";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frmKey.ShowDialog();
             try {
                 if (frmKey.select == 1)
@@ -695,11 +695,11 @@ namespace ALTENIX.PL.StockStatment
         }
         private void btnKey3_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frmKey = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("3");
-            Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][2].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "3";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frmKey = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("3");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][2].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "3";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frmKey.ShowDialog();
             try
             {
@@ -715,11 +715,11 @@ namespace ALTENIX.PL.StockStatment
         }
         private void btnKey4_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frmKey = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("4");
-            Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][3].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "4";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frmKey = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("4");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][3].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "4";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frmKey.ShowDialog();
             try
             {
@@ -735,11 +735,11 @@ namespace ALTENIX.PL.StockStatment
         }
         private void btnKey5_Click(object sender, EventArgs e)
         {
-            Stock.frmKeyCat frmKey = new Stock.frmKeyCat();
-            Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("5");
-            Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][4].ToString();
-            Stock.frmKeyCat.get_key.keyNo = "5";
-            Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frmKey = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("5");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][4].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "5";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frmKey.ShowDialog();
             try
             {

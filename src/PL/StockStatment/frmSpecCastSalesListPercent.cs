@@ -677,15 +677,15 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnKey1_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmKeyCat frm = new ALTENIX.PL.Stock.frmKeyCat();
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
             // The setup goes through the shared frmKeyCat.get_key instance, but the dialog shown
             // is frm. Both must be the same form for the data source and key number to reach the
             // dialog.
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("1");
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("1");
             // The caption is appended to, not replaced.
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][0].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "1";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][0].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "1";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
             try
             {
@@ -705,11 +705,11 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnKey2_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmKeyCat frm = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("2");
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][1].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "2";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("2");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][1].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "2";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
             try
             {
@@ -726,11 +726,11 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnKey3_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmKeyCat frm = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("3");
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][2].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "3";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("3");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][2].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "3";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
             try
             {
@@ -747,11 +747,11 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnKey4_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmKeyCat frm = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("4");
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][3].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "4";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("4");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][3].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "4";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
             try
             {
@@ -768,11 +768,11 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnKey5_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmKeyCat frm = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("5");
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][4].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "5";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat frm = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("5");
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][4].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "5";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             frm.ShowDialog();
             try
             {

@@ -139,13 +139,13 @@ namespace ALTENIX.PL.StockStatment
         
         private void btnKey1_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Stock.frmKeyCat fk = new ALTENIX.PL.Stock.frmKeyCat();
+            ALTENIX.PL.frmKeyCat fk = new ALTENIX.PL.frmKeyCat();
               // Key number "1" pairs with column 0 of get_key_name's first row. Keys 2 to 5 use
               // columns 1 to 4, matching lblTabName1 to 5 in load.
-              ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("1"); 
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][0].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "1";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+              ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("1"); 
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][0].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "1";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             fk.ShowDialog();
             try
             {
@@ -169,11 +169,11 @@ namespace ALTENIX.PL.StockStatment
         private void btnKey2_Click(object sender, EventArgs e)
         {
 
-            ALTENIX.PL.Stock.frmKeyCat fk = new ALTENIX.PL.Stock.frmKeyCat();
-             ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("2"); 
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][1].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "2";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat fk = new ALTENIX.PL.frmKeyCat();
+             ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("2"); 
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][1].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "2";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             fk.ShowDialog();
             try
             {
@@ -192,11 +192,11 @@ namespace ALTENIX.PL.StockStatment
         private void btnKey3_Click(object sender, EventArgs e)
         {
 
-            ALTENIX.PL.Stock.frmKeyCat fk = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("3"); 
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][2].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "3";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat fk = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("3"); 
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][2].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "3";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             fk.ShowDialog();
             try
             {
@@ -215,11 +215,11 @@ namespace ALTENIX.PL.StockStatment
         private void btnKey4_Click(object sender, EventArgs e)
         {
 
-            ALTENIX.PL.Stock.frmKeyCat fk = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("4"); 
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][3].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "4";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat fk = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("4"); 
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][3].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "4";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             fk.ShowDialog();
             try
             {
@@ -238,11 +238,11 @@ namespace ALTENIX.PL.StockStatment
         private void btnKey5_Click(object sender, EventArgs e)
         {
 
-            ALTENIX.PL.Stock.frmKeyCat fk = new ALTENIX.PL.Stock.frmKeyCat();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("5"); 
-            ALTENIX.PL.Stock.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][4].ToString();
-            ALTENIX.PL.Stock.frmKeyCat.get_key.keyNo = "5";
-            ALTENIX.PL.Stock.frmKeyCat.get_key.querey = true;
+            ALTENIX.PL.frmKeyCat fk = new ALTENIX.PL.frmKeyCat();
+            ALTENIX.PL.frmKeyCat.get_key.dataGridView1.DataSource = str1.get_key_cat("5"); 
+            ALTENIX.PL.frmKeyCat.get_key.lblTable.Text += str1.get_key_name().Rows[0][4].ToString();
+            ALTENIX.PL.frmKeyCat.get_key.keyNo = "5";
+            ALTENIX.PL.frmKeyCat.get_key.querey = true;
             fk.ShowDialog();
             try
             {

@@ -175,10 +175,10 @@ namespace ALTENIX.PL.Subcontractor
             {
                 // This is a shared search instance. Any exception is swallowed, which leaves
                 // txtPrj unchanged.
-                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     txtPrj.Focus();
                 }
             }

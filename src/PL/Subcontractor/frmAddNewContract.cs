@@ -329,10 +329,10 @@ namespace ALTENIX.PL.Subcontractor
         {
             try
             {
-                Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    txtPrj.Text = Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     txtPrj.Focus();
                 }
             }

@@ -456,10 +456,10 @@ namespace ALTENIX.PL.Subcontractor
         #region btnOrgin_Click
         private void btnOrgin_Click(object sender, EventArgs e)
         {
-            PL.Stock.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
-            if (PL.Stock.frm_ItemOrigin.get_ItemOrigin.select == 1)
+            ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
+            if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select == 1)
             {
-                txtOrgin.Text = PL.Stock.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                txtOrgin.Text = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
             }
         }
 
@@ -468,10 +468,10 @@ namespace ALTENIX.PL.Subcontractor
         #region btnTaxType_Click
         private void btnTaxType_Click(object sender, EventArgs e)
         {
-            PL.Stock.frmTaxType.get_TaxType.ShowDialog();
-            if (PL.Stock.frmTaxType.get_TaxType.select == 1)
+            ALTENIX.PL.frmTaxType.get_TaxType.ShowDialog();
+            if (ALTENIX.PL.frmTaxType.get_TaxType.select == 1)
             {
-                txtTaxType.Text = PL.Stock.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                txtTaxType.Text = ALTENIX.PL.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
             }
         }
 

@@ -151,7 +151,7 @@ namespace ALTENIX.PL.Subcontractor
         private System.Windows.Forms.CheckBox chkChecked;
         private System.Windows.Forms.Label lblChecked;
 
-        private ALTENIX.PL.Stock.frmUnit Unit = new Stock.frmUnit();
+        private ALTENIX.PL.frmUnit Unit = new ALTENIX.PL.frmUnit();
         /// <summary>
         /// When true, write() also unlocks the descriptive and previous-value columns of the grid.
         /// </summary>

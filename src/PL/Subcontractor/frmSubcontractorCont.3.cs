@@ -673,10 +673,10 @@ namespace ALTENIX.PL.Subcontractor
         {
             try
             {
-                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                 {
-                    txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                     txtPrj.Focus();
                     DataTable dt_st_end_date = new DataTable();
                     dt_st_end_date = Sub.getPrjStartEndDtae(txtPrj.Text);

@@ -386,7 +386,7 @@ namespace ALTENIX.PL.Subcontractor
 
 
         private int tabxL, tabyL, tabH, tabW, dgvW, dgvH, dgvLocX, dgvLocY;
-        private ALTENIX.PL.Stock.frmUnit Unit = new ALTENIX.PL.Stock.frmUnit();
+        private ALTENIX.PL.frmUnit Unit = new ALTENIX.PL.frmUnit();
 
 
 

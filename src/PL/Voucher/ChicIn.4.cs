@@ -528,7 +528,7 @@ namespace ALTENIX.PL.Voucher
         }
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary accsum = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary accsum = new ALTENIX.PL.AccSummary();
             //check if grid empty return
             if (dataGridView1.Rows.Count == 0)
                 return;

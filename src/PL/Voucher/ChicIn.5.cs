@@ -665,7 +665,7 @@ namespace ALTENIX.PL.Voucher
             }
             try
             {
-                ALTENIX.PL.Voucher.frmImportFromExel frm = new frmImportFromExel();
+                ALTENIX.PL.frmImportFromExel frm = new frmImportFromExel();
                 frm.dataGridView1.DataSource = dt2;
                 frm.colCount = dt1.Columns.Count;
                 for (int i = 0; i < dataGridView1.Columns.Count; i++)
@@ -725,7 +725,7 @@ namespace ALTENIX.PL.Voucher
         private void MenuItemImportColumn_Click(object sender, EventArgs e)
         {
             #region import Col
-            ALTENIX.PL.Voucher.frmImportSpecColExcel frm = new frmImportSpecColExcel();
+            ALTENIX.PL.frmImportSpecColExcel frm = new frmImportSpecColExcel();
             frm.num[0] = 1;
             frm.AccID = 2;
             frm.prdID = 0;

@@ -358,14 +358,14 @@ namespace ALTENIX.PL.Voucher {
 
                                 if (frmTowBtn.get_TowBtn.select == 1)
                                 {
-                                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
                                             dataGridView1.NotifyCurrentCellDirty(true);
                                             dataGridView1.EndEdit();
-                                            dataGridView1.Rows[row].Cells[8].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                            dataGridView1.Rows[row].Cells[8].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                             auto_size_col(dataGridView1, 0);
                                         }
                                     }
@@ -397,14 +397,14 @@ namespace ALTENIX.PL.Voucher {
                 }
                 if (e.ColumnIndex == 8 && edit == 1 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count-1)
                 {
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                     try
                     {
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
                             dataGridView1.NotifyCurrentCellDirty(true);
                             dataGridView1.EndEdit();
-                            dataGridView1.Rows[row].Cells[8].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            dataGridView1.Rows[row].Cells[8].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                             auto_size_col(dataGridView1, 0);
                         }
                     }
@@ -433,32 +433,32 @@ namespace ALTENIX.PL.Voucher {
                 }
                 if (e.ColumnIndex == 12 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count-1 && edit == 1)
                 {
-                    PL.Stock.frm_ItemOrigin.get_ItemOrigin.isTrans = true;
-                    PL.Stock.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
-                    if (PL.Stock.frm_ItemOrigin.get_ItemOrigin.select == 1)
+                    ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.isTrans = true;
+                    ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
+                    if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[12].Value = PL.Stock.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[12].Value = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                     }
-                    if (PL.Stock.frm_ItemOrigin.get_ItemOrigin.select1 == 1)
+                    if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select1 == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[12].Value = PL.Stock.frm_ItemOrigin.get_ItemOrigin.Orgin;
+                        dataGridView1.CurrentRow.Cells[12].Value = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.Orgin;
                     }
                 }
                 if (e.ColumnIndex == 10 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count-1 && edit == 1)
                 {
-                    PL.Stock.frmTaxType.get_TaxType.ShowDialog();
-                    if (PL.Stock.frmTaxType.get_TaxType.select == 1)
+                    ALTENIX.PL.frmTaxType.get_TaxType.ShowDialog();
+                    if (ALTENIX.PL.frmTaxType.get_TaxType.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[10].Value = PL.Stock.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[10].Value = ALTENIX.PL.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                     }
                 }
                 if (e.ColumnIndex == 13 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1 && edit == 1)
                 {
-                    PL.Stock.frmTaxNoList.get_TaxNoList.ShowDialog();
-                    if (PL.Stock.frmTaxNoList.get_TaxNoList.select == 1)
+                    ALTENIX.PL.frmTaxNoList.get_TaxNoList.ShowDialog();
+                    if (ALTENIX.PL.frmTaxNoList.get_TaxNoList.select == 1)
                     {
                         dataGridView1.EndEdit();
-                        dataGridView1.CurrentRow.Cells[13].Value = PL.Stock.frmTaxNoList.get_TaxNoList.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[13].Value = ALTENIX.PL.frmTaxNoList.get_TaxNoList.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                     }               
                 }
             }

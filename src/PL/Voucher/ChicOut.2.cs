@@ -587,33 +587,33 @@ namespace ALTENIX.PL.Voucher
                 }
                 if (e.ColumnIndex == 11 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1 && edit == 1)
                 {
-                    Stock.frm_ItemOrigin.get_ItemOrigin.isTrans = true;
-                    Stock.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
-                    if (Stock.frm_ItemOrigin.get_ItemOrigin.select == 1)
+                    ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.isTrans = true;
+                    ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
+                    if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[11].Value = Stock.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[11].Value = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                     }
                     // When both selections are set, the origin checked second wins.
-                    if (Stock.frm_ItemOrigin.get_ItemOrigin.select1 == 1)
+                    if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select1 == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[11].Value = Stock.frm_ItemOrigin.get_ItemOrigin.Orgin;
+                        dataGridView1.CurrentRow.Cells[11].Value = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.Orgin;
                     }
                 }
                 if (e.ColumnIndex == 9 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1 && edit == 1)
                 {
-                    Stock.frmTaxType.get_TaxType.ShowDialog();
-                    if (Stock.frmTaxType.get_TaxType.select == 1)
+                    ALTENIX.PL.frmTaxType.get_TaxType.ShowDialog();
+                    if (ALTENIX.PL.frmTaxType.get_TaxType.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[9].Value = Stock.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[9].Value = ALTENIX.PL.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                     }
                 }
                 if (e.ColumnIndex == 12 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1 && edit == 1)
                 {
-                    Stock.frmTaxNoList.get_TaxNoList.ShowDialog();
-                    if (Stock.frmTaxNoList.get_TaxNoList.select == 1)
+                    ALTENIX.PL.frmTaxNoList.get_TaxNoList.ShowDialog();
+                    if (ALTENIX.PL.frmTaxNoList.get_TaxNoList.select == 1)
                     {
                         dataGridView1.EndEdit();
-                        dataGridView1.CurrentRow.Cells[12].Value = Stock.frmTaxNoList.get_TaxNoList.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dataGridView1.CurrentRow.Cells[12].Value = ALTENIX.PL.frmTaxNoList.get_TaxNoList.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                     }
                 }
 

@@ -284,7 +284,7 @@ namespace ALTENIX.PL.Voucher
                     {
                         // The copy count is parsed from text. A non-numeric value throws, and the
                         // catch below swallows it, so no copies are printed.
-                        for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.Voucher.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++)
+                        for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++)
                         {
                             ac.DoCmd.PrintOut(AcPrintRange.acPrintAll, Type.Missing, Type.Missing, AcPrintQuality.acHigh, Type.Missing, Type.Missing);
                         }
@@ -337,7 +337,7 @@ namespace ALTENIX.PL.Voucher
             if (dataGridView1.Rows.Count == 0) return;
             if (rec.Get_Acc_Summry(dataGridView1.CurrentRow.Cells[2].FormattedValue.ToString()).Rows.Count > 0)
             {
-                ALTENIX.PL.Account.AccStatment.AccSummary acSumm = new ALTENIX.PL.Account.AccStatment.AccSummary();
+                ALTENIX.PL.AccSummary acSumm = new ALTENIX.PL.AccSummary();
                 acSumm.AccID = dataGridView1.CurrentRow.Cells[2].FormattedValue.ToString();
                 acSumm.ShowDialog();
             }

@@ -422,7 +422,7 @@ namespace ALTENIX.PL.Voucher
             }
             try
             {
-                PL.Voucher.frmImportFromExel frm = new frmImportFromExel();
+                ALTENIX.PL.frmImportFromExel frm = new frmImportFromExel();
                 frm.dataGridView1.DataSource = dt;
                 frm.colCount = dt1.Columns.Count;
                 for (int i = 0; i < dataGridView1.Columns.Count; i++)
@@ -485,7 +485,7 @@ namespace ALTENIX.PL.Voucher
 
         private void MenuItemImportColumn_Click(object sender, EventArgs e)
         {
-            PL.Voucher.frmImportSpecColExcel frm = new PL.Voucher.frmImportSpecColExcel();
+            ALTENIX.PL.frmImportSpecColExcel frm = new ALTENIX.PL.frmImportSpecColExcel();
             frm.num[0] = 1;
             frm.AccID = 2;
             frm.prdID = 0;

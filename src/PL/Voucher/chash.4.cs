@@ -136,19 +136,19 @@ namespace ALTENIX.PL.Voucher
                         frmTowBtn.get_TowBtn.ShowDialog();
                         if (frmTowBtn.get_TowBtn.select == 1)
                         {
-                            ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                             // Any exception from the project picker is ignored, and column 9 then
                             // keeps its earlier value.
                             try
                             {
-                                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                 {
                                     // Any open cell edit is committed before column 9 is written,
                                     // so the picked project name is what stays in the cell.
                                     dataGridView1.NotifyCurrentCellDirty(true);
                                     dataGridView1.EndEdit();
                                     dataGridView1.Rows[row].Cells[9].Value =
-                                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                     auto_size_col(dataGridView1, 0);
                                 }
                             }
@@ -206,15 +206,15 @@ namespace ALTENIX.PL.Voucher
                                 frmTowBtn.get_TowBtn.ShowDialog();
                                 if (frmTowBtn.get_TowBtn.select == 1)
                                 {
-                                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
                                             dataGridView1.NotifyCurrentCellDirty(true);
                                             dataGridView1.EndEdit();
                                             dataGridView1.Rows[row].Cells[9].Value =
-                                                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                             auto_size_col(dataGridView1, 0);
                                         }
                                     }
@@ -292,12 +292,12 @@ namespace ALTENIX.PL.Voucher
 
                 else
                 {
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text =
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text =
                         dataGridView1.CurrentRow.Cells[9].FormattedValue.ToString();
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                    if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                     {
-                        dataGridView1.CurrentRow.Cells[9].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                        dataGridView1.CurrentRow.Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                         row_num(dataGridView1);
                         auto_size_col(dataGridView1, 0);
                     }

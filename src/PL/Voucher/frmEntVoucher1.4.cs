@@ -124,13 +124,13 @@ namespace ALTENIX.PL.Voucher
                 {
                     if (DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString() != string.Empty)
                     {
-                        Stock.frmPrdSearch.get_PrdSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString();
-                        Stock.frmPrdSearch.get_PrdSearch.ShowDialog();
+                        ALTENIX.PL.frmPrdSearch.get_PrdSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString();
+                        ALTENIX.PL.frmPrdSearch.get_PrdSearch.ShowDialog();
 
-                        if (Stock.frmPrdSearch.get_PrdSearch.select == 1)
+                        if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.select == 1)
                         {
-                            DGV_voucher.Rows[RowInd].Cells[10].Value = Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                            DGV_voucher.Rows[RowInd].Cells[11].Value = Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                            DGV_voucher.Rows[RowInd].Cells[10].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                            DGV_voucher.Rows[RowInd].Cells[11].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                             if (DGV_voucher.Rows[RowInd].Cells[13].FormattedValue.ToString() == string.Empty) DGV_voucher.Rows[RowInd].Cells[13].Value = "1";
                             // After a pick from the search dialog, unit index 1 is passed instead
                             // of the product's own unit index.
@@ -184,18 +184,18 @@ namespace ALTENIX.PL.Voucher
                         frmTowBtn.get_TowBtn.ShowDialog();
                         if (frmTowBtn.get_TowBtn.select == 1)
                         {
-                            Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                             // Any exception while taking the picked project is swallowed, and
                             // column 9 keeps its old value.
                             try
                             {
-                                if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                 {
                                     // The current cell is committed before column 9 is written, so
                                     // a pending edit cannot overwrite the project afterwards.
                                     DGV_voucher.NotifyCurrentCellDirty(true);
                                     DGV_voucher.EndEdit();
-                                    DGV_voucher.Rows[RowInd].Cells[9].Value = Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                    DGV_voucher.Rows[RowInd].Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                     auto_size_col(DGV_voucher, 0);
                                 }
 
@@ -232,14 +232,14 @@ namespace ALTENIX.PL.Voucher
                                 frmTowBtn.get_TowBtn.ShowDialog();
                                 if (frmTowBtn.get_TowBtn.select == 1)
                                 {
-                                    Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
                                             DGV_voucher.NotifyCurrentCellDirty(true);
                                             DGV_voucher.EndEdit();
-                                            DGV_voucher.Rows[RowInd].Cells[9].Value = Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                            DGV_voucher.Rows[RowInd].Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                             auto_size_col(DGV_voucher, 0);
                                         }
 
@@ -307,12 +307,12 @@ namespace ALTENIX.PL.Voucher
                 }
                 else
                 {
-                    Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString();
-                    Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
 
-                    if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                     {
-                        DGV_voucher.CurrentRow.Cells[9].Value = Account.frmPrjGenSearch.get_GenSearch.prjName; ;
+                        DGV_voucher.CurrentRow.Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName; ;
                             row_num(DGV_voucher);
                         auto_size_col(DGV_voucher, 0);
                     }

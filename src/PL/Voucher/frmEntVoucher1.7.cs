@@ -836,7 +836,7 @@ namespace ALTENIX.PL.Voucher
         /// </summary>
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.AccStatment.AccSummary frmAccSummary = new ALTENIX.PL.Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary frmAccSummary = new ALTENIX.PL.AccSummary();
             if (DGV_voucher.Rows.Count == 0) return;
             if (rec.Get_Acc_Summry(DGV_voucher.CurrentRow.Cells[3].FormattedValue.ToString()).Rows.Count > 0)
             {

@@ -837,14 +837,14 @@ namespace ALTENIX.PL.Voucher
                                 frmTowBtn.get_TowBtn.ShowDialog();
                                 if (frmTowBtn.get_TowBtn.select == 1)
                                 {
-                                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
                                             dataGridView1.NotifyCurrentCellDirty(true);
                                             dataGridView1.EndEdit();
-                                            dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                            dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                             auto_size_col(dataGridView1, 0);
                                         }
                                     }
@@ -884,14 +884,14 @@ namespace ALTENIX.PL.Voucher
                 }
                 if (e.ColumnIndex == 16 && edit == 1 && dataGridView1.CurrentCell.RowIndex != dataGridView1.Rows.Count - 1)
                 {
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                     try
                     {
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
                             dataGridView1.NotifyCurrentCellDirty(true);
                             dataGridView1.EndEdit();
-                            dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                             auto_size_col(dataGridView1, 0);
                         }
                     }
@@ -1258,14 +1258,14 @@ namespace ALTENIX.PL.Voucher
                         frmTowBtn.get_TowBtn.ShowDialog();
                         if (frmTowBtn.get_TowBtn.select == 1)
                         {
-                            ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                             try
                             {
-                                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                 {
                                     dataGridView1.NotifyCurrentCellDirty(true);
                                     dataGridView1.EndEdit();
-                                    dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                    dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                     auto_size_col(dataGridView1, 0);
                                 }
                             }
@@ -1301,14 +1301,14 @@ namespace ALTENIX.PL.Voucher
                                 frmTowBtn.get_TowBtn.ShowDialog();
                                 if (frmTowBtn.get_TowBtn.select == 1)
                                 {
-                                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
                                             dataGridView1.NotifyCurrentCellDirty(true);
                                             dataGridView1.EndEdit();
-                                            dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                            dataGridView1.Rows[r].Cells[16].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                             auto_size_col(dataGridView1, 0);
                                         }
                                     }
@@ -1372,11 +1372,11 @@ namespace ALTENIX.PL.Voucher
                 {
                     if (dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString() != string.Empty)
                     {
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString();
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString();
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
-                            dataGridView1.CurrentRow.Cells[16].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            dataGridView1.CurrentRow.Cells[16].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                             row_num(dataGridView1);
                             auto_size_col(dataGridView1, 0);
                         }

@@ -1025,14 +1025,14 @@ namespace ALTENIX.PL.Voucher
                             // value, so this test is the same as select == 1.
                             if (btn.select == System.Windows.Forms.DialogResult.OK.GetHashCode())
                             {
-                                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                 try
                                 {
-                                    if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                     {
                                         DGV_voucher.NotifyCurrentCellDirty(true);
                                         DGV_voucher.EndEdit();
-                                        DGV_voucher.Rows[r].Cells[9].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                        DGV_voucher.Rows[r].Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                         auto_size_col(DGV_voucher, 0);
                                     }
                                 }
@@ -1068,14 +1068,14 @@ namespace ALTENIX.PL.Voucher
             }
             if (e.ColumnIndex == 9 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
             {
-                ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                 try
                 {
-                    if (PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                     {
                         DGV_voucher.NotifyCurrentCellDirty(true);
                         DGV_voucher.EndEdit();
-                        DGV_voucher.Rows[r].Cells[9].Value = PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                        DGV_voucher.Rows[r].Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                         auto_size_col(DGV_voucher, 0);
                     }
                 }
@@ -1087,13 +1087,13 @@ namespace ALTENIX.PL.Voucher
                 try
                 {
                     if (DGV_voucher.Rows[r].Cells[10].FormattedValue.ToString() != string.Empty) ALTENIX.Properties.Settings.Default.PrdID = DGV_voucher.Rows[r].Cells[10].FormattedValue.ToString();
-                    PL.Stock.frmPrdSearch.get_PrdSearch.ShowDialog();
-                    if (PL.Stock.frmPrdSearch.get_PrdSearch.select == 1)
+                    ALTENIX.PL.frmPrdSearch.get_PrdSearch.ShowDialog();
+                    if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.select == 1)
                     {
                         DGV_voucher.NotifyCurrentCellDirty(true);
                         DGV_voucher.EndEdit();
-                        DGV_voucher.Rows[r].Cells[10].Value = PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                        DGV_voucher.Rows[r].Cells[11].Value = PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        DGV_voucher.Rows[r].Cells[10].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        DGV_voucher.Rows[r].Cells[11].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                         // A freshly picked item gets Qty1 = 1 when none is set. FNgetPrdUnits is
                         // then called with unit index 1 and the first quantity column as the
                         // edited one.
@@ -1139,13 +1139,13 @@ namespace ALTENIX.PL.Voucher
             }
             if (e.ColumnIndex == 19 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1 && DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString() != string.Empty)
             {
-                PL.Stock.frmStor.get_Stor.ShowDialog();
-                if (ALTENIX.PL.Stock.frmStor.get_Stor.select == 1) DGV_voucher.CurrentRow.Cells[19].Value = PL.Stock.frmStor.get_Stor.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                ALTENIX.PL.frmStor.get_Stor.ShowDialog();
+                if (ALTENIX.PL.frmStor.get_Stor.select == 1) DGV_voucher.CurrentRow.Cells[19].Value = ALTENIX.PL.frmStor.get_Stor.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
             }
             if (e.ColumnIndex == 18 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1 && DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString() != string.Empty)
             {
-                PL.Stock.frmRak.get_Rak.ShowDialog();
-                if (ALTENIX.PL.Stock.frmRak.get_Rak.select == 1) DGV_voucher.CurrentRow.Cells[18].Value = PL.Stock.frmRak.get_Rak.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                ALTENIX.PL.frmRak.get_Rak.ShowDialog();
+                if (ALTENIX.PL.frmRak.get_Rak.select == 1) DGV_voucher.CurrentRow.Cells[18].Value = ALTENIX.PL.frmRak.get_Rak.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
             }
             // A currency pick stores the code and the rate from the picker's third column,
             // recalculates, and moves the cursor to the second-currency debit.
@@ -1587,12 +1587,12 @@ namespace ALTENIX.PL.Voucher
                 {
                     if (DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString() != string.Empty)
                     {
-                        ALTENIX.PL.Stock.frmPrdSearch.get_PrdSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString();
-                        PL.Stock.frmPrdSearch.get_PrdSearch.ShowDialog();
-                        if (PL.Stock.frmPrdSearch.get_PrdSearch.select == 1)
+                        ALTENIX.PL.frmPrdSearch.get_PrdSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString();
+                        ALTENIX.PL.frmPrdSearch.get_PrdSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrdSearch.get_PrdSearch.select == 1)
                         {
-                            DGV_voucher.Rows[rw].Cells[10].Value = PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                            DGV_voucher.Rows[rw].Cells[11].Value = PL.Stock.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                            DGV_voucher.Rows[rw].Cells[10].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                            DGV_voucher.Rows[rw].Cells[11].Value = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                             if (DGV_voucher.Rows[rw].Cells[13].FormattedValue.ToString() == string.Empty) DGV_voucher.Rows[rw].Cells[13].Value = "1";
                             str.FNgetPrdUnits(DGV_voucher.Rows[rw].Cells[10].Value.ToString(), 1, DGV_voucher.Rows[rw].Cells[13].FormattedValue.ToString(), DGV_voucher, rw, 12, 13, 14, 15, 1);
                             if (cmbDefultPrice.SelectedIndex != 0 && DGV_voucher.Rows[rw].Cells[10].FormattedValue.ToString() != oldExpiryDate)
@@ -1630,14 +1630,14 @@ namespace ALTENIX.PL.Voucher
                         btn.ShowDialog();
                         if (btn.select == System.Windows.Forms.DialogResult.OK.GetHashCode())
                         {
-                            ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                             try
                             {
-                                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                 {
                                     DGV_voucher.NotifyCurrentCellDirty(true);
                                     DGV_voucher.EndEdit();
-                                    DGV_voucher.Rows[rw].Cells[9].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                    DGV_voucher.Rows[rw].Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                     auto_size_col(DGV_voucher, 0);
                                 }
                             }
@@ -1670,14 +1670,14 @@ namespace ALTENIX.PL.Voucher
                                 btn.ShowDialog();
                                 if (btn.select == System.Windows.Forms.DialogResult.OK.GetHashCode())
                                 {
-                                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
                                             DGV_voucher.NotifyCurrentCellDirty(true);
                                             DGV_voucher.EndEdit();
-                                            DGV_voucher.Rows[rw].Cells[9].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                            DGV_voucher.Rows[rw].Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                             auto_size_col(DGV_voucher, 0);
                                         }
                                     }
@@ -1735,11 +1735,11 @@ namespace ALTENIX.PL.Voucher
                 }
                 else
                 {
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString();
-                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                    if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString();
+                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                    if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                     {
-                        DGV_voucher.CurrentRow.Cells[9].Value = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                        DGV_voucher.CurrentRow.Cells[9].Value = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                         row_num(DGV_voucher);
                         auto_size_col(DGV_voucher, 0);
                     }

@@ -87,7 +87,7 @@ namespace ALTENIX.PL.Voucher
         }
         private void button1_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.frmPrjGenSearch frm = new ALTENIX.PL.Account.frmPrjGenSearch();
+            ALTENIX.PL.frmPrjGenSearch frm = new ALTENIX.PL.frmPrjGenSearch();
 
             try
             {

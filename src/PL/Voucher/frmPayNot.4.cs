@@ -201,7 +201,7 @@ namespace ALTENIX.PL.Voucher
         }
         private void btnAccStatment_Click(object sender, EventArgs e)
         {
-            Account.AccStatment.AccSummary sum = new Account.AccStatment.AccSummary();
+            ALTENIX.PL.AccSummary sum = new ALTENIX.PL.AccSummary();
             // The summary opens only when the account has summary rows.
             if (rec.Get_Acc_Summry(txtAccID.Text).Rows.Count > 0)
             {

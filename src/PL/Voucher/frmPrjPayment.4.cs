@@ -488,19 +488,19 @@ namespace ALTENIX.PL.Voucher
 
         void btnOrgin_Click(object sender, EventArgs e)
         {
-            PL.Stock.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
-            if (PL.Stock.frm_ItemOrigin.get_ItemOrigin.select == 1)
+            ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.ShowDialog();
+            if (ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.select == 1)
             {
-                txtOrgin.Text = PL.Stock.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                txtOrgin.Text = ALTENIX.PL.frm_ItemOrigin.get_ItemOrigin.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
             }
         }
 
         void btnTaxType_Click(object sender, EventArgs e)
         {
-            PL.Stock.frmTaxType.get_TaxType.ShowDialog();
-            if (PL.Stock.frmTaxType.get_TaxType.select == 1)
+            ALTENIX.PL.frmTaxType.get_TaxType.ShowDialog();
+            if (ALTENIX.PL.frmTaxType.get_TaxType.select == 1)
             {
-                txtTaxType.Text = PL.Stock.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                txtTaxType.Text = ALTENIX.PL.frmTaxType.get_TaxType.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
             }
         }
 
@@ -672,7 +672,7 @@ namespace ALTENIX.PL.Voucher
         {
             // The tax number list opens only in edit mode.
             if (edit == 0) return;
-            PL.Stock.frmTaxNoList f = new PL.Stock.frmTaxNoList();
+            ALTENIX.PL.frmTaxNoList f = new ALTENIX.PL.frmTaxNoList();
             f.ShowDialog();
             if (f.select == 1)
             {

@@ -451,13 +451,13 @@ namespace ALTENIX.PL.Voucher
                     {
                         // With no single match, the project search dialog is opened with the typed
                         // text. The project name it returns is then used for every lookup below.
-                        Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = btnPrj.Text;
-                        Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                        if (Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = btnPrj.Text;
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
                             // Same fill order and column mapping as the direct-match branch above.
                             txtPrjVal.Focus();
-                            btnPrj.Text = Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            btnPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                             prjdt = acc.getPrjDetalesPayment(btnPrj.Text);
                             txtAccID6.Text = txtTaxID.Text;
                             txtaccName6.Text = txtTaxName.Text;

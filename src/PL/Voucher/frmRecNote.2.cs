@@ -45,12 +45,12 @@ namespace ALTENIX.PL.Voucher
                                 // current project.
                                 if (frmTowBtn.get_TowBtn.select == 1)
                                 {
-                                    ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                    ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                     try
                                     {
-                                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                         {
-                                            txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                            txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                         }
                                     }
                                     catch { }
@@ -85,12 +85,12 @@ namespace ALTENIX.PL.Voucher
                                         frmTowBtn.get_TowBtn.ShowDialog();
                                         if (frmTowBtn.get_TowBtn.select == 1)
                                         {
-                                            ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                                            ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
                                             try
                                             {
-                                                if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                                                if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                                                 {
-                                                    txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                                                    txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
                                                 }
                                             }
                                             catch { }
@@ -264,11 +264,11 @@ namespace ALTENIX.PL.Voucher
                     }
                     else
                     {
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.txtSearch.Text = txtPrj.Text;
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.txtSearch.Text = txtPrj.Text;
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
-                            txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
 
                         }
                     }
@@ -333,10 +333,10 @@ namespace ALTENIX.PL.Voucher
                     }
                     if (txtPrj.Focused)
                     {
-                        ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.ShowDialog();
-                        if (ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.select == 1)
+                        ALTENIX.PL.frmPrjGenSearch.get_GenSearch.ShowDialog();
+                        if (ALTENIX.PL.frmPrjGenSearch.get_GenSearch.select == 1)
                         {
-                            txtPrj.Text = ALTENIX.PL.Account.frmPrjGenSearch.get_GenSearch.prjName;
+                            txtPrj.Text = ALTENIX.PL.frmPrjGenSearch.get_GenSearch.prjName;
 
                         }
                     }

@@ -982,12 +982,12 @@ namespace ALTENIX.PL.Account.AccStatment
             // btnPrintPreviw_Click.
             if (PrintMode == "print")
             {
-                rpt.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.Account.AccStatment.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
+                rpt.PrintSettings.Copies = Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text);
                 rpt.Print();
             }
             if (PrintMode == "prevew")
             {
-                ALTENIX.PL.Account.AccStatment.frmFastReportPrintPrevew pre = new ALTENIX.PL.Account.AccStatment.frmFastReportPrintPrevew();
+                ALTENIX.PL.frmFastReportPrintPrevew pre = new ALTENIX.PL.frmFastReportPrintPrevew();
 
                 rpt.PrintSettings.ShowDialog = true;
                 rpt.Preview = pre.preview1;

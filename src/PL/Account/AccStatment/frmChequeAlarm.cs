@@ -295,7 +295,7 @@ System.Reflection.BindingFlags.NonPublic).SetValue(dataGridView2, true, null);
 
                     if (dataGridView2.Rows.Count == 0) return;
                     this.dataGridView2.Focus();
-                    ALTENIX.PL.Voucher.frmSelectDate frm = new ALTENIX.PL.Voucher.frmSelectDate();
+                    ALTENIX.PL.frmSelectDate frm = new ALTENIX.PL.frmSelectDate();
                     bool ok = false, ok1 = false;
 
                     ALTENIX.BL.Gen coGen = new ALTENIX.BL.Gen();
