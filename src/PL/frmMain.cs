@@ -53,6 +53,9 @@ namespace ALTENIX.PL
         public bool contPermmision = true;
         public bool CostPermission = true;
 
+        // Document and report windows, one open at a time each; the opener fills the slot.
+        public AllDocument.frmMKRPOSBrowse MKRPOSBrowse;
+
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
 
@@ -61,10 +64,13 @@ namespace ALTENIX.PL
             InitializeComponent();
             if (frm == null) frm = this;
             الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
+            موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
             Admin.DropDownItems.Add("المستخدمون الحاليون", null, delegate { open(frmCurrentUser.get_User); });
+            Admin.DropDownItems.Add("قوالب فاست ريبورت", null, delegate { open(new frmFastReport()); });
+            Admin.DropDownItems.Add("ما الجديد في البرنامج", null, delegate { open(new frmALTENIXEvelution()); });
             menuStrip1.Items.Add(Admin);
         }
 
