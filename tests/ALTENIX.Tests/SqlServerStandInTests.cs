@@ -31,6 +31,8 @@ CREATE OR REPLACE FUNCTION tdstest_echo(name text DEFAULT NULL, qty int DEFAULT 
     day date DEFAULT NULL, stamp timestamp DEFAULT NULL, price numeric DEFAULT NULL, photo bytea DEFAULT NULL)
   RETURNS TABLE(""Name"" text, ""Qty"" int, ""Active"" bool, ""Day"" date, ""Stamp"" timestamp, ""Price"" numeric, ""Photo"" bytea)
   LANGUAGE sql AS $$ SELECT name, qty, active, day, stamp, price, photo $$;
+CREATE OR REPLACE FUNCTION tdstest_json(params jsonb DEFAULT NULL) RETURNS TABLE(""Name"" text, ""Flag"" bool)
+  LANGUAGE sql AS $$ SELECT params->>'Name', (params->>'Flag')::bool $$;
 CREATE OR REPLACE FUNCTION tdstest_fail(msg text DEFAULT NULL) RETURNS void
   LANGUAGE plpgsql AS $$ BEGIN RAISE EXCEPTION '%', msg; END $$;", c).ExecuteNonQuery();
         }
@@ -68,6 +70,20 @@ CREATE OR REPLACE FUNCTION tdstest_fail(msg text DEFAULT NULL) RETURNS void
                 P("@Stamp", SqlDbType.DateTime, DBNull.Value), P("@Price", SqlDbType.Money, DBNull.Value),
                 P("@Photo", SqlDbType.Image, DBNull.Value)).Rows[0];
             Assert.All(row.ItemArray, v => Assert.Equal(DBNull.Value, v));
+        }
+
+        [Fact]
+        public void A_procedure_taking_params_jsonb_gets_every_parameter_as_one_object()
+        {
+            using (var c = Open())
+            {
+                var cmd = new SqlCommand("tdstest_json", c) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.Add(P("@Name", SqlDbType.NVarChar, "مدير"));
+                cmd.Parameters.Add(P("@Flag", SqlDbType.Bit, true));
+                var dt = new DataTable();
+                new SqlDataAdapter(cmd).Fill(dt);
+                Assert.Equal(new object[] { "مدير", true }, dt.Rows[0].ItemArray);
+            }
         }
 
         [Fact]
