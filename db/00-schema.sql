@@ -541,3 +541,129 @@ CREATE TABLE AccEntrace (
 CREATE INDEX ON AccEntrace (Doc);
 CREATE INDEX ON AccEntrace (AccID);
 CREATE INDEX ON AccEntrace (PrdID);
+
+-- ===== Lists the shared dialogs pick from and their settings (db/20-dialogs.sql) =====
+
+-- Stores (add_stor / update_stor_name); the store settings keep numbered rows whose name may still be empty.
+CREATE TABLE Stor_tb (
+    StorNo text PRIMARY KEY,
+    StorName text
+);
+
+-- Shelves (add_rak), rewritten as a whole list.
+CREATE TABLE Rak_tb (
+    RakNo text,
+    Rak text NOT NULL
+);
+
+-- Units (add_unit), rewritten as a whole list.
+CREATE TABLE Unit_tb (
+    UntitID integer PRIMARY KEY,
+    UnitName text NOT NULL
+);
+
+-- Captions of the five item category keys (Product_tb.Key1..Key5) and the item-code digit settings,
+-- a single row (update_key_name's parameters; KeyChar is its @char).
+CREATE TABLE KeyName_tb (
+    Key1 text DEFAULT 'التصنيف 1', Key2 text DEFAULT 'التصنيف 2', Key3 text DEFAULT 'التصنيف 3',
+    Key4 text DEFAULT 'التصنيف 4', Key5 text DEFAULT 'التصنيف 5',
+    Dgt1 text DEFAULT '0', Dgt2 text DEFAULT '0', Dgt3 text DEFAULT '0', Dgt4 text DEFAULT '0', Dgt5 text DEFAULT '0', Dgt6 text DEFAULT '0',
+    KeyChar text DEFAULT ''
+);
+
+-- Item categories of each key (KeyNo '1'..'5'); an item's KeyN holds the category's KeyName.
+-- Selected marks the categories ticked for a multiple choice in the reports.
+CREATE TABLE KeyCat_tb (
+    ID serial PRIMARY KEY,
+    KeyNo text NOT NULL,
+    KeyName text NOT NULL,
+    KeyIndex text,
+    Selected boolean NOT NULL DEFAULT false
+);
+
+-- Currencies (updateCrruncySetup): names for amounts in words, rate to the default currency (CurrenctEq),
+-- Selected for multi-currency reports, IsDefault for the one UpdateDefultCrn names.
+CREATE TABLE Currency_tb (
+    CurrencyID serial PRIMARY KEY,
+    CurrencyCode text, IsCurrencyNameFeminine boolean DEFAULT false,
+    EnglishCurrencyName text, EnglishPluralCurrencyName text, EnglishCurrencyPartName text, EnglishPluralCurrencyPartName text,
+    Arabic1CurrencyName text, Arabic2CurrencyName text, Arabic310CurrencyName text, Arabic1199CurrencyName text,
+    Arabic1CurrencyPartName text, Arabic2CurrencyPartName text, Arabic310CurrencyPartName text, Arabic1199CurrencyPartName text,
+    PartPrecision integer, IsCurrencyPartNameFeminine boolean DEFAULT false,
+    CurrenctEq numeric DEFAULT 1,
+    Selected boolean NOT NULL DEFAULT false,
+    IsDefault boolean NOT NULL DEFAULT false
+);
+
+-- Item origins (update_item_orgin), tax types (updat_tax_type), tax numbers (update_tax_list_no).
+CREATE TABLE ItemOrigin_tb (ID integer PRIMARY KEY, Origin text);
+CREATE TABLE TaxType_tb (TaxID integer PRIMARY KEY, TaxType text, ZeroTaxType boolean DEFAULT false);
+CREATE TABLE TaxNo_tb (ID integer PRIMARY KEY, Name text, TaxNo text);
+
+-- Document books of every kind (Voucher: 'ent' journal entries, 'pay' payment vouchers, 'Sreturn' sales
+-- returns, 'cash' cash journal): number, name, first document number.
+CREATE TABLE Book_tb (
+    Voucher text NOT NULL,
+    BookNo integer NOT NULL,
+    BookName text,
+    StartNo text,
+    PRIMARY KEY (Voucher, BookNo)
+);
+
+-- The book last chosen for each document kind (select_books; VBook is the kind's number as the forms send it).
+CREATE TABLE SelectedBook_tb (
+    VBook text PRIMARY KEY,
+    BookNo integer,
+    BookName text,
+    StartNo integer
+);
+
+-- Book passwords (SetBookPassword), per document kind and book.
+CREATE TABLE BookPassword_tb (
+    Vocher text NOT NULL,
+    BookNo text NOT NULL,
+    BookPassword text,
+    PRIMARY KEY (Vocher, BookNo)
+);
+
+-- Default cost centre per document kind and book; ForceCostCenter 'True' = the document must have one.
+CREATE TABLE CostSettingInVoucher_tb (
+    VocherName text NOT NULL,
+    BookNo text NOT NULL,
+    CostID text,
+    ForceCostCenter text DEFAULT 'False',
+    PRIMARY KEY (VocherName, BookNo)
+);
+
+-- Payment-method accounts offered when a document of a kind and book is paid (UpdateCashPayMethodUpdate).
+CREATE TABLE CashPayMethod_tb (
+    Voucher text NOT NULL,
+    Book text NOT NULL,
+    ID integer NOT NULL,
+    AccID text,
+    PRIMARY KEY (Voucher, Book, ID)
+);
+
+-- Letterhead switches of grid printing, a single row (update_print_option's parameters, get_print_option's order).
+CREATE TABLE PrintOption_tb (
+    chkTel boolean NOT NULL DEFAULT true, chkFax boolean NOT NULL DEFAULT true, chkBox boolean NOT NULL DEFAULT true,
+    chkAddress boolean NOT NULL DEFAULT true, chkTax boolean NOT NULL DEFAULT true,
+    chkFirstPage boolean NOT NULL DEFAULT true,       -- letterhead on the first page only
+    printLogo boolean NOT NULL DEFAULT false,
+    LogoHight integer NOT NULL DEFAULT 100, LogoWidth integer NOT NULL DEFAULT 100
+);
+
+-- Assembly kits (update_assembly_kit_no) and their lines (Add_assembly_kit_deteles).
+CREATE TABLE AssemblyKit_tb (
+    ID integer PRIMARY KEY,
+    Name text,
+    Remarks text
+);
+CREATE TABLE AssemblyKitDetail_tb (
+    DetID serial PRIMARY KEY,
+    AssID integer NOT NULL,
+    PRDID text,
+    Unit text,
+    Qty numeric, Qty1 numeric, Qty2 numeric,
+    Price numeric
+);

@@ -24,3 +24,7 @@ SELECT setval(pg_get_serial_sequence('owner_tb', 'id'), 1);
 -- Administrator options and printing switches (Access reports, no FastReport templates).
 INSERT INTO AdminOption_tb DEFAULT VALUES;
 INSERT INTO FastReportRpt_tb DEFAULT VALUES;
+
+-- Rows read without a check by every grid print (get_print_option) and the category pickers (get_key_name).
+INSERT INTO PrintOption_tb DEFAULT VALUES;
+INSERT INTO KeyName_tb DEFAULT VALUES;
