@@ -65,6 +65,8 @@ namespace ALTENIX.PL
             if (frm == null) frm = this;
             الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
+            اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
+            عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
