@@ -55,6 +55,7 @@ namespace ALTENIX.PL
 
         // Document and report windows, one open at a time each; the opener fills the slot.
         public AllDocument.frmMKRPOSBrowse MKRPOSBrowse;
+        public Account.AccStatment.frmTaxList tax;
 
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
