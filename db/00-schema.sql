@@ -667,3 +667,51 @@ CREATE TABLE AssemblyKitDetail_tb (
     Qty numeric, Qty1 numeric, Qty2 numeric,
     Price numeric
 );
+
+-- ===== Attachments and customer points (db/30-attach-points.sql) =====
+
+-- Attachment links (add_attach_to_doc's parameters): ID is the attachment number users type to link a
+-- file again; Doc the document, Path the file's full path, AttachName its file name in the sharing
+-- folder. Exactly one of the document-kind columns after ID holds the document's own number
+-- (CashID: cash journal, OpenChicID: opening cheques, ...); the rest are NULL.
+CREATE TABLE Attach_tb (
+    Doc text, Path text, AttachName text NOT NULL, ID integer PRIMARY KEY,
+    EntID integer, RecID integer, PayID integer, ChicINID integer, ChicOutID integer, SalesID integer, PruchID integer,
+    DelyID integer, CashID integer, SreturnID integer, PreturnID integer, DelyInID integer, DocID integer, OpenChicID integer,
+    AccID integer, PRDID integer, PRJID integer, Strans integer, StorIn integer, StorOut integer, ServiceVoucheID integer,
+    UserName integer, Qutation integer, SalesOrder integer, PurchasOrder integer, prjPayment integer, CreditNot integer,
+    DebitNot integer, SupVoucher integer, InventorySettlemenNo integer, CrnPurchaseNo integer, CrnSalesNo integer,
+    CoponID integer, PrdRecuest integer, ContID integer, ExtractID integer, OwnerContID integer, OwnerExtractID integer
+);
+CREATE INDEX ON Attach_tb (Doc);
+
+-- Attachment files kept by the server for clients that reach it over the network
+-- (Add_attach_over_net): the content under the full path the clients name it by (folder\file).
+CREATE TABLE AttachFile_tb (
+    Path text PRIMARY KEY,
+    Image bytea
+);
+
+-- Documents whose attachments are to be printed together (Add_DocToPrint), in the order added.
+-- isCash / isChic: Doc is a cash journal / opening cheques number rather than a document.
+CREATE TABLE DocToPrint_tb (
+    Seq serial PRIMARY KEY,
+    Doc text,
+    isChic boolean NOT NULL DEFAULT false,
+    isCash boolean NOT NULL DEFAULT false
+);
+
+-- Access report names by position (get_report): row N holds the report a form prints (8..11 the
+-- attachment pages with 1, 2, 4 and 9 images a page).
+CREATE TABLE Report_tb (
+    ID integer PRIMARY KEY,
+    Report text
+);
+
+-- Customer points scheme, a single row (UpdatePointSystenOpt): switched on, the sales amount and the
+-- points the settings form pairs; a sales voucher takes redeemed points x Point off as a discount.
+CREATE TABLE PointSystem_tb (
+    PointActive boolean NOT NULL DEFAULT false,
+    Amount numeric NOT NULL DEFAULT 0,
+    Point numeric NOT NULL DEFAULT 0
+);

@@ -387,11 +387,12 @@ LANGUAGE sql AS $$
     $41, $42, $43, $44, $45, $46, $47, $48, $49, $50, $51);
 $$;
 
--- The three templates chosen for a document type in a book (one row, NULLs when none is chosen).
+-- The three templates chosen for a document type in a book (one row, NULLs when none is chosen);
+-- the first falls back to the FastReport row's template of that name (Attach1..4, TrialBalance, ...).
 CREATE FUNCTION getFastReportVoucher(Vocher text DEFAULT NULL, book text DEFAULT NULL)
 RETURNS TABLE("FastReportName1" text, "FastReportName2" text, "FastReportName3" text)
 LANGUAGE sql STABLE AS $$
-    SELECT f.FastReportName1, f.FastReportName2, f.FastReportName3
+    SELECT coalesce(f.FastReportName1, (SELECT to_jsonb(r) ->> lower($1) FROM FastReportRpt_tb r LIMIT 1)), f.FastReportName2, f.FastReportName3
     FROM (SELECT 1) one LEFT JOIN FastReportVoucher_tb f ON f.Vocher = $1 AND f.book = coalesce($2, '')
 $$;
 
