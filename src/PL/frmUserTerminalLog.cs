@@ -5,7 +5,7 @@ namespace ALTENIX.PL
     /// <summary>
     /// سجل دخول المستخدمين: the report's options that the BL reads through get_statment.
     /// </summary>
-    public class frmUserTerminalLog : Form
+    public class frmUserTerminalLog : frmReportOptions
     {
         public static frmUserTerminalLog frm;
 
@@ -18,19 +18,12 @@ namespace ALTENIX.PL
             }
         }
 
-        public CheckBox chkDate = new CheckBox();
+        public CheckBox chkDate;
 
-        public frmUserTerminalLog()
+        public frmUserTerminalLog() : base("سجل دخول المستخدمين")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkDate.Text = "chkDate";
-            panel.Controls.Add(chkDate);
-            Controls.Add(panel);
-            RightToLeft = RightToLeft.Yes;
-            Text = "سجل دخول المستخدمين";
+            chkDate = option<CheckBox>("chkDate");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace ALTENIX.PL.Stock
     /// <summary>
     /// الاعارات المفوترة: the report's options that the BL reads through get_dely.
     /// </summary>
-    public class BorrowInvoiced : Form
+    public class BorrowInvoiced : frmReportOptions
     {
         public static BorrowInvoiced frm;
 
@@ -18,22 +18,13 @@ namespace ALTENIX.PL.Stock
             }
         }
 
-        public CheckBox chkSp = new CheckBox();
-        public CheckBox chkDate = new CheckBox();
+        public CheckBox chkSp, chkDate;
 
-        public BorrowInvoiced()
+        public BorrowInvoiced() : base("الاعارات المفوترة")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkSp.Text = "chkSp";
-            panel.Controls.Add(chkSp);
-            chkDate.Text = "chkDate";
-            panel.Controls.Add(chkDate);
-            Controls.Add(panel);
-            RightToLeft = RightToLeft.Yes;
-            Text = "الاعارات المفوترة";
+            chkSp = option<CheckBox>("chkSp");
+            chkDate = option<CheckBox>("chkDate");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace ALTENIX.PL.StockStatment
     /// <summary>
     /// سجل نقاط العملاء: the report's options that the BL reads through get_all_dely.
     /// </summary>
-    public class frmPointHistory : Form
+    public class frmPointHistory : frmReportOptions
     {
         public static frmPointHistory frm;
 
@@ -18,19 +18,12 @@ namespace ALTENIX.PL.StockStatment
             }
         }
 
-        public CheckBox chkDate = new CheckBox();
+        public CheckBox chkDate;
 
-        public frmPointHistory()
+        public frmPointHistory() : base("سجل نقاط العملاء")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkDate.Text = "chkDate";
-            panel.Controls.Add(chkDate);
-            Controls.Add(panel);
-            RightToLeft = RightToLeft.Yes;
-            Text = "سجل نقاط العملاء";
+            chkDate = option<CheckBox>("chkDate");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace ALTENIX.PL.StockStatment
     /// <summary>
     /// تحليل الانتاج: the report's options that the BL reads through get_all_dely.
     /// </summary>
-    public class frmProdectonAnalysis : Form
+    public class frmProdectonAnalysis : frmReportOptions
     {
         public static frmProdectonAnalysis frm;
 
@@ -18,19 +18,12 @@ namespace ALTENIX.PL.StockStatment
             }
         }
 
-        public CheckBox chkDate = new CheckBox();
+        public CheckBox chkDate;
 
-        public frmProdectonAnalysis()
+        public frmProdectonAnalysis() : base("تحليل الانتاج")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkDate.Text = "chkDate";
-            panel.Controls.Add(chkDate);
-            Controls.Add(panel);
-            RightToLeft = RightToLeft.Yes;
-            Text = "تحليل الانتاج";
+            chkDate = option<CheckBox>("chkDate");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace ALTENIX.PL.Account.AccStatment
     /// <summary>
     /// كشف المشاريع التجميعي: the report's options that the BL reads through get_prj.
     /// </summary>
-    public class frmPrjStatmentAssembly : Form
+    public class frmPrjStatmentAssembly : frmReportOptions
     {
         public static frmPrjStatmentAssembly frm;
 
@@ -18,25 +18,14 @@ namespace ALTENIX.PL.Account.AccStatment
             }
         }
 
-        public ALTENIX.PL.frmSearchOption search = new ALTENIX.PL.frmSearchOption();
-        public CheckBox chkSelectAcc = new CheckBox();
+        public ALTENIX.PL.frmSearchOption search;
+        public CheckBox chkSelectAcc;
 
-        public frmPrjStatmentAssembly()
+        public frmPrjStatmentAssembly() : base("كشف المشاريع التجميعي")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkSelectAcc.Text = "chkSelectAcc";
-            panel.Controls.Add(chkSelectAcc);
-            Controls.Add(panel);
-            search.TopLevel = false;
-            search.Dock = DockStyle.Fill;
-            Controls.Add(search);
-            search.Show();
-            search.BringToFront();
-            RightToLeft = RightToLeft.Yes;
-            Text = "كشف المشاريع التجميعي";
+            chkSelectAcc = option<CheckBox>("chkSelectAcc");
+            search = search_options();
         }
     }
 }

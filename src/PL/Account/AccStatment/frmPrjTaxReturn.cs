@@ -5,7 +5,7 @@ namespace ALTENIX.PL.Account.AccStatment
     /// <summary>
     /// الاقرار الضريبي للمشاريع: the report's options that the BL reads through get_Tax.
     /// </summary>
-    public class frmPrjTaxReturn : Form
+    public class frmPrjTaxReturn : frmReportOptions
     {
         public static frmPrjTaxReturn frm;
 
@@ -18,19 +18,12 @@ namespace ALTENIX.PL.Account.AccStatment
             }
         }
 
-        public CheckBox chkSp = new CheckBox();
+        public CheckBox chkSp;
 
-        public frmPrjTaxReturn()
+        public frmPrjTaxReturn() : base("الاقرار الضريبي للمشاريع")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkSp.Text = "chkSp";
-            panel.Controls.Add(chkSp);
-            Controls.Add(panel);
-            RightToLeft = RightToLeft.Yes;
-            Text = "الاقرار الضريبي للمشاريع";
+            chkSp = option<CheckBox>("chkSp");
         }
     }
 }

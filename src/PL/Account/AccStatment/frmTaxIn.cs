@@ -5,7 +5,7 @@ namespace ALTENIX.PL.Account.AccStatment
     /// <summary>
     /// تقرير ضريبة المدخلات: the report's options that the BL reads through get_Tax.
     /// </summary>
-    public class frmTaxIn : Form
+    public class frmTaxIn : frmTaxOptions
     {
         public static frmTaxIn frm;
 
@@ -18,40 +18,9 @@ namespace ALTENIX.PL.Account.AccStatment
             }
         }
 
-        public CheckBox chkSp = new CheckBox();
-        public CheckBox chkDate = new CheckBox();
-        public CheckBox chkWithOut = new CheckBox();
-        public RadioButton rdb1 = new RadioButton();
-        public RadioButton rdb2 = new RadioButton();
-        public RadioButton rdb3 = new RadioButton();
-        public RadioButton rdb4 = new RadioButton();
-        public RadioButton rdb6 = new RadioButton();
-
-        public frmTaxIn()
+        public frmTaxIn() : base("تقرير ضريبة المدخلات")
         {
             if (frm == null) frm = this;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.Dock = DockStyle.Top;
-            panel.AutoSize = true;
-            chkSp.Text = "chkSp";
-            panel.Controls.Add(chkSp);
-            chkDate.Text = "chkDate";
-            panel.Controls.Add(chkDate);
-            chkWithOut.Text = "chkWithOut";
-            panel.Controls.Add(chkWithOut);
-            rdb1.Text = "rdb1";
-            panel.Controls.Add(rdb1);
-            rdb2.Text = "rdb2";
-            panel.Controls.Add(rdb2);
-            rdb3.Text = "rdb3";
-            panel.Controls.Add(rdb3);
-            rdb4.Text = "rdb4";
-            panel.Controls.Add(rdb4);
-            rdb6.Text = "rdb6";
-            panel.Controls.Add(rdb6);
-            Controls.Add(panel);
-            RightToLeft = RightToLeft.Yes;
-            Text = "تقرير ضريبة المدخلات";
         }
     }
 }
