@@ -102,6 +102,9 @@ namespace ALTENIX.BL
             RowFrom = 0;
             RowTo = dgv.Rows.Count;
             PageTo = 10000;
+            // A dry run starts on page 1 with an empty page-to-row map, however often it runs.
+            PageFrom = 1;
+            RowFromTo.Clear();
             Gen gn = new Gen();
             OwnerDT = gn.get_owner();
             setDT = gn.get_print_option();
@@ -245,6 +248,9 @@ namespace ALTENIX.BL
                 // rewrites the shared fields set just above with the same values.
                 PageTo = getMaxPage(true, true, SelectedColumns, true);
                 PageCount = PageTo;
+                // Mono's preview leaves its own controller on the document; a fresh one sends this
+                // job, and the next preview, where they belong.
+                printDoc.PrintController = new StandardPrintController();
                 // Every Print call fires BeginPrint again, which resets the layout lists, PageNo
                 // and RowPos, so each copy starts from RowFrom. A copies value of zero or less
                 // prints nothing.
@@ -367,6 +373,9 @@ namespace ALTENIX.BL
                 RowTo = dgv.Rows.Count;
             RowsPerPage = 0;
             PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+            // Mono's preview leaves its own controller on the document; a fresh one sends this
+            // job, and the next preview, where they belong.
+            printDoc.PrintController = new StandardPrintController();
 
             printPreviewDialog.Document = printDoc;
             printDoc.BeginPrint += new System.Drawing.Printing.PrintEventHandler(PrintDoc_BeginPrint);
