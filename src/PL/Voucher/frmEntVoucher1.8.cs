@@ -3,6 +3,8 @@ namespace ALTENIX.PL.Voucher
     using ALTENIX.BL;
     using ALTENIX.PL.Account.AccStatment;
     using ALTENIX.Properties;
+    using frmColName = ALTENIX.PL.Stock.frmColName;
+    using frmColOrder = ALTENIX.PL.Stock.frmColOrder;
     using System;
     using System.Data;
     using System.Drawing;
