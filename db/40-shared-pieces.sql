@@ -91,3 +91,62 @@ LANGUAGE sql AS $$
     UPDATE ColName_tb SET ColOrder = $3
     WHERE Voucher = $1 AND Book = $2 AND Lang = coalesce($4, '') AND ID = $5
 $$;
+
+-- ===== Saving a generated journal entry =====
+-- The payroll entry, the overheads' distribution to projects, the currency-difference settlement and
+-- the point-of-sale entry save what frmSalaryEntry shows as a journal voucher, as the journal voucher
+-- does (entvoucher): a header in Ent_tb (db/42-documents.sql, hence plpgsql: the table comes later)
+-- and its lines in AccEntrace, tied by Doc, under one operation number (OP).
+
+-- The journal voucher's id: Doc's own, else the next one (column 0).
+CREATE FUNCTION get_last_entID(Doc text DEFAULT NULL) RETURNS TABLE("EntID" integer)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce((SELECT e.ID FROM Ent_tb e WHERE e.Doc = $1 LIMIT 1), (SELECT max(e.ID) FROM Ent_tb e), 0)
+        + CASE WHEN EXISTS (SELECT 1 FROM Ent_tb e WHERE e.Doc = $1) THEN 0 ELSE 1 END;
+END $$;
+
+-- The next number in journal voucher book EntBookNo (column 0): 1 for an empty book (the caller
+-- then takes the book's first number).
+CREATE FUNCTION get_ent_no(EntBookNo integer DEFAULT NULL) RETURNS TABLE("EntNo" integer)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(max(e.VoucherNo), 0) + 1 FROM Ent_tb e WHERE e.BookNo = $1;
+END $$;
+
+-- A journal voucher's header.
+CREATE FUNCTION add_ent_no(EntNo integer DEFAULT NULL, EntDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Entpost text DEFAULT NULL, Doc text DEFAULT NULL, EntBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    EntID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    INSERT INTO Ent_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+    VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10);
+END $$;
+
+-- A journal voucher's line (its header's id goes with the header; the line is tied to it by Doc).
+CREATE FUNCTION add_ent_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    EntNo integer DEFAULT NULL, EntID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+    Project text DEFAULT NULL, OtherAccID text DEFAULT NULL, PrdID text DEFAULT NULL, Unit text DEFAULT NULL,
+    Stor text DEFAULT NULL, Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    AccBook text DEFAULT NULL, OP numeric DEFAULT NULL, Rak text DEFAULT NULL, Qty33 numeric DEFAULT NULL,
+    TaxType text DEFAULT NULL, PrdTyp text DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL, TaxNo text DEFAULT NULL,
+    RowDescount numeric DEFAULT NULL, Sno text DEFAULT NULL, CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL,
+    CreditCurrency numeric DEFAULT NULL, CurrenctEq numeric DEFAULT NULL, SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, EntNo, InRecycle, CostID, Project,
+        OtherAccID, PrdID, Unit, Stor, Qty1, Qty2, Price1, AccBook, OP, Rak, Qty3, TaxType, PrdTyp, LoacalizationInEnt,
+        TaxNo, RowDescount, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, SerialNumber)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), $11, $12,
+        $13, $14, $15, $16, coalesce($17, 0), coalesce($18, 0), coalesce($19, 0), $20, $21, $22, coalesce($23, 0), $24, $25,
+        coalesce($26, '1'), $27, $28, $29, $30, coalesce($31, 0), coalesce($32, 0), $33, coalesce($34, ''))
+$$;
+
+-- The next operation number (column 0).
+CREATE FUNCTION get_last_op() RETURNS TABLE("OP" numeric)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(OP) + 1, 1) FROM AccEntrace $$;
+
+-- The operation number Doc's lines already have (no row when it has none).
+CREATE FUNCTION Chech_op_exist(Doc text DEFAULT NULL) RETURNS TABLE("OP" numeric)
+LANGUAGE sql STABLE AS $$ SELECT OP FROM AccEntrace WHERE Doc = $1 AND OP IS NOT NULL LIMIT 1 $$;
