@@ -35,7 +35,7 @@ namespace ALTENIX.PL.Salary
             dataGridView1.ReadOnly = true;
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.AllowUserToDeleteRows = false;
-            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             FlowLayoutPanel pnl = new FlowLayoutPanel();
             pnl.Dock = DockStyle.Bottom;
             pnl.Height = 40;
