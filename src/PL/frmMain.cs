@@ -68,6 +68,7 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });

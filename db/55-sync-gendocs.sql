@@ -1,0 +1,85 @@
+-- Tables and functions of issue 25: general documents (PLDOC), branch / head-office
+-- synchronisation (PL/AltenixSync) and the data mirror (PL/ALTENIXDataMerror).
+-- Same conventions as 10-start.sql.
+
+-- ===== Tables =====
+
+-- The names documents are kept for: employees (IsEmp true: birth date, nationality, job) and
+-- general documents (IsEmp false: a description).
+CREATE TABLE DocNames_tb (
+    Name_ID serial PRIMARY KEY,
+    Name text NOT NULL,
+    DateBirth date,
+    Nat text,
+    Job text,
+    description text,
+    IsEmp boolean NOT NULL DEFAULT false
+);
+
+-- A recorded document of a name: number, issue and expiry dates, place, document type.
+CREATE TABLE DocEntry_tb (
+    Doc_ID serial PRIMARY KEY,
+    name_ID integer NOT NULL REFERENCES DocNames_tb (Name_ID),
+    Doc_no text,
+    IsuueDate date,
+    Expire_date date,
+    Isuue_location text,
+    Doc_Name_ID text
+);
+
+-- ===== General documents =====
+
+-- General documents in entry order: 0 id, 1 name, 2 description.
+CREATE FUNCTION get_gen_doc() RETURNS TABLE("الرقم" integer, "اسم الوثيقة" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$ SELECT Name_ID, Name, description FROM DocNames_tb WHERE NOT IsEmp ORDER BY Name_ID $$;
+
+CREATE FUNCTION add_gen_doc(Gen_doc_name text DEFAULT NULL, description text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO DocNames_tb (Name, description, IsEmp) VALUES ($1, $2, false) $$;
+
+CREATE FUNCTION update_gen_doc(Gen_doc_name text DEFAULT NULL, description text DEFAULT NULL, gen_docID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE DocNames_tb SET Name = $1, description = $2 WHERE NOT IsEmp AND Name_ID::text = $3 $$;
+
+-- ===== Names (employees and general documents) =====
+
+-- A name already taken among the employees (isemp) or the general documents: 0 id, 1 name.
+CREATE FUNCTION chek_name_add(Name text DEFAULT NULL, isemp boolean DEFAULT NULL)
+RETURNS TABLE("Name_ID" integer, "Name" text)
+LANGUAGE sql STABLE AS $$ SELECT Name_ID, Name FROM DocNames_tb WHERE Name = $1 AND IsEmp = coalesce($2, false) $$;
+
+-- The same, leaving out the row Name_ID itself (keeping one's own name is no duplicate).
+CREATE FUNCTION chek_name_update(Name text DEFAULT NULL, Name_ID text DEFAULT NULL, isemp boolean DEFAULT NULL)
+RETURNS TABLE("Name_ID" integer, "Name" text)
+LANGUAGE sql STABLE AS $$
+    SELECT n.Name_ID, n.Name FROM DocNames_tb n
+    WHERE n.Name = $1 AND n.IsEmp = coalesce($3, false) AND n.Name_ID::text IS DISTINCT FROM $2
+$$;
+
+-- A name and its record number (1-based, in entry order among the names of the same kind):
+-- 0 name, 1 record number. isEmp NULL: either kind.
+CREATE FUNCTION search_name_by_name(Name text DEFAULT NULL, isEmp boolean DEFAULT NULL)
+RETURNS TABLE("Name" text, "RowNo" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT r.Name, r.n FROM (
+        SELECT Name, row_number() OVER (PARTITION BY IsEmp ORDER BY Name_ID) AS n, IsEmp
+        FROM DocNames_tb) r
+    WHERE r.Name = $1 AND ($2 IS NULL OR r.IsEmp = $2)
+$$;
+
+-- Documents recorded for the name (a name with documents can't be deleted).
+CREATE FUNCTION check_doc_to_delete(name_ID text DEFAULT NULL)
+RETURNS TABLE("Doc_ID" integer, "Doc_no" text)
+LANGUAGE sql STABLE AS $$ SELECT Doc_ID, Doc_no FROM DocEntry_tb WHERE DocEntry_tb.name_ID::text = $1 $$;
+
+CREATE FUNCTION delete_name(Name_ID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM DocNames_tb WHERE DocNames_tb.Name_ID::text = $1 $$;
+
+-- Names of one kind (isEmp; NULL: all) for the search list: 0 name.
+CREATE FUNCTION search_all_doc_name(isEmp boolean DEFAULT NULL) RETURNS TABLE("الاسم" text)
+LANGUAGE sql STABLE AS $$ SELECT Name FROM DocNames_tb WHERE $1 IS NULL OR IsEmp = $1 ORDER BY Name_ID $$;
+
+-- The same, narrowed to the names containing name.
+CREATE FUNCTION search_doc_name_by_name(name text DEFAULT NULL, isEmp boolean DEFAULT NULL) RETURNS TABLE("الاسم" text)
+LANGUAGE sql STABLE AS $$
+    SELECT n.Name FROM DocNames_tb n
+    WHERE ($2 IS NULL OR n.IsEmp = $2) AND n.Name ILIKE '%' || coalesce($1, '') || '%' ORDER BY n.Name_ID
+$$;
