@@ -27,6 +27,33 @@ CREATE TABLE DocEntry_tb (
     Doc_Name_ID text
 );
 
+-- Branch / head-office synchronisation settings (one row): 0 head-office mode, 1 head office's
+-- licence number, 2..5 automatic sync of the branch's records to the head office / reading them at
+-- the head office and their minutes, 6 head office's database, 7..8 branch records limited to one licence.
+CREATE TABLE AltenixSyncSetup (
+    ID integer PRIMARY KEY DEFAULT 1 CHECK (ID = 1),
+    SyncType boolean NOT NULL DEFAULT false,
+    MainLicNo text NOT NULL DEFAULT '',
+    chkBrunchToCenter boolean NOT NULL DEFAULT false,
+    txtBrunchTime text NOT NULL DEFAULT '',
+    chkReadFromBrunch boolean NOT NULL DEFAULT false,
+    txtCenterTime text NOT NULL DEFAULT '',
+    CenterDbName text NOT NULL DEFAULT '',
+    chkBrunchLicNo boolean NOT NULL DEFAULT false,
+    txtBrunchLicNo text NOT NULL DEFAULT ''
+);
+INSERT INTO AltenixSyncSetup DEFAULT VALUES;
+
+-- The branches' licences (ten rows to fill in); journal rows synchronised from an active branch
+-- carry its licence (AccEntrace.LicSrcNo).
+CREATE TABLE AltenixSyncBrunchLicNo (
+    ID integer PRIMARY KEY,
+    LicNo text NOT NULL DEFAULT '',
+    BrunchName text NOT NULL DEFAULT '',
+    IsActive boolean NOT NULL DEFAULT false
+);
+INSERT INTO AltenixSyncBrunchLicNo (ID) SELECT generate_series(1, 10);
+
 -- ===== General documents =====
 
 -- General documents in entry order: 0 id, 1 name, 2 description.
@@ -83,3 +110,40 @@ LANGUAGE sql STABLE AS $$
     SELECT n.Name FROM DocNames_tb n
     WHERE ($2 IS NULL OR n.IsEmp = $2) AND n.Name ILIKE '%' || coalesce($1, '') || '%' ORDER BY n.Name_ID
 $$;
+
+-- ===== Branch / head-office synchronisation =====
+
+CREATE FUNCTION getAltenixSyncSetup()
+RETURNS TABLE("SyncType" boolean, "MainLicNo" text, "chkBrunchToCenter" boolean, "txtBrunchTime" text,
+    "chkReadFromBrunch" boolean, "txtCenterTime" text, "CenterDbName" text, "chkBrunchLicNo" boolean, "txtBrunchLicNo" text)
+LANGUAGE sql STABLE AS $$
+    SELECT SyncType, MainLicNo, chkBrunchToCenter, txtBrunchTime, chkReadFromBrunch, txtCenterTime, CenterDbName,
+           chkBrunchLicNo, txtBrunchLicNo FROM AltenixSyncSetup
+$$;
+
+CREATE FUNCTION updateAltenixSyncSetup(SyncType boolean DEFAULT NULL, MainLicNo text DEFAULT NULL,
+    chkBrunchToCenter boolean DEFAULT NULL, txtBrunchTime text DEFAULT NULL, chkReadFromBrunch boolean DEFAULT NULL,
+    txtCenterTime text DEFAULT NULL, CenterDbName text DEFAULT NULL, chkBrunchLicNo boolean DEFAULT NULL,
+    txtBrunchLicNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AltenixSyncSetup SET SyncType = coalesce($1, false), MainLicNo = coalesce($2, ''),
+        chkBrunchToCenter = coalesce($3, false), txtBrunchTime = coalesce($4, ''), chkReadFromBrunch = coalesce($5, false),
+        txtCenterTime = coalesce($6, ''), CenterDbName = coalesce($7, ''), chkBrunchLicNo = coalesce($8, false),
+        txtBrunchLicNo = coalesce($9, '')
+$$;
+
+-- The branches: 0 licence number, 1 name, 2 active, 3 id.
+CREATE FUNCTION getAltenixSyncBrunchLicNo()
+RETURNS TABLE("LicNo" text, "BrunchName" text, "IsActive" boolean, "ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT LicNo, BrunchName, IsActive, ID FROM AltenixSyncBrunchLicNo ORDER BY ID $$;
+
+CREATE FUNCTION updateAltenixSyncBrunchLicNo(ID integer DEFAULT NULL, LicNo text DEFAULT NULL, BrunchName text DEFAULT NULL,
+    IsActive boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AltenixSyncBrunchLicNo (ID, LicNo, BrunchName, IsActive) VALUES ($1, coalesce($2, ''), coalesce($3, ''), coalesce($4, false))
+    ON CONFLICT (ID) DO UPDATE SET LicNo = EXCLUDED.LicNo, BrunchName = EXCLUDED.BrunchName, IsActive = EXCLUDED.IsActive
+$$;
+
+-- Empties the journal rows received from the branches (the head office's synchronised records).
+CREATE FUNCTION deleteAccEntraceAsync() RETURNS void
+LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE IsFromSync $$;

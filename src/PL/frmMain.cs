@@ -69,6 +69,7 @@ namespace ALTENIX.PL
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
+            OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
