@@ -54,6 +54,19 @@ CREATE TABLE AltenixSyncBrunchLicNo (
 );
 INSERT INTO AltenixSyncBrunchLicNo (ID) SELECT generate_series(1, 10);
 
+-- Data mirror settings (one row): 0 sender mode, 1..2 sender and receiver databases for sending,
+-- 3 receiver's licence number, 4..5 receiver and sender databases for receiving.
+CREATE TABLE DataMerrorSet (
+    ID integer PRIMARY KEY DEFAULT 1 CHECK (ID = 1),
+    SenderMode boolean NOT NULL DEFAULT true,
+    S_SenderDataeBase text NOT NULL DEFAULT '',
+    S_ReceverDataBase text NOT NULL DEFAULT '',
+    ReceverLicNo text NOT NULL DEFAULT '',
+    R_ReceverDataBase text NOT NULL DEFAULT '',
+    R_SenderDataeBase text NOT NULL DEFAULT ''
+);
+INSERT INTO DataMerrorSet DEFAULT VALUES;
+
 -- ===== General documents =====
 
 -- General documents in entry order: 0 id, 1 name, 2 description.
@@ -147,3 +160,21 @@ $$;
 -- Empties the journal rows received from the branches (the head office's synchronised records).
 CREATE FUNCTION deleteAccEntraceAsync() RETURNS void
 LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE IsFromSync $$;
+
+-- ===== Data mirror =====
+
+CREATE FUNCTION getDataMerrorSet()
+RETURNS TABLE("SenderMode" boolean, "S_SenderDataeBase" text, "S_ReceverDataBase" text, "ReceverLicNo" text,
+    "R_ReceverDataBase" text, "R_SenderDataeBase" text)
+LANGUAGE sql STABLE AS $$
+    SELECT SenderMode, S_SenderDataeBase, S_ReceverDataBase, ReceverLicNo, R_ReceverDataBase, R_SenderDataeBase FROM DataMerrorSet
+$$;
+
+CREATE FUNCTION UpdateDataMerrorSet(SenderMode boolean DEFAULT NULL, S_SenderDataeBase text DEFAULT NULL,
+    S_ReceverDataBase text DEFAULT NULL, ReceverLicNo text DEFAULT NULL, R_ReceverDataBase text DEFAULT NULL,
+    R_SenderDataeBase text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE DataMerrorSet SET SenderMode = coalesce($1, true), S_SenderDataeBase = coalesce($2, ''),
+        S_ReceverDataBase = coalesce($3, ''), ReceverLicNo = coalesce($4, ''), R_ReceverDataBase = coalesce($5, ''),
+        R_SenderDataeBase = coalesce($6, '')
+$$;
