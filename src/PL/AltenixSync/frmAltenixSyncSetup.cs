@@ -32,8 +32,10 @@ namespace ALTENIX.PL.AltenixSync
         {
             tabs = new TabControl();
             tabs.Dock = DockStyle.Fill;
-            tabs.TabPages.Add(page("الاعدادات", frmSyncSet1.getSyncSet1));
-            tabs.TabPages.Add(page("أوامر المزامنة", frmSyncSet2.getSyncSet2));
+            frmSyncSet1 set1 = frmSyncSet1.getSyncSet1;
+            frmSyncSet2 set2 = frmSyncSet2.getSyncSet2;
+            tabs.TabPages.Add(page("الاعدادات", set1));
+            tabs.TabPages.Add(page("أوامر المزامنة", set2));
             FlowLayoutPanel pnlBottom = new FlowLayoutPanel();
             pnlBottom.Dock = DockStyle.Bottom;
             pnlBottom.Height = 40;
@@ -55,6 +57,8 @@ namespace ALTENIX.PL.AltenixSync
             StartPosition = FormStartPosition.CenterScreen;
             Text = "مزامنة الفروع والمركز";
             Load += delegate { LoadSettings(); };
+            // The pages close with the window, so that the next opening builds them afresh.
+            FormClosed += delegate { set1.Close(); set2.Close(); };
         }
 
         static TabPage page(string caption, Form form)
