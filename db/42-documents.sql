@@ -1,0 +1,158 @@
+-- The documents' own tables: one header table per document type, and a lines table for the documents
+-- whose lines are not journal lines. The lines of every document that posts (journal voucher, receipt /
+-- payment notes, debit / credit notes, cheques, cash journal, sales / purchase invoices and returns,
+-- service invoice, stock in / out / transfer, production, inventory settlement, project payments,
+-- currency differences) are AccEntrace rows (db/00-schema.sql), tied to their header by Doc and
+-- numbered by the document's own column there (EntNo, RecNotNo, SalesNo, ...).
+--
+-- Every header has the same first columns, filled from the document's add_X_no / update_X_no
+-- parameters under one name for all documents:
+--   ID          XID / PruchID / PaymentID / ClaimID      (the document's running id)
+--   VoucherNo   XNo / PruchNo / DelyNo / PaymentNo       (its number in its book)
+--   VoucherDate XDate / PruchDate / DelyDate / PaymentDate / DateEntry
+--   BookNo      XBookNo / PruchBookNo / DelyBookNo / PrjPaymentBookNo / CashBook
+--   BookName, StartNo (the book's name and first number when the document was saved)
+--   Doc         the document key its journal lines carry (AccEntrace.Doc)
+--   Post        Xpost / Pruchpost / post: 'مرحل' posted, 'غير مرحل' not posted
+--   InRecycle   Inrecyle / Inrecycle: 'no', or 'yes' once sent to the recycle bin
+-- and the rest under the parameter's own name (txtX / lblX without the prefix where the form sends one).
+
+-- Columns every header has.
+CREATE TABLE DocHeader_tpl (
+    ID integer,
+    VoucherNo integer,
+    VoucherDate date,
+    BookNo integer,
+    BookName text,
+    StartNo text,
+    Doc text NOT NULL,
+    Remarks text,
+    Post text DEFAULT 'غير مرحل',
+    InRecycle text DEFAULT 'no',
+    Sno text,
+    error text,
+    AccID text,
+    CostID text,
+    Project text,
+    VoucherInfo text,
+    TaxAmount numeric,
+    AddedDate timestamp DEFAULT now()
+);
+
+-- Columns of the stock and sales documents (invoices, returns, delivery notes, orders, quotation,
+-- stock in / out / transfer, production, inventory settlement, production request), as their
+-- update_X_no and add_accID_to_X_no procedures send them.
+CREATE TABLE StockHeader_tpl (
+    LIKE DocHeader_tpl INCLUDING ALL,
+    Stor text, WayOfPay text, LastBalnce text,
+    AccID1 text, AccID2 text, AccID3 text,
+    AccName text, AccName1 text, AccName2 text, AccName3 text,
+    Descount numeric DEFAULT 0, RDescount numeric DEFAULT 0,
+    chkTax boolean, chkTax1 boolean, chkTax2 boolean, chkTax3 boolean, chkTax4 boolean, chkTax5 boolean,
+    lblTax1Value1 text, lblTax1Value2 text, lblTax1Value3 text, lblTax1Value4 text, lblTax1Value5 text,
+    lblTaxAmount text, TaxZeroAmt numeric, TaxMetgaenPersent numeric, TaxMetgaenPersentTotal numeric,
+    GenTotal numeric,
+    Loacalization text,
+    cashPay numeric, CashRet numeric, CashDes numeric, PointDesc text,
+    CurrencyID text, CurrenctEq numeric,
+    salesman text, SalerID text,
+    DelyNamber text, SalesOrderID integer, SalesID integer, Invoiced boolean DEFAULT false,
+    datePeriod date,
+    storOut text, storIN text, RakOut text, RakIN text, CostIDOut text, CostIDIn text,
+    SrcStor text, TrgStor text
+);
+
+-- Lines of the documents that keep them outside the journal (add_X_deteles of delivery notes,
+-- quotation, orders, production request, service invoice).
+CREATE TABLE DocLine_tpl (
+    LineID serial,
+    ID integer,              -- the header's ID (PruchID / RecuestNo / ServiceVoucheID)
+    VoucherNo integer,       -- PruchNo / SalesNo / ServiceVoucheNo
+    Doc text,
+    PrdID text, Item text, Unit text, Stor text, Rak text,
+    Qty1 numeric DEFAULT 0, Qty2 numeric DEFAULT 0, Qty3 numeric DEFAULT 0,   -- Qty11..Qty33 / QtyOut1..3 / Qty
+    Price numeric DEFAULT 0,                                                  -- Price1 / Price
+    StockBook text, AccDate date, Remarks text, Deteles text,
+    Invoiced boolean DEFAULT false,
+    Loacalization text, TaxFaxtor text, TaxAmount numeric, NetWTax numeric, RowDescount numeric,
+    TaxType text, PrdTyp text, ItemOrgin text,
+    RevGood boolean, DateRevGood date,
+    CostID text, Project text, OtherAcc text, Line text, AccID1 text, OP numeric
+);
+
+-- ===== Accounts documents (lines: AccEntrace) =====
+CREATE TABLE Ent_tb        (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- journal voucher (add_ent_no)
+CREATE TABLE RecNot_tb     (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- receipt note (add_rec_not_no)
+CREATE TABLE PayNot_tb     (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- payment note (add_pay_not_no)
+CREATE TABLE DebitNot_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- debit note (add_Debit_not_no)
+CREATE TABLE CreditNot_tb  (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- credit note (add_Credit_not_no)
+CREATE TABLE CrnPurchase_tb (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc)); -- purchase currency difference
+CREATE TABLE CrnSales_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- sales currency difference
+CREATE TABLE ChequeIn_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cheques in (add_checqueINNo_no)
+CREATE TABLE ChequeOut_tb  (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cheques out (add_checqueOutNo_no)
+CREATE TABLE OpenChic_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- opening cheques (add_open_Chic_no)
+CREATE TABLE Cash_tb       (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cash journal (add_cach_no: CachID, CashNo, CashBook)
+
+-- Project payment (AddPrjPayment / UpdatePrjPayment, txtX sent as X; lines: AccEntrace with IsPrjPaymentTable).
+CREATE TABLE PrjPayment_tb (
+    LIKE DocHeader_tpl INCLUDING ALL,
+    PrjVal text, Adv text, StageNo text, PrevPrec text, CurentPrev text, NetPerce text, AllconsPerec text,
+    superPerce text, consuNet text, ConsPerce text, ContraNet text,
+    AccID1 text, AccID2 text, AccID3 text, AccID4 text, AccID5 text, AccID6 text, AccID7 text,
+    Amt1 text, Amt2 text, Amt3 text, Amt4 text, Amt5 text, Amt6 text, Amt7 text,
+    Deteles text, DebitTotal text, CreditTotal text, TaxNo text,
+    PRIMARY KEY (Doc)
+);
+
+-- Claims on sales invoices (add_Claim_no / Update_ClaimNo: DateEntry is VoucherDate), and their lines.
+CREATE TABLE Claim_tb (LIKE DocHeader_tpl INCLUDING ALL, DateExe date, PRIMARY KEY (Doc));
+CREATE TABLE ClaimDetail_tb (
+    LineID serial PRIMARY KEY,
+    ClaimID integer,
+    AccID text, Amount numeric, CavergeType text, PercentAmount numeric, FixedAmount numeric,
+    GenAmount numeric, Doc text, SalesID integer
+);
+
+-- ===== Stock and sales documents =====
+-- Lines in AccEntrace (SalesNo, PruchNo, SreturnNo, PreturnNo, StockInNo, StockOutNo, STransferNo,
+-- ProdectionNo, InventorySettlemenNo):
+CREATE TABLE Sales_tb       (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- sales invoice
+CREATE TABLE Sreturn_tb     (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- sales return
+CREATE TABLE Pruch_tb       (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- purchase invoice
+CREATE TABLE Preturn_tb     (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- purchase return
+CREATE TABLE StorIn_tb      (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- stock in
+CREATE TABLE StorOut_tb     (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- stock out
+CREATE TABLE STransfer_tb   (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- stock transfer
+CREATE TABLE Prodection_tb  (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- production
+CREATE TABLE InventorySettlement_tb (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));
+-- Service invoice: header, its lines (add_service_voucher_deteles) in ServiceVoucherDetail_tb and
+-- its journal in AccEntrace (ServiceVoucheNo).
+CREATE TABLE ServiceVoucher_tb (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));
+CREATE TABLE ServiceVoucherDetail_tb (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+-- Documents that do not post: their lines have tables of their own.
+CREATE TABLE Dely_tb        (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- delivery note out
+CREATE TABLE DelyDetail_tb  (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+CREATE TABLE DelyIn_tb      (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- delivery note in
+CREATE TABLE DelyInDetail_tb (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+CREATE TABLE Qutation_tb    (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- quotation
+CREATE TABLE QutationDetail_tb (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+CREATE TABLE SalesOrder_tb  (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- sales order
+CREATE TABLE SalesOrderDetail_tb (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+CREATE TABLE PurchasOrder_tb (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc)); -- purchase order
+CREATE TABLE PurchasOrderDetail_tb (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+CREATE TABLE PrdRequest_tb  (LIKE StockHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- production request
+CREATE TABLE PrdRequestDetail_tb (LIKE DocLine_tpl INCLUDING ALL, PRIMARY KEY (LineID));
+
+-- Documents are found by book and number.
+DO $$
+DECLARE t text;
+BEGIN
+    FOREACH t IN ARRAY ARRAY['ent_tb','recnot_tb','paynot_tb','debitnot_tb','creditnot_tb','crnpurchase_tb',
+        'crnsales_tb','chequein_tb','chequeout_tb','openchic_tb','cash_tb','prjpayment_tb','claim_tb','sales_tb',
+        'sreturn_tb','pruch_tb','preturn_tb','storin_tb','storout_tb','stransfer_tb','prodection_tb',
+        'inventorysettlement_tb','servicevoucher_tb','dely_tb','delyin_tb','qutation_tb','salesorder_tb',
+        'purchasorder_tb','prdrequest_tb']
+    LOOP
+        EXECUTE format('CREATE INDEX ON %I (BookNo, VoucherNo)', t);
+    END LOOP;
+END $$;
