@@ -36,6 +36,7 @@ CREATE TABLE DocHeader_tpl (
     Project text,
     VoucherInfo text,
     TaxAmount numeric,
+    RowCheck boolean DEFAULT false,     -- the browse list's mark (update_acc_check)
     AddedDate timestamp DEFAULT now()
 );
 
@@ -77,7 +78,8 @@ CREATE TABLE DocLine_tpl (
     Loacalization text, TaxFaxtor text, TaxAmount numeric, NetWTax numeric, RowDescount numeric,
     TaxType text, PrdTyp text, ItemOrgin text,
     RevGood boolean, DateRevGood date,
-    CostID text, Project text, OtherAcc text, Line text, AccID1 text, OP numeric
+    CostID text, Project text, OtherAcc text, Line text, AccID1 text, OP numeric,
+    RowCheck boolean DEFAULT false                                            -- the browse list's mark
 );
 
 -- ===== Accounts documents (lines: AccEntrace) =====

@@ -1,0 +1,272 @@
+-- The documents' browse lists (BL/DocumentBrows*, PL/AllDocument/frmAll*): each lists the lines of
+-- its document type for the filter boxes, over the tables of db/42-documents.sql. Same conventions as
+-- 10-start.sql. A document counts unless its header (and line) is in the recycle bin (InRecycle 'yes').
+-- Common filters (NULL: any): BookNo; date1..date2 (VoucherDate); month (its month number); no1..no2
+-- (VoucherNo); Doc; deteles (part of a line's detail or the remarks); Amount (a line's amount);
+-- Post / UnPost / chkFreez: the posted ('مرحل'), unposted ('غير مرحل', or none) and frozen ('مجمّد')
+-- documents; "Check" 'True': only the lines marked in the list (update_acc_check).
+-- SortingBy: 0 by date, 1 by number, 2 by account name; then by number and line.
+-- The posting documents' item lines are AccEntrace rows with a PrdID: quantity QtyIn1 + QtyOut1,
+-- price Price1 (else PriceOut1 / PriceIn1).
+
+-- Whether a document header passes the common filters.
+CREATE FUNCTION doc_list_match(h_book integer, h_no integer, h_date date, h_post text, BookNo text, date1 date,
+    date2 date, month text, no1 text, no2 text, Post boolean, UnPost boolean, chkFreez boolean)
+RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
+    SELECT ($5 IS NULL OR $1 = $5::integer)
+       AND ($6 IS NULL OR $3 >= $6) AND ($7 IS NULL OR $3 <= $7)
+       AND ($8 IS NULL OR extract(month FROM $3) = $8::integer)
+       AND ($9 IS NULL OR $2 >= $9::integer) AND ($10 IS NULL OR $2 <= $10::integer)
+       AND CASE coalesce($4, 'غير مرحل') WHEN 'مرحل' THEN coalesce($11, false)
+                                         WHEN 'مجمّد' THEN coalesce($13, false)
+                                         ELSE coalesce($12, false) END
+$$;
+
+-- ===== Accounts documents: their journal lines =====
+CREATE TYPE doc_list_acc_row AS ("تحديد" boolean, "الرقم" integer, "التاريخ" date, "الدفتر" integer, "المستند" text,
+    "رقم الحساب" text, "اسم الحساب" text, "مدين" numeric, "دائن" numeric, "البيان" text, "الحالة" text, "ID" integer);
+
+-- Lines of the documents of header table tbl; mark is the AccEntrace column of the list's marks.
+CREATE FUNCTION doc_list_acc(tbl text, mark text, BookNo text, date1 date, date2 date, deteles text, month text,
+    no1 text, no2 text, Accid text, Doc text, Post boolean, UnPost boolean, Amount text, "Check" text,
+    SortingBy integer, chkFreez boolean)
+RETURNS SETOF doc_list_acc_row LANGUAGE plpgsql STABLE AS $f$
+BEGIN
+    RETURN QUERY EXECUTE format($q$
+        SELECT coalesce(a.%2$I, false), h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, a.AccID, t.AccName,
+               a.Debit, a.Credit, a.Deteles, coalesce(h.Post, 'غير مرحل'), a.AccEntraceID
+        FROM %1$I h
+        JOIN AccEntrace a ON a.Doc = h.Doc AND coalesce(a.InRecycle, 'no') <> 'yes'
+        LEFT JOIN AccountTree_tb t ON t.AccID = a.AccID
+        WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+          AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, h.Post, $1, $2, $3, $5, $6, $7, $10, $11, $15)
+          AND ($4 IS NULL OR a.Deteles ILIKE '%%' || $4 || '%%' OR h.Remarks ILIKE '%%' || $4 || '%%')
+          AND ($8 IS NULL OR a.AccID = $8)
+          AND ($9 IS NULL OR h.Doc = $9)
+          AND ($12 IS NULL OR a.Debit = $12::numeric OR a.Credit = $12::numeric)
+          AND ($13 IS NULL OR coalesce(a.%2$I, false))
+        ORDER BY CASE WHEN $14 = 0 THEN h.VoucherDate END, CASE WHEN $14 = 2 THEN t.AccName END,
+                 h.BookNo, h.VoucherNo, a.AccEntraceID
+    $q$, tbl, mark)
+    USING BookNo, date1, date2, deteles, month, no1, no2, Accid, Doc, Post, UnPost, Amount, "Check", SortingBy, chkFreez;
+END $f$;
+
+CREATE FUNCTION all_ent_gen(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('ent_tb', 'allentcheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15)
+$$;
+
+CREATE FUNCTION all_rec_not_gen_gen(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('recnot_tb', 'allreccheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15)
+$$;
+
+CREATE FUNCTION all_pay_not_gen(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('paynot_tb', 'allpaycheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15)
+$$;
+
+CREATE FUNCTION all_Debit_not_gen_gen(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('debitnot_tb', 'alldebitchk', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15)
+$$;
+
+CREATE FUNCTION all_Credit_not_gen_gen(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('creditnot_tb', 'allcreditchk', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15)
+$$;
+
+-- Cheques in / out: the lines of the cheque documents. The cheque-state boxes (chkFree .. chkReturn)
+-- and getOpenchic are taken but do not narrow the list.
+CREATE FUNCTION all_CheckIn(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    chkFree boolean DEFAULT NULL, chkBalnced boolean DEFAULT NULL, chkDaman boolean DEFAULT NULL, chkReject boolean DEFAULT NULL,
+    chkReturn boolean DEFAULT NULL, getOpenchic boolean DEFAULT NULL, SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('chequein_tb', 'allchicincheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $20, $21)
+$$;
+
+CREATE FUNCTION all_CheckOut(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    chkFree boolean DEFAULT NULL, chkBalnced boolean DEFAULT NULL, chkDaman boolean DEFAULT NULL, chkReject boolean DEFAULT NULL,
+    chkReturn boolean DEFAULT NULL, getOpenchic boolean DEFAULT NULL, SortingBy integer DEFAULT NULL, chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_acc_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_acc('chequeout_tb', 'allchicoutcheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $20, $21)
+$$;
+
+-- ===== Invoices and returns: their item lines =====
+CREATE TYPE doc_list_item_row AS ("تحديد" boolean, "الرقم" integer, "التاريخ" date, "الدفتر" integer, "المستند" text,
+    "رقم الحساب" text, "اسم الحساب" text, "رمز المادة" text, "اسم المادة" text, "الكمية" numeric, "السعر" numeric,
+    "المبلغ" numeric, "البيان" text, "الحالة" text, "ID" integer);
+
+-- Item lines of the documents of header table tbl (Accid: the document's account; InvoType: its way of
+-- payment; Prd: the item; TabNameN / TabNSel: the item categories, as get_prd_load_grp; Salesman: the
+-- header's salesman).
+CREATE FUNCTION doc_list_items(tbl text, mark text, BookNo text, date1 date, date2 date, deteles text, month text,
+    no1 text, no2 text, Accid text, Doc text, Post boolean, UnPost boolean, Amount text, "Check" text, InvoType text,
+    Prd text, SortingBy integer, chkFreez boolean, Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL,
+    Tab1Name3 text DEFAULT NULL, Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL,
+    Tab2Sel boolean DEFAULT NULL, Tab3Sel boolean DEFAULT NULL, Tab4Sel boolean DEFAULT NULL, Tab5Sel boolean DEFAULT NULL,
+    Salesman text DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE plpgsql STABLE AS $f$
+BEGIN
+    RETURN QUERY EXECUTE format($q$
+        SELECT coalesce(a.%2$I, false), h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, h.AccID, t.AccName,
+               a.PrdID, p.ProductName, q.qty, q.price, q.qty * q.price, coalesce(a.Deteles, h.Remarks),
+               coalesce(h.Post, 'غير مرحل'), a.AccEntraceID
+        FROM %1$I h
+        JOIN AccEntrace a ON a.Doc = h.Doc AND coalesce(a.InRecycle, 'no') <> 'yes' AND coalesce(a.PrdID, '') <> ''
+        CROSS JOIN LATERAL (SELECT coalesce(a.QtyIn1, 0) + coalesce(a.QtyOut1, 0) AS qty,
+                                   coalesce(nullif(a.Price1, 0), nullif(a.PriceOut1, 0), a.PriceIn1, 0) AS price) q
+        LEFT JOIN AccountTree_tb t ON t.AccID = h.AccID
+        LEFT JOIN Product_tb p ON p.ProductCode = a.PrdID
+        WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+          AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, h.Post, $1, $2, $3, $5, $6, $7, $10, $11, $17)
+          AND ($4 IS NULL OR a.Deteles ILIKE '%%' || $4 || '%%' OR h.Remarks ILIKE '%%' || $4 || '%%')
+          AND ($8 IS NULL OR h.AccID = $8)
+          AND ($9 IS NULL OR h.Doc = $9)
+          AND ($12 IS NULL OR q.qty * q.price = $12::numeric)
+          AND ($13 IS NULL OR coalesce(a.%2$I, false))
+          AND ($14 IS NULL OR h.WayOfPay = $14)
+          AND ($15 IS NULL OR a.PrdID = $15)
+          AND ($28 IS NULL OR h.salesman = $28)
+          AND (p.ProductCode IS NULL OR (prd_key_match(1, p.Key1, $18, $23) AND prd_key_match(2, p.Key2, $19, $24)
+               AND prd_key_match(3, p.Key3, $20, $25) AND prd_key_match(4, p.Key4, $21, $26) AND prd_key_match(5, p.Key5, $22, $27)))
+        ORDER BY CASE WHEN $16 = 0 THEN h.VoucherDate END, CASE WHEN $16 = 2 THEN t.AccName END,
+                 h.BookNo, h.VoucherNo, a.AccEntraceID
+    $q$, tbl, mark)
+    USING BookNo, date1, date2, deteles, month, no1, no2, Accid, Doc, Post, UnPost, Amount, "Check", InvoType, Prd,
+          SortingBy, chkFreez, Tab1Name1, Tab1Name2, Tab1Name3, Tab1Name4, Tab1Name5, Tab1Sel, Tab2Sel, Tab3Sel, Tab4Sel,
+          Tab5Sel, Salesman;
+END $f$;
+
+-- Sales invoices (Check1, the second mark box, does not narrow the list).
+CREATE FUNCTION all_sales_invo_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL,
+    "Check" text DEFAULT NULL, InvoType text DEFAULT NULL, Prd text DEFAULT NULL, Check1 text DEFAULT NULL,
+    Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL, Tab1Name3 text DEFAULT NULL, Tab1Name4 text DEFAULT NULL,
+    Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL, Tab2Sel boolean DEFAULT NULL, Tab3Sel boolean DEFAULT NULL,
+    Tab4Sel boolean DEFAULT NULL, Tab5Sel boolean DEFAULT NULL, lang text DEFAULT NULL, SortingBy integer DEFAULT NULL,
+    chkFreez boolean DEFAULT NULL, SalesmanAccId text DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_items('sales_tb', 'allsalescheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15,
+        $28, $29, $17, $18, $19, $20, $21, $22, $23, $24, $25, $26, $30)
+$$;
+
+CREATE FUNCTION all_Sreturn_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL,
+    "Check" text DEFAULT NULL, InvoType text DEFAULT NULL, Prd text DEFAULT NULL, SortingBy integer DEFAULT NULL,
+    chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_items('sreturn_tb', 'allsreturncheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17)
+$$;
+
+CREATE FUNCTION all_pruch_invo_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL,
+    "Check" text DEFAULT NULL, InvoType text DEFAULT NULL, Prd text DEFAULT NULL, SortingBy integer DEFAULT NULL,
+    chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_items('pruch_tb', 'alpruchcheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17)
+$$;
+
+CREATE FUNCTION all_Preturn_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, Amount text DEFAULT NULL,
+    "Check" text DEFAULT NULL, InvoType text DEFAULT NULL, Prd text DEFAULT NULL, SortingBy integer DEFAULT NULL,
+    chkFreez boolean DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_items('preturn_tb', 'alpreturncheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17)
+$$;
+
+-- ===== Delivery notes: their lines (DelyDetail_tb); they do not post =====
+-- Checked: only the notes already invoiced; Prj: the note's project; Sno1..Sno2: its serial; SalerID:
+-- its salesman; prd and the categories: the line's item.
+CREATE FUNCTION all_dely_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Sno1 text DEFAULT NULL, Sno2 text DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    Prj text DEFAULT NULL, Checked boolean DEFAULT NULL, Prd text DEFAULT NULL, SalerID text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL, Tab1Name3 text DEFAULT NULL,
+    Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL, Tab2Sel boolean DEFAULT NULL,
+    Tab3Sel boolean DEFAULT NULL, Tab4Sel boolean DEFAULT NULL, Tab5Sel boolean DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT coalesce(l.RowCheck, false), h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, h.AccID, t.AccName, l.PrdID,
+           p.ProductName, l.Qty1, l.Price, l.Qty1 * l.Price, coalesce(l.Deteles, l.Remarks, h.Remarks),
+           CASE WHEN h.Invoiced THEN 'مفوتر' ELSE 'غير مفوتر' END, l.LineID
+    FROM Dely_tb h
+    JOIN DelyDetail_tb l ON l.Doc = h.Doc
+    LEFT JOIN AccountTree_tb t ON t.AccID = h.AccID
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+      AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, NULL, $1, $2, $3, $5, $6, $7, false, true, false)
+      AND ($4 IS NULL OR l.Deteles ILIKE '%' || $4 || '%' OR h.Remarks ILIKE '%' || $4 || '%')
+      AND ($8 IS NULL OR h.AccID = $8)
+      AND ($9 IS NULL OR h.Doc = $9)
+      AND ($10 IS NULL OR h.Sno >= $10) AND ($11 IS NULL OR h.Sno <= $11)
+      AND ($12 IS NULL OR l.Qty1 * l.Price = $12::numeric)
+      AND ($13 IS NULL OR coalesce(l.RowCheck, false))
+      AND ($14 IS NULL OR h.Project = $14)
+      AND (NOT coalesce($15, false) OR coalesce(h.Invoiced, false))
+      AND ($16 IS NULL OR l.PrdID = $16)
+      AND ($17 IS NULL OR h.SalerID = $17)
+      AND (p.ProductCode IS NULL OR (prd_key_match(1, p.Key1, $19, $24) AND prd_key_match(2, p.Key2, $20, $25)
+           AND prd_key_match(3, p.Key3, $21, $26) AND prd_key_match(4, p.Key4, $22, $27) AND prd_key_match(5, p.Key5, $23, $28)))
+    ORDER BY CASE WHEN $18 = 0 THEN h.VoucherDate END, CASE WHEN $18 = 2 THEN t.AccName END, h.BookNo, h.VoucherNo, l.LineID
+$$;
+
+-- ===== Project payments: one row per payment (Check1 does not narrow the list) =====
+CREATE FUNCTION AllPrjPayment(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, month text DEFAULT NULL,
+    no1 text DEFAULT NULL, no2 text DEFAULT NULL, Doc text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL,
+    "Check" text DEFAULT NULL, Project text DEFAULT NULL, Check1 text DEFAULT NULL, SortingBy integer DEFAULT NULL)
+RETURNS TABLE("تحديد" boolean, "الرقم" integer, "التاريخ" date, "الدفتر" integer, "المستند" text, "المشروع" text,
+    "مدين" text, "دائن" text, "البيان" text, "الحالة" text, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(h.RowCheck, false), h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, h.Project, h.DebitTotal, h.CreditTotal,
+           coalesce(h.Deteles, h.Remarks), coalesce(h.Post, 'غير مرحل'), h.ID
+    FROM PrjPayment_tb h
+    WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+      AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, h.Post, $1, $2, $3, $4, $5, $6, $8, $9, false)
+      AND ($7 IS NULL OR h.Doc = $7)
+      AND ($10 IS NULL OR coalesce(h.RowCheck, false))
+      AND ($11 IS NULL OR h.Project = $11)
+    ORDER BY CASE WHEN $13 = 0 THEN h.VoucherDate END, CASE WHEN $13 = 2 THEN h.Project END, h.BookNo, h.VoucherNo
+$$;
+
+-- ===== Marks =====
+-- Marks or unmarks a line of list tab: a journal line (AccEntraceID) in the column of that list, a
+-- delivery-note line (its LineID) or a project payment (its ID).
+CREATE FUNCTION update_acc_check(AccstatmentCheck boolean DEFAULT NULL, AccEntraceID text DEFAULT NULL, tab text DEFAULT NULL)
+RETURNS void LANGUAGE plpgsql AS $f$
+DECLARE col text := CASE $3
+    WHEN 'AllCash' THEN 'alcashcheck' WHEN 'AllEnt' THEN 'allentcheck' WHEN 'AllRecNot' THEN 'allreccheck'
+    WHEN 'AllPayNot' THEN 'allpaycheck' WHEN 'AllDebitNot' THEN 'alldebitchk' WHEN 'AllCreditNot' THEN 'allcreditchk'
+    WHEN 'AllChicIn' THEN 'allchicincheck' WHEN 'AllChicOut' THEN 'allchicoutcheck' WHEN 'AllSales' THEN 'allsalescheck'
+    WHEN 'AllSreturn' THEN 'allsreturncheck' WHEN 'AllPruch' THEN 'alpruchcheck' WHEN 'AllPreturn' THEN 'alpreturncheck' END;
+BEGIN
+    IF $3 = 'AllDely' THEN
+        UPDATE DelyDetail_tb SET RowCheck = coalesce($1, false) WHERE LineID = $2::integer;
+    ELSIF $3 = 'AllPrjPayment' THEN
+        UPDATE PrjPayment_tb SET RowCheck = coalesce($1, false) WHERE ID = $2::integer;
+    ELSIF col IS NOT NULL THEN
+        EXECUTE format('UPDATE AccEntrace SET %I = $1 WHERE AccEntraceID = $2::integer', col) USING coalesce($1, false), $2;
+    END IF;
+END $f$;
