@@ -68,6 +68,17 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
+            جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
+            جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
+            toolStripMenuItem111.Click += delegate { open(AllDocument.frmAllDebitNot.get_all_rec); };
+            استعراضالاشعاراتالدائنةToolStripMenuItem.Click += delegate { open(AllDocument.frmAllCreditNot.get_all_rec); };
+            جدولسنداتالتحريرToolStripMenuItem.Click += delegate { open(AllDocument.frmAllChicOut.get_all_rec); };
+            جدولفواتيرالمبيعToolStripMenuItem.Click += delegate { open(AllDocument.frmAllSalesInvo.get_all_sales); };
+            جدولمرتجعاتالمبيعToolStripMenuItem.Click += delegate { open(AllDocument.frmAllSreturn.get_all_sales); };
+            جدولفواتيرالشراءToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPruchInvo.get_all_pruch); };
+            جدولمرتجاتالشراءToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPreturn.get_all_pruch); };
+            جدولسنداتالتسليمToolStripMenuItem.Click += delegate { open(AllDocument.frmAllDely.get_all_dely); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
