@@ -83,7 +83,7 @@ namespace ALTENIX.PL.AllDocument
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.AllowUserToDeleteRows = false;
             dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dataGridView1.CellClick += new DataGridViewCellEventHandler(dataGridView1_CellClick);
             dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(dataGridView1_CellDoubleClick);
 
@@ -193,6 +193,8 @@ namespace ALTENIX.PL.AllDocument
                 dataGridView1.Columns["تحديد"].Visible = chkselect.Checked;
             if (dataGridView1.Columns.Contains("ID"))
                 dataGridView1.Columns["ID"].Visible = false;
+            if (dataGridView1.Columns.Contains("التاريخ"))
+                dataGridView1.Columns["التاريخ"].DefaultCellStyle.Format = "yyyy/MM/dd";
             lblTitle.ForeColor = dataGridView1.Rows.Count == 0 ? Color.Red : Color.Black;
             lblTitle.Text = dataGridView1.Rows.Count == 0 ? Text + " - لا يوجد سجلات للبحث المحدد" : Text;
         }
