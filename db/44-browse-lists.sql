@@ -198,9 +198,44 @@ RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
     SELECT * FROM doc_list_items('preturn_tb', 'alpreturncheck', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17)
 $$;
 
--- ===== Delivery notes: their lines (DelyDetail_tb); they do not post =====
--- Checked: only the notes already invoiced; Prj: the note's project; Sno1..Sno2: its serial; SalerID:
--- its salesman; prd and the categories: the line's item.
+-- ===== Delivery notes, sales / purchase orders, quotations: their lines (XDetail_tb); they do not post =====
+-- Checked: only the documents already invoiced (executed); Prj: the document's project; Sno1..Sno2: its
+-- serial; SalerID: its salesman; Prd and the categories: the line's item.
+CREATE FUNCTION doc_list_lines(tbl text, lines text, BookNo text, date1 date, date2 date, deteles text, month text,
+    no1 text, no2 text, Accid text, Doc text, Sno1 text, Sno2 text, Amount text, "Check" text, Prj text, Checked boolean,
+    Prd text, SalerID text, SortingBy integer, Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL,
+    Tab1Name3 text DEFAULT NULL, Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL,
+    Tab2Sel boolean DEFAULT NULL, Tab3Sel boolean DEFAULT NULL, Tab4Sel boolean DEFAULT NULL, Tab5Sel boolean DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE plpgsql STABLE AS $f$
+BEGIN
+    RETURN QUERY EXECUTE format($q$
+        SELECT coalesce(l.RowCheck, false), h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, h.AccID, t.AccName, l.PrdID,
+               p.ProductName, l.Qty1, l.Price, l.Qty1 * l.Price, coalesce(l.Deteles, l.Remarks, h.Remarks),
+               CASE WHEN h.Invoiced THEN 'مفوتر' ELSE 'غير مفوتر' END, l.LineID
+        FROM %1$I h
+        JOIN %2$I l ON l.Doc = h.Doc
+        LEFT JOIN AccountTree_tb t ON t.AccID = h.AccID
+        LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+        WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+          AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, NULL, $1, $2, $3, $5, $6, $7, false, true, false)
+          AND ($4 IS NULL OR l.Deteles ILIKE '%%' || $4 || '%%' OR h.Remarks ILIKE '%%' || $4 || '%%')
+          AND ($8 IS NULL OR h.AccID = $8)
+          AND ($9 IS NULL OR h.Doc = $9)
+          AND ($10 IS NULL OR h.Sno >= $10) AND ($11 IS NULL OR h.Sno <= $11)
+          AND ($12 IS NULL OR l.Qty1 * l.Price = $12::numeric)
+          AND ($13 IS NULL OR coalesce(l.RowCheck, false))
+          AND ($14 IS NULL OR h.Project = $14)
+          AND (NOT coalesce($15, false) OR coalesce(h.Invoiced, false))
+          AND ($16 IS NULL OR l.PrdID = $16)
+          AND ($17 IS NULL OR h.SalerID = $17)
+          AND (p.ProductCode IS NULL OR (prd_key_match(1, p.Key1, $19, $24) AND prd_key_match(2, p.Key2, $20, $25)
+               AND prd_key_match(3, p.Key3, $21, $26) AND prd_key_match(4, p.Key4, $22, $27) AND prd_key_match(5, p.Key5, $23, $28)))
+        ORDER BY CASE WHEN $18 = 0 THEN h.VoucherDate END, CASE WHEN $18 = 2 THEN t.AccName END, h.BookNo, h.VoucherNo, l.LineID
+    $q$, tbl, lines)
+    USING BookNo, date1, date2, deteles, month, no1, no2, Accid, Doc, Sno1, Sno2, Amount, "Check", Prj, Checked, Prd, SalerID,
+          SortingBy, Tab1Name1, Tab1Name2, Tab1Name3, Tab1Name4, Tab1Name5, Tab1Sel, Tab2Sel, Tab3Sel, Tab4Sel, Tab5Sel;
+END $f$;
+
 CREATE FUNCTION all_dely_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
     Doc text DEFAULT NULL, Sno1 text DEFAULT NULL, Sno2 text DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
@@ -209,28 +244,37 @@ CREATE FUNCTION all_dely_selected(BookNo text DEFAULT NULL, date1 date DEFAULT N
     Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL, Tab2Sel boolean DEFAULT NULL,
     Tab3Sel boolean DEFAULT NULL, Tab4Sel boolean DEFAULT NULL, Tab5Sel boolean DEFAULT NULL)
 RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
-    SELECT coalesce(l.RowCheck, false), h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, h.AccID, t.AccName, l.PrdID,
-           p.ProductName, l.Qty1, l.Price, l.Qty1 * l.Price, coalesce(l.Deteles, l.Remarks, h.Remarks),
-           CASE WHEN h.Invoiced THEN 'مفوتر' ELSE 'غير مفوتر' END, l.LineID
-    FROM Dely_tb h
-    JOIN DelyDetail_tb l ON l.Doc = h.Doc
-    LEFT JOIN AccountTree_tb t ON t.AccID = h.AccID
-    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
-    WHERE coalesce(h.InRecycle, 'no') <> 'yes'
-      AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, NULL, $1, $2, $3, $5, $6, $7, false, true, false)
-      AND ($4 IS NULL OR l.Deteles ILIKE '%' || $4 || '%' OR h.Remarks ILIKE '%' || $4 || '%')
-      AND ($8 IS NULL OR h.AccID = $8)
-      AND ($9 IS NULL OR h.Doc = $9)
-      AND ($10 IS NULL OR h.Sno >= $10) AND ($11 IS NULL OR h.Sno <= $11)
-      AND ($12 IS NULL OR l.Qty1 * l.Price = $12::numeric)
-      AND ($13 IS NULL OR coalesce(l.RowCheck, false))
-      AND ($14 IS NULL OR h.Project = $14)
-      AND (NOT coalesce($15, false) OR coalesce(h.Invoiced, false))
-      AND ($16 IS NULL OR l.PrdID = $16)
-      AND ($17 IS NULL OR h.SalerID = $17)
-      AND (p.ProductCode IS NULL OR (prd_key_match(1, p.Key1, $19, $24) AND prd_key_match(2, p.Key2, $20, $25)
-           AND prd_key_match(3, p.Key3, $21, $26) AND prd_key_match(4, p.Key4, $22, $27) AND prd_key_match(5, p.Key5, $23, $28)))
-    ORDER BY CASE WHEN $18 = 0 THEN h.VoucherDate END, CASE WHEN $18 = 2 THEN t.AccName END, h.BookNo, h.VoucherNo, l.LineID
+    SELECT * FROM doc_list_lines('dely_tb', 'delydetail_tb', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14,
+        $15, $16, $17, $18, $19, $20, $21, $22, $23, $24, $25, $26, $27, $28)
+$$;
+
+-- Sales orders (Checked1 does not narrow the list).
+CREATE FUNCTION all_SalesOrder_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Sno1 text DEFAULT NULL, Sno2 text DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    Prj text DEFAULT NULL, Checked boolean DEFAULT NULL, Prd text DEFAULT NULL, SalerID text DEFAULT NULL,
+    Checked1 boolean DEFAULT NULL, SortingBy integer DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_lines('salesorder_tb', 'salesorderdetail_tb', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12,
+        $13, $14, $15, $16, $17, $19)
+$$;
+
+CREATE FUNCTION all_PurchasOrder_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Sno1 text DEFAULT NULL, Sno2 text DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    Prj text DEFAULT NULL, Prd text DEFAULT NULL, SalerID text DEFAULT NULL, SortingBy integer DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_lines('purchasorder_tb', 'purchasorderdetail_tb', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11,
+        $12, $13, $14, false, $15, $16, $17)
+$$;
+
+CREATE FUNCTION all_Qutation_selected(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    deteles text DEFAULT NULL, month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL,
+    Doc text DEFAULT NULL, Sno1 text DEFAULT NULL, Sno2 text DEFAULT NULL, Amount text DEFAULT NULL, "Check" text DEFAULT NULL,
+    Prj text DEFAULT NULL, Prd text DEFAULT NULL, SalerID text DEFAULT NULL, SortingBy integer DEFAULT NULL)
+RETURNS SETOF doc_list_item_row LANGUAGE sql STABLE AS $$
+    SELECT * FROM doc_list_lines('qutation_tb', 'qutationdetail_tb', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11,
+        $12, $13, $14, false, $15, $16, $17)
 $$;
 
 -- ===== Project payments: one row per payment (Check1 does not narrow the list) =====
@@ -253,7 +297,7 @@ $$;
 
 -- ===== Marks =====
 -- Marks or unmarks a line of list tab: a journal line (AccEntraceID) in the column of that list, a
--- delivery-note line (its LineID) or a project payment (its ID).
+-- line of a delivery note, order or quotation (its LineID) or a project payment (its ID).
 CREATE FUNCTION update_acc_check(AccstatmentCheck boolean DEFAULT NULL, AccEntraceID text DEFAULT NULL, tab text DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $f$
 DECLARE col text := CASE $3
@@ -262,8 +306,11 @@ DECLARE col text := CASE $3
     WHEN 'AllChicIn' THEN 'allchicincheck' WHEN 'AllChicOut' THEN 'allchicoutcheck' WHEN 'AllSales' THEN 'allsalescheck'
     WHEN 'AllSreturn' THEN 'allsreturncheck' WHEN 'AllPruch' THEN 'alpruchcheck' WHEN 'AllPreturn' THEN 'alpreturncheck' END;
 BEGIN
-    IF $3 = 'AllDely' THEN
+    IF $3 = 'AllDely' THEN   -- the lines of delivery notes, orders and quotations share LineID's numbering
         UPDATE DelyDetail_tb SET RowCheck = coalesce($1, false) WHERE LineID = $2::integer;
+        UPDATE SalesOrderDetail_tb SET RowCheck = coalesce($1, false) WHERE LineID = $2::integer;
+        UPDATE PurchasOrderDetail_tb SET RowCheck = coalesce($1, false) WHERE LineID = $2::integer;
+        UPDATE QutationDetail_tb SET RowCheck = coalesce($1, false) WHERE LineID = $2::integer;
     ELSIF $3 = 'AllPrjPayment' THEN
         UPDATE PrjPayment_tb SET RowCheck = coalesce($1, false) WHERE ID = $2::integer;
     ELSIF col IS NOT NULL THEN

@@ -78,7 +78,10 @@ namespace ALTENIX.PL
             جدولمرتجعاتالمبيعToolStripMenuItem.Click += delegate { open(AllDocument.frmAllSreturn.get_all_sales); };
             جدولفواتيرالشراءToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPruchInvo.get_all_pruch); };
             جدولمرتجاتالشراءToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPreturn.get_all_pruch); };
-            جدولسنداتالتسليمToolStripMenuItem.Click += delegate { open(AllDocument.frmAllDely.get_all_dely); };
+            جدولسنداتالتسليمToolStripMenuItem.Click += delegate { open(AllDocument.frmAllDely.get_list("Dely", "جدول سندات التسليم")); };
+            toolStripMenuItem3.Click += delegate { open(AllDocument.frmAllDely.get_list("Qutation", "استعراض عروض الأسعار")); };
+            toolStripMenuItem104.Click += delegate { open(AllDocument.frmAllDely.get_list("SalesOrder", "استعراض طلبيات المبيع")); };
+            toolStripMenuItem108.Click += delegate { open(AllDocument.frmAllDely.get_list("PurchasOrder", "استعراض طلبيات الشراء")); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });

@@ -315,6 +315,12 @@ namespace ALTENIX.PL.AllDocument
             }
         }
 
+        /// <summary>
+        /// The documents listed: "Dely" delivery notes, "SalesOrder", "PurchasOrder" or "Qutation"
+        /// (their lists read the same filter boxes).
+        /// </summary>
+        public string Voucher = "Dely";
+
         public frmAllDely() : base("جدول سندات التسليم", "AllDely")
         {
             if (frm == null || frm.IsDisposed) frm = this;
@@ -322,10 +328,28 @@ namespace ALTENIX.PL.AllDocument
             chkChecked.Visible = true;
         }
 
+        /// <summary>
+        /// The shared list, set to list voucher's documents under title.
+        /// </summary>
+        public static frmAllDely get_list(string voucher, string title)
+        {
+            frmAllDely list = get_all_dely;
+            list.Voucher = voucher;
+            list.Text = list.lblTitle.Text = title;
+            list.chkChecked.Visible = voucher == "Dely" || voucher == "SalesOrder";
+            list.dataGridView1.DataSource = null;
+            return list;
+        }
+
         protected override DataTable Fill()
         {
+            if (Voucher == "SalesOrder")
+                return acc.all_SalesOrder_selected(txtBookNo.Text, dtpFrom.Value, dtpTo.Value, txtDeteles.Text, txtMonth.Text, txtNo1.Text, txtNo2.Text, txtAccID.Text, txtDoc.Text, txtAmount.Text, txtPrj.Text, "", "", chkChecked.Checked, txtPrd.Text, "", false, getSortby());
+            if (Voucher == "PurchasOrder")
+                return acc.all_PurchasOrder_selected(txtBookNo.Text, dtpFrom.Value, dtpTo.Value, txtDeteles.Text, txtMonth.Text, txtNo1.Text, txtNo2.Text, txtAccID.Text, txtDoc.Text, txtAmount.Text, txtPrj.Text, "", "", txtPrd.Text, "", getSortby());
+            if (Voucher == "Qutation")
+                return acc.all_Qutation_selected(txtBookNo.Text, dtpFrom.Value, dtpTo.Value, txtDeteles.Text, txtMonth.Text, txtNo1.Text, txtNo2.Text, txtAccID.Text, txtDoc.Text, txtAmount.Text, txtPrj.Text, "", "", txtPrd.Text, "", getSortby());
             return acc.all_dely_selected(txtBookNo.Text, dtpFrom.Value, dtpTo.Value, txtDeteles.Text, txtMonth.Text, txtNo1.Text, txtNo2.Text, txtAccID.Text, txtDoc.Text, txtAmount.Text, txtPrj.Text, "", "", chkChecked.Checked, txtPrd.Text, "", getSortby(), "", "", "", "", "", false, false, false, false, false);
         }
     }
-
 }
