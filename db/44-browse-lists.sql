@@ -317,3 +317,62 @@ BEGIN
         EXECUTE format('UPDATE AccEntrace SET %I = $1 WHERE AccEntraceID = $2::integer', col) USING coalesce($1, false), $2;
     END IF;
 END $f$;
+
+-- ===== Finding a document (searchDoc): where document Doc stands in its book =====
+-- 0 its ID, 1 its book, 2 its position in the book (1 for the book's first document by number, the
+-- recycle bin left out), 3 the book's name, 4 its first number. No row: no such document.
+CREATE TYPE doc_find_row AS ("ID" integer, "BookNo" integer, "Position" bigint, "BookName" text, "StartNo" text);
+
+CREATE FUNCTION doc_find(tbl text, doc text) RETURNS SETOF doc_find_row LANGUAGE plpgsql STABLE AS $f$
+BEGIN
+    RETURN QUERY EXECUTE format($q$
+        SELECT ID, BookNo, Position, BookName, StartNo
+        FROM (SELECT ID, BookNo, BookName, StartNo, Doc,
+                     row_number() OVER (PARTITION BY BookNo ORDER BY VoucherNo) AS Position
+              FROM %I WHERE coalesce(InRecycle, 'no') <> 'yes') d
+        WHERE Doc = $1
+    $q$, tbl) USING doc;
+END $f$;
+
+CREATE FUNCTION search_ent_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('ent_tb', $1) $$;
+CREATE FUNCTION search_rec_not_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('recnot_tb', $1) $$;
+CREATE FUNCTION search_pay_not_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('paynot_tb', $1) $$;
+CREATE FUNCTION search_Debit_not_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('debitnot_tb', $1) $$;
+CREATE FUNCTION search_Credit_not_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('creditnot_tb', $1) $$;
+CREATE FUNCTION search_CrnSales_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('crnsales_tb', $1) $$;
+CREATE FUNCTION search_CrnPurchase_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('crnpurchase_tb', $1) $$;
+CREATE FUNCTION serach_sales_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('sales_tb', $1) $$;
+CREATE FUNCTION serach_service_voucher_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('servicevoucher_tb', $1) $$;
+CREATE FUNCTION search_dely_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('dely_tb', $1) $$;
+CREATE FUNCTION search_SalesOrder_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('salesorder_tb', $1) $$;
+CREATE FUNCTION search_PrjPayment_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('prjpayment_tb', $1) $$;
+CREATE FUNCTION search_PurchasOrder_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('purchasorder_tb', $1) $$;
+CREATE FUNCTION search_Qutation_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('qutation_tb', $1) $$;
+CREATE FUNCTION search_delyIN_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('delyin_tb', $1) $$;
+CREATE FUNCTION search_pruch_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('pruch_tb', $1) $$;
+CREATE FUNCTION search_Sreturn_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('sreturn_tb', $1) $$;
+CREATE FUNCTION search_Preturn_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('preturn_tb', $1) $$;
+CREATE FUNCTION search_Strans_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('stransfer_tb', $1) $$;
+CREATE FUNCTION search_StorIn_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('storin_tb', $1) $$;
+CREATE FUNCTION search_StorOut_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('storout_tb', $1) $$;
+CREATE FUNCTION search_InventorySettlement_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('inventorysettlement_tb', $1) $$;
+CREATE FUNCTION search_checqueIn_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('chequein_tb', $1) $$;
+CREATE FUNCTION search_checqueOut_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('chequeout_tb', $1) $$;
+CREATE FUNCTION search_Prodection_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('prodection_tb', $1) $$;
+CREATE FUNCTION search_PrdRequestNo_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('prdrequest_tb', $1) $$;
+
+-- Cash journal: 0 its position in its book, 1 the book.
+CREATE FUNCTION search_cash_doc(doc text DEFAULT NULL) RETURNS TABLE("Position" bigint, "BookNo" integer)
+LANGUAGE sql STABLE AS $$ SELECT "Position", "BookNo" FROM doc_find('cash_tb', $1) $$;
+
+-- Opening cheques: 0 the position.
+CREATE FUNCTION search_openChic_doc(doc text DEFAULT NULL) RETURNS TABLE("Position" bigint)
+LANGUAGE sql STABLE AS $$ SELECT "Position" FROM doc_find('openchic_tb', $1) $$;
+
+-- Claims: 0 the position, 1 the ID, 2 the date, 3 the book's name, 4 the book.
+CREATE FUNCTION search_clm(Doc text DEFAULT NULL)
+RETURNS TABLE("Position" bigint, "ID" integer, "DateEntry" date, "BookName" text, "BookNo" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT f."Position", f."ID", c.VoucherDate, f."BookName", f."BookNo" FROM doc_find('claim_tb', $1) f JOIN Claim_tb c ON c.Doc = $1
+$$;
+
