@@ -376,3 +376,45 @@ LANGUAGE sql STABLE AS $$
     SELECT f."Position", f."ID", c.VoucherDate, f."BookName", f."BookNo" FROM doc_find('claim_tb', $1) f JOIN Claim_tb c ON c.Doc = $1
 $$;
 
+
+-- ===== Cash journal list (frmAllCash) =====
+-- Lines of the cash journals: AccID / OtherAccID the line's account / other account, date1..date2 its
+-- date, date: up to that day, Doc, deteles and deteles1 (both parts of the detail), month, Prj, CostID
+-- '1': only the cost centres selected (update_selected_cost_list), Debit / Credit amounts, OpMin..OpMax
+-- the operation numbers, AccBook the journal's book, Post / UnPost, "Check" 'True' only marked lines.
+-- 0 debit, 1 credit, 2 account, 3 its name, 4 detail, 5 date, 6 document, 7 book, 8 project, 9 cost
+-- centre, 10 mark, 11 line id.
+CREATE FUNCTION all_cash(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, Doc text DEFAULT NULL,
+    deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL, "Check" text DEFAULT NULL,
+    Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL, Post boolean DEFAULT NULL,
+    UnPost boolean DEFAULT NULL, AccBook text DEFAULT NULL, SortingBy integer DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text, "التاريخ" date,
+    "المستند" text, "الدفتر" integer, "المشروع" text, "مركز الكلفة" text, "تحديد" boolean, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT a.Debit, a.Credit, a.AccID, t.AccName, a.Deteles, a.AccDate, a.Doc, h.BookNo, a.Project, a.CostID,
+           coalesce(a.AlCashCheck, false), a.AccEntraceID
+    FROM Cash_tb h
+    JOIN AccEntrace a ON a.Doc = h.Doc AND coalesce(a.InRecycle, 'no') <> 'yes'
+    LEFT JOIN AccountTree_tb t ON t.AccID = a.AccID
+    WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+      AND doc_list_match(h.BookNo, NULL, a.AccDate, h.Post, $19, $2, $3, $7, NULL, NULL, $17, $18, false)
+      AND ($1 IS NULL OR a.AccID = $1)
+      AND ($4 IS NULL OR h.Doc = $4)
+      AND ($5 IS NULL OR a.Deteles ILIKE '%' || $5 || '%')
+      AND ($14 IS NULL OR a.Deteles ILIKE '%' || $14 || '%')
+      AND ($6 IS NULL OR a.OtherAccID = $6)
+      AND ($8 IS NULL OR coalesce(a.AlCashCheck, false))
+      AND ($9 IS NULL OR a.Project = $9)
+      AND (coalesce($10, '0') <> '1' OR a.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+      AND ($11 IS NULL OR a.AccDate <= $11)
+      AND ($12 IS NULL OR a.Debit = $12::numeric)
+      AND ($13 IS NULL OR a.Credit = $13::numeric)
+      AND (coalesce($16, '') = '' OR a.OP >= $16::numeric)
+      AND (coalesce($15, '') = '' OR a.OP <= $15::numeric)
+    ORDER BY CASE WHEN $20 = 0 THEN a.AccDate END, CASE WHEN $20 = 2 THEN t.AccName END, h.VoucherNo, a.AccEntraceID
+$$;
+
+-- Selects or unselects cost centre cost for the lists' "selected cost centres" filter.
+CREATE FUNCTION update_selected_cost_list("select" text DEFAULT NULL, cost text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Cost_tb SET selCost = (lower($1) = 'true') WHERE CostID = $2 $$;
