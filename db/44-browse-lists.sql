@@ -418,3 +418,18 @@ $$;
 -- Selects or unselects cost centre cost for the lists' "selected cost centres" filter.
 CREATE FUNCTION update_selected_cost_list("select" text DEFAULT NULL, cost text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE Cost_tb SET selCost = (lower($1) = 'true') WHERE CostID = $2 $$;
+
+-- ===== Claims list (frmAllClaims): one row per claim of book AccBook, dated date1..date2, on account Accid =====
+CREATE FUNCTION Claims_list(AccBook text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, Accid text DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "الدفتر" integer, "المستند" text, "رقم الحساب" text, "اسم الحساب" text,
+    "تاريخ التنفيذ" date, "المبلغ" numeric, "البيان" text, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.BookNo, h.Doc, h.AccID, t.AccName, h.DateExe,
+           (SELECT sum(d.Amount) FROM ClaimDetail_tb d WHERE d.ClaimID = h.ID), h.Remarks, h.ID
+    FROM Claim_tb h
+    LEFT JOIN AccountTree_tb t ON t.AccID = h.AccID
+    WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+      AND doc_list_match(h.BookNo, h.VoucherNo, h.VoucherDate, NULL, $1, $2, $3, NULL, NULL, NULL, false, true, false)
+      AND ($4 IS NULL OR h.AccID = $4)
+    ORDER BY h.BookNo, h.VoucherNo
+$$;
