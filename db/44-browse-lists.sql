@@ -433,3 +433,50 @@ LANGUAGE sql STABLE AS $$
       AND ($4 IS NULL OR h.AccID = $4)
     ORDER BY h.BookNo, h.VoucherNo
 $$;
+
+-- ===== Post-dated cheques (frmAllCheque) =====
+-- The cheque lines (a cheque number) of the cheques-in (ChicIn), cheques-out (chicOut) and opening
+-- cheques (StartChic) documents. Filters as all_cash, and chkdate1..chkdate2 the due date; the
+-- collected cheques ('حصّل') only with chequeState. The other state boxes (ChecqueType, Tahseel, Sadad,
+-- Reject, Return, Shekaya, Holded) and the stock filters do not narrow the list.
+CREATE FUNCTION All_checque_statment(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    chkdate2 date DEFAULT NULL, "Check" text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL,
+    Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, chequeState boolean DEFAULT NULL, ChecqueType boolean DEFAULT NULL,
+    chkdate1 date DEFAULT NULL, Tahseel boolean DEFAULT NULL, Sadad boolean DEFAULT NULL, StockBook text DEFAULT NULL,
+    Reject boolean DEFAULT NULL, "Return" boolean DEFAULT NULL, UserName text DEFAULT NULL, StartChic boolean DEFAULT NULL,
+    ChicIn boolean DEFAULT NULL, chicOut boolean DEFAULT NULL, SortingBy integer DEFAULT NULL, Shekaya boolean DEFAULT NULL,
+    Holded boolean DEFAULT NULL)
+RETURNS TABLE("المستند" text, "رقم الشيك" text, "تاريخ الاستحقاق" date, "البنك" text, "رقم الحساب" text, "اسم الحساب" text,
+    "مدين" numeric, "دائن" numeric, "البيان" text, "حالة الشيك" text, "التاريخ" date, "تحديد" boolean, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT a.Doc, a.ChequeNO, a.ChequeDate, a.CastBank, a.AccID, t.AccName, a.Debit, a.Credit, a.Deteles, a.chequeState,
+           a.AccDate, coalesce(a.CheqCheck, false), a.AccEntraceID
+    FROM AccEntrace a
+    LEFT JOIN AccountTree_tb t ON t.AccID = a.AccID
+    WHERE coalesce(a.InRecycle, 'no') <> 'yes' AND coalesce(a.ChequeNO, '') <> ''
+      AND ((coalesce($34, false) AND a.Doc IN (SELECT Doc FROM ChequeIn_tb WHERE coalesce(InRecycle, 'no') <> 'yes'))
+        OR (coalesce($35, false) AND a.Doc IN (SELECT Doc FROM ChequeOut_tb WHERE coalesce(InRecycle, 'no') <> 'yes'))
+        OR (coalesce($33, false) AND a.Doc IN (SELECT Doc FROM OpenChic_tb WHERE coalesce(InRecycle, 'no') <> 'yes')))
+      AND (coalesce($24, false) OR coalesce(a.chequeState, '') <> 'حصّل')
+      AND ($1 IS NULL OR a.AccID = $1)
+      AND ($2 IS NULL OR a.AccDate >= $2) AND ($3 IS NULL OR a.AccDate <= $3)
+      AND ($4 IS NULL OR a.Doc = $4)
+      AND ($5 IS NULL OR a.Deteles ILIKE '%' || $5 || '%')
+      AND ($18 IS NULL OR a.Deteles ILIKE '%' || $18 || '%')
+      AND ($6 IS NULL OR a.OtherAccID = $6)
+      AND ($7 IS NULL OR extract(month FROM a.AccDate) = $7::integer)
+      AND ($26 IS NULL OR a.ChequeDate >= $26) AND ($8 IS NULL OR a.ChequeDate <= $8)
+      AND ($9 IS NULL OR coalesce(a.CheqCheck, false))
+      AND ($11 IS NULL OR a.AccBook = $11)
+      AND ($12 IS NULL OR a.Project = $12)
+      AND (coalesce($13, '0') <> '1' OR a.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+      AND ($14 IS NULL OR a.AccDate <= $14)
+      AND ($15 IS NULL OR a.Debit = $15::numeric)
+      AND ($16 IS NULL OR a.Credit = $16::numeric)
+      AND (coalesce($21, '') = '' OR a.OP >= $21::numeric)
+      AND (coalesce($20, '') = '' OR a.OP <= $20::numeric)
+    ORDER BY CASE WHEN $36 = 0 THEN a.ChequeDate END, CASE WHEN $36 = 2 THEN t.AccName END, a.Doc, a.AccEntraceID
+$$;
