@@ -27,8 +27,6 @@ namespace ALTENIX.PL.AllDocument
         protected string tab;
         FlowLayoutPanel filters;
 
-        public frmAllDocList() : this("", "") { }
-
         public frmAllDocList(string title, string tab)
         {
             this.tab = tab;
