@@ -1,0 +1,314 @@
+-- Document books (frmDocBook and its books, frmSelectBook), the range deletes of frmDeleteGroup, the
+-- clearing of books and cards (frmDeleteAcc, frmDeleteStock, frmDeleteCont) and the print ranges of
+-- frmPrintAll / frmSelectRangeToPrintGroup. Books live in Book_tb (db/00-schema.sql) under the kind
+-- named below (the kind frmDeleteGroup names the document type by); documents in the tables of
+-- db/42-documents.sql, their lines in AccEntrace or their own lines table, tied by Doc.
+
+-- ===== Books of each document type: 0 number, 1 name, 2 first document number =====
+
+-- Receipt note books.
+CREATE FUNCTION get_rec_not_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('rec') $$;
+CREATE FUNCTION create_new_rec_note_book(RecNotBookNo integer DEFAULT NULL, RecNotBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('rec', $1, $2, $3) $$;
+CREATE FUNCTION update_rec_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('rec', $1, $2, $3) $$;
+
+-- Debit note books.
+CREATE FUNCTION get_Debit_not_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('debit') $$;
+CREATE FUNCTION create_new_Debit_note_book(RecNotBookNo integer DEFAULT NULL, RecNotBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('debit', $1, $2, $3) $$;
+CREATE FUNCTION update_Debit_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('debit', $1, $2, $3) $$;
+
+-- Credit note books.
+CREATE FUNCTION get_Credit_not_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('credit') $$;
+CREATE FUNCTION create_new_Credit_note_book(RecNotBookNo integer DEFAULT NULL, RecNotBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('credit', $1, $2, $3) $$;
+CREATE FUNCTION update_Credit_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('credit', $1, $2, $3) $$;
+
+-- Cheque-in books.
+CREATE FUNCTION get_chqueIn_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('chicin') $$;
+CREATE FUNCTION create_new_checueIN_book(checueINBookNo integer DEFAULT NULL, checueINBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('chicin', $1, $2, $3) $$;
+CREATE FUNCTION update_chic_in_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('chicin', $1, $2, $3) $$;
+
+-- Cheque-out books.
+CREATE FUNCTION get_chqueOut_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('chicout') $$;
+CREATE FUNCTION create_new_checueOut_book(checueOutBookNo integer DEFAULT NULL, checueOutBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('chicout', $1, $2, $3) $$;
+CREATE FUNCTION update_chic_Out_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('chicout', $1, $2, $3) $$;
+
+-- Purchase currency difference books.
+CREATE FUNCTION get_CrnPurchase_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('CrnPurchase') $$;
+CREATE FUNCTION create_new_CrnPurchase_book(RecNotBookNo integer DEFAULT NULL, RecNotBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('CrnPurchase', $1, $2, $3) $$;
+CREATE FUNCTION update_CrnPurchase_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('CrnPurchase', $1, $2, $3) $$;
+
+-- Sales currency difference books.
+CREATE FUNCTION get_CrnSales_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('CrnSales') $$;
+CREATE FUNCTION create_new_CrnSales_book(RecNotBookNo integer DEFAULT NULL, RecNotBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('CrnSales', $1, $2, $3) $$;
+CREATE FUNCTION update_CrnSales_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('CrnSales', $1, $2, $3) $$;
+
+-- Project payment books.
+CREATE FUNCTION get_PrjPaymentr_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('PrjPayment') $$;
+CREATE FUNCTION create_PrjPayment_book(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('PrjPayment', $1, $2, $3) $$;
+CREATE FUNCTION update_PrjPayment_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('PrjPayment', $1, $2, $3) $$;
+
+-- Service invoice books.
+CREATE FUNCTION get_ServiceVoucher_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('ServiceVoucher') $$;
+CREATE FUNCTION create_ServiceVoucher_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('ServiceVoucher', $1, $2, $3) $$;
+CREATE FUNCTION update_ServiceVoucher_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('ServiceVoucher', $1, $2, $3) $$;
+
+-- Sales invoice books.
+CREATE FUNCTION get_sales_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('sales') $$;
+CREATE FUNCTION create_new_Sales_book(SalesBookNo integer DEFAULT NULL, SalesBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('sales', $1, $2, $3) $$;
+CREATE FUNCTION update_sales_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('sales', $1, $2, $3) $$;
+
+-- Sales order books.
+CREATE FUNCTION get_SalesOrder_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('SalesOrder') $$;
+CREATE FUNCTION create_SalesOrder_book(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('SalesOrder', $1, $2, $3) $$;
+CREATE FUNCTION update_SalesOrder_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('SalesOrder', $1, $2, $3) $$;
+
+-- Quotation books.
+CREATE FUNCTION get_Qutation_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('Qutation') $$;
+CREATE FUNCTION create_Qutation_booK(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Qutation', $1, $2, $3) $$;
+CREATE FUNCTION update_Qutation_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Qutation', $1, $2, $3) $$;
+
+-- Delivery note books.
+CREATE FUNCTION get_dely_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('dely') $$;
+CREATE FUNCTION create_dely_book(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('dely', $1, $2, $3) $$;
+CREATE FUNCTION update_dely_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('dely', $1, $2, $3) $$;
+
+-- Receipt (delivery in) note books.
+CREATE FUNCTION get_delyIn_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('DelyIn') $$;
+CREATE FUNCTION create_delyIn_book(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('DelyIn', $1, $2, $3) $$;
+CREATE FUNCTION update_delyIn_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('DelyIn', $1, $2, $3) $$;
+
+-- Purchase invoice books.
+CREATE FUNCTION get_pruch_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('pruch') $$;
+CREATE FUNCTION create_new_pruch_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('pruch', $1, $2, $3) $$;
+CREATE FUNCTION update_pruch_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('pruch', $1, $2, $3) $$;
+
+-- Purchase return books.
+CREATE FUNCTION get_Preturn_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('Preturn') $$;
+CREATE FUNCTION create_new_Preturn_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Preturn', $1, $2, $3) $$;
+CREATE FUNCTION update_Preturn_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Preturn', $1, $2, $3) $$;
+
+-- Purchase order books.
+CREATE FUNCTION get_PurchasOrder_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('PurchasOrder') $$;
+CREATE FUNCTION create_PurchasOrder_book(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('PurchasOrder', $1, $2, $3) $$;
+CREATE FUNCTION update_PurchasOrder_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('PurchasOrder', $1, $2, $3) $$;
+
+-- Stock transfer books.
+CREATE FUNCTION get_Stransfer_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('Strans') $$;
+CREATE FUNCTION create_new_STransfer_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Strans', $1, $2, $3) $$;
+CREATE FUNCTION update_STransfer_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Strans', $1, $2, $3) $$;
+
+-- Stock-in books.
+CREATE FUNCTION get_StorIn_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('Storin') $$;
+CREATE FUNCTION create_StorIN_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Storin', $1, $2, $3) $$;
+CREATE FUNCTION update_StorIn_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Storin', $1, $2, $3) $$;
+
+-- Stock-out books.
+CREATE FUNCTION get_StorOut_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('Storout') $$;
+CREATE FUNCTION create_StorOut_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Storout', $1, $2, $3) $$;
+CREATE FUNCTION update_StorOut_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Storout', $1, $2, $3) $$;
+
+-- Production request books.
+CREATE FUNCTION get_PrdRequestBook() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('PrdRequest') $$;
+CREATE FUNCTION create_PrdRequestBook(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('PrdRequest', $1, $2, $3) $$;
+CREATE FUNCTION update_PrdRequestBook(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('PrdRequest', $1, $2, $3) $$;
+
+-- Production order books.
+CREATE FUNCTION get_Prodection_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('Prodection') $$;
+CREATE FUNCTION create_new_Prodection_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Prodection', $1, $2, $3) $$;
+CREATE FUNCTION update_Prodection_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('Prodection', $1, $2, $3) $$;
+
+-- Inventory settlement books.
+CREATE FUNCTION get_InventorySettlement_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text, "الرقم الأول" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM books_of('InventorySettlement') $$;
+CREATE FUNCTION create_InventorySettlement_book(PruchBookNo integer DEFAULT NULL, PruchBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('InventorySettlement', $1, $2, $3) $$;
+CREATE FUNCTION update_InventorySettlement_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('InventorySettlement', $1, $2, $3) $$;
+
+-- Claims books (no numbering): 0 number, 1 name.
+CREATE FUNCTION get_Clim_book() RETURNS TABLE("رقم الدفتر" integer, "اسم الدفتر" text)
+LANGUAGE sql STABLE AS $$ SELECT BookNo, BookName FROM Book_tb WHERE Voucher = 'claims' ORDER BY BookNo $$;
+CREATE FUNCTION create_Claims_book(DelyBookNo integer DEFAULT NULL, DelyBookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('claims', $1, $2, '1') $$;
+CREATE FUNCTION update_Claims_book(EntBookNo integer DEFAULT NULL, EntBookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT set_book('claims', $1, $2, '1') $$;
+
+-- The book last chosen for document kind VBook (select_books), always one row: 0 number, 1 name
+-- (empty when none was chosen yet), 2 first document number.
+CREATE FUNCTION get_books(VBook text DEFAULT NULL) RETURNS TABLE(BookNo integer, BookName text, StartNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT s.BookNo, coalesce(s.BookName, ''), s.StartNo
+    FROM (SELECT 1) one LEFT JOIN SelectedBook_tb s ON s.VBook = $1
+$$;
+
+-- ===== Deleting documents =====
+
+-- Deletes the documents of header table hdr (with their journal lines in AccEntrace and their lines in
+-- table lines, when given) in book BookNo numbered no1 to no2; a NULL book or bound takes them all.
+CREATE FUNCTION delete_documents(hdr text, lines text, BookNo integer, no1 integer, no2 integer) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE docs text := format('SELECT Doc FROM %I WHERE ($1 IS NULL OR BookNo = $1) AND ($2 IS NULL OR VoucherNo >= $2)'
+                            ' AND ($3 IS NULL OR VoucherNo <= $3)', lower(hdr));
+BEGIN
+    EXECUTE 'DELETE FROM AccEntrace WHERE Doc IN (' || docs || ')' USING BookNo, no1, no2;
+    IF lines IS NOT NULL THEN
+        EXECUTE format('DELETE FROM %I WHERE Doc IN (', lower(lines)) || docs || ')' USING BookNo, no1, no2;
+    END IF;
+    EXECUTE format('DELETE FROM %I WHERE Doc IN (', lower(hdr)) || docs || ')' USING BookNo, no1, no2;
+END $$;
+
+-- frmDeleteGroup: the documents numbered no1 to no2 of book book (userID, where sent, is the deleting user).
+
+CREATE FUNCTION Delete_ent_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Ent_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_chicIn_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('ChequeIn_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_chicOut_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('ChequeOut_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_CreditNot_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('CreditNot_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_CrnPurchase_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('CrnPurchase_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_CrnSales_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('CrnSales_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_DebitNot_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('DebitNot_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_dely_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Dely_tb', 'DelyDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_DelyIn_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('DelyIn_tb', 'DelyInDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_InventorySettlement_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('InventorySettlement_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_PayNot_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('PayNot_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_PrdRequestNo_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('PrdRequest_tb', 'PrdRequestDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_Preturn_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Preturn_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_Prodection_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Prodection_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_Prush_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Pruch_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_PurchasOrder_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('PurchasOrder_tb', 'PurchasOrderDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_Qutaion_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Qutation_tb', 'QutationDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_RecNot_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('RecNot_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_Sales_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Sales_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_SalesOrder_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('SalesOrder_tb', 'SalesOrderDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_ServiceVoucher_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('ServiceVoucher_tb', 'ServiceVoucherDetail_tb', $3, $1, $2) $$;
+CREATE FUNCTION Delete_Sreturn_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Sreturn_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_Storin_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('StorIn_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_Storout_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('StorOut_tb', NULL, $3, $1, $2) $$;
+CREATE FUNCTION Delete_STrans_selected(no1 integer DEFAULT NULL, no2 integer DEFAULT NULL, book integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('STransfer_tb', NULL, $3, $1, $2) $$;
+
+-- Emptying a book (frmSelectBook) or, with no book, every book of the type (frmDeleteAcc, frmDeleteStock,
+-- frmDeleteCont): all its documents go.
+CREATE FUNCTION delete_ent_book(EntBookNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Ent_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_pay_not_Book(PayNotBookNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('PayNot_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_rec_not_book(RecNotBookNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('RecNot_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_ChicIn_Book(Book text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('ChequeIn_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_ChicOut_Book(Book text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('ChequeOut_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_dely_book(DelyBookNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Dely_tb', 'DelyDetail_tb', nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_pruch_book(PruchBookNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Pruch_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+-- Gen.delete_sales_book names its parameter "@SalesBookNo " (a trailing space): both spellings are taken.
+CREATE FUNCTION delete_sales_book("SalesBookNo " text DEFAULT NULL, SalesBookNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Sales_tb', NULL, nullif(coalesce($1, $2), '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_Sreturn_Book(Book text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Sreturn_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_Preturn_Book(Book text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Preturn_tb', NULL, nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_DelyIn_Book(Book text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('DelyIn_tb', 'DelyInDetail_tb', nullif($1, '')::integer, NULL, NULL) $$;
+CREATE FUNCTION delete_all_cash_no() RETURNS void
+LANGUAGE sql AS $$ SELECT delete_documents('Cash_tb', NULL, NULL, NULL, NULL) $$;
+
+-- ===== Clearing the cards (frmDeleteAcc, frmDeleteStock, frmDeleteCont) =====
+
+-- A row while the journal holds any line: the cards may then not be cleared.
+CREATE FUNCTION Chek_journal_to_delete() RETURNS TABLE(AccEntraceID integer)
+LANGUAGE sql STABLE AS $$ SELECT AccEntraceID FROM AccEntrace LIMIT 1 $$;
+CREATE FUNCTION delete_acc_tree() RETURNS void LANGUAGE sql AS $$ DELETE FROM AccountTree_tb $$;
+CREATE FUNCTION delete_cost_tree() RETURNS void LANGUAGE sql AS $$ DELETE FROM Cost_tb $$;
+CREATE FUNCTION delete_prj_tree() RETURNS void LANGUAGE sql AS $$ DELETE FROM Project_gen_tb $$;
+CREATE FUNCTION delete_all_prd() RETURNS void LANGUAGE sql AS $$ DELETE FROM Product_tb $$;

@@ -1,0 +1,17 @@
+using ALTENIX.BL;
+
+namespace ALTENIX.PL.Stock
+{
+    /// <summary>
+    /// Books of the Pruch documents (frmDocBook).
+    /// </summary>
+    public class frmPruchBook : frmDocBook
+    {
+        static Pruch bl = new Pruch();
+
+        public frmPruchBook()
+            : base("دفاتر فواتير الشراء", null, "PrchBook", bl.get_pruch_book, bl.create_new_pruch_book, bl.update_pruch_book)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using ALTENIX.BL;
+
+namespace ALTENIX.PL.Stock
+{
+    /// <summary>
+    /// Books of the StorIn documents (frmDocBook).
+    /// </summary>
+    public class frmStorInBook : frmDocBook
+    {
+        static StorIn bl = new StorIn();
+
+        public frmStorInBook()
+            : base("دفاتر أوامر الإدخال", null, null, bl.get_StorIn_book, bl.create_StorIN_book, bl.update_StorIn_book)
+        {
+        }
+    }
+}
