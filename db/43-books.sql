@@ -312,3 +312,100 @@ CREATE FUNCTION delete_acc_tree() RETURNS void LANGUAGE sql AS $$ DELETE FROM Ac
 CREATE FUNCTION delete_cost_tree() RETURNS void LANGUAGE sql AS $$ DELETE FROM Cost_tb $$;
 CREATE FUNCTION delete_prj_tree() RETURNS void LANGUAGE sql AS $$ DELETE FROM Project_gen_tb $$;
 CREATE FUNCTION delete_all_prd() RETURNS void LANGUAGE sql AS $$ DELETE FROM Product_tb $$;
+
+-- ===== The documents of a book =====
+
+-- The documents of book BookNo in header table hdr, by number: 0 number, 1 id, 2 Doc, 3 date. The last
+-- row holds the book's last number (the range of frmDeleteGroup, frmSelectRangeToPrintGroup, frmPrintAll).
+CREATE FUNCTION doc_numbers(hdr text, BookNo integer)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY EXECUTE format('SELECT VoucherNo, ID, Doc, VoucherDate FROM %I WHERE BookNo = $1 ORDER BY VoucherNo',
+                                lower(hdr)) USING BookNo;
+END $$;
+
+CREATE FUNCTION get_last_ChecueINNo_no(CecqueINBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('ChequeIn_tb', $1) $$;
+CREATE FUNCTION get_last_ChecueOutNo_no(CecqueOutBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('ChequeOut_tb', $1) $$;
+CREATE FUNCTION get_last_Credit_not_no(RecNotBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CreditNot_tb', $1) $$;
+CREATE FUNCTION get_last_CrnPurchase_no(RecNotBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CrnPurchase_tb', $1) $$;
+CREATE FUNCTION get_last_CrnSales_no(RecNotBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CrnSales_tb', $1) $$;
+CREATE FUNCTION get_last_Debit_not_no(RecNotBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DebitNot_tb', $1) $$;
+CREATE FUNCTION get_last_InventorySettlement(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('InventorySettlement_tb', $1) $$;
+CREATE FUNCTION get_last_Preturn_no(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Preturn_tb', $1) $$;
+CREATE FUNCTION get_last_PurchasOrder_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PurchasOrder_tb', $1) $$;
+CREATE FUNCTION get_last_Qutation_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Qutation_tb', $1) $$;
+CREATE FUNCTION get_last_STransferNo(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('STransfer_tb', $1) $$;
+CREATE FUNCTION get_last_SalesOrder_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('SalesOrder_tb', $1) $$;
+CREATE FUNCTION get_last_Sreturn_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sreturn_tb', $1) $$;
+CREATE FUNCTION get_last_StorInNo(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorIn_tb', $1) $$;
+CREATE FUNCTION get_last_StorOutNo(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorOut_tb', $1) $$;
+CREATE FUNCTION get_last_delyIn_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DelyIn_tb', $1) $$;
+CREATE FUNCTION get_last_dely_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Dely_tb', $1) $$;
+CREATE FUNCTION get_last_ent_no(EntBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Ent_tb', $1) $$;
+CREATE FUNCTION get_last_pay_not_no(PayNotBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PayNot_tb', $1) $$;
+CREATE FUNCTION get_last_pruch_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Pruch_tb', $1) $$;
+CREATE FUNCTION get_last_rec_not_no(RecNotBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('RecNot_tb', $1) $$;
+CREATE FUNCTION get_last_Sales_no(SalesBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sales_tb', $1) $$;
+CREATE FUNCTION get_last_service_voucher_no(SalesBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('ServiceVoucher_tb', $1) $$;
+
+-- Sales invoices numbered no1 to no2 of book book, to print (frmPrintAll): 0 number, 1 remarks, 2 discount,
+-- 3 points discount, 4 date, 5 customer account, 6 its name, 7 way of payment, 8 salesman, 9 tax amount,
+-- 10 document information, 11 total before tax, 12 Doc (its lines: get_last_sales_deteles), 13 currency.
+CREATE FUNCTION get_sales_to_print(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(VoucherNo integer, Remarks text, Descount numeric, PointDesc text, VoucherDate date, AccID text,
+    AccName text, WayOfPay text, salesman text, TaxAmount numeric, VoucherInfo text, Total numeric, Doc text, CurrencyID text)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY SELECT s.VoucherNo, s.Remarks, s.Descount, s.PointDesc, s.VoucherDate, s.AccID, s.AccName, s.WayOfPay,
+        s.salesman, coalesce(s.TaxAmount, 0), s.VoucherInfo, coalesce(s.GenTotal, 0) - coalesce(s.TaxAmount, 0), s.Doc, s.CurrencyID
+    FROM Sales_tb s
+    WHERE s.BookNo = book::integer AND s.VoucherNo BETWEEN no1::integer AND no2::integer AND s.InRecycle = 'no'
+    ORDER BY s.VoucherNo;
+END $$;
