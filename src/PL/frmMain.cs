@@ -68,6 +68,10 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            تفريغالمحاسبةالماليةToolStripMenuItem.Click += delegate { open(new frmDeleteAcc()); };
+            تفريغالمخزونToolStripMenuItem.Click += delegate { open(new frmDeleteStock()); };
+            toolStripMenuItem78.Click += delegate { open(new frmDeleteCont()); };
+            طباعةجماعيةللمرفقاتToolStripMenuItem.Click += delegate { open(new frmPrintAttachGroup()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
