@@ -4,6 +4,13 @@
 -- named below (the kind frmDeleteGroup names the document type by); documents in the tables of
 -- db/42-documents.sql, their lines in AccEntrace or their own lines table, tied by Doc.
 
+-- Attachment counts that pick each page layout of the group print of attachments (frmPrintAttachGroup):
+-- one, two, four and nine attachments a page; one row.
+CREATE TABLE PrintAttachGroupOption_tb (
+    Rang1 text, Rang2 text, Rang3 text, Rang4 text, Rang5 text, Rang6 text, Rang7 text, Rang8 text
+);
+INSERT INTO PrintAttachGroupOption_tb VALUES ('1', '1', '2', '2', '3', '4', '5', '9');
+
 -- ===== Books of each document type: 0 number, 1 name, 2 first document number =====
 
 -- Receipt note books.
@@ -408,4 +415,34 @@ BEGIN
     FROM Sales_tb s
     WHERE s.BookNo = book::integer AND s.VoucherNo BETWEEN no1::integer AND no2::integer AND s.InRecycle = 'no'
     ORDER BY s.VoucherNo;
+END $$;
+
+-- ===== Group print of attachments (frmPrintAttachGroup) =====
+
+-- The layouts' attachment counts: 0..7 from and to of layouts 1 to 4.
+CREATE FUNCTION get_PrintAttachGroupOption()
+RETURNS TABLE(Rang1 text, Rang2 text, Rang3 text, Rang4 text, Rang5 text, Rang6 text, Rang7 text, Rang8 text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM PrintAttachGroupOption_tb $$;
+CREATE FUNCTION Update_PrintAttachGroupOption(Rang1 text DEFAULT NULL, Rang2 text DEFAULT NULL, Rang3 text DEFAULT NULL,
+    Rang4 text DEFAULT NULL, Rang5 text DEFAULT NULL, Rang6 text DEFAULT NULL, Rang7 text DEFAULT NULL, Rang8 text DEFAULT NULL)
+RETURNS TABLE(Rang1 text, Rang2 text, Rang3 text, Rang4 text, Rang5 text, Rang6 text, Rang7 text, Rang8 text)
+LANGUAGE sql AS $$
+    UPDATE PrintAttachGroupOption_tb SET Rang1 = $1, Rang2 = $2, Rang3 = $3, Rang4 = $4, Rang5 = $5, Rang6 = $6, Rang7 = $7, Rang8 = $8
+    RETURNING *
+$$;
+
+-- Attachments of document number no1 of book book of kind Doc (frmPrintAttachGroup's keys: sales, prush,
+-- Sreturn, Preturn, ent, chicin, chicout, rec, pay, Strans, Storin, Storout, ServiceVoucher, DelyIn, dely):
+-- 0 file name, 1 path.
+CREATE FUNCTION get_attach_print_group(Doc text DEFAULT NULL, book text DEFAULT NULL, no1 text DEFAULT NULL)
+RETURNS TABLE("AttachName" text, "Path" text)
+LANGUAGE plpgsql STABLE AS $$
+DECLARE hdr text := CASE Doc WHEN 'sales' THEN 'sales_tb' WHEN 'prush' THEN 'pruch_tb' WHEN 'Sreturn' THEN 'sreturn_tb'
+    WHEN 'Preturn' THEN 'preturn_tb' WHEN 'ent' THEN 'ent_tb' WHEN 'chicin' THEN 'chequein_tb' WHEN 'chicout' THEN 'chequeout_tb'
+    WHEN 'rec' THEN 'recnot_tb' WHEN 'pay' THEN 'paynot_tb' WHEN 'Strans' THEN 'stransfer_tb' WHEN 'Storin' THEN 'storin_tb'
+    WHEN 'Storout' THEN 'storout_tb' WHEN 'ServiceVoucher' THEN 'servicevoucher_tb' WHEN 'DelyIn' THEN 'delyin_tb'
+    WHEN 'dely' THEN 'dely_tb' END;
+BEGIN
+    RETURN QUERY EXECUTE format('SELECT a.AttachName, a.Path FROM Attach_tb a JOIN %I d ON d.Doc = a.Doc'
+        ' WHERE d.BookNo = $1::integer AND d.VoucherNo = $2::integer ORDER BY a.ID', hdr) USING book, no1;
 END $$;
