@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.ClaimsFolder
 {
     /// <summary>
-    /// Books of the Claims documents (frmDocBook).
+    /// Claims books (frmDocBook).
     /// </summary>
     public class frmClaimsBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the Dely documents (frmDocBook).
+    /// Delivery note books (frmDocBook).
     /// </summary>
     public class frmDelyBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the DelyIn documents (frmDocBook).
+    /// Receipt (delivery in) note books (frmDocBook).
     /// </summary>
     public class frmDelyInBook : frmDocBook
     {

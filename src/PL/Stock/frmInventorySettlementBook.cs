@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the InventorySettlement documents (frmDocBook).
+    /// Inventory settlement books (frmDocBook).
     /// </summary>
     public class frmInventorySettlementBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the PrdRequist documents (frmDocBook).
+    /// Production request books (frmDocBook).
     /// </summary>
     public class frmPrdRequistBook : frmDocBook
     {

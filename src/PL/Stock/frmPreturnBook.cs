@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the Preturn documents (frmDocBook).
+    /// Purchase return books (frmDocBook).
     /// </summary>
     public class frmPreturnBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the Prodection documents (frmDocBook).
+    /// Production order books (frmDocBook).
     /// </summary>
     public class frmProdectionBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the Pruch documents (frmDocBook).
+    /// Purchase invoice books (frmDocBook).
     /// </summary>
     public class frmPruchBook : frmDocBook
     {

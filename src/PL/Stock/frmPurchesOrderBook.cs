@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the PurchesOrder documents (frmDocBook).
+    /// Purchase order books (frmDocBook).
     /// </summary>
     public class frmPurchesOrderBook : frmDocBook
     {

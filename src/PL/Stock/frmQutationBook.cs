@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the Qutation documents (frmDocBook).
+    /// Quotation books (frmDocBook).
     /// </summary>
     public class frmQutationBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the STransfer documents (frmDocBook).
+    /// Stock transfer books (frmDocBook).
     /// </summary>
     public class frmSTransferBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the Sales documents (frmDocBook).
+    /// Sales invoice books (frmDocBook).
     /// </summary>
     public class frmSalesBook : frmDocBook
     {

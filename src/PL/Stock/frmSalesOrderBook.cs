@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the SalesOrder documents (frmDocBook).
+    /// Sales order books (frmDocBook).
     /// </summary>
     public class frmSalesOrderBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the ServiceVocher documents (frmDocBook).
+    /// Service invoice books (frmDocBook).
     /// </summary>
     public class frmServiceVocherBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the StorIn documents (frmDocBook).
+    /// Stock-in order books (frmDocBook).
     /// </summary>
     public class frmStorInBook : frmDocBook
     {

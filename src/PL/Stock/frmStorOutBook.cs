@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// Books of the StorOut documents (frmDocBook).
+    /// Stock-out order books (frmDocBook).
     /// </summary>
     public class frmStorOutBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the ChequeIN documents (frmDocBook).
+    /// Cheque-in books (frmDocBook).
     /// </summary>
     public class frmChequeINBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the ChequeOut documents (frmDocBook).
+    /// Cheque-out books (frmDocBook).
     /// </summary>
     public class frmChequeOutBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the CreditNot documents (frmDocBook).
+    /// Credit note books (frmDocBook).
     /// </summary>
     public class frmCreditNotBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the CrnPurchase documents (frmDocBook).
+    /// Purchase currency difference books (frmDocBook).
     /// </summary>
     public class frmCrnPurchaseBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the CrnSales documents (frmDocBook).
+    /// Sales currency difference books (frmDocBook).
     /// </summary>
     public class frmCrnSalesBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the DebitNot documents (frmDocBook).
+    /// Debit note books (frmDocBook).
     /// </summary>
     public class frmDebitNotBook : frmDocBook
     {

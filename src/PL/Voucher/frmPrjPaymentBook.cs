@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the PrjPayment documents (frmDocBook).
+    /// Project payment books (frmDocBook).
     /// </summary>
     public class frmPrjPaymentBook : frmDocBook
     {

@@ -3,7 +3,7 @@ using ALTENIX.BL;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// Books of the RecNot documents (frmDocBook).
+    /// Receipt note books (frmDocBook).
     /// </summary>
     public class frmRecNotBook : frmDocBook
     {
