@@ -1,9 +1,14 @@
 // The document books (frmDocBook), driven as a user does: a book named and saved in the receipt notes'
-// book dialog is read back, and choosing it makes it the receipt notes' current book (get_books).
+// book dialog is read back, and choosing it makes it the receipt notes' current book (get_books); the
+// batch delete (frmDeleteGroup) removes a range of one book's documents with their journal lines.
 // Needs scripts/db-up.sh first and an X display.
+using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
 using ALTENIX.PL.Voucher;
 using Xunit;
 
@@ -31,6 +36,42 @@ namespace ALTENIX.Tests
             Assert.Equal(1, book.select);
             var chosen = new Gen().get_books("5").Rows[0];
             Assert.Equal(new object[] { 3, "قبض الفرع", 1 }, chosen.ItemArray);
+        }
+    
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void BatchDeleteRemovesTheRangeOfOneBookWithItsLines()
+        {
+            Sql("DELETE FROM AccEntrace WHERE Doc LIKE 'tdel%'");
+            Sql("DELETE FROM RecNot_tb WHERE Doc LIKE 'tdel%'");
+            Sql("INSERT INTO RecNot_tb(Doc, BookNo, VoucherNo) VALUES ('tdel1', 7, 1), ('tdel2', 7, 2), ('tdel3', 7, 3), ('tdel4', 8, 2)");
+            Sql("INSERT INTO AccEntrace(Doc) VALUES ('tdel1'), ('tdel2'), ('tdel3'), ('tdel4')");
+
+            // The administrator, book 7 as its book dialog leaves it, documents 2 to 3 through "all of the book".
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var group = new frmDeleteGroup { voucher = "rec" };
+            group.Show();
+            group.txtBookNo.Text = "7";
+            group.lblFrom1.Text = "2";
+            group.lblEntCount.Text = "3";
+            group.chkAll.Checked = true;
+            // The user confirms the deletion.
+            var yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += delegate { Application.OpenForms.OfType<frmTowBtn>().FirstOrDefault(t => t.Visible)?.btnOK.PerformClick(); };
+            yes.Start();
+            ((Button)typeof(frmDeleteGroup).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(group)).PerformClick();
+            yes.Stop();
+            for (int i = 0; i < 100 && !group.IsDisposed; i++) { Application.DoEvents(); Thread.Sleep(50); }
+
+            Assert.Equal("tdel1 tdel4", Sql("SELECT string_agg(Doc, ' ' ORDER BY Doc) FROM RecNot_tb WHERE Doc LIKE 'tdel%'"));
+            Assert.Equal("tdel1 tdel4", Sql("SELECT string_agg(Doc, ' ' ORDER BY Doc) FROM AccEntrace WHERE Doc LIKE 'tdel%'"));
         }
     }
 }
