@@ -94,9 +94,19 @@ namespace ALTENIX.PL
                 frmOK.get_Ok.ShowDialog();
                 return;
             }
-            if (kind != null)
-                new Gen().select_books(kind, Convert.ToInt32(r.Cells[0].Value), r.Cells[1].Value.ToString(),
-                    numbered ? Convert.ToInt32(r.Cells[2].Value.ToString()) : 1);
+            // As in the first books: a first number that is not a whole number closes the dialog
+            // with nothing chosen.
+            try
+            {
+                if (kind != null)
+                    new Gen().select_books(kind, Convert.ToInt32(r.Cells[0].Value), r.Cells[1].Value.ToString(),
+                        numbered ? Convert.ToInt32(r.Cells[2].Value.ToString()) : 1);
+            }
+            catch
+            {
+                Close();
+                return;
+            }
             base.Pick();
         }
 
