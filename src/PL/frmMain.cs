@@ -84,6 +84,10 @@ namespace ALTENIX.PL
             toolStripMenuItem3.Click += delegate { open(AllDocument.frmAllDely.get_list("Qutation", "استعراض عروض الأسعار")); };
             toolStripMenuItem104.Click += delegate { open(AllDocument.frmAllDely.get_list("SalesOrder", "استعراض طلبيات المبيع")); };
             toolStripMenuItem108.Click += delegate { open(AllDocument.frmAllDely.get_list("PurchasOrder", "استعراض طلبيات الشراء")); };
+            تفريغالمحاسبةالماليةToolStripMenuItem.Click += delegate { open(new frmDeleteAcc()); };
+            تفريغالمخزونToolStripMenuItem.Click += delegate { open(new frmDeleteStock()); };
+            toolStripMenuItem78.Click += delegate { open(new frmDeleteCont()); };
+            طباعةجماعيةللمرفقاتToolStripMenuItem.Click += delegate { open(new frmPrintAttachGroup()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
