@@ -65,6 +65,8 @@ namespace ALTENIX.PL
             InitializeComponent();
             if (frm == null) frm = this;
             الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
+            النسخالاحتياطيToolStripMenuItem.Click += delegate { new frmBackUP().ShowDialog(); };
+            استعادةالنسخالاحتياطيToolStripMenuItem.Click += delegate { new frmRecovery().ShowDialog(); };
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };

@@ -12,6 +12,7 @@ class Session(TcpClient client)
     const int Done = 0xFD, DoneProc = 0xFE, DoneInProc = 0xFF, More = 0x01, Err = 0x02, Count = 0x10;
     static readonly byte[] Tx = BitConverter.GetBytes(1L);   // the one transaction descriptor handed out
     NpgsqlConnection pg;
+    NpgsqlConnectionStringBuilder cs;
     int packetSize = 4096;
     readonly Dictionary<string, Proc> procs = new(StringComparer.OrdinalIgnoreCase);
 
@@ -45,19 +46,20 @@ class Session(TcpClient client)
         finally { pg?.Dispose(); }
     }
 
-    // LOGIN7: the login's database name, lower-cased, is the PostgreSQL database. Credentials are not checked.
+    // LOGIN7: the login's database name, lower-cased, is the PostgreSQL database (master: postgres).
+    // Credentials are not checked.
     bool Login(byte[] d, Tw w)
     {
         int U16(int o) => d[o] | d[o + 1] << 8;
         var db = Encoding.Unicode.GetString(d, U16(68), U16(70) * 2).Trim();
         packetSize = Math.Clamp(BitConverter.ToInt32(d, 8), 512, 32767);
         Func<string, string> env = Environment.GetEnvironmentVariable;
-        var cs = new NpgsqlConnectionStringBuilder
+        cs = new NpgsqlConnectionStringBuilder
         {
             Host = env("PGHOST") ?? "127.0.0.1",
             Port = int.Parse(env("PGPORT") ?? "5432"),
             Username = env("PGUSER") ?? "postgres",
-            Database = db.Length > 0 ? db.ToLowerInvariant() : "postgres",
+            Database = db.Length > 0 && !db.Equals("master", StringComparison.OrdinalIgnoreCase) ? db.ToLowerInvariant() : "postgres",
         };
         try
         {
@@ -101,7 +103,9 @@ class Session(TcpClient client)
     void Batch(byte[] data, Tw w)
     {
         int headers = BitConverter.ToInt32(data, 0);
-        Results(new NpgsqlCommand(Encoding.Unicode.GetString(data, headers, data.Length - headers), pg), w, Done);
+        var cmd = new NpgsqlCommand(null, pg);
+        var sql = TSql.Translate(Encoding.Unicode.GetString(data, headers, data.Length - headers), cmd, cs);
+        if (sql != null) { cmd.CommandText = sql; Results(cmd, w, Done); }
         w.Done(Done, 0, 0, 0);
     }
 
@@ -123,9 +127,10 @@ class Session(TcpClient client)
 
         if (procId == 10)   // sp_executesql: @stmt, @params, then the parameters, which Npgsql takes as @name
         {
-            var cmd = new NpgsqlCommand((string)ps[0].Value, pg);
+            var cmd = new NpgsqlCommand(null, pg);
             foreach (var (pn, v) in ps.Skip(2)) cmd.Parameters.Add(new NpgsqlParameter(pn.TrimStart('@'), v));
-            Results(cmd, w, DoneInProc);
+            var sql = TSql.Translate((string)ps[0].Value, cmd, cs);
+            if (sql != null) { cmd.CommandText = sql; Results(cmd, w, DoneInProc); }
         }
         else if (procId != 0) throw new SqlError(2812, $"Could not find stored procedure with ProcID {procId}.");
         else CallFunction(name, ps, w);

@@ -1,0 +1,116 @@
+// Stand-in for SQL Server: a small TDS server that hands each request on to PostgreSQL.
+// This file: the T-SQL text the program sends that PostgreSQL can't read as it is. BACKUP DATABASE,
+// RESTORE DATABASE and CREATE DATABASE are carried out with PostgreSQL's own tools (a backup file is a
+// pg_dump archive); SQL Server's catalog views, global temporary tables and OPENROWSET(BULK) are
+// rewritten into PostgreSQL queries; ALTER DATABASE options and file renames have nothing to do here.
+// A database file's "physical name" is <data directory>/<database>.mdf (and _log.ldf): the folder
+// the program writes its temporary backups to.
+using System.Diagnostics;
+using System.Text.RegularExpressions;
+using Npgsql;
+
+namespace TdsBridge;
+
+static class TSql
+{
+    const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+    const string Name = @"(\[(?:[^\]]|\]\])+\]|[\w.]+)", Lit = @"N?'((?:[^']|'')*)'";
+    static readonly Regex Backup = new(@"\bBACKUP\s+DATABASE\s+" + Name + @"\s+TO\s+DISK\s*=\s*" + Lit + @"(\s*WITH\s+[\w\s,=]*?)?(?=\s*(;|\bALTER\b|\bRESTORE\b|\bBACKUP\b|$))", I);
+    static readonly Regex Restore = new(@"\bRESTORE\s+DATABASE\s+" + Name + @"\s+FROM\s+DISK\s*=\s*" + Lit + @"(\s*WITH\s+(?:N?'(?:[^']|'')*'|[^'])*?)?(?=\s*(;|\bALTER\b|\bRESTORE\b|\bBACKUP\b|$))", I);
+    static readonly Regex Create = new(@"\bCREATE\s+DATABASE\s+" + Name + @"(\s+ON\s+(?:N?'(?:[^']|'')*'|[^'])*?)?(?=\s*(;|\bALTER\b|\bRESTORE\b|$))", I);
+    static readonly Regex FileList = new(@"^\s*RESTORE\s+(FILELISTONLY|HEADERONLY)\s+FROM\s+DISK\s*=\s*(?:" + Lit + @"|@(\w+))\s*;?\s*$", I);
+    // SqlClient's GetSchema("Databases"): the master..sysdatabases branch of its IF.
+    static readonly Regex Schema = new(@"^\s*IF\s+OBJECT_ID\s*\(\s*'master\.\.sysdatabases'\s*\)\s+IS\s+NULL\s.*?\sELSE\s+EXEC\s+sp_executesql\s+" + Lit + ".*$", I);
+    static readonly Regex Bulk = new(@"OPENROWSET\s*\(\s*BULK\s+" + Lit + @"\s*,\s*SINGLE_BLOB\s*\)", I);
+    static readonly Regex Alter = new(@"\bALTER\s+DATABASE\s+" + Name + @"\s+(SET\s+(SINGLE_USER|MULTI_USER|RESTRICTED_USER)(\s+WITH\s+ROLLBACK\s+IMMEDIATE)?|MODIFY\s+FILE\s*\([^)]*\))", I);
+
+    // SQL Server names → PostgreSQL. Every client of the stand-in is on this machine (it listens on
+    // 127.0.0.1 only), so each session is a local one (net library 'LPC').
+    static readonly (Regex, string)[] Rewrites =
+    [
+        (new(@"IF\s+OBJECT_ID\s*\(\s*'tempdb\.\.##(\w+)'\s*\)\s+IS\s+NOT\s+NULL\s+DROP\s+TABLE\s+##\w+", I), "DROP TABLE IF EXISTS pg_temp.\"$1\""),
+        (new(@"OBJECT_ID\s*\(\s*'tempdb\.\.##(\w+)'\s*\)", I), "to_regclass('pg_temp.\"$1\"')::oid::int8"),
+        (new(@"##(\w+)", I), "pg_temp.\"$1\""),
+        (new(@"VARBINARY\s*\(\s*MAX\s*\)", I), "bytea"),
+        (Bulk, "(SELECT @bulk_file AS \"BulkColumn\")"),
+        (new(@"\bsys\.sysprocesses\b", I), $"(SELECT '{Environment.MachineName.Replace("'", "''")}'::text AS hostname, 'LPC'::text AS net_library, host(client_addr) AS net_address FROM pg_stat_activity WHERE backend_type = 'client backend') AS sysprocesses"),
+        (new(@"\bsys\.database_files\b", I), "(SELECT current_database()::text AS name, 0 AS type UNION ALL SELECT current_database() || '_log', 1) AS database_files"),
+        (new(@"\bsys\.master_files\b", I), "(SELECT d.datname || s.suffix AS name, current_setting('data_directory') || '/' || d.datname || s.ext AS physical_name FROM pg_database d, (VALUES ('', '.mdf'), ('_log', '_log.ldf')) s(suffix, ext)) AS master_files"),
+        (new(@"\b(master\.\.sysdatabases|master\.sys\.databases|sys\.databases)\b", I), "(SELECT datname::text AS name, oid::int AS database_id, oid::int AS dbid, now()::timestamp AS create_date, now()::timestamp AS crdate FROM pg_database WHERE datallowconn AND NOT datistemplate AND datname <> 'postgres') AS databases"),
+        (new(@"CONVERT\s*\(\s*INT\s*,\s*([\w.]+)\s*\)", I), "CAST($1 AS int)"),
+    ];
+
+    static string Unquote(string name) => (name.StartsWith('[') ? name[1..^1].Replace("]]", "]") : name).ToLowerInvariant();
+    static string Path(string lit) => lit.Replace("''", "'").Replace('\\', '/');
+
+    /// <summary>
+    /// Carries out the backup, restore and create-database statements of the text and returns what
+    /// is left for PostgreSQL to run (null: nothing). Parameters it needs go into cmd.
+    /// </summary>
+    public static string Translate(string sql, NpgsqlCommand cmd, NpgsqlConnectionStringBuilder cs)
+    {
+        if (Schema.Match(sql) is { Success: true } schema) sql = schema.Groups[1].Value.Replace("''", "'");
+        var list = FileList.Match(sql);
+        if (list.Success) return Files(list.Groups[1].Value, list.Groups[2].Success ? Path(list.Groups[2].Value) : Path(cmd.Parameters[list.Groups[3].Value].Value.ToString()), cmd);
+        bool acted = false;
+        sql = Create.Replace(sql, m => { acted = true; Admin(cs, $"CREATE DATABASE \"{Unquote(m.Groups[1].Value).Replace("\"", "\"\"")}\" TEMPLATE template0 ENCODING 'UTF8'"); return ""; });
+        sql = Backup.Replace(sql, m => { acted = true; Tool("pg_dump", cs, Unquote(m.Groups[1].Value), "-Fc", "-f", Path(m.Groups[2].Value)); return ""; });
+        sql = Restore.Replace(sql, m => { acted = true; RestoreDb(cs, Unquote(m.Groups[1].Value), Path(m.Groups[2].Value)); return ""; });
+        sql = Alter.Replace(sql, m => { acted = true; return ""; });
+        if (acted && sql.Trim().Trim(';').Trim().Length == 0) return null;
+        var bulk = Bulk.Match(sql);
+        if (bulk.Success) cmd.Parameters.Add(new NpgsqlParameter("bulk_file", File.ReadAllBytes(Path(bulk.Groups[1].Value))));
+        foreach (var (re, to) in Rewrites) sql = re.Replace(sql, to);
+        return sql;
+    }
+
+    // RESTORE FILELISTONLY: the data and log file of the backed-up database; HEADERONLY: its name.
+    static string Files(string kind, string file, NpgsqlCommand cmd)
+    {
+        var listing = Tool("pg_restore", null, null, "-l", file);
+        var db = Regex.Match(listing, @"dbname:\s*(\S+)").Groups[1].Value;
+        cmd.Parameters.Clear();
+        cmd.Parameters.Add(new NpgsqlParameter("db", db));
+        return kind.Equals("HEADERONLY", StringComparison.OrdinalIgnoreCase)
+            ? "SELECT @db::text AS \"DatabaseName\""
+            : "SELECT f.* FROM (VALUES (@db::text, current_setting('data_directory') || '/' || @db || '.mdf', 'D'), " +
+              "(@db || '_log', current_setting('data_directory') || '/' || @db || '_log.ldf', 'L')) f(\"LogicalName\", \"PhysicalName\", \"Type\")";
+    }
+
+    // The database gets the backup's tables, data and procedures in place of its own.
+    static void RestoreDb(NpgsqlConnectionStringBuilder cs, string db, string file)
+    {
+        if (!File.Exists(file)) throw new IOException($"Cannot open backup device '{file}'. Operating system error 2(The system cannot find the file specified.).");
+        using (var c = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(cs.ConnectionString) { Database = db }.ConnectionString))
+        {
+            c.Open();
+            new NpgsqlCommand("DROP SCHEMA public CASCADE; CREATE SCHEMA public", c).ExecuteNonQuery();
+        }
+        Tool("pg_restore", cs, db, "--no-owner", "--exit-on-error", file);
+    }
+
+    static void Admin(NpgsqlConnectionStringBuilder cs, string sql)
+    {
+        using var c = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(cs.ConnectionString) { Database = "postgres" }.ConnectionString);
+        c.Open();
+        new NpgsqlCommand(sql, c).ExecuteNonQuery();
+    }
+
+    // Runs a PostgreSQL client program (the newest installed) on the database; its error text becomes the error.
+    static string Tool(string tool, NpgsqlConnectionStringBuilder cs, string db, params string[] args)
+    {
+        var bin = Directory.Exists("/usr/lib/postgresql")
+            ? Directory.GetDirectories("/usr/lib/postgresql").Select(d => System.IO.Path.Combine(d, "bin", tool)).Where(File.Exists)
+                       .OrderBy(p => int.TryParse(p.Split('/')[4], out var v) ? v : 0).LastOrDefault()
+            : null;
+        var psi = new ProcessStartInfo(bin ?? tool) { RedirectStandardOutput = true, RedirectStandardError = true };
+        if (cs != null) psi.ArgumentList.Add($"--dbname=host={cs.Host} port={cs.Port} user={cs.Username} dbname={db}");
+        foreach (var a in args) psi.ArgumentList.Add(a);
+        using var p = Process.Start(psi);
+        var err = p.StandardError.ReadToEndAsync();
+        var output = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        if (p.ExitCode != 0) throw new IOException($"{tool}: {err.Result.Trim()}");
+        return output;
+    }
+}

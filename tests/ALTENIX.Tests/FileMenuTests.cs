@@ -1,0 +1,83 @@
+// The File menu's backup and restore, through the forms' own OK buttons: BACKUP DATABASE and
+// RESTORE DATABASE go to the SQL Server stand-in, which writes and reads back a pg_dump archive.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class FileMenuTests
+    {
+        static object Field(Form f, string name) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string handler) => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+
+        // Answers the message boxes and the logins the forms show (their texts are collected), on
+        // the message loop of the test's thread, modal loops included.
+        static List<string> Answer()
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && (f is frmOK || f is frmLogin || f is frmTowBtn))
+                    {
+                        if (f is frmOK ok && !seen.Contains(ok.lblText.Text)) seen.Add(ok.lblText.Text);
+                        f.BeginInvoke((MethodInvoker)f.Close);
+                    }
+            };
+            timer.Start();
+            return seen;
+        }
+
+        // Runs the message loop until done(), or a minute.
+        static void Pump(Func<bool> done)
+        {
+            var end = DateTime.Now.AddMinutes(1);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void BackupThenRestoreBringsBackAChangedRow()
+        {
+            Gen gen = new Gen();
+            var main = frmMain.get_main;
+            main.CreateControl();
+            IntPtr h = main.Handle;
+            string file = Path.Combine(Path.GetTempPath(), "altenix-test-" + Guid.NewGuid().ToString("N") + ".bak");
+            bool dup = Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString());
+
+            List<string> said = Answer();
+            var backup = new frmBackUP();
+            backup.Show();   // lists the databases and selects the one in the settings
+            ((TextBox)Field(backup, "txtFolder")).Text = file;
+            backup.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(backup, file);
+            string folder = Path.GetDirectoryName(gen.get_DB_name(Properties.Settings.Default.DB).Rows[0][1].ToString());
+            backup.GetType().GetField("pathTemp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(backup, folder + "\\tempBackUP.bak");
+            Click(backup, "btnOk_Click");
+            Pump(() => File.Exists(file) && new FileInfo(file).Length > 0 && !main.Load1.Visible);
+            Assert.True(File.Exists(file));
+
+            var o = gen.get_admin_option().Rows[0];
+            gen.update_admin_option(Convert.ToBoolean(o[0]), Convert.ToBoolean(o[1]), Convert.ToBoolean(o[2]), Convert.ToBoolean(o[3]), Convert.ToBoolean(o[4]), o[5].ToString(), !dup);
+            Assert.Equal(!dup, Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString()));
+
+            var restore = new frmRecovery();
+            restore.Show();
+            ((TextBox)Field(restore, "txtFolder")).Text = file;
+            Click(restore, "btnOk_Click_1");
+            var worker = (System.ComponentModel.BackgroundWorker)restore.worker;
+            Pump(() => !worker.IsBusy);
+            Assert.Contains("تمت عملية الاستعادة بنجاح", said);
+            Assert.Equal(dup, Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString()));
+            File.Delete(file);
+        }
+    }
+}
