@@ -67,6 +67,7 @@ namespace ALTENIX.PL
             الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
             النسخالاحتياطيToolStripMenuItem.Click += delegate { new frmBackUP().ShowDialog(); };
             استعادةالنسخالاحتياطيToolStripMenuItem.Click += delegate { new frmRecovery().ShowDialog(); };
+            فتحمعلوماتOPenDataToolStripMenuItem.Click += delegate { open_DB(); };
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
@@ -370,6 +371,21 @@ namespace ALTENIX.PL
             login.ShowDialog();
             if (login.Logged)
                 Call_LoginDB();
+        }
+
+        /// <summary>
+        /// Opens another company database: the one picked becomes the settings' database, then the
+        /// login runs again for it.
+        /// </summary>
+        void open_DB()
+        {
+            frmGetDB db = new frmGetDB();
+            db.ShowDialog();
+            if (db.select != 1)
+                return;
+            Settings.Default.DB = db.databases.SelectedItem.ToString();
+            Settings.Default.Save();
+            toolStripMenuItem2_Click(this, EventArgs.Empty);
         }
 
         private void btnShowAlarm_Click(object sender, EventArgs e)

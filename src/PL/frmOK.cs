@@ -11,7 +11,7 @@ namespace ALTENIX.PL
     public class frmOK : Form
     {
         public static frmOK frm;
-        public static frmOK Ok;
+        public static frmOK Ok = get_Ok;
 
         public static frmOK get_Ok
         {

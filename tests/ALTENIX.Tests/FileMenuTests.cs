@@ -54,6 +54,9 @@ namespace ALTENIX.Tests
             string file = Path.Combine(Path.GetTempPath(), "altenix-test-" + Guid.NewGuid().ToString("N") + ".bak");
             bool dup = Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString());
 
+            // Backup and restore go on only while no other user is signed in to the database.
+            foreach (System.Data.DataRow r in gen.get_current_user(Properties.Settings.Default.DB).Rows)
+                gen.user_logOff(r[0].ToString());
             List<string> said = Answer();
             var backup = new frmBackUP();
             backup.Show();   // lists the databases and selects the one in the settings
@@ -78,6 +81,33 @@ namespace ALTENIX.Tests
             Assert.Contains("تمت عملية الاستعادة بنجاح", said);
             Assert.Equal(dup, Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString()));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void BannerShowsAnUnlicensedCopyAsShareware()
+        {
+            var start = new frmStratUp();
+            try { start.get_Active(); } catch (IOException) { }   // as the start does: no licensee lines
+            start.Show();
+            Assert.True(((Label)Field(start, "lblShareWareCopy")).Visible);
+            Assert.False(((Label)Field(start, "lblName")).Visible);
+            start.Close();
+        }
+
+        [Fact]
+        public void DatabasePickerListsTheCompanyDatabaseAndTheNameDialogAsksForIt()
+        {
+            var pick = new frmGetDB();
+            pick.Show();
+            Assert.Equal(Properties.Settings.Default.DB, pick.databases.SelectedItem);
+            pick.Close();
+
+            List<string> said = Answer();
+            var edit = new frmEditDBfolderName { ISBD = true };
+            edit.txtFolderName.Text = "الفرع الأول";
+            Click(edit, "btnOk_Click");
+            Assert.False(edit.select);
+            Assert.Contains("يجب تحديد قاعدة البيانات\nThe database must be specified", said);
         }
     }
 }
