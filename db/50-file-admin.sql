@@ -3,6 +3,9 @@
 -- stand-in writes it for BACKUP DATABASE); a database's data file is <data directory>/<name>.mdf,
 -- as the stand-in's sys.master_files shows it.
 
+-- The company file's own row: name, financial year, colour (new-file wizard), opening date.
+CREATE TABLE CoName_tb (CoName text, StartDate date, EndDate date, color integer, OpeningDate date);
+
 -- ===== Company databases, backup, restore =====
 
 -- The database and its data file (column 1): its folder takes the server's temporary backup.
@@ -31,3 +34,22 @@ BEGIN
     RETURN QUERY SELECT convert_from(substring(b FROM o + isz + 2 FOR n), 'UTF8');
 EXCEPTION WHEN OTHERS THEN RETURN;
 END $$;
+
+-- ===== New company file (wizard, after the chart-of-accounts template is restored) =====
+
+CREATE FUNCTION update_co_name(CoName text DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, color integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM CoName_tb;
+    INSERT INTO CoName_tb (CoName, StartDate, EndDate, color) VALUES ($1, $2, $3, $4);
+    UPDATE Owner_tb SET CoNameArb = $1;
+$$;
+
+CREATE FUNCTION get_co_name() RETURNS TABLE("CoName" text, "StartDate" date, "EndDate" date, "color" integer)
+LANGUAGE sql STABLE AS $$ SELECT CoName, StartDate, EndDate, color FROM CoName_tb $$;
+
+CREATE FUNCTION UpdateOpeningDate("Date" date DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE CoName_tb SET OpeningDate = $1 $$;
+
+-- The currency named (Arabic name or code) becomes the default one.
+CREATE FUNCTION UpdateDefultCrn(DeffultCurrency text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Currency_tb SET IsDefault = ($1 IN (Arabic1CurrencyName, CurrencyCode)) WHERE EXISTS (SELECT 1 FROM Currency_tb WHERE $1 IN (Arabic1CurrencyName, CurrencyCode)) $$;

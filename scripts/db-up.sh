@@ -29,7 +29,9 @@ if [ -z "$(psql_ -d postgres -v db="$DB" -tA <<< "SELECT 1 FROM pg_database WHER
     psql_ -d "$DB" -f "$f" > /dev/null ||
       { psql_ -d postgres -v db="$DB" <<< "DROP DATABASE :\"db\""; echo "db-up: loading $f failed" >&2; exit 1; }
   done
+  rm -rf "$DATA/Trees"
 fi
+[ -f "$DATA/Trees/Empty.bak" ] || scripts/make-trees.sh
 
 if ! up "$TDSPORT"; then
   [ -f "$DLL" ] && [ -z "$(find stubs/TdsBridge -name '*.cs' -newer "$DLL")" ] ||

@@ -68,6 +68,7 @@ namespace ALTENIX.PL
             النسخالاحتياطيToolStripMenuItem.Click += delegate { new frmBackUP().ShowDialog(); };
             استعادةالنسخالاحتياطيToolStripMenuItem.Click += delegate { new frmRecovery().ShowDialog(); };
             فتحمعلوماتOPenDataToolStripMenuItem.Click += delegate { open_DB(); };
+            File.DropDownItems.Insert(0, new ToolStripMenuItem("ملف محاسبي جديد", null, delegate { new NewFile.frmParent().ShowDialog(); }));
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };

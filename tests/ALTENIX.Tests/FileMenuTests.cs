@@ -20,10 +20,13 @@ namespace ALTENIX.Tests
 
         // Answers the message boxes and the logins the forms show (their texts are collected), on
         // the message loop of the test's thread, modal loops included.
+        static readonly List<string> seen = new List<string>();
+        static Timer timer;
         static List<string> Answer()
         {
-            var seen = new List<string>();
-            var timer = new Timer { Interval = 200 };
+            seen.Clear();
+            if (timer != null) return seen;
+            timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -108,6 +111,35 @@ namespace ALTENIX.Tests
             Click(edit, "btnOk_Click");
             Assert.False(edit.select);
             Assert.Contains("يجب تحديد قاعدة البيانات\nThe database must be specified", said);
+        }
+
+        [Fact]
+        public void NewFileWizardCreatesTheCompanyDatabaseFromAChartTemplate()
+        {
+            string db = Properties.Settings.Default.DB;
+            string name = "co" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> said = Answer();
+            var wizard = new ALTENIX.PL.NewFile.frmParent();
+            wizard.Show();
+            try
+            {
+                Click(wizard, "btnNext_Click");   // to step 2
+                Click(wizard, "btnNext_Click");
+                Assert.Contains("اسم الشركة غير محدد", said);   // the code's own message
+                ALTENIX.PL.NewFile.frm2.get_wizard.txtCoName.Text = "شركة التجربة";
+                ALTENIX.PL.NewFile.frm2.get_wizard.txtFileName.Text = name;
+                ALTENIX.PL.NewFile.frm2.get_wizard.txtDir.Text = Path.GetTempPath();
+                Click(wizard, "btnNext_Click");   // to step 3: the chart of accounts
+                Click(wizard, "btnNext_Click");   // creates the database and restores the template
+                Assert.Equal(name, Properties.Settings.Default.DB);
+                Assert.Equal("شركة التجربة", new Gen().get_co_name().Rows[0][0]);
+            }
+            finally
+            {
+                wizard.Close();
+                Properties.Settings.Default.DB = db;
+                Properties.Settings.Default.Save();
+            }
         }
     }
 }

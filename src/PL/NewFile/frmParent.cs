@@ -439,6 +439,8 @@ namespace ALTENIX.PL.NewFile
         }
         bool GrantAccess(string fullPath)
         {
+            // Windows file permissions: elsewhere the files need no grant (and have no such ACLs).
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return true;
             DirectoryInfo dInfo = new DirectoryInfo(fullPath);
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
             dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
