@@ -15,7 +15,7 @@ namespace ALTENIX.Tests
 {
     public class FileMenuTests
     {
-        static object Field(Form f, string name) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static object Field(Form f, string name) => f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         static void Click(Form f, string handler) => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
 
         // Answers the message boxes and the logins the forms show (their texts are collected), on
@@ -140,6 +140,42 @@ namespace ALTENIX.Tests
                 Properties.Settings.Default.DB = db;
                 Properties.Settings.Default.Save();
             }
+        }
+
+        [Fact]
+        public void MenuPermissionsAndAdministratorOptionsAreSavedAndReadBackThroughTheirForms()
+        {
+            Gen gen = new Gen();
+            Answer();
+            var rights = new frmMenuPermissions();
+            rights.Show();   // lists the users, admin first
+            Click(rights, "btnEdit1_Click");
+            var backup = (ToolStripMenuItem)Field(rights, "النسخالاحتياطيToolStripMenuItem");
+            Assert.True(backup.Checked);
+            try
+            {
+                backup.Checked = false;
+                Click(rights, "btnSave_Click");
+                Assert.False(Convert.ToBoolean(gen.get_menu_permmesions("admin").Rows[0][1]));
+            }
+            finally
+            {
+                backup.Checked = true;
+                Click(rights, "btnSave_Click");
+                rights.Close();
+            }
+            Assert.True(Convert.ToBoolean(gen.get_menu_permmesions("admin").Rows[0][1]));
+
+            var o = gen.get_admin_option().Rows[0];
+            bool dup = Convert.ToBoolean(o[6].ToString());
+            var options = new frmAdminOption();
+            options.Show();
+            var box = (CheckBox)Field(options, "chkAllowDupAcc");
+            Assert.Equal(dup, box.Checked);
+            box.Checked = !dup;
+            Click(options, "btnOk_Click");
+            Assert.Equal(!dup, Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString()));
+            gen.update_admin_option(Convert.ToBoolean(o[0]), Convert.ToBoolean(o[1]), Convert.ToBoolean(o[2]), Convert.ToBoolean(o[3]), Convert.ToBoolean(o[4]), o[5].ToString(), dup);
         }
     }
 }
