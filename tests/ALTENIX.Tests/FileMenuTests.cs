@@ -176,6 +176,19 @@ namespace ALTENIX.Tests
             Click(options, "btnOk_Click");
             Assert.Equal(!dup, Convert.ToBoolean(gen.get_admin_option().Rows[0][6].ToString()));
             gen.update_admin_option(Convert.ToBoolean(o[0]), Convert.ToBoolean(o[1]), Convert.ToBoolean(o[2]), Convert.ToBoolean(o[3]), Convert.ToBoolean(o[4]), o[5].ToString(), dup);
+
+            var templates = new frmFastReport();
+            templates.Show();
+            var sales = (Label)Field(templates, "lblSalesInvo");
+            string before = sales.Text;
+            sales.Text = "SalesInvoice-test.frx";
+            Click(templates, "btnOk_Click");
+            Assert.Equal("SalesInvoice-test.frx", gen.getFastReportRpt().Rows[0][1].ToString());
+            templates = new frmFastReport();
+            templates.Show();
+            Assert.Equal("SalesInvoice-test.frx", ((Label)Field(templates, "lblSalesInvo")).Text);
+            ((Label)Field(templates, "lblSalesInvo")).Text = before;
+            Click(templates, "btnOk_Click");
         }
     }
 }
