@@ -1,5 +1,6 @@
-// The File menu's backup and restore, through the forms' own OK buttons: BACKUP DATABASE and
-// RESTORE DATABASE go to the SQL Server stand-in, which writes and reads back a pg_dump archive.
+// The File menu and the administrator's screens, through the forms' own buttons: backup and restore
+// (BACKUP / RESTORE DATABASE carried out by the SQL Server stand-in), the start-up banner, the company
+// database picker, the new-file wizard, menu rights, administrator options, FastReport templates.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Collections.Generic;
