@@ -14,8 +14,15 @@ using Xunit;
 
 namespace ALTENIX.Tests
 {
-    public class FileMenuTests
+    public class FileMenuTests : IDisposable
     {
+        // The answering timer stops with each test, so it answers no other test's dialogs.
+        public void Dispose()
+        {
+            if (timer != null) timer.Stop();
+            timer = null;
+        }
+
         static object Field(Form f, string name) => f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         static void Click(Form f, string handler) => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
 
