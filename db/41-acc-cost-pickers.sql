@@ -220,7 +220,7 @@ CREATE FUNCTION Update_record(AccID text DEFAULT NULL, AccName text DEFAULT NULL
 LANGUAGE sql AS $$
     UPDATE AccountTree_tb SET AccID = trim($1), AccName = trim($2), Type = trim($3), Closing = nullif($4, '')::integer,
         AccCat = $5, Nature = $6, Remarks = $7, Tel = $8, Email = $9, Adrees = $10, AccRoot = nullif($12, ''),
-        NextFinal = nullif($13, '')::integer, chkAlarm = coalesce($14::boolean, false), BankNo = $16, BankNo1 = $17,
+        NextFinal = nullif($13, '')::integer, chkAlarm = coalesce(nullif($14, '')::boolean, false), BankNo = $16, BankNo1 = $17,
         TaxNo = $18, EnName = $19, IncludeTax = coalesce($20, false), DebitLimt = coalesce($21, 0),
         CreditLimt = coalesce($22, 0), AccGroup = $23, AccBarcode = $24, AccBarcode1 = $25, StatementRpt = $26,
         SalesRpt = $27, PurshasRpt = $28, DueDayValue = $29, Remarks2 = $30, StatementRptFS = $31,

@@ -56,6 +56,7 @@ namespace ALTENIX.PL
         // Document and report windows, one open at a time each; the opener fills the slot.
         public AllDocument.frmMKRPOSBrowse MKRPOSBrowse;
         public Account.AccStatment.frmTaxList tax;
+        public Account.AccStatment.frmJournalReprt journal;
 
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
@@ -68,6 +69,7 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
