@@ -23,16 +23,16 @@ namespace ALTENIX.PL.Stock
 
         private void btnSearchCost_Click(object sender, EventArgs e)
         {
-            ALTENIX.PL.Account.frmSearchCoast.Coast.mode = 1;
+            ALTENIX.PL.Account.frmSearchCoast.get_Coast.mode = 1;
             if (txtCostCenterID.Text != string.Empty)
                 ALTENIX.Properties.Settings.Default.costID = txtCostCenterID.Text;
             try
             {
-                ALTENIX.PL.Account.frmSearchCoast.Coast.ShowDialog();
-                if (ALTENIX.PL.Account.frmSearchCoast.Coast.select == 1)
+                ALTENIX.PL.Account.frmSearchCoast.get_Coast.ShowDialog();
+                if (ALTENIX.PL.Account.frmSearchCoast.get_Coast.select == 1)
                 {
-                    txtCostCenterID.Text = ALTENIX.PL.Account.frmSearchCoast.Coast.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                    txtCostCenterName.Text = ALTENIX.PL.Account.frmSearchCoast.Coast.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                    txtCostCenterID.Text = ALTENIX.PL.Account.frmSearchCoast.get_Coast.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                    txtCostCenterName.Text = ALTENIX.PL.Account.frmSearchCoast.get_Coast.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                     txtCostCenterName.Focus();
                 }
             }
