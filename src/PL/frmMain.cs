@@ -69,6 +69,8 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            بطاقاتالحساباتToolStripMenuItem.Click += delegate { open(new Account.frmAccountRecords()); };
+            بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
             اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
