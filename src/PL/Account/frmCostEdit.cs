@@ -30,19 +30,19 @@ namespace ALTENIX.PL.Account
             txtRoot = field("المركز الرئيسي", 0, 2);
             txtBalance = field("الرصيد", 1, 2);
 
-            btnLastest = button(">>", 20, btnLastest_Click);
-            btnNext = button(">", 80, btnNext_Click);
+            btnfirstest = button("الأول", 612, btnfirstest_Click);
+            btnBack = button("السابق", 550, btnBack_Click);
             txtPosition = new TextBox();
-            txtPosition.Location = new Point(140, 112);
-            txtPosition.Size = new Size(70, 24);
+            txtPosition.Location = new Point(478, 112);
+            txtPosition.Size = new Size(66, 24);
             txtPosition.TextAlign = HorizontalAlignment.Center;
             txtPosition.KeyDown += new KeyEventHandler(txtPosition_KeyDown);
             Controls.Add(txtPosition);
-            btnBack = button("<", 220, btnBack_Click);
-            btnfirstest = button("<<", 280, btnfirstest_Click);
-            btnEdit = button("تعديل", 420, btnEdit_Click);
-            btnSave = button("حفظ", 500, btnSave_Click);
-            btnExit = button("خروج", 580, btnExit_Click);
+            btnNext = button("التالي", 414, btnNext_Click);
+            btnLastest = button("الأخير", 352, btnLastest_Click);
+            btnEdit = button("تعديل", 175, btnEdit_Click);
+            btnSave = button("حفظ", 95, btnSave_Click);
+            btnExit = button("خروج", 15, btnExit_Click);
             btnEdit.Width = btnSave.Width = btnExit.Width = 74;
 
             ClientSize = new Size(680, 152);
@@ -54,7 +54,6 @@ namespace ALTENIX.PL.Account
             Load += new EventHandler(frmCostEdit_Load);
             Name = "frmCostEdit";
             RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             ShowIcon = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "بطاقة مركز كلفة";
@@ -64,10 +63,10 @@ namespace ALTENIX.PL.Account
         {
             Label l = new Label();
             l.Text = caption;
-            l.Location = new Point(10 + col * 335, 14 + row * 30);
+            l.Location = new Point(557 - col * 335, 14 + row * 30);
             l.Size = new Size(110, 22);
             TextBox t = new TextBox();
-            t.Location = new Point(125 + col * 335, 12 + row * 30);
+            t.Location = new Point(350 - col * 335, 12 + row * 30);
             t.Size = new Size(200, 24);
             t.ReadOnly = true;
             Controls.Add(l);
@@ -80,7 +79,7 @@ namespace ALTENIX.PL.Account
             Button b = new Button();
             b.Text = caption;
             b.Location = new Point(x, 110);
-            b.Size = new Size(54, 28);
+            b.Size = new Size(58, 28);
             b.Click += click;
             Controls.Add(b);
             return b;

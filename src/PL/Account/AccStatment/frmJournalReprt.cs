@@ -80,9 +80,10 @@ namespace ALTENIX.PL.Account.AccStatment
             RightToLeft = RightToLeft.Yes;
             RightToLeftLayout = true;
             Text = "اليومية المفصلة";
-            tabPage2.Controls.Add(search);
+            // A form must stop being top-level before it goes into the tab.
             search.TopLevel = false;
             search.Dock = DockStyle.Fill;
+            tabPage2.Controls.Add(search);
             search.btn = btnReload;
         }
 
