@@ -264,10 +264,27 @@ LANGUAGE sql STABLE AS $$
     WHERE CostID = $1
 $$;
 
--- One centre: 0 tree id, 1 code, 2 parent, 3 type, 4 name.
+-- One centre: 0 code, 1 name, 2 parent, 3 type, 4 the parent's name.
 CREATE FUNCTION get_cost_setting(ID text DEFAULT NULL)
-RETURNS TABLE("TreeID" integer, "CostID" text, "CostRoot" text, "Type" text, "CostName" text)
-LANGUAGE sql STABLE AS $$ SELECT TreeID, CostID, CostRoot, Type, CostName FROM Cost_tb WHERE CostID = $1 $$;
+RETURNS TABLE("CostID" text, "CostName" text, "CostRoot" text, "Type" text, "RootName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.CostID, c.CostName, c.CostRoot, c.Type, r.CostName FROM Cost_tb c LEFT JOIN Cost_tb r ON r.CostID = c.CostRoot
+    WHERE c.CostID = $1
+$$;
+
+-- Adds a centre under CoastRoot (0: a top-level one).
+CREATE FUNCTION add_new_coast(CoastID text DEFAULT NULL, CoastName text DEFAULT NULL, CoastRoot integer DEFAULT NULL,
+    Type text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Cost_tb (CostID, CostName, CostRoot, Type, Balance) VALUES (trim($1), trim($2), nullif($3, 0)::text, trim($4), 0)
+$$;
+
+-- A row when a centre has the code / the name (check_name gets the name as CostID).
+CREATE FUNCTION check_costID(CostID text DEFAULT NULL) RETURNS TABLE("CostID" text)
+LANGUAGE sql STABLE AS $$ SELECT c.CostID FROM Cost_tb c WHERE c.CostID = trim($1) $$;
+
+CREATE FUNCTION check_name(CostID text DEFAULT NULL) RETURNS TABLE("CostName" text)
+LANGUAGE sql STABLE AS $$ SELECT c.CostName FROM Cost_tb c WHERE c.CostName = trim($1) $$;
 
 -- The centres in code order (the card's positions): 0 code, 1 name, 2 parent, 3 type, 4 English name,
 -- 5 tree id, 6 balance.
