@@ -398,3 +398,41 @@ LANGUAGE sql STABLE AS $$
       AND ($9 IS NULL OR e.journal_reprtCheck)
     ORDER BY e.AccDate, e.OP, e.AccEntraceID
 $$;
+
+-- ===== New account wizard (AddNewAcc.frmParent, which the account search opens) =====
+
+-- The parent's code the new account goes under ('0': top level), column 0.
+CREATE FUNCTION search_acc_root(root text DEFAULT NULL) RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$ SELECT coalesce((SELECT a.AccID FROM AccountTree_tb a WHERE a.AccID = $1), '0') $$;
+
+-- The accounts directly under root ('0': the top-level ones).
+CREATE FUNCTION check_Parent(root text DEFAULT NULL) RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$ SELECT a.AccID FROM AccountTree_tb a WHERE coalesce(a.AccRoot, '0') = $1 $$;
+
+-- The highest code directly under root (the next new code follows it), column 0.
+CREATE FUNCTION check_Parent1(root text DEFAULT NULL) RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT a.AccID FROM AccountTree_tb a WHERE coalesce(a.AccRoot, '0') = $1 ORDER BY length(a.AccID) DESC, a.AccID DESC LIMIT 1
+$$;
+
+-- The accounts directly under ID: 0 code, 1 name (English name when en).
+CREATE FUNCTION get_child(ID text DEFAULT NULL, Lang text DEFAULT NULL) RETURNS TABLE("الرمز" text, "اسم الحساب" text)
+LANGUAGE sql STABLE AS $$
+    SELECT a.AccID, CASE WHEN $2 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END
+    FROM AccountTree_tb a WHERE coalesce(a.AccRoot, '0') = coalesce(nullif($1, ''), '0') ORDER BY length(a.AccID), a.AccID
+$$;
+
+-- Adds an account under AccRoot ('0': top level).
+CREATE FUNCTION add_new_acc(AccID text DEFAULT NULL, AccName text DEFAULT NULL, Type text DEFAULT NULL,
+    AccRoot text DEFAULT NULL, EnName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccountTree_tb (AccID, AccName, Type, AccRoot, EnName, Balance)
+    VALUES (trim($1), trim($2), trim($3), nullif(nullif($4, ''), '0'), $5, 0)
+$$;
+
+-- The new account ID takes its parent's settings: type, closing account, category, nature, group.
+CREATE FUNCTION Update_add_record(Type text DEFAULT NULL, Closing text DEFAULT NULL, AccCat text DEFAULT NULL,
+    Nature text DEFAULT NULL, ID text DEFAULT NULL, AccGroup text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccountTree_tb SET Type = trim($1), final = $2, AccCat = $3, Nature = $4, AccGroup = nullif($6, '') WHERE AccID = $5
+$$;
