@@ -40,6 +40,26 @@ CREATE TABLE PriceName_tb (
 );
 INSERT INTO PriceName_tb (ID, PriceID, PriceName) SELECT g, g::text, '' FROM generate_series(0, 5) g;
 
+-- The stock settings (frmStorSetting), a single row in get_storSetting's order (0 id, 1..5 key names,
+-- 6 automatic item names, 7 store required, 8 default price, 9.. the switches: 14 automatic pricing).
+CREATE TABLE StorSetting_tb (
+    ID serial PRIMARY KEY,
+    Key1 text DEFAULT '', Key2 text DEFAULT '', Key3 text DEFAULT '', Key4 text DEFAULT '', Key5 text DEFAULT '',
+    AutoName text DEFAULT 'False', StorRecumet text DEFAULT 'False', DefultPric text DEFAULT '',
+    QtyAlarm boolean NOT NULL DEFAULT false, chkContenueJard boolean NOT NULL DEFAULT false,
+    chkStorLimt boolean NOT NULL DEFAULT false, PriceWarnning boolean NOT NULL DEFAULT false,
+    chkSnNes boolean NOT NULL DEFAULT false, chkAutoPrice boolean NOT NULL DEFAULT false,
+    SelectCost boolean NOT NULL DEFAULT false,
+    AutoPrice1 numeric DEFAULT 0, AutoPrice2 numeric DEFAULT 0, AutoPrice3 numeric DEFAULT 0,
+    AutoPrice4 numeric DEFAULT 0, AutoPrice5 numeric DEFAULT 0,
+    chkAutoPriceCardLevel boolean NOT NULL DEFAULT false, CostingPolicy boolean NOT NULL DEFAULT false,
+    PriceWarnningBlock boolean NOT NULL DEFAULT false, QtyAlarmBalance boolean NOT NULL DEFAULT false,
+    SelectCostPolicy text DEFAULT '', ForceCostPolice boolean NOT NULL DEFAULT false,
+    QtyAlarmStorLevel boolean NOT NULL DEFAULT false, ForceCardPrice boolean NOT NULL DEFAULT false,
+    chkAutoFillExpiryDate boolean NOT NULL DEFAULT false, IsShowBirUnit boolean NOT NULL DEFAULT false
+);
+INSERT INTO StorSetting_tb DEFAULT VALUES;
+
 -- ===== Helpers =====
 
 -- Account root and every account under it.
@@ -352,6 +372,10 @@ LANGUAGE sql STABLE AS $$
     WHERE coalesce(qty, 0) <> 0
     ORDER BY d DESC, id DESC
 $$;
+
+-- The stock settings row (the price picker reads 14, whether automatic pricing is on).
+CREATE FUNCTION get_storSetting() RETURNS SETOF StorSetting_tb
+LANGUAGE sql STABLE AS $$ SELECT * FROM StorSetting_tb ORDER BY ID LIMIT 1 $$;
 
 -- ===== Detailed journal report (frmJournalReprt, AccStatment.journal_reprt) =====
 
