@@ -75,6 +75,7 @@ namespace ALTENIX.PL
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
+            OtherList.DropDownItems.Add("مرآة البيانات", null, delegate { open(ALTENIXDataMerror.frmDataMerrorSet.get_DBMerror); });
             استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
             جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
             جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
