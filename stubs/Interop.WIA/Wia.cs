@@ -50,6 +50,11 @@ namespace WIA
     public class Item : IItem
     {
         public Properties Properties { get; } = new Properties();
+
+        public object Transfer(string FormatID)
+        {
+            throw new COMException("No WIA device of the selected type is available.", unchecked((int)0x80210015));
+        }
     }
 
     /// <summary>Indexed from 1, like the WIA collections.</summary>
@@ -77,6 +82,8 @@ namespace WIA
         public uint PropertyID { get; }
 
         public object get_Value() { return value; }
+
+        public void set_Value(ref object Value) { }
     }
 
     public class ImageFile
