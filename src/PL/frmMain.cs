@@ -90,7 +90,12 @@ namespace ALTENIX.PL
         private void frmMain_Load(object sender, EventArgs e)
         {
             Call_LoginDB();
+            StartAlarm();
         }
+
+        // The alarms panel (frmMain.Alarm.cs): filled and shown at start, shown or hidden by btnShowAlarm.
+        partial void StartAlarm();
+        partial void ShowAlarm();
 
         /// <summary>
         /// Sets up the window for the logged-in user and database: title, menu rights and the
@@ -372,6 +377,7 @@ namespace ALTENIX.PL
 
         private void btnShowAlarm_Click(object sender, EventArgs e)
         {
+            ShowAlarm();
         }
     }
 }
