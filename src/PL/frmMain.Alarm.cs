@@ -8,6 +8,12 @@ namespace ALTENIX.PL
 {
     public partial class frmMain
     {
+        /// <summary>The post-dated cheques alarm item (ChicAlarm) opens the cheque alarm list.</summary>
+        partial void AlarmMenu()
+        {
+            toolStripMenuItem5.Click += delegate { open(new Account.AccStatment.frmChequeAlarm()); };
+        }
+
         /// <summary>
         /// Counts what each alarm the company row switches on has to show (cheques due within the
         /// alarm days, expiring documents and items, periodic documents due) into the alarms panel,

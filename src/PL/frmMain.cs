@@ -68,6 +68,7 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            AlarmMenu();
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
@@ -93,7 +94,8 @@ namespace ALTENIX.PL
             StartAlarm();
         }
 
-        // The alarms panel (frmMain.Alarm.cs): filled and shown at start, shown or hidden by btnShowAlarm.
+        // The alarms (frmMain.Alarm.cs): the cheque alarm item; the panel, filled and shown at start, shown or hidden by btnShowAlarm.
+        partial void AlarmMenu();
         partial void StartAlarm();
         partial void ShowAlarm();
 
