@@ -44,7 +44,7 @@ namespace ALTENIX.PL
                     EncoderParameters myEncoderParameters = new EncoderParameters(1);
                     myEncoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 30L);
                     string folder = Properties.Settings.Default.ActiveNetShare ? Properties.Settings.Default.SharingOverNet : Properties.Settings.Default.SharingFolder;
-                    m_Image.Save(folder + @"\" + Arch_name, GetEncoder(ImageFormat.Jpeg), myEncoderParameters);
+                    using (FileStream saved = File.Create(folder + @"\" + Arch_name)) m_Image.Save(saved, GetEncoder(ImageFormat.Jpeg), myEncoderParameters);
                     if (Properties.Settings.Default.ActiveNetShare)
                         att.Add_attach_over_net(File.ReadAllBytes(folder + @"\" + Arch_name), Properties.Settings.Default.SharingFolder, Arch_name);
                     att.add_attach_to_doc(Doc, Properties.Settings.Default.SharingFolder + @"\" + Arch_name, Arch_name, attach_id, this.Voucher, VoucherID);

@@ -225,7 +225,7 @@ namespace ALTENIX.PL
                             EncoderParameters myEncoderParameters = new EncoderParameters(1);
                             EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, 30L);
                             myEncoderParameters.Param[0] = myEncoderParameter;
-                            image.Save(Properties.Settings.Default.SharingFolder + @"\" + Arch_name, myImageCodecInfo, myEncoderParameters);
+                            using (FileStream saved = File.Create(Properties.Settings.Default.SharingFolder + @"\" + Arch_name)) image.Save(saved, myImageCodecInfo, myEncoderParameters);
                         }
                         catch
                         {

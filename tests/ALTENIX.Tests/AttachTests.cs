@@ -1,6 +1,8 @@
 // Attachments of a voucher: a file added through the add-attachment dialog is kept in the sharing
 // folder and listed again by the voucher's attachment list. Needs scripts/db-up.sh and an X display.
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -27,9 +29,9 @@ namespace ALTENIX.Tests
             try
             {
                 Settings.Default.SharingFolder = folder;
-                // A scanned page kept as PDF: not a picture, so it is copied as it is.
-                string scan = Path.Combine(Path.GetTempPath(), doc + ".pdf");
-                File.WriteAllText(scan, "%PDF-1.4 " + doc);
+                // A photographed page: kept as a JPEG in the sharing folder.
+                string scan = Path.Combine(Path.GetTempPath(), doc + ".png");
+                using (var bmp = new Bitmap(20, 10)) bmp.Save(scan);
 
                 var add = new frmAddAttachToVoucher { Doc = doc, Voucher = "Ent", VoucherID = "7" };
                 // As the file dialog leaves it: the chosen files.
@@ -45,9 +47,11 @@ namespace ALTENIX.Tests
                 list.call_load();
                 string stored = list.listView1.Items.Cast<ListViewItem>().Single().Text;
                 list.Close();
-                Assert.EndsWith(").pdf", stored);
+                Assert.EndsWith(").png", stored);
                 // Kept under the name the program gives it in the sharing folder.
-                Assert.Equal("%PDF-1.4 " + doc, File.ReadAllText(folder + @"\" + stored));
+                using (var kept = File.OpenRead(folder + @"\" + stored))
+                using (var picture = Image.FromStream(kept))
+                    Assert.Equal(ImageFormat.Jpeg.Guid, picture.RawFormat.Guid);
                 File.Delete(scan);
             }
             finally
