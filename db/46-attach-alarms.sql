@@ -1,6 +1,7 @@
 -- Functions of the alarms: the post-dated cheque alarm (frmChequeAlarm: cheques due, extending a
--- cheque's alarm date, moving its bank side) and the periodic documents (DocPeriodAcive on the
--- documents, DocPeriodAlarm on the start-up alarms panel). Same conventions as 10-start.sql.
+-- cheque's alarm date, moving its bank side), the periodic documents (DocPeriodAcive on the
+-- documents, DocPeriodAlarm), and the expiring documents and items of the start-up alarms panel.
+-- Same conventions as 10-start.sql.
 
 -- A cheque's alarm date when it was put off (ExtendChkDate), by cheque document.
 CREATE TABLE ChequeAlarm_tb (
@@ -81,4 +82,38 @@ CREATE FUNCTION DocPeriodAlarm() RETURNS TABLE("المستند" text, "تاري�
 LANGUAGE sql STABLE AS $$
     SELECT Doc, DocDate, (DocDate + interval '1 month')::date FROM DocPeriod_tb
     WHERE ChkPeriod AND DocDate + interval '1 month' <= current_date ORDER BY DocDate, Doc
+$$;
+
+-- ===== Expiring documents and items =====
+
+-- Recorded documents of names and general documents (DocEntry_tb, db/55-sync-gendocs.sql) that expire
+-- within alarmDay days from today (or have expired), soonest first.
+CREATE FUNCTION Doc_alarm(alarmDay text DEFAULT NULL)
+RETURNS TABLE("الاسم" text, "الوثيقة" text, "رقم الوثيقة" text, "تاريخ الاصدار" date, "تاريخ الانتهاء" date, "مكان الاصدار" text)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY
+    SELECT n.Name, d.Doc_Name_ID, d.Doc_no, d.IsuueDate, d.Expire_date, d.Isuue_location
+    FROM DocEntry_tb d JOIN DocNames_tb n ON n.Name_ID = d.name_ID
+    WHERE d.Expire_date <= current_date + coalesce(nullif(trim(alarmDay), '')::integer, 0)
+    ORDER BY d.Expire_date, n.Name;
+END $$;
+
+-- Items still in stock (more in than out on the journal) per expiry date and store, whose expiry date
+-- falls within alarmDay days from today (or has passed), soonest first. The lines keep the expiry
+-- date as text: yyyy-mm-dd or dd/mm/yyyy.
+CREATE FUNCTION ExpiryDate_list_alarm(alarmDay text DEFAULT NULL)
+RETURNS TABLE("رمز المادة" text, "اسم المادة" text, "المستودع" text, "تاريخ الانتهاء" date, "الكمية" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT e.PrdID, p.ProductName, e.Stor, x.day, sum(e.QtyIn1 - e.QtyOut1)
+    FROM AccEntrace e
+    CROSS JOIN LATERAL (SELECT CASE
+        WHEN e.PrdExpiryDate ~ '^\d{4}-\d{1,2}-\d{1,2}' THEN to_date(split_part(e.PrdExpiryDate, ' ', 1), 'YYYY-MM-DD')
+        WHEN e.PrdExpiryDate ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(split_part(e.PrdExpiryDate, ' ', 1), 'DD/MM/YYYY') END AS day) x
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE x.day IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+      AND x.day <= current_date + coalesce(nullif(trim($1), '')::integer, 0)
+    GROUP BY e.PrdID, p.ProductName, e.Stor, x.day
+    HAVING sum(e.QtyIn1 - e.QtyOut1) > 0
+    ORDER BY x.day, e.PrdID
 $$;
