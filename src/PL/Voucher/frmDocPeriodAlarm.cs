@@ -28,7 +28,6 @@ namespace ALTENIX.PL.Voucher
             Load += delegate
             {
                 Cursor.Current = Cursors.WaitCursor;
-
                 dgv.DataSource = new ALTENIX.BL.Gen().DocPeriodAlarm();
             };
         }
