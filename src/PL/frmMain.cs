@@ -97,6 +97,7 @@ namespace ALTENIX.PL
             بطاقاتالحساباتToolStripMenuItem.Click += delegate { open(new Account.frmAccountRecords()); };
             بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
             اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
+            AlarmMenu();
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
@@ -119,7 +120,13 @@ namespace ALTENIX.PL
         private void frmMain_Load(object sender, EventArgs e)
         {
             Call_LoginDB();
+            StartAlarm();
         }
+
+        // The alarms (frmMain.Alarm.cs): the cheque alarm item; the panel, filled and shown at start, shown or hidden by btnShowAlarm.
+        partial void AlarmMenu();
+        partial void StartAlarm();
+        partial void ShowAlarm();
 
         /// <summary>
         /// Sets up the window for the logged-in user and database: title, menu rights and the
@@ -416,6 +423,7 @@ namespace ALTENIX.PL
 
         private void btnShowAlarm_Click(object sender, EventArgs e)
         {
+            ShowAlarm();
         }
     }
 }
