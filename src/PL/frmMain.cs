@@ -57,6 +57,9 @@ namespace ALTENIX.PL
         public AllDocument.frmMKRPOSBrowse MKRPOSBrowse;
         public Account.AccStatment.frmTaxList tax;
 
+        // Stock › cards: each wired by the frmMain piece that comes into the build with its form.
+        partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
+
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
 
@@ -68,6 +71,7 @@ namespace ALTENIX.PL
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
+            StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
