@@ -2,6 +2,46 @@
 -- conventions as 10-start.sql. An item's movements are its journal lines (AccEntrace.PrdID is the
 -- item code; lines in the recycle bin, InRecycle 'yes', do not count); quantities QtyIn1..3 - QtyOut1..3.
 
+-- ===== Tables =====
+
+-- Warehouse settings, one row (stor_setting makes it when missing; update_stor_setting's parameters in
+-- order after the ID): item-name parts, store required, default price, quantity and price warnings,
+-- automatic prices, costing policy (SelectCostPolicy '1' average, '2' last price, '3' FIFO, '4' LIFO).
+CREATE TABLE StorSetting_tb (
+    ID serial PRIMARY KEY,
+    Key1 boolean NOT NULL DEFAULT false, Key2 boolean NOT NULL DEFAULT false, Key3 boolean NOT NULL DEFAULT false,
+    Key4 boolean NOT NULL DEFAULT false, Key5 boolean NOT NULL DEFAULT false, AutoName boolean NOT NULL DEFAULT false,
+    StorRecumet boolean NOT NULL DEFAULT false, DefultPric text DEFAULT '', QtyAlarm boolean NOT NULL DEFAULT false,
+    chkContenueJard boolean NOT NULL DEFAULT false, chkStorLimt boolean NOT NULL DEFAULT false,
+    PriceWarnning boolean NOT NULL DEFAULT false, chkSnNes boolean NOT NULL DEFAULT false,
+    chkAutoPrice boolean NOT NULL DEFAULT false, SelectCost boolean NOT NULL DEFAULT true,
+    AutoPrice1 numeric, AutoPrice2 numeric, AutoPrice3 numeric, AutoPrice4 numeric, AutoPrice5 numeric,
+    chkAutoPriceCardLevel boolean NOT NULL DEFAULT false, CostingPolicy boolean NOT NULL DEFAULT true,
+    PriceWarnningBlock boolean NOT NULL DEFAULT false, QtyAlarmBalance boolean NOT NULL DEFAULT false,
+    SelectCostPolicy text DEFAULT '1', ForceCostPolice boolean NOT NULL DEFAULT false,
+    QtyAlarmStorLevel boolean NOT NULL DEFAULT false, ForceCardPrice boolean NOT NULL DEFAULT false,
+    chkAutoFillExpiryDate boolean NOT NULL DEFAULT false, IsShowBirUnit boolean NOT NULL DEFAULT false
+);
+INSERT INTO StorSetting_tb DEFAULT VALUES;
+
+-- The final accounts of the stock of each item type (ItemID 1..8, the item card's types): opening
+-- stock (FirstFinalAcc) and closing stock (LastFinalAcc).
+CREATE TABLE StockAccFinal_tb (
+    ItemID integer PRIMARY KEY,
+    ItemType text,
+    EnItemType text,
+    FirstFinalAcc text,
+    LastFinalAcc text
+);
+INSERT INTO StockAccFinal_tb (ItemID, ItemType, EnItemType) VALUES
+    (1, 'مادة تجارية', 'Commercial Item'), (2, 'مادة تامة التصنيع', 'Finshed Product'), (3, 'مادة أوليًة', 'Raw Matirial'),
+    (4, 'مادة قيد التشغيل', 'Under Process Item'), (5, 'مادة نصف مصنًعة', 'Semi Finished Product'),
+    (6, 'مادة خدميًة', 'Service Item'), (7, 'بدون رصيد', 'Without Balance'), (8, 'مادة أخرى', 'Other Item');
+
+-- PriceName_tb (the price names) comes from db/41-acc-cost-pickers.sql; the functions here that use it
+-- are checked when they run.
+SET check_function_bodies = off;
+
 -- ===== Item card =====
 
 -- Every item in the order the card moves through them (creation order), one row as the card reads it:
@@ -316,4 +356,114 @@ CREATE FUNCTION PrdTransAction(PrdID text DEFAULT NULL, PrdID1 text DEFAULT NULL
 LANGUAGE sql AS $$
     UPDATE AccEntrace SET PrdID = $2 WHERE PrdID = $1;
     UPDATE AssemblyKitDetail_tb SET PRDID = $2 WHERE PRDID = $1
+$$;
+
+-- ===== Warehouse settings (frmStorSetting) =====
+
+-- The settings row: 0 id, then the columns in update_stor_setting's order.
+CREATE FUNCTION get_storSetting() RETURNS SETOF StorSetting_tb
+LANGUAGE sql STABLE AS $$ SELECT * FROM StorSetting_tb ORDER BY ID LIMIT 1 $$;
+
+-- Makes the settings row (flags sent as "True" / "False", empty for false).
+CREATE FUNCTION stor_setting(Key1 text DEFAULT NULL, Key2 text DEFAULT NULL, Key3 text DEFAULT NULL, Key4 text DEFAULT NULL,
+    Key5 text DEFAULT NULL, AutoName text DEFAULT NULL, StorRecumet text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO StorSetting_tb (Key1, Key2, Key3, Key4, Key5, AutoName, StorRecumet)
+    SELECT coalesce(nullif($1, '')::boolean, false), coalesce(nullif($2, '')::boolean, false),
+           coalesce(nullif($3, '')::boolean, false), coalesce(nullif($4, '')::boolean, false),
+           coalesce(nullif($5, '')::boolean, false), coalesce(nullif($6, '')::boolean, false),
+           coalesce(nullif($7, '')::boolean, false)
+$$;
+
+CREATE FUNCTION update_stor_setting(Key1 text DEFAULT NULL, Key2 text DEFAULT NULL, Key3 text DEFAULT NULL,
+    Key4 text DEFAULT NULL, Key5 text DEFAULT NULL, AutoName text DEFAULT NULL, StorRecumet text DEFAULT NULL,
+    DefultPric text DEFAULT NULL, QtyAlarm boolean DEFAULT NULL, chkContenueJard boolean DEFAULT NULL,
+    chkStorLimt boolean DEFAULT NULL, PriceWarnning boolean DEFAULT NULL, chkSnNes boolean DEFAULT NULL,
+    chkAutoPrice boolean DEFAULT NULL, SelectCost boolean DEFAULT NULL, AutoPrice1 numeric DEFAULT NULL,
+    AutoPrice2 numeric DEFAULT NULL, AutoPrice3 numeric DEFAULT NULL, AutoPrice4 numeric DEFAULT NULL,
+    AutoPrice5 numeric DEFAULT NULL, chkAutoPriceCardLevel boolean DEFAULT NULL, CostingPolicy boolean DEFAULT NULL,
+    PriceWarnningBlock boolean DEFAULT NULL, QtyAlarmBalance boolean DEFAULT NULL, SelectCostPolicy text DEFAULT NULL,
+    ForceCostPolice boolean DEFAULT NULL, QtyAlarmStorLevel boolean DEFAULT NULL, ForceCardPrice boolean DEFAULT NULL,
+    chkAutoFillExpiryDate boolean DEFAULT NULL, IsShowBirUnit boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE StorSetting_tb SET
+        Key1 = coalesce(nullif($1, '')::boolean, false), Key2 = coalesce(nullif($2, '')::boolean, false),
+        Key3 = coalesce(nullif($3, '')::boolean, false), Key4 = coalesce(nullif($4, '')::boolean, false),
+        Key5 = coalesce(nullif($5, '')::boolean, false), AutoName = coalesce(nullif($6, '')::boolean, false),
+        StorRecumet = coalesce(nullif($7, '')::boolean, false), DefultPric = $8,
+        QtyAlarm = coalesce($9, false), chkContenueJard = coalesce($10, false), chkStorLimt = coalesce($11, false),
+        PriceWarnning = coalesce($12, false), chkSnNes = coalesce($13, false), chkAutoPrice = coalesce($14, false),
+        SelectCost = coalesce($15, false), AutoPrice1 = $16, AutoPrice2 = $17, AutoPrice3 = $18, AutoPrice4 = $19,
+        AutoPrice5 = $20, chkAutoPriceCardLevel = coalesce($21, false), CostingPolicy = coalesce($22, false),
+        PriceWarnningBlock = coalesce($23, false), QtyAlarmBalance = coalesce($24, false),
+        SelectCostPolicy = $25, ForceCostPolice = coalesce($26, false), QtyAlarmStorLevel = coalesce($27, false),
+        ForceCardPrice = coalesce($28, false), chkAutoFillExpiryDate = coalesce($29, false),
+        IsShowBirUnit = coalesce($30, false)
+$$;
+
+-- The item category key captions and the item-code digits and separator (get_key_name reads them).
+CREATE FUNCTION add_KeyName(Key1 text DEFAULT NULL, Key2 text DEFAULT NULL, Key3 text DEFAULT NULL, Key4 text DEFAULT NULL,
+    Key5 text DEFAULT NULL, Dgt1 text DEFAULT NULL, Dgt2 text DEFAULT NULL, Dgt3 text DEFAULT NULL, Dgt4 text DEFAULT NULL,
+    Dgt5 text DEFAULT NULL, Dgt6 text DEFAULT NULL, "char" text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO KeyName_tb (Key1, Key2, Key3, Key4, Key5, Dgt1, Dgt2, Dgt3, Dgt4, Dgt5, Dgt6, KeyChar)
+    VALUES ($1, $2, $3, $4, $5, coalesce(nullif($6, ''), '0'), coalesce(nullif($7, ''), '0'), coalesce(nullif($8, ''), '0'),
+            coalesce(nullif($9, ''), '0'), coalesce(nullif($10, ''), '0'), coalesce(nullif($11, ''), '0'), coalesce($12, ''))
+$$;
+
+CREATE FUNCTION update_key_name(Key1 text DEFAULT NULL, Key2 text DEFAULT NULL, Key3 text DEFAULT NULL, Key4 text DEFAULT NULL,
+    Key5 text DEFAULT NULL, Dgt1 text DEFAULT NULL, Dgt2 text DEFAULT NULL, Dgt3 text DEFAULT NULL, Dgt4 text DEFAULT NULL,
+    Dgt5 text DEFAULT NULL, Dgt6 text DEFAULT NULL, "char" text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE KeyName_tb SET Key1 = $1, Key2 = $2, Key3 = $3, Key4 = $4, Key5 = $5, Dgt1 = $6, Dgt2 = $7, Dgt3 = $8,
+        Dgt4 = $9, Dgt5 = $10, Dgt6 = $11, KeyChar = coalesce($12, '')
+$$;
+
+-- Price names: rows 0..5 by PriceID; SelectedOuter marks the price tier chosen as the outer price.
+CREATE FUNCTION add_price_name(PriceName text DEFAULT NULL, PriceID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PriceName_tb (ID, PriceID, PriceName) VALUES ($2::integer, $2, $1) ON CONFLICT (ID) DO NOTHING
+$$;
+
+CREATE FUNCTION update_price_name(PriceName text DEFAULT NULL, PriceID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PriceName_tb SET PriceName = $1 WHERE PriceID = $2 $$;
+
+CREATE FUNCTION update_selecedOuter_price(rdb boolean DEFAULT NULL, PriceID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PriceName_tb SET SelectedOuter = coalesce($1, false) WHERE PriceID = $2 $$;
+
+-- Stores: the settings keep 50 numbered rows (add_stor) and write each one's name (update_stor_name).
+CREATE FUNCTION add_stor(StorName text DEFAULT NULL, StorNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO Stor_tb (StorNo, StorName) VALUES ($2, $1) ON CONFLICT (StorNo) DO NOTHING $$;
+
+CREATE FUNCTION update_stor_name(StorName text DEFAULT NULL, StorNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Stor_tb SET StorName = $1 WHERE StorNo = $2 $$;
+
+-- A renamed store: the items and the journal lines that name the old store take the new name.
+CREATE FUNCTION UpdateStorName(OldStor text DEFAULT NULL, NewStor text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Product_tb SET Stor = $2 WHERE Stor = $1 AND $1 <> '';
+    UPDATE AccEntrace SET Stor = $2 WHERE Stor = $1 AND $1 <> ''
+$$;
+
+-- Final accounts of the stock per item type: 0 the type (English with Lang 'en'), 1 opening, 2 closing.
+CREATE FUNCTION get_stock_Acc_final(Lang text DEFAULT NULL)
+RETURNS TABLE("نوع المادة" text, "حساب بضاعة أول المدة" text, "حساب بضاعة آخر المدة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN $1 = 'en' THEN EnItemType ELSE ItemType END, FirstFinalAcc, LastFinalAcc
+    FROM StockAccFinal_tb ORDER BY ItemID
+$$;
+
+CREATE FUNCTION Update_Stock_acc_final(FirstFinalAcc text DEFAULT NULL, LastFinalAcc text DEFAULT NULL,
+    ItemID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE StockAccFinal_tb SET FirstFinalAcc = $1, LastFinalAcc = $2 WHERE ItemID = $3::integer $$;
+
+-- The unit list of another company database of this server (frmImportUnits): 0 name, 1 number.
+-- User and Pass are the program's own login, which the stand-in's PostgreSQL does not need.
+CREATE EXTENSION IF NOT EXISTS dblink;
+CREATE FUNCTION Import_Units_from_DB(DatabaseName text DEFAULT NULL, "User" text DEFAULT NULL, Pass text DEFAULT NULL)
+RETURNS TABLE("اسم الوحدة" text, "رقم الوحدة" integer)
+LANGUAGE sql AS $$
+    SELECT u.UnitName, u.UntitID
+    FROM dblink(format('host=127.0.0.1 port=%s dbname=%s user=%s', inet_server_port(), $1, current_user),
+                'SELECT UnitName, UntitID FROM Unit_tb ORDER BY UntitID') AS u(UnitName text, UntitID integer)
 $$;

@@ -1,5 +1,6 @@
 // The item card: an item saved, read back, edited and deleted through BL.Product as the card's
-// save, navigation and delete call it. Needs scripts/db-up.sh first.
+// save, navigation and delete call it; the warehouse settings saved and read back through BL.Stor
+// as frmStorSetting saves and loads them. Needs scripts/db-up.sh first.
 using System.Data;
 using ALTENIX.BL;
 using Xunit;
@@ -54,6 +55,34 @@ namespace ALTENIX.Tests
             Assert.Equal(0, prd.check_prd_delete("T-101").Rows.Count);
             prd.delete_prd("T-101");
             Assert.Null(Card(prd, "T-101"));
+        }
+    
+        [Fact]
+        public void WarehouseSettingsAreSavedAndReadBack()
+        {
+            Stor str = new Stor();
+            // As frmStorSetting's save sends them (flags as "True" / "False", the policy as "3").
+            str.update_key_name("المجموعة", "", "", "", "", "2", "0", "0", "0", "0", "4", "-");
+            str.update_stor_setting("True", "False", "False", "False", "False", "True", "False", "السعر 1", true, false, false,
+                false, true, false, true, "10", "", "", "", "", false, true, false, false, "3", true, false, false, false, false);
+            DataTable keys = str.get_key_name(), setting = str.get_storSetting();
+            Assert.Equal("المجموعة", keys.Rows[0][0]);
+            Assert.Equal("4", keys.Rows[0][10].ToString());
+            Assert.Equal("-", keys.Rows[0][11]);
+            Assert.True((bool)setting.Rows[0][1]);
+            Assert.False((bool)setting.Rows[0][2]);
+            Assert.True((bool)setting.Rows[0][6]);
+            Assert.Equal("السعر 1", setting.Rows[0][8]);
+            Assert.True((bool)setting.Rows[0][13]);
+            Assert.Equal(10m, setting.Rows[0][16]);
+            Assert.Equal("3", setting.Rows[0][25]);
+            Assert.True((bool)setting.Rows[0][26]);
+
+            // The final stock accounts: one row per item type, written back by ItemID 1..8.
+            str.Update_Stock_acc_final("A1", "A2", "3");
+            DataTable final = str.get_stock_Acc_final();
+            Assert.Equal(8, final.Rows.Count);
+            Assert.Equal("A2", final.Rows[2][2]);
         }
     }
 }
