@@ -1,28 +1,10 @@
--- Functions of the item cards (frmStockRecord and the item transfer dialog), issue 15. Same
+-- Functions of the item cards (frmStockRecord, the item transfer dialog), the warehouse settings
+-- (frmStorSetting, the unit import), the assembly kits and the unit and price lookups of their lines
+-- (frmAssemblyKit), issue 15. Same
 -- conventions as 10-start.sql. An item's movements are its journal lines (AccEntrace.PrdID is the
 -- item code; lines in the recycle bin, InRecycle 'yes', do not count); quantities QtyIn1..3 - QtyOut1..3.
 
 -- ===== Tables =====
-
--- Warehouse settings, one row (stor_setting makes it when missing; update_stor_setting's parameters in
--- order after the ID): item-name parts, store required, default price, quantity and price warnings,
--- automatic prices, costing policy (SelectCostPolicy '1' average, '2' last price, '3' FIFO, '4' LIFO).
-CREATE TABLE StorSetting_tb (
-    ID serial PRIMARY KEY,
-    Key1 boolean NOT NULL DEFAULT false, Key2 boolean NOT NULL DEFAULT false, Key3 boolean NOT NULL DEFAULT false,
-    Key4 boolean NOT NULL DEFAULT false, Key5 boolean NOT NULL DEFAULT false, AutoName boolean NOT NULL DEFAULT false,
-    StorRecumet boolean NOT NULL DEFAULT false, DefultPric text DEFAULT '', QtyAlarm boolean NOT NULL DEFAULT false,
-    chkContenueJard boolean NOT NULL DEFAULT false, chkStorLimt boolean NOT NULL DEFAULT false,
-    PriceWarnning boolean NOT NULL DEFAULT false, chkSnNes boolean NOT NULL DEFAULT false,
-    chkAutoPrice boolean NOT NULL DEFAULT false, SelectCost boolean NOT NULL DEFAULT true,
-    AutoPrice1 numeric, AutoPrice2 numeric, AutoPrice3 numeric, AutoPrice4 numeric, AutoPrice5 numeric,
-    chkAutoPriceCardLevel boolean NOT NULL DEFAULT false, CostingPolicy boolean NOT NULL DEFAULT true,
-    PriceWarnningBlock boolean NOT NULL DEFAULT false, QtyAlarmBalance boolean NOT NULL DEFAULT false,
-    SelectCostPolicy text DEFAULT '1', ForceCostPolice boolean NOT NULL DEFAULT false,
-    QtyAlarmStorLevel boolean NOT NULL DEFAULT false, ForceCardPrice boolean NOT NULL DEFAULT false,
-    chkAutoFillExpiryDate boolean NOT NULL DEFAULT false, IsShowBirUnit boolean NOT NULL DEFAULT false
-);
-INSERT INTO StorSetting_tb DEFAULT VALUES;
 
 -- The final accounts of the stock of each item type (ItemID 1..8, the item card's types): opening
 -- stock (FirstFinalAcc) and closing stock (LastFinalAcc).
@@ -37,10 +19,6 @@ INSERT INTO StockAccFinal_tb (ItemID, ItemType, EnItemType) VALUES
     (1, 'مادة تجارية', 'Commercial Item'), (2, 'مادة تامة التصنيع', 'Finshed Product'), (3, 'مادة أوليًة', 'Raw Matirial'),
     (4, 'مادة قيد التشغيل', 'Under Process Item'), (5, 'مادة نصف مصنًعة', 'Semi Finished Product'),
     (6, 'مادة خدميًة', 'Service Item'), (7, 'بدون رصيد', 'Without Balance'), (8, 'مادة أخرى', 'Other Item');
-
--- PriceName_tb (the price names) comes from db/41-acc-cost-pickers.sql; the functions here that use it
--- are checked when they run.
-SET check_function_bodies = off;
 
 -- ===== Item card =====
 
@@ -360,19 +338,17 @@ $$;
 
 -- ===== Warehouse settings (frmStorSetting) =====
 
--- The settings row: 0 id, then the columns in update_stor_setting's order.
-CREATE FUNCTION get_storSetting() RETURNS SETOF StorSetting_tb
-LANGUAGE sql STABLE AS $$ SELECT * FROM StorSetting_tb ORDER BY ID LIMIT 1 $$;
-
--- Makes the settings row (flags sent as "True" / "False", empty for false).
+-- StorSetting_tb (the settings row get_storSetting reads) and PriceName_tb (the price names) come from
+-- db/41-acc-cost-pickers.sql. Makes the settings row (the first seven flags kept as the "True" /
+-- "False" text the form sends, empty for false).
 CREATE FUNCTION stor_setting(Key1 text DEFAULT NULL, Key2 text DEFAULT NULL, Key3 text DEFAULT NULL, Key4 text DEFAULT NULL,
     Key5 text DEFAULT NULL, AutoName text DEFAULT NULL, StorRecumet text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     INSERT INTO StorSetting_tb (Key1, Key2, Key3, Key4, Key5, AutoName, StorRecumet)
-    SELECT coalesce(nullif($1, '')::boolean, false), coalesce(nullif($2, '')::boolean, false),
-           coalesce(nullif($3, '')::boolean, false), coalesce(nullif($4, '')::boolean, false),
-           coalesce(nullif($5, '')::boolean, false), coalesce(nullif($6, '')::boolean, false),
-           coalesce(nullif($7, '')::boolean, false)
+    SELECT coalesce(nullif($1, ''), 'False'), coalesce(nullif($2, ''), 'False'),
+           coalesce(nullif($3, ''), 'False'), coalesce(nullif($4, ''), 'False'),
+           coalesce(nullif($5, ''), 'False'), coalesce(nullif($6, ''), 'False'),
+           coalesce(nullif($7, ''), 'False')
 $$;
 
 CREATE FUNCTION update_stor_setting(Key1 text DEFAULT NULL, Key2 text DEFAULT NULL, Key3 text DEFAULT NULL,
@@ -387,10 +363,10 @@ CREATE FUNCTION update_stor_setting(Key1 text DEFAULT NULL, Key2 text DEFAULT NU
     chkAutoFillExpiryDate boolean DEFAULT NULL, IsShowBirUnit boolean DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     UPDATE StorSetting_tb SET
-        Key1 = coalesce(nullif($1, '')::boolean, false), Key2 = coalesce(nullif($2, '')::boolean, false),
-        Key3 = coalesce(nullif($3, '')::boolean, false), Key4 = coalesce(nullif($4, '')::boolean, false),
-        Key5 = coalesce(nullif($5, '')::boolean, false), AutoName = coalesce(nullif($6, '')::boolean, false),
-        StorRecumet = coalesce(nullif($7, '')::boolean, false), DefultPric = $8,
+        Key1 = coalesce(nullif($1, ''), 'False'), Key2 = coalesce(nullif($2, ''), 'False'),
+        Key3 = coalesce(nullif($3, ''), 'False'), Key4 = coalesce(nullif($4, ''), 'False'),
+        Key5 = coalesce(nullif($5, ''), 'False'), AutoName = coalesce(nullif($6, ''), 'False'),
+        StorRecumet = coalesce(nullif($7, ''), 'False'), DefultPric = $8,
         QtyAlarm = coalesce($9, false), chkContenueJard = coalesce($10, false), chkStorLimt = coalesce($11, false),
         PriceWarnning = coalesce($12, false), chkSnNes = coalesce($13, false), chkAutoPrice = coalesce($14, false),
         SelectCost = coalesce($15, false), AutoPrice1 = $16, AutoPrice2 = $17, AutoPrice3 = $18, AutoPrice4 = $19,
@@ -466,4 +442,100 @@ LANGUAGE sql AS $$
     SELECT u.UnitName, u.UntitID
     FROM dblink(format('host=127.0.0.1 port=%s dbname=%s user=%s', inet_server_port(), $1, current_user),
                 'SELECT UnitName, UntitID FROM Unit_tb ORDER BY UntitID') AS u(UnitName text, UntitID integer)
+$$;
+
+-- ===== Assembly kits (frmAssemblyKit) =====
+
+-- The number a new kit takes.
+CREATE FUNCTION get_last_Assembly_Kit_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(k.ID), 0) + 1 FROM AssemblyKit_tb k $$;
+
+-- A new kit's header is written at once (the kit's name and remarks come with the save).
+CREATE FUNCTION Add_assembly_kit_no(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO AssemblyKit_tb (ID) VALUES ($1) ON CONFLICT DO NOTHING $$;
+
+CREATE FUNCTION update_assembly_kit_no(ID integer DEFAULT NULL, Name text DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AssemblyKit_tb (ID, Name, Remarks) VALUES ($1, $2, $3)
+    ON CONFLICT (ID) DO UPDATE SET Name = EXCLUDED.Name, Remarks = EXCLUDED.Remarks
+$$;
+
+-- The save rewrites the kit's lines: the old ones go first.
+CREATE FUNCTION Delete_Assembly_kit_update(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM AssemblyKitDetail_tb WHERE AssID = $1 $$;
+
+CREATE FUNCTION Add_assembly_kit_deteles(AssID integer DEFAULT NULL, PRDID text DEFAULT NULL, Unit text DEFAULT NULL,
+    Qty numeric DEFAULT NULL, Qty1 numeric DEFAULT NULL, Qty2 numeric DEFAULT NULL, Price numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AssemblyKitDetail_tb (AssID, PRDID, Unit, Qty, Qty1, Qty2, Price) VALUES ($1, $2, $3, $4, $5, $6, $7)
+$$;
+
+CREATE FUNCTION Delete_assembly_kit(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AssemblyKitDetail_tb WHERE AssID = $1;
+    DELETE FROM AssemblyKit_tb WHERE AssemblyKit_tb.ID = $1
+$$;
+
+-- ===== An item's units and prices in document lines =====
+
+-- An item's unit factor as a number (an empty or unreadable factor counts as 1).
+CREATE FUNCTION unit_factor(v text) RETURNS numeric
+LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN replace(v, ',', '') ~ '^\s*[0-9]*\.?[0-9]+\s*$' AND replace(v, ',', '')::numeric > 0
+                THEN replace(v, ',', '')::numeric ELSE 1 END
+$$;
+
+-- The item exists (a typed code is checked before the line takes it): 0 code, 1 name.
+CREATE FUNCTION search_get_prd1(prd text DEFAULT NULL) RETURNS TABLE("ProductCode" text, "ProductName" text)
+LANGUAGE sql STABLE AS $$ SELECT p.ProductCode, p.ProductName FROM Product_tb p WHERE p.ProductCode = $1 $$;
+
+-- Which of the item's units (1..3) is called unit, and the item's unit layout (UnitRdb).
+CREATE FUNCTION getUnitIndex(unit text DEFAULT NULL, ProductCode text DEFAULT NULL)
+RETURNS TABLE("UnitIndex" integer, "UnitRdb" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE $1 WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END,
+           coalesce(nullif(p.UnitRdb, ''), '1')::integer
+    FROM Product_tb p WHERE p.ProductCode = $2
+$$;
+
+-- A line's unit and quantities: 0 the name of unit UnitIndex, 1..3 the quantity QtyValue typed in
+-- quantity column SelectedCol (1..3) expressed in units 1..3, 4 the item's unit layout. Related units:
+-- with two (layout 2) one unit 1 is UnitVal1 of unit 2; with three (layout 3) one unit 1 is UnitVal23
+-- of unit 2 and UnitVal33 of unit 3.
+CREATE FUNCTION getPrdUnits(ProductCode text DEFAULT NULL, UnitIndex integer DEFAULT NULL, QtyValue numeric DEFAULT NULL,
+    SelectedCol integer DEFAULT NULL)
+RETURNS TABLE("Unit" text, "Qty1" numeric, "Qty2" numeric, "Qty3" numeric, "UnitRdb" text)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE $2 WHEN 2 THEN p.Unit2 WHEN 3 THEN p.Unit3 ELSE p.Unit1 END,
+           round(q.q1, 4), round(q.q1 * f.f2, 4), CASE WHEN p.UnitRdb = '3' THEN round(q.q1 * f.f3, 4) END,
+           coalesce(nullif(p.UnitRdb, ''), '1')
+    FROM Product_tb p
+    CROSS JOIN LATERAL (SELECT CASE WHEN p.UnitRdb = '3' THEN unit_factor(p.UnitVal23) ELSE unit_factor(p.UnitVal1) END AS f2,
+                               unit_factor(p.UnitVal33) AS f3) f
+    CROSS JOIN LATERAL (SELECT CASE coalesce($4, 1) WHEN 2 THEN $3 / f.f2 WHEN 3 THEN $3 / f.f3 ELSE $3 END AS q1) q
+    WHERE p.ProductCode = $1
+$$;
+
+-- The five prices of the item's unit UnitIndex (1..3), columns 0..4.
+CREATE FUNCTION get_Price_For_Multi_Units(ProductCode text DEFAULT NULL, UnitIndex integer DEFAULT NULL)
+RETURNS TABLE("Price1" text, "Price2" text, "Price3" text, "Price4" text, "Price5" text)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE $2 WHEN 2 THEN p.Unit2Price WHEN 3 THEN p.Unit3Price ELSE p.Unit1Price END,
+           CASE $2 WHEN 2 THEN p.Unit2Price1 WHEN 3 THEN p.Unit3Price1 ELSE p.Unit1Price1 END,
+           CASE $2 WHEN 2 THEN p.Unit2Price2 WHEN 3 THEN p.Unit3Price2 ELSE p.Unit1Price2 END,
+           CASE $2 WHEN 2 THEN p.Unit2Price3 WHEN 3 THEN p.Unit3Price3 ELSE p.Unit1Price3 END,
+           CASE $2 WHEN 2 THEN p.Unit2Price4 WHEN 3 THEN p.Unit3Price4 ELSE p.Unit1Price4 END
+    FROM Product_tb p WHERE p.ProductCode = $1
+$$;
+
+-- The price names a line's price is chosen from (the price picker's combo): 0 name, 1 id.
+CREATE FUNCTION get_price_name_output() RETURNS TABLE("PriceName" text, "PriceID" text)
+LANGUAGE sql STABLE AS $$ SELECT PriceName, PriceID FROM PriceName_tb ORDER BY ID $$;
+
+-- The unit number (1..3) of each journal line of document Doc (every document without Doc), from its
+-- unit's name on the item.
+CREATE FUNCTION updateUnitIndexInTable(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace e SET UnitIndex = CASE e.Unit WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END
+    FROM Product_tb p WHERE p.ProductCode = e.PrdID AND ($1 IS NULL OR e.Doc = $1)
 $$;

@@ -17,6 +17,8 @@ namespace ALTENIX.PL.Stock
         private void frmStockRecord_Load(object sender, EventArgs e)
         {
             KeyPreview = true;
+            // The owner row's decimal pattern (column 19) formats the unit factors.
+            Point_DT = gen.get_owner();
             call_load();
             // From the menu (mode 0) the card opens on the last item; a caller that set mode 1
             // has set position and txtPosition itself.
@@ -115,6 +117,9 @@ namespace ALTENIX.PL.Stock
             btnNew.Enabled = btnEdit.Enabled = btnDelete.Enabled = btnSearch.Enabled = !edit;
             btnDuplicatVocher.Enabled = btnTransfer.Enabled = btnAccStatment.Enabled = !edit;
             if (edit) btnNext.Enabled = btnLastest.Enabled = btnBack.Enabled = btnfirstest.Enabled = false;
+            // The unit factors take input only for related units (as their radio buttons set them).
+            txtUnitVal12.Enabled = txtUnitVal22.Enabled = edit && rdb2UnitsRel.Checked;
+            txtUnitVal23.Enabled = txtUnitVal33.Enabled = edit && rdb3UnitsRel.Checked;
         }
 
         private bool read_only_user()
