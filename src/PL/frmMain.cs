@@ -56,6 +56,7 @@ namespace ALTENIX.PL
         // Document and report windows, one open at a time each; the opener fills the slot.
         public AllDocument.frmMKRPOSBrowse MKRPOSBrowse;
         public Account.AccStatment.frmTaxList tax;
+        public Account.AccStatment.frmJournalReprt journal;
 
         // Stock › cards: each wired by the frmMain piece that comes into the build with its form.
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
@@ -68,6 +69,10 @@ namespace ALTENIX.PL
             InitializeComponent();
             if (frm == null) frm = this;
             الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
+            النسخالاحتياطيToolStripMenuItem.Click += delegate { new frmBackUP().ShowDialog(); };
+            استعادةالنسخالاحتياطيToolStripMenuItem.Click += delegate { new frmRecovery().ShowDialog(); };
+            فتحمعلوماتOPenDataToolStripMenuItem.Click += delegate { open_DB(); };
+            File.DropDownItems.Insert(0, new ToolStripMenuItem("ملف محاسبي جديد", null, delegate { new NewFile.frmParent().ShowDialog(); }));
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
@@ -88,6 +93,13 @@ namespace ALTENIX.PL
             toolStripMenuItem3.Click += delegate { open(AllDocument.frmAllDely.get_list("Qutation", "استعراض عروض الأسعار")); };
             toolStripMenuItem104.Click += delegate { open(AllDocument.frmAllDely.get_list("SalesOrder", "استعراض طلبيات المبيع")); };
             toolStripMenuItem108.Click += delegate { open(AllDocument.frmAllDely.get_list("PurchasOrder", "استعراض طلبيات الشراء")); };
+            تفريغالمحاسبةالماليةToolStripMenuItem.Click += delegate { open(new frmDeleteAcc()); };
+            تفريغالمخزونToolStripMenuItem.Click += delegate { open(new frmDeleteStock()); };
+            toolStripMenuItem78.Click += delegate { open(new frmDeleteCont()); };
+            طباعةجماعيةللمرفقاتToolStripMenuItem.Click += delegate { open(new frmPrintAttachGroup()); };
+            بطاقاتالحساباتToolStripMenuItem.Click += delegate { open(new Account.frmAccountRecords()); };
+            بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
+            اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
@@ -388,6 +400,21 @@ namespace ALTENIX.PL
             login.ShowDialog();
             if (login.Logged)
                 Call_LoginDB();
+        }
+
+        /// <summary>
+        /// Opens another company database: the one picked becomes the settings' database, then the
+        /// login runs again for it.
+        /// </summary>
+        void open_DB()
+        {
+            frmGetDB db = new frmGetDB();
+            db.ShowDialog();
+            if (db.select != 1)
+                return;
+            Settings.Default.DB = db.databases.SelectedItem.ToString();
+            Settings.Default.Save();
+            toolStripMenuItem2_Click(this, EventArgs.Empty);
         }
 
         private void btnShowAlarm_Click(object sender, EventArgs e)
