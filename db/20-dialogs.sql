@@ -298,14 +298,15 @@ CREATE FUNCTION get_last_Assembly_kt_no() RETURNS TABLE("الرقم" integer, "�
 LANGUAGE sql STABLE AS $$ SELECT ID, Name, Remarks FROM AssemblyKit_tb ORDER BY ID $$;
 
 -- Lines of kit ID laid out like a document line: 0 line, 1 item code, 2 name (English when lang is 'en'),
--- 3 unit, 4..6 quantities, 7 price, 8 value.
+-- 3 unit, 4..6 quantities, 7 price, 8 value; the figures as text, since the kit's grid edits them as
+-- text (an emptied cell is "").
 CREATE FUNCTION get_last_assembly_kit_deteles(ID text DEFAULT NULL, lang text DEFAULT NULL)
-RETURNS TABLE("م" bigint, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" numeric, "الكمية 2" numeric,
-    "الكمية 3" numeric, "السعر" numeric, "القيمة" numeric)
+RETURNS TABLE("م" bigint, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text)
 LANGUAGE sql STABLE AS $$
     SELECT row_number() OVER (ORDER BY d.DetID), d.PRDID,
            CASE WHEN $2 = 'en' THEN coalesce(nullif(p.EnName, ''), p.ProductName) ELSE p.ProductName END,
-           d.Unit, d.Qty, d.Qty1, d.Qty2, d.Price, d.Qty * d.Price
+           d.Unit, d.Qty::text, d.Qty1::text, d.Qty2::text, d.Price::text, (d.Qty * d.Price)::text
     FROM AssemblyKitDetail_tb d LEFT JOIN Product_tb p ON p.ProductCode = d.PRDID
     WHERE d.AssID::text = $1
     ORDER BY d.DetID

@@ -1,6 +1,7 @@
 // The item card: an item saved, read back, edited and deleted through BL.Product as the card's
 // save, navigation and delete call it; the warehouse settings saved and read back through BL.Stor
-// as frmStorSetting saves and loads them. Needs scripts/db-up.sh first.
+// as frmStorSetting saves and loads them; an assembly kit saved as frmAssemblyKit saves it, with a
+// line quantity carried across the item's related units. Needs scripts/db-up.sh first.
 using System.Data;
 using ALTENIX.BL;
 using Xunit;
@@ -69,20 +70,60 @@ namespace ALTENIX.Tests
             Assert.Equal("المجموعة", keys.Rows[0][0]);
             Assert.Equal("4", keys.Rows[0][10].ToString());
             Assert.Equal("-", keys.Rows[0][11]);
-            Assert.True((bool)setting.Rows[0][1]);
-            Assert.False((bool)setting.Rows[0][2]);
-            Assert.True((bool)setting.Rows[0][6]);
+            Assert.True(System.Convert.ToBoolean(setting.Rows[0][1]));
+            Assert.False(System.Convert.ToBoolean(setting.Rows[0][2]));
+            Assert.True(System.Convert.ToBoolean(setting.Rows[0][6]));
             Assert.Equal("السعر 1", setting.Rows[0][8]);
-            Assert.True((bool)setting.Rows[0][13]);
+            Assert.True(System.Convert.ToBoolean(setting.Rows[0][13]));
             Assert.Equal(10m, setting.Rows[0][16]);
             Assert.Equal("3", setting.Rows[0][25]);
-            Assert.True((bool)setting.Rows[0][26]);
+            Assert.True(System.Convert.ToBoolean(setting.Rows[0][26]));
 
             // The final stock accounts: one row per item type, written back by ItemID 1..8.
             str.Update_Stock_acc_final("A1", "A2", "3");
             DataTable final = str.get_stock_Acc_final();
             Assert.Equal(8, final.Rows.Count);
             Assert.Equal("A2", final.Rows[2][2]);
+        }
+    
+        [Fact]
+        public void AssemblyKitIsSavedWithLinesAndQuantitiesFollowTheRelatedUnits()
+        {
+            // A box of 12 pieces: two related units (layout 2), factor 12.
+            new Product().add_product("K-10", "برغي", "", "", "", "", "", "", "", "0", "0", "0", "0", "0", "0",
+                "علبة", "حبة", "12", "0.0833", "0", "60", "", "", "", "", "5", "", "", "", "",
+                "", "", "", "", "", "", "2", "", "", "", "", "", "", "", "", "", "", "",
+                false, false, false, false, false, "", "1", "", "", "", false, "", "", false,
+                "", "", "", "", "", "", "", "", "", "", "", "", false, "", "", "", "", "", false, "");
+            Stor str = new Stor();
+            int unit = 0, layout = 0;
+            str.FNgetUnitIndex("حبة", "K-10", ref unit, ref layout);
+            Assert.Equal(2, unit);
+            Assert.Equal(2, layout);
+            // 24 pieces typed in the second quantity column are 2 boxes.
+            DataTable q = str.getPrdUnits("K-10", unit, "24", 2);
+            Assert.Equal("حبة", q.Rows[0][0]);
+            Assert.Equal(2m, q.Rows[0][1]);
+            Assert.Equal(24m, q.Rows[0][2]);
+            Assert.Equal("5", str.get_Price_For_Multi_Units("K-10", 2).Rows[0][0]);
+
+            // As frmAssemblyKit's New and Save write a kit: header, then its lines afresh.
+            AssemblyKit kit = new AssemblyKit();
+            string id = kit.get_last_Assembly_Kit_ID().Rows[0][0].ToString();
+            kit.Add_assembly_kit_no(id);
+            kit.update_assembly_kit_no(id, "طقم", "");
+            kit.Delete_Assembly_kit_update(id);
+            kit.Add_assembly_kit_deteles(id, "K-10", "علبة", "2", "24", "", "60");
+            DataTable lines = kit.get_last_assembly_kit_deteles(id, "ar");
+            Assert.Equal(1, lines.Rows.Count);
+            Assert.Equal("برغي", lines.Rows[0][2]);
+            Assert.Equal(120m, decimal.Parse(lines.Rows[0][8].ToString()));
+            // An item in a kit keeps its card.
+            Assert.NotEqual(0, new Product().check_prd_delete("K-10").Rows.Count);
+            kit.Delete_assembly_kit(id);
+            Assert.Equal(0, kit.get_last_assembly_kit_deteles(id, "ar").Rows.Count);
+            Assert.Equal(0, new Product().check_prd_delete("K-10").Rows.Count);
+            new Product().delete_prd("K-10");
         }
     }
 }
