@@ -20,6 +20,21 @@ INSERT INTO StockAccFinal_tb (ItemID, ItemType, EnItemType) VALUES
     (4, 'مادة قيد التشغيل', 'Under Process Item'), (5, 'مادة نصف مصنًعة', 'Semi Finished Product'),
     (6, 'مادة خدميًة', 'Service Item'), (7, 'بدون رصيد', 'Without Balance'), (8, 'مادة أخرى', 'Other Item');
 
+-- The opening stock document (frmOpenStock), a single one: its date, remarks, posting state and the
+-- grid's column switches (update_open_Stock_option's parameters); its lines are the journal lines of
+-- Doc 'الأرصدة الافتتاحية'.
+CREATE TABLE OpenStock_tb (
+    ID integer PRIMARY KEY DEFAULT 1,
+    AccDate date,
+    Remarks text DEFAULT '',
+    Post text DEFAULT 'غير مرحل',
+    chkStor boolean NOT NULL DEFAULT true, ChkQty boolean NOT NULL DEFAULT false, chkRak boolean NOT NULL DEFAULT false,
+    chkRemarks boolean NOT NULL DEFAULT false, chkUnit boolean NOT NULL DEFAULT true, chkQty3 boolean NOT NULL DEFAULT false,
+    chkExpiryDate boolean NOT NULL DEFAULT false, SerialNo boolean NOT NULL DEFAULT false, CostCol boolean NOT NULL DEFAULT false,
+    CmbDefulPrice text DEFAULT '', chkPartNum boolean NOT NULL DEFAULT false
+);
+INSERT INTO OpenStock_tb DEFAULT VALUES;
+
 -- ===== Item card =====
 
 -- Every item in the order the card moves through them (creation order), one row as the card reads it:
@@ -539,3 +554,74 @@ LANGUAGE sql AS $$
     UPDATE AccEntrace e SET UnitIndex = CASE e.Unit WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END
     FROM Product_tb p WHERE p.ProductCode = e.PrdID AND ($1 IS NULL OR e.Doc = $1)
 $$;
+
+-- ===== Opening stock balances (frmOpenStock) =====
+
+-- The document: 0 id, 1 date, 2 remarks, 3 posting state, 4..14 the grid's column switches and price
+-- in read_option's order.
+CREATE FUNCTION get_open_Stock_no()
+RETURNS TABLE("ID" integer, "التاريخ" date, "ملاحظات" text, "الحالة" text, "chkStor" boolean, "ChkQty" boolean,
+    "chkRak" boolean, "chkRemarks" boolean, "chkUnit" boolean, "chkQty3" boolean, "chkExpiryDate" boolean,
+    "SerialNo" boolean, "CostCol" boolean, "CmbDefulPrice" text, "chkPartNum" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT ID, AccDate, Remarks, Post, chkStor, ChkQty, chkRak, chkRemarks, chkUnit, chkQty3, chkExpiryDate, SerialNo,
+           CostCol, CmbDefulPrice, chkPartNum
+    FROM OpenStock_tb ORDER BY ID LIMIT 1
+$$;
+
+CREATE FUNCTION update_open_Stock("Date" date DEFAULT NULL, Remarks text DEFAULT NULL, Post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OpenStock_tb SET AccDate = $1, Remarks = $2, Post = $3 $$;
+
+-- Posting the document (its lines follow through post_ent_deteles).
+CREATE FUNCTION post_open_Stock(post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OpenStock_tb SET Post = $1 $$;
+
+CREATE FUNCTION update_open_Stock_option(chkStor boolean DEFAULT NULL, ChkQty boolean DEFAULT NULL, chkUnit boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, chkRak boolean DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkExpiryDate boolean DEFAULT NULL,
+    SerialNo boolean DEFAULT NULL, CostCol boolean DEFAULT NULL, CmbDefulPrice text DEFAULT NULL, chkPartNum boolean DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OpenStock_tb SET chkStor = coalesce($1, false), ChkQty = coalesce($2, false), chkUnit = coalesce($3, false),
+        chkRemarks = coalesce($4, false), chkRak = coalesce($5, false), chkQty3 = coalesce($6, false),
+        chkExpiryDate = coalesce($7, false), SerialNo = coalesce($8, false), CostCol = coalesce($9, false),
+        CmbDefulPrice = $10, chkPartNum = coalesce($11, false)
+$$;
+
+-- One line of opening stock: the item's quantity in its units 1..3 comes in at price Price1 (per unit
+-- 1), in store Stor, as a journal line of Doc, operation op, with the document's posting state.
+CREATE FUNCTION add_open_stock_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    Rak text DEFAULT NULL, AccDate date DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, op integer DEFAULT NULL,
+    PrdExpiryDate date DEFAULT NULL, SerialNumber text DEFAULT NULL, CostID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (PrdID, Unit, UnitIndex, Stor, QtyIn1, QtyIn2, QtyIn3, Qty1, PriceIn1, Price1, Total1, Rak, AccDate,
+        Doc, Action, Remarks, OP, PrdExpiryDate, SerialNumber, CostID, post, InRecycle)
+    SELECT $1, $2, CASE $2 WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, $3,
+           coalesce($4, 0), coalesce($5, 0), coalesce($6, 0), coalesce($4, 0), coalesce($7, 0), coalesce($7, 0),
+           coalesce($4, 0) * coalesce($7, 0), $8, $9, $10, $10, $11, $12, $13::text, coalesce($14, ''), $15,
+           (SELECT Post FROM OpenStock_tb ORDER BY ID LIMIT 1), 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1
+$$;
+
+-- The document's lines as the grid shows them: 0 line, 1 code, 2 name, 3 unit, 4..6 quantities in
+-- units 1..3, 7 price, 8 value, 9 shelf, 10 store, 11 remarks, 12 expiry date, 13 serial number,
+-- 14..15 cost centre code and name, 16 part number; the figures as text, as the grid edits them.
+CREATE FUNCTION get_stock_open_detels()
+RETURNS TABLE("م" bigint, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "المستودع" text, "ملاحظات" text,
+    "تاريخ انتهاء الصلاحية" text, "الرقم التسلسلي" text, "رمز مركز الكلفة" text, "اسم مركز الكلفة" text,
+    "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT row_number() OVER (ORDER BY e.AccEntraceID), e.PrdID, p.ProductName, e.Unit, e.QtyIn1::text, e.QtyIn2::text,
+           e.QtyIn3::text, e.PriceIn1::text, (e.QtyIn1 * e.PriceIn1)::text, e.Rak, e.Stor, e.Remarks, e.PrdExpiryDate,
+           e.SerialNumber, e.CostID, c.CostName, p.PartNamber
+    FROM AccEntrace e
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE e.Doc = 'الأرصدة الافتتاحية' AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.PrdID IS NOT NULL
+    ORDER BY e.AccEntraceID
+$$;
+
+-- The item's English name for printing ("@ProductCode " is sent with a space).
+CREATE FUNCTION getPrdEnamePrint(ProductCode text DEFAULT NULL, "ProductCode " text DEFAULT NULL) RETURNS TABLE("EnName" text)
+LANGUAGE sql STABLE AS $$ SELECT p.EnName FROM Product_tb p WHERE p.ProductCode = coalesce($1, $2) $$;

@@ -1,7 +1,8 @@
 // The item card: an item saved, read back, edited and deleted through BL.Product as the card's
 // save, navigation and delete call it; the warehouse settings saved and read back through BL.Stor
 // as frmStorSetting saves and loads them; an assembly kit saved as frmAssemblyKit saves it, with a
-// line quantity carried across the item's related units. Needs scripts/db-up.sh first.
+// line quantity carried across the item's related units; an opening balance entered as frmOpenStock
+// saves it and seen on the item card. Needs scripts/db-up.sh first.
 using System.Data;
 using ALTENIX.BL;
 using Xunit;
@@ -124,6 +125,32 @@ namespace ALTENIX.Tests
             Assert.Equal(0, kit.get_last_assembly_kit_deteles(id, "ar").Rows.Count);
             Assert.Equal(0, new Product().check_prd_delete("K-10").Rows.Count);
             new Product().delete_prd("K-10");
+        }
+    
+        [Fact]
+        public void OpeningStockLineIsSavedAndGivesTheItemItsBalance()
+        {
+            // The opening lines stay (deleting them is the journal's), so each run takes a new code.
+            string code = "OS-" + System.DateTime.Now.Ticks;
+            new Product().add_product(code, "مادة افتتاحية", "", "", "", "", "", "", "", "0", "0", "0", "0", "0", "0",
+                "كرتونة", "", "1", "", "0", "", "", "", "", "", "", "", "", "", "",
+                "", "", "", "", "", "", "1", "", "", "", "", "", "", "", "", "", "", "",
+                false, false, false, false, false, "", "1", "", "", "", false, "", "", false,
+                "", "", "", "", "", "", "", "", "", "", "", "", false, "", "", "", "", "", false, "");
+            // As frmOpenStock's save writes the document and a line of its grid.
+            OpenStock open = new OpenStock();
+            open.update_open_Stock(new System.DateTime(2026, 1, 1), "بداية السنة", "غير مرحل");
+            open.add_open_stock_deteles(code, "كرتونة", "الرئيسي", "5", "", "", "4", "", new System.DateTime(2026, 1, 1),
+                "الأرصدة الافتتاحية", "", "1", "", "", "");
+            DataTable doc = open.get_open_Stock_no(), lines = open.get_stock_open_detels();
+            Assert.Equal("بداية السنة", doc.Rows[0][2]);
+            DataRow line = lines.Select("[رمز المادة] = '" + code + "'")[0];
+            Assert.Equal("كرتونة", line[3]);
+            Assert.Equal(5m, decimal.Parse(line[4].ToString()));
+            Assert.Equal(20m, decimal.Parse(line[8].ToString()));
+            Assert.Equal("الرئيسي", line[10]);
+            // The item card's balance in unit 1 (column 58) counts the opening quantity.
+            Assert.Equal(5m, (decimal)Card(new Product(), code)[58]);
         }
     }
 }
