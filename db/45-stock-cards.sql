@@ -557,14 +557,14 @@ $$;
 
 -- ===== Opening stock balances (frmOpenStock) =====
 
--- The document: 0 id, 1 date, 2 remarks, 3 posting state, 4..14 the grid's column switches and price
--- in read_option's order.
+-- The document: 0 id, 1 date (as the form's date box shows it, dd/MM/yyyy), 2 remarks, 3 posting
+-- state, 4..14 the grid's column switches and price in read_option's order.
 CREATE FUNCTION get_open_Stock_no()
-RETURNS TABLE("ID" integer, "التاريخ" date, "ملاحظات" text, "الحالة" text, "chkStor" boolean, "ChkQty" boolean,
+RETURNS TABLE("ID" integer, "التاريخ" text, "ملاحظات" text, "الحالة" text, "chkStor" boolean, "ChkQty" boolean,
     "chkRak" boolean, "chkRemarks" boolean, "chkUnit" boolean, "chkQty3" boolean, "chkExpiryDate" boolean,
     "SerialNo" boolean, "CostCol" boolean, "CmbDefulPrice" text, "chkPartNum" boolean)
 LANGUAGE sql STABLE AS $$
-    SELECT ID, AccDate, Remarks, Post, chkStor, ChkQty, chkRak, chkRemarks, chkUnit, chkQty3, chkExpiryDate, SerialNo,
+    SELECT ID, to_char(AccDate, 'DD/MM/YYYY'), Remarks, Post, chkStor, ChkQty, chkRak, chkRemarks, chkUnit, chkQty3, chkExpiryDate, SerialNo,
            CostCol, CmbDefulPrice, chkPartNum
     FROM OpenStock_tb ORDER BY ID LIMIT 1
 $$;
