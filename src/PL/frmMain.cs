@@ -57,6 +57,8 @@ namespace ALTENIX.PL
         public AllDocument.frmMKRPOSBrowse MKRPOSBrowse;
         public Account.AccStatment.frmTaxList tax;
         public Account.AccStatment.frmJournalReprt journal;
+        public Account.AccStatment.frmAccStatmentGen Accstatment;
+        public Account.AccStatment.frmCostStatment cstStatment;
 
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");

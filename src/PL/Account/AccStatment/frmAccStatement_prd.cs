@@ -374,9 +374,10 @@ namespace ALTENIX.PL.Account.AccStatment {
             for (int i = 0; i < dataGridView1.Columns.Count; i++) {
                 if (dataGridView1.Columns[i].Name == "المستند") selected_col = i;
             }
-            ALTENIX.PL.searchDoc s = new searchDoc();
-            s.search_doc(dataGridView1.Rows[selected_row].Cells[selected_col].Value.ToString(), this);
+            open_doc(dataGridView1.Rows[selected_row].Cells[selected_col].Value.ToString());
         }
+        // Opens the document through searchDoc (frmAccStatement_prd.2.cs, which builds with searchDoc).
+        partial void open_doc(string doc);
         private void dataGridView1_ColumnHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
             if (e.RowIndex == -1) {
                 int col = dataGridView1.Columns[e.ColumnIndex].Index;

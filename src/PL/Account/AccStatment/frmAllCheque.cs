@@ -10,7 +10,7 @@ namespace ALTENIX.PL.Account.AccStatment
     /// day and cost-centre boxes of search and the state boxes here through get_statment; the other
     /// filters go as its arguments. A double-click on a row opens its document ("المستند").
     /// </summary>
-    public class frmAllCheque : Form
+    public partial class frmAllCheque : Form
     {
         public static frmAllCheque frm;
         public static frmAllCheque get_statment
@@ -130,9 +130,13 @@ namespace ALTENIX.PL.Account.AccStatment
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex == -1 || !dataGridView1.Columns.Contains("المستند")) return;
-            searchDoc find = new searchDoc();
-            find.search_doc(dataGridView1.Rows[e.RowIndex].Cells["المستند"].Value.ToString(), this);
+            open_doc(dataGridView1.Rows[e.RowIndex].Cells["المستند"].Value.ToString());
         }
+
+        /// <summary>
+        /// Opens the document through searchDoc (frmAllCheque.2.cs, which builds with searchDoc).
+        /// </summary>
+        partial void open_doc(string doc);
 
         private void btnPrint_Click(object sender, EventArgs e)
         {

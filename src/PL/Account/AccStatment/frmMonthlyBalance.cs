@@ -17,7 +17,6 @@ namespace ALTENIX.PL.Account.AccStatment
         /// amt1 to amt13 hold the formatted totals for grid columns 2 to 14. CellPainting draws the
         /// totals row from these strings, not from the cell values.
         /// </summary>
-        StockStatment str = new StockStatment();
         frmOK ok = new frmOK();
         bool IsShow = true;
         string amt1;
