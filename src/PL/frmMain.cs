@@ -98,6 +98,15 @@ namespace ALTENIX.PL
             بطاقاتالحساباتToolStripMenuItem.Click += delegate { open(new Account.frmAccountRecords()); };
             بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
             اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
+            كشفحسابToolStripMenuItem.Click += delegate { if (Accstatment != null) Accstatment.Close(); frmSearchOption.frm = null; Accstatment = new Account.AccStatment.frmAccStatmentGen(); open(Accstatment); };
+            كشفحسابتحليليToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAccStatement_prd.get_prd_act); };
+            اليوميةالرسميةالعامةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmJornalOffical.get_jornal); };
+            toolStripMenuItem14.Click += delegate { open(Account.AccStatment.frmCurrentBalance.get_c_balance); };
+            ميزانالمراجعةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAccBalance.get_c_balance); };
+            toolStripMenuItem86.Click += delegate { open(Account.AccStatment.frmAccMizanAssembly.get_c_balance); };
+            استعراضالشيكاتالمؤجلةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAllCheque.get_statment); };
+            كشفحركةمركزكلفةToolStripMenuItem.Click += delegate { if (cstStatment != null) cstStatment.Close(); frmSearchOption.frm = null; cstStatment = new Account.AccStatment.frmCostStatment(); open(cstStatment); };
+            أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
