@@ -1,0 +1,245 @@
+-- Account reports (issue 14) and the cost-centre statement forms: the account statement, the trial
+-- balance, the report options, the account / centre / project selections.
+
+-- The switches the trial balance and the current balances keep between openings (one row):
+-- get_mizan_current_option reads them in this order, udate_mizan_opt and udate_Current_opt write them.
+CREATE TABLE AccReportOption_tb (
+    MizanchkDaman boolean DEFAULT false,
+    MizanchkAct boolean DEFAULT false,
+    CurrentchkDaman boolean DEFAULT false,
+    CurrentchkBalanced boolean DEFAULT false,
+    mizanchkBalanced boolean DEFAULT false,
+    minanchkBalanced1 boolean DEFAULT false,
+    chkMainAcc boolean DEFAULT false,
+    chkClosedAcc boolean DEFAULT false,
+    onlyDebit boolean DEFAULT false,
+    onlyCredit boolean DEFAULT false,
+    chkReject boolean DEFAULT false,
+    chkReturn boolean DEFAULT false,
+    chkShekaya boolean DEFAULT false,
+    dateled boolean DEFAULT false
+);
+INSERT INTO AccReportOption_tb DEFAULT VALUES;
+
+-- The projects ticked for the centres' reports (frmSelectedPrj).
+ALTER TABLE Project_gen_tb ADD COLUMN Selcted boolean DEFAULT false;
+
+-- ===== Account statement (frmAccStatmentGen, AccStatment.All_Acc_statment_selected) =====
+
+-- The journal lines of account AccID and the accounts under it passing every filter given (NULL or
+-- '' = no filter): period date1..date2, up to day date, month, document, details, counter account
+-- OtherAccID, item prdID (to prdID1), books, project, amounts, operations OpMin..OpMax, store, shelf,
+-- the ticked centres (CostID '1'), the lines ticked (Check 'True') or not ticked (UnCheck 'False'),
+-- debit or credit lines only; the user's hidden accounts left out. With a start date and WB '1' the
+-- first row carries the balance brought forward (the lines before date1). 0 date, 1 document,
+-- 2 details (with the date in front when dateWithDetales), 3 debit, 4 credit, 5 running balance,
+-- 6 counter account, 7 cost centre, 8 project, 9 line id.
+CREATE FUNCTION All_Acc_statment_selected(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    WB text DEFAULT NULL, "Check" text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL,
+    Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL,
+    Credit text DEFAULT NULL, prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL,
+    OpMax text DEFAULT NULL, OpMin text DEFAULT NULL, Stor text DEFAULT NULL, Rak text DEFAULT NULL,
+    StockBook text DEFAULT NULL, UserName text DEFAULT NULL, chkDebit boolean DEFAULT NULL,
+    chkCredit boolean DEFAULT NULL, OtherAccID1 text DEFAULT NULL, TaxNo text DEFAULT NULL,
+    UnCheck text DEFAULT NULL, lang text DEFAULT NULL, dateWithDetales boolean DEFAULT NULL,
+    rdb1 boolean DEFAULT NULL, rdb2 boolean DEFAULT NULL, rdb3 boolean DEFAULT NULL, rdb4 boolean DEFAULT NULL,
+    rdb5 boolean DEFAULT NULL, rdb6 boolean DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "البيان" text, "مدين" numeric, "دائن" numeric, "الرصيد" numeric,
+    "الحساب المقابل" text, "مركز الكلفة" text, "المشروع" text, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    WITH acc AS (
+        SELECT a.AccID FROM AccountTree_tb a
+        WHERE (coalesce($1, '') = '' OR a.AccID IN (SELECT u.AccID FROM acc_and_under($1) u))
+          AND NOT coalesce($25 = ANY (string_to_array(a.userBlocked, ',')), false)
+    ), lines AS (
+        SELECT e.* FROM AccEntrace e
+        WHERE e.AccID IN (SELECT AccID FROM acc) AND coalesce(e.InRecycle, 'no') <> 'yes'
+          AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
+    ), opening AS (
+        SELECT sum(coalesce(l.Debit, 0) - coalesce(l.Credit, 0)) AS bal FROM lines l
+        WHERE $2 IS NOT NULL AND coalesce($8, '1') = '1' AND l.AccDate < $2
+    ), picked AS (
+        SELECT l.* FROM lines l LEFT JOIN AccountTree_tb a ON a.AccID = l.AccID
+        WHERE ($2 IS NULL OR l.AccDate >= $2) AND ($3 IS NULL OR l.AccDate <= $3)
+          AND ($14 IS NULL OR l.AccDate <= $14)
+          AND (coalesce($7, '') = '' OR extract(month FROM l.AccDate) = $7::integer)
+          AND (coalesce($4, '') = '' OR l.Doc = $4)
+          AND (coalesce($5, '') = '' OR l.Deteles ILIKE '%' || $5 || '%')
+          AND (coalesce($18, '') = '' OR l.Deteles ILIKE '%' || $18 || '%')
+          AND (coalesce($6, '') = '' OR l.OtherAccID = $6)
+          AND (coalesce($10, '') = '' OR CASE WHEN coalesce($17, '') = '' THEN l.PrdID = $10 ELSE l.PrdID BETWEEN $10 AND $17 END)
+          AND (coalesce($11, '') = '' OR l.AccBook = $11)
+          AND (coalesce($24, '') = '' OR l.StockBook = $24)
+          AND (coalesce($12, '') = '' OR l.Project = $12)
+          AND (coalesce($15, '') = '' OR l.Debit = $15::numeric)
+          AND (coalesce($16, '') = '' OR l.Credit = $16::numeric)
+          AND (coalesce($19, '') = '' OR a.Tel ILIKE '%' || $19 || '%')
+          AND (coalesce($21, '') = '' OR l.OP >= $21::numeric) AND (coalesce($20, '') = '' OR l.OP <= $20::numeric)
+          AND (coalesce($22, '') = '' OR l.Stor = $22)
+          AND (coalesce($23, '') = '' OR l.Rak = $23)
+          AND (coalesce($13, '0') <> '1' OR l.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+          AND ($9 IS NULL OR l.AccstatmentCheck)
+          AND ($30 IS NULL OR NOT coalesce(l.AccstatmentCheck, false))
+          AND (NOT coalesce($26, false) OR coalesce(l.Debit, 0) <> 0)
+          AND (NOT coalesce($27, false) OR coalesce(l.Credit, 0) <> 0)
+    ), r_all AS (
+        SELECT 0 AS k, $2 AS d, NULL::text AS doc, 'رصيد سابق'::text AS det,
+               CASE WHEN o.bal > 0 THEN o.bal ELSE 0 END AS dr, CASE WHEN o.bal < 0 THEN -o.bal ELSE 0 END AS cr,
+               NULL::text AS other, NULL::text AS cost, NULL::text AS prj, NULL::integer AS id, NULL::numeric AS op
+        FROM opening o WHERE o.bal IS NOT NULL
+        UNION ALL
+        SELECT 1, p.AccDate, p.Doc,
+               CASE WHEN $32 THEN to_char(p.AccDate, 'YYYY/MM/DD') || ' ' || coalesce(p.Deteles, '') ELSE p.Deteles END,
+               coalesce(p.Debit, 0), coalesce(p.Credit, 0),
+               coalesce(CASE WHEN $31 = 'en' THEN nullif(o.EnName, '') END, o.AccName, p.OtherAcc), p.CostID, p.Project,
+               p.AccEntraceID, p.OP
+        FROM picked p LEFT JOIN AccountTree_tb o ON o.AccID = p.OtherAccID
+    )
+    SELECT r.d, r.doc, r.det, r.dr, r.cr, sum(r.dr - r.cr) OVER (ORDER BY r.k, r.d, r.op, r.id), r.other, r.cost, r.prj, r.id
+    FROM r_all r ORDER BY r.k, r.d, r.op, r.id
+$$;
+
+-- ===== Trial balance (frmAccBalance, AccStatment.acc_balance) =====
+
+-- One row per account (the detail accounts; the main accounts too, with their sub-accounts' sums,
+-- when Type): 0 code, 1 name, 2/3 debit/credit brought forward (before date1), 4/5 debit/credit
+-- movement in the period and filters, 6/7 debit/credit balance, 8 the balance of the guarantee
+-- cheques (ChecqueType), 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to
+-- OtherAccID (AccID and those under it when alone), Selected '0': only the ticked accounts; Balanced:
+-- only accounts with a movement; Balanced1: without the accounts whose balance is nil; Balanced2: only
+-- those. The user's hidden accounts are left out.
+CREATE FUNCTION acc_balance(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
+    StockBook text DEFAULT NULL, UserName text DEFAULT NULL, Balanced boolean DEFAULT NULL,
+    Balanced1 boolean DEFAULT NULL, Balanced2 boolean DEFAULT NULL, Type boolean DEFAULT NULL,
+    ClosedAcc boolean DEFAULT NULL, dateled boolean DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "مدين سابق" numeric, "دائن سابق" numeric,
+    "حركة مدينة" numeric, "حركة دائنة" numeric, "رصيد مدين" numeric, "رصيد دائن" numeric,
+    "رصيد شيكات الضمان" numeric, "النوع" text)
+LANGUAGE sql STABLE AS $$
+    WITH lines AS (
+        SELECT e.AccID,
+               CASE WHEN $2 IS NOT NULL AND e.AccDate < $2 THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS prev,
+               CASE WHEN ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+                         AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+                    THEN coalesce(e.Debit, 0) ELSE 0 END AS dr,
+               CASE WHEN ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+                         AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+                    THEN coalesce(e.Credit, 0) ELSE 0 END AS cr,
+               CASE WHEN e.ChecqueType = $22 THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS chq
+        FROM AccEntrace e
+        WHERE coalesce(e.InRecycle, 'no') <> 'yes'
+          AND (coalesce($4, '') = '' OR e.Doc = $4)
+          AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+          AND (coalesce($16, '') = '' OR e.Deteles ILIKE '%' || $16 || '%')
+          AND (coalesce($8, '') = '' OR CASE WHEN coalesce($15, '') = '' THEN e.PrdID = $8 ELSE e.PrdID BETWEEN $8 AND $15 END)
+          AND (coalesce($9, '') = '' OR e.AccBook = $9)
+          AND (coalesce($24, '') = '' OR e.StockBook = $24)
+          AND (coalesce($10, '') = '' OR e.Project = $10)
+          AND (coalesce($13, '') = '' OR e.Debit = $13::numeric)
+          AND (coalesce($14, '') = '' OR e.Credit = $14::numeric)
+          AND (coalesce($19, '') = '' OR e.OP >= $19::numeric) AND (coalesce($18, '') = '' OR e.OP <= $18::numeric)
+          AND (coalesce($20, '') = '' OR e.Stor = $20)
+          AND (coalesce($21, '') = '' OR e.Rak = $21)
+          AND (coalesce($11, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+    ), accounts AS (
+        SELECT a.AccID, CASE WHEN $32 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END AS name,
+               a.Type, a.Tel
+        FROM AccountTree_tb a
+        WHERE (a.Type = 'حساب تفصيلي' OR coalesce($29, false))
+          AND (coalesce($1, '') = '' OR CASE WHEN coalesce($6, '') = '' THEN a.AccID IN (SELECT u.AccID FROM acc_and_under($1) u)
+                                            ELSE a.AccID BETWEEN $1 AND $6 END)
+          AND (coalesce($23, '1') <> '0' OR coalesce(a.Selcted, false))
+          AND (coalesce($17, '') = '' OR a.Tel ILIKE '%' || $17 || '%')
+          AND NOT coalesce($25 = ANY (string_to_array(a.userBlocked, ',')), false)
+    ), sums AS (
+        SELECT ac.AccID, ac.name, ac.Type, coalesce(sum(l.prev), 0) AS prev, coalesce(sum(l.dr), 0) AS dr,
+               coalesce(sum(l.cr), 0) AS cr, coalesce(sum(l.chq), 0) AS chq, count(l.AccID) AS n
+        FROM accounts ac
+        LEFT JOIN lines l ON l.AccID IN (SELECT u.AccID FROM acc_and_under(ac.AccID) u)
+        GROUP BY ac.AccID, ac.name, ac.Type
+    )
+    SELECT s.AccID, s.name,
+           CASE WHEN s.prev > 0 THEN s.prev ELSE 0 END, CASE WHEN s.prev < 0 THEN -s.prev ELSE 0 END,
+           s.dr, s.cr,
+           CASE WHEN s.prev + s.dr - s.cr > 0 THEN s.prev + s.dr - s.cr ELSE 0 END,
+           CASE WHEN s.prev + s.dr - s.cr < 0 THEN s.cr - s.dr - s.prev ELSE 0 END,
+           s.chq, s.Type
+    FROM sums s
+    WHERE (NOT coalesce($26, false) OR s.prev <> 0 OR s.dr <> 0 OR s.cr <> 0)
+      AND (NOT coalesce($27, false) OR s.prev + s.dr - s.cr <> 0)
+      AND (NOT coalesce($28, false) OR s.prev + s.dr - s.cr = 0)
+    ORDER BY s.AccID
+$$;
+
+-- ===== Report options and ranges =====
+
+-- The kept switches, one row: 0 MizanchkDaman .. 13 dateled (the order of AccReportOption_tb).
+CREATE FUNCTION get_mizan_current_option() RETURNS SETOF AccReportOption_tb
+LANGUAGE sql STABLE AS $$ SELECT * FROM AccReportOption_tb LIMIT 1 $$;
+
+CREATE FUNCTION udate_mizan_opt(MizanchkDaman boolean DEFAULT NULL, MizanchkAct boolean DEFAULT NULL,
+    mizanchkBalanced boolean DEFAULT NULL, minanchkBalanced1 boolean DEFAULT NULL, chkMainAcc boolean DEFAULT NULL,
+    chkClosedAcc boolean DEFAULT NULL, dateled boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccReportOption_tb SET MizanchkDaman = $1, MizanchkAct = $2, mizanchkBalanced = $3, minanchkBalanced1 = $4,
+        chkMainAcc = $5, chkClosedAcc = $6, dateled = $7
+$$;
+
+CREATE FUNCTION udate_Current_opt(CurrentchkDaman boolean DEFAULT NULL, CurrentchkBalanced boolean DEFAULT NULL,
+    onlyDebit boolean DEFAULT NULL, onlyCredit boolean DEFAULT NULL, chkReject boolean DEFAULT NULL,
+    chkReturn boolean DEFAULT NULL, chkShekaya boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccReportOption_tb SET CurrentchkDaman = $1, CurrentchkBalanced = $2, onlyDebit = $3, onlyCredit = $4,
+        chkReject = $5, chkReturn = $6, chkShekaya = $7
+$$;
+
+-- The first and last operation numbers of the journal: 0 lowest, 1 highest.
+CREATE FUNCTION get_max_min_op() RETURNS TABLE("MinOP" numeric, "MaxOP" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT min(OP), max(OP) FROM AccEntrace WHERE coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- The first and last dates of the journal: 0 first, 1 last, 2 the number of lines.
+CREATE FUNCTION get_min_max_op_date() RETURNS TABLE("MinDate" text, "MaxDate" text, "Lines" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT to_char(min(AccDate), 'YYYY/MM/DD'), to_char(max(AccDate), 'YYYY/MM/DD'), count(*)
+    FROM AccEntrace WHERE coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- ===== Selections (frmSelectedAcc, frmSelectedCost, frmSelectedPrj, frmAccGroup) =====
+
+-- The accounts (those under AccID when given) with their tick: 0 ticked, 1 code, 2 name, 3 group.
+CREATE FUNCTION acc_list_selected(AccID text DEFAULT NULL)
+RETURNS TABLE("تحديد" boolean, "رمز الحساب" text, "اسم الحساب" text, "AccGroup" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(a.Selcted, false), a.AccID, a.AccName, a.AccGroup FROM AccountTree_tb a
+    WHERE coalesce($1, '') = '' OR a.AccID IN (SELECT u.AccID FROM acc_and_under($1) u)
+    ORDER BY a.AccID
+$$;
+
+CREATE FUNCTION Update_Acc_tree_selected(Selcted boolean DEFAULT NULL, AccID text DEFAULT NULL, List text DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$ UPDATE AccountTree_tb SET Selcted = $1 WHERE AccID = $2 $$;
+
+-- The cost centres with their tick: 0 ticked, 1 code, 2 name.
+CREATE FUNCTION Cost_list_selected() RETURNS TABLE("تحديد" boolean, "الرمز" text, "مركز الكلفة" text)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(selCost, false), CostID, CostName FROM Cost_tb ORDER BY CostID $$;
+
+CREATE FUNCTION Update_Cost_tree_selected(Selcted boolean DEFAULT NULL, AccID text DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$ UPDATE Cost_tb SET selCost = $1 WHERE CostID = $2 $$;
+
+-- The projects with their tick: 0 ticked, 1 number, 2 name (English name when en).
+CREATE FUNCTION prj_list_selected(lang text DEFAULT NULL) RETURNS TABLE("تحديد" boolean, "الرقم" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(Selcted, false), ProjectID::text,
+           CASE WHEN $1 = 'en' THEN coalesce(nullif(PrjEnName, ''), ProjectName) ELSE ProjectName END
+    FROM Project_gen_tb ORDER BY ProjectID
+$$;
+
+CREATE FUNCTION Update_prj_selected(Selcted boolean DEFAULT NULL, AccID text DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$ UPDATE Project_gen_tb SET Selcted = $1 WHERE ProjectID::text = $2 $$;
