@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 namespace ALTENIX.PL.Account.AccStatment
@@ -35,7 +36,7 @@ namespace ALTENIX.PL.Account.AccStatment
             FormClosed += delegate
             {
                 if (frm == this) frm = null;
-                if (frmMain.get_main.Accstatment == this) frmMain.get_main.Accstatment = null;
+                if (frmMain.frm != null && frmMain.frm.Accstatment == this) frmMain.frm.Accstatment = null;
             };
         }
 
@@ -44,7 +45,7 @@ namespace ALTENIX.PL.Account.AccStatment
             if (stat != 0 || AccID == string.Empty) return false;
             search.txtAccID.Text = AccID;
             search.txtAccName.Text = AccName;
-            btnReload.PerformClick();
+            btnReload_Click(btnReload, EventArgs.Empty);
             return true;
         }
 

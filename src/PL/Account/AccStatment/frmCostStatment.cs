@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -49,14 +50,14 @@ namespace ALTENIX.PL.Account.AccStatment
             FormClosed += delegate
             {
                 if (frm == this) frm = null;
-                if (frmMain.get_main.cstStatment == this) frmMain.get_main.cstStatment = null;
+                if (frmMain.frm != null && frmMain.frm.cstStatment == this) frmMain.frm.cstStatment = null;
             };
         }
 
         protected override bool open_at_once()
         {
             if (stat != 0 || txtCostID.Text == string.Empty) return false;
-            btnReload.PerformClick();
+            btnReload_Click(btnReload, EventArgs.Empty);
             return true;
         }
 

@@ -1,0 +1,90 @@
+// The account reports over journal lines put in the tables: the account statement (frmAccStatmentGen
+// with its search options, through BL.AccStatment.All_Acc_statment_selected) and the trial balance
+// (BL.AccStatment.acc_balance with frmAccBalance's options), through the SQL Server stand-in and
+// PostgreSQL. Needs scripts/db-up.sh first.
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using ALTENIX.BL;
+using ALTENIX.PL.Account.AccStatment;
+using ALTENIX.Properties;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class AccountReportTests
+    {
+        // A main account with a cash and a bank account under it, and three entries between them:
+        // 100 into cash on 5 Jan, 30 out on 10 Feb, 50 in on 1 Mar.
+        static string Journal()
+        {
+            string root = "88" + new Random().Next(100000, 999999);
+            using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
+                ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
+            {
+                con.Open();
+                Action<string, object[]> run = (sql, values) =>
+                {
+                    using (var cmd = new SqlCommand(sql, con))
+                    {
+                        for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                        cmd.ExecuteNonQuery();
+                    }
+                };
+                run("INSERT INTO AccountTree_tb (AccID, AccName, Type, AccRoot) VALUES (@p0, 'حسابات الاختبار', 'حساب عام رئيسي', NULL), "
+                    + "(@p1, 'الصندوق', 'حساب تفصيلي', @p0), (@p2, 'البنك', 'حساب تفصيلي', @p0)", new object[] { root, root + "1", root + "2" });
+                object[][] lines = {
+                    new object[] { "1", 100m, 0m, "2", "2026-01-05" }, new object[] { "2", 0m, 100m, "1", "2026-01-05" },
+                    new object[] { "1", 0m, 30m, "2", "2026-02-10" }, new object[] { "2", 30m, 0m, "1", "2026-02-10" },
+                    new object[] { "1", 50m, 0m, "2", "2026-03-01" }, new object[] { "2", 0m, 50m, "1", "2026-03-01" } };
+                foreach (var l in lines)
+                    run("INSERT INTO AccEntrace (AccID, Debit, Credit, OtherAccID, AccDate, Doc, Deteles) VALUES (@p0, @p1, @p2, @p3, CAST(@p4 AS date), 'EntT', 'قيد اختبار')",
+                        new object[] { root + l[0], l[1], l[2], root + l[3], l[4] });
+            }
+            return root;
+        }
+
+        [Fact]
+        public void StatementStartsWithTheBalanceBroughtForwardAndRunsOn()
+        {
+            string root = Journal();
+            // As a balances report opens it for one account, with the period from 1 Feb.
+            var f = new frmAccStatmentGen { stat = 0, AccID = root + "1", AccName = "الصندوق" };
+            f.search.chkSp.Checked = true;
+            f.search.DtpSpFrom.Value = new DateTime(2026, 2, 1);
+            f.search.DtpSpTo.Value = new DateTime(2026, 12, 31);
+            f.Show();
+            var dt = (DataTable)f.dataGridView1.DataSource;
+            Assert.Equal(new[] { "رصيد سابق", "قيد اختبار", "قيد اختبار" }, dt.Rows.Cast<DataRow>().Select(r => r["البيان"].ToString()));
+            Assert.Equal(new[] { 100m, 70m, 120m }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["الرصيد"])));
+            // Without the balance brought forward the running balance starts from the period's lines.
+            f.chkWithOutLastBalance.Checked = true;
+            dt = new AccStatment().All_Acc_statment_selected(root + "1", f.search.DtpSpFrom.Value, f.search.DtpSpTo.Value, "", "", "", "", "", "", "",
+                DateTime.Today, "", "", "", "", "", "", "", "", "", "", false, false, "", "", true, f.chkWithOutLastBalance.Checked, false, false, false,
+                false, false, false, false, false, false, false, false);
+            Assert.Equal(new[] { -30m, 20m }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["الرصيد"])));
+            f.Close();
+        }
+
+        [Fact]
+        public void TrialBalanceSplitsBroughtForwardMovementAndBalance()
+        {
+            string root = Journal();
+            var mizan = frmAccBalance.get_c_balance;
+            mizan.search.chkSp.Checked = true;
+            mizan.search.chkDate.Checked = false;
+            mizan.search.chkSelectedCost.Checked = false;
+            DataTable dt = new AccStatment().acc_balance(root, new DateTime(2026, 2, 1), new DateTime(2026, 12, 31), "", "", "", "", "", "", "",
+                DateTime.Today, "", "", "", "", "", "", "", "", "", "", false, false, false, true, false, false);
+            // Code, brought forward debit/credit, movement debit/credit, balance debit/credit; the main
+            // account sums the accounts under it.
+            Func<string, decimal[]> row = id => dt.Rows.Cast<DataRow>().Where(r => r[0].ToString() == id)
+                .Select(r => Enumerable.Range(2, 6).Select(c => Convert.ToDecimal(r[c])).ToArray()).Single();
+            Assert.Equal(new[] { 100m, 0m, 50m, 30m, 120m, 0m }, row(root + "1"));
+            Assert.Equal(new[] { 0m, 100m, 30m, 50m, 0m, 120m }, row(root + "2"));
+            Assert.Equal(new[] { 0m, 0m, 80m, 80m, 0m, 0m }, row(root));
+            Assert.Equal("حساب تفصيلي", dt.Rows.Cast<DataRow>().Single(r => r[0].ToString() == root + "1")[9]);
+        }
+    }
+}
