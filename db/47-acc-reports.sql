@@ -243,3 +243,171 @@ $$;
 
 CREATE FUNCTION Update_prj_selected(Selcted boolean DEFAULT NULL, AccID text DEFAULT NULL)
 RETURNS void LANGUAGE sql AS $$ UPDATE Project_gen_tb SET Selcted = $1 WHERE ProjectID::text = $2 $$;
+
+-- ===== Official general journal (frmJornalOffical, frmJornalOfficalOP) =====
+
+-- The detailed journal's lines (journal_reprt, same filters) in date and operation order.
+CREATE FUNCTION journal_reprt_offical(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    Rak text DEFAULT NULL, UserName text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL,
+    Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL,
+    Credit text DEFAULT NULL, prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL,
+    OpMax text DEFAULT NULL, OpMin text DEFAULT NULL, Stor text DEFAULT NULL, StockBook text DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "رقم العملية" numeric, "رمز الحساب" text, "اسم الحساب" text,
+    "مدين" numeric, "دائن" numeric, "البيان" text, "الحساب المقابل" text, "مركز الكلفة" text, "المشروع" text,
+    "المادة" text, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM journal_reprt(AccID => $1, date1 => $2, date2 => $3, Doc => $4, deteles => $5, OtherAccID => $6,
+        month => $7, Rak => $8, prdID => $10, AccBook => $11, Prj => $12, CostID => $13, date => $14, Debit => $15,
+        Credit => $16, prdID1 => $17, deteles1 => $18, Tel => $19, OpMax => $20, OpMin => $21, Stor => $22,
+        StockBook => $23, UserName => $9)
+$$;
+
+-- As journal_reprt_offical, within the journal's operations JournalVocherOPMin..JournalVocherOPMax.
+CREATE FUNCTION journal_reprt_officalOP(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    Rak text DEFAULT NULL, UserName text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL,
+    Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL,
+    Credit text DEFAULT NULL, prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL,
+    OpMax text DEFAULT NULL, OpMin text DEFAULT NULL, Stor text DEFAULT NULL, StockBook text DEFAULT NULL,
+    Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL, chkFreez boolean DEFAULT NULL, Deleted boolean DEFAULT NULL,
+    JournalVocherOPMin integer DEFAULT NULL, JournalVocherOPMax integer DEFAULT NULL, CanceledChic boolean DEFAULT NULL,
+    userName1 text DEFAULT NULL, AddUser boolean DEFAULT NULL, EditUser boolean DEFAULT NULL, deleteUser boolean DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "رقم العملية" numeric, "رمز الحساب" text, "اسم الحساب" text,
+    "مدين" numeric, "دائن" numeric, "البيان" text, "الحساب المقابل" text, "مركز الكلفة" text, "المشروع" text,
+    "المادة" text, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT j.* FROM journal_reprt_offical($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17,
+        $18, $19, $20, $21, $22, $23) j
+    WHERE ($28 IS NULL OR j."رقم العملية" >= $28) AND ($29 IS NULL OR j."رقم العملية" <= $29)
+$$;
+
+-- ===== Multi-year statement (frmMultiYearStatment) =====
+
+-- The account statement over the years this database holds: the period when given, the balance
+-- brought forward when PrevBalance.
+CREATE FUNCTION Multi_year_statement(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    "User" text DEFAULT NULL, Pass text DEFAULT NULL, OpenEnt boolean DEFAULT NULL, dateWithDetales boolean DEFAULT NULL,
+    PrevBalance boolean DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "البيان" text, "مدين" numeric, "دائن" numeric, "الرصيد" numeric,
+    "الحساب المقابل" text, "مركز الكلفة" text, "المشروع" text, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM All_Acc_statment_selected(AccID => $1, date1 => $2, date2 => $3,
+        WB => CASE WHEN coalesce($8, false) THEN '1' ELSE '0' END, UserName => $4, dateWithDetales => $7)
+$$;
+
+-- ===== Current balances (frmCurrentBalance, AccStatment.acc_table) =====
+
+-- Each detail account's balance in the period and filters (Balanced: without the nil ones; onlyDebit /
+-- onlyCredit: the debit / credit balances only; Selected '0': the ticked accounts only): 0 code,
+-- 1 name, 2 balance, 3 the balance of the cheque lines of type ChecqueType (guarantee cheques),
+-- 4 the balance with them, 5 the type.
+CREATE FUNCTION acc_table(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Balanced boolean DEFAULT NULL, onlyDebit boolean DEFAULT NULL,
+    onlyCredit boolean DEFAULT NULL, Remarks text DEFAULT NULL, Reject boolean DEFAULT NULL, "Return" boolean DEFAULT NULL,
+    Shekaya boolean DEFAULT NULL, Remarks2 text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "الرصيد" numeric, "رصيد الشيكات" numeric,
+    "الرصيد بعد الشيكات" numeric, "النوع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT b."رمز الحساب", b."اسم الحساب", b."رصيد مدين" - b."رصيد دائن", b."رصيد شيكات الضمان",
+           b."رصيد مدين" - b."رصيد دائن" + b."رصيد شيكات الضمان", b."النوع"
+    FROM acc_balance(AccID => $1, date1 => $2, date2 => $3, Doc => $4, deteles => $5, OtherAccID => $6, month => $7,
+        prdID => $8, AccBook => $9, Prj => $10, CostID => $11, date => $12, Debit => $13, Credit => $14, prdID1 => $15,
+        deteles1 => $16, Tel => $17, OpMax => $18, OpMin => $19, Stor => $20, Rak => $21, ChecqueType => $22,
+        Selected => $23, StockBook => $24, Balanced1 => $25, Lang => $33) b
+    WHERE (NOT coalesce($26, false) OR b."رصيد مدين" > 0) AND (NOT coalesce($27, false) OR b."رصيد دائن" > 0)
+$$;
+
+-- ===== Cost-centre statement and balances (frmCostStatment, frmCostBalance, frmCostCurrentBalance) =====
+
+-- The journal lines of centre CostRoot and the centres under it (every centre when empty) passing the
+-- filters (the period, up to day date, month, document, details, account AccID, project), after the
+-- balance brought forward when date1 is given and WB is '1', with the running balance.
+CREATE FUNCTION All_cost_statment_selected(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    WB text DEFAULT NULL, "Check" text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL,
+    Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL,
+    Credit text DEFAULT NULL, prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL,
+    OpMax text DEFAULT NULL, OpMin text DEFAULT NULL, Stor text DEFAULT NULL, Rak text DEFAULT NULL,
+    CostRoot text DEFAULT NULL, prjSelected text DEFAULT NULL, StockBook text DEFAULT NULL, Lang text DEFAULT NULL,
+    PrjAsmID integer DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "مركز الكلفة" text, "الحساب" text, "البيان" text, "مدين" numeric,
+    "دائن" numeric, "الرصيد" numeric, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    WITH lines AS (
+        SELECT e.* FROM AccEntrace e
+        WHERE coalesce(e.InRecycle, 'no') <> 'yes' AND coalesce(e.CostID, '') <> ''
+          AND (coalesce($24, '') = '' OR e.CostID IN (SELECT u.CostID FROM cost_and_under($24) u))
+          AND (coalesce($1, '') = '' OR e.AccID = $1)
+          AND (coalesce($12, '') = '' OR e.Project = $12)
+          AND (coalesce($13, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+          AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
+    ), opening AS (
+        SELECT sum(coalesce(l.Debit, 0) - coalesce(l.Credit, 0)) AS bal FROM lines l
+        WHERE $2 IS NOT NULL AND coalesce($8, '1') = '1' AND l.AccDate < $2
+    ), r_all AS (
+        SELECT 0 AS k, $2 AS d, NULL::text AS doc, NULL::text AS cost, NULL::text AS acc, 'رصيد سابق'::text AS det,
+               CASE WHEN o.bal > 0 THEN o.bal ELSE 0 END AS dr, CASE WHEN o.bal < 0 THEN -o.bal ELSE 0 END AS cr,
+               NULL::integer AS id, NULL::numeric AS op
+        FROM opening o WHERE o.bal IS NOT NULL
+        UNION ALL
+        SELECT 1, l.AccDate, l.Doc, c.CostName, a.AccName, l.Deteles, coalesce(l.Debit, 0), coalesce(l.Credit, 0),
+               l.AccEntraceID, l.OP
+        FROM lines l LEFT JOIN Cost_tb c ON c.CostID = l.CostID LEFT JOIN AccountTree_tb a ON a.AccID = l.AccID
+        WHERE ($2 IS NULL OR l.AccDate >= $2) AND ($3 IS NULL OR l.AccDate <= $3) AND ($14 IS NULL OR l.AccDate <= $14)
+          AND (coalesce($7, '') = '' OR extract(month FROM l.AccDate) = $7::integer)
+          AND (coalesce($4, '') = '' OR l.Doc = $4)
+          AND (coalesce($5, '') = '' OR l.Deteles ILIKE '%' || $5 || '%')
+          AND ($9 IS NULL OR l.CostCheck)
+    )
+    SELECT r.d, r.doc, r.cost, r.acc, r.det, r.dr, r.cr, sum(r.dr - r.cr) OVER (ORDER BY r.k, r.d, r.op, r.id), r.id
+    FROM r_all r ORDER BY r.k, r.d, r.op, r.id
+$$;
+
+-- Each centre's debit, credit and balance over its own lines and those of the centres under it, in
+-- the period and filters (Selected '0': the ticked centres only; Balnced: without the nil ones).
+CREATE FUNCTION Cost_balance1(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
+    StockBook text DEFAULT NULL, "SelectedCost " text DEFAULT NULL, prjSelected text DEFAULT NULL,
+    "Balnced " boolean DEFAULT NULL, "Lang " text DEFAULT NULL, PrjAsmID integer DEFAULT NULL,
+    SelectedCost text DEFAULT NULL, Balnced boolean DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("الرمز" text, "مركز الكلفة" text, "مدين" numeric, "دائن" numeric, "الرصيد" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT c.CostID, CASE WHEN coalesce($28, $32) = 'en' THEN coalesce(nullif(c.EnName, ''), c.CostName) ELSE c.CostName END,
+           coalesce(sum(e.Debit), 0), coalesce(sum(e.Credit), 0), coalesce(sum(e.Debit), 0) - coalesce(sum(e.Credit), 0)
+    FROM Cost_tb c
+    LEFT JOIN AccEntrace e ON e.CostID IN (SELECT u.CostID FROM cost_and_under(c.CostID) u)
+         AND coalesce(e.InRecycle, 'no') <> 'yes'
+         AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+         AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+         AND (coalesce($1, '') = '' OR e.AccID = $1)
+         AND (coalesce($10, '') = '' OR e.Project = $10)
+    WHERE (coalesce($23, '1') <> '0' OR coalesce(c.selCost, false))
+    GROUP BY c.CostID, c.CostName, c.EnName
+    HAVING NOT coalesce($27, $31, false) OR coalesce(sum(e.Debit), 0) <> coalesce(sum(e.Credit), 0)
+    ORDER BY c.CostID
+$$;
+
+-- The centres' balances of the current-balances list: 0 code, 1 name, 2 balance, 3 debit, 4 credit.
+CREATE FUNCTION Cost_table(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
+    StockBook text DEFAULT NULL, "SelectedCost " text DEFAULT NULL, prjSelected text DEFAULT NULL,
+    SelectedCost text DEFAULT NULL)
+RETURNS TABLE("الرمز" text, "مركز الكلفة" text, "الرصيد" numeric, "مدين" numeric, "دائن" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT b."الرمز", b."مركز الكلفة", b."الرصيد", b."مدين", b."دائن"
+    FROM Cost_balance1(AccID => $1, date1 => $2, date2 => $3, month => $7, Prj => $10, date => $12, Selected => $23) b
+$$;
