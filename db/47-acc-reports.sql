@@ -411,3 +411,94 @@ LANGUAGE sql STABLE AS $$
     SELECT b."الرمز", b."مركز الكلفة", b."الرصيد", b."مدين", b."دائن"
     FROM Cost_balance1(AccID => $1, date1 => $2, date2 => $3, month => $7, Prj => $10, date => $12, Selected => $23) b
 $$;
+
+-- ===== Aggregate trial balance (frmAccMizanAssembly, frmMizanAsseblyDetels) =====
+
+-- The detail accounts that belong to no aggregate account (group): 0 code, 1 name.
+CREATE FUNCTION chk_acc_asm_empty() RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text)
+LANGUAGE sql STABLE AS $$
+    SELECT AccID, AccName FROM AccountTree_tb WHERE Type = 'حساب تفصيلي' AND coalesce(AccGroup, '') = '' ORDER BY AccID
+$$;
+
+-- The groups in the order frmAccGroup lists them (1: the first group named on the accounts).
+CREATE FUNCTION acc_groups() RETURNS TABLE(n bigint, grp text)
+LANGUAGE sql STABLE AS $$
+    SELECT row_number() OVER (ORDER BY g), g FROM (SELECT DISTINCT AccGroup AS g FROM AccountTree_tb WHERE coalesce(AccGroup, '') <> '') t
+$$;
+
+-- The trial balance (acc_balance, same filters) summed by aggregate account: 0 number, 1 aggregate
+-- account, 2/3 brought forward, 4/5 movement, 6/7 balance, 8 the group; AccGroup (a number from
+-- frmAccGroup, empty or 0: every group) keeps one.
+CREATE FUNCTION acc_Mizan_Accembly(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
+    StockBook text DEFAULT NULL, UserName text DEFAULT NULL, AccGroup text DEFAULT NULL)
+RETURNS TABLE("الرقم" bigint, "الحساب التجميعي" text, "مدين سابق" numeric, "دائن سابق" numeric,
+    "حركة مدينة" numeric, "حركة دائنة" numeric, "رصيد مدين" numeric, "رصيد دائن" numeric, "المجموعة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT g.n, g.grp, sum(b."مدين سابق"), sum(b."دائن سابق"), sum(b."حركة مدينة"), sum(b."حركة دائنة"),
+           CASE WHEN sum(b."رصيد مدين" - b."رصيد دائن") > 0 THEN sum(b."رصيد مدين" - b."رصيد دائن") ELSE 0 END,
+           CASE WHEN sum(b."رصيد مدين" - b."رصيد دائن") < 0 THEN -sum(b."رصيد مدين" - b."رصيد دائن") ELSE 0 END, g.grp
+    FROM acc_balance(AccID => $1, date1 => $2, date2 => $3, Doc => $4, deteles => $5, OtherAccID => $6, month => $7,
+        prdID => $8, AccBook => $9, Prj => $10, CostID => $11, date => $12, Debit => $13, Credit => $14, prdID1 => $15,
+        deteles1 => $16, Tel => $17, OpMax => $18, OpMin => $19, Stor => $20, Rak => $21, ChecqueType => $22,
+        Selected => $23, StockBook => $24, UserName => $25) b
+    JOIN AccountTree_tb a ON a.AccID = b."رمز الحساب"
+    JOIN acc_groups() g ON g.grp = a.AccGroup
+    WHERE coalesce(nullif($26, ''), '0') = '0' OR g.n = $26::bigint
+    GROUP BY g.n, g.grp ORDER BY g.n
+$$;
+
+-- The accounts of aggregate account AccGroup with their trial-balance figures (the whole journal;
+-- Selected '0': the ticked accounts only).
+CREATE FUNCTION Mizan_assembly_deteles(Selected text DEFAULT NULL, UserName text DEFAULT NULL, AccGroup text DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "مدين سابق" numeric, "دائن سابق" numeric,
+    "حركة مدينة" numeric, "حركة دائنة" numeric, "رصيد مدين" numeric, "رصيد دائن" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT b."رمز الحساب", b."اسم الحساب", b."مدين سابق", b."دائن سابق", b."حركة مدينة", b."حركة دائنة",
+           b."رصيد مدين", b."رصيد دائن"
+    FROM acc_balance(Selected => $1, UserName => $2) b JOIN AccountTree_tb a ON a.AccID = b."رمز الحساب"
+    WHERE a.AccGroup = $3
+$$;
+
+-- ===== Monthly account movements (frmMonthlyBalance, AccStatment.MonthlyBalance) =====
+
+-- Each detail account's debit (DebitCredit) or credit movements month by month in the filters of
+-- acc_balance: 0 code, 1 name, 2..13 January..December, 14 the total.
+CREATE FUNCTION MonthlyBalance(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, StockBook text DEFAULT NULL, UserName text DEFAULT NULL,
+    lang text DEFAULT NULL, DebitCredit boolean DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "1" numeric, "2" numeric, "3" numeric, "4" numeric,
+    "5" numeric, "6" numeric, "7" numeric, "8" numeric, "9" numeric, "10" numeric, "11" numeric, "12" numeric,
+    "المجموع" numeric)
+LANGUAGE sql STABLE AS $$
+    WITH m AS (
+        SELECT e.AccID, extract(month FROM e.AccDate)::int AS mo,
+               CASE WHEN coalesce($25, true) THEN coalesce(e.Debit, 0) ELSE coalesce(e.Credit, 0) END AS amt
+        FROM AccEntrace e
+        WHERE coalesce(e.InRecycle, 'no') <> 'yes'
+          AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+          AND (coalesce($4, '') = '' OR e.Doc = $4)
+          AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+          AND (coalesce($10, '') = '' OR e.Project = $10)
+          AND (coalesce($11, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+    )
+    SELECT a.AccID, CASE WHEN $24 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END,
+           sum(amt) FILTER (WHERE mo = 1), sum(amt) FILTER (WHERE mo = 2), sum(amt) FILTER (WHERE mo = 3),
+           sum(amt) FILTER (WHERE mo = 4), sum(amt) FILTER (WHERE mo = 5), sum(amt) FILTER (WHERE mo = 6),
+           sum(amt) FILTER (WHERE mo = 7), sum(amt) FILTER (WHERE mo = 8), sum(amt) FILTER (WHERE mo = 9),
+           sum(amt) FILTER (WHERE mo = 10), sum(amt) FILTER (WHERE mo = 11), sum(amt) FILTER (WHERE mo = 12), sum(amt)
+    FROM AccountTree_tb a JOIN m ON m.AccID = a.AccID
+    WHERE a.Type = 'حساب تفصيلي'
+      AND (coalesce($1, '') = '' OR CASE WHEN coalesce($6, '') = '' THEN a.AccID IN (SELECT u.AccID FROM acc_and_under($1) u)
+                                        ELSE a.AccID BETWEEN $1 AND $6 END)
+      AND NOT coalesce($23 = ANY (string_to_array(a.userBlocked, ',')), false)
+    GROUP BY a.AccID, a.AccName, a.EnName HAVING sum(amt) <> 0 ORDER BY a.AccID
+$$;
