@@ -502,3 +502,40 @@ LANGUAGE sql STABLE AS $$
       AND NOT coalesce($23 = ANY (string_to_array(a.userBlocked, ',')), false)
     GROUP BY a.AccID, a.AccName, a.EnName HAVING sum(amt) <> 0 ORDER BY a.AccID
 $$;
+
+-- ===== Analytical account statement (frmAccStatement_prd, AccStatment.AccStatement_prd) =====
+
+-- The lines of account AccID and the accounts under it with their items, in the filters given
+-- (period, up to day date, month, document, details, item prdID to prdID1, book, project, store,
+-- operations): 0 account, 1 date, 2 document, 3 details, 4 item, 5 debit, 6 credit, 7 running
+-- balance, 8 quantity, 9 price.
+CREATE FUNCTION AccStatement_prd(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, month text DEFAULT NULL, prdID text DEFAULT NULL,
+    AccBook text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    StockBook text DEFAULT NULL, PRJ text DEFAULT NULL, Stor text DEFAULT NULL)
+RETURNS TABLE("الحساب" text, "التاريخ" date, "المستند" text, "البيان" text, "المادة" text, "مدين" numeric,
+    "دائن" numeric, "الرصيد" numeric, "الكمية" numeric, "السعر" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT a.AccName, e.AccDate, e.Doc, e.Deteles, coalesce(p.ProductName, e.PrdID), e.Debit, e.Credit,
+           sum(coalesce(e.Debit, 0) - coalesce(e.Credit, 0)) OVER (ORDER BY e.AccDate, e.OP, e.AccEntraceID),
+           nullif(e.Qty1, 0), nullif(e.Price1, 0)
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE coalesce(e.InRecycle, 'no') <> 'yes'
+      AND e.AccID IN (SELECT u.AccID FROM acc_and_under(coalesce($1, '')) u)
+      AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($9 IS NULL OR e.AccDate <= $9)
+      AND (coalesce($6, '') = '' OR extract(month FROM e.AccDate) = $6::integer)
+      AND (coalesce($4, '') = '' OR e.Doc = $4)
+      AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+      AND (coalesce($13, '') = '' OR e.Deteles ILIKE '%' || $13 || '%')
+      AND (coalesce($7, '') = '' OR CASE WHEN coalesce($12, '') = '' THEN e.PrdID = $7 ELSE e.PrdID BETWEEN $7 AND $12 END)
+      AND (coalesce($8, '') = '' OR e.AccBook = $8)
+      AND (coalesce($16, '') = '' OR e.StockBook = $16)
+      AND (coalesce($17, '') = '' OR e.Project = $17)
+      AND (coalesce($18, '') = '' OR e.Stor = $18)
+      AND (coalesce($10, '') = '' OR e.Debit = $10::numeric)
+      AND (coalesce($11, '') = '' OR e.Credit = $11::numeric)
+      AND (coalesce($15, '') = '' OR e.OP >= $15::numeric) AND (coalesce($14, '') = '' OR e.OP <= $14::numeric)
+      AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
+    ORDER BY e.AccDate, e.OP, e.AccEntraceID
+$$;
