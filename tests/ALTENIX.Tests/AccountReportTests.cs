@@ -1,7 +1,7 @@
 // The account reports over journal lines put in the tables: the account statement (frmAccStatmentGen
 // with its search options, through BL.AccStatment.All_Acc_statment_selected) and the trial balance
-// (BL.AccStatment.acc_balance with frmAccBalance's options), through the SQL Server stand-in and
-// PostgreSQL. Needs scripts/db-up.sh first.
+// (BL.AccStatment.acc_balance with frmAccBalance's options) and the current balances (acc_table with
+// frmCurrentBalance's), through the SQL Server stand-in and PostgreSQL. Needs scripts/db-up.sh first.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -85,6 +85,19 @@ namespace ALTENIX.Tests
             Assert.Equal(new[] { 0m, 100m, 30m, 50m, 0m, 120m }, row(root + "2"));
             Assert.Equal(new[] { 0m, 0m, 80m, 80m, 0m, 0m }, row(root));
             Assert.Equal("حساب تفصيلي", dt.Rows.Cast<DataRow>().Single(r => r[0].ToString() == root + "1")[9]);
+        }
+
+        [Fact]
+        public void CurrentBalancesKeepOnlyTheDebitBalancesWhenAsked()
+        {
+            string root = Journal();
+            var current = frmCurrentBalance.get_c_balance;
+            current.search.chkSp.Checked = current.search.chkDate.Checked = current.search.chkSelectedCost.Checked = false;
+            Func<bool, string[]> balances = onlyDebit => new AccStatment().acc_table(root, DateTime.Today, DateTime.Today, "", "", "", "", "", "",
+                "", DateTime.Today, "", "", "", "", "", "", "", "", "", "", false, onlyDebit, false, "", false, false, false, "")
+                .Rows.Cast<DataRow>().Select(r => r[0] + "=" + Convert.ToDecimal(r[2]).ToString("0")).ToArray();
+            Assert.Equal(new[] { root + "1=120", root + "2=-120" }, balances(false));
+            Assert.Equal(new[] { root + "1=120" }, balances(true));
         }
     }
 }
