@@ -423,7 +423,7 @@ $$;
 -- The groups in the order frmAccGroup lists them (1: the first group named on the accounts).
 CREATE FUNCTION acc_groups() RETURNS TABLE(n bigint, grp text)
 LANGUAGE sql STABLE AS $$
-    SELECT row_number() OVER (ORDER BY g), g FROM (SELECT DISTINCT AccGroup AS g FROM AccountTree_tb WHERE coalesce(AccGroup, '') <> '') t
+    SELECT row_number() OVER (ORDER BY g COLLATE "C"), g FROM (SELECT DISTINCT AccGroup AS g FROM AccountTree_tb WHERE coalesce(AccGroup, '') <> '') t
 $$;
 
 -- The trial balance (acc_balance, same filters) summed by aggregate account: 0 number, 1 aggregate

@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Linq;
 
 namespace ALTENIX.PL.Account.AccStatment
 {
@@ -17,11 +19,11 @@ namespace ALTENIX.PL.Account.AccStatment
             groups.Columns.Add("المجموعة");
             groups.Rows.Add("");
             DataTable acc = new BL.AccStatment().acc_list_selected("");
+            // In the database's order (code points), as acc_Mizan_Accembly numbers them.
             if (acc.Columns.Contains("AccGroup"))
-            {
-                DataView v = new DataView(acc, "AccGroup IS NOT NULL AND AccGroup <> ''", "AccGroup", DataViewRowState.CurrentRows);
-                foreach (DataRow r in v.ToTable(true, "AccGroup").Rows) groups.Rows.Add(r[0]);
-            }
+                foreach (string g in acc.AsEnumerable().Select(r => r["AccGroup"].ToString()).Where(g => g != string.Empty)
+                    .Distinct().OrderBy(g => g, StringComparer.Ordinal))
+                    groups.Rows.Add(g);
             dataGridView1.DataSource = groups;
         }
     }
