@@ -98,12 +98,12 @@ $$;
 -- does (entvoucher): a header in Ent_tb (db/42-documents.sql, hence plpgsql: the table comes later)
 -- and its lines in AccEntrace, tied by Doc, under one operation number (OP).
 
--- The journal voucher's id: Doc's own, else the next one (column 0).
+-- The next journal voucher id (column 0): the voucher's form asks for it while the voucher it
+-- leaves is still shown, so the id of that Doc is not the answer.
 CREATE FUNCTION get_last_entID(Doc text DEFAULT NULL) RETURNS TABLE("EntID" integer)
 LANGUAGE plpgsql STABLE AS $$
 BEGIN
-    RETURN QUERY SELECT coalesce((SELECT e.ID FROM Ent_tb e WHERE e.Doc = $1 LIMIT 1), (SELECT max(e.ID) FROM Ent_tb e), 0)
-        + CASE WHEN EXISTS (SELECT 1 FROM Ent_tb e WHERE e.Doc = $1) THEN 0 ELSE 1 END;
+    RETURN QUERY SELECT coalesce(max(e.ID), 0) + 1 FROM Ent_tb e;
 END $$;
 
 -- The next number in journal voucher book EntBookNo (column 0): 1 for an empty book (the caller

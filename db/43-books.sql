@@ -383,9 +383,15 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DelyIn_tb', $1) $$;
 CREATE FUNCTION get_last_dely_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Dely_tb', $1) $$;
+-- The journal vouchers of a book, as the voucher's form reads them: 0 number, 1 date, 2 remarks,
+-- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial.
 CREATE FUNCTION get_last_ent_no(EntBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Ent_tb', $1) $$;
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
+    StartNo text, ID integer, Sno text)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno FROM Ent_tb
+    WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
 CREATE FUNCTION get_last_pay_not_no(PayNotBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PayNot_tb', $1) $$;

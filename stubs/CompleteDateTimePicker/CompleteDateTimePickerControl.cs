@@ -48,6 +48,14 @@ namespace CompleteDateTimePicker
             set { base.Value = Clamp(value < MinimumDateTime ? DateTime.Now : value, base.MinDate, base.MaxDate); }
         }
 
+        // Text is read as a date in the current culture, as .NET's DateTimePicker does (Mono's
+        // parses it only in the exact display format, so a date's own ToString() fails there).
+        public override string Text
+        {
+            get { return base.Text; }
+            set { if (string.IsNullOrEmpty(value)) Value = DateTime.Now; else Value = DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); }
+        }
+
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
         public Color BorderColor { get; set; }

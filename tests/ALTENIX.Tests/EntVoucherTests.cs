@@ -1,0 +1,88 @@
+// The journal voucher (frmEntVoucher1), driven through its own buttons: a voucher made with two lines
+// is saved and posted, found again by moving back to it, edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Voucher;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class EntVoucherTests : IDisposable
+    {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public EntVoucherTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void AVoucherWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ent1', 'صندوق', 'فرعي'), ('ent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("1", 4, "قيود اختبار", 1);
+            new Gen().loadCard();   // the cards the program caches at login
+
+            var ent = new frmEntVoucher1();
+            ent.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ent, "DGV_voucher");
+
+            Click(ent, "btnNew");
+            string doc = ent.txtDoc.Text;
+            grid.Rows[0].Cells[1].Value = 100m; grid.Rows[0].Cells[3].Value = "ent1"; grid.Rows[0].Cells[5].Value = "قبض";
+            grid.Rows[1].Cells[2].Value = 100m; grid.Rows[1].Cells[3].Value = "ent2";
+            Click(ent, "btnSave");
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM Ent_tb WHERE Doc = '{doc}'"));
+            Assert.Equal("ent1 100 0,ent2 0 100", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
+
+            // A second voucher saved, then back to the first.
+            Click(ent, "btnNew");
+            Assert.NotEqual(doc, ent.txtDoc.Text);
+            grid.Rows[0].Cells[1].Value = 50m; grid.Rows[0].Cells[3].Value = "ent2";
+            grid.Rows[1].Cells[2].Value = 50m; grid.Rows[1].Cells[3].Value = "ent1";
+            Click(ent, "btnSave");
+            Click(ent, "btnBack");
+            Assert.Equal(doc, ent.txtDoc.Text);
+            Assert.Equal("ent1", grid.Rows[0].Cells[3].Value);
+            Assert.Equal("ent2", grid.Rows[1].Cells[3].Value);
+
+            // Edited: the amounts become 250 (the posted voucher is unposted first, then posted again).
+            Click(ent, "btnEdit");
+            grid.Rows[0].Cells[1].Value = 250m;
+            grid.Rows[1].Cells[2].Value = 250m;
+            Click(ent, "btnSave");
+            Assert.Equal(500m, Convert.ToDecimal(Sql($"SELECT sum(Debit + Credit) FROM AccEntrace WHERE Doc = '{doc}' AND coalesce(InRecycle, 'no') = 'no'")));
+
+            Click(ent, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM Ent_tb WHERE Doc = '{doc}'"));
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
+            ent.Close();
+        }
+    }
+}
