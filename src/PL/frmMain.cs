@@ -58,6 +58,7 @@ namespace ALTENIX.PL
         public Account.AccStatment.frmTaxList tax;
         public Account.AccStatment.frmJournalReprt journal;
         public Voucher.frmEntVoucher1 EntVoucher;
+        public Voucher.chash cash;
 
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
@@ -98,6 +99,7 @@ namespace ALTENIX.PL
             بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
             اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
+            يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
