@@ -33,6 +33,18 @@ CREATE TABLE VoucherBarcode_tb (Doc text PRIMARY KEY, BarCode text UNIQUE);
 CREATE TABLE CrnAccIDSeting_tb (ID integer PRIMARY KEY DEFAULT 1, AccID text, Detales text, BookNo integer);
 INSERT INTO CrnAccIDSeting_tb (ID) VALUES (1);
 
+-- The cash journal's settings per book (get_chash_option / update_cash_option), the day its daily
+-- numbering counts from (add_cash_date), and the cash journal each line belongs to: a line's Doc is its
+-- own key (the journal's Doc, number, line and book), so the lines carry their journal's id.
+CREATE TABLE CashOption_tb (
+    BookNo integer PRIMARY KEY,
+    Documnt text, CashInc integer, CostHide boolean, PrjHide boolean, Doc boolean, TaxID text, Tax text,
+    DayDate integer, RdbInc boolean, chkTaxType boolean, chkPrdType boolean, chkLoc boolean, chkTaxNo boolean,
+    StartNo integer, chkAddTax boolean, CashAccID text, chkCrn boolean
+);
+CREATE TABLE CashDate_tb (CashDate date);
+ALTER TABLE AccEntrace ADD COLUMN chachID integer;
+
 -- ===== Journal voucher =====
 
 -- A journal voucher's lines (Doc is the voucher's id, as the form sends txtLastIntID), in the
@@ -251,3 +263,140 @@ LANGUAGE sql STABLE AS $$
 $$;
 CREATE FUNCTION UpdateCrnAccIDSeting(AccID text DEFAULT NULL, Detales text DEFAULT NULL, BookNo integer DEFAULT NULL)
 RETURNS void LANGUAGE sql AS $$ UPDATE CrnAccIDSeting_tb SET AccID = $1, Detales = $2, BookNo = $3 $$;
+
+-- ===== Cash journal =====
+
+-- The next cash journal id (column 0) and the next number in book CashBook (column 0).
+CREATE FUNCTION get_last_cach_ID() RETURNS TABLE(CachID integer)
+LANGUAGE plpgsql STABLE AS $$ BEGIN RETURN QUERY SELECT coalesce(max(h.ID), 0) + 1 FROM Cash_tb h; END $$;
+CREATE FUNCTION get_cach_no(CashBook integer DEFAULT NULL) RETURNS TABLE(CashNo integer)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(max(h.VoucherNo), coalesce((SELECT o.StartNo FROM CashOption_tb o WHERE o.BookNo = $1), 1) - 1) + 1
+    FROM Cash_tb h WHERE h.BookNo = $1;
+END $$;
+
+-- A cash journal's header, saved when New is pressed, and as saved again.
+CREATE FUNCTION add_cach_no(CachID integer DEFAULT NULL, CachDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    post text DEFAULT NULL, Doc text DEFAULT NULL, Inrecycle text DEFAULT NULL, CashNo integer DEFAULT NULL,
+    CashBook integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Cash_tb (ID, VoucherDate, Remarks, Post, Doc, InRecycle, VoucherNo, BookNo)
+    VALUES ($1, $2, trim($3), coalesce($4, 'غير مرحل'), $5, coalesce($6, 'no'), $7, $8)
+$$;
+CREATE FUNCTION update_cash_no(CachDate date DEFAULT NULL, Remarks text DEFAULT NULL, Doc text DEFAULT NULL,
+    cashID text DEFAULT NULL, AccID text DEFAULT NULL, CashBook integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Cash_tb SET VoucherDate = $1, Remarks = trim($2), Doc = $3, AccID = $5, BookNo = $6 WHERE ID::text = $4
+$$;
+
+-- The journals of book CashBook: 0 id, 1 number, 2 Doc, 3 date, 4 remarks, 5 book, 6 book name,
+-- 7 first number, 8 posting state, 9 serial, 10 cash account, 11 its name, 12 the book as shown.
+CREATE FUNCTION get_last_cash_no(CashBook integer DEFAULT NULL)
+RETURNS TABLE(ID integer, "الرقم" integer, Doc text, "التاريخ" date, "البيان" text, BookNo integer, BookName text,
+    StartNo text, "الحالة" text, Sno text, AccID text, AccName text, "الدفتر" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.ID, h.VoucherNo, h.Doc, h.VoucherDate, h.Remarks, h.BookNo, b.BookName, b.StartNo, h.Post, h.Sno,
+        h.AccID, a.AccName, 'دفتر :' || h.BookNo || coalesce(' - ' || b.BookName, '')
+    FROM Cash_tb h
+    LEFT JOIN Book_tb b ON b.Voucher = '24' AND b.BookNo = h.BookNo
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- A journal's lines as entered (not the cash account's counter lines), all text as the grid edits
+-- them: 0 row, 1 debit, 2 credit, 3 account, 4 its name, 5 detail, 6 the line's Doc, 7 cost centre,
+-- 8 its name, 9 project, 10 tax type, 11 item type, 12 origin, 13 tax number, 14 currency, 15 rate,
+-- 16 currency debit, 17 currency credit.
+CREATE FUNCTION get_last_cash_deteles(cashID text DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text, "المستند" text,
+    "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "نوع الضريبة" text, "نوع المادة" text, "المنشأ" text,
+    "الرقم الضريبي" text, "العملة" text, "سعر الصرف" text, "مدين بالعملة" text, "دائن بالعملة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.CashOrder, e.AccEntraceID))::text, nullif(e.Debit, 0)::text,
+        nullif(e.Credit, 0)::text, e.AccID, a.AccName, e.Deteles, e.Doc, e.CostID, c.CostName, e.Project, e.TaxType,
+        CASE e.PrdTyp WHEN '1' THEN 'سلعة' WHEN '2' THEN 'خدمة' ELSE e.PrdTyp END,
+        coalesce(o.Origin, e.LoacalizationInEnt), e.TaxNo, e.CurrencyID, e.CurrenctEq::text, e.DebitCurrency::text,
+        e.CreditCurrency::text
+    FROM AccEntrace e
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = e.LoacalizationInEnt
+    WHERE e.chachID::text = $1 AND coalesce(e.cash, 'no') = 'no' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.CashOrder, e.AccEntraceID
+$$;
+
+-- A journal line, or the cash account's counter line (cash 'yes').
+CREATE FUNCTION add_cash_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    "chachID " integer DEFAULT NULL, inrecycle text DEFAULT NULL, "cash_no " integer DEFAULT NULL, cash text DEFAULT NULL,
+    "CashOrder " integer DEFAULT NULL, OtherAccID text DEFAULT NULL, CostID text DEFAULT NULL, Project text DEFAULT NULL,
+    OP text DEFAULT NULL, TaxType text DEFAULT NULL, PrdTyp text DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL,
+    TaxNo text DEFAULT NULL, AccBook text DEFAULT NULL, CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL,
+    CreditCurrency numeric DEFAULT NULL, CurrenctEq numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, chachID, InRecycle, cash_no, cash, CashOrder,
+        OtherAccID, CostID, Project, OP, TaxType, PrdTyp, LoacalizationInEnt, TaxNo, AccBook, CurrencyID, DebitCurrency,
+        CreditCurrency, CurrenctEq)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($9, 'no'), $10, $11, $12, $13,
+        nullif($14, ''), nullif($15, ''), nullif($16, '')::numeric, $17, $18, coalesce(nullif($19, ''), '1'), $20, $21, $22,
+        coalesce($23, 0), coalesce($24, 0), $25)
+$$;
+
+-- Rewriting a journal's lines; deleting a journal (its header and lines to the recycle bin).
+CREATE FUNCTION delete_cash_for_update(cashID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE chachID = $1 $$;
+CREATE FUNCTION delete_cash_ID(CachID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET InRecycle = 'yes' WHERE chachID = $1;
+    UPDATE Cash_tb SET InRecycle = 'yes' WHERE ID = $1;
+$$;
+
+-- Posting state of a journal and of its lines.
+CREATE FUNCTION post_cash_no(CashID text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Cash_tb SET Post = $2 WHERE ID::text = $1 $$;
+CREATE FUNCTION post_cash_deteles(cashID text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE chachID::text = $1 $$;
+
+-- The operation number a journal's lines have (no row when none) and their journal operation.
+CREATE FUNCTION Chech_op_exist_cash(Doc text DEFAULT NULL) RETURNS TABLE("OP" numeric)
+LANGUAGE sql STABLE AS $$ SELECT OP FROM AccEntrace WHERE chachID::text = $1 AND OP IS NOT NULL LIMIT 1 $$;
+CREATE FUNCTION getCurrentJournalVocherOPCash(cash_ID integer DEFAULT NULL) RETURNS TABLE(JournalVocherOP integer)
+LANGUAGE sql STABLE AS $$
+    SELECT e.JournalVocherOP FROM AccEntrace e WHERE e.chachID = $1 AND e.JournalVocherOP IS NOT NULL LIMIT 1
+$$;
+
+-- The day the daily numbering counts from (column 0; NULL when none).
+CREATE FUNCTION add_cash_date(date date DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM CashDate_tb; INSERT INTO CashDate_tb VALUES ($1); $$;
+CREATE FUNCTION delete_cash_date() RETURNS void LANGUAGE sql AS $$ DELETE FROM CashDate_tb $$;
+CREATE FUNCTION get_cash_date() RETURNS TABLE(CashDate date)
+LANGUAGE sql STABLE AS $$ SELECT (SELECT max(d.CashDate) FROM CashDate_tb d) $$;
+
+-- The book's settings: 0 book, 1 document name, 2 days per number, 3-5 hidden columns, 6 tax account,
+-- 7 its name, 8 tax rate, 9 numbered by day, 10 operation, 11-14 tax columns, 15 first number,
+-- 16 add tax, 17 cash account, 18 its name, 19 currencies.
+CREATE FUNCTION get_chash_option(CashBook integer DEFAULT NULL)
+RETURNS TABLE(BookNo integer, Documnt text, CashInc integer, CostHide boolean, PrjHide boolean, Doc boolean, TaxID text,
+    TaxName text, Tax text, RdbInc boolean, DayDate integer, chkTaxType boolean, chkPrdType boolean, chkLoc boolean,
+    chkTaxNo boolean, StartNo integer, chkAddTax boolean, CashAccID text, CashAccName text, chkCrn boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.BookNo, o.Documnt, o.CashInc, o.CostHide, o.PrjHide, o.Doc, o.TaxID, t.AccName, o.Tax, o.RdbInc, o.DayDate,
+        o.chkTaxType, o.chkPrdType, o.chkLoc, o.chkTaxNo, o.StartNo, o.chkAddTax, o.CashAccID, c.AccName, o.chkCrn
+    FROM CashOption_tb o
+    LEFT JOIN AccountTree_tb t ON t.AccID = o.TaxID
+    LEFT JOIN AccountTree_tb c ON c.AccID = o.CashAccID
+    WHERE o.BookNo = $1
+$$;
+CREATE FUNCTION update_cash_option(Documnt text DEFAULT NULL, CashInc integer DEFAULT NULL, CostHide boolean DEFAULT NULL,
+    PrjHide boolean DEFAULT NULL, Doc boolean DEFAULT NULL, TaxID text DEFAULT NULL, Tax text DEFAULT NULL,
+    DayDate integer DEFAULT NULL, RdbInc boolean DEFAULT NULL, chkTaxType boolean DEFAULT NULL, chkPrdType boolean DEFAULT NULL,
+    chkLoc boolean DEFAULT NULL, chkTaxNo boolean DEFAULT NULL, StartNo integer DEFAULT NULL, chkAddTax boolean DEFAULT NULL,
+    CashAccID text DEFAULT NULL, BookNo integer DEFAULT NULL, chkCrn boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO CashOption_tb VALUES ($17, $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $18)
+    ON CONFLICT (BookNo) DO UPDATE SET Documnt = $1, CashInc = $2, CostHide = $3, PrjHide = $4, Doc = $5, TaxID = $6,
+        Tax = $7, DayDate = $8, RdbInc = $9, chkTaxType = $10, chkPrdType = $11, chkLoc = $12, chkTaxNo = $13,
+        StartNo = $14, chkAddTax = $15, CashAccID = $16, chkCrn = $18
+$$;
