@@ -93,7 +93,7 @@ CREATE TABLE CrnSales_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc))
 CREATE TABLE ChequeIn_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cheques in (add_checqueINNo_no)
 CREATE TABLE ChequeOut_tb  (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cheques out (add_checqueOutNo_no)
 CREATE TABLE OpenChic_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- opening cheques (add_open_Chic_no)
-CREATE TABLE Cash_tb       (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cash journal (add_cach_no: CachID, CashNo, CashBook)
+CREATE TABLE Cash_tb       (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (ID));   -- cash journal (add_cach_no: CachID, CashNo, CashBook; the journals of a day share their Doc)
 
 -- Project payment (AddPrjPayment / UpdatePrjPayment, txtX sent as X; lines: AccEntrace with IsPrjPaymentTable).
 CREATE TABLE PrjPayment_tb (

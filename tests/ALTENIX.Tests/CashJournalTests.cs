@@ -1,5 +1,5 @@
 // The cash journal (chash), driven through its own buttons: a journal with two lines against the cash
-// account is saved, found again by moving back to it, edited and deleted.
+// account is saved, found again by moving back to it, edited; the book's last journal is deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -64,6 +64,7 @@ namespace ALTENIX.Tests
             Assert.Equal("ent1 0 100,ent1 40 0,ent2 100 0,ent3 0 40", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID, Debit) FROM AccEntrace WHERE chachID = {first}"));
 
             Click(cash, "btnNew");
+            string second = id.Text;
             Get<TextBox>(cash, "txtAccID").Text = "ent1";
             grid.Rows[0].Cells[1].Value = "5"; grid.Rows[0].Cells[3].Value = "ent3";
             Click(cash, "btnSave");
@@ -76,8 +77,12 @@ namespace ALTENIX.Tests
             Click(cash, "btnSave");
             Assert.Equal(220m, Convert.ToDecimal(Sql($"SELECT sum(Debit + Credit) FROM AccEntrace WHERE chachID = {first}")));
 
+            // Only the book's last journal can be deleted.
+            Click(cash, "btnNext");
+            Assert.Equal(second, id.Text);
             Click(cash, "btnDelete");
-            Assert.Equal("yes", Sql($"SELECT InRecycle FROM Cash_tb WHERE ID = {first}"));
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM Cash_tb WHERE ID = {second}"));
+            Assert.Equal("no", Sql($"SELECT InRecycle FROM Cash_tb WHERE ID = {first}"));
             cash.Close();
         }
     }
