@@ -62,6 +62,8 @@ namespace ALTENIX.PL
 
         // Stock › cards: each wired by the frmMain piece that comes into the build with its form.
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
+        public Voucher.frmEntVoucher1 EntVoucher;
+        public Voucher.chash cash;
 
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");
@@ -113,6 +115,8 @@ namespace ALTENIX.PL
             استعراضالشيكاتالمؤجلةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAllCheque.get_statment); };
             كشفحركةمركزكلفةToolStripMenuItem.Click += delegate { if (cstStatment != null) cstStatment.Close(); frmSearchOption.frm = null; cstStatment = new Account.AccStatment.frmCostStatment(); open(cstStatment); };
             أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
+            سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
+            يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
