@@ -94,6 +94,8 @@ CREATE TABLE ChequeIn_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc))
 CREATE TABLE ChequeOut_tb  (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- cheques out (add_checqueOutNo_no)
 CREATE TABLE OpenChic_tb   (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (Doc));  -- opening cheques (add_open_Chic_no)
 CREATE TABLE Cash_tb       (LIKE DocHeader_tpl INCLUDING ALL, PRIMARY KEY (ID));   -- cash journal (add_cach_no: CachID, CashNo, CashBook; the journals of a day share their Doc)
+-- A cash journal's lines carry its id (each line has a Doc of its own).
+ALTER TABLE AccEntrace ADD COLUMN chachID integer;
 
 -- Project payment (AddPrjPayment / UpdatePrjPayment, txtX sent as X; lines: AccEntrace with IsPrjPaymentTable).
 CREATE TABLE PrjPayment_tb (

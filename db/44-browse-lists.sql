@@ -395,7 +395,7 @@ LANGUAGE sql STABLE AS $$
     SELECT a.Debit, a.Credit, a.AccID, t.AccName, a.Deteles, a.AccDate, a.Doc, h.BookNo, a.Project, a.CostID,
            coalesce(a.AlCashCheck, false), a.AccEntraceID
     FROM Cash_tb h
-    JOIN AccEntrace a ON a.Doc = h.Doc AND coalesce(a.InRecycle, 'no') <> 'yes'
+    JOIN AccEntrace a ON a.chachID = h.ID AND coalesce(a.InRecycle, 'no') <> 'yes'
     LEFT JOIN AccountTree_tb t ON t.AccID = a.AccID
     WHERE coalesce(h.InRecycle, 'no') <> 'yes'
       AND doc_list_match(h.BookNo, NULL, a.AccDate, h.Post, $19, $2, $3, $7, NULL, NULL, $17, $18, false)

@@ -43,7 +43,6 @@ CREATE TABLE CashOption_tb (
     StartNo integer, chkAddTax boolean, CashAccID text, chkCrn boolean
 );
 CREATE TABLE CashDate_tb (CashDate date);
-ALTER TABLE AccEntrace ADD COLUMN chachID integer;
 
 -- ===== Journal voucher =====
 
