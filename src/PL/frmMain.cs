@@ -64,6 +64,7 @@ namespace ALTENIX.PL
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
         public Voucher.frmEntVoucher1 EntVoucher;
         public Voucher.chash cash;
+        public Voucher.ChicOut ChicOut;
 
         // The administrator's tools, which have no permission flag of their own.
         ToolStripMenuItem Admin = new ToolStripMenuItem("ادارة النظام");

@@ -578,7 +578,7 @@ namespace ALTENIX.PL.Voucher
 
         private void button1_Click(object sender, EventArgs e)
         {
-            PL.Voucher.frmGetAttachVoucher frm = new PL.Voucher.frmGetAttachVoucher();
+            PL.frmGetAttachVoucher frm = new PL.frmGetAttachVoucher();
             frm.doc = txtDoc.Text; frm.lblVoucher.Text = "المرفقات الخاصة بالسند " + txtDoc.Text;
             frm.ShowDialog();
         }
