@@ -398,9 +398,15 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PayNot_tb', $1) $$;
 CREATE FUNCTION get_last_pruch_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Pruch_tb', $1) $$;
+-- The receipt notes of a book, as the note's form reads them: 0 number, 1 date, 2 remarks,
+-- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial.
 CREATE FUNCTION get_last_rec_not_no(RecNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('RecNot_tb', $1) $$;
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
+    StartNo text, ID integer, Sno text)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno FROM RecNot_tb
+    WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
 CREATE FUNCTION get_last_Sales_no(SalesBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sales_tb', $1) $$;

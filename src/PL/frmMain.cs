@@ -63,6 +63,7 @@ namespace ALTENIX.PL
         // Stock › cards: each wired by the frmMain piece that comes into the build with its form.
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
         public Voucher.frmEntVoucher1 EntVoucher;
+        public Voucher.frmRecNote recNot;
         public Voucher.chash cash;
 
         // The administrator's tools, which have no permission flag of their own.
@@ -116,6 +117,7 @@ namespace ALTENIX.PL
             كشفحركةمركزكلفةToolStripMenuItem.Click += delegate { if (cstStatment != null) cstStatment.Close(); frmSearchOption.frm = null; cstStatment = new Account.AccStatment.frmCostStatment(); open(cstStatment); };
             أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
+            إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });

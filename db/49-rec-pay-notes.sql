@@ -1,0 +1,134 @@
+-- Receipt notes (RecNot_tb, their lines AccEntrace rows with RecNotNo): what frmRecNote and
+-- BL/RecNotVoucher call. The shared document procedures are in 48-vouchers.sql; the book list in
+-- 43-books.sql. A note counts unless it is in the recycle bin (InRecycle 'yes').
+
+-- The receipt note's settings per book (get_rec_not_option / updat_rec_not_option).
+CREATE TABLE RecNotOption_tb (
+    RecNotBookNo text PRIMARY KEY,
+    Document text, Cost text, Prj text, chkGetDeteles boolean, ReportName text, chkShowDesc boolean,
+    CashAccID text, chkPrintStatement boolean, chkEnglish boolean
+);
+
+CREATE FUNCTION get_rec_not_option(RecNotBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, Cost text, Prj text, chkGetDeteles boolean, ReportName text, chkShowDesc boolean,
+    CashAccID text, CashName text, chkPrintStatement boolean, chkEnglish boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.Cost, o.Prj, o.chkGetDeteles, o.ReportName, o.chkShowDesc, o.CashAccID, a.AccName,
+        o.chkPrintStatement, o.chkEnglish
+    FROM RecNotOption_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.CashAccID
+    WHERE o.RecNotBookNo = $1
+$$;
+
+CREATE FUNCTION updat_rec_not_option(RecNotBookNo text DEFAULT NULL, Document text DEFAULT NULL, Cost text DEFAULT NULL,
+    Prj text DEFAULT NULL, chkGetDeteles boolean DEFAULT NULL, ReportName text DEFAULT NULL, chkShowDesc boolean DEFAULT NULL,
+    CashAccID text DEFAULT NULL, chkPrintStatement boolean DEFAULT NULL, chkEnglish boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO RecNotOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10)
+    ON CONFLICT (RecNotBookNo) DO UPDATE SET Document = $2, Cost = $3, Prj = $4, chkGetDeteles = $5, ReportName = $6,
+        chkShowDesc = $7, CashAccID = $8, chkPrintStatement = $9, chkEnglish = $10
+$$;
+
+-- The header of a new note.
+CREATE FUNCTION add_rec_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO RecNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+$$;
+
+-- The header as saved again.
+CREATE FUNCTION updat_rec_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
+    Sno text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE RecNot_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, error = $7, Sno = $8
+    WHERE Doc = $5
+$$;
+
+-- A line of a note (an AccEntrace row marked with the note's number).
+CREATE FUNCTION add_rec_not_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
+    CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
+    CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, RecNotNo, InRecycle, CostID, Project,
+        OtherAccID, OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), $11, $12, $13, $14, $15, $16,
+        coalesce($17, 0), coalesce($18, 0), $19, $20)
+$$;
+
+-- A note's lines in the order saved: 0 debit, 1 account, 2 its name, 3 details, 4 credit,
+-- 5 cost centre, 6 its name, 7 project, 8 the line's amount, 9 currency.
+CREATE FUNCTION get_last_rec_not_deteles(Doc text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text, "دائن" numeric,
+    "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "المبلغ" numeric, "العملة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.Debit, e.AccID, CASE WHEN $2 = 'en' THEN coalesce(a.EnName, a.AccName) ELSE a.AccName END, e.Deteles,
+        e.Credit, e.CostID, c.CostName, e.Project, greatest(e.Debit, e.Credit), e.CurrencyID
+    FROM AccEntrace e
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE e.Doc = $1 AND e.RecNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+-- The id of a note by its Doc.
+CREATE FUNCTION get_last_rec_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT ID FROM RecNot_tb WHERE Doc = $1 $$;
+
+-- Posting state of a note's header ('مرحل' posted, 'غير مرحل' not).
+CREATE FUNCTION post_rec_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE RecNot_tb SET Post = $2 WHERE Doc = $1 $$;
+
+-- Deleting a note sends its header to the recycle bin.
+CREATE FUNCTION sent_rec_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE RecNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
+CREATE FUNCTION chck_rec_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM RecNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+-- Renumbers a book from startBookNo in the notes' order, their lines and keys with them.
+CREATE FUNCTION sort_rec_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN SELECT h.Doc FROM RecNot_tb h WHERE h.BookNo = book AND coalesce(h.InRecycle, 'no') <> 'yes'
+             ORDER BY h.VoucherNo, h.ID LOOP
+        n := n + 1;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        UPDATE AccEntrace SET RecNotNo = n, Doc = nd WHERE Doc = r.Doc AND RecNotNo IS NOT NULL;
+        UPDATE RecNot_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
+    END LOOP;
+END $$;
+
+-- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
+CREATE FUNCTION get_rec_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM RecNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post IS DISTINCT FROM 'مرحل' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_rec_to_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM RecNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
+$$;
+
+-- The sales invoices of an account, to link a receipt to (frmSearchSalesInvToConnect): 0 number,
+-- 1 date, 2 Doc, 3 book, 4 remarks, 5 total.
+CREATE FUNCTION get_sales_inv_to_connect(AccID text DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "المستند" text, "الدفتر" text, "البيان" text, "المبلغ" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, VoucherDate, Doc, BookName, Remarks, GenTotal FROM Sales_tb
+    WHERE AccID = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherDate, VoucherNo
+$$;
