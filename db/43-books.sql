@@ -392,9 +392,17 @@ LANGUAGE sql STABLE AS $$
     SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno FROM Ent_tb
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
+-- The payment notes of a book, as the note's form reads them (the columns of get_last_ent_no, then
+-- 10 the save's error mark and 11 the journal operation number of its lines).
 CREATE FUNCTION get_last_pay_not_no(PayNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PayNot_tb', $1) $$;
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
+    StartNo text, ID integer, Sno text, error text, "OP" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.BookName, h.StartNo, h.ID, h.Sno, h.error,
+        (SELECT max(e.OP) FROM AccEntrace e WHERE e.Doc = h.Doc AND e.PayNotNo IS NOT NULL)
+    FROM PayNot_tb h
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' ORDER BY h.VoucherNo, h.ID
+$$;
 CREATE FUNCTION get_last_pruch_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Pruch_tb', $1) $$;

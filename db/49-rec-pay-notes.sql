@@ -124,6 +124,138 @@ LANGUAGE sql STABLE AS $$
         AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
 $$;
 
+-- ===== Payment notes (PayNot_tb, their lines AccEntrace rows with PayNotNo) =====
+
+CREATE TABLE PayNotOption_tb (
+    PayNotBookNo text PRIMARY KEY,
+    Document text, Cost boolean, Prj boolean, chkGetDeteles boolean, ReportName text, chkShowDesc boolean,
+    CashAccID text, chkEnglish boolean
+);
+
+CREATE FUNCTION get_pay_not_option(PayNotBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, Cost boolean, Prj boolean, chkGetDeteles boolean, ReportName text, chkShowDesc boolean,
+    CashAccID text, CashName text, chkEnglish boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.Cost, o.Prj, o.chkGetDeteles, o.ReportName, o.chkShowDesc, o.CashAccID, a.AccName, o.chkEnglish
+    FROM PayNotOption_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.CashAccID
+    WHERE o.PayNotBookNo = $1
+$$;
+
+CREATE FUNCTION updat_pay_not_option(PayNotBookNo text DEFAULT NULL, Document text DEFAULT NULL, Cost boolean DEFAULT NULL,
+    Prj boolean DEFAULT NULL, chkGetDeteles boolean DEFAULT NULL, ReportName text DEFAULT NULL, chkShowDesc boolean DEFAULT NULL,
+    CashAccID text DEFAULT NULL, chkEnglish boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PayNotOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9)
+    ON CONFLICT (PayNotBookNo) DO UPDATE SET Document = $2, Cost = $3, Prj = $4, chkGetDeteles = $5, ReportName = $6,
+        chkShowDesc = $7, CashAccID = $8, chkEnglish = $9
+$$;
+
+-- The number the next note of a book takes (1 for an empty book).
+CREATE FUNCTION get_payNot_no(PayNotBookNo integer DEFAULT NULL) RETURNS TABLE(PayNotNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(VoucherNo), 0) + 1 FROM PayNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- A payment note's lines in the order saved (0 debit and 1 credit, 2 and 3 the discount pair): 0 credit,
+-- 1 account, 2 its name, 3 details, 4 debit, 5 cost centre, 6 its name, 7 project, 8 the amount as entered
+-- (the currency amount, else the credit), 9 currency, 10 rate.
+CREATE FUNCTION get_last_pay_not_deteles(Doc text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text, "مدين" numeric,
+    "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "المبلغ" numeric, "العملة" text, "سعر الصرف" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT nullif(e.Credit, 0), e.AccID, CASE WHEN $2 = 'en' THEN coalesce(a.EnName, a.AccName) ELSE a.AccName END, e.Deteles,
+        e.Debit, e.CostID, c.CostName, e.Project,
+        CASE WHEN coalesce(e.CreditCurrency, 0) <> 0 THEN e.CreditCurrency ELSE nullif(e.Credit, 0) END,
+        e.CurrencyID, e.CurrenctEq
+    FROM AccEntrace e
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE e.Doc = $1 AND e.PayNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+-- The header of a new note.
+CREATE FUNCTION add_pay_not_no(PayNotNo integer DEFAULT NULL, PayNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    PayNotpost text DEFAULT NULL, Doc text DEFAULT NULL, PayNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PayNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PayNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+$$;
+
+-- The header as saved again.
+CREATE FUNCTION updat_pay_not_no(PayNotNo integer DEFAULT NULL, PayNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    PayNotpost text DEFAULT NULL, Doc text DEFAULT NULL, PayNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
+    Sno text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PayNot_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, error = $7, Sno = $8
+    WHERE Doc = $5
+$$;
+
+-- A line of a note (an AccEntrace row marked with the note's number).
+CREATE FUNCTION add_pay_not_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    PayNotNo integer DEFAULT NULL, PayNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
+    CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
+    CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, PayNotNo, InRecycle, CostID, Project,
+        OtherAccID, OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), $11, $12, $13, $14, $15, $16,
+        coalesce($17, 0), coalesce($18, 0), $19, $20)
+$$;
+
+-- The id of a note by its Doc.
+CREATE FUNCTION get_last_pay_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT ID FROM PayNot_tb WHERE Doc = $1 $$;
+
+-- Posting state of a note's header ('مرحل' posted, 'غير مرحل' not).
+CREATE FUNCTION post_pay_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PayNot_tb SET Post = $2 WHERE Doc = $1 $$;
+
+-- Deleting a note sends its header to the recycle bin.
+CREATE FUNCTION sent_pay_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PayNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
+CREATE FUNCTION chck_pay_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM PayNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+-- Renumbers a book from startBookNo in the notes' order, their lines and keys with them.
+CREATE FUNCTION sort_pay_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN SELECT h.Doc FROM PayNot_tb h WHERE h.BookNo = book AND coalesce(h.InRecycle, 'no') <> 'yes'
+             ORDER BY h.VoucherNo, h.ID LOOP
+        n := n + 1;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        UPDATE AccEntrace SET PayNotNo = n, Doc = nd WHERE Doc = r.Doc AND PayNotNo IS NOT NULL;
+        UPDATE PayNot_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
+    END LOOP;
+END $$;
+
+-- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
+CREATE FUNCTION get_pay_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM PayNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post IS DISTINCT FROM 'مرحل' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_pay_to_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM PayNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
+$$;
+
+
 -- The sales invoices of an account, to link a receipt to (frmSearchSalesInvToConnect): 0 number,
 -- 1 date, 2 Doc, 3 book, 4 remarks, 5 total.
 CREATE FUNCTION get_sales_inv_to_connect(AccID text DEFAULT NULL)

@@ -64,6 +64,7 @@ namespace ALTENIX.PL
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
         public Voucher.frmEntVoucher1 EntVoucher;
         public Voucher.frmRecNote recNot;
+        public Voucher.frmPayNot paynot;
         public Voucher.chash cash;
 
         // The administrator's tools, which have no permission flag of their own.
@@ -118,6 +119,7 @@ namespace ALTENIX.PL
             أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
+            إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });

@@ -1,0 +1,57 @@
+// The payment note (frmPayNot): notes of a book with their lines as its save writes them, shown by the
+// form on opening (the last one) and found again by moving back through its own button.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL.Voucher;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class PayNoteTests
+    {
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void TheNotesOfABookAreShownWithTheirLinesAndFoundAgainByMovingBack()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pay1', 'مورد', 'فرعي'), ('pay2', 'صندوق', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("6", 8, "صرف اختبار", 1);
+            new Gen().loadCard();
+            var acc = new PayNotVoucher();
+            foreach (var n in new[] { 1, 2 })
+            {
+                string doc = "PN/8/" + n, amt = (100 * n).ToString();
+                acc.add_pay_not_no(n, DateTime.Today, "ملاحظة " + n, "غير مرحل", doc, 8, "no", 800 + n, "صرف اختبار", "1");
+                acc.add_pay_not_deteles("pay1", 100 * n, 0, "صرف " + n, doc, DateTime.Today, "غير مرحل", n, 800 + n, "NO", "", "", "pay2", "0", "", "", "1", amt, "0", "8");
+                acc.add_pay_not_deteles("pay2", 0, 100 * n, "صرف " + n, doc, DateTime.Today, "غير مرحل", n, 800 + n, "NO", "", "", "pay1", "0", "", "", "1", "0", amt, "8");
+            }
+
+            var pay = new frmPayNot();
+            pay.Show();
+            Application.DoEvents();
+            Assert.Equal("PN/8/2", pay.txtDoc.Text);
+
+            Get<Button>(pay, "btnBack").PerformClick();
+            Application.DoEvents();
+            Assert.Equal("PN/8/1", pay.txtDoc.Text);
+            Assert.Equal("pay1", pay.txtAccID.Text);
+            Assert.Equal("pay2", pay.txtAccID1.Text);
+            Assert.Equal("صرف 1", pay.txtDeteles.Text);
+            Assert.Equal(100m, Convert.ToDecimal(pay.txtAmount.Text));
+            pay.Close();
+        }
+    }
+}
