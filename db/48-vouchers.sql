@@ -79,7 +79,7 @@ $$;
 
 -- Rewriting a voucher's lines: the old ones go first (save writes every grid row again).
 CREATE FUNCTION delete_ent_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE Doc = $1 AND EntNo IS NOT NULL $$;
+LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE Doc = $1 $$;
 
 -- The header as saved again (error '1' while its lines are being written, '0' once posted).
 CREATE FUNCTION update_ent_no(EntNo integer DEFAULT NULL, EntDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -94,13 +94,13 @@ $$;
 CREATE FUNCTION post_ent_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE Ent_tb SET Post = $2 WHERE Doc = $1 $$;
 CREATE FUNCTION post_ent_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND EntNo IS NOT NULL $$;
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 $$;
 
 -- Deleting a voucher sends its header and lines to the recycle bin.
 CREATE FUNCTION sent_ent_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE Ent_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 CREATE FUNCTION sent_ent_detles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET InRecycle = 'yes' WHERE Doc = $1 AND EntNo IS NOT NULL $$;
+LANGUAGE sql AS $$ UPDATE AccEntrace SET InRecycle = 'yes' WHERE Doc = $1 $$;
 
 -- Each line's counter account: the other accounts of the voucher (the voucher's id is EntID).
 CREATE FUNCTION Add_other_acc_ent_voucher(doc text DEFAULT NULL, EntID integer DEFAULT NULL) RETURNS void
