@@ -160,3 +160,32 @@ BEGIN
         EXECUTE format('CREATE INDEX ON %I (BookNo, VoucherNo)', t);
     END LOOP;
 END $$;
+
+-- Renumbering a book (the sort_X_no procedures): from startBookNo on, in the documents' order, each
+-- document's number, the number in its Doc and the number column (numcol) of its AccEntrace lines.
+CREATE FUNCTION renumber_documents(hdr text, numcol text, book integer, startBookNo integer) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN EXECUTE format('SELECT Doc FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes'''
+                            ' ORDER BY VoucherNo, ID', lower(hdr)) USING book LOOP
+        n := n + 1;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        EXECUTE format('UPDATE AccEntrace SET %1$I = $1, Doc = $2 WHERE Doc = $3 AND %1$I IS NOT NULL', lower(numcol)) USING n, nd, r.Doc;
+        EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(hdr)) USING n, nd, r.Doc;
+    END LOOP;
+END $$;
+
+-- A document inserted at number startBookNo (the Insert_X_no procedures): the book's documents from
+-- there move up by one, their Docs and lines with them.
+CREATE FUNCTION shift_documents(hdr text, numcol text, book integer, startBookNo integer) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; nd text;
+BEGIN
+    FOR r IN EXECUTE format('SELECT Doc, VoucherNo FROM %I WHERE BookNo = $1 AND VoucherNo >= $2 ORDER BY VoucherNo DESC',
+                            lower(hdr)) USING book, startBookNo LOOP
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || (r.VoucherNo + 1));
+        EXECUTE format('UPDATE AccEntrace SET %1$I = $1, Doc = $2 WHERE Doc = $3 AND %1$I IS NOT NULL', lower(numcol)) USING r.VoucherNo + 1, nd, r.Doc;
+        EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(hdr)) USING r.VoucherNo + 1, nd, r.Doc;
+    END LOOP;
+END $$;

@@ -121,30 +121,11 @@ $$;
 
 -- Renumbers a book from startBookNo in the vouchers' order, their lines and keys with them.
 CREATE FUNCTION sort_ent_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE plpgsql AS $$
-DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
-BEGIN
-    FOR r IN SELECT h.Doc, h.VoucherNo FROM Ent_tb h WHERE h.BookNo = book AND coalesce(h.InRecycle, 'no') <> 'yes'
-             ORDER BY h.VoucherNo, h.ID LOOP
-        n := n + 1;
-        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
-        UPDATE AccEntrace SET EntNo = n, Doc = nd WHERE Doc = r.Doc AND EntNo IS NOT NULL;
-        UPDATE Ent_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
-    END LOOP;
-END $$;
+LANGUAGE sql AS $$ SELECT renumber_documents('Ent_tb', 'EntNo', $1, $2) $$;
 
 -- A voucher inserted at number startBookNo: the book's vouchers from there move up by one.
-CREATE FUNCTION Insert_Ent_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL)
-RETURNS void LANGUAGE plpgsql AS $$
-DECLARE r record; nd text;
-BEGIN
-    FOR r IN SELECT h.Doc, h.VoucherNo FROM Ent_tb h WHERE h.BookNo = book AND h.VoucherNo >= startBookNo
-             ORDER BY h.VoucherNo DESC LOOP
-        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || (r.VoucherNo + 1));
-        UPDATE AccEntrace SET EntNo = r.VoucherNo + 1, Doc = nd WHERE Doc = r.Doc AND EntNo IS NOT NULL;
-        UPDATE Ent_tb SET VoucherNo = r.VoucherNo + 1, Doc = nd WHERE Doc = r.Doc;
-    END LOOP;
-END $$;
+CREATE FUNCTION Insert_Ent_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT shift_documents('Ent_tb', 'EntNo', $1, $2) $$;
 
 -- The book's settings (columns as get_ent_option's callers read them).
 CREATE FUNCTION get_ent_option(EntBookNo text DEFAULT NULL)

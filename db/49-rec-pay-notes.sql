@@ -98,17 +98,7 @@ $$;
 
 -- Renumbers a book from startBookNo in the notes' order, their lines and keys with them.
 CREATE FUNCTION sort_rec_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE plpgsql AS $$
-DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
-BEGIN
-    FOR r IN SELECT h.Doc FROM RecNot_tb h WHERE h.BookNo = book AND coalesce(h.InRecycle, 'no') <> 'yes'
-             ORDER BY h.VoucherNo, h.ID LOOP
-        n := n + 1;
-        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
-        UPDATE AccEntrace SET RecNotNo = n, Doc = nd WHERE Doc = r.Doc AND RecNotNo IS NOT NULL;
-        UPDATE RecNot_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
-    END LOOP;
-END $$;
+LANGUAGE sql AS $$ SELECT renumber_documents('RecNot_tb', 'RecNotNo', $1, $2) $$;
 
 -- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
 CREATE FUNCTION get_rec_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
@@ -229,17 +219,7 @@ $$;
 
 -- Renumbers a book from startBookNo in the notes' order, their lines and keys with them.
 CREATE FUNCTION sort_pay_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE plpgsql AS $$
-DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
-BEGIN
-    FOR r IN SELECT h.Doc FROM PayNot_tb h WHERE h.BookNo = book AND coalesce(h.InRecycle, 'no') <> 'yes'
-             ORDER BY h.VoucherNo, h.ID LOOP
-        n := n + 1;
-        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
-        UPDATE AccEntrace SET PayNotNo = n, Doc = nd WHERE Doc = r.Doc AND PayNotNo IS NOT NULL;
-        UPDATE PayNot_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
-    END LOOP;
-END $$;
+LANGUAGE sql AS $$ SELECT renumber_documents('PayNot_tb', 'PayNotNo', $1, $2) $$;
 
 -- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
 CREATE FUNCTION get_pay_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)

@@ -133,30 +133,11 @@ $$;
 
 -- Renumbers a book from startBookNo in the vouchers' order, their lines and keys with them.
 CREATE FUNCTION sort_checqueOut_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE plpgsql AS $$
-DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
-BEGIN
-    FOR r IN SELECT h.Doc FROM ChequeOut_tb h WHERE h.BookNo = book AND coalesce(h.InRecycle, 'no') <> 'yes'
-             ORDER BY h.VoucherNo, h.ID LOOP
-        n := n + 1;
-        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
-        UPDATE AccEntrace SET CecqueOutNo = n, Doc = nd WHERE Doc = r.Doc AND CecqueOutNo IS NOT NULL;
-        UPDATE ChequeOut_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
-    END LOOP;
-END $$;
+LANGUAGE sql AS $$ SELECT renumber_documents('ChequeOut_tb', 'CecqueOutNo', $1, $2) $$;
 
 -- A voucher inserted at number startBookNo: the book's vouchers from there move up by one.
-CREATE FUNCTION Insert_chicOut_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL)
-RETURNS void LANGUAGE plpgsql AS $$
-DECLARE r record; nd text;
-BEGIN
-    FOR r IN SELECT h.Doc, h.VoucherNo FROM ChequeOut_tb h WHERE h.BookNo = book AND h.VoucherNo >= startBookNo
-             ORDER BY h.VoucherNo DESC LOOP
-        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || (r.VoucherNo + 1));
-        UPDATE AccEntrace SET CecqueOutNo = r.VoucherNo + 1, Doc = nd WHERE Doc = r.Doc AND CecqueOutNo IS NOT NULL;
-        UPDATE ChequeOut_tb SET VoucherNo = r.VoucherNo + 1, Doc = nd WHERE Doc = r.Doc;
-    END LOOP;
-END $$;
+CREATE FUNCTION Insert_chicOut_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT shift_documents('ChequeOut_tb', 'CecqueOutNo', $1, $2) $$;
 
 -- The vouchers of a book between two numbers that are not posted / posted (0 Doc).
 CREATE FUNCTION get_chiOut_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
