@@ -539,3 +539,94 @@ LANGUAGE sql STABLE AS $$
       AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
     ORDER BY e.AccDate, e.OP, e.AccEntraceID
 $$;
+
+-- ===== Currency balances and multi-currency statement (frmAccMultiCuurncyBalance, frmAccStatementMultiCrn) =====
+
+-- The journal lines in a currency (the voucher's currency column holds the currency's name) with the
+-- statements' filters: account AccID and those under it, OtherAccID, Doc, deteles, month, dates
+-- (date1..date2, up to date), book, project, selected cost centres, items, stores, operation numbers.
+-- CurrencyID: that currency alone; MultiCrn 'True': the currencies ticked in the currency list.
+CREATE FUNCTION crn_lines(AccID text, date1 date, date2 date, Doc text, deteles text, OtherAccID text, month text,
+    prdID text, AccBook text, Prj text, CostID text, date date, Debit text, Credit text, prdID1 text, deteles1 text,
+    OpMax text, OpMin text, Stor text, Rak text, StockBook text, CurrencyID text, MultiCrn text, UserName text)
+RETURNS SETOF AccEntrace
+LANGUAGE sql STABLE AS $$
+    SELECT e.* FROM AccEntrace e JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE coalesce(e.InRecycle, 'no') <> 'yes' AND coalesce(e.CurrencyID, '') <> ''
+      AND (coalesce(e.DebitCurrency, 0) <> 0 OR coalesce(e.CreditCurrency, 0) <> 0)
+      AND (coalesce($1, '') = '' OR e.AccID IN (SELECT u.AccID FROM acc_and_under($1) u))
+      AND NOT coalesce($24 = ANY (string_to_array(a.userBlocked, ',')), false)
+      AND CASE WHEN $23 = 'True' THEN e.CurrencyID IN (SELECT c.Arabic1CurrencyName FROM Currency_tb c WHERE c.Selected)
+               ELSE coalesce($22, '') = '' OR e.CurrencyID = $22 END
+      AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+      AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+      AND (coalesce($4, '') = '' OR e.Doc = $4)
+      AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+      AND (coalesce($16, '') = '' OR e.Deteles ILIKE '%' || $16 || '%')
+      AND (coalesce($6, '') = '' OR e.OtherAccID = $6)
+      AND (coalesce($8, '') = '' OR CASE WHEN coalesce($15, '') = '' THEN e.PrdID = $8 ELSE e.PrdID BETWEEN $8 AND $15 END)
+      AND (coalesce($9, '') = '' OR e.AccBook = $9)
+      AND (coalesce($21, '') = '' OR e.StockBook = $21)
+      AND (coalesce($10, '') = '' OR e.Project = $10)
+      AND (coalesce($11, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+      AND (coalesce($13, '') = '' OR e.Debit = $13::numeric)
+      AND (coalesce($14, '') = '' OR e.Credit = $14::numeric)
+      AND (coalesce($18, '') = '' OR e.OP >= $18::numeric) AND (coalesce($17, '') = '' OR e.OP <= $17::numeric)
+      AND (coalesce($19, '') = '' OR e.Stor = $19)
+      AND (coalesce($20, '') = '' OR e.Rak = $20)
+$$;
+
+-- One row per account and currency: 0 code, 1 name, 2/3 debit/credit in the currency, 4 the balance in
+-- the currency, 5 the currency, 6 the balance in the local currency. With date1, the lines before it
+-- count as brought forward unless WB is '0' (without the previous balance).
+CREATE FUNCTION AccMultiCrnBalance(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    WB text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL,
+    CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL,
+    OpMin text DEFAULT NULL, Stor text DEFAULT NULL, Rak text DEFAULT NULL, StockBook text DEFAULT NULL,
+    UserName text DEFAULT NULL, lang text DEFAULT NULL, CurrencyID text DEFAULT NULL, MultiCrn text DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "مدين بالعملة" numeric, "دائن بالعملة" numeric,
+    "الرصيد بالعملة" numeric, "العملة" text, "الرصيد المحلي" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT l.AccID, coalesce(CASE WHEN $25 = 'en' THEN nullif(a.EnName, '') END, a.AccName), sum(coalesce(l.DebitCurrency, 0)),
+           sum(coalesce(l.CreditCurrency, 0)), sum(coalesce(l.DebitCurrency, 0) - coalesce(l.CreditCurrency, 0)), l.CurrencyID,
+           sum(coalesce(l.Debit, 0) - coalesce(l.Credit, 0))
+    FROM crn_lines($1, $2, $3, $4, $5, $6, $7, $9, $10, $11, $12, $13, $14, $15, $16, $17, $19, $20, $21, $22, $23,
+                   $26, $27, $24) l
+    JOIN AccountTree_tb a ON a.AccID = l.AccID
+    WHERE $2 IS NULL OR l.AccDate >= $2 OR coalesce($8, '1') = '1'
+    GROUP BY l.AccID, a.AccName, a.EnName, l.CurrencyID
+    ORDER BY l.AccID, l.CurrencyID
+$$;
+
+-- The account's lines in each currency, after the balance brought forward in that currency (unless
+-- WB is '0'), with the running balance per currency; ID hidden.
+CREATE FUNCTION AccStatementMultiCrn(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    WB text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL,
+    CostID text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL,
+    OpMin text DEFAULT NULL, Stor text DEFAULT NULL, Rak text DEFAULT NULL, StockBook text DEFAULT NULL,
+    UserName text DEFAULT NULL, lang text DEFAULT NULL, CurrencyID text DEFAULT NULL, MultiCrn text DEFAULT NULL)
+RETURNS TABLE("العملة" text, "التاريخ" date, "المستند" text, "البيان" text, "مدين" numeric, "دائن" numeric,
+    "الرصيد" numeric, "سعر التعادل" numeric, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    WITH l AS (
+        SELECT * FROM crn_lines($1, $2, $3, $4, $5, $6, $7, $9, $10, $11, $12, $13, $14, $15, $16, $17, $19, $20, $21,
+                                $22, $23, $26, $27, $24)
+    ), r AS (
+        SELECT l.CurrencyID AS crn, 0 AS k, $2 AS d, NULL::text AS doc, 'رصيد سابق'::text AS det,
+               greatest(sum(coalesce(l.DebitCurrency, 0) - coalesce(l.CreditCurrency, 0)), 0) AS dr,
+               greatest(sum(coalesce(l.CreditCurrency, 0) - coalesce(l.DebitCurrency, 0)), 0) AS cr,
+               NULL::numeric AS eq, NULL::integer AS id, NULL::numeric AS op
+        FROM l WHERE $2 IS NOT NULL AND l.AccDate < $2 AND coalesce($8, '1') = '1' GROUP BY l.CurrencyID
+        UNION ALL
+        SELECT l.CurrencyID, 1, l.AccDate, l.Doc, l.Deteles, coalesce(l.DebitCurrency, 0), coalesce(l.CreditCurrency, 0),
+               l.CurrenctEq, l.AccEntraceID, l.OP
+        FROM l WHERE $2 IS NULL OR l.AccDate >= $2
+    )
+    SELECT r.crn, r.d, r.doc, r.det, r.dr, r.cr, sum(r.dr - r.cr) OVER (PARTITION BY r.crn ORDER BY r.k, r.d, r.op, r.id),
+           r.eq, r.id
+    FROM r ORDER BY r.crn, r.k, r.d, r.op, r.id
+$$;

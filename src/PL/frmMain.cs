@@ -117,6 +117,8 @@ namespace ALTENIX.PL
             toolStripMenuItem86.Click += delegate { open(Account.AccStatment.frmAccMizanAssembly.get_c_balance); };
             استعراضالشيكاتالمؤجلةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAllCheque.get_statment); };
             كشفحركةمركزكلفةToolStripMenuItem.Click += delegate { if (cstStatment != null) cstStatment.Close(); frmSearchOption.frm = null; cstStatment = new Account.AccStatment.frmCostStatment(); open(cstStatment); };
+            أرصدوالعملاتToolStripMenuItem.Click += delegate { open(new Account.AccStatment.frmAccMultiCuurncyBalance()); };
+            كشفحسابعدةعملاتToolStripMenuItem.Click += delegate { if (AccstatmentCrn != null) AccstatmentCrn.Close(); frmSearchOption.frm = null; AccstatmentCrn = new Account.AccStatment.frmAccStatementMultiCrn(); open(AccstatmentCrn); };
             أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };

@@ -1,7 +1,8 @@
 // The account reports over journal lines put in the tables: the account statement (frmAccStatmentGen
 // with its search options, through BL.AccStatment.All_Acc_statment_selected) and the trial balance
 // (BL.AccStatment.acc_balance with frmAccBalance's options) and the current balances (acc_table with
-// frmCurrentBalance's), through the SQL Server stand-in and PostgreSQL. Needs scripts/db-up.sh first.
+// frmCurrentBalance's), the currency balances (AccMultiCrnBalance) and the multi-currency
+// statement (frmAccStatementMultiCrn), through the SQL Server stand-in and PostgreSQL. Needs scripts/db-up.sh first.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -98,6 +99,57 @@ namespace ALTENIX.Tests
                 .Rows.Cast<DataRow>().Select(r => r[0] + "=" + Convert.ToDecimal(r[2]).ToString("0")).ToArray();
             Assert.Equal(new[] { root + "1=120", root + "2=-120" }, balances(false));
             Assert.Equal(new[] { root + "1=120" }, balances(true));
+        }
+    
+
+        // The cash account of Journal() gets lines in two currencies: 10 and 5 dollars in, 2 dollars
+        // out, 7 euros in.
+        static string CurrencyJournal()
+        {
+            string root = Journal();
+            using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
+                ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
+            {
+                con.Open();
+                foreach (var l in new[] { new object[] { "دولار", 10m, 0m, "2026-01-05" }, new object[] { "دولار", 0m, 2m, "2026-02-10" },
+                    new object[] { "دولار", 5m, 0m, "2026-03-01" }, new object[] { "يورو", 7m, 0m, "2026-03-01" } })
+                    using (var cmd = new SqlCommand("INSERT INTO AccEntrace (AccID, Debit, Credit, DebitCurrency, CreditCurrency, CurrencyID, CurrenctEq, AccDate, Doc, Deteles) "
+                        + "VALUES (@a, @d * 1.5, @c * 1.5, @d, @c, @n, 1.5, CAST(@t AS date), 'EntT', 'قيد بالعملة')", con))
+                    {
+                        cmd.Parameters.AddWithValue("@a", root + "1"); cmd.Parameters.AddWithValue("@n", l[0]);
+                        cmd.Parameters.AddWithValue("@d", l[1]); cmd.Parameters.AddWithValue("@c", l[2]); cmd.Parameters.AddWithValue("@t", l[3]);
+                        cmd.ExecuteNonQuery();
+                    }
+            }
+            return root;
+        }
+
+        [Fact]
+        public void CurrencyBalancesSumEachCurrencyApart()
+        {
+            string root = CurrencyJournal();
+            // As frmAccMultiCuurncyBalance asks: no currency picked, so every currency.
+            DataTable dt = new AccStatment().AccMultiCrnBalance(root, DateTime.Today, DateTime.Today, "", "", "", "", "", "", "", DateTime.Today,
+                "", "", "", "", "", "", "", "", "", "", false, false, false, false, "", false);
+            Assert.Equal(new[] { "دولار:15:2:13", "يورو:7:0:7" }, dt.Rows.Cast<DataRow>()
+                .Select(r => r[5] + ":" + Convert.ToDecimal(r[2]).ToString("0") + ":" + Convert.ToDecimal(r[3]).ToString("0") + ":" + Convert.ToDecimal(r[4]).ToString("0")));
+            Assert.Single(new AccStatment().AccMultiCrnBalance(root, DateTime.Today, DateTime.Today, "", "", "", "", "", "", "", DateTime.Today,
+                "", "", "", "", "", "", "", "", "", "", false, false, false, false, "يورو", false).Rows);
+        }
+
+        [Fact]
+        public void MultiCurrencyStatementRunsEachCurrencyOnFromItsBroughtForward()
+        {
+            string root = CurrencyJournal();
+            var f = new frmAccStatementMultiCrn { stat = 0, AccID = root + "1", AccName = "الصندوق" };
+            f.search.chkSp.Checked = true;
+            f.search.DtpSpFrom.Value = new DateTime(2026, 2, 1);
+            f.search.DtpSpTo.Value = new DateTime(2026, 12, 31);
+            f.Show();
+            var dt = (DataTable)f.dataGridView1.DataSource;
+            Assert.Equal(new[] { "دولار:رصيد سابق:10", "دولار:قيد بالعملة:8", "دولار:قيد بالعملة:13", "يورو:قيد بالعملة:7" }, dt.Rows.Cast<DataRow>()
+                .Select(r => r["العملة"] + ":" + r["البيان"] + ":" + Convert.ToDecimal(r["الرصيد"]).ToString("0")));
+            f.Close();
         }
     }
 }
