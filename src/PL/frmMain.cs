@@ -62,6 +62,7 @@ namespace ALTENIX.PL
 
         // Stock › cards: each wired by the frmMain piece that comes into the build with its form.
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
+        partial void StockReportsMenu(); // Stock › reports and the new-year wizard, wired in frmMain.StockReports.cs
         public Voucher.frmEntVoucher1 EntVoucher;
         public Voucher.frmRecNote recNot;
         public Voucher.frmPayNot paynot;
@@ -84,6 +85,7 @@ namespace ALTENIX.PL
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
+            StockReportsMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             OtherList.DropDownItems.Add("مرآة البيانات", null, delegate { open(ALTENIXDataMerror.frmDataMerrorSet.get_DBMerror); });

@@ -39,7 +39,7 @@ namespace ALTENIX.PL.StockStatment
         Stor str1 = new Stor();
         bool Tab1Sel = false, Tab2Sel = false, Tab3Sel = false, Tab4Sel = false, Tab5Sel = false;
 
-        StockStatment str = new StockStatment();
+        BL.StockStatment str = new BL.StockStatment();
         string select = "0";
         bool IsShow = true;
         DataTable dt = new DataTable();

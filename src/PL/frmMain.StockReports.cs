@@ -1,0 +1,34 @@
+namespace ALTENIX.PL
+{
+    /// <summary>
+    /// Stock › reports: each menu item opens its report. The item movement report and the
+    /// warehouse history are kept in the prdActoin and WareHouseHestory slots, where the other
+    /// reports open them for the row picked in their grids; the new fiscal year wizard.
+    /// </summary>
+    public partial class frmMain
+    {
+        public StockStatment.frmPrdAcion prdActoin;
+        public StockStatment.frmWareHouseHestory WareHouseHestory;
+
+        partial void StockReportsMenu()
+        {
+            حركةمادةToolStripMenuItem.Click += delegate { if (prdActoin != null) prdActoin.Close(); frmSearchOption.frm = null; prdActoin = new StockStatment.frmPrdAcion(); open(prdActoin); };
+            toolStripMenuItem115.Click += delegate { if (WareHouseHestory != null) WareHouseHestory.Close(); frmSearchOption.frm = null; WareHouseHestory = new StockStatment.frmWareHouseHestory(); open(WareHouseHestory); };
+            موادعميلمحددToolStripMenuItem.Click += delegate { open(StockStatment.frmCastReport.get_cast_rep); };
+            مبيعاتعملامحددينToolStripMenuItem.Click += delegate { open(StockStatment.frmSpecCastSalesList.get_prd_act); };
+            النسبةالمئويةلمبيعاتالعملاءToolStripMenuItem.Click += delegate { open(StockStatment.frmSpecCastSalesListPercent.get_prd_act); };
+            أرصدةمسنودعمحددToolStripMenuItem.Click += delegate { open(StockStatment.frmMultyStorBalance.get_statment); };
+            تقاريرالمستودعاتToolStripMenuItem.DropDownItems.Add("أرصدة المواد في المستودعات", null, delegate { open(StockStatment.frmMultyPrdBalance.get_statment); });
+            مبيعاتالموادالشهريةToolStripMenuItem.Click += delegate { open(StockStatment.frmItemMonthlyQty.get_statment); };
+            مبيعاتالموادالماليةالشهريةToolStripMenuItem.Click += delegate { open(StockStatment.frm_Item_monthly_movment.get_statment); };
+            toolStripMenuItem95.Click += delegate { open(StockStatment.frm_Item_monthly_movment_In.get_statment); };
+            toolStripMenuItem96.Click += delegate { open(StockStatment.frmItemMonthlyQty_in.get_statment); };
+            toolStripMenuItem27.Click += delegate { open(StockStatment.frmInventoryBalance.get_statment); };
+            جدولالموادوالصلاحياتToolStripMenuItem.Click += delegate { open(StockStatment.frmExpiryDateList.get_statment); };
+            أرباحالموادToolStripMenuItem.Click += delegate { open(StockStatment.frmItemProfit.get_statment); };
+            أرباحالفواتيرToolStripMenuItem.Click += delegate { open(StockStatment.frmSalesInvProfit.get_statment); };
+            تسديداتالفواتيرToolStripMenuItem.Click += delegate { open(new Voucher.frmGetDocSalesPaid()); };
+            سنةماليةجديدةToolStripMenuItem.Click += delegate { new NewYear.frmParent().ShowDialog(); };
+        }
+    }
+}
