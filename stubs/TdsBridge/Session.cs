@@ -16,7 +16,7 @@ class Session(TcpClient client)
     int packetSize = 4096;
     readonly Dictionary<string, Proc> procs = new(StringComparer.OrdinalIgnoreCase);
 
-    record Proc(string Name, bool Void, List<(string Name, string Type)> Args);
+    record Proc(string Name, bool Void, List<(string Name, string Type)> Args, bool Cursors = false);
 
     public void Run()
     {
@@ -163,6 +163,7 @@ class Session(TcpClient client)
         }
         cmd.CommandText = $"SELECT * FROM public.{Quote(f.Name)}({string.Join(", ", args)})";
         if (f.Void) cmd.ExecuteNonQuery();
+        else if (f.Cursors) Cursors(cmd, w);
         else Results(cmd, w, DoneInProc);
     }
 
@@ -173,7 +174,8 @@ class Session(TcpClient client)
     {
         if (procs.TryGetValue(name, out var f)) return f;
         using var cmd = new NpgsqlCommand(
-            @"SELECT p.oid::int8, p.proname::text, p.prorettype = 'void'::regtype, a.name, format_type(a.typ, NULL), a.mode
+            @"SELECT p.oid::int8, p.proname::text, p.prorettype = 'void'::regtype, a.name, format_type(a.typ, NULL), a.mode,
+                     p.prorettype = 'refcursor'::regtype
               FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace
               LEFT JOIN LATERAL unnest(p.proargnames,
                     coalesce(p.proargmodes::text[], array_fill('i'::text, ARRAY[p.pronargs::int])),
@@ -185,12 +187,25 @@ class Session(TcpClient client)
         long oid = 0;
         while (rd.Read())
         {
-            if (f == null) { oid = rd.GetInt64(0); f = new Proc(rd.GetString(1), rd.GetBoolean(2), []); }
+            if (f == null) { oid = rd.GetInt64(0); f = new Proc(rd.GetString(1), rd.GetBoolean(2), [], rd.GetBoolean(6)); }
             else if (rd.GetInt64(0) != oid) break;   // an overload: the first one is used
             if (!rd.IsDBNull(3) && rd.GetString(5) is "i" or "b" or "v") f.Args.Add((rd.GetString(3), rd.GetString(4)));
         }
         if (f != null) procs[name] = f;
         return f;
+    }
+
+    // A procedure whose result sets have columns known only when it runs (a report with one column per
+    // store or customer) is a function returning refcursors it declared WITH HOLD: each is sent as a result set.
+    void Cursors(NpgsqlCommand cmd, Tw w)
+    {
+        var names = new List<string>();
+        using (var rd = cmd.ExecuteReader()) while (rd.Read()) names.Add(rd.GetString(0));
+        foreach (var n in names)
+        {
+            Results(new NpgsqlCommand($"FETCH ALL FROM {Quote(n)}", pg), w, DoneInProc);
+            Exec($"CLOSE {Quote(n)}");
+        }
     }
 
     // Sends every result set of the command; without one, the rows changed go in a DONE the client adds up.
