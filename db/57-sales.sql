@@ -1,0 +1,276 @@
+-- The sales documents: the sales invoice (Sales_tb, db/42; its item lines and its journal lines are
+-- AccEntrace rows with SalesNo: the item lines carry PrdID and take the quantities out of the store
+-- (QtyOut1..3), the journal slots RowNumCont 0-19 (add_sales_acc, filled by update_sales_acc)), its
+-- book settings, and what its form reads on the way. Same conventions as 10-start.sql; a document
+-- counts unless it is in the recycle bin (InRecycle 'yes'). The accounts and taxes of a book
+-- (get_Acc_setting_in_vocher, get_tax_setting) are in db/58-purchases.sql.
+
+-- The invoice copied to a branch's purchase invoice and to the head office's sales invoice
+-- (updatePrushDocInv / updateSalesDocInv).
+ALTER TABLE Sales_tb ADD COLUMN PrushDocInv text, ADD COLUMN SalesDocInv text;
+
+-- The sales invoice's settings per book (get_sales_setting / updat_sales_setting).
+CREATE TABLE SalesSetting_tb (
+    SalesBookNo text PRIMARY KEY,
+    Document text, chkRak boolean, chkRemarks boolean, Detels text, DefultPrice text, sales_auto_discount text,
+    chkDely boolean, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean, Detels1 text, Detels2 text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text, ReportName text, Detels4 text, Detels5 text,
+    SelectRdb text, CommType boolean, CommAmount text, Detels6 text, chkStor boolean, PayMethode boolean,
+    ChkExpiryDate boolean, Footer text, chkIssuInv boolean, BrunchDB text, BrunchBook text, BrunchSup text,
+    CenterBook text, BrunchCast text, AvgCost boolean, SaveStor boolean, SerialNo boolean, VeiwPayMoth boolean,
+    Detels7 text, chkEnglish boolean, CostID text, Prj text, OtherCrn boolean, TaxAccIDSide text, ChkAddTaxSide boolean,
+    chkTaxTypeSide boolean, chkPrdTypeSide boolean, chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean,
+    TaxPrcentSide numeric, ReportName1 text, chkPrintAddiRpt boolean, AddiRptPrinter text, chkSalesMan boolean,
+    ChkSaveCast boolean, chkCopon boolean, chkPartNum boolean, chkComQty boolean
+);
+
+-- A figure as the forms send it (formatted text, or empty for none).
+CREATE FUNCTION sales_num(t text) RETURNS numeric
+LANGUAGE sql IMMUTABLE AS $$ SELECT nullif(replace(trim(t), ',', ''), '')::numeric $$;
+
+-- ===== Sales invoice: header =====
+-- The next id and the next number of a book (1 for an empty book: the form then takes the book's first number).
+CREATE FUNCTION get_last_sales_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Sales_tb $$;
+CREATE FUNCTION get_Sales_no(SalesBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Sales_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+-- A new invoice's header (btnNew).
+CREATE FUNCTION add_sales_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Sales_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
+$$;
+
+-- The header as saved (error '1' while the lines are written, '0' once they all were).
+CREATE FUNCTION update_sales_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
+    WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL,
+    LastBalnce text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL,
+    chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL, lblTax1Value1 text DEFAULT NULL, lblTax1Value2 text DEFAULT NULL,
+    lblTax1Value3 text DEFAULT NULL, lblTax1Value4 text DEFAULT NULL, lblTax1Value5 text DEFAULT NULL,
+    lblTaxAmount text DEFAULT NULL, RDescount text DEFAULT NULL, VoucherInfo text DEFAULT NULL, Sno text DEFAULT NULL,
+    Loacalization text DEFAULT NULL, TaxMetgaenPersent text DEFAULT NULL, TaxMetgaenPersentTotal text DEFAULT NULL,
+    cashPay text DEFAULT NULL, CashRet text DEFAULT NULL, CashDes text DEFAULT NULL, PointDesc text DEFAULT NULL,
+    CurrencyID text DEFAULT NULL, CurrenctEq text DEFAULT NULL, salesman text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Sales_tb s SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, Stor = $7,
+        WayOfPay = $8, error = $9, AccID = $10, Descount = coalesce(sales_num($11), 0), LastBalnce = $12,
+        chkTax1 = $13, chkTax2 = $14, chkTax3 = $15, chkTax4 = $16, chkTax5 = $17,
+        lblTax1Value1 = $18, lblTax1Value2 = $19, lblTax1Value3 = $20, lblTax1Value4 = $21, lblTax1Value5 = $22,
+        lblTaxAmount = $23, TaxAmount = sales_num($23), RDescount = coalesce(sales_num($24), 0), VoucherInfo = $25, Sno = $26,
+        Loacalization = $27, TaxMetgaenPersent = sales_num($28), TaxMetgaenPersentTotal = sales_num($29),
+        cashPay = sales_num($30), CashRet = sales_num($31), CashDes = sales_num($32), PointDesc = $33,
+        CurrencyID = $34, CurrenctEq = sales_num($35), SalerID = $36,
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $10),
+        GenTotal = coalesce((SELECT sum(e.Total1) FROM AccEntrace e WHERE e.Doc = $5 AND e.SalesNo IS NOT NULL AND e.PrdID IS NOT NULL
+            AND coalesce(e.InRecycle, 'no') <> 'yes'), 0) - coalesce(sales_num($11), 0) + coalesce(sales_num($23), 0)
+    WHERE s.Doc = $5
+$$;
+
+-- Posting state of the header, of its journal lines of slot RowNumCont, and the recycle bin.
+CREATE FUNCTION post_sales_no(Doc text DEFAULT NULL, post text DEFAULT NULL, DBName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Sales_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION post_sales_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND SalesNo IS NOT NULL AND RowNumCont::text = $3 $$;
+CREATE FUNCTION sent_sales_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Sales_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_sales_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET InRecycle = 'yes' WHERE Doc = $1 AND SalesNo IS NOT NULL $$;
+-- The invoice's lines dropped before they are written again.
+CREATE FUNCTION delete_sales_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE Doc = $1 AND SalesNo IS NOT NULL $$;
+
+-- The invoices of a book, as the form reads them (get_last_pruch_no in frmSalesVoucher): 0 number,
+-- 1 date, 2 remarks, 3 posting state, 4 Doc, 5 book, 6 id, 7 book name, 8 customer account, 9 its
+-- name, 10 discount, 11 way of pay, 12 store, 13 last balance, 14-18 tax switches, 19-23 tax values,
+-- 24 tax total, 25 tax share total, 26 rounding discount, 27 voucher info, 28 serial, 29 origin,
+-- 30 its name, 31 place in the book (1-based), 32-33 the branch purchase and head-office sales
+-- invoices it was copied to, 34 tax share, 35 cash paid, 36 change, 37 cash discount, 38 points
+-- discount, 39 currency, 40 rate, 41-42 salesman and name, 43 commission, 44-45 seller and name;
+-- the book dialogs read column 0 only.
+DROP FUNCTION get_last_Sales_no(integer, text);
+CREATE FUNCTION get_last_Sales_no(SalesBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("SalesNo" integer, "SalesDate" date, "Remarks" text, "Salespost" text, "Doc" text, "SalesBookNo" integer,
+    "SalesID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "WayOfPay" text, "Stor" text,
+    "LastBalnce" text, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean,
+    "Tax1" text, "Tax2" text, "Tax3" text, "Tax4" text, "Tax5" text, "TaxAmount" text, "TaxMetgaenPersentTotal" text,
+    "RDescount" text, "VoucherInfo" text, "Sno" text, "Loacalization" text, "Origin" text, "Position" bigint,
+    "PrushDocInv" text, "SalesDocInv" text, "TaxMetgaenPersent" text, "cashPay" text, "CashRet" text, "CashDes" text,
+    "PointDesc" text, "CurrencyID" text, "CurrenctEq" text, "salesman" text, "SalesmanName" text, "CommAmount" text,
+    "SalerID" text, "SalerName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END,
+        coalesce(h.Descount, 0)::text, h.WayOfPay, h.Stor, h.LastBalnce,
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
+        h.lblTaxAmount, h.TaxMetgaenPersentTotal::text, coalesce(h.RDescount, 0)::text, h.VoucherInfo, h.Sno,
+        coalesce(h.Loacalization, '1'), o.Origin, row_number() OVER (ORDER BY h.VoucherNo, h.ID), h.PrushDocInv, h.SalesDocInv,
+        coalesce(h.TaxMetgaenPersent, 0)::text, h.cashPay::text, h.CashRet::text, h.CashDes::text, h.PointDesc, h.CurrencyID,
+        h.CurrenctEq::text, h.salesman, m.AccName, NULL::text, h.SalerID, r.AccName
+    FROM Sales_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN AccountTree_tb m ON m.AccID = h.salesman
+    LEFT JOIN AccountTree_tb r ON r.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- ===== Sales invoice: lines =====
+-- The item lines of invoice Doc (the form sends its id) in the grid's columns: 0 row, 1 item,
+-- 2 its name, 3 unit, 4-6 quantities, 7 price, 8 value, 9 row discount, 10 tax factor, 11 tax,
+-- 12 net with tax, 13 delivery note, 14 its date, 15 project, 16 shelf, 17 remarks, 18 store,
+-- 19 expiry date, 20 serial number, 21 price and 22 value in the second currency, 23 part number;
+-- all as text, as the form writes formatted figures and blanks into them.
+CREATE FUNCTION get_last_sales_deteles(Doc text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الخصم" text, "معامل الضريبة" text, "الضريبة" text,
+    "الصافي" text, "رقم سند التسليم" text, "تاريخ التسليم" text, "المشروع" text, "الرف" text, "ملاحظات" text,
+    "المستودع" text, "تاريخ الانتهاء" text, "الرقم التسلسلي" text, "السعر بالعملة" text, "القيمة بالعملة" text,
+    "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(p.EnName, ''), p.ProductName) ELSE p.ProductName END,
+        e.Unit, e.QtyOut1::text, nullif(e.QtyOut2, 0)::text, nullif(e.QtyOut3, 0)::text, e.PriceOut1::text,
+        (coalesce(e.QtyOut1, 0) * coalesce(e.PriceOut1, 0))::text, e.RowDescount::text, e.TaxFaxtor, e.TaxAmount::text,
+        e.NetWTax::text, e.DelyNo, e.DelyDate, e.CasrPrj, e.Rak, e.Remarks, e.Stor, e.PrdExpiryDate, e.SerialNumber,
+        nullif(e.DebitCurrency, 0)::text, nullif(e.CreditCurrency, 0)::text, p.PartNamber
+    FROM Sales_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.SalesNo IS NOT NULL AND e.PrdID IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+
+-- An item line: it takes the quantities out of the store at the price.
+CREATE FUNCTION add_seles_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, PruchID text DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    DelyNo text DEFAULT NULL, DelyDate text DEFAULT NULL, CasrPrj text DEFAULT NULL, AccID1 text DEFAULT NULL,
+    TaxFaxtor text DEFAULT NULL, TaxAmount text DEFAULT NULL, NetWTax text DEFAULT NULL, RowDescount text DEFAULT NULL,
+    Loacalization text DEFAULT NULL, PrdExpiryDate text DEFAULT NULL, SerialNumber text DEFAULT NULL,
+    Project text DEFAULT NULL, DebitCurrency text DEFAULT NULL, CreditCurrency text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (PrdID, Unit, UnitIndex, Stor, QtyOut1, QtyOut2, QtyOut3, Qty1, Qty2, Qty3, PriceOut1, Price1, Total1,
+        StockBook, Rak, AccDate, OP, SalesNo, Doc, Remarks, DelyNo, DelyDate, CasrPrj, AccID1, TaxFaxtor, TaxAmount,
+        NetWTax, RowDescount, Loacalization, PrdExpiryDate, SerialNumber, Project, DebitCurrency, CreditCurrency, Action, post, InRecycle)
+    SELECT $1, $2, CASE $2 WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, $3,
+        coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), coalesce(sales_num($7), 0), coalesce(sales_num($4), 0) * coalesce(sales_num($7), 0),
+        $8, $9, $10, sales_num($11), nullif($12, '')::integer, $14, $15, $16, $17, $18, $19, $20, sales_num($21),
+        sales_num($22), sales_num($23), coalesce($24, '1'), nullif($25, ''), coalesce($26, ''), nullif($27, ''),
+        coalesce(sales_num($28), 0), coalesce(sales_num($29), 0),
+        'فاتورة مبيع', (SELECT s.Post FROM Sales_tb s WHERE s.Doc = $14), 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1
+$$;
+
+-- The journal's empty slots (RowNumCont 0-19) of a save, filled by update_sales_acc.
+CREATE FUNCTION add_sales_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP text DEFAULT NULL, StockBook text DEFAULT NULL,
+    TaxNo text DEFAULT NULL, SNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (Doc, AccDate, SalesNo, RowNumCont, OP, StockBook, TaxNo, SNo, Debit, Credit, post, InRecycle)
+    VALUES ($1, $2, nullif($4, '')::integer, nullif($5, '')::integer, sales_num($6), $7, $8, $9, 0, 0,
+            (SELECT s.Post FROM Sales_tb s WHERE s.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_sales_acc(AccID text DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL, CostID text DEFAULT NULL, Project text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = $1, Debit = coalesce(sales_num($2), 0), Credit = coalesce(sales_num($3), 0), AccDate = $5,
+        Deteles = $6, OtherAccID = $9, CostID = nullif($10, ''), Project = nullif($11, '')
+    WHERE Doc = $4 AND SalesNo IS NOT NULL AND PrdID IS NULL AND RowNumCont::text = $8
+$$;
+
+-- The additional entries of invoice PruchID (lines of the form's side grid): 0 row, 1 debit,
+-- 2 credit, 3 account, 4 its name, 5 details, 6 tax type, 7 item type, 8 origin, 9 tax number,
+-- 10 currency, 11 rate, 12 currency debit, 13 currency credit.
+CREATE FUNCTION getSalesSideEntry(PruchID text DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "نوع الضريبة" text, "نوع المادة" text, "المنشأ" text, "الرقم الضريبي" text, "العملة" text, "سعر الصرف" text,
+    "مدين بالعملة" text, "دائن بالعملة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, nullif(e.Debit, 0)::text, nullif(e.Credit, 0)::text,
+        e.AccID, a.AccName, e.Deteles, e.TaxType, e.PrdTyp, e.LoacalizationInEnt, e.TaxNo, e.CurrencyID, e.CurrenctEq::text,
+        nullif(e.DebitCurrency, 0)::text, nullif(e.CreditCurrency, 0)::text
+    FROM Sales_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.IsSalesSide AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+
+-- ===== Sales invoice: the book's settings =====
+-- Columns in updat_sales_setting's order without the book, the rounding unit (5) before the
+-- delivery-number switch (6): other forms read 3, 11, 12, 16, 18 and 19 as the journal lines'
+-- descriptions and 5 as the rounding unit.
+CREATE FUNCTION get_sales_setting(SalesBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, Detels text, DefultPrice text, sales_auto_discount text,
+    chkDely boolean, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean, Detels1 text, Detels2 text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text, ReportName text, Detels4 text, Detels5 text,
+    SelectRdb text, CommType boolean, CommAmount text, Detels6 text, chkStor boolean, PayMethode boolean,
+    ChkExpiryDate boolean, Footer text, chkIssuInv boolean, BrunchDB text, BrunchBook text, BrunchSup text,
+    CenterBook text, BrunchCast text, AvgCost boolean, SaveStor boolean, SerialNo boolean, VeiwPayMoth boolean,
+    Detels7 text, chkEnglish boolean, CostID text, Prj text, OtherCrn boolean, TaxAccIDSide text, ChkAddTaxSide boolean,
+    chkTaxTypeSide boolean, chkPrdTypeSide boolean, chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean,
+    TaxPrcentSide numeric, ReportName1 text, chkPrintAddiRpt boolean, AddiRptPrinter text, chkSalesMan boolean,
+    ChkSaveCast boolean, chkCopon boolean, chkPartNum boolean, chkComQty boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, chkRak, chkRemarks, Detels, DefultPrice, sales_auto_discount, chkDely, chkQty, chkQty3, chkDate,
+        CastPrj, Detels1, Detels2, chkTaxFact, chkTax, chkNetWtax, Detels3, ReportName, Detels4, Detels5, SelectRdb,
+        CommType, CommAmount, Detels6, chkStor, PayMethode, ChkExpiryDate, Footer, chkIssuInv, BrunchDB, BrunchBook,
+        BrunchSup, CenterBook, BrunchCast, AvgCost, SaveStor, SerialNo, VeiwPayMoth, Detels7, chkEnglish, CostID, Prj,
+        OtherCrn, TaxAccIDSide, ChkAddTaxSide, chkTaxTypeSide, chkPrdTypeSide, chkLocSide, chkTaxNoSide, chkCrnSide,
+        TaxPrcentSide, ReportName1, chkPrintAddiRpt, AddiRptPrinter, chkSalesMan, ChkSaveCast, chkCopon, chkPartNum, chkComQty
+    FROM SalesSetting_tb WHERE SalesBookNo = $1
+$$;
+CREATE FUNCTION updat_sales_setting(SalesBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, Detels text DEFAULT NULL, DefultPrice text DEFAULT NULL, chkDely boolean DEFAULT NULL,
+    sales_auto_discount text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL, chkDate boolean DEFAULT NULL,
+    CastPrj boolean DEFAULT NULL, Detels1 text DEFAULT NULL, Detels2 text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL,
+    chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL, Detels3 text DEFAULT NULL, ReportName text DEFAULT NULL,
+    Detels4 text DEFAULT NULL, Detels5 text DEFAULT NULL, SelectRdb text DEFAULT NULL, CommType boolean DEFAULT NULL,
+    CommAmount text DEFAULT NULL, Detels6 text DEFAULT NULL, chkStor boolean DEFAULT NULL, PayMethode boolean DEFAULT NULL,
+    ChkExpiryDate boolean DEFAULT NULL, Footer text DEFAULT NULL, chkIssuInv boolean DEFAULT NULL, BrunchDB text DEFAULT NULL,
+    BrunchBook text DEFAULT NULL, BrunchSup text DEFAULT NULL, CenterBook text DEFAULT NULL, BrunchCast text DEFAULT NULL,
+    AvgCost boolean DEFAULT NULL, SaveStor boolean DEFAULT NULL, SerialNo boolean DEFAULT NULL, VeiwPayMoth boolean DEFAULT NULL,
+    Detels7 text DEFAULT NULL, chkEnglish boolean DEFAULT NULL, CostID text DEFAULT NULL, Prj text DEFAULT NULL,
+    OtherCrn boolean DEFAULT NULL, TaxAccIDSide text DEFAULT NULL, ChkAddTaxSide boolean DEFAULT NULL,
+    chkTaxTypeSide boolean DEFAULT NULL, chkPrdTypeSide boolean DEFAULT NULL, chkLocSide boolean DEFAULT NULL,
+    chkTaxNoSide boolean DEFAULT NULL, chkCrnSide boolean DEFAULT NULL, TaxPrcentSide numeric DEFAULT NULL,
+    ReportName1 text DEFAULT NULL, chkPrintAddiRpt boolean DEFAULT NULL, AddiRptPrinter text DEFAULT NULL,
+    chkSalesMan boolean DEFAULT NULL, ChkSaveCast boolean DEFAULT NULL, chkCopon boolean DEFAULT NULL,
+    chkPartNum boolean DEFAULT NULL, chkComQty boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SalesSetting_tb WHERE SalesBookNo = $1;
+    INSERT INTO SalesSetting_tb (SalesBookNo, Document, chkRak, chkRemarks, Detels, DefultPrice, chkDely, sales_auto_discount,
+        chkQty3, chkQty, chkDate, CastPrj, Detels1, Detels2, chkTaxFact, chkNetWtax, chkTax, Detels3, ReportName, Detels4,
+        Detels5, SelectRdb, CommType, CommAmount, Detels6, chkStor, PayMethode, ChkExpiryDate, Footer, chkIssuInv, BrunchDB,
+        BrunchBook, BrunchSup, CenterBook, BrunchCast, AvgCost, SaveStor, SerialNo, VeiwPayMoth, Detels7, chkEnglish, CostID,
+        Prj, OtherCrn, TaxAccIDSide, ChkAddTaxSide, chkTaxTypeSide, chkPrdTypeSide, chkLocSide, chkTaxNoSide, chkCrnSide,
+        TaxPrcentSide, ReportName1, chkPrintAddiRpt, AddiRptPrinter, chkSalesMan, ChkSaveCast, chkCopon, chkPartNum, chkComQty)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $24,
+        $25, $26, $27, $28, $29, $30, $31, $32, $33, $34, $35, $36, $37, $38, $39, $40, $41, $42, $43, $44, $45, $46, $47,
+        $48, $49, $50, $51, $52, $53, $54, $55, $56, $57, $58, $59, $60)
+$$;
+
+-- ===== What the sales invoice reads on the way =====
+-- The book's numbers out of order (0 number, 1 id), renumbering from startBookNo, and a number inserted.
+CREATE FUNCTION chck_sales_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Sales_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+CREATE FUNCTION sort_sales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('Sales_tb', 'SalesNo', $1, $2) $$;
+CREATE FUNCTION Insert_sales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT shift_documents('Sales_tb', 'SalesNo', $1, $2) $$;

@@ -1,0 +1,104 @@
+// The sales invoice (frmSalesVoucher), driven through its own buttons: an invoice made with two lines
+// is saved and posted, found again by moving back to it, edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Stock;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class SalesVoucherTests : IDisposable
+    {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public SalesVoucherTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        static void Line(DataGridView grid, int row, string item, decimal qty, decimal price)
+        {
+            grid.Rows[row].Cells[1].Value = item;
+            grid.Rows[row].Cells[3].Value = "قطعة";
+            grid.Rows[row].Cells[4].Value = qty;
+            grid.Rows[row].Cells[7].Value = price;
+            grid.Rows[row].Cells[8].Value = qty * price;
+        }
+
+        [Fact]
+        public void AnInvoiceWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sv1', 'زبون', 'فرعي'), ('sv2', 'صندوق', 'فرعي'), ('sv3', 'مبيعات', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('svp1', 'مادة 1', 'قطعة'), ('svp2', 'مادة 2', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();   // the cards the program caches at login
+
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(inv, "DGV_voucher");
+            Get<TextBox>(inv, "txtCashID").Text = "sv2";
+            Get<TextBox>(inv, "txtSalesID").Text = "sv3";
+
+            Click(inv, "btnNew");
+            string doc = inv.txtDoc.Text;
+            inv.txtAccID.Text = "sv1";
+            Get<ComboBox>(inv, "cmbPayWay").SelectedIndex = 1;   // on account
+            Line(grid, 0, "svp1", 2, 10);
+            Line(grid, 1, "svp2", 1, 30);
+            Click(inv, "btnSave");
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM Sales_tb WHERE Doc = '{doc}'"));
+            Assert.Equal("svp1 2 10,svp2 1 30", Sql($"SELECT string_agg(PrdID || ' ' || QtyOut1::int || ' ' || PriceOut1::int, ',' ORDER BY PrdID) FROM AccEntrace WHERE Doc = '{doc}' AND PrdID IS NOT NULL"));
+            // The customer owes the invoice's total and the sales account takes it.
+            Assert.Equal("sv1 50 0,sv3 0 50", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}' AND AccID IS NOT NULL AND Debit + Credit <> 0"));
+
+            // A second invoice saved, then back to the first.
+            Click(inv, "btnNew");
+            Assert.NotEqual(doc, inv.txtDoc.Text);
+            inv.txtAccID.Text = "sv1";
+            Line(grid, 0, "svp2", 1, 5);
+            Click(inv, "btnSave");
+            Click(inv, "btnBack");
+            Assert.Equal(doc, inv.txtDoc.Text);
+            Assert.Equal("svp1", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("svp2", grid.Rows[1].Cells[1].Value);
+
+            // Edited: the first line's quantity becomes 5 (the posted invoice is unposted first, then posted again).
+            Click(inv, "btnEdit");
+            Line(grid, 0, "svp1", 5, 10);
+            Click(inv, "btnSave");
+            Assert.Equal(5, Convert.ToInt32(Sql($"SELECT QtyOut1 FROM AccEntrace WHERE Doc = '{doc}' AND PrdID = 'svp1' AND InRecycle = 'no'")));
+            Assert.Equal(80m, Convert.ToDecimal(Sql($"SELECT Debit FROM AccEntrace WHERE Doc = '{doc}' AND AccID = 'sv1'")));
+
+            Click(inv, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM Sales_tb WHERE Doc = '{doc}'"));
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
+            inv.Close();
+        }
+    }
+}
