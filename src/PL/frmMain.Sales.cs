@@ -1,0 +1,11 @@
+namespace ALTENIX.PL
+{
+    /// <summary>
+    /// Stock › sales: each document's menu item is wired by the frmMain piece that comes into the
+    /// build with its form (frmMain.SalesInvoice.cs: the sales invoice).
+    /// </summary>
+    public partial class frmMain
+    {
+        partial void SalesInvoiceMenu();
+    }
+}
