@@ -408,9 +408,7 @@ LANGUAGE sql STABLE AS $$
     FROM PayNot_tb h
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' ORDER BY h.VoucherNo, h.ID
 $$;
-CREATE FUNCTION get_last_pruch_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Pruch_tb', $1) $$;
+-- The purchase invoices of a book (get_last_pruch_no): db/58-purchases.sql.
 -- The receipt notes of a book, as the note's form reads them: 0 number, 1 date, 2 remarks,
 -- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial.
 CREATE FUNCTION get_last_rec_not_no(RecNotBookNo integer DEFAULT NULL)

@@ -8,8 +8,6 @@ using System.Net.Mail;
 using ALTENIX.BL;
 using ALTENIX.PL.Voucher;
 using ALTENIX.PL.Account;
-using ALTENIX.PL.Config;
-using ALTENIX.PL.Main;
 using ALTENIX.Properties;
 using System.Management;
 
@@ -369,7 +367,7 @@ namespace ALTENIX.PL.Stock
         private void btnAmtIncTax_Click(object sender, EventArgs e)
         {
             int k = DGV_voucher.CurrentCell.ColumnIndex;
-            taxDT = PL.Main.frmMain.get_main.taxDT;
+            taxDT = PL.frmMain.get_main.taxDT;
             
             if(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()== string.Empty)
                 return;

@@ -1,0 +1,371 @@
+-- The purchase documents: the purchase invoice (Pruch_tb, db/42; its item lines and its journal
+-- lines are AccEntrace rows with PruchNo: the item lines carry PrdID, the journal slots
+-- RowNumCont 0-16, the additional costs IsPurchaseSide), its book options, the landed-cost types,
+-- and what its form reads on the way. Same conventions as 10-start.sql; a document counts unless
+-- it is in the recycle bin (InRecycle 'yes').
+
+-- The purchase invoice's settings per book (get_pruch_option / update_pruch_option).
+CREATE TABLE PruchOption_tb (
+    PruchBookNo text PRIMARY KEY,
+    Document text, chkRak boolean, chkRemarks boolean, Detels text, ReportName text, chkDely boolean,
+    sales_auto_discount text, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean,
+    Detels1 text, Detels2 text, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text,
+    chkStor boolean, ChkExpiryDate boolean, SerialNo boolean, chkcrn boolean, cashPay boolean,
+    TaxAccIDSide text, ChkAddTaxSide boolean, chkTaxTypeSide boolean, chkPrdTypeSide boolean,
+    chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean, TaxPrcentSide text, DescEffect boolean,
+    DescEffectValue boolean, chkSaveStor boolean, cmbDefultPrice text, ChkPartNum boolean, ChkSaveCast boolean
+);
+-- The accounts a document kind's book posts to (update_acc_setting_in_voucher): slot RowNum.
+CREATE TABLE AccSettingInVoucher_tb (Vocher text, BookNo text, RowNum integer, AccID text, PRIMARY KEY (Vocher, BookNo, RowNum));
+-- The taxes of a document kind's book (frmTaxSetUP), up to five in order.
+CREATE TABLE TaxSetting_tb (
+    Vocher text, BookNo text, RowNum integer, TaxName text, TaxID text, AccID text, PorFix text,
+    PercentValue text, FixValue text, TaxType text, Enable boolean DEFAULT false, TaxTotal boolean DEFAULT true,
+    PRIMARY KEY (Vocher, BookNo, RowNum)
+);
+-- The landed-cost types and the account each is charged to (frmLoadingFactor).
+CREATE TABLE LoadingFactor_tb (ID serial PRIMARY KEY, LoadType text, AccID text);
+-- A document printed (set_Vocher_printed).
+CREATE TABLE VocherPrinted_tb (Vocher text, ID integer, PRIMARY KEY (Vocher, ID));
+
+-- ===== Purchase invoice: header =====
+-- The next id and the next number of a book (1 for an empty book: the form then takes the book's first number).
+CREATE FUNCTION get_last_pruch_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Pruch_tb $$;
+CREATE FUNCTION get_pruch_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Pruch_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+-- A new invoice's header (btnNew).
+CREATE FUNCTION add_pruch_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL, AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Pruch_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo, AccID)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10, $11)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
+$$;
+
+-- The header as saved (error '1' while the lines are written, '0' once they all were).
+CREATE FUNCTION update_pruch_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
+    WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount numeric DEFAULT NULL,
+    chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL, chkTax4 boolean DEFAULT NULL,
+    chkTax5 boolean DEFAULT NULL, lblTax1Value1 text DEFAULT NULL, lblTax1Value2 text DEFAULT NULL, lblTax1Value3 text DEFAULT NULL,
+    lblTax1Value4 text DEFAULT NULL, lblTax1Value5 text DEFAULT NULL, lblTaxAmount text DEFAULT NULL, RDescount numeric DEFAULT NULL,
+    VoucherInfo text DEFAULT NULL, Sno text DEFAULT NULL, Loacalization text DEFAULT NULL, TaxZeroAmt numeric DEFAULT NULL,
+    cashPay numeric DEFAULT NULL, CashRet numeric DEFAULT NULL, CashDes numeric DEFAULT NULL, CurrencyID text DEFAULT NULL,
+    CurrenctEq numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Pruch_tb SET VoucherNo = PruchNo, VoucherDate = PruchDate, Remarks = rtrim(update_pruch_no.Remarks), Post = Pruchpost,
+        BookNo = PruchBookNo, Stor = stor, WayOfPay = update_pruch_no.WayOfPay, error = update_pruch_no.error,
+        AccID = update_pruch_no.AccID, Descount = update_pruch_no.Descount, chkTax1 = update_pruch_no.chkTax1,
+        chkTax2 = update_pruch_no.chkTax2, chkTax3 = update_pruch_no.chkTax3, chkTax4 = update_pruch_no.chkTax4,
+        chkTax5 = update_pruch_no.chkTax5, lblTax1Value1 = update_pruch_no.lblTax1Value1, lblTax1Value2 = update_pruch_no.lblTax1Value2,
+        lblTax1Value3 = update_pruch_no.lblTax1Value3, lblTax1Value4 = update_pruch_no.lblTax1Value4,
+        lblTax1Value5 = update_pruch_no.lblTax1Value5, lblTaxAmount = update_pruch_no.lblTaxAmount,
+        RDescount = update_pruch_no.RDescount, VoucherInfo = update_pruch_no.VoucherInfo, Sno = update_pruch_no.Sno,
+        Loacalization = update_pruch_no.Loacalization, TaxZeroAmt = update_pruch_no.TaxZeroAmt, cashPay = update_pruch_no.cashPay,
+        CashRet = update_pruch_no.CashRet, CashDes = update_pruch_no.CashDes, CurrencyID = update_pruch_no.CurrencyID,
+        CurrenctEq = update_pruch_no.CurrenctEq
+    WHERE Doc = update_pruch_no.Doc
+$$;
+
+-- Posting state of the header, of its journal lines of slot RowNumCont, and the recycle bin.
+CREATE FUNCTION post_pruch_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Pruch_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION post_pruch_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND PruchNo IS NOT NULL AND RowNumCont::text = $3 $$;
+CREATE FUNCTION sent_pruch_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Pruch_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- The invoices of a book, as the form reads them: 0 number, 1 date (as the date box shows it),
+-- 2 remarks, 3 posting state, 4 Doc, 5 id, 6 store, 7 way of pay, 8 supplier account, 9 its name,
+-- 10-14 tax switches, 15-19 tax values, 20 tax total, 21 rounding discount, 22 voucher info, 23 serial,
+-- 24 origin, 25 cash paid, 26 change, 27 cash discount, 28 currency, 29 rate, 30 place in the book
+-- (1-based), 31 checked, 32 cost centre, 33 its name; the book dialogs read column 0 only.
+CREATE FUNCTION get_last_pruch_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("PruchNo" integer, "PruchDate" text, "Remarks" text, "Pruchpost" text, "Doc" text, "PruchID" integer,
+    "Stor" text, "WayOfPay" text, "AccID" text, "AccName" text, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean,
+    "chkTax4" boolean, "chkTax5" boolean, "Tax1" text, "Tax2" text, "Tax3" text, "Tax4" text, "Tax5" text, "TaxAmount" text,
+    "RDescount" text, "VoucherInfo" text, "Sno" text, "Loacalization" text, "cashPay" text, "CashRet" text, "CashDes" text,
+    "CurrencyID" text, "CurrenctEq" text, "Position" bigint, "Checked" boolean, "CostID" text, "CostName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, to_char(h.VoucherDate, 'DD/MM/YYYY'), h.Remarks, h.Post, h.Doc, h.ID, h.Stor, h.WayOfPay, h.AccID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END,
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
+        h.lblTaxAmount, h.RDescount::text, h.VoucherInfo, h.Sno, h.Loacalization, h.cashPay::text, h.CashRet::text,
+        h.CashDes::text, h.CurrencyID, h.CurrenctEq::text, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName IN ('Purchase', 'pruch') LIMIT 1), false),
+        (SELECT e.CostID FROM AccEntrace e WHERE e.Doc = h.Doc AND e.CostID IS NOT NULL LIMIT 1),
+        (SELECT c.CostName FROM AccEntrace e JOIN Cost_tb c ON c.CostID = e.CostID WHERE e.Doc = h.Doc LIMIT 1)
+    FROM Pruch_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- ===== Purchase invoice: lines =====
+-- The item lines of invoice Doc (the form sends its id) in the grid's columns: 0 row, 1 item,
+-- 2 its name, 3 unit, 4-6 quantities, 7 price, 8 value, 9 row discount, 10 tax factor, 11 tax,
+-- 12 net with tax, 13 batch, 14 batch date, 15 project, 16 shelf, 17 remarks, 18 store, 19 expiry
+-- date, 20 serial number, 21 price and 22 value in the invoice's currency; all as text, as the
+-- form writes formatted figures and blanks into them.
+CREATE FUNCTION get_last_pruch_deteles(Doc text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الخصم" text, "معامل الضريبة" text, "الضريبة" text,
+    "الصافي" text, "رقم الدفعة" text, "تاريخ الدفعة" text, "المشروع" text, "الرف" text, "ملاحظات" text,
+    "المستودع" text, "تاريخ الانتهاء" text, "الرقم التسلسلي" text, "السعر بالعملة" text, "القيمة بالعملة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(p.EnName, ''), p.ProductName) ELSE p.ProductName END,
+        e.Unit, e.QtyIn1::text, nullif(e.QtyIn2, 0)::text, nullif(e.QtyIn3, 0)::text, e.PriceIn1::text,
+        (coalesce(e.QtyIn1, 0) * coalesce(e.PriceIn1, 0))::text, e.RowDescount::text, e.TaxFaxtor, e.TaxAmount::text,
+        e.NetWTax::text, e.DelyNo, e.DelyDate, e.CasrPrj, e.Rak, e.Remarks, e.Stor, e.PrdExpiryDate, e.SerialNumber,
+        nullif(e.DebitCurrency, 0)::text, nullif(e.CreditCurrency, 0)::text
+    FROM Pruch_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.PruchNo IS NOT NULL AND e.PrdID IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+
+-- An item line: it brings the quantities into the store at the price.
+CREATE FUNCTION add_pruch_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, PruchID text DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    DelyNo text DEFAULT NULL, DelyDate text DEFAULT NULL, CasrPrj text DEFAULT NULL, AccID1 text DEFAULT NULL,
+    TaxFaxtor text DEFAULT NULL, TaxAmount text DEFAULT NULL, NetWTax text DEFAULT NULL, RowDescount text DEFAULT NULL,
+    Loacalization text DEFAULT NULL, PrdExpiryDate text DEFAULT NULL, SerialNumber text DEFAULT NULL,
+    DebitCurrency text DEFAULT NULL, CreditCurrency text DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE q1 numeric := coalesce(nullif(replace(Qty11, ',', ''), '')::numeric, 0);
+        pr numeric := coalesce(nullif(replace(Price1, ',', ''), '')::numeric, 0);
+BEGIN
+    INSERT INTO AccEntrace (PrdID, Unit, UnitIndex, Stor, QtyIn1, QtyIn2, QtyIn3, Qty1, Qty2, Qty3, PriceIn1, Price1, Total1,
+        StockBook, Rak, AccDate, OP, PruchNo, Doc, Remarks, DelyNo, DelyDate, CasrPrj, AccID1, TaxFaxtor, TaxAmount,
+        NetWTax, RowDescount, Loacalization, PrdExpiryDate, SerialNumber, DebitCurrency, CreditCurrency, Action, post, InRecycle)
+    SELECT add_pruch_deteles.PrdID, add_pruch_deteles.Unit,
+        CASE add_pruch_deteles.Unit WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END,
+        add_pruch_deteles.Stor, q1, coalesce(nullif(replace(Qty22, ',', ''), '')::numeric, 0),
+        coalesce(nullif(replace(Qty33, ',', ''), '')::numeric, 0), q1, coalesce(nullif(replace(Qty22, ',', ''), '')::numeric, 0),
+        coalesce(nullif(replace(Qty33, ',', ''), '')::numeric, 0), pr, pr, q1 * pr, add_pruch_deteles.StockBook,
+        add_pruch_deteles.Rak, add_pruch_deteles.AccDate, nullif(add_pruch_deteles.OP, '')::numeric,
+        nullif(add_pruch_deteles.PruchNo, '')::integer, add_pruch_deteles.Doc, add_pruch_deteles.Remarks,
+        add_pruch_deteles.DelyNo, add_pruch_deteles.DelyDate, add_pruch_deteles.CasrPrj, add_pruch_deteles.AccID1,
+        add_pruch_deteles.TaxFaxtor, nullif(replace(add_pruch_deteles.TaxAmount, ',', ''), '')::numeric,
+        nullif(replace(add_pruch_deteles.NetWTax, ',', ''), '')::numeric, nullif(replace(add_pruch_deteles.RowDescount, ',', ''), '')::numeric,
+        coalesce(add_pruch_deteles.Loacalization, '1'), add_pruch_deteles.PrdExpiryDate, coalesce(add_pruch_deteles.SerialNumber, ''),
+        coalesce(nullif(replace(add_pruch_deteles.DebitCurrency, ',', ''), '')::numeric, 0),
+        coalesce(nullif(replace(add_pruch_deteles.CreditCurrency, ',', ''), '')::numeric, 0),
+        'فاتورة شراء', (SELECT Post FROM Pruch_tb WHERE Pruch_tb.Doc = add_pruch_deteles.Doc), 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = add_pruch_deteles.PrdID;
+END $$;
+
+-- The journal's empty slots (RowNumCont 0-16) of a save, filled by update_Pruch_acc.
+CREATE FUNCTION add_Pruch_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo text DEFAULT NULL,
+    PruchID text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP text DEFAULT NULL, StockBook text DEFAULT NULL,
+    TaxNo text DEFAULT NULL, SNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (Doc, AccDate, PruchNo, RowNumCont, OP, StockBook, TaxNo, SNo, Debit, Credit, post, InRecycle)
+    VALUES ($1, $2, nullif($3, '')::integer, nullif($5, '')::integer, nullif($6, '')::numeric, $7, $8, $9, 0, 0,
+            (SELECT Post FROM Pruch_tb WHERE Pruch_tb.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_Pruch_acc(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = $1, Debit = coalesce($2, 0), Credit = coalesce($3, 0), AccDate = $5, Deteles = $6, OtherAccID = $9
+    WHERE Doc = $4 AND PruchNo IS NOT NULL AND RowNumCont::text = $8
+$$;
+-- The foreign-currency side of slot RowNumCont.
+CREATE FUNCTION UpdateAccCrnPurchas(Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL, CrnID text DEFAULT NULL,
+    CrnEq numeric DEFAULT NULL, PruchID text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace e SET DebitCurrency = coalesce($1, 0), CreditCurrency = coalesce($2, 0), CurrencyID = $3, CurrenctEq = $4
+    FROM Pruch_tb h WHERE h.ID::text = $5 AND e.Doc = h.Doc AND e.RowNumCont::text = $6
+$$;
+
+-- ===== Purchase invoice: additional costs (landed cost) =====
+-- The additional-cost lines of invoice PruchID: 0 row, 1 debit, 2 credit, 3 account, 4 its name,
+-- 5 details, 6 tax type, 7 item type, 8 origin, 9 tax number, 10 currency, 11 rate,
+-- 12 currency debit, 13 currency credit.
+CREATE FUNCTION getPurshaseSideEntry(PruchID text DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "نوع الضريبة" text, "نوع المادة" text, "المنشأ" text, "الرقم الضريبي" text, "العملة" text, "سعر الصرف" text,
+    "مدين بالعملة" text, "دائن بالعملة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, nullif(e.Debit, 0)::text, nullif(e.Credit, 0)::text,
+        e.AccID, a.AccName, e.Deteles, e.TaxType, CASE e.PrdTyp WHEN '1' THEN 'سلعة' WHEN '2' THEN 'خدمة' ELSE e.PrdTyp END,
+        e.LoacalizationInEnt, e.TaxNo, e.CurrencyID, e.CurrenctEq::text, nullif(e.DebitCurrency, 0)::text,
+        nullif(e.CreditCurrency, 0)::text
+    FROM Pruch_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.IsPurchaseSide AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+CREATE FUNCTION add_PurchaseSideEntry(AccID text DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID integer DEFAULT NULL,
+    PruchNo integer DEFAULT NULL, OtherAccID text DEFAULT NULL, OP text DEFAULT NULL, TaxType text DEFAULT NULL,
+    PrdTyp text DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL, TaxNo text DEFAULT NULL, StockBook text DEFAULT NULL,
+    CurrencyID text DEFAULT NULL, DebitCurrency text DEFAULT NULL, CreditCurrency text DEFAULT NULL,
+    CurrenctEq text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, PruchNo, OtherAccID, OP, TaxType, PrdTyp,
+        LoacalizationInEnt, TaxNo, StockBook, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, IsPurchaseSide, post, InRecycle)
+    VALUES ($1, coalesce(nullif(replace($2, ',', ''), '')::numeric, 0), coalesce(nullif(replace($3, ',', ''), '')::numeric, 0),
+        $4, $5, $6, $8, $9, nullif($10, '')::numeric, $11, $12, coalesce(nullif($13, ''), '1'), $14, $15, $16,
+        coalesce(nullif(replace($17, ',', ''), '')::numeric, 0), coalesce(nullif(replace($18, ',', ''), '')::numeric, 0),
+        nullif(replace($19, ',', ''), '')::numeric, true, (SELECT Post FROM Pruch_tb WHERE Pruch_tb.Doc = $5), 'no')
+$$;
+-- The additional costs spread over the item lines as their cost (PriceCostSide): by value, or by
+-- quantity when DescEffectValue is false; the invoice's discount lowers the cost when DescEffect.
+CREATE FUNCTION UpdateCostSedeEntry(Doc text DEFAULT NULL, DescEffect boolean DEFAULT NULL, DescEffectValue boolean DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE side numeric; total numeric; qty numeric; des numeric := 0;
+BEGIN
+    SELECT coalesce(sum(Debit - Credit), 0) INTO side FROM AccEntrace e WHERE e.Doc = $1 AND e.IsPurchaseSide;
+    IF coalesce($2, false) THEN
+        SELECT coalesce(h.Descount, 0) INTO des FROM Pruch_tb h WHERE h.Doc = $1;
+    END IF;
+    SELECT sum(QtyIn1 * PriceIn1), sum(QtyIn1) INTO total, qty FROM AccEntrace e WHERE e.Doc = $1 AND e.PrdID IS NOT NULL AND e.PruchNo IS NOT NULL;
+    UPDATE AccEntrace e SET PriceCostSide = e.PriceIn1 + CASE
+            WHEN coalesce($3, true) AND total <> 0 THEN (side - des) * e.PriceIn1 / total
+            WHEN NOT coalesce($3, true) AND qty <> 0 THEN (side - des) / qty
+            ELSE 0 END
+    WHERE e.Doc = $1 AND e.PrdID IS NOT NULL AND e.PruchNo IS NOT NULL;
+END $$;
+
+-- ===== Book settings =====
+CREATE FUNCTION get_pruch_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE("Document" text, "chkRak" boolean, "chkRemarks" boolean, "Detels" text, "ReportName" text,
+    "sales_auto_discount" text, "chkDely" boolean, "chkQty" boolean, "chkQty3" boolean, "chkDate" boolean,
+    "CastPrj" boolean, "Detels1" text, "Detels2" text, "chkTaxFact" boolean, "chkTax" boolean, "chkNetWtax" boolean,
+    "Detels3" text, "ReportName2" text, "chkStor" boolean, "ChkExpiryDate" boolean, "SerialNo" boolean, "chkcrn" boolean,
+    "cashPay" boolean, "TaxAccIDSide" text, "ChkAddTaxSide" boolean, "chkTaxTypeSide" boolean, "chkPrdTypeSide" boolean,
+    "chkLocSide" boolean, "chkTaxNoSide" boolean, "chkCrnSide" boolean, "TaxPrcentSide" text, "DescEffect" boolean,
+    "DescEffectValue" boolean, "chkSaveStor" boolean, "cmbDefultPrice" text, "ChkPartNum" boolean, "ChkSaveCast" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, coalesce(chkRak, false), coalesce(chkRemarks, false), Detels, ReportName, sales_auto_discount,
+        coalesce(chkDely, false), coalesce(chkQty, false), coalesce(chkQty3, false), coalesce(chkDate, false),
+        coalesce(CastPrj, false), Detels1, Detels2, coalesce(chkTaxFact, false), coalesce(chkTax, false),
+        coalesce(chkNetWtax, false), Detels3, ReportName, coalesce(chkStor, false), coalesce(ChkExpiryDate, false),
+        coalesce(SerialNo, false), coalesce(chkcrn, false), coalesce(cashPay, false), TaxAccIDSide,
+        coalesce(ChkAddTaxSide, false), coalesce(chkTaxTypeSide, false), coalesce(chkPrdTypeSide, false),
+        coalesce(chkLocSide, false), coalesce(chkTaxNoSide, false), coalesce(chkCrnSide, false), TaxPrcentSide,
+        coalesce(DescEffect, false), coalesce(DescEffectValue, true), coalesce(chkSaveStor, false), cmbDefultPrice,
+        coalesce(ChkPartNum, false), coalesce(ChkSaveCast, false)
+    FROM PruchOption_tb WHERE PruchBookNo = $1
+$$;
+CREATE FUNCTION update_pruch_option(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, Detels text DEFAULT NULL, ReportName text DEFAULT NULL, chkDely boolean DEFAULT NULL,
+    sales_auto_discount text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL, chkDate boolean DEFAULT NULL,
+    CastPrj boolean DEFAULT NULL, Detels1 text DEFAULT NULL, Detels2 text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL,
+    chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL, Detels3 text DEFAULT NULL, chkStor boolean DEFAULT NULL,
+    ChkExpiryDate boolean DEFAULT NULL, SerialNo boolean DEFAULT NULL, chkcrn boolean DEFAULT NULL, cashPay boolean DEFAULT NULL,
+    TaxAccIDSide text DEFAULT NULL, ChkAddTaxSide boolean DEFAULT NULL, chkTaxTypeSide boolean DEFAULT NULL,
+    chkPrdTypeSide boolean DEFAULT NULL, chkLocSide boolean DEFAULT NULL, chkTaxNoSide boolean DEFAULT NULL,
+    chkCrnSide boolean DEFAULT NULL, TaxPrcentSide text DEFAULT NULL, DescEffect boolean DEFAULT NULL,
+    DescEffectValue boolean DEFAULT NULL, chkSaveStor boolean DEFAULT NULL, cmbDefultPrice text DEFAULT NULL,
+    ChkPartNum boolean DEFAULT NULL, ChkSaveCast boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PruchOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $10, $9, $11, $12, $13, $14, $15, $17, $16, $18, $19,
+        $20, $21, $22, $23, $24, $25, $26, $27, $28, $29, $30, $31, $32, $33, $34, $35, $36, $37)
+    ON CONFLICT (PruchBookNo) DO UPDATE SET Document = EXCLUDED.Document, chkRak = EXCLUDED.chkRak, chkRemarks = EXCLUDED.chkRemarks,
+        Detels = EXCLUDED.Detels, ReportName = EXCLUDED.ReportName, chkDely = EXCLUDED.chkDely,
+        sales_auto_discount = EXCLUDED.sales_auto_discount, chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3,
+        chkDate = EXCLUDED.chkDate, CastPrj = EXCLUDED.CastPrj, Detels1 = EXCLUDED.Detels1, Detels2 = EXCLUDED.Detels2,
+        chkTaxFact = EXCLUDED.chkTaxFact, chkTax = EXCLUDED.chkTax, chkNetWtax = EXCLUDED.chkNetWtax, Detels3 = EXCLUDED.Detels3,
+        chkStor = EXCLUDED.chkStor, ChkExpiryDate = EXCLUDED.ChkExpiryDate, SerialNo = EXCLUDED.SerialNo, chkcrn = EXCLUDED.chkcrn,
+        cashPay = EXCLUDED.cashPay, TaxAccIDSide = EXCLUDED.TaxAccIDSide, ChkAddTaxSide = EXCLUDED.ChkAddTaxSide,
+        chkTaxTypeSide = EXCLUDED.chkTaxTypeSide, chkPrdTypeSide = EXCLUDED.chkPrdTypeSide, chkLocSide = EXCLUDED.chkLocSide,
+        chkTaxNoSide = EXCLUDED.chkTaxNoSide, chkCrnSide = EXCLUDED.chkCrnSide, TaxPrcentSide = EXCLUDED.TaxPrcentSide,
+        DescEffect = EXCLUDED.DescEffect, DescEffectValue = EXCLUDED.DescEffectValue, chkSaveStor = EXCLUDED.chkSaveStor,
+        cmbDefultPrice = EXCLUDED.cmbDefultPrice, ChkPartNum = EXCLUDED.ChkPartNum, ChkSaveCast = EXCLUDED.ChkSaveCast
+$$;
+
+-- The accounts of a document kind's book, slots 0-3 always: 0 account, 1 its name (empty when unset).
+CREATE FUNCTION get_Acc_setting_in_vocher(Vocher text DEFAULT NULL, BookNo text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("AccID" text, "AccName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(s.AccID, ''), coalesce(CASE WHEN $3 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END, '')
+    FROM generate_series(0, 3) n
+    LEFT JOIN AccSettingInVoucher_tb s ON s.Vocher = $1 AND s.BookNo = $2 AND s.RowNum = n
+    LEFT JOIN AccountTree_tb a ON a.AccID = s.AccID
+    ORDER BY n
+$$;
+CREATE FUNCTION update_acc_setting_in_voucher(Vocher text DEFAULT NULL, BookNo text DEFAULT NULL, AccID text DEFAULT NULL,
+    RowNum integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccSettingInVoucher_tb VALUES ($1, $2, $4, $3)
+    ON CONFLICT (Vocher, BookNo, RowNum) DO UPDATE SET AccID = EXCLUDED.AccID
+$$;
+
+-- The taxes of a document kind's book, in order: 0 name, 1 tax id, 2 account, 3 percent or fixed,
+-- 4 percent, 5 fixed amount, 6 type (added or deducted), 7 enabled, 8 on the total.
+CREATE FUNCTION get_tax_setting(Vocher text DEFAULT NULL, BookNo text DEFAULT NULL)
+RETURNS TABLE("TaxName" text, "TaxID" text, "AccID" text, "PorFix" text, "PercentValue" text, "FixValue" text,
+    "TaxType" text, "Enable" boolean, "TaxTotal" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT TaxName, TaxID, AccID, PorFix, PercentValue, FixValue, TaxType, Enable, TaxTotal
+    FROM TaxSetting_tb WHERE Vocher = $1 AND BookNo = $2 ORDER BY RowNum
+$$;
+
+-- The payment-method accounts of a document kind and book, as their list edits them: 0 account, 1 name.
+CREATE FUNCTION GetCashPayMethod(Voucher text DEFAULT NULL, Book text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("AccID" text, "AccName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT m.AccID, CASE WHEN $3 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END
+    FROM CashPayMethod_tb m LEFT JOIN AccountTree_tb a ON a.AccID = m.AccID
+    WHERE m.Voucher = $1 AND m.Book = $2 ORDER BY m.ID
+$$;
+CREATE FUNCTION DeleteCashPayMethodUpdate(Voucher text DEFAULT NULL, Book text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM CashPayMethod_tb WHERE Voucher = $1 AND Book = $2 $$;
+CREATE FUNCTION UpdateCashPayMethodUpdate(Voucher text DEFAULT NULL, Book text DEFAULT NULL, ID integer DEFAULT NULL,
+    AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO CashPayMethod_tb VALUES ($1, $2, $3, $4) ON CONFLICT (Voucher, Book, ID) DO UPDATE SET AccID = EXCLUDED.AccID
+$$;
+
+-- ===== Landed-cost types =====
+CREATE FUNCTION getLoadingFactor(lang text DEFAULT NULL) RETURNS TABLE("LoadType" text, "AccID" text, "AccName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT f.LoadType, f.AccID, CASE WHEN $1 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END
+    FROM LoadingFactor_tb f LEFT JOIN AccountTree_tb a ON a.AccID = f.AccID ORDER BY f.ID
+$$;
+CREATE FUNCTION AddLoadingFacto(LoadType text DEFAULT NULL, AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO LoadingFactor_tb (LoadType, AccID) VALUES ($1, $2) $$;
+CREATE FUNCTION DeleteLoadingFactor() RETURNS void
+LANGUAGE sql AS $$ DELETE FROM LoadingFactor_tb $$;
+
+-- ===== What the purchase invoice reads on the way =====
+-- A purchases account of the invoice's items other than the book's (the item card's own), when any.
+CREATE FUNCTION getOtherPurchasAccID(SalesID text DEFAULT NULL, Doc text DEFAULT NULL) RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT DISTINCT e.AccID1 FROM AccEntrace e
+    WHERE e.Doc = $2 AND e.PrdID IS NOT NULL AND coalesce(e.AccID1, '') <> '' AND e.AccID1 <> coalesce($1, '')
+$$;
+-- An item's quantity in stock: what came in less what went out, over the documents not in the recycle bin.
+CREATE FUNCTION get_prd_qty(ProductCode text DEFAULT NULL) RETURNS TABLE("Qty" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (sum(coalesce(QtyIn1, 0) - coalesce(QtyOut1, 0)))::text FROM AccEntrace
+    WHERE PrdID = $1 AND coalesce(InRecycle, 'no') <> 'yes' HAVING count(*) > 0
+$$;
+-- The cost centre of the form given to every journal line of a document.
+CREATE FUNCTION AppltCostCenterToTansAction(CostID text DEFAULT NULL, Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET CostID = nullif($1, '') WHERE Doc = $2 AND AccID IS NOT NULL $$;
+-- A document printed once.
+CREATE FUNCTION set_Vocher_printed(Vocher text DEFAULT NULL, ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO VocherPrinted_tb VALUES ($1, $2) ON CONFLICT DO NOTHING $$;
+
+-- Renumbering a book from startBookNo, and the book's numbers out of order (0 number, 1 id).
+CREATE FUNCTION sort_pruch_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('Pruch_tb', 'PruchNo', $1, $2) $$;
+CREATE FUNCTION chck_pruch_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Pruch_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
