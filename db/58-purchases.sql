@@ -17,12 +17,6 @@ CREATE TABLE PruchOption_tb (
 );
 -- The accounts a document kind's book posts to (update_acc_setting_in_voucher): slot RowNum.
 CREATE TABLE AccSettingInVoucher_tb (Vocher text, BookNo text, RowNum integer, AccID text, PRIMARY KEY (Vocher, BookNo, RowNum));
--- The taxes of a document kind's book (frmTaxSetUP), up to five in order.
-CREATE TABLE TaxSetting_tb (
-    Vocher text, BookNo text, RowNum integer, TaxName text, TaxID text, AccID text, PorFix text,
-    PercentValue text, FixValue text, TaxType text, Enable boolean DEFAULT false, TaxTotal boolean DEFAULT true,
-    PRIMARY KEY (Vocher, BookNo, RowNum)
-);
 -- The landed-cost types and the account each is charged to (frmLoadingFactor).
 CREATE TABLE LoadingFactor_tb (ID serial PRIMARY KEY, LoadType text, AccID text);
 -- A document printed (set_Vocher_printed).
@@ -79,19 +73,19 @@ LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND PruchNo IS
 CREATE FUNCTION sent_pruch_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE Pruch_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 
--- The invoices of a book, as the form reads them: 0 number, 1 date (as the date box shows it),
+-- The invoices of a book, as the form reads them: 0 number, 1 date,
 -- 2 remarks, 3 posting state, 4 Doc, 5 id, 6 store, 7 way of pay, 8 supplier account, 9 its name,
 -- 10-14 tax switches, 15-19 tax values, 20 tax total, 21 rounding discount, 22 voucher info, 23 serial,
 -- 24 origin, 25 cash paid, 26 change, 27 cash discount, 28 currency, 29 rate, 30 place in the book
 -- (1-based), 31 checked, 32 cost centre, 33 its name; the book dialogs read column 0 only.
 CREATE FUNCTION get_last_pruch_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
-RETURNS TABLE("PruchNo" integer, "PruchDate" text, "Remarks" text, "Pruchpost" text, "Doc" text, "PruchID" integer,
+RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Pruchpost" text, "Doc" text, "PruchID" integer,
     "Stor" text, "WayOfPay" text, "AccID" text, "AccName" text, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean,
     "chkTax4" boolean, "chkTax5" boolean, "Tax1" text, "Tax2" text, "Tax3" text, "Tax4" text, "Tax5" text, "TaxAmount" text,
     "RDescount" text, "VoucherInfo" text, "Sno" text, "Loacalization" text, "cashPay" text, "CashRet" text, "CashDes" text,
     "CurrencyID" text, "CurrenctEq" text, "Position" bigint, "Checked" boolean, "CostID" text, "CostName" text)
 LANGUAGE sql STABLE AS $$
-    SELECT h.VoucherNo, to_char(h.VoucherDate, 'DD/MM/YYYY'), h.Remarks, h.Post, h.Doc, h.ID, h.Stor, h.WayOfPay, h.AccID,
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.ID, h.Stor, h.WayOfPay, h.AccID,
         CASE WHEN $2 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END,
         coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
         coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
@@ -303,16 +297,6 @@ LANGUAGE sql AS $$
     ON CONFLICT (Vocher, BookNo, RowNum) DO UPDATE SET AccID = EXCLUDED.AccID
 $$;
 
--- The taxes of a document kind's book, in order: 0 name, 1 tax id, 2 account, 3 percent or fixed,
--- 4 percent, 5 fixed amount, 6 type (added or deducted), 7 enabled, 8 on the total.
-CREATE FUNCTION get_tax_setting(Vocher text DEFAULT NULL, BookNo text DEFAULT NULL)
-RETURNS TABLE("TaxName" text, "TaxID" text, "AccID" text, "PorFix" text, "PercentValue" text, "FixValue" text,
-    "TaxType" text, "Enable" boolean, "TaxTotal" boolean)
-LANGUAGE sql STABLE AS $$
-    SELECT TaxName, TaxID, AccID, PorFix, PercentValue, FixValue, TaxType, Enable, TaxTotal
-    FROM TaxSetting_tb WHERE Vocher = $1 AND BookNo = $2 ORDER BY RowNum
-$$;
-
 -- The payment-method accounts of a document kind and book, as their list edits them: 0 account, 1 name.
 CREATE FUNCTION GetCashPayMethod(Voucher text DEFAULT NULL, Book text DEFAULT NULL, Lang text DEFAULT NULL)
 RETURNS TABLE("AccID" text, "AccName" text)
@@ -369,3 +353,27 @@ LANGUAGE sql STABLE AS $$
         WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
     WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
 $$;
+
+-- The purchases side of invoice Doc: its items' value debited to each item's own purchases account
+-- (AccIDPurchas on its card) or else to the book's purchases account SalesID, against OtherAccID.
+CREATE FUNCTION PostSpecPrdAccPurchas(Doc text DEFAULT NULL, SalesID text DEFAULT NULL, Deteles text DEFAULT NULL,
+    OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, PruchNo, OtherAccID, OP, StockBook, post, InRecycle)
+    SELECT coalesce(nullif(p.AccIDPurchas, ''), $2), sum(coalesce(e.QtyIn1, 0) * coalesce(e.PriceIn1, 0)), 0, $3, $1,
+        min(e.AccDate), min(e.PruchNo), $4, min(e.OP), min(e.StockBook), (SELECT Post FROM Pruch_tb h WHERE h.Doc = $1), 'no'
+    FROM AccEntrace e LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE e.Doc = $1 AND e.PruchNo IS NOT NULL AND e.PrdID IS NOT NULL
+    GROUP BY coalesce(nullif(p.AccIDPurchas, ''), $2)
+$$;
+-- The other invoices of kind Voucher ('purch' the purchase invoices, else the receipt notes) that
+-- carry the supplier's own number Sno: 0 number, 1 supplier.
+CREATE FUNCTION chk_sNo_inDelyIn(Sno text DEFAULT NULL, ID integer DEFAULT NULL, Voucher text DEFAULT NULL)
+RETURNS TABLE("No" integer, "AccName" text)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    IF coalesce(Sno, '') = '' THEN RETURN; END IF;
+    RETURN QUERY EXECUTE format('SELECT h.VoucherNo, a.AccName FROM %I h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID'
+        ' WHERE h.Sno = $1 AND h.ID IS DISTINCT FROM $2 AND coalesce(h.InRecycle, ''no'') <> ''yes''',
+        CASE WHEN Voucher = 'purch' THEN 'pruch_tb' ELSE 'delyin_tb' END) USING Sno, ID;
+END $$;

@@ -97,6 +97,7 @@ namespace ALTENIX.PL
             جدولمرتجعاتالمبيعToolStripMenuItem.Click += delegate { open(AllDocument.frmAllSreturn.get_all_sales); };
             جدولفواتيرالشراءToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPruchInvo.get_all_pruch); };
             جدولمرتجاتالشراءToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPreturn.get_all_pruch); };
+            PurchasesMenu();
             جدولسنداتالتسليمToolStripMenuItem.Click += delegate { open(AllDocument.frmAllDely.get_list("Dely", "جدول سندات التسليم")); };
             toolStripMenuItem3.Click += delegate { open(AllDocument.frmAllDely.get_list("Qutation", "استعراض عروض الأسعار")); };
             toolStripMenuItem104.Click += delegate { open(AllDocument.frmAllDely.get_list("SalesOrder", "استعراض طلبيات المبيع")); };

@@ -336,6 +336,11 @@ namespace ALTENIX.PL.Stock
                 dt1 = acc.get_last_pruch_deteles(txtLastIntID .Text);
                 for (int i = 0; i < 10; i++) dt1.Rows.Add();
                 DGV_voucher.DataSource = dt1;
+                // The additional-costs grid starts empty for the new invoice too.
+                dt2 = acc.getPurshaseSideEntry(txtLastIntID.Text);
+                for (int i = 0; i < 3; i++) dt2.Rows.Add();
+                dataGridView1.DataSource = dt2;
+                resize_dgv(dataGridView1);
                 resize_dgv(DGV_voucher);
                 row_num(DGV_voucher);
                 write();
