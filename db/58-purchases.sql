@@ -12,7 +12,7 @@ CREATE TABLE PruchOption_tb (
     Detels1 text, Detels2 text, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text,
     chkStor boolean, ChkExpiryDate boolean, SerialNo boolean, chkcrn boolean, cashPay boolean,
     TaxAccIDSide text, ChkAddTaxSide boolean, chkTaxTypeSide boolean, chkPrdTypeSide boolean,
-    chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean, TaxPrcentSide text, DescEffect boolean,
+    chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean, TaxPrcentSide numeric, DescEffect boolean,
     DescEffectValue boolean, chkSaveStor boolean, cmbDefultPrice text, ChkPartNum boolean, ChkSaveCast boolean
 );
 -- The accounts a document kind's book posts to (update_acc_setting_in_voucher): slot RowNum.
@@ -239,7 +239,7 @@ RETURNS TABLE("Document" text, "chkRak" boolean, "chkRemarks" boolean, "Detels" 
     "CastPrj" boolean, "Detels1" text, "Detels2" text, "chkTaxFact" boolean, "chkTax" boolean, "chkNetWtax" boolean,
     "Detels3" text, "ReportName2" text, "chkStor" boolean, "ChkExpiryDate" boolean, "SerialNo" boolean, "chkcrn" boolean,
     "cashPay" boolean, "TaxAccIDSide" text, "ChkAddTaxSide" boolean, "chkTaxTypeSide" boolean, "chkPrdTypeSide" boolean,
-    "chkLocSide" boolean, "chkTaxNoSide" boolean, "chkCrnSide" boolean, "TaxPrcentSide" text, "DescEffect" boolean,
+    "chkLocSide" boolean, "chkTaxNoSide" boolean, "chkCrnSide" boolean, "TaxPrcentSide" numeric, "DescEffect" boolean,
     "DescEffectValue" boolean, "chkSaveStor" boolean, "cmbDefultPrice" text, "ChkPartNum" boolean, "ChkSaveCast" boolean)
 LANGUAGE sql STABLE AS $$
     SELECT Document, coalesce(chkRak, false), coalesce(chkRemarks, false), Detels, ReportName, sales_auto_discount,
@@ -261,7 +261,7 @@ CREATE FUNCTION update_pruch_option(PruchBookNo text DEFAULT NULL, Document text
     ChkExpiryDate boolean DEFAULT NULL, SerialNo boolean DEFAULT NULL, chkcrn boolean DEFAULT NULL, cashPay boolean DEFAULT NULL,
     TaxAccIDSide text DEFAULT NULL, ChkAddTaxSide boolean DEFAULT NULL, chkTaxTypeSide boolean DEFAULT NULL,
     chkPrdTypeSide boolean DEFAULT NULL, chkLocSide boolean DEFAULT NULL, chkTaxNoSide boolean DEFAULT NULL,
-    chkCrnSide boolean DEFAULT NULL, TaxPrcentSide text DEFAULT NULL, DescEffect boolean DEFAULT NULL,
+    chkCrnSide boolean DEFAULT NULL, TaxPrcentSide numeric DEFAULT NULL, DescEffect boolean DEFAULT NULL,
     DescEffectValue boolean DEFAULT NULL, chkSaveStor boolean DEFAULT NULL, cmbDefultPrice text DEFAULT NULL,
     ChkPartNum boolean DEFAULT NULL, ChkSaveCast boolean DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
@@ -366,7 +366,7 @@ LANGUAGE sql AS $$
     WHERE e.Doc = $1 AND e.PruchNo IS NOT NULL AND e.PrdID IS NOT NULL
     GROUP BY coalesce(nullif(p.AccIDPurchas, ''), $2)
 $$;
--- The other invoices of kind Voucher ('purch' the purchase invoices, else the receipt notes) that
+-- The other documents of kind Voucher ('purch' purchase invoices, 'Preturn' returns, else receipt notes) that
 -- carry the supplier's own number Sno: 0 number, 1 supplier.
 CREATE FUNCTION chk_sNo_inDelyIn(Sno text DEFAULT NULL, ID integer DEFAULT NULL, Voucher text DEFAULT NULL)
 RETURNS TABLE("No" integer, "AccName" text)
@@ -375,5 +375,169 @@ BEGIN
     IF coalesce(Sno, '') = '' THEN RETURN; END IF;
     RETURN QUERY EXECUTE format('SELECT h.VoucherNo, a.AccName FROM %I h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID'
         ' WHERE h.Sno = $1 AND h.ID IS DISTINCT FROM $2 AND coalesce(h.InRecycle, ''no'') <> ''yes''',
-        CASE WHEN Voucher = 'purch' THEN 'pruch_tb' ELSE 'delyin_tb' END) USING Sno, ID;
+        CASE Voucher WHEN 'purch' THEN 'pruch_tb' WHEN 'Preturn' THEN 'preturn_tb' ELSE 'delyin_tb' END) USING Sno, ID;
 END $$;
+
+-- ===== Purchase return (Preturn_tb; its item lines and journal slots are AccEntrace rows with PreturnNo) =====
+CREATE TABLE PreturnOption_tb (
+    PruchBookNo text PRIMARY KEY,
+    Document text, chkRak boolean, chkRemarks boolean, Detels text, ReportName text, chkDely boolean,
+    sales_auto_discount text, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean,
+    Detels1 text, Detels2 text, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text,
+    chkStor boolean, ChkExpiryDate boolean, SerialNo boolean, cmbDefultPrice text, chkPartNum boolean,
+    ChkSaveCast boolean, chkSaveStor boolean
+);
+
+CREATE FUNCTION get_last_Preturn_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Preturn_tb $$;
+CREATE FUNCTION get_Preturn_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Preturn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+CREATE FUNCTION add_Preturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Preturn_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
+$$;
+CREATE FUNCTION update_Preturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
+    WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount numeric DEFAULT NULL,
+    chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL, chkTax4 boolean DEFAULT NULL,
+    chkTax5 boolean DEFAULT NULL, lblTax1Value1 text DEFAULT NULL, lblTax1Value2 text DEFAULT NULL, lblTax1Value3 text DEFAULT NULL,
+    lblTax1Value4 text DEFAULT NULL, lblTax1Value5 text DEFAULT NULL, lblTaxAmount text DEFAULT NULL, RDescount numeric DEFAULT NULL,
+    VoucherInfo text DEFAULT NULL, Sno text DEFAULT NULL, Loacalization text DEFAULT NULL, TaxZeroAmt numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Preturn_tb h SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, Stor = $7,
+        WayOfPay = $8, error = $9, AccID = $10, Descount = $11, chkTax1 = $12, chkTax2 = $13, chkTax3 = $14, chkTax4 = $15,
+        chkTax5 = $16, lblTax1Value1 = $17, lblTax1Value2 = $18, lblTax1Value3 = $19, lblTax1Value4 = $20, lblTax1Value5 = $21,
+        lblTaxAmount = $22, RDescount = $23, VoucherInfo = $24, Sno = $25, Loacalization = $26, TaxZeroAmt = $27
+    WHERE h.Doc = $5
+$$;
+CREATE FUNCTION post_Preturn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Preturn_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION post_Preturn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND PreturnNo IS NOT NULL AND RowNumCont::text = $3 $$;
+CREATE FUNCTION sent_Preturn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Preturn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- The returns of a book, in the purchase invoice's columns (get_last_pruch_no); the currency
+-- columns stay empty. The book dialogs read column 0 only.
+CREATE FUNCTION get_last_Preturn_no(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Pruchpost" text, "Doc" text, "PruchID" integer,
+    "Stor" text, "WayOfPay" text, "AccID" text, "AccName" text, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean,
+    "chkTax4" boolean, "chkTax5" boolean, "Tax1" text, "Tax2" text, "Tax3" text, "Tax4" text, "Tax5" text, "TaxAmount" text,
+    "RDescount" text, "VoucherInfo" text, "Sno" text, "Loacalization" text, "cashPay" text, "CashRet" text, "CashDes" text,
+    "CurrencyID" text, "CurrenctEq" text, "Position" bigint, "Checked" boolean, "CostID" text, "CostName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.ID, h.Stor, h.WayOfPay, h.AccID, a.AccName,
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
+        h.lblTaxAmount, h.RDescount::text, h.VoucherInfo, h.Sno, h.Loacalization, NULL::text, NULL::text, NULL::text,
+        NULL::text, NULL::text, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName IN ('RPurchase', 'pReturn') LIMIT 1), false),
+        (SELECT e.CostID FROM AccEntrace e WHERE e.Doc = h.Doc AND e.CostID IS NOT NULL LIMIT 1),
+        (SELECT c.CostName FROM AccEntrace e JOIN Cost_tb c ON c.CostID = e.CostID WHERE e.Doc = h.Doc LIMIT 1)
+    FROM Preturn_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The item lines of return Doc (its id) in the grid's columns: those of the purchase invoice's
+-- lines up to 20 serial number, then 21 part number (filled from the item card on entry).
+CREATE FUNCTION get_last_Preturn_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الخصم" text, "معامل الضريبة" text, "الضريبة" text,
+    "الصافي" text, "رقم الدفعة" text, "تاريخ الدفعة" text, "المشروع" text, "الرف" text, "ملاحظات" text,
+    "المستودع" text, "تاريخ الانتهاء" text, "الرقم التسلسلي" text, "رقم الجزء" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID, p.ProductName, e.Unit, e.QtyOut1::text,
+        nullif(e.QtyOut2, 0)::text, nullif(e.QtyOut3, 0)::text, e.PriceOut1::text,
+        (coalesce(e.QtyOut1, 0) * coalesce(e.PriceOut1, 0))::text, e.RowDescount::text, e.TaxFaxtor, e.TaxAmount::text,
+        e.NetWTax::text, e.DelyNo, e.DelyDate, e.CasrPrj, e.Rak, e.Remarks, e.Stor, e.PrdExpiryDate, e.SerialNumber, ''::text
+    FROM Preturn_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.PreturnNo IS NOT NULL AND e.PrdID IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+-- An item line: the quantities leave the store at the price.
+CREATE FUNCTION add_Preturn_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP numeric DEFAULT NULL,
+    PruchNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    DelyNo text DEFAULT NULL, DelyDate text DEFAULT NULL, CasrPrj text DEFAULT NULL, AccID1 text DEFAULT NULL,
+    TaxFaxtor text DEFAULT NULL, TaxAmount numeric DEFAULT NULL, NetWTax numeric DEFAULT NULL, RowDescount numeric DEFAULT NULL,
+    Loacalization text DEFAULT NULL, PrdExpiryDate date DEFAULT NULL, SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (PrdID, Unit, UnitIndex, Stor, QtyOut1, QtyOut2, QtyOut3, Qty1, Qty2, Qty3, PriceOut1, Price1, Total1,
+        StockBook, Rak, AccDate, OP, PreturnNo, Doc, Remarks, DelyNo, DelyDate, CasrPrj, AccID1, TaxFaxtor, TaxAmount,
+        NetWTax, RowDescount, Loacalization, PrdExpiryDate, SerialNumber, Action, post, InRecycle)
+    SELECT $1, $2, CASE $2 WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, $3,
+        coalesce($4, 0), coalesce($5, 0), coalesce($6, 0), coalesce($4, 0), coalesce($5, 0), coalesce($6, 0),
+        coalesce($7, 0), coalesce($7, 0), coalesce($4, 0) * coalesce($7, 0), $8, $9, $10, $11, $12, $14, $15, $16, $17,
+        $18, $19, $20, $21, $22, $23, coalesce($24, '1'), $25::text, coalesce($26, ''), 'مرتجع شراء',
+        (SELECT Post FROM Preturn_tb h WHERE h.Doc = $14), 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1
+$$;
+-- The journal's empty slots of a save (0-15), filled by update_Preturn_acc.
+CREATE FUNCTION add_Preturn_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP numeric DEFAULT NULL, StockBook text DEFAULT NULL,
+    TaxNo text DEFAULT NULL, SNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (Doc, AccDate, PreturnNo, RowNumCont, OP, StockBook, TaxNo, SNo, Debit, Credit, post, InRecycle)
+    VALUES ($1, $2, nullif($4, '')::integer, nullif($5, '')::integer, $6, $7, $8, $9, 0, 0,
+            (SELECT Post FROM Preturn_tb h WHERE h.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_Preturn_acc(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = $1, Debit = coalesce($2, 0), Credit = coalesce($3, 0), AccDate = $5, Deteles = $6, OtherAccID = $9
+    WHERE Doc = $4 AND PreturnNo IS NOT NULL AND RowNumCont::text = $8
+$$;
+
+CREATE FUNCTION get_Preturn_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE("Document" text, "chkRak" boolean, "chkRemarks" boolean, "Detels" text, "ReportName" text,
+    "sales_auto_discount" text, "chkDely" boolean, "chkQty" boolean, "chkQty3" boolean, "chkDate" boolean,
+    "CastPrj" boolean, "Detels1" text, "Detels2" text, "chkTaxFact" boolean, "chkTax" boolean, "chkNetWtax" boolean,
+    "Detels3" text, "ReportName2" text, "chkStor" boolean, "ChkExpiryDate" boolean, "SerialNo" boolean,
+    "cmbDefultPrice" text, "chkPartNum" boolean, "ChkSaveCast" boolean, "chkSaveStor" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, coalesce(chkRak, false), coalesce(chkRemarks, false), Detels, ReportName, sales_auto_discount,
+        coalesce(chkDely, false), coalesce(chkQty, false), coalesce(chkQty3, false), coalesce(chkDate, false),
+        coalesce(CastPrj, false), Detels1, Detels2, coalesce(chkTaxFact, false), coalesce(chkTax, false),
+        coalesce(chkNetWtax, false), Detels3, ReportName, coalesce(chkStor, false), coalesce(ChkExpiryDate, false),
+        coalesce(SerialNo, false), cmbDefultPrice, coalesce(chkPartNum, false), coalesce(ChkSaveCast, false),
+        coalesce(chkSaveStor, false)
+    FROM PreturnOption_tb WHERE PruchBookNo = $1
+$$;
+CREATE FUNCTION update_Preturn_option(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, Detels text DEFAULT NULL, ReportName text DEFAULT NULL, chkDely boolean DEFAULT NULL,
+    sales_auto_discount text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL, chkDate boolean DEFAULT NULL,
+    CastPrj boolean DEFAULT NULL, Detels1 text DEFAULT NULL, Detels2 text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL,
+    chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL, Detels3 text DEFAULT NULL, chkStor boolean DEFAULT NULL,
+    ChkExpiryDate boolean DEFAULT NULL, SerialNo boolean DEFAULT NULL, cmbDefultPrice text DEFAULT NULL,
+    chkPartNum boolean DEFAULT NULL, ChkSaveCast boolean DEFAULT NULL, chkSaveStor boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PreturnOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $10, $9, $11, $12, $13, $14, $15, $17, $16, $18, $19,
+        $20, $21, $22, $23, $24, $25)
+    ON CONFLICT (PruchBookNo) DO UPDATE SET Document = EXCLUDED.Document, chkRak = EXCLUDED.chkRak, chkRemarks = EXCLUDED.chkRemarks,
+        Detels = EXCLUDED.Detels, ReportName = EXCLUDED.ReportName, chkDely = EXCLUDED.chkDely,
+        sales_auto_discount = EXCLUDED.sales_auto_discount, chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3,
+        chkDate = EXCLUDED.chkDate, CastPrj = EXCLUDED.CastPrj, Detels1 = EXCLUDED.Detels1, Detels2 = EXCLUDED.Detels2,
+        chkTaxFact = EXCLUDED.chkTaxFact, chkTax = EXCLUDED.chkTax, chkNetWtax = EXCLUDED.chkNetWtax, Detels3 = EXCLUDED.Detels3,
+        chkStor = EXCLUDED.chkStor, ChkExpiryDate = EXCLUDED.ChkExpiryDate, SerialNo = EXCLUDED.SerialNo,
+        cmbDefultPrice = EXCLUDED.cmbDefultPrice, chkPartNum = EXCLUDED.chkPartNum, ChkSaveCast = EXCLUDED.ChkSaveCast,
+        chkSaveStor = EXCLUDED.chkSaveStor
+$$;
+CREATE FUNCTION sort_Preturn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('Preturn_tb', 'PreturnNo', $1, $2) $$;
+CREATE FUNCTION chck_Preturn_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Preturn_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;

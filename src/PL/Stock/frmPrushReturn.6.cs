@@ -507,7 +507,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnImportFrmOther_Click_1(object sender, EventArgs e)
         {
-            ALTENIX.PL.Voucher.frmImportFromOtherDoc frm = new ALTENIX.PL.Voucher.frmImportFromOtherDoc();
+            ALTENIX.PL.Stock.frmImportFromOtherDoc frm = new ALTENIX.PL.Stock.frmImportFromOtherDoc();
             frm.DocName = "RPurchase";
             frm.ShowDialog();
 
