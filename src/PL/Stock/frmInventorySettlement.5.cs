@@ -241,10 +241,10 @@ namespace ALTENIX.PL.Stock
                         frmOK.Ok.lblText.ForeColor = Color.Red;
                         frmOK.Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                         frmOK.Ok.ShowDialog();
-                        frmTowBtn.TowBtn.lblText.Text = "متابعة التنبيه عن اخطاء الادخال ؟";
-                        frmTowBtn.TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-                        frmTowBtn.TowBtn.ShowDialog();
-                        if (!(frmTowBtn.TowBtn.select == 1))
+                        frmTowBtn.get_TowBtn.lblText.Text = "متابعة التنبيه عن اخطاء الادخال ؟";
+                        frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+                        frmTowBtn.get_TowBtn.ShowDialog();
+                        if (!(frmTowBtn.get_TowBtn.select == 1))
                         {
                             hav_error = 1;
                         }
@@ -434,10 +434,10 @@ namespace ALTENIX.PL.Stock
                 // not treated as back-dated; one dated yesterday is.
                 if (dtpDate.Value < Convert.ToDateTime(DateTime.Now.ToShortDateString()))
                 {
-                    frmTowBtn.TowBtn.lblText.Text = "حشر العملية في تاريخ سابق؟\nInsert Operation in A Previous Date";
-                    frmTowBtn.TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-                    frmTowBtn.TowBtn.ShowDialog();
-                    if (!(frmTowBtn.TowBtn.select == 1))
+                    frmTowBtn.get_TowBtn.lblText.Text = "حشر العملية في تاريخ سابق؟\nInsert Operation in A Previous Date";
+                    frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+                    frmTowBtn.get_TowBtn.ShowDialog();
+                    if (!(frmTowBtn.get_TowBtn.select == 1))
                         return 1;
                     isBefor = true;
                 }
@@ -446,10 +446,10 @@ namespace ALTENIX.PL.Stock
                 // period. Dates on either bound are inside it.
                 if (dtpDate.Value < Convert.ToDateTime(periodGen.get_co_name().Rows[0][1].ToString()) || dtpDate.Value > Convert.ToDateTime(periodGen.get_co_name().Rows[0][2].ToString()))
                 {
-                    frmTowBtn.TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
-                    frmTowBtn.TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-                    frmTowBtn.TowBtn.ShowDialog();
-                    if (!(frmTowBtn.TowBtn.select == 1))
+                    frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
+                    frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+                    frmTowBtn.get_TowBtn.ShowDialog();
+                    if (!(frmTowBtn.get_TowBtn.select == 1))
                         return 1;
                     is_out_period = true;
                 }
@@ -475,12 +475,12 @@ namespace ALTENIX.PL.Stock
 
         private void post()
         {
-            frmTowBtn.TowBtn.lblText.ForeColor = Color.Black;
-            frmTowBtn.TowBtn.lblText.Text = "ترحيل التسوية الجردية رقم " + txtEntNo.Text;
-            frmTowBtn.TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-            frmTowBtn.TowBtn.ShowDialog();
+            frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
+            frmTowBtn.get_TowBtn.lblText.Text = "ترحيل التسوية الجردية رقم " + txtEntNo.Text;
+            frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+            frmTowBtn.get_TowBtn.ShowDialog();
             // Declining marks the header, entries and both detail kinds ("0" and "1") as unposted.
-            if (frmTowBtn.TowBtn.select == 1)
+            if (frmTowBtn.get_TowBtn.select == 1)
             {
                 // A failed date or permission check leaves the posting status as save() left it.
                 if (chk_date_validate() == 1)

@@ -114,10 +114,10 @@ namespace ALTENIX.PL.Stock
                 catch { }
                 if (lblPost.Text == "مجمّد")
                 {
-                    OK.frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً\nDocument Status is Frozen";
-                    OK.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                    OK.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                    OK.frmOK.get_Ok.ShowDialog();
+                    frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً\nDocument Status is Frozen";
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
                 }
                 else
                 {
@@ -127,10 +127,10 @@ namespace ALTENIX.PL.Stock
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
                         {
-                            OK.frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً\nDocument Status is Frozen";
-                            OK.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                            OK.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                            OK.frmOK.get_Ok.ShowDialog();
+                            frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً\nDocument Status is Frozen";
+                            frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                            frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                            frmOK.get_Ok.ShowDialog();
                             return;
                         }
                         callPrint();
@@ -278,10 +278,10 @@ namespace ALTENIX.PL.Stock
             permission = gen.get_menu_permmesions(Properties.Settings.Default.User);
             if (!Convert.ToBoolean(permission.Rows[0][16].ToString()))
             {
-                OK.frmOK.get_Ok.lblText.Text = "ليس لديكم الأذن لتنفيذ هذا الإجراء\nYou do not Have Permission to Perform this Action";
-                OK.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                OK.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                OK.frmOK.get_Ok.ShowDialog();
+                frmOK.get_Ok.lblText.Text = "ليس لديكم الأذن لتنفيذ هذا الإجراء\nYou do not Have Permission to Perform this Action";
+                frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
                 return;
             }
             if (txtDoc.Text == string.Empty) return;
@@ -485,10 +485,10 @@ namespace ALTENIX.PL.Stock
             }
             catch
             {
-                OK.frmOK.get_Ok.lblText.Text = "فشل في عملية تحميل الجدول يرجى المحاولة من جديد مع مراعاة شروط النقل من ملف اكسل";
-                OK.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
-                OK.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-                OK.frmOK.get_Ok.ShowDialog();
+                frmOK.get_Ok.lblText.Text = "فشل في عملية تحميل الجدول يرجى المحاولة من جديد مع مراعاة شروط النقل من ملف اكسل";
+                frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
             }
         }
 

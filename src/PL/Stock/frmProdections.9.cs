@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using ALTENIX;
 using ALTENIX.BL;
-using ALTENIX.PL.Master.GenForm;
 using System.Data.SqlClient;
 using System.Data;
 using ALTENIX.PL.Stock;
