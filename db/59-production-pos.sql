@@ -1,0 +1,356 @@
+-- Production: the standard production cards (bill of materials, frmStandardProdection and its picker
+-- frmStnPR), the production order (frmProdections: materials issued, products received, overhead
+-- lines and its journal), the production analysis (frmProdectonAnalysis) and the inventory
+-- settlement (frmInventorySettlement). Same conventions as 10-start.sql. A document's lines are
+-- AccEntrace rows tied to its header (Prodection_tb, InventorySettlement_tb of db/42) by Doc; they
+-- count unless InRecycle is 'yes'. Item quantities are QtyIn1..3 - QtyOut1..3 (units 1..3).
+
+-- ===== Tables =====
+
+-- A standard production card: the product (PrdID) it makes one unit of, in unit PrdUnit, into
+-- store ProdactionStor; its materials (StnPRDetail_tb, AssID the card) and its overhead lines
+-- (STRCostAcc_tb, STRNO the card).
+CREATE TABLE StnPR_tb (
+    ID integer PRIMARY KEY,
+    PrdID text, Remarks text, ProdactionStor text, PrdUnit text
+);
+CREATE TABLE StnPRDetail_tb (
+    LineID serial PRIMARY KEY,
+    AssID integer, PRDID text, Unit text,
+    Qty numeric, Qty1 numeric, Qty2 numeric, Price numeric, StorDetales text
+);
+CREATE TABLE STRCostAcc_tb (
+    LineID serial PRIMARY KEY,
+    STRNO integer, AccID text, Debit numeric DEFAULT 0, Credit numeric DEFAULT 0, Deteles text,
+    PrdID text, CostID text
+);
+
+-- The production order's settings per book (get_Prodection_option / update_Prodection_option).
+CREATE TABLE ProdectionOption_tb (
+    BookNo text PRIMARY KEY,
+    Document text, chkQty boolean, chkRemarks boolean, chkQty3 boolean, Report text, AccID1 text, AccID text,
+    SelectRDB text, chkStor boolean, CmbDefultPrice text, chkSerialNo boolean
+);
+
+-- A production order's lines: which part of the order a line is (LoadType 'Material' issued,
+-- 'Product' received, 'Expense' an overhead line, 'Journal' a line of its journal, numbered by
+-- RowNumCont), and the bill of materials a material line came from (ProdecicionSessionID).
+ALTER TABLE AccEntrace ADD COLUMN ProdecicionSessionID text;
+
+-- ===== Standard production cards =====
+
+-- The id a new card takes.
+CREATE FUNCTION get_last_StnPR_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM StnPR_tb $$;
+
+-- The cards in the order the card form moves through them: 0 id, 1 product code, 2 its name,
+-- 3 remarks, 4 production store, 5 unit.
+CREATE FUNCTION get_last_StnPR_no()
+RETURNS TABLE("الرقم" integer, "رمز المنتج" text, "اسم المنتج" text, "ملاحظات" text, "المستودع" text, "الوحدة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT s.ID, s.PrdID, p.ProductName, s.Remarks, s.ProdactionStor, s.PrdUnit
+    FROM StnPR_tb s LEFT JOIN Product_tb p ON p.ProductCode = s.PrdID ORDER BY s.ID
+$$;
+
+-- The card's place (1-based) in get_last_StnPR_no's order.
+CREATE FUNCTION get_StnPR_by_ID(ID integer DEFAULT NULL) RETURNS TABLE("Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT n FROM (SELECT s.ID, row_number() OVER (ORDER BY s.ID) AS n FROM StnPR_tb s) t WHERE t.ID = $1
+$$;
+
+-- The cards whose product name holds every word given (the picker's search).
+CREATE FUNCTION SearchStnPrd(name text DEFAULT NULL, name1 text DEFAULT NULL, name2 text DEFAULT NULL, name3 text DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, "رمز المنتج" text, "اسم المنتج" text, "ملاحظات" text, "المستودع" text, "الوحدة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM get_last_StnPR_no() c
+    WHERE coalesce(c."اسم المنتج", '') || ' ' || coalesce(c."رمز المنتج", '') ILIKE '%' || coalesce($1, '') || '%'
+      AND coalesce(c."اسم المنتج", '') ILIKE '%' || coalesce($2, '') || '%'
+      AND coalesce(c."اسم المنتج", '') ILIKE '%' || coalesce($3, '') || '%'
+      AND coalesce(c."اسم المنتج", '') ILIKE '%' || coalesce($4, '') || '%'
+$$;
+
+-- A new (empty) card, and saving its header.
+CREATE FUNCTION Add_StnPR_no(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO StnPR_tb (ID) VALUES ($1) ON CONFLICT (ID) DO NOTHING $$;
+CREATE FUNCTION update_StnPR_no(ID integer DEFAULT NULL, Name text DEFAULT NULL, Remarks text DEFAULT NULL,
+    ProdactionStor text DEFAULT NULL, PrdUnit text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE StnPR_tb SET PrdID = $2, Remarks = $3, ProdactionStor = $4, PrdUnit = $5 WHERE ID = $1 $$;
+
+-- The card's materials are written again on each save: the old ones go first.
+CREATE FUNCTION Delete_StnPR_update(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM StnPRDetail_tb WHERE AssID = $1 $$;
+CREATE FUNCTION Add_StnPR_deteles(AssID integer DEFAULT NULL, PRDID text DEFAULT NULL, Unit text DEFAULT NULL,
+    Qty numeric DEFAULT NULL, Qty1 numeric DEFAULT NULL, Qty2 numeric DEFAULT NULL, Price numeric DEFAULT NULL,
+    StorDetales text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO StnPRDetail_tb (AssID, PRDID, Unit, Qty, Qty1, Qty2, Price, StorDetales) VALUES ($1, $2, $3, $4, $5, $6, $7, $8)
+$$;
+
+-- Deleting a card takes its materials and overhead lines with it.
+CREATE FUNCTION Delete_StnPR(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM StnPRDetail_tb WHERE AssID = $1;
+    DELETE FROM STRCostAcc_tb WHERE STRNO = $1;
+    DELETE FROM StnPR_tb WHERE ID = $1;
+$$;
+
+-- The card's materials as its grid shows them: 0 line, 1 code, 2 name (English with lang 'en'),
+-- 3 unit, 4..6 quantities in units 1..3, 7 price, 8 value, 9 store; figures as text, as the grid edits them.
+CREATE FUNCTION get_last_StnPR_deteles(ID text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "المستودع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.LineID))::text, d.PRDID,
+           CASE WHEN $2 = 'en' THEN coalesce(p.EnName, p.ProductName) ELSE p.ProductName END, d.Unit,
+           d.Qty::text, d.Qty1::text, d.Qty2::text, d.Price::text, (coalesce(d.Qty, 0) * coalesce(d.Price, 0))::text, d.StorDetales
+    FROM StnPRDetail_tb d LEFT JOIN Product_tb p ON p.ProductCode = d.PRDID
+    WHERE d.AssID::text = $1 ORDER BY d.LineID
+$$;
+
+-- The card's overhead lines: 0 line, 1 debit, 2 credit, 3 account, 4 its name, 5 details,
+-- 6 cost centre, 7 its name.
+CREATE FUNCTION getSTRCostAcc(STRNO integer DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "ر/مـ/ الكلفة" text, "مركز الكلفة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY s.LineID))::text, nullif(s.Debit, 0)::text, nullif(s.Credit, 0)::text, s.AccID,
+           a.AccName, s.Deteles, s.CostID, c.CostName
+    FROM STRCostAcc_tb s LEFT JOIN AccountTree_tb a ON a.AccID = s.AccID LEFT JOIN Cost_tb c ON c.CostID = s.CostID
+    WHERE s.STRNO = $1 ORDER BY s.LineID
+$$;
+CREATE FUNCTION DeleteSTRCostAcc(STRNO integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM STRCostAcc_tb WHERE STRNO = $1 $$;
+CREATE FUNCTION add_STRCostAcc_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, STRNO text DEFAULT NULL, PrdID text DEFAULT NULL, CostID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO STRCostAcc_tb (STRNO, AccID, Debit, Credit, Deteles, PrdID, CostID)
+    VALUES ($5::integer, $1, coalesce($2, 0), coalesce($3, 0), $4, $6, nullif($7, ''))
+$$;
+
+-- ===== Production order =====
+
+-- The id a new order takes, and the next number in book PruchBookNo (1 when the book is empty: the
+-- form then takes the book's first number).
+CREATE FUNCTION get_last_prodection_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Prodection_tb $$;
+CREATE FUNCTION get_Prodection_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Prodection_tb WHERE BookNo = $1 $$;
+
+-- The orders of a book as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
+-- 5 book, 6 id, 7..8 products and materials accounts, 9 book name, 10 first number, 11 save mark,
+-- 12 store issued from, 13 store received into, 14..15 their shelves, 16 document info, 17..18 cost
+-- centre and its name.
+CREATE FUNCTION get_last_ProdectionNo(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
+    AccID text, AccID1 text, BookName text, StartNo text, error text, storOut text, storIN text, RakOut text,
+    RakIN text, VoucherInfo text, CostID text, CostName text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.AccID, h.AccID1, h.BookName, h.StartNo,
+           h.error, h.storOut, h.storIN, h.RakOut, h.RakIN, h.VoucherInfo, h.CostID, c.CostName
+    FROM Prodection_tb h LEFT JOIN Cost_tb c ON c.CostID = h.CostID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The header, written when a new order starts and again on each save (error '1' while its lines
+-- are being written).
+CREATE FUNCTION add_Prodection_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Prodection_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+    VALUES ($8, $1, $2, rtrim($3), coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
+$$;
+CREATE FUNCTION update_Prodection_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, AccID text DEFAULT NULL,
+    AccID1 text DEFAULT NULL, storOut text DEFAULT NULL, storIN text DEFAULT NULL, RakOut text DEFAULT NULL,
+    RakIN text DEFAULT NULL, error text DEFAULT NULL, VoucherInfo text DEFAULT NULL, CostID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Prodection_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, AccID = $7,
+        AccID1 = $8, storOut = $9, storIN = $10, RakOut = $11, RakIN = $12, error = $13, VoucherInfo = $14, CostID = nullif($15, '')
+    WHERE Doc = $5
+$$;
+
+-- Posting state of the order (its lines follow through post_ent_deteles) and the recycle bin.
+CREATE FUNCTION post_Prodection_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Prodection_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION sent_Prodection_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Prodection_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- A book's numbering: rows out of sequence (0 number, 1 the number it should have), and renumbering.
+CREATE FUNCTION chck_prodection_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM Prodection_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+CREATE FUNCTION sort_Prodection_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('Prodection_tb', 'ProdectionNo', $1, $2) $$;
+
+-- A line of the order: a material issued (add_Prodection_deteles, out of store Stor) or a product
+-- received (add_Prodection_deteles1, into store Stor), its quantities in units 1..3 and price per unit.
+CREATE FUNCTION prodection_line(kind text, PrdID text, Unit text, Stor text, Qty11 numeric, Qty22 numeric,
+    Qty33 numeric, Price1 numeric, StockBook text, Rak text, AccDate date, OP numeric, PruchNo integer, Doc text,
+    Remarks text, SessionID text, SerialNumber text) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (LoadType, PrdID, Unit, UnitIndex, Stor, QtyOut1, QtyOut2, QtyOut3, PriceOut1, QtyIn1, QtyIn2,
+        QtyIn3, PriceIn1, Qty1, Qty2, Qty3, Price1, Total1, StockBook, Rak, AccDate, OP, ProdectionNo, Doc, Remarks,
+        ProdecicionSessionID, SerialNumber, post, InRecycle)
+    SELECT $1, $2, $3, CASE $3 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, $4,
+           o * coalesce($5, 0), o * coalesce($6, 0), o * coalesce($7, 0), o * coalesce($8, 0),
+           i * coalesce($5, 0), i * coalesce($6, 0), i * coalesce($7, 0), i * coalesce($8, 0),
+           coalesce($5, 0), coalesce($6, 0), coalesce($7, 0), coalesce($8, 0), coalesce($5, 0) * coalesce($8, 0),
+           $9, nullif($10, ''), $11, $12, $13, $14, $15, nullif($16, ''), coalesce($17, ''),
+           (SELECT h.Post FROM Prodection_tb h WHERE h.Doc = $14), 'no'
+    FROM (SELECT CASE WHEN $1 = 'Material' THEN 1 ELSE 0 END AS o, CASE WHEN $1 = 'Product' THEN 1 ELSE 0 END AS i) k
+    LEFT JOIN Product_tb p ON p.ProductCode = $2
+$$;
+CREATE FUNCTION add_Prodection_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP numeric DEFAULT NULL,
+    PruchNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    AccID1 text DEFAULT NULL, Stor1 text DEFAULT NULL, Rak1 text DEFAULT NULL, AccID2 text DEFAULT NULL,
+    ProdecicionSessionID text DEFAULT NULL, SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT prodection_line('Material', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $14, $15, $20, $21) $$;
+CREATE FUNCTION add_Prodection_deteles1(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP numeric DEFAULT NULL,
+    PruchNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    AccID1 text DEFAULT NULL, Stor1 text DEFAULT NULL, Rak1 text DEFAULT NULL, AccID2 text DEFAULT NULL,
+    SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT prodection_line('Product', $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $14, $15, NULL, $20) $$;
+
+-- The order's lines of one kind as its grids show them: 0 line, 1 code, 2 name, 3 unit, 4..6
+-- quantities in units 1..3, 7 price, 8 value, 9 remarks, 10 store, then for the materials 11 the
+-- bill of materials they came from; last the serial number; figures as text, as the grids edit them.
+CREATE FUNCTION prodection_lines(id text, kind text)
+RETURNS TABLE(n text, code text, name text, unit text, q1 text, q2 text, q3 text, price text, amount text,
+    remarks text, stor text, session text, serial text, entid integer)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID, p.ProductName, e.Unit, e.Qty1::text, e.Qty2::text,
+           e.Qty3::text, e.Price1::text, e.Total1::text, e.Remarks, e.Stor, e.ProdecicionSessionID, e.SerialNumber, e.AccEntraceID
+    FROM Prodection_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.LoadType = $2 AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1 ORDER BY e.AccEntraceID
+$$;
+CREATE FUNCTION get_last_Prodection_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "ملاحظات" text, "المستودع" text, "رقم البطاقة" text, "الرقم التسلسلي" text)
+LANGUAGE sql STABLE AS $$
+    SELECT n, code, name, unit, q1, q2, q3, price, amount, remarks, stor, session, serial FROM prodection_lines($1, 'Material')
+$$;
+CREATE FUNCTION get_last_Prodection_deteles1(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "ملاحظات" text, "المستودع" text, "الرقم التسلسلي" text)
+LANGUAGE sql STABLE AS $$
+    SELECT n, code, name, unit, q1, q2, q3, price, amount, remarks, stor, serial FROM prodection_lines($1, 'Product')
+$$;
+
+-- An overhead line of the order (its expense account, debit or credit) and the order's overhead
+-- lines as the side grid shows them (as getSTRCostAcc; Doc is the order's id).
+CREATE FUNCTION add_Expenis_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, StockBook text DEFAULT NULL, AccDate date DEFAULT NULL, OP text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, PruchID text DEFAULT NULL, Doc text DEFAULT NULL, CostID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (LoadType, AccID, Debit, Credit, Deteles, StockBook, AccDate, OP, ProdectionNo, Doc, CostID, post, InRecycle)
+    VALUES ('Expense', $1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, nullif($7, '')::numeric, nullif($8, '')::integer, $10,
+            nullif($11, ''), (SELECT h.Post FROM Prodection_tb h WHERE h.Doc = $10), 'no')
+$$;
+CREATE FUNCTION getProdectionExpeice(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "ر/مـ/ الكلفة" text, "مركز الكلفة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, nullif(e.Debit, 0)::text, nullif(e.Credit, 0)::text, e.AccID,
+           a.AccName, e.Deteles, e.CostID, c.CostName
+    FROM Prodection_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.LoadType = 'Expense' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE h.ID::text = $1 ORDER BY e.AccEntraceID
+$$;
+
+-- The order's journal: a line is opened at RowNumCont (add_Prodection_acc) and then given its account
+-- and amounts (update_Prodectoin_acc; OtherAccID is its counter account).
+CREATE FUNCTION add_Prodection_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP numeric DEFAULT NULL, StockBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (LoadType, IsProdectionEnt, Doc, AccDate, ProdectionNo, RowNumCont, OP, StockBook, post, InRecycle)
+    VALUES ('Journal', true, $1, $2, nullif($4, '')::integer, nullif($5, '')::integer, $6, $7,
+            (SELECT h.Post FROM Prodection_tb h WHERE h.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_Prodectoin_acc(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL, CostID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = $1, Debit = coalesce($2, 0), Credit = coalesce($3, 0), AccDate = $5, Deteles = $6,
+        OtherAccID = $9, CostID = $10
+    WHERE Doc = $4 AND LoadType = 'Journal' AND RowNumCont::text = $8
+$$;
+
+-- The materials of one bill of materials of the order (ProdecicionSessionID): 0 item, 1 quantity
+-- issued in unit 1, 2 store.
+CREATE FUNCTION get_qty_out_Prodecion(Doc text DEFAULT NULL, ProdecicionSessionID text DEFAULT NULL)
+RETURNS TABLE("PrdID" text, "Qty" numeric, "Stor" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.PrdID, sum(e.QtyOut1), e.Stor FROM AccEntrace e
+    WHERE e.Doc = $1 AND e.LoadType = 'Material' AND coalesce(e.InRecycle, 'no') <> 'yes'
+      AND coalesce(e.ProdecicionSessionID, '') = coalesce($2, '')
+    GROUP BY e.PrdID, e.Stor
+$$;
+
+-- An item's cost per unit Unit: its average cost (avg) or its last purchase price (last) from the
+-- movements that brought it in (in store Stor when one is given), else from its card.
+CREATE FUNCTION item_unit_cost(prd text, avg boolean, Unit text, Stor text) RETURNS numeric
+LANGUAGE sql STABLE AS $$
+    WITH ins AS (
+        SELECT e.QtyIn1, e.PriceIn1, e.AccEntraceID FROM AccEntrace e
+        WHERE e.PrdID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.QtyIn1 > 0 AND e.PriceIn1 > 0
+          AND (coalesce($4, '') = '' OR e.Stor = $4)),
+    u1 AS (
+        SELECT CASE WHEN $2 THEN (SELECT sum(QtyIn1 * PriceIn1) / nullif(sum(QtyIn1), 0) FROM ins)
+                    ELSE (SELECT PriceIn1 FROM ins ORDER BY AccEntraceID DESC LIMIT 1) END AS c)
+    SELECT round(coalesce(CASE WHEN $3 = p.Unit2 THEN CASE WHEN $2 THEN p.Avg_Cost2 ELSE p.Last_price2 END
+                               WHEN $3 = p.Unit3 THEN CASE WHEN $2 THEN p.Avg_Cost3 ELSE p.Last_price3 END END,
+                          (SELECT c FROM u1),
+                          CASE WHEN $2 THEN coalesce(p.Avg_Cost1, p.Price1CostAvg) ELSE coalesce(p.Last_price1, p.Price1CostLast) END,
+                          0), 4)
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1
+$$;
+
+-- The price of a material line of the order (column 0).
+CREATE FUNCTION get_avg_last_price_Prodection(prd text DEFAULT NULL, avg boolean DEFAULT NULL, last boolean DEFAULT NULL,
+    Unit text DEFAULT NULL, CostID text DEFAULT NULL, Stor text DEFAULT NULL) RETURNS TABLE("Price" numeric)
+LANGUAGE sql STABLE AS $$ SELECT item_unit_cost($1, coalesce($2, true), $4, $6) $$;
+
+-- The cost of Out units of item prdID issued from store Stor (0 the cost, 1 the stock account it
+-- leaves: the item's own, else MatAccID).
+CREATE FUNCTION get_Cost_accProdection(Select_coust integer DEFAULT NULL, prdID text DEFAULT NULL, "Out" numeric DEFAULT NULL,
+    MatAccID text DEFAULT NULL, Vocher text DEFAULT NULL, CostID text DEFAULT NULL, Stor text DEFAULT NULL)
+RETURNS TABLE("Cost" numeric, "AccID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce($3, 0) * item_unit_cost($2, coalesce($1, 1) <> 2, NULL, $7), coalesce(nullif(p.MatAccID, ''), $4)
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $2
+$$;
+
+-- The order's settings per book: 0 document name, 1 book, 2 remarks column, 3 unused, 4 quantity
+-- columns, 5 third quantity, 6 report, 7..8 products account and name, 9..10 materials account and
+-- name, 11 costing method, 12 store column, 13 default price, 14 serial number column.
+CREATE FUNCTION get_Prodection_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, BookNo text, chkRemarks boolean, unused text, chkQty boolean, chkQty3 boolean, Report text,
+    AccID1 text, AccName1 text, AccID text, AccName text, SelectRDB text, chkStor boolean, CmbDefultPrice text, chkSerialNo boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.BookNo, coalesce(o.chkRemarks, false), NULL::text, coalesce(o.chkQty, false), coalesce(o.chkQty3, false),
+           o.Report, o.AccID1, a1.AccName, o.AccID, a.AccName, o.SelectRDB, coalesce(o.chkStor, false), o.CmbDefultPrice,
+           coalesce(o.chkSerialNo, false)
+    FROM ProdectionOption_tb o LEFT JOIN AccountTree_tb a1 ON a1.AccID = o.AccID1 LEFT JOIN AccountTree_tb a ON a.AccID = o.AccID
+    WHERE o.BookNo = $1
+$$;
+CREATE FUNCTION update_Prodection_option(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, chkQty3 boolean DEFAULT NULL, Report text DEFAULT NULL, AccID1 text DEFAULT NULL,
+    AccID text DEFAULT NULL, SelectRDB text DEFAULT NULL, chkStor boolean DEFAULT NULL, CmbDefultPrice text DEFAULT NULL,
+    chkSerialNo boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO ProdectionOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12)
+    ON CONFLICT (BookNo) DO UPDATE SET Document = $2, chkQty = $3, chkRemarks = $4, chkQty3 = $5, Report = $6, AccID1 = $7,
+        AccID = $8, SelectRDB = $9, chkStor = $10, CmbDefultPrice = $11, chkSerialNo = $12
+$$;
