@@ -354,3 +354,193 @@ LANGUAGE sql AS $$
     ON CONFLICT (BookNo) DO UPDATE SET Document = $2, chkQty = $3, chkRemarks = $4, chkQty3 = $5, Report = $6, AccID1 = $7,
         AccID = $8, SelectRDB = $9, chkStor = $10, CmbDefultPrice = $11, chkSerialNo = $12
 $$;
+
+-- ===== Inventory settlement =====
+
+-- The settlement's settings per book (get_InventorySettlemen_option / updateInventorySettlement):
+-- its stock, surplus, goods, shortage, tax, damaged and extra accounts and how it prices lines.
+CREATE TABLE InventorySettlementOption_tb (
+    BookNo text PRIMARY KEY,
+    Document text, chkRemarks boolean, Report text, ChkExpiryDate boolean, AccID text, AccID1 text, AccID2 text,
+    AccID3 text, SN boolean, taxFact boolean, tac boolean, AccID4 text, AvgPrice boolean, lastPrice boolean,
+    AccID5 text, AccID6 text
+);
+
+-- The id a new settlement takes, and the next number in book PruchBookNo (1 when the book is empty).
+CREATE FUNCTION get_last_InventorySettlement_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM InventorySettlement_tb $$;
+CREATE FUNCTION get_InventorySettlementNo_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM InventorySettlement_tb WHERE BookNo = $1 $$;
+
+-- db/43 gives the settlements of a book as the book dialogs read them (the number first); the
+-- settlement's own form reads the whole header, in the columns of its get_last_pruch_no: 0 number,
+-- 1 date, 2 remarks, 3 posting state, 4 Doc, 5 book, 6 id, 7 save mark, 8 store, 9 document info,
+-- 10..14 taxes 1..5 applied, 15..19 their amounts, 20 tax total, 21 origin, 22 its name, 23..24 the
+-- tax on margin and its total.
+DROP FUNCTION get_last_InventorySettlement(integer);
+CREATE FUNCTION get_last_InventorySettlement(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
+    error text, Stor text, VoucherInfo text, chkTax1 boolean, chkTax2 boolean, chkTax3 boolean, chkTax4 boolean,
+    chkTax5 boolean, lblTax1Value1 text, lblTax1Value2 text, lblTax1Value3 text, lblTax1Value4 text, lblTax1Value5 text,
+    lblTaxAmount text, Loacalization text, Origin text, TaxMetgaenPersent numeric, TaxMetgaenPersentTotal numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.error, h.Stor, h.VoucherInfo,
+           coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+           coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
+           h.lblTaxAmount, h.Loacalization, o.Origin, coalesce(h.TaxMetgaenPersent, 0), coalesce(h.TaxMetgaenPersentTotal, 0)
+    FROM InventorySettlement_tb h LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The header, written when a new settlement starts and again on each save (error '1' while its
+-- lines are being written).
+CREATE FUNCTION add_InventorySettlement_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO InventorySettlement_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+    VALUES ($8, $1, $2, rtrim($3), coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
+$$;
+CREATE FUNCTION update_InventorySettlement_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
+    error text DEFAULT NULL, VoucherInfo text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL,
+    chkTax3 boolean DEFAULT NULL, chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL, lblTax1Value1 text DEFAULT NULL,
+    lblTax1Value2 text DEFAULT NULL, lblTax1Value3 text DEFAULT NULL, lblTax1Value4 text DEFAULT NULL,
+    lblTax1Value5 text DEFAULT NULL, lblTaxAmount text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    TaxMetgaenPersent numeric DEFAULT NULL, TaxMetgaenPersentTotal numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE InventorySettlement_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, Stor = $7,
+        error = $8, VoucherInfo = $9, chkTax1 = $10, chkTax2 = $11, chkTax3 = $12, chkTax4 = $13, chkTax5 = $14,
+        lblTax1Value1 = $15, lblTax1Value2 = $16, lblTax1Value3 = $17, lblTax1Value4 = $18, lblTax1Value5 = $19,
+        lblTaxAmount = $20, Loacalization = $21, TaxMetgaenPersent = $22, TaxMetgaenPersentTotal = $23
+    WHERE Doc = $5
+$$;
+
+-- Posting state of the settlement, of its item lines (RowNumCont '0') or its journal lines ('1');
+-- the recycle bin; the book's numbering.
+CREATE FUNCTION post_InventorySettlement(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE InventorySettlement_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION post_InventorySettlement_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND (LoadType = 'Journal') = (coalesce($3, '0') = '1')
+$$;
+CREATE FUNCTION sent_InventorySettlement_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE InventorySettlement_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION chck_InventorySettlement_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM InventorySettlement_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+CREATE FUNCTION sort_InventorySettlement_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('InventorySettlement_tb', 'InventorySettlemenNo', $1, $2) $$;
+
+-- A line of the settlement: the item's book quantity Qty11 at Price2 and the counted quantity Qty2
+-- at Price1; the surplus thQty comes into store Stor and the shortage ActQty leaves it, at Price1.
+CREATE FUNCTION addInventorySettlementDetales(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    StockBook text DEFAULT NULL, Qty2 numeric DEFAULT NULL, AccDate date DEFAULT NULL, OP numeric DEFAULT NULL,
+    PruchNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    thQty numeric DEFAULT NULL, ActQty numeric DEFAULT NULL, thAmt numeric DEFAULT NULL, ActAmt numeric DEFAULT NULL,
+    Price2 numeric DEFAULT NULL, PrdExpiryDate date DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount numeric DEFAULT NULL,
+    SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (LoadType, PrdID, Unit, UnitIndex, Stor, Qty1, InventorySettlementQty2, InventorySettlementQty3,
+        Price1, Qty2, Price2, QtyIn1, PriceIn1, QtyOut1, PriceOut1, thQty, ActQty, thAmt, ActAmt, StockBook, AccDate, OP,
+        InventorySettlemenNo, Doc, Remarks, PrdExpiryDate, TaxFaxtor, TaxAmount, SerialNumber, post, InRecycle)
+    SELECT 'Item', $1, $2, CASE $2 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, $3, $4, $5, $6,
+           coalesce($7, 0), $9, coalesce($20, 0), coalesce($16, 0), coalesce($7, 0), coalesce($17, 0), coalesce($7, 0),
+           $16, $17, $18, $19, $8, $10, $11, $12, $14, $15, $21::text, $22, $23, coalesce($24, ''),
+           (SELECT h.Post FROM InventorySettlement_tb h WHERE h.Doc = $14), 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1
+$$;
+
+-- The settlement's lines as its grid shows them: 0 line, 1 code, 2 name, 3 unit, 4..6 book quantity,
+-- price and value, 7..9 counted quantity, price and value, 10..11 surplus and shortage quantities,
+-- 12..13 their values, 14 remarks, 15 expiry date, 16..17 quantities in units 2..3, 18 tax factor,
+-- 19 tax amount, 20 serial number; figures as text, as the grid edits them (Doc is the settlement's id).
+CREATE FUNCTION get_last_InventorySettlement_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية الدفترية" text, "السعر الدفتري" text,
+    "القيمة الدفترية" text, "الكمية الفعلية" text, "السعر الفعلي" text, "القيمة الفعلية" text, "كمية الزيادة" text,
+    "كمية العجز" text, "قيمة الزيادة" text, "قيمة العجز" text, "ملاحظات" text, "تاريخ انتهاء الصلاحية" text,
+    "الكمية 2" text, "الكمية 3" text, "عامل الضريبة" text, "مبلغ الضريبة" text, "الرقم التسلسلي" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID, p.ProductName, e.Unit, e.Qty1::text, e.Price2::text,
+           (coalesce(e.Qty1, 0) * coalesce(e.Price2, 0))::text, e.Qty2::text, e.Price1::text,
+           (coalesce(e.Qty2, 0) * coalesce(e.Price1, 0))::text, nullif(e.thQty, 0)::text, nullif(e.ActQty, 0)::text,
+           nullif(e.thAmt, 0)::text, nullif(e.ActAmt, 0)::text, e.Remarks, e.PrdExpiryDate,
+           e.InventorySettlementQty2::text, e.InventorySettlementQty3::text, e.TaxFaxtor, e.TaxAmount::text, e.SerialNumber
+    FROM InventorySettlement_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.LoadType = 'Item' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1 ORDER BY e.AccEntraceID
+$$;
+
+-- The settlement's journal: a line is opened at RowNumCont (add_InventorySettlement_acc) and then
+-- given its account and amounts (update_InventorySettlement_acc; OtherAccID its counter account).
+CREATE FUNCTION add_InventorySettlement_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP numeric DEFAULT NULL, StockBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (LoadType, Doc, AccDate, InventorySettlemenNo, RowNumCont, OP, StockBook, post, InRecycle)
+    VALUES ('Journal', $1, $2, nullif($3, '')::integer, nullif($5, '')::integer, $6, $7,
+            (SELECT h.Post FROM InventorySettlement_tb h WHERE h.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_InventorySettlement_acc(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = nullif($1, ''), Debit = coalesce($2, 0), Credit = coalesce($3, 0), AccDate = $5, Deteles = $6,
+        OtherAccID = $9
+    WHERE Doc = $4 AND LoadType = 'Journal' AND RowNumCont::text = $8
+$$;
+
+-- A line's price (column 0): the item's average cost (avg) or last purchase price, in unit Unit.
+CREATE FUNCTION get_avg_last_price_InventorySettlement(prd text DEFAULT NULL, avg boolean DEFAULT NULL, last boolean DEFAULT NULL,
+    Stor text DEFAULT NULL, Unit text DEFAULT NULL, CostID text DEFAULT NULL) RETURNS TABLE("Price" numeric, "PrdID" text)
+LANGUAGE sql STABLE AS $$ SELECT item_unit_cost($1, coalesce($2, true) OR NOT coalesce($3, false), $5, $4), $1 $$;
+
+-- The item's quantity in store stor at the end of AccDate, in its unit UnitIndex (1..3).
+CREATE FUNCTION GetPrdBalanceInStockAdg(AccDate date DEFAULT NULL, PrdID text DEFAULT NULL, UnitIndex integer DEFAULT NULL,
+    stor text DEFAULT NULL) RETURNS TABLE("Balance" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(sum(CASE coalesce($3, 1) WHEN 2 THEN e.QtyIn2 - e.QtyOut2 WHEN 3 THEN e.QtyIn3 - e.QtyOut3
+                                              ELSE e.QtyIn1 - e.QtyOut1 END), 0)
+    FROM AccEntrace e
+    WHERE e.PrdID = $2 AND coalesce(e.InRecycle, 'no') <> 'yes' AND (coalesce($4, '') = '' OR e.Stor = $4)
+      AND ($1 IS NULL OR e.AccDate <= $1)
+$$;
+
+-- The settlement's settings per book: 0 document name, 1 remarks column, 2 report, 3 expiry column,
+-- 4..11 stock, surplus, goods and shortage accounts with their names, 12 serial number column,
+-- 13 tax factor, 14 tax, 15..16 tax account and name, 17..18 average / last price, 19..22 damaged and
+-- extra accounts with their names.
+CREATE FUNCTION get_InventorySettlemen_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRemarks boolean, Report text, ChkExpiryDate boolean, AccID text, AccName text,
+    AccID1 text, AccName1 text, AccID2 text, AccName2 text, AccID3 text, AccName3 text, SN boolean, taxFact boolean,
+    tac boolean, AccID4 text, AccName4 text, AvgPrice boolean, lastPrice boolean, AccID5 text, AccName5 text,
+    AccID6 text, AccName6 text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, coalesce(o.chkRemarks, false), o.Report, coalesce(o.ChkExpiryDate, false),
+           o.AccID, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID),
+           o.AccID1, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID1),
+           o.AccID2, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID2),
+           o.AccID3, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID3),
+           coalesce(o.SN, false), coalesce(o.taxFact, false), coalesce(o.tac, false),
+           o.AccID4, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID4),
+           coalesce(o.AvgPrice, true), coalesce(o.lastPrice, false),
+           o.AccID5, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID5),
+           o.AccID6, (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = o.AccID6)
+    FROM InventorySettlementOption_tb o WHERE o.BookNo = $1
+$$;
+CREATE FUNCTION updateInventorySettlement(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRemarks boolean DEFAULT NULL,
+    Report text DEFAULT NULL, ChkExpiryDate boolean DEFAULT NULL, AccID text DEFAULT NULL, AccID1 text DEFAULT NULL,
+    AccID2 text DEFAULT NULL, AccID3 text DEFAULT NULL, SN boolean DEFAULT NULL, taxFact boolean DEFAULT NULL,
+    tac boolean DEFAULT NULL, AccID4 text DEFAULT NULL, AvgPrice boolean DEFAULT NULL, lastPrice boolean DEFAULT NULL,
+    AccID5 text DEFAULT NULL, AccID6 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO InventorySettlementOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17)
+    ON CONFLICT (BookNo) DO UPDATE SET Document = $2, chkRemarks = $3, Report = $4, ChkExpiryDate = $5, AccID = $6, AccID1 = $7,
+        AccID2 = $8, AccID3 = $9, SN = $10, taxFact = $11, tac = $12, AccID4 = $13, AvgPrice = $14, lastPrice = $15,
+        AccID5 = $16, AccID6 = $17
+$$;

@@ -1,7 +1,9 @@
 // Production: a standard production card saved and read back through BL.StandaredProdection as
 // frmStandardProdection saves and loads it; a production order with a material, a product and an
 // overhead line saved through BL.Prodection as frmProdections saves it, read back, and seen in the
-// product's stock. Needs scripts/db-up.sh first.
+// product's stock; an inventory settlement saved through BL.InventorySettlement as
+// frmInventorySettlement saves it, its counted surplus in stock and its journal balanced. Needs
+// scripts/db-up.sh first.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -100,6 +102,48 @@ namespace ALTENIX.Tests
             order.sent_Prodection_no_to_recycle(doc);
             order.sent_ent_detles_to_recycle(doc);
             Assert.Equal(0, order.get_last_Prodection_deteles(id.ToString()).Rows.Count);
+        }
+        [Fact]
+        public void AnInventorySettlementBooksItsSurplusAndItsJournal()
+        {
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('ADJ-1', 'صابون', 'علبة') ON CONFLICT DO NOTHING");
+            var gen = new Gen();
+            var adj = new InventorySettlement();
+            int id = Convert.ToInt32(adj.get_last_InventorySettlement_ID().Rows[0][0]);
+            int no = Convert.ToInt32(adj.get_InventorySettlementNo_no(1).Rows[0][0]);
+            string doc = "تـ/جردية1/" + no;
+            adj.add_InventorySettlement_no(no, DateTime.Today, "", "غير مرحل", doc, 1, "no", id, "جرد", "1");
+            // The book shows 10 at 3; 12 were counted: a surplus of 2 (value 6).
+            Assert.Equal(0m, Convert.ToDecimal(new Product().GetPrdBalanceInStockAdg(DateTime.Today, "ADJ-1", "1", "1").Rows[0][0]));
+
+            string op = gen.get_last_op().Rows[0][0].ToString();
+            adj.delete_ent_for_update(doc);
+            adj.update_InventorySettlement_no(no.ToString(), DateTime.Today, "جرد آخر السنة", "غير مرحل", doc, "1", "1", "", "1",
+                false, false, false, false, false, "0", "0", "0", "0", "0", "0", "0", "0", "1");
+            for (int s = 1; s <= 21; s++)
+                adj.add_InventorySettlement_acc(doc, DateTime.Today, no.ToString(), id.ToString(), s.ToString(), op, "1");
+            adj.addInventorySettlementDetales(no.ToString(), id.ToString(), doc, "1", "1", op, DateTime.Today, "ADJ-1", "علبة",
+                "10", "3", "12", "3", "2", "", "6", "", "", "", "", "", "", "", "");
+            adj.update_InventorySettlement_acc("1201", "6", "0", doc, DateTime.Today, "تـ/جردية", id.ToString(), "3", "4101");
+            adj.update_InventorySettlement_acc("4101", "0", "6", doc, DateTime.Today, "تـ/جردية", id.ToString(), "4", "1201");
+            adj.update_InventorySettlement_no(no.ToString(), DateTime.Today, "جرد آخر السنة", "غير مرحل", doc, "1", "0", "", "1",
+                false, false, false, false, false, "0", "0", "0", "0", "0", "0", "0", "0", "1");
+            adj.post_InventorySettlement(doc, "مرحل");
+            adj.post_InventorySettlement_deteles(doc, "مرحل", "0");
+            adj.post_InventorySettlement_deteles(doc, "مرحل", "1");
+
+            DataTable book = adj.get_last_InventorySettlement(1);
+            DataRow head = book.Rows[book.Rows.Count - 1];
+            Assert.Equal(id.ToString(), head[6].ToString());
+            Assert.Equal("مرحل", head[3]);
+            Assert.Equal("1", head[8]);
+            DataTable lines = adj.get_last_InventorySettlement_deteles(id.ToString());
+            Assert.Equal("ADJ-1", lines.Rows[0][1]);
+            Assert.Equal(30m, Convert.ToDecimal(lines.Rows[0][6]));
+            Assert.Equal(36m, Convert.ToDecimal(lines.Rows[0][9]));
+            Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0][10]));
+            Assert.Equal(2m, Convert.ToDecimal(new Product().GetPrdBalanceInStockAdg(DateTime.Today, "ADJ-1", "1", "1").Rows[0][0]));
+            Assert.Equal("1201 6 0,4101 0 6", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}' AND AccID IS NOT NULL AND post = 'مرحل'"));
         }
     }
 }
