@@ -544,3 +544,53 @@ LANGUAGE sql AS $$
         AccID2 = $8, AccID3 = $9, SN = $10, taxFact = $11, tac = $12, AccID4 = $13, AvgPrice = $14, lastPrice = $15,
         AccID5 = $16, AccID6 = $17
 $$;
+
+-- ===== Production analysis =====
+
+-- The analysis' kept switches (one row): quantities in unit 1, in unit 2, values, and the sale price
+-- the products are valued at.
+CREATE TABLE ProdecionAnalysisOption_tb (ID integer PRIMARY KEY DEFAULT 1, Unit1 boolean DEFAULT true,
+    Unit2 boolean DEFAULT false, ChkValue boolean DEFAULT true, priceOutput text);
+INSERT INTO ProdecionAnalysisOption_tb (ID) VALUES (1);
+
+CREATE FUNCTION get_prodecion_analysisOption()
+RETURNS TABLE("Unit1" boolean, "Unit2" boolean, "ChkValue" boolean, "priceOutput" text)
+LANGUAGE sql STABLE AS $$ SELECT Unit1, Unit2, ChkValue, priceOutput FROM ProdecionAnalysisOption_tb WHERE ID = 1 $$;
+CREATE FUNCTION update_prodection_analysisOption(Unit1 boolean DEFAULT NULL, Unit2 boolean DEFAULT NULL,
+    ChkValue boolean DEFAULT NULL, priceOutput text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE ProdecionAnalysisOption_tb SET Unit1 = $1, Unit2 = $2, ChkValue = $3, priceOutput = $4 WHERE ID = 1 $$;
+
+-- The sale prices a product can be valued at: 0 name, 1 number (1..5, the card's prices of unit 1).
+CREATE FUNCTION get_price_name_ProductionAnly() RETURNS TABLE("PriceName" text, "PriceID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(nullif(PriceName, ''), 'السعر ' || ID), ID FROM PriceName_tb WHERE ID BETWEEN 1 AND 5 ORDER BY ID
+$$;
+
+-- What the production orders made: per product (per order line with Isdetales) the quantity received
+-- in units 1 and 2, its production cost, the cost of one unit, the sale price SelectedPrice (1..5 of
+-- the card) and the value and margin at that price. Orders in book Book, between date1 and date2, in
+-- month month (1..12), of products PrdID..PrdID1; a filter left NULL takes everything.
+CREATE FUNCTION ProdecionAnalysis(Book text DEFAULT NULL, date1 timestamp DEFAULT NULL, date2 timestamp DEFAULT NULL,
+    month text DEFAULT NULL, PrdID text DEFAULT NULL, PrdID1 text DEFAULT NULL, SelectedPrice integer DEFAULT NULL,
+    Isdetales boolean DEFAULT NULL)
+RETURNS TABLE("رمز المنتج" text, "اسم المنتج" text, "المستند" text, "التاريخ" date, "الكمية" numeric, "الكمية 2" numeric,
+    "كلفة الانتاج" numeric, "كلفة الوحدة" numeric, "سعر البيع" numeric, "قيمة البيع" numeric, "الربح" numeric)
+LANGUAGE sql STABLE AS $$
+    WITH lines AS (
+        SELECT e.PrdID, p.ProductName, CASE WHEN coalesce($8, false) THEN h.Doc END AS Doc,
+               CASE WHEN coalesce($8, false) THEN h.VoucherDate END AS VoucherDate, e.QtyIn1, e.QtyIn2, e.QtyIn1 * e.PriceIn1 AS Cost,
+               coalesce(nullif(CASE coalesce($7, 1) WHEN 2 THEN p.Unit1Price1 WHEN 3 THEN p.Unit1Price2 WHEN 4 THEN p.Unit1Price3
+                                    WHEN 5 THEN p.Unit1Price4 ELSE p.Unit1Price END, ''), '0')::numeric AS SalePrice
+        FROM Prodection_tb h
+        JOIN AccEntrace e ON e.Doc = h.Doc AND e.LoadType = 'Product' AND coalesce(e.InRecycle, 'no') <> 'yes'
+        LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+        WHERE coalesce(h.InRecycle, 'no') <> 'yes'
+          AND ($1 IS NULL OR h.BookNo::text = $1)
+          AND ($2 IS NULL OR h.VoucherDate >= $2::date) AND ($3 IS NULL OR h.VoucherDate <= $3::date)
+          AND ($4 IS NULL OR extract(month FROM h.VoucherDate)::text = $4)
+          AND ($5 IS NULL OR e.PrdID >= $5) AND ($6 IS NULL OR e.PrdID <= $6))
+    SELECT PrdID, ProductName, Doc, VoucherDate, sum(QtyIn1), sum(QtyIn2), sum(Cost),
+           round(sum(Cost) / nullif(sum(QtyIn1), 0), 4), SalePrice, sum(QtyIn1) * SalePrice, sum(QtyIn1) * SalePrice - sum(Cost)
+    FROM lines GROUP BY PrdID, ProductName, Doc, VoucherDate, SalePrice
+    ORDER BY PrdID, VoucherDate, Doc
+$$;

@@ -2,8 +2,9 @@
 // frmStandardProdection saves and loads it; a production order with a material, a product and an
 // overhead line saved through BL.Prodection as frmProdections saves it, read back, and seen in the
 // product's stock; an inventory settlement saved through BL.InventorySettlement as
-// frmInventorySettlement saves it, its counted surplus in stock and its journal balanced. Needs
-// scripts/db-up.sh first.
+// frmInventorySettlement saves it, its counted surplus in stock and its journal balanced; the
+// production analysis (frmProdectonAnalysis) showing what an order made, at cost and at a sale price.
+// Needs scripts/db-up.sh first (and an X display for the analysis).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -144,6 +145,36 @@ namespace ALTENIX.Tests
             Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0][10]));
             Assert.Equal(2m, Convert.ToDecimal(new Product().GetPrdBalanceInStockAdg(DateTime.Today, "ADJ-1", "1", "1").Rows[0][0]));
             Assert.Equal("1201 6 0,4101 0 6", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}' AND AccID IS NOT NULL AND post = 'مرحل'"));
+        }
+        [Fact]
+        public void TheProductionAnalysisShowsWhatTheOrdersMade()
+        {
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, Unit1Price) VALUES ('ANL-P', 'خزانة', 'قطعة', '80') ON CONFLICT DO NOTHING");
+            var order = new Prodection();
+            int id = Convert.ToInt32(order.get_last_prodection_ID().Rows[0][0]);
+            string doc = "تحليل/" + id;
+            order.add_Prodection_no(1, new DateTime(2026, 3, 5), "", "غير مرحل", doc, 7, "no", id, "تحليل", "1");
+            order.add_Prodection_deteles1("ANL-P", "قطعة", "2", "3", "", "", "50", "7", "", new DateTime(2026, 3, 5), "1", "1", id.ToString(), doc, "", "", "", "", "", "");
+
+            var report = ALTENIX.PL.StockStatment.frmProdectonAnalysis.get_all_dely;
+            report.Show();
+            System.Windows.Forms.Application.DoEvents();
+            report.txtBook.Text = "7";
+            report.txtPrdID.Text = report.txtPrdID1.Text = "ANL-P";
+            report.chkUnit1.Checked = report.chkValue.Checked = true;
+            report.btnShow.PerformClick();
+            var row = report.dataGridView1.Rows[0];
+            Assert.Equal(1, report.dataGridView1.Rows.Count);
+            Assert.Equal(3m, Convert.ToDecimal(row.Cells[4].Value));
+            Assert.Equal(150m, Convert.ToDecimal(row.Cells[6].Value));
+            Assert.Equal(50m, Convert.ToDecimal(row.Cells[7].Value));
+            Assert.Equal(240m, Convert.ToDecimal(row.Cells[9].Value));
+            Assert.Equal(90m, Convert.ToDecimal(row.Cells[10].Value));
+            // Only the orders of March.
+            report.cmbMonth.Text = "4";
+            report.btnShow.PerformClick();
+            Assert.Equal(0, report.dataGridView1.Rows.Count);
+            report.Close();
         }
     }
 }
