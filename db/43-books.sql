@@ -332,9 +332,14 @@ BEGIN
                                 lower(hdr)) USING BookNo;
 END $$;
 
+-- The cheque-in vouchers of a book, as the voucher's form reads them: 0 number, 1 date, 2 remarks,
+-- 3 posting state, 4 Doc, 5 book, 6 id, 7 position in the book (the book dialogs read column 0 only).
 CREATE FUNCTION get_last_ChecueINNo_no(CecqueINBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('ChequeIn_tb', $1) $$;
+RETURNS TABLE("CecqueINNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer, row_pos integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, ID, (row_number() OVER (ORDER BY VoucherNo, ID))::integer
+    FROM ChequeIn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
 -- The cheque-out vouchers of a book, as the voucher's form reads them: 0 number, 1 date, 2 remarks,
 -- 3 posting state, 4 Doc, 5 book, 6 id (the book dialogs read column 0 only).
 CREATE FUNCTION get_last_ChecueOutNo_no(CecqueOutBookNo integer DEFAULT NULL)

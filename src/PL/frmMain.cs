@@ -109,6 +109,7 @@ namespace ALTENIX.PL
             بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
             اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
             AlarmMenu();
+            ChequesMenu();
             كشفحسابToolStripMenuItem.Click += delegate { if (Accstatment != null) Accstatment.Close(); frmSearchOption.frm = null; Accstatment = new Account.AccStatment.frmAccStatmentGen(); open(Accstatment); };
             كشفحسابتحليليToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAccStatement_prd.get_prd_act); };
             اليوميةالرسميةالعامةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmJornalOffical.get_jornal); };
