@@ -10,8 +10,11 @@ namespace ALTENIX.PL
         public Voucher.ChicIn ChicIn;
         public ClaimsFolder.frmClaims claims;
 
+        partial void ServiceVoucherMenu();
+
         void ChequesMenu()
         {
+            ServiceVoucherMenu();
             الشيكاتالمؤجلةToolStripMenuItem.DropDownItems.Insert(0, new System.Windows.Forms.ToolStripMenuItem("سند قبض شيكات", null, delegate { if (ChicIn == null || ChicIn.IsDisposed) ChicIn = new Voucher.ChicIn(); open(ChicIn); }));
             سندتحريرشيكاتToolStripMenuItem.Click += delegate { if (ChicOut == null || ChicOut.IsDisposed) ChicOut = new Voucher.ChicOut(); open(ChicOut); };
             المطالباتToolStripMenuItem.Click += delegate { if (claims == null || claims.IsDisposed) claims = new ClaimsFolder.frmClaims(); open(claims); };

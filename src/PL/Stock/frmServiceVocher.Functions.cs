@@ -71,11 +71,11 @@ namespace ALTENIX.PL.Stock
 			// Rows.Count - 1 leaves out the final grid row, which is the blank new-row entry when
 			// the grid allows adding rows. For example, 4 rows give a maximum of 3. With only that
 			// blank row, the maximum is 0 and the loop does not run.
-			this.frmLoading1.get_loading.progressBar1.Maximum = this.DGV_voucher.Rows.Count - 1;
-			this.frmLoading1.get_loading.progressBar1.Value = 0;
-			this.frmLoading1.get_loading.lblProcess.Text = "جار الحفظ";
-			this.frmLoading1.get_loading.lblMax.Text = (this.DGV_voucher.Rows.Count - 1).ToString();
-			this.frmLoading1.get_loading.Update();
+			frmLoading1.get_loading.progressBar1.Maximum = this.DGV_voucher.Rows.Count - 1;
+			frmLoading1.get_loading.progressBar1.Value = 0;
+			frmLoading1.get_loading.lblProcess.Text = "جار الحفظ";
+			frmLoading1.get_loading.lblMax.Text = (this.DGV_voucher.Rows.Count - 1).ToString();
+			frmLoading1.get_loading.Update();
 			for (int i = 0; i < this.DGV_voucher.Rows.Count - 1; i++)
 			{
 				try
@@ -92,15 +92,15 @@ namespace ALTENIX.PL.Stock
 					bool productMissing = this.DGV_voucher.Rows[i].Cells[12].FormattedValue.ToString() == string.Empty && this.chkPrdNes.Checked && this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString().Trim() != string.Empty;
 					if (productMissing)
 					{
-						this.frmOK.get_Ok.lblText.Text = "  تحديد المادة الزامي من دليل المواد عند السطر رقم " + (i + 1).ToString();
-						this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-						this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-						this.frmOK.get_Ok.ShowDialog();
+						frmOK.get_Ok.lblText.Text = "  تحديد المادة الزامي من دليل المواد عند السطر رقم " + (i + 1).ToString();
+						frmOK.get_Ok.lblText.ForeColor = Color.Red;
+						frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+						frmOK.get_Ok.ShowDialog();
 						this.error = 1;
 					}
-					this.frmLoading1.get_loading.progressBar1.Value = i + 1;
-					this.frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
-					this.frmLoading1.get_loading.Update();
+					frmLoading1.get_loading.progressBar1.Value = i + 1;
+					frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
+					frmLoading1.get_loading.Update();
 				}
 				catch
 				{
@@ -111,14 +111,14 @@ namespace ALTENIX.PL.Stock
 					bool warn = stopWarnings == 0;
 					if (warn)
 					{
-						this.frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
-						this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-						this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-						this.frmOK.get_Ok.ShowDialog();
-						this.frmTowBtn.get_TowBtn.lblText.Text = "متابعة التنبيه عن اخطاء الادخال ؟";
-						this.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-						this.frmTowBtn.get_TowBtn.ShowDialog();
-						bool stopAsked = this.frmTowBtn.get_TowBtn.select != 1;
+						frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
+						frmOK.get_Ok.lblText.ForeColor = Color.Red;
+						frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+						frmOK.get_Ok.ShowDialog();
+						frmTowBtn.get_TowBtn.lblText.Text = "متابعة التنبيه عن اخطاء الادخال ؟";
+						frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+						frmTowBtn.get_TowBtn.ShowDialog();
+						bool stopAsked = frmTowBtn.get_TowBtn.select != 1;
 						if (stopAsked)
 						{
 							stopWarnings = 1;
@@ -137,7 +137,7 @@ namespace ALTENIX.PL.Stock
 			this.call_balance();
 			this.check_error();
 			this.save_cont_acc();
-			this.frmLoading1.get_loading.Close();
+			frmLoading1.get_loading.Close();
 			// A true result skips cost-center assignment, posting and the navigation refresh
 			// below.
 			bool costCenterMissing = this.gen.getCostNameInVocher("ServiceInvoice", this.txtBookNo.Text, this.txtCostCenterID, this.txtCostCenterName);
@@ -222,10 +222,10 @@ namespace ALTENIX.PL.Stock
 			int result;
 			if (noPostRight)
 			{
-				this.frmOK.get_Ok.lblText.Text = "خطأ أمني . ليس لديكم الصلاحيات الكافية للترحيل ,راجع مدير النظام";
-				this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-				this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-				this.frmOK.get_Ok.ShowDialog();
+				frmOK.get_Ok.lblText.Text = "خطأ أمني . ليس لديكم الصلاحيات الكافية للترحيل ,راجع مدير النظام";
+				frmOK.get_Ok.lblText.ForeColor = Color.Red;
+				frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+				frmOK.get_Ok.ShowDialog();
 				result = 1;
 			}
 			else
@@ -238,10 +238,10 @@ namespace ALTENIX.PL.Stock
 				bool beforeToday = DateTime.Compare(this.dtpDate.Value, Convert.ToDateTime(DateTime.Now.ToShortDateString())) < 0;
 				if (beforeToday)
 				{
-					this.frmTowBtn.get_TowBtn.lblText.Text = "حشر العملية في تاريخ سابق؟\nInsert Operation in A Previous Date";
-					this.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-					this.frmTowBtn.get_TowBtn.ShowDialog();
-					bool declined = this.frmTowBtn.get_TowBtn.select != 1;
+					frmTowBtn.get_TowBtn.lblText.Text = "حشر العملية في تاريخ سابق؟\nInsert Operation in A Previous Date";
+					frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+					frmTowBtn.get_TowBtn.ShowDialog();
+					bool declined = frmTowBtn.get_TowBtn.select != 1;
 					if (declined)
 					{
 						result = 1;
@@ -254,10 +254,10 @@ namespace ALTENIX.PL.Stock
 				bool outOfPeriod = DateTime.Compare(this.dtpDate.Value, Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString())) < 0 || DateTime.Compare(this.dtpDate.Value, Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString())) > 0;
 				if (outOfPeriod)
 				{
-					this.frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
-					this.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-					this.frmTowBtn.get_TowBtn.ShowDialog();
-					bool declinedPeriod = this.frmTowBtn.get_TowBtn.select != 1;
+					frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
+					frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+					frmTowBtn.get_TowBtn.ShowDialog();
+					bool declinedPeriod = frmTowBtn.get_TowBtn.select != 1;
 					if (declinedPeriod)
 					{
 						result = 1;
@@ -270,10 +270,10 @@ namespace ALTENIX.PL.Stock
 				bool notAllowed = !Convert.ToBoolean(this.gen.get_admin_option().Rows[0][1].ToString()) && (previousDate || outsidePeriod);
 				if (notAllowed)
 				{
-					this.frmOK.get_Ok.lblText.Text = "خطأ أمني غير مسموح بحشر عملية في تاريخ سابق\nSecurity Error Unauthorized operation";
-					this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-					this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-					this.frmOK.get_Ok.ShowDialog();
+					frmOK.get_Ok.lblText.Text = "خطأ أمني غير مسموح بحشر عملية في تاريخ سابق\nSecurity Error Unauthorized operation";
+					frmOK.get_Ok.lblText.ForeColor = Color.Red;
+					frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+					frmOK.get_Ok.ShowDialog();
 					result = 1;
 				}
 				else
@@ -286,11 +286,11 @@ namespace ALTENIX.PL.Stock
 
 		private void post()
 		{
-			this.frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
-			this.frmTowBtn.get_TowBtn.lblText.Text = "ترحيل الفاتورة رقم " + this.txtEntNo.Text;
-			this.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-			this.frmTowBtn.get_TowBtn.ShowDialog();
-			bool confirmed = this.frmTowBtn.get_TowBtn.select == 1;
+			frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
+			frmTowBtn.get_TowBtn.lblText.Text = "ترحيل الفاتورة رقم " + this.txtEntNo.Text;
+			frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+			frmTowBtn.get_TowBtn.ShowDialog();
+			bool confirmed = frmTowBtn.get_TowBtn.select == 1;
 			if (confirmed)
 			{
 				// A confirmed post that fails the date check returns without changing the posting
@@ -602,19 +602,19 @@ namespace ALTENIX.PL.Stock
 			if (noAccount)
 			{
 				this.error = 1;
-				this.frmOK.get_Ok.lblText.Text = "حساب العميل غير محدد";
-				this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-				this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-				this.frmOK.get_Ok.ShowDialog();
+				frmOK.get_Ok.lblText.Text = "حساب العميل غير محدد";
+				frmOK.get_Ok.lblText.ForeColor = Color.Red;
+				frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+				frmOK.get_Ok.ShowDialog();
 			}
 			bool missingPostInfo = this.txtCashID.Text == string.Empty || this.txtSalesID.Text == string.Empty || this.txtDescounID.Text == string.Empty || this.txtRDescounID.Text == string.Empty;
 			if (missingPostInfo)
 			{
 				this.error = 1;
-				this.frmOK.get_Ok.lblText.Text = "يرجى التأكد من معلومات الترحيل";
-				this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-				this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-				this.frmOK.get_Ok.ShowDialog();
+				frmOK.get_Ok.lblText.Text = "يرجى التأكد من معلومات الترحيل";
+				frmOK.get_Ok.lblText.ForeColor = Color.Red;
+				frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+				frmOK.get_Ok.ShowDialog();
 			}
 			// Only rows with a product but no value are reported. The last grid row is excluded,
 			// as in the save loop.
@@ -624,10 +624,10 @@ namespace ALTENIX.PL.Stock
 				if (noValue)
 				{
 					this.error = 1;
-					this.frmOK.get_Ok.lblText.Text = "لا يوجد قيمة عند السطر " + (i + 1).ToString();
-					this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-					this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-					this.frmOK.get_Ok.ShowDialog();
+					frmOK.get_Ok.lblText.Text = "لا يوجد قيمة عند السطر " + (i + 1).ToString();
+					frmOK.get_Ok.lblText.ForeColor = Color.Red;
+					frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+					frmOK.get_Ok.ShowDialog();
 				}
 			}
 			// Column 7 of the store settings makes a store mandatory.
@@ -635,10 +635,10 @@ namespace ALTENIX.PL.Stock
 			if (storeRequired)
 			{
 				this.error = 1;
-				this.frmOK.get_Ok.lblText.Text = "تحديد المستودع مطلوب في اعدادات المستودع";
-				this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-				this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-				this.frmOK.get_Ok.ShowDialog();
+				frmOK.get_Ok.lblText.Text = "تحديد المستودع مطلوب في اعدادات المستودع";
+				frmOK.get_Ok.lblText.ForeColor = Color.Red;
+				frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+				frmOK.get_Ok.ShowDialog();
 			}
 		}
 
@@ -649,20 +649,20 @@ namespace ALTENIX.PL.Stock
 			bool readOnly = Convert.ToBoolean(this.gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][4].ToString());
 			if (readOnly)
 			{
-				this.frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام" + "\n" + "Security error. You have read-only permission, Call System Administrator";
-				this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-				this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-				this.frmOK.get_Ok.ShowDialog();
+				frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام" + "\n" + "Security error. You have read-only permission, Call System Administrator";
+				frmOK.get_Ok.lblText.ForeColor = Color.Red;
+				frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+				frmOK.get_Ok.ShowDialog();
 			}
 			else
 			{
 				bool noDocName = string.IsNullOrEmpty(this.txtDocName.Text.Trim());
 				if (noDocName)
 				{
-					this.frmOK.get_Ok.lblText.Text = "اسم المستند غير صالح\nThe Document Name is Invalid";
-					this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-					this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-					this.frmOK.get_Ok.ShowDialog();
+					frmOK.get_Ok.lblText.Text = "اسم المستند غير صالح\nThe Document Name is Invalid";
+					frmOK.get_Ok.lblText.ForeColor = Color.Red;
+					frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+					frmOK.get_Ok.ShowDialog();
 					this.txtDocName.Focus();
 				}
 				else
@@ -675,25 +675,25 @@ namespace ALTENIX.PL.Stock
 					bool recycleNotEmpty = this.book.recycle().Rows.Count > 0;
 					if (recycleNotEmpty)
 					{
-						this.frmOK.get_Ok.lblText.Text = "تعذر اعادة ترقيم الدفتر  لأن سلة المحذوفات غير فارغة\nCould Not be Renumbered Because The Recycle Bin is Not Empty";
-						this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-						this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-						this.frmOK.get_Ok.ShowDialog();
+						frmOK.get_Ok.lblText.Text = "تعذر اعادة ترقيم الدفتر  لأن سلة المحذوفات غير فارغة\nCould Not be Renumbered Because The Recycle Bin is Not Empty";
+						frmOK.get_Ok.lblText.ForeColor = Color.Red;
+						frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+						frmOK.get_Ok.ShowDialog();
 					}
 					else
 					{
-						this.frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
-						this.frmTowBtn.get_TowBtn.lblText.Text = "اعادة ترقيم الدفتر بتسلسل تصاعدى واعادة تسمية المستند الموافق للرقم المتسلسل ؟";
-						this.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
-						this.frmTowBtn.get_TowBtn.ShowDialog();
-						bool confirmed = this.frmTowBtn.get_TowBtn.select == 1;
+						frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
+						frmTowBtn.get_TowBtn.lblText.Text = "اعادة ترقيم الدفتر بتسلسل تصاعدى واعادة تسمية المستند الموافق للرقم المتسلسل ؟";
+						frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+						frmTowBtn.get_TowBtn.ShowDialog();
+						bool confirmed = frmTowBtn.get_TowBtn.select == 1;
 						if (confirmed)
 						{
 							this.acc.sort_serviceVoucher_no(Convert.ToInt32(this.txtBookNo.Text), startNo);
-							this.frmOK.get_Ok.lblText.Text = "تمت عملية اعادة الترقيم بنجاح\nRenumber has been successful";
-							this.frmOK.get_Ok.lblText.ForeColor = Color.Black;
-							this.frmOK.get_Ok.lblText.BackColor = SystemColors.ButtonFace;
-							this.frmOK.get_Ok.ShowDialog();
+							frmOK.get_Ok.lblText.Text = "تمت عملية اعادة الترقيم بنجاح\nRenumber has been successful";
+							frmOK.get_Ok.lblText.ForeColor = Color.Black;
+							frmOK.get_Ok.lblText.BackColor = SystemColors.ButtonFace;
+							frmOK.get_Ok.ShowDialog();
 							// The reload makes the form show the new numbers.
 							this.btnReload.PerformClick();
 						}
@@ -724,18 +724,18 @@ namespace ALTENIX.PL.Stock
 					bool isUnsorted = unsorted == 1;
 					if (isUnsorted)
 					{
-						this.frmOK.get_Ok.lblText.Text = "ترتيب تسلسل الدفتر غير سليم";
-						this.frmOK.get_Ok.lblText.ForeColor = Color.Red;
-						this.frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
-						this.frmOK.get_Ok.ShowDialog();
+						frmOK.get_Ok.lblText.Text = "ترتيب تسلسل الدفتر غير سليم";
+						frmOK.get_Ok.lblText.ForeColor = Color.Red;
+						frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+						frmOK.get_Ok.ShowDialog();
 					}
 					bool isSorted = unsorted == 0;
 					if (isSorted)
 					{
-						this.frmOK.get_Ok.lblText.Text = "ترتيب تسلسل الدفتر  سليم";
-						this.frmOK.get_Ok.lblText.ForeColor = Color.Black;
-						this.frmOK.get_Ok.lblText.BackColor = SystemColors.ButtonFace;
-						this.frmOK.get_Ok.ShowDialog();
+						frmOK.get_Ok.lblText.Text = "ترتيب تسلسل الدفتر  سليم";
+						frmOK.get_Ok.lblText.ForeColor = Color.Black;
+						frmOK.get_Ok.lblText.BackColor = SystemColors.ButtonFace;
+						frmOK.get_Ok.ShowDialog();
 					}
 				}
 			}
