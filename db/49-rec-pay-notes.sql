@@ -28,6 +28,12 @@ LANGUAGE sql AS $$
         chkShowDesc = $7, CashAccID = $8, chkPrintStatement = $9, chkEnglish = $10
 $$;
 
+-- The number the next note of a book takes (1 for an empty book).
+CREATE FUNCTION get_RecNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(RecNotNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(VoucherNo), 0) + 1 FROM RecNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
 -- The header of a new note.
 CREATE FUNCTION add_rec_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
@@ -75,9 +81,9 @@ LANGUAGE sql STABLE AS $$
     ORDER BY e.AccEntraceID
 $$;
 
--- The id of a note by its Doc.
+-- The id a new note takes (as get_last_entID: the last id + 1; Doc is not needed).
 CREATE FUNCTION get_last_rec_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT ID FROM RecNot_tb WHERE Doc = $1 $$;
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM RecNot_tb $$;
 
 -- Posting state of a note's header ('مرحل' posted, 'غير مرحل' not).
 CREATE FUNCTION post_rec_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
@@ -196,9 +202,9 @@ LANGUAGE sql AS $$
         coalesce($17, 0), coalesce($18, 0), $19, $20)
 $$;
 
--- The id of a note by its Doc.
+-- The id a new note takes (as get_last_entID: the last id + 1; Doc is not needed).
 CREATE FUNCTION get_last_pay_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT ID FROM PayNot_tb WHERE Doc = $1 $$;
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PayNot_tb $$;
 
 -- Posting state of a note's header ('مرحل' posted, 'غير مرحل' not).
 CREATE FUNCTION post_pay_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void

@@ -3,16 +3,33 @@
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
 using ALTENIX.PL.Voucher;
 using Xunit;
 
 namespace ALTENIX.Tests
 {
-    public class PayNoteTests
+    public class PayNoteTests : IDisposable
     {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public PayNoteTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         static object Sql(string text)
@@ -51,6 +68,28 @@ namespace ALTENIX.Tests
             Assert.Equal("pay2", pay.txtAccID1.Text);
             Assert.Equal("صرف 1", pay.txtDeteles.Text);
             Assert.Equal(100m, Convert.ToDecimal(pay.txtAmount.Text));
+            pay.Close();
+        }
+
+        [Fact]
+        public void ANoteMadeWithNewIsSavedAndPosted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pn1', 'مورد', 'حساب تفصيلي'), ('pn2', 'صندوق', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("6", 9, "صرف جديد", 1);
+            new Gen().loadCard();
+            var pay = new frmPayNot();
+            pay.Show();
+            Application.DoEvents();
+            Get<TextBox>(pay, "txtDocName").Text = "PN";
+
+            Click(pay, "btnNew");
+            string doc = pay.txtDoc.Text;
+            Assert.StartsWith("PN9/", doc);
+            pay.txtAccID.Text = "pn1"; pay.txtAccID1.Text = "pn2"; pay.txtAmount.Text = "150";
+            Click(pay, "btnSave");
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM PayNot_tb WHERE Doc = '{doc}'"));
+            Assert.Equal("pn1 150 0,pn2 0 150", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
             pay.Close();
         }
     }

@@ -3,16 +3,33 @@
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
 using ALTENIX.PL.Voucher;
 using Xunit;
 
 namespace ALTENIX.Tests
 {
-    public class RecNoteTests
+    public class RecNoteTests : IDisposable
     {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public RecNoteTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         static object Sql(string text)
@@ -52,6 +69,44 @@ namespace ALTENIX.Tests
             Assert.Equal("rec2", rec.txtAccID1.Text);
             Assert.Equal("قبض 1", rec.txtDeteles.Text);
             Assert.Equal("100", Convert.ToDecimal(rec.txtAmount.Text).ToString("0"));
+            rec.Close();
+        }
+
+        [Fact]
+        public void ANoteMadeWithItsButtonsIsSavedPostedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('rn1', 'عميل', 'حساب تفصيلي'), ('rn2', 'صندوق', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("5", 9, "قبض جديد", 1);
+            new Gen().loadCard();
+            var rec = new frmRecNote();
+            rec.Show();
+            Application.DoEvents();
+            Get<TextBox>(rec, "txtDocName").Text = "RN";
+
+            Click(rec, "btnNew");
+            string doc = rec.txtDoc.Text;
+            Assert.StartsWith("RN9/", doc);
+            rec.txtAccID.Text = "rn1"; rec.txtAccID1.Text = "rn2"; rec.txtAmount.Text = "150"; rec.txtDeteles.Text = "قبض";
+            Click(rec, "btnSave");
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM RecNot_tb WHERE Doc = '{doc}'"));
+            Assert.Equal("rn1 0 150,rn2 150 0", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
+
+            Click(rec, "btnNew");
+            rec.txtAccID.Text = "rn1"; rec.txtAccID1.Text = "rn2"; rec.txtAmount.Text = "50";
+            Click(rec, "btnSave");
+            Click(rec, "btnBack");
+            Assert.Equal(doc, rec.txtDoc.Text);
+            Assert.Equal(150m, Convert.ToDecimal(rec.txtAmount.Text));
+
+            // Edited (the posted note is unposted first, then posted again): the amount becomes 200.
+            Click(rec, "btnEdit");
+            rec.txtAmount.Text = "200";
+            Click(rec, "btnSave");
+            Assert.Equal(400m, Convert.ToDecimal(Sql($"SELECT sum(Debit + Credit) FROM AccEntrace WHERE Doc = '{doc}' AND coalesce(InRecycle, 'no') = 'no'")));
+
+            Click(rec, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM RecNot_tb WHERE Doc = '{doc}'"));
             rec.Close();
         }
     }

@@ -611,6 +611,7 @@ namespace ALTENIX.PL.Voucher
             this.txtAccID1.Leave += new System.EventHandler(this.txtAccID1_Leave);
             this.txtCostID.Leave += new System.EventHandler(this.txtCostID_Leave);
             this.txtPrj.Leave += new System.EventHandler(this.txtPrj_Leave);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             this.btnNext.Click += new System.EventHandler(this.btnNext_Click);

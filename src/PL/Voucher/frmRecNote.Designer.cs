@@ -530,6 +530,12 @@ namespace ALTENIX.PL.Voucher
             this.txtLastRecNotID.Visible = false;
             this.Controls.Add(this.txtLastRecNotID);
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
+            this.btnBook.Click += new System.EventHandler(this.btnBook_Click);
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             this.btnAddAttach.Click += new System.EventHandler(this.btnAddAttach_Click);
