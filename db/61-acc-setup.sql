@@ -1,0 +1,175 @@
+-- Accounts setup: the exchange-difference settlement entry (frmCrnDiffProcess), the debit and
+-- credit notes (frmDebitNote / frmCreditNote, BL/DebitNot and BL/CreditNote), the accounting settings
+-- (frmAccSetting). The shared document procedures are in 48-vouchers.sql, the books in 43-books.sql.
+
+-- ===== Exchange-difference settlement (frmCrnDiffProcess) =====
+
+-- The adjustments the settlement entries made, per account and currency (AddCrnDiffProcessDebitCredit):
+-- the entry's lines carry no currency, so these rows tell the next settlement what was already settled.
+CREATE TABLE CrnDiffProcess_tb (
+    ID serial PRIMARY KEY, AccID text, Debit numeric DEFAULT 0, Credit numeric DEFAULT 0, Doc text, post text,
+    EntID integer, Crn text
+);
+
+CREATE FUNCTION AddCrnDiffProcessDebitCredit(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, post text DEFAULT NULL, EntID integer DEFAULT NULL, Crn text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO CrnDiffProcess_tb (AccID, Debit, Credit, Doc, post, EntID, Crn)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7)
+$$;
+
+-- The settlement entry's lines: for each account holding a foreign currency, the difference between
+-- its currency balance at today's rate (Currency_tb.CurrenctEq) and what its lines in that currency
+-- and the earlier settlements booked (the settlement account's own rows aside); the account takes the difference and the settlement account
+-- AccID the opposite side. Columns: 0 debit, 1 credit, 2 account, 3 its name (empty when the card is
+-- missing), 4 details, 5 project, 6 cost centre, 7 rate, 8 currency.
+CREATE FUNCTION DeffCrnProcess(AccID text DEFAULT NULL, AccName text DEFAULT NULL, Detales text DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "المشروع" text, "مركز الكلفة" text, "سعر الصرف" numeric, "العملة" text)
+LANGUAGE sql STABLE AS $$
+    WITH live AS (
+        SELECT e.AccID, e.CurrencyID AS crn, e.DebitCurrency - e.CreditCurrency AS cur, e.Debit - e.Credit AS booked, true AS own
+        FROM AccEntrace e
+        WHERE coalesce(e.InRecycle, 'no') <> 'yes' AND coalesce(e.CurrencyID, '') <> ''
+        UNION ALL
+        SELECT d.AccID, d.Crn, 0, d.Debit - d.Credit, false
+        FROM CrnDiffProcess_tb d JOIN Ent_tb h ON h.Doc = d.Doc AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ), diff AS (
+        SELECT l.AccID, l.crn, c.CurrenctEq AS rate, round(sum(l.cur) * c.CurrenctEq - sum(l.booked), 2) AS d
+        FROM live l JOIN Currency_tb c ON c.Arabic1CurrencyName = l.crn AND NOT c.IsDefault
+        GROUP BY l.AccID, l.crn, c.CurrenctEq HAVING bool_or(l.own)
+    )
+    SELECT x.dr, x.cr, x.acc, a.AccName, $3, '', '', x.rate, x.crn
+    FROM (
+        SELECT 1 AS k, f.AccID AS sort, greatest(f.d, 0) AS dr, greatest(-f.d, 0) AS cr, f.AccID AS acc, f.rate, f.crn
+        FROM diff f WHERE f.d <> 0
+        UNION ALL
+        SELECT 2, f.AccID, greatest(-f.d, 0), greatest(f.d, 0), $1, f.rate, f.crn
+        FROM diff f WHERE f.d <> 0
+    ) x LEFT JOIN AccountTree_tb a ON a.AccID = x.acc
+    ORDER BY x.sort, x.crn, x.k
+$$;
+
+-- ===== Opening cheques (frmOpenChic, BL/OpenChic) =====
+-- A batch's header is an OpenChic_tb row (ID, number, date, remarks, Doc, Post); its cheques are
+-- AccEntrace lines marked with the batch's id (OpenChicID) and number (OpenChicNo).
+ALTER TABLE AccEntrace ADD COLUMN OpenChicID integer;
+
+-- The list's options, one row: 0 show the cheque number, 1 the bank, 2 the document name, 3 the cost
+-- centre columns, 4 the project column.
+CREATE TABLE OpenChicOption_tb (ID integer PRIMARY KEY DEFAULT 1, ChkChicNo boolean DEFAULT true,
+    ChkBank boolean DEFAULT true, Doc text, CostCol boolean DEFAULT false, PrjCol boolean DEFAULT false);
+INSERT INTO OpenChicOption_tb (ID) VALUES (1);
+
+CREATE FUNCTION get_open_chic_option() RETURNS TABLE(ChkChicNo boolean, ChkBank boolean, Doc text, CostCol boolean, PrjCol boolean)
+LANGUAGE sql STABLE AS $$ SELECT ChkChicNo, ChkBank, Doc, CostCol, PrjCol FROM OpenChicOption_tb $$;
+
+CREATE FUNCTION update_open_chic_option(ChkChicNo boolean DEFAULT NULL, ChkBank boolean DEFAULT NULL, Doc text DEFAULT NULL,
+    CostCol boolean DEFAULT NULL, PrjCol boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OpenChicOption_tb SET ChkChicNo = $1, ChkBank = $2, Doc = $3, CostCol = $4, PrjCol = $5 $$;
+
+-- The id and the number a new batch takes.
+CREATE FUNCTION get_last_openChicID() RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM OpenChic_tb $$;
+CREATE FUNCTION get_last_openChicNo() RETURNS TABLE(No integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM OpenChic_tb WHERE coalesce(InRecycle, 'no') <> 'yes' $$;
+
+CREATE FUNCTION add_open_Chic_no(OpenChicID integer DEFAULT NULL, "Date" date DEFAULT NULL, Remarks text DEFAULT NULL,
+    OpenChicNo integer DEFAULT NULL, Doc text DEFAULT NULL, Inrecycle text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO OpenChic_tb (ID, VoucherDate, Remarks, VoucherNo, Doc, InRecycle, Post)
+    VALUES ($1, $2, rtrim($3), $4, $5, coalesce($6, 'no'), $7)
+$$;
+
+CREATE FUNCTION update_open_chic("Date" date DEFAULT NULL, Remarks text DEFAULT NULL, Doc text DEFAULT NULL,
+    OpenChicID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OpenChic_tb SET VoucherDate = $1, Remarks = rtrim($2), Doc = $3 WHERE ID = $4 $$;
+
+-- The batches in order: 0 date, 1 remarks, 2 post, 3 id, 4 number, 5 Doc.
+CREATE FUNCTION get_Chic_no() RETURNS TABLE("التاريخ" date, "البيان" text, "الحالة" text, ID integer, "الرقم" integer, Doc text)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherDate, Remarks, Post, ID, VoucherNo, Doc FROM OpenChic_tb
+    WHERE coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
+
+-- A batch's cheques as the grid shows them: 0 line number, 1 debit, 2 credit, 3 account, 4 its name,
+-- 5 details, 6 cheque number, 7 cheque type, 8 bank, 9 state, 10 cheque date, 11 Doc, 12 the cheque's
+-- document, 13 date, 14 cost centre, 15 its name, 16 project.
+CREATE FUNCTION get_open_chic(OpenChicID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "رقم الشيك" text, "نوع الشيك" text, "البنك" text, "حالة الشيك" text, "تاريخ الاستحقاق" date, Doc text,
+    "مستند الشيك" text, "التاريخ" date, "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT NULL::text, nullif(e.Debit, 0), nullif(e.Credit, 0), e.AccID, a.AccName, e.Deteles, e.ChequeNO, e.ChecqueType,
+        e.CastBank, e.chequeState, e.ChequeDate, e.Doc, e.ChicDoc, e.AccDate, e.CostID, c.CostName, e.Project
+    FROM AccEntrace e
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE e.OpenChicID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+-- A cheque line of the batch.
+CREATE FUNCTION add_open_chic_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, ChequeNO text DEFAULT NULL, ChecqueType text DEFAULT NULL,
+    CastBank text DEFAULT NULL, chequeState text DEFAULT NULL, ChequeDate date DEFAULT NULL, OpenChicID integer DEFAULT NULL,
+    OpenChicNo integer DEFAULT NULL, chicDoc text DEFAULT NULL, CostID text DEFAULT NULL, Project text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, OtherAccID, OP, ChequeNO, ChecqueType, CastBank,
+        chequeState, ChequeDate, OpenChicID, OpenChicNo, ChicDoc, CostID, Project, IsChecque, InRecycle)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, nullif($8, ''), $9, $10, $11, $12, $13, $14, $15, $16, $17,
+        $18, $19, 'yes', 'no')
+$$;
+
+-- The batch's lines take the batch's Doc.
+CREATE FUNCTION UpdateOpenChicDoc(OpenChicID integer DEFAULT NULL, DocName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET Doc = $2 WHERE OpenChicID = $1 $$;
+
+-- Each cheque line of document doc names as its other account the first account on the other side.
+CREATE FUNCTION Add_other_acc_open_chic(doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace e SET OtherAccID = (
+        SELECT o.AccID FROM AccEntrace o
+        WHERE o.OpenChicID = e.OpenChicID AND coalesce(o.InRecycle, 'no') <> 'yes' AND (o.Debit <> 0) <> (e.Debit <> 0)
+        ORDER BY o.AccEntraceID LIMIT 1)
+    WHERE e.Doc = $1 AND e.OpenChicID IS NOT NULL
+$$;
+
+-- Saving again rewrites the lines.
+CREATE FUNCTION delete_OpenChic_for_update(OpenChicID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE OpenChicID::text = $1 $$;
+
+-- Posting state of the batch's header and of its lines.
+CREATE FUNCTION post_open_chic(post text DEFAULT NULL, OpenChicID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OpenChic_tb SET Post = $1 WHERE ID = $2 $$;
+CREATE FUNCTION post_Chic_open_deteles(OpenChicID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE OpenChicID = $1 $$;
+
+-- Deleting a batch sends it and its lines to the recycle bin; its documents are stamped as deleted first.
+CREATE FUNCTION delete_Open_chic(CachID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET InRecycle = 'yes' WHERE OpenChicID = $1;
+    UPDATE OpenChic_tb SET InRecycle = 'yes' WHERE ID = $1;
+$$;
+CREATE FUNCTION getOpenChicDocToDelete(OpenChicID integer DEFAULT NULL) RETURNS TABLE(Doc text)
+LANGUAGE sql STABLE AS $$ SELECT DISTINCT Doc FROM AccEntrace WHERE OpenChicID = $1 AND coalesce(Doc, '') <> '' $$;
+-- A deleted document's lines keep when and by whom it was deleted.
+CREATE FUNCTION insertDeletedDoc(Doc text DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET DeletedDate = current_date, DeletedTime = localtime, DeletedUser = $2 WHERE Doc = $1 $$;
+
+-- The operation number and the journal-voucher operation the batch's lines already have (the form
+-- passes the batch's id).
+CREATE FUNCTION Chech_op_exist_OpenChic(Doc text DEFAULT NULL) RETURNS TABLE("OP" numeric)
+LANGUAGE sql STABLE AS $$ SELECT OP FROM AccEntrace WHERE OpenChicID::text = $1 AND OP IS NOT NULL LIMIT 1 $$;
+CREATE FUNCTION getCurrentJournalVocherOPOpenChic(OpenChicID integer DEFAULT NULL) RETURNS TABLE(JournalVocherOP integer)
+LANGUAGE sql STABLE AS $$
+    SELECT JournalVocherOP FROM AccEntrace WHERE OpenChicID = $1 AND JournalVocherOP IS NOT NULL LIMIT 1
+$$;
+-- The lines saved again keep the batch's journal-voucher operation and who edited them.
+CREATE FUNCTION updateJournalOPOpenChic(OpenChicID integer DEFAULT NULL, currentJournalVocherOP integer DEFAULT NULL,
+    userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET JournalVocherOP = $2, EditDate = current_date, EditTime = localtime, EditUser = $3
+    WHERE OpenChicID = $1
+$$;
