@@ -92,15 +92,16 @@ LANGUAGE sql STABLE AS $$
     WHERE coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
 
--- A batch's cheques as the grid shows them: 0 line number, 1 debit, 2 credit, 3 account, 4 its name,
+-- A batch's cheques as the grid shows them (the amounts as text, which the grid's checks may clear):
+-- 0 line number, 1 debit, 2 credit, 3 account, 4 its name,
 -- 5 details, 6 cheque number, 7 cheque type, 8 bank, 9 state, 10 cheque date, 11 Doc, 12 the cheque's
 -- document, 13 date, 14 cost centre, 15 its name, 16 project.
 CREATE FUNCTION get_open_chic(OpenChicID integer DEFAULT NULL)
-RETURNS TABLE("م" text, "مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
     "رقم الشيك" text, "نوع الشيك" text, "البنك" text, "حالة الشيك" text, "تاريخ الاستحقاق" date, Doc text,
     "مستند الشيك" text, "التاريخ" date, "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text)
 LANGUAGE sql STABLE AS $$
-    SELECT NULL::text, nullif(e.Debit, 0), nullif(e.Credit, 0), e.AccID, a.AccName, e.Deteles, e.ChequeNO, e.ChecqueType,
+    SELECT NULL::text, nullif(e.Debit, 0)::text, nullif(e.Credit, 0)::text, e.AccID, a.AccName, e.Deteles, e.ChequeNO, e.ChecqueType,
         e.CastBank, e.chequeState, e.ChequeDate, e.Doc, e.ChicDoc, e.AccDate, e.CostID, c.CostName, e.Project
     FROM AccEntrace e
     LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
@@ -173,3 +174,89 @@ LANGUAGE sql AS $$
     UPDATE AccEntrace SET JournalVocherOP = $2, EditDate = current_date, EditTime = localtime, EditUser = $3
     WHERE OpenChicID = $1
 $$;
+
+-- ===== Journal-voucher templates (frmVocherGenRec defines them, frmVocherGenAplycs applies one) =====
+CREATE TABLE VoucherGenRec_tb (
+    ID integer PRIMARY KEY, FormName text, DebitName text, CreditName text, DebitAccID text, CreditAccID text,
+    AplyTax boolean DEFAULT false, DebitCreditTax boolean DEFAULT false, AplyCost boolean DEFAULT false,
+    DebitCredtCost boolean DEFAULT false, AmountIncTax boolean DEFAULT false, Prj boolean DEFAULT false,
+    PrjDebit boolean DEFAULT false, PrjCredit boolean DEFAULT false
+);
+
+CREATE FUNCTION getLastVoucherGenRecID() RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM VoucherGenRec_tb $$;
+
+CREATE FUNCTION AddVoucherGenRec(ID integer DEFAULT NULL, FormName text DEFAULT NULL, DebitName text DEFAULT NULL,
+    CreditName text DEFAULT NULL, DebitAccID text DEFAULT NULL, CreditAccID text DEFAULT NULL, AplyTax boolean DEFAULT NULL,
+    DebitCreditTax boolean DEFAULT NULL, AplyCost boolean DEFAULT NULL, DebitCredtCost boolean DEFAULT NULL,
+    AmountIncTax boolean DEFAULT NULL, Prj boolean DEFAULT NULL, PrjDebit boolean DEFAULT NULL, PrjCredit boolean DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO VoucherGenRec_tb VALUES ($1, rtrim($2), $3, $4, nullif($5, ''), nullif($6, ''), coalesce($7, false),
+        coalesce($8, false), coalesce($9, false), coalesce($10, false), coalesce($11, false), coalesce($12, false),
+        coalesce($13, false), coalesce($14, false))
+$$;
+
+CREATE FUNCTION UpdateVoucherGenRec(ID integer DEFAULT NULL, FormName text DEFAULT NULL, DebitName text DEFAULT NULL,
+    CreditName text DEFAULT NULL, DebitAccID text DEFAULT NULL, CreditAccID text DEFAULT NULL, AplyTax boolean DEFAULT NULL,
+    DebitCreditTax boolean DEFAULT NULL, AplyCost boolean DEFAULT NULL, DebitCredtCost boolean DEFAULT NULL,
+    AmountIncTax boolean DEFAULT NULL, Prj boolean DEFAULT NULL, PrjDebit boolean DEFAULT NULL, PrjCredit boolean DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE VoucherGenRec_tb SET FormName = rtrim($2), DebitName = $3, CreditName = $4, DebitAccID = nullif($5, ''),
+        CreditAccID = nullif($6, ''), AplyTax = coalesce($7, false), DebitCreditTax = coalesce($8, false),
+        AplyCost = coalesce($9, false), DebitCredtCost = coalesce($10, false), AmountIncTax = coalesce($11, false),
+        Prj = coalesce($12, false), PrjDebit = coalesce($13, false), PrjCredit = coalesce($14, false)
+    WHERE ID = $1
+$$;
+
+CREATE FUNCTION DeleteVoucherGenRec(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM VoucherGenRec_tb WHERE ID = $1 $$;
+
+-- The templates in order: 0 id, 1 name, 2 debit caption, 3 credit caption, 4 debit account, 5 its name,
+-- 6 credit account, 7 its name, 8 tax applies, 9 tax on the debit side, 10 cost centre applies, 11 cost
+-- centre on the debit side, 12 amount includes tax, 13 project applies, 14 on the debit, 15 on the credit.
+CREATE FUNCTION getVoucherGenRec()
+RETURNS TABLE(ID integer, "اسم النموذج" text, DebitName text, CreditName text, DebitAccID text, DebitAccName text,
+    CreditAccID text, CreditAccName text, AplyTax boolean, DebitCreditTax boolean, AplyCost boolean, DebitCredtCost boolean,
+    AmountIncTax boolean, Prj boolean, PrjDebit boolean, PrjCredit boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT g.ID, g.FormName, g.DebitName, g.CreditName, g.DebitAccID, d.AccName, g.CreditAccID, c.AccName, g.AplyTax,
+        g.DebitCreditTax, g.AplyCost, g.DebitCredtCost, g.AmountIncTax, g.Prj, g.PrjDebit, g.PrjCredit
+    FROM VoucherGenRec_tb g
+    LEFT JOIN AccountTree_tb d ON d.AccID = g.DebitAccID
+    LEFT JOIN AccountTree_tb c ON c.AccID = g.CreditAccID
+    ORDER BY g.ID
+$$;
+
+-- The template named FormName, as getVoucherGenRec gives it.
+CREATE FUNCTION getVoucherGenRecToAply(FormName text DEFAULT NULL)
+RETURNS TABLE(ID integer, "اسم النموذج" text, DebitName text, CreditName text, DebitAccID text, DebitAccName text,
+    CreditAccID text, CreditAccName text, AplyTax boolean, DebitCreditTax boolean, AplyCost boolean, DebitCredtCost boolean,
+    AmountIncTax boolean, Prj boolean, PrjDebit boolean, PrjCredit boolean)
+LANGUAGE sql STABLE AS $$ SELECT * FROM getVoucherGenRec() WHERE "اسم النموذج" = $1 $$;
+
+-- The templates' names (the picker frmVoucherGenFormName).
+CREATE FUNCTION getVoucherGenRecList() RETURNS TABLE("اسم النموذج" text)
+LANGUAGE sql STABLE AS $$ SELECT FormName FROM VoucherGenRec_tb ORDER BY ID $$;
+
+-- Where the template named Name stands in getVoucherGenRec's order: 0 id, 1 position (1-based).
+CREATE FUNCTION search_VoucherGenRec_name(Name text DEFAULT NULL) RETURNS TABLE(ID integer, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT ID, pos FROM (SELECT ID, FormName, row_number() OVER (ORDER BY ID) AS pos FROM VoucherGenRec_tb) t WHERE FormName = $1
+$$;
+
+-- Another template already named FormName (a new one / one other than ID).
+CREATE FUNCTION VoucherGenRecAdd(FormName text DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT ID FROM VoucherGenRec_tb WHERE FormName = rtrim($1) $$;
+CREATE FUNCTION VoucherGenRecAdd1(FormName text DEFAULT NULL, ID integer DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT g.ID FROM VoucherGenRec_tb g WHERE g.FormName = rtrim($1) AND g.ID <> $2 $$;
+
+-- The projects whose owner is the account (an account a template's project side may take).
+CREATE FUNCTION ChkAccIdIsPrj(AccID text DEFAULT NULL) RETURNS TABLE(PrjNo text)
+LANGUAGE sql STABLE AS $$
+    SELECT p.PrjNo FROM Project_gen_tb p WHERE p.Owner = $1 OR p.Owner IN (SELECT AccName FROM AccountTree_tb WHERE AccID = $1)
+$$;
+
+-- ===== Cost centres =====
+-- The cost centre of that code (none when the code is unknown).
+CREATE FUNCTION get_coast_search1(cost text DEFAULT NULL) RETURNS TABLE("رمز مركز الكلفة" text, "اسم مركز الكلفة" text)
+LANGUAGE sql STABLE AS $$ SELECT CostID, CostName FROM Cost_tb WHERE CostID = $1 $$;

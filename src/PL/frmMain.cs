@@ -122,6 +122,7 @@ namespace ALTENIX.PL
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
+            شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
             تسويةفروقاتسعرصرفالعملاتToolStripMenuItem.Click += delegate { open(new Account.frmCrnDiffProcess()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
