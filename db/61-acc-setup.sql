@@ -256,7 +256,3 @@ LANGUAGE sql STABLE AS $$
     SELECT p.PrjNo FROM Project_gen_tb p WHERE p.Owner = $1 OR p.Owner IN (SELECT AccName FROM AccountTree_tb WHERE AccID = $1)
 $$;
 
--- ===== Cost centres =====
--- The cost centre of that code (none when the code is unknown).
-CREATE FUNCTION get_coast_search1(cost text DEFAULT NULL) RETURNS TABLE("رمز مركز الكلفة" text, "اسم مركز الكلفة" text)
-LANGUAGE sql STABLE AS $$ SELECT CostID, CostName FROM Cost_tb WHERE CostID = $1 $$;

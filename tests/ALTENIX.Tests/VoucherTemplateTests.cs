@@ -1,0 +1,72 @@
+// Journal-voucher templates (frmVocherGenRec): a template made with the form's own buttons is saved
+// and shown again by a new window; a second template of the same name is refused.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.PL;
+using ALTENIX.PL.Voucher;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class VoucherTemplateTests : IDisposable
+    {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public VoucherTemplateTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void ATemplateIsSavedShownAgainAndItsNameIsNotTakenTwice()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('vg1', 'مصروف', 'حساب تفصيلي'), ('vg2', 'صندوق', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            string name = "قالب " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var rec = new frmVocherGenRec();
+            rec.Show();
+            Application.DoEvents();
+            Click(rec, "btnNew");
+            rec.txtFormName.Text = name;
+            Get<TextBox>(rec, "txtDebitAccID").Text = "vg1";
+            Get<TextBox>(rec, "txtCreditAccID").Text = "vg2";
+            Click(rec, "btnSave");
+            Assert.Equal("vg1 vg2", Sql($"SELECT DebitAccID || ' ' || CreditAccID FROM VoucherGenRec_tb WHERE FormName = '{name}'"));
+            rec.Close();
+
+            rec = new frmVocherGenRec();
+            rec.Show();
+            Application.DoEvents();
+            Assert.Equal(name, rec.txtFormName.Text);
+            Assert.Equal("صندوق", Get<TextBox>(rec, "txtCreditAccName").Text);
+
+            Click(rec, "btnNew");
+            rec.txtFormName.Text = name;
+            Click(rec, "btnSave");
+            Assert.Equal(1L, Sql($"SELECT count(*) FROM VoucherGenRec_tb WHERE FormName = '{name}'"));
+            rec.Close();
+        }
+    }
+}
