@@ -121,6 +121,7 @@ namespace ALTENIX.PL
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
+            بطاقاتالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmAddNewPrjGen()); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });

@@ -1,0 +1,167 @@
+-- Contracting: project cards and their accounts, project groups, project payments, owner and
+-- subcontractor contracts and extracts. Same conventions as 10-start.sql. Tables this area needs
+-- that 00-schema.sql and 42-documents.sql lack come first.
+
+-- A project's accounts by slot (Row '1'..'15', the card's account fields; see frmAddNewPrjGen).
+CREATE TABLE PrjAcc_tb (
+    Prj text NOT NULL,
+    Row text NOT NULL,
+    AccID text,
+    PRIMARY KEY (Prj, Row)
+);
+
+-- The main accounts under which the project card makes each project's accounts (slot ID 1..9).
+CREATE TABLE PrjAccSetup_tb (
+    ID integer PRIMARY KEY,
+    AccID text,
+    rdbIrad boolean DEFAULT false
+);
+
+-- Which account groups the project card makes by default, and the accounts' layout.
+CREATE TABLE PrjAccChecked_tb (
+    chk boolean DEFAULT true, chk1 boolean DEFAULT true, chk2 boolean DEFAULT true, chk3 boolean DEFAULT true,
+    chk4 boolean DEFAULT true, chk5 boolean DEFAULT true, chk6 boolean DEFAULT true, chk7 boolean DEFAULT true,
+    rdb1 boolean DEFAULT true, rdb2 boolean DEFAULT false, rdb3 boolean DEFAULT false, chk8 boolean DEFAULT true
+);
+INSERT INTO PrjAccChecked_tb DEFAULT VALUES;
+
+-- Project groups: a project's PrjAsmID is its group's ID (its row in the group list).
+CREATE TABLE PrjAsmName_tb (
+    ID integer PRIMARY KEY,
+    AsmPrj text DEFAULT ''
+);
+INSERT INTO PrjAsmName_tb (ID) SELECT generate_series(0, 19);
+
+-- ===== Project cards =====
+
+CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
+    EndDate date DEFAULT NULL, Value numeric DEFAULT NULL, PayDown text DEFAULT NULL, hajz text DEFAULT NULL,
+    Address text DEFAULT NULL, Eng text DEFAULT NULL, Forman text DEFAULT NULL, "Const" text DEFAULT NULL,
+    Stat text DEFAULT NULL, Remarks text DEFAULT NULL, PrjManeger text DEFAULT NULL, PrjNo text DEFAULT NULL,
+    PrjEnName text DEFAULT NULL, AdvPayment numeric DEFAULT NULL, txtStageNo text DEFAULT NULL,
+    txtPrevPrec text DEFAULT NULL, PrjAsmID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Project_gen_tb (ProjectName, Owner, StartDate, EndDate, Value, PayDown, hajz, Address, Eng, Forman,
+        Const, Stat, Remarks, PrjManeger, PrjNo, PrjEnName, AdvPayment, StageNo, PrevPrec, PrjAsmID)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20)
+$$;
+
+-- Edits project prjID; its account slots and the documents' project follow a new name.
+CREATE FUNCTION update_prj(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
+    EndDate date DEFAULT NULL, Value numeric DEFAULT NULL, PayDown text DEFAULT NULL, hajz text DEFAULT NULL,
+    Address text DEFAULT NULL, Eng text DEFAULT NULL, Forman text DEFAULT NULL, "Const" text DEFAULT NULL,
+    Stat text DEFAULT NULL, Remarks text DEFAULT NULL, PrjManeger text DEFAULT NULL, prjID integer DEFAULT NULL,
+    ProjectName1 text DEFAULT NULL, PrjNo text DEFAULT NULL, PrjEnName text DEFAULT NULL, AdvPayment numeric DEFAULT NULL,
+    txtStageNo text DEFAULT NULL, txtPrevPrec text DEFAULT NULL, PrjEnName1 text DEFAULT NULL, PrjAsmID integer DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE Project_gen_tb SET ProjectName = $1, Owner = $2, StartDate = $3, EndDate = $4, Value = $5, PayDown = $6,
+        hajz = $7, Address = $8, Eng = $9, Forman = $10, Const = $11, Stat = $12, Remarks = $13, PrjManeger = $14,
+        PrjNo = $17, PrjEnName = $18, AdvPayment = $19, StageNo = $20, PrevPrec = $21, PrjAsmID = $23
+    WHERE ProjectID = $15;
+    UPDATE PrjAcc_tb SET Prj = $1 WHERE Prj = $16 AND $16 IS DISTINCT FROM $1;
+    UPDATE AccEntrace SET Project = $1 WHERE Project = $16 AND $16 IS DISTINCT FROM $1;
+$$;
+
+-- The project named prj: 0 name, 1 owner, 2 start, 3 end, 4 value, 5 id, 6 address, 7 engineer,
+-- 8 foreman, 9 contractor, 10 status, 11 remarks, 12 manager, 13 number, 14 foreign name,
+-- 15 advance payment, 16 stage number, 17 previous percentage, 18 group id, 19 group name,
+-- 20..34 the accounts of slots 1..15, 35..49 their names.
+CREATE FUNCTION get__prj_gen_edit(prj text DEFAULT NULL)
+RETURNS TABLE(ProjectName text, Owner text, StartDate date, EndDate date, Value numeric, ProjectID integer,
+    Address text, Eng text, Forman text, "Const" text, Stat text, Remarks text, PrjManeger text, PrjNo text,
+    PrjEnName text, AdvPayment numeric, StageNo text, PrevPrec text, PrjAsmID integer, AsmPrj text,
+    Acc1 text, Acc2 text, Acc3 text, Acc4 text, Acc5 text, Acc6 text, Acc7 text, Acc8 text, Acc9 text, Acc10 text,
+    Acc11 text, Acc12 text, Acc13 text, Acc14 text, Acc15 text,
+    Name1 text, Name2 text, Name3 text, Name4 text, Name5 text, Name6 text, Name7 text, Name8 text, Name9 text,
+    Name10 text, Name11 text, Name12 text, Name13 text, Name14 text, Name15 text)
+LANGUAGE sql STABLE AS $$
+    SELECT p.ProjectName, p.Owner, p.StartDate, p.EndDate, p.Value, p.ProjectID, p.Address, p.Eng, p.Forman, p.Const,
+        p.Stat, p.Remarks, p.PrjManeger, p.PrjNo, p.PrjEnName, p.AdvPayment, p.StageNo, p.PrevPrec, p.PrjAsmID, g.AsmPrj,
+        a[1], a[2], a[3], a[4], a[5], a[6], a[7], a[8], a[9], a[10], a[11], a[12], a[13], a[14], a[15],
+        n[1], n[2], n[3], n[4], n[5], n[6], n[7], n[8], n[9], n[10], n[11], n[12], n[13], n[14], n[15]
+    FROM Project_gen_tb p
+    LEFT JOIN PrjAsmName_tb g ON g.ID = p.PrjAsmID
+    CROSS JOIN LATERAL (
+        SELECT array_agg(s.AccID ORDER BY r) AS a, array_agg(t.AccName ORDER BY r) AS n
+        FROM generate_series(1, 15) r
+        LEFT JOIN PrjAcc_tb s ON s.Prj = p.ProjectName AND s.Row = r::text
+        LEFT JOIN AccountTree_tb t ON t.AccID = s.AccID) x
+    WHERE p.ProjectName = $1
+    ORDER BY p.ProjectID LIMIT 1
+$$;
+
+-- Another project (not prjID) already has this name / foreign name.
+CREATE FUNCTION check_prjID_to_update(projectName text DEFAULT NULL, PrjID integer DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE ProjectName = $1 AND ProjectID <> $2 $$;
+
+CREATE FUNCTION check_prjID_to_update1(projectName text DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE ProjectName = $1 $$;
+
+CREATE FUNCTION check_prjIDForgin_to_update(projectName text DEFAULT NULL, PrjID integer DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE coalesce($1, '') <> '' AND PrjEnName = $1 AND ProjectID <> $2 $$;
+
+CREATE FUNCTION check_prjIDForgin_to_update1(projectName text DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE coalesce($1, '') <> '' AND PrjEnName = $1 $$;
+
+-- Writes (or rewrites) slot Row of project Prj.
+CREATE FUNCTION Add_PrjAcc(Prj text DEFAULT NULL, Acc text DEFAULT NULL, "Row" text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjAcc_tb (Prj, Row, AccID) VALUES ($1, $3, $2)
+    ON CONFLICT (Prj, Row) DO UPDATE SET AccID = EXCLUDED.AccID
+$$;
+
+CREATE FUNCTION Update_PrjAcc(Prj text DEFAULT NULL, Acc text DEFAULT NULL, "Row" text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT Add_PrjAcc($1, $2, $3) $$;
+
+-- Makes sure project Prj has its fifteen slots before they are updated.
+CREATE FUNCTION AddPrjAccUpdate(Prj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjAcc_tb (Prj, Row) SELECT $1, r::text FROM generate_series(1, 15) r WHERE $1 IS NOT NULL
+    ON CONFLICT DO NOTHING
+$$;
+
+CREATE FUNCTION Add_PrjAccEmpty(Prj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT AddPrjAccUpdate($1) $$;
+
+-- Journal lines that name the project (a used project is not deleted).
+CREATE FUNCTION check_prj_delete(prj text DEFAULT NULL) RETURNS TABLE(Project text)
+LANGUAGE sql STABLE AS $$ SELECT Project FROM AccEntrace WHERE Project = $1 AND coalesce(InRecycle, '') <> 'yes' LIMIT 1 $$;
+
+CREATE FUNCTION delete_prg(prj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM PrjAcc_tb WHERE Prj = $1;
+    DELETE FROM Project_gen_tb WHERE ProjectName = $1;
+$$;
+
+-- The main accounts: 0 slot, 1 account, 2 its name (English name when Lang is 'en'), 3 layout switch.
+CREATE FUNCTION getPrjAccSetup(Lang text DEFAULT NULL) RETURNS TABLE(ID integer, AccID text, AccName text, rdbIrad boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT s.ID, s.AccID, CASE WHEN $1 = 'en' THEN coalesce(nullif(t.EnName, ''), t.AccName) ELSE t.AccName END, s.rdbIrad
+    FROM PrjAccSetup_tb s LEFT JOIN AccountTree_tb t ON t.AccID = s.AccID ORDER BY s.ID
+$$;
+
+CREATE FUNCTION UpdatePrjAccSetup(ID integer DEFAULT NULL, AccID text DEFAULT NULL, rdbIrad boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjAccSetup_tb (ID, AccID, rdbIrad) VALUES ($1, $2, coalesce($3, false))
+    ON CONFLICT (ID) DO UPDATE SET AccID = EXCLUDED.AccID, rdbIrad = EXCLUDED.rdbIrad
+$$;
+
+CREATE FUNCTION getPrjAccChecked() RETURNS TABLE(chk boolean, chk1 boolean, chk2 boolean, chk3 boolean, chk4 boolean,
+    chk5 boolean, chk6 boolean, chk7 boolean, rdb1 boolean, rdb2 boolean, rdb3 boolean, chk8 boolean)
+LANGUAGE sql STABLE AS $$ SELECT chk, chk1, chk2, chk3, chk4, chk5, chk6, chk7, rdb1, rdb2, rdb3, chk8 FROM PrjAccChecked_tb LIMIT 1 $$;
+
+CREATE FUNCTION updatePrjAccChecked(chk boolean DEFAULT NULL, chk1 boolean DEFAULT NULL, chk2 boolean DEFAULT NULL,
+    chk3 boolean DEFAULT NULL, chk4 boolean DEFAULT NULL, chk5 boolean DEFAULT NULL, chk6 boolean DEFAULT NULL,
+    chk7 boolean DEFAULT NULL, rdb1 boolean DEFAULT NULL, rdb2 boolean DEFAULT NULL, rdb3 boolean DEFAULT NULL,
+    chk8 boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PrjAccChecked_tb SET chk = $1, chk1 = $2, chk2 = $3, chk3 = $4, chk4 = $5, chk5 = $6, chk6 = $7, chk7 = $8,
+        rdb1 = $9, rdb2 = $10, rdb3 = $11, chk8 = $12
+$$;
+
+-- Project groups: 0 name, 1 id (= the row's index).
+CREATE FUNCTION getPrjAsmName() RETURNS TABLE("اسم المجموعة" text, "ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(AsmPrj, ''), ID FROM PrjAsmName_tb ORDER BY ID $$;
+
+CREATE FUNCTION updatePrjAsmName(ID integer DEFAULT NULL, AsmPrj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PrjAsmName_tb SET AsmPrj = coalesce($2, '') WHERE ID = $1 $$;
