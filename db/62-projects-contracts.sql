@@ -32,6 +32,45 @@ CREATE TABLE PrjAsmName_tb (
 );
 INSERT INTO PrjAsmName_tb (ID) SELECT generate_series(0, 19);
 
+-- Owner contracts (frmOwnerContract): the header, its lines, and the contract/extract settings row.
+CREATE TABLE OwnerContract_tb (
+    ContID integer PRIMARY KEY,
+    ContNo integer,
+    ContractorID text, HajezID text, Prj text, WorType text, Remarks text,
+    ContDate date, PrjStartDate date, PrjEndDate date,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text,
+    ConrtCond text, ContActive text, IncomeAccID text
+);
+CREATE TABLE OwnerContractDet_tb (
+    ContID integer, ContNo integer, RowID integer, WorkType text, Unit text, price numeric, Remarks text
+);
+-- 0 tax account, 1 its name, 2 tax rate, 3 item origin, 4 tax type, 5 erase the conditions on a new
+-- contract, 6 default conditions (RTF), 7 English print, 8 tax on the incoming account, 9 erase posting info.
+CREATE TABLE OwnerContractSetting_tb (
+    TaxID text, Tax numeric, Orgin text, TaxType text, chkErasCon boolean DEFAULT false, rtbDifCond text DEFAULT '',
+    chkEnglish boolean DEFAULT false, rdbTaxOnIncoming boolean DEFAULT true, chkErasPostInfo boolean DEFAULT false
+);
+INSERT INTO OwnerContractSetting_tb DEFAULT VALUES;
+
+-- Owner extracts (frmOwnerExtractNo): progress bills on an owner contract; posted as journal lines
+-- (AccEntrace with OwnerExtractID).
+CREATE TABLE OwnerExtract_tb (
+    extractID integer PRIMARY KEY,
+    extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, ContractorID text, HajezID text, Prj text, Remarks text, Detales text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, IsFree boolean DEFAULT false, IncomingAccID text, WithoutTax boolean DEFAULT false,
+    DescAmt numeric, DescDetailes text, PayDown numeric, ContractorNet numeric, JournalVocherOP text,
+    CostTaxAccID text, CostTaxID text, CostTaxDetales text, Post text DEFAULT 'غير مرحل'
+);
+CREATE TABLE OwnerExtractDet_tb (
+    extractID integer, extractNo integer, WorkType text, Unit text, LastQty numeric, QtyInPeriod numeric, NetQty numeric,
+    Price numeric, NetValue numeric, RowID integer, CurrentValue numeric, TaxFactor text, TaxValue numeric, TotalIncTax numeric
+);
+ALTER TABLE AccEntrace ADD COLUMN IF NOT EXISTS OwnerExtractID integer;
+
 -- ===== Project cards =====
 
 CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
@@ -165,3 +204,111 @@ LANGUAGE sql STABLE AS $$ SELECT coalesce(AsmPrj, ''), ID FROM PrjAsmName_tb ORD
 
 CREATE FUNCTION updatePrjAsmName(ID integer DEFAULT NULL, AsmPrj text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE PrjAsmName_tb SET AsmPrj = coalesce($2, '') WHERE ID = $1 $$;
+
+-- A project's start and end dates.
+CREATE FUNCTION getPrjStartEndDtae(ProjectName text DEFAULT NULL) RETURNS TABLE(StartDate date, EndDate date)
+LANGUAGE sql STABLE AS $$ SELECT StartDate, EndDate FROM Project_gen_tb WHERE ProjectName = $1 $$;
+
+-- The project named ProjectName (documents accept only a known project).
+CREATE FUNCTION get_prj_in_voucher(ProjectName text DEFAULT NULL) RETURNS TABLE(ProjectName text, ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectName, ProjectID FROM Project_gen_tb WHERE ProjectName = $1 OR PrjEnName = $1 $$;
+
+-- An account's details for printing: 0 telephone, 1 tax number, 2 address, 3 remarks, 4 e-mail,
+-- 5 name, 6 English name.
+CREATE FUNCTION get_cast_info_to_print(AccID text DEFAULT NULL)
+RETURNS TABLE(Tel text, TaxNo text, Adrees text, Remarks text, Email text, AccName text, EnName text)
+LANGUAGE sql STABLE AS $$ SELECT Tel, TaxNo, Adrees, Remarks, Email, AccName, EnName FROM AccountTree_tb WHERE AccID = $1 $$;
+
+-- ===== Owner contracts =====
+
+-- The contracts in order: 0 id, 1 number, 2 owner account, 3 its name, 4 project, 5 work type,
+-- 6 remarks, 7 date, 8 project start, 9 project end, 10 by quantity, 11 amounts include tax,
+-- 12 retention %, 13 retention account, 14 its name, 15..19 print fields, 20 conditions (RTF),
+-- 21 income account, 22 its name, 23 active.
+CREATE FUNCTION getLastOwnerCotractNo()
+RETURNS TABLE(ContID integer, ContNo integer, ContractorID text, ContractorName text, Prj text, WorType text, Remarks text,
+    ContDate date, PrjStartDate date, PrjEndDate date, rdbQty boolean, AmtIncTax boolean, HajezPercent numeric,
+    HajezID text, HajezName text, Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text,
+    Printfieled5 text, ConrtCond text, IncomeAccID text, IncomeAccName text, ContActive text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, c.ContractorID, a.AccName, c.Prj, c.WorType, c.Remarks, c.ContDate, c.PrjStartDate,
+        c.PrjEndDate, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false), c.HajezPercent, c.HajezID, h.AccName,
+        c.Printfieled1, c.Printfieled2, c.Printfieled3, c.Printfieled4, c.Printfieled5, c.ConrtCond, c.IncomeAccID,
+        i.AccName, c.ContActive
+    FROM OwnerContract_tb c
+    LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    LEFT JOIN AccountTree_tb h ON h.AccID = c.HajezID
+    LEFT JOIN AccountTree_tb i ON i.AccID = c.IncomeAccID
+    ORDER BY c.ContID
+$$;
+
+CREATE FUNCTION get_last_OwnerCotract_ID() RETURNS TABLE(ContID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContID), 0) + 1 FROM OwnerContract_tb $$;
+
+CREATE FUNCTION get_last_OwnerCotractNo_No() RETURNS TABLE(ContNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContNo), 0) + 1 FROM OwnerContract_tb $$;
+
+-- A contract's lines: 0 line number (rewritten by the grid), 1 work, 2 unit, 3 price (as the grid's
+-- text), 4 remarks.
+CREATE FUNCTION getOwnerCotractDeatles(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks
+    FROM OwnerContractDet_tb WHERE ContID = $1 ORDER BY RowID
+$$;
+
+CREATE FUNCTION AddOwnerCotractNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL,
+    rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL,
+    txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO OwnerContract_tb (ContID, ContNo, ContractorID, HajezID, Prj, WorType, Remarks, ContDate, PrjStartDate,
+        PrjEndDate, rdbQty, AmtIncTax, HajezPercent, Printfieled1, Printfieled2, Printfieled3, Printfieled4, Printfieled5)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18)
+$$;
+
+CREATE FUNCTION UpdateOwnerCotractNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL,
+    rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL,
+    txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL, ConrtCond text DEFAULT NULL,
+    ContActive text DEFAULT NULL, IncomeAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerContract_tb SET ContNo = $2, ContractorID = $3, HajezID = $4, Prj = $5, WorType = $6, Remarks = $7,
+        ContDate = $8, PrjStartDate = $9, PrjEndDate = $10, rdbQty = $11, AmtIncTax = $12, HajezPercent = $13,
+        Printfieled1 = $14, Printfieled2 = $15, Printfieled3 = $16, Printfieled4 = $17, Printfieled5 = $18,
+        ConrtCond = $19, ContActive = $20, IncomeAccID = $21
+    WHERE ContID = $1
+$$;
+
+CREATE FUNCTION deleteOwnerCotractDeatlesUpdate(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM OwnerContractDet_tb WHERE ContID = $1 $$;
+
+CREATE FUNCTION AddOwnerCotractDeatles(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL,
+    WorkType text DEFAULT NULL, Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerContractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7) $$;
+
+CREATE FUNCTION DeleteOwenContractorNo(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM OwnerContractDet_tb WHERE ContID = $1;
+    DELETE FROM OwnerContract_tb WHERE ContID = $1;
+$$;
+
+CREATE FUNCTION getOwnerContractExtractSetting()
+RETURNS TABLE(TaxID text, TaxName text, Tax numeric, Orgin text, TaxType text, chkErasCon boolean, rtbDifCond text,
+    chkEnglish boolean, rdbTaxOnIncoming boolean, chkErasPostInfo boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT s.TaxID, a.AccName, s.Tax, s.Orgin, s.TaxType, coalesce(s.chkErasCon, false), coalesce(s.rtbDifCond, ''),
+        coalesce(s.chkEnglish, false), coalesce(s.rdbTaxOnIncoming, true), coalesce(s.chkErasPostInfo, false)
+    FROM OwnerContractSetting_tb s LEFT JOIN AccountTree_tb a ON a.AccID = s.TaxID LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateOwnerContractSetting(chkErasCon boolean DEFAULT NULL, rtbDifCond text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OwnerContractSetting_tb SET chkErasCon = coalesce($1, false), rtbDifCond = $2 $$;
+
+-- The extracts made on contract ContID (such a contract is neither edited nor deleted).
+CREATE FUNCTION chkOwnerContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT extractID FROM OwnerExtract_tb WHERE ContID = $1 $$;

@@ -122,6 +122,7 @@ namespace ALTENIX.PL
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
             بطاقاتالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmAddNewPrjGen()); };
+            toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });

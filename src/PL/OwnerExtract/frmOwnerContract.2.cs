@@ -397,8 +397,8 @@ namespace ALTENIX.PL.OwnerExtract
                 {
                     // Attachments are keyed by this prefix plus the contract number, so the number
                     // must already be set before the lookup.
-                    ALTENIX.PL.Patchwork.DocNovigatAttach.Doc = "عقد مشروع" + txtContNo.Text;
-                    ALTENIX.PL.Patchwork.DocNovigatAttach.get_attachNovigate();
+                    DocNovigatAttach.Doc = "عقد مشروع" + txtContNo.Text;
+                    DocNovigatAttach.get_attachNovigate();
                 }
             }
         }
@@ -609,9 +609,9 @@ namespace ALTENIX.PL.OwnerExtract
             if (tabControl2.Visible)
             {
                 // isCash is set to false before the attachment lookup for a contract document.
-                ALTENIX.PL.Patchwork.DocNovigatAttach.isCash = false;
-                ALTENIX.PL.Patchwork.DocNovigatAttach.Doc = "عقد مشروع" + txtContNo.Text;
-                ALTENIX.PL.Patchwork.DocNovigatAttach.get_attachNovigate();
+                DocNovigatAttach.isCash = false;
+                DocNovigatAttach.Doc = "عقد مشروع" + txtContNo.Text;
+                DocNovigatAttach.get_attachNovigate();
             }
         }
         private void btnEdit_Click(object sender, EventArgs e)
@@ -710,9 +710,9 @@ namespace ALTENIX.PL.OwnerExtract
 
                 if (tabControl2.Visible)
                 {
-                    ALTENIX.PL.Patchwork.DocNovigatAttach.isCash = false;
-                    ALTENIX.PL.Patchwork.DocNovigatAttach.Doc = "عقد مشروع" + txtContNo.Text;
-                    ALTENIX.PL.Patchwork.DocNovigatAttach.get_attachNovigate();
+                    DocNovigatAttach.isCash = false;
+                    DocNovigatAttach.Doc = "عقد مشروع" + txtContNo.Text;
+                    DocNovigatAttach.get_attachNovigate();
                 }
             }
         }
