@@ -71,6 +71,42 @@ CREATE TABLE OwnerExtractDet_tb (
 );
 ALTER TABLE AccEntrace ADD COLUMN IF NOT EXISTS OwnerExtractID integer;
 
+-- Subcontractor contracts (frmSubcontractorCont): the header, its lines, and the contract/extract
+-- settings row.
+CREATE TABLE SubContract_tb (
+    ContID integer PRIMARY KEY,
+    ContNo integer, ContractorID text, HajezID text, Prj text, WorType text, Remarks text,
+    ContDate date, ContStartDate date, ContEndDate date, PrjStartDate date, PrjEndDate date,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text,
+    ConrtCond text, ContLicNo text, ContFacilityNo text, ContLabNo text, ContLicExpire date, ContActive text
+);
+CREATE TABLE SubContractDet_tb (
+    ContID integer, ContNo integer, RowID integer, WorkType text, Unit text, price numeric, Remarks text
+);
+CREATE TABLE SubContractSetting_tb (
+    TaxID text, Tax numeric, Orgin text, TaxType text, MainSubAccID text, MainHajezAccID text,
+    chkCreateHajezAcc boolean DEFAULT false, chkErasCon boolean DEFAULT false, OwnerLicNo text, OnerFacilityNo text,
+    OwnerLabNo text, OwnerLicExpire date, rtbDifCond text DEFAULT '', OwnerActive text, chkEnglish boolean DEFAULT false
+);
+INSERT INTO SubContractSetting_tb DEFAULT VALUES;
+-- Subcontractor extracts (frmExtractNo); posted as journal lines (AccEntrace with ExtractID).
+CREATE TABLE Extract_tb (
+    extractID integer PRIMARY KEY,
+    extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, ContractorID text, HajezID text, Prj text, Remarks text, Detales text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, IsFree boolean DEFAULT false, WithoutTax boolean DEFAULT false,
+    DescAmt numeric, DescDetailes text, PayDown numeric, ContractorNet numeric, JournalVocherOP text,
+    Post text DEFAULT 'غير مرحل'
+);
+CREATE TABLE ExtractDet_tb (
+    extractID integer, extractNo integer, WorkType text, Unit text, LastQty numeric, QtyInPeriod numeric, NetQty numeric,
+    Price numeric, NetValue numeric, RowID integer
+);
+ALTER TABLE AccEntrace ADD COLUMN IF NOT EXISTS ExtractID integer;
+
 -- ===== Project cards =====
 
 CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
@@ -312,3 +348,133 @@ LANGUAGE sql AS $$ UPDATE OwnerContractSetting_tb SET chkErasCon = coalesce($1, 
 -- The extracts made on contract ContID (such a contract is neither edited nor deleted).
 CREATE FUNCTION chkOwnerContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
 LANGUAGE sql STABLE AS $$ SELECT extractID FROM OwnerExtract_tb WHERE ContID = $1 $$;
+
+-- ===== Subcontractor contracts =====
+
+-- The contracts in order: 0 id, 1 number, 2 subcontractor account, 3 its name, 4 retention account,
+-- 5 project, 6 work type, 7 remarks, 8 date, 9 contract start, 10 contract end, 11 project start,
+-- 12 project end, 13 by quantity, 14 amounts include tax, 15 retention %, 16 retention account's
+-- name, 17..21 print fields, 22 conditions (RTF), 23 licence, 24 facility, 25 lab, 26 licence
+-- expiry, 27 activity.
+CREATE FUNCTION getLastSubContractorNo()
+RETURNS TABLE(ContID integer, ContNo integer, ContractorID text, ContractorName text, HajezID text, Prj text, WorType text,
+    Remarks text, ContDate date, ContStartDate date, ContEndDate date, PrjStartDate date, PrjEndDate date, rdbQty boolean,
+    AmtIncTax boolean, HajezPercent numeric, HajezName text, Printfieled1 text, Printfieled2 text, Printfieled3 text,
+    Printfieled4 text, Printfieled5 text, ConrtCond text, ContLicNo text, ContFacilityNo text, ContLabNo text,
+    ContLicExpire date, ContActive text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, c.ContractorID, a.AccName, c.HajezID, c.Prj, c.WorType, c.Remarks, c.ContDate,
+        c.ContStartDate, c.ContEndDate, c.PrjStartDate, c.PrjEndDate, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false),
+        c.HajezPercent, h.AccName, c.Printfieled1, c.Printfieled2, c.Printfieled3, c.Printfieled4, c.Printfieled5,
+        c.ConrtCond, c.ContLicNo, c.ContFacilityNo, c.ContLabNo, c.ContLicExpire, c.ContActive
+    FROM SubContract_tb c
+    LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    LEFT JOIN AccountTree_tb h ON h.AccID = c.HajezID
+    ORDER BY c.ContID
+$$;
+
+CREATE FUNCTION get_last_SubContractor_ID() RETURNS TABLE(ContID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContID), 0) + 1 FROM SubContract_tb $$;
+
+CREATE FUNCTION get_last_SubContractor_No() RETURNS TABLE(ContNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContNo), 0) + 1 FROM SubContract_tb $$;
+
+-- A contract's lines: 0 line number, 1 work, 2 unit, 3 price (as the grid's text), 4 remarks.
+CREATE FUNCTION getSupContractorDetales(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks
+    FROM SubContractDet_tb WHERE ContID = $1 ORDER BY RowID
+$$;
+
+CREATE FUNCTION AddSubContractorNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpContStartDate date DEFAULT NULL, dtpContEndDate date DEFAULT NULL,
+    dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL, rdbQty boolean DEFAULT NULL,
+    chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL,
+    txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL,
+    txtPrintfieled5 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SubContract_tb (ContID, ContNo, ContractorID, HajezID, Prj, WorType, Remarks, ContDate, ContStartDate,
+        ContEndDate, PrjStartDate, PrjEndDate, rdbQty, AmtIncTax, HajezPercent, Printfieled1, Printfieled2, Printfieled3,
+        Printfieled4, Printfieled5)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20)
+$$;
+
+CREATE FUNCTION UpdateSubContractorNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpContStartDate date DEFAULT NULL, dtpContEndDate date DEFAULT NULL,
+    dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL, rdbQty boolean DEFAULT NULL,
+    chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL,
+    txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL,
+    txtPrintfieled5 text DEFAULT NULL, ConrtCond text DEFAULT NULL, txtContLicNo text DEFAULT NULL,
+    txtContFacilityNo text DEFAULT NULL, txtContLabNo text DEFAULT NULL, dtpContLicExpire date DEFAULT NULL,
+    ContActive text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SubContract_tb SET ContNo = $2, ContractorID = $3, HajezID = $4, Prj = $5, WorType = $6, Remarks = $7,
+        ContDate = $8, ContStartDate = $9, ContEndDate = $10, PrjStartDate = $11, PrjEndDate = $12, rdbQty = $13,
+        AmtIncTax = $14, HajezPercent = $15, Printfieled1 = $16, Printfieled2 = $17, Printfieled3 = $18,
+        Printfieled4 = $19, Printfieled5 = $20, ConrtCond = $21, ContLicNo = $22, ContFacilityNo = $23,
+        ContLabNo = $24, ContLicExpire = $25, ContActive = $26
+    WHERE ContID = $1
+$$;
+
+CREATE FUNCTION deleteSupContractorDetalesUpdate(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM SubContractDet_tb WHERE ContID = $1 $$;
+
+CREATE FUNCTION AddSupContractorDetales(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL,
+    WorkType text DEFAULT NULL, Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO SubContractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7) $$;
+
+CREATE FUNCTION DeleteSubContractorNo(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SubContractDet_tb WHERE ContID = $1;
+    DELETE FROM SubContract_tb WHERE ContID = $1;
+$$;
+
+-- The extracts made on contract ContID (such a contract is neither edited nor deleted).
+CREATE FUNCTION chkContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT extractID FROM Extract_tb WHERE ContID = $1 $$;
+
+-- The subcontractor's latest contract: 0 retention account, 1 its name, 2 licence, 3 facility,
+-- 4 lab, 5 licence expiry, 6 activity.
+CREATE FUNCTION getHajezIDfromContractorID(ContractorID text DEFAULT NULL)
+RETURNS TABLE(HajezID text, HajezName text, ContLicNo text, ContFacilityNo text, ContLabNo text, ContLicExpire date, ContActive text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.HajezID, h.AccName, c.ContLicNo, c.ContFacilityNo, c.ContLabNo, c.ContLicExpire, c.ContActive
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb h ON h.AccID = c.HajezID
+    WHERE c.ContractorID = $1 ORDER BY c.ContID DESC LIMIT 1
+$$;
+
+-- 0 tax account, 1 its name, 2 tax rate, 3 item origin, 4 tax type, 5 main subcontractors' account,
+-- 6 its name, 7 main retention account, 8 its name, 9 make a retention account, 10 erase the
+-- conditions, 11 owner's licence, 12 facility, 13 lab, 14 licence expiry, 15 default conditions (RTF),
+-- 16 owner's activity, 17 English print.
+CREATE FUNCTION getSubContractExtractSetting()
+RETURNS TABLE(TaxID text, TaxName text, Tax numeric, Orgin text, TaxType text, MainSubAccID text, MainSubAccName text,
+    MainHajezAccID text, MainHajezAccName text, chkCreateHajezAcc boolean, chkErasCon boolean, OwnerLicNo text,
+    OnerFacilityNo text, OwnerLabNo text, OwnerLicExpire date, rtbDifCond text, OwnerActive text, chkEnglish boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT s.TaxID, t.AccName, s.Tax, s.Orgin, s.TaxType, s.MainSubAccID, m.AccName, s.MainHajezAccID, h.AccName,
+        coalesce(s.chkCreateHajezAcc, false), coalesce(s.chkErasCon, false), s.OwnerLicNo, s.OnerFacilityNo, s.OwnerLabNo,
+        s.OwnerLicExpire, coalesce(s.rtbDifCond, ''), s.OwnerActive, coalesce(s.chkEnglish, false)
+    FROM SubContractSetting_tb s
+    LEFT JOIN AccountTree_tb t ON t.AccID = s.TaxID
+    LEFT JOIN AccountTree_tb m ON m.AccID = s.MainSubAccID
+    LEFT JOIN AccountTree_tb h ON h.AccID = s.MainHajezAccID
+    LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateSubContractSetting(MainSubAccID text DEFAULT NULL, MainHajezAccID text DEFAULT NULL,
+    chkCreateHajezAcc boolean DEFAULT NULL, chkErasCon boolean DEFAULT NULL, txtOwnerLicNo text DEFAULT NULL,
+    txtOnerFacilityNo text DEFAULT NULL, txtOwnerLabNo text DEFAULT NULL, dtpOwnerLicExpire date DEFAULT NULL,
+    rtbDifCond text DEFAULT NULL, OwnerActive text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SubContractSetting_tb SET MainSubAccID = $1, MainHajezAccID = $2, chkCreateHajezAcc = coalesce($3, false),
+        chkErasCon = coalesce($4, false), OwnerLicNo = $5, OnerFacilityNo = $6, OwnerLabNo = $7, OwnerLicExpire = $8,
+        rtbDifCond = $9, OwnerActive = $10
+$$;
+
+-- An account already named AccName (a new subcontractor's name must be new).
+CREATE FUNCTION chkSubContractorNameExist(AccName text DEFAULT NULL) RETURNS TABLE(AccID text)
+LANGUAGE sql STABLE AS $$ SELECT AccID FROM AccountTree_tb WHERE AccName = $1 $$;

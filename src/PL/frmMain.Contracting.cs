@@ -7,5 +7,6 @@ namespace ALTENIX.PL
     public partial class frmMain
     {
         public OwnerExtract.frmOwnerContract OwnerContract;
+        public Subcontractor.frmSubcontractorCont SubcontractorCont;
     }
 }

@@ -580,7 +580,7 @@ namespace ALTENIX.PL.Subcontractor
             // btnNew_Click then skips saving the contract.
             ContractorID = "";
             txtContractorID.Text = "";
-            ALTENIX.BL.records rec0 = ALTENIX.BL.records.Instance;
+            ALTENIX.BL.records rec0 = new ALTENIX.BL.records();
             string mainAcc = "", acc = "";
             string newAcc = ""; string newAccNaser, GroupLinked, oldAcc, t;
             // If the main account is not found, the user is asked to pick one. Choosing nothing,
@@ -638,7 +638,7 @@ namespace ALTENIX.PL.Subcontractor
             txtHajezAccID.Text = "";
             txtHajezAccName.Text = "";
             HajezID = "";
-            ALTENIX.BL.records rec0 = ALTENIX.BL.records.Instance;
+            ALTENIX.BL.records rec0 = new ALTENIX.BL.records();
             string mainAcc = "", acc = "";
             string newAcc = ""; string newAccNaser, GroupLinked, oldAcc, t;
             if (rec.Search_acc_name(txtMainHajezAccID.Text).Rows.Count == 0)
