@@ -478,3 +478,278 @@ $$;
 -- An account already named AccName (a new subcontractor's name must be new).
 CREATE FUNCTION chkSubContractorNameExist(AccName text DEFAULT NULL) RETURNS TABLE(AccID text)
 LANGUAGE sql STABLE AS $$ SELECT AccID FROM AccountTree_tb WHERE AccName = $1 $$;
+
+-- ===== Shared by the contracting documents =====
+
+-- A project's details and accounts for its documents: 0 name, 1 id, 2 owner, 3 start, 4 end, 5 value,
+-- 6 address, 7 engineer, 8 foreman, 9 contractor, 10 status, 11 remarks, 12 manager, 13 number,
+-- 14 foreign name; then the accounts of its slots (see PrjAcc_tb) as id / English name / name:
+-- 15-17 slot 1 (the project), 18 slot 2, 19-22 slots 3 and 4 (retention, advance payment: ids, names),
+-- 23 slot 2's name, 24-26 slot 5 (design), 27-29 slot 7 (accrued revenue), 30-36 slots 8, 9, 10, 11,
+-- 12, 14, 15, 39-40 slot 13 (the owner), 41-42 slot 2 (revenue), 43-44 slot 8 (performance
+-- guarantees), 45 advance payment, 46-47 slot 15 (tax provision).
+CREATE FUNCTION getPrjDetalesPayment(Prj text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE(ProjectName text, ProjectID integer, Owner text, StartDate date, EndDate date, Value numeric, Address text,
+    Eng text, Forman text, "Const" text, Stat text, Remarks text, PrjManeger text, PrjNo text, PrjEnName text,
+    Acc1 text, AccEn1 text, AccName1 text, Acc2 text, Acc3 text, Acc4 text, AccName3 text, AccName4 text, AccName2 text,
+    Acc5 text, AccEn5 text, AccName5 text, Acc7 text, AccEn7 text, AccName7 text,
+    Acc8 text, Acc9 text, Acc10 text, Acc11 text, Acc12 text, Acc14 text, Acc15 text, Spare1 text, Spare2 text,
+    Acc13 text, AccName13 text, AccRev text, AccNameRev text, AccG text, AccNameG text, AdvPayment numeric,
+    AccTax text, AccNameTax text)
+LANGUAGE sql STABLE AS $$
+    WITH p AS (SELECT * FROM Project_gen_tb WHERE ProjectName = $1 OR PrjEnName = $1 ORDER BY ProjectID LIMIT 1),
+    a AS (SELECT s.Row, s.AccID,
+            CASE WHEN $2 = 'en' THEN coalesce(nullif(t.EnName, ''), t.AccName) ELSE t.AccName END AS nm, t.EnName AS en
+          FROM PrjAcc_tb s JOIN p ON s.Prj = p.ProjectName LEFT JOIN AccountTree_tb t ON t.AccID = s.AccID)
+    SELECT p.ProjectName, p.ProjectID, p.Owner, p.StartDate, p.EndDate, p.Value, p.Address, p.Eng, p.Forman, p.Const,
+        p.Stat, p.Remarks, p.PrjManeger, p.PrjNo, p.PrjEnName,
+        (SELECT AccID FROM a WHERE Row = '1'), (SELECT en FROM a WHERE Row = '1'), (SELECT nm FROM a WHERE Row = '1'),
+        (SELECT AccID FROM a WHERE Row = '2'), (SELECT AccID FROM a WHERE Row = '3'), (SELECT AccID FROM a WHERE Row = '4'),
+        (SELECT nm FROM a WHERE Row = '3'), (SELECT nm FROM a WHERE Row = '4'), (SELECT nm FROM a WHERE Row = '2'),
+        (SELECT AccID FROM a WHERE Row = '5'), (SELECT en FROM a WHERE Row = '5'), (SELECT nm FROM a WHERE Row = '5'),
+        (SELECT AccID FROM a WHERE Row = '7'), (SELECT en FROM a WHERE Row = '7'), (SELECT nm FROM a WHERE Row = '7'),
+        (SELECT AccID FROM a WHERE Row = '8'), (SELECT AccID FROM a WHERE Row = '9'), (SELECT AccID FROM a WHERE Row = '10'),
+        (SELECT AccID FROM a WHERE Row = '11'), (SELECT AccID FROM a WHERE Row = '12'), (SELECT AccID FROM a WHERE Row = '14'),
+        (SELECT AccID FROM a WHERE Row = '15'), NULL::text, NULL::text,
+        (SELECT AccID FROM a WHERE Row = '13'), (SELECT nm FROM a WHERE Row = '13'),
+        (SELECT AccID FROM a WHERE Row = '2'), (SELECT nm FROM a WHERE Row = '2'),
+        (SELECT AccID FROM a WHERE Row = '8'), (SELECT nm FROM a WHERE Row = '8'), p.AdvPayment,
+        (SELECT AccID FROM a WHERE Row = '15'), (SELECT nm FROM a WHERE Row = '15')
+    FROM p
+$$;
+
+-- The cost centre numbered cost (documents accept only a known one): 0 number, 1 name.
+CREATE FUNCTION get_coast_search1(cost text DEFAULT NULL) RETURNS TABLE(CostID text, CostName text)
+LANGUAGE sql STABLE AS $$ SELECT CostID, CostName FROM Cost_tb WHERE CostID = $1 $$;
+
+-- An account's balance before journal operation OP (row 0) and the movement of OP itself (row 1).
+CREATE FUNCTION getLastNewBalnceRec(AccID text DEFAULT NULL, OP integer DEFAULT NULL) RETURNS TABLE(Balance numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(sum(Debit - Credit), 0) FROM AccEntrace
+    WHERE AccID = $1 AND OP < $2 AND coalesce(InRecycle, 'no') <> 'yes'
+    UNION ALL
+    SELECT coalesce(sum(Debit - Credit), 0) FROM AccEntrace
+    WHERE AccID = $1 AND OP = $2 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- Drops the checked mark of the contracting document VocherDoc (the marks are kept by the
+-- document's id and form: an owner extract, a subcontractor extract, a project payment).
+CREATE FUNCTION deleteVocherChecked(VocherDoc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM VocherChecked_tb c
+    WHERE (c.VocherName = 'frmOwnerExtractNo' AND c.voucherID IN (SELECT extractID::text FROM OwnerExtract_tb WHERE Doc = $1))
+       OR (c.VocherName = 'frmExtractNo' AND c.voucherID IN (SELECT extractID::text FROM Extract_tb WHERE Doc = $1))
+       OR (c.VocherName = 'frmPrjPayment' AND c.voucherID IN (SELECT ID::text FROM PrjPayment_tb WHERE Doc = $1))
+$$;
+
+-- ===== Owner extracts =====
+
+-- The extracts in order: 0 id, 1 number, 2 contract id, 3 date, 4 from, 5 to, 6 Doc, 7 the contract's
+-- extract number, 8 remarks, 9 details, 10 owner account, 11 its name, 12 retention account,
+-- 13 project, 14..18 print fields, 19 cost centre, 20 its name, 21 posted, 22 by quantity,
+-- 23 amounts include tax, 24 retention %, 25 net, 26 total, 27 retention, 28 tax, 29 without tax,
+-- 30 discount, 31 its details, 32 advance payment, 33 the journal operation, 34 owner's net,
+-- 35 journal voucher operation, 36 free extract, 37 income account, 38 tax-cost account, 39 its
+-- name, 40 tax-cost centre, 41 its name, 42 tax-cost details.
+CREATE FUNCTION getLastOwnerExtractNo()
+RETURNS TABLE(extractID integer, extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, Remarks text, Detales text, ContractorID text, ContractorName text, HajezID text, Prj text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    CostName text, Post text, rdbQty boolean, AmtIncTax boolean, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, WithoutTax boolean, DescAmt numeric, DescDetailes text, PayDown numeric,
+    OP numeric, ContractorNet numeric, JournalVocherOP text, IsFree boolean, IncomingAccID text, CostTaxAccID text,
+    CostTaxAccName text, CostTaxID text, CostTaxName text, CostTaxDetales text)
+LANGUAGE sql STABLE AS $$
+    SELECT x.extractID, x.extractNo, x.ContID, x.extractDate, x.StartDate, x.EndDate, x.Doc, x.SubContExtractNo, x.Remarks,
+        x.Detales, x.ContractorID, a.AccName, x.HajezID, x.Prj, x.Printfieled1, x.Printfieled2, x.Printfieled3,
+        x.Printfieled4, x.Printfieled5, x.CostID, c.CostName, coalesce(x.Post, 'غير مرحل'), coalesce(x.rdbQty, false),
+        coalesce(x.AmtIncTax, false), x.HajezPercent, x.Net, x.Total, x.HajezTotal, x.TaxTotal, coalesce(x.WithoutTax, false),
+        x.DescAmt, x.DescDetailes, x.PayDown,
+        (SELECT e.OP FROM AccEntrace e WHERE e.Doc = x.Doc AND e.OP IS NOT NULL LIMIT 1),
+        x.ContractorNet, x.JournalVocherOP, coalesce(x.IsFree, false), x.IncomingAccID, x.CostTaxAccID, t.AccName,
+        x.CostTaxID, tc.CostName, x.CostTaxDetales
+    FROM OwnerExtract_tb x
+    LEFT JOIN AccountTree_tb a ON a.AccID = x.ContractorID
+    LEFT JOIN Cost_tb c ON c.CostID = x.CostID
+    LEFT JOIN AccountTree_tb t ON t.AccID = x.CostTaxAccID
+    LEFT JOIN Cost_tb tc ON tc.CostID = x.CostTaxID
+    ORDER BY x.extractID
+$$;
+
+CREATE FUNCTION get_last_OwnerExtract_ID() RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractID), 0) + 1 FROM OwnerExtract_tb $$;
+
+CREATE FUNCTION get_last_OwnerExtract_No() RETURNS TABLE(extractNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractNo), 0) + 1 FROM OwnerExtract_tb $$;
+
+-- The contract a new extract is made on: 0 id, 1 owner account, 2 its name, 3 retention account,
+-- 4 project, 5 by quantity, 6 amounts include tax, 7 retention %, 8 the contract's next extract
+-- number, 9 the day after the last extract's period, 10 income account.
+CREATE FUNCTION getOwnerCotractNoInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE(ContID integer, ContractorID text, ContractorName text, HajezID text, Prj text, rdbQty boolean,
+    AmtIncTax boolean, HajezPercent numeric, NextExtractNo integer, StartDate date, IncomeAccID text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContractorID, a.AccName, c.HajezID, c.Prj, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false),
+        c.HajezPercent,
+        (SELECT max(x.SubContExtractNo) + 1 FROM OwnerExtract_tb x WHERE x.ContID = c.ContID AND NOT coalesce(x.IsFree, false)),
+        (SELECT max(x.EndDate) + 1 FROM OwnerExtract_tb x WHERE x.ContID = c.ContID), c.IncomeAccID
+    FROM OwnerContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE c.ContID = $1
+$$;
+
+-- The contract's lines as a new extract's grid (all as the grid's text): 0 line number, 1 work,
+-- 2 unit, 3 quantity done before (the contract's earlier extracts), 4 this period, 5 to date,
+-- 6 price, 7 this period's value, 8 tax factor, 9 tax, 10 total with tax, 11 value to date, 12 line.
+CREATE FUNCTION getOwnerCotractDeatlesInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "قيمة الحالي" text, "معامل الضريبة" text, "الضريبة" text, "الاجمالي مع الضريبة" text, "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.RowID))::text, d.WorkType, d.Unit,
+        trim_scale((SELECT sum(e.QtyInPeriod) FROM OwnerExtractDet_tb e JOIN OwnerExtract_tb x ON x.extractID = e.extractID
+                    WHERE x.ContID = d.ContID AND e.RowID = d.RowID))::text,
+        NULL::text, NULL::text, trim_scale(d.price)::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, d.RowID::text
+    FROM OwnerContractDet_tb d WHERE d.ContID = $1 ORDER BY d.RowID
+$$;
+
+-- An extract's lines, in the grid's columns (see getOwnerCotractDeatlesInExtract).
+CREATE FUNCTION getOwnerExtractDetales(extractID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "قيمة الحالي" text, "معامل الضريبة" text, "الضريبة" text, "الاجمالي مع الضريبة" text, "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY ctid))::text, WorkType, Unit, trim_scale(LastQty)::text, trim_scale(QtyInPeriod)::text,
+        trim_scale(NetQty)::text, trim_scale(Price)::text, trim_scale(CurrentValue)::text, TaxFactor, trim_scale(TaxValue)::text,
+        trim_scale(TotalIncTax)::text, trim_scale(NetValue)::text, RowID::text
+    FROM OwnerExtractDet_tb WHERE extractID = $1 ORDER BY ctid
+$$;
+
+CREATE FUNCTION AddOwnerExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    IsFree boolean DEFAULT NULL, IncomingAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO OwnerExtract_tb (extractID, extractNo, ContID, extractDate, StartDate, EndDate, Doc, SubContExtractNo,
+        ContractorID, HajezID, Prj, Remarks, Detales, Printfieled1, Printfieled2, Printfieled3, Printfieled4, Printfieled5,
+        CostID, rdbQty, AmtIncTax, HajezPercent, Net, Total, HajezTotal, TaxTotal, IsFree, IncomingAccID)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $24,
+        $25, $26, coalesce($27, false), $28)
+$$;
+
+CREATE FUNCTION UpdateOwnerExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    chkWithoutTax boolean DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, PayDown numeric DEFAULT NULL,
+    ContractorNet numeric DEFAULT NULL, JournalVocherOP text DEFAULT NULL, IncomingAccID text DEFAULT NULL,
+    CostTaxAccID text DEFAULT NULL, CostTaxID text DEFAULT NULL, CostTaxDetales text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerExtract_tb SET extractNo = $2, ContID = $3, extractDate = $4, StartDate = $5, EndDate = $6, Doc = $7,
+        SubContExtractNo = $8, ContractorID = $9, HajezID = $10, Prj = $11, Remarks = $12, Detales = $13,
+        Printfieled1 = $14, Printfieled2 = $15, Printfieled3 = $16, Printfieled4 = $17, Printfieled5 = $18, CostID = $19,
+        rdbQty = $20, AmtIncTax = $21, HajezPercent = $22, Net = $23, Total = $24, HajezTotal = $25, TaxTotal = $26,
+        WithoutTax = $27, DescAmt = $28, DescDetailes = $29, PayDown = $30, ContractorNet = $31, JournalVocherOP = $32,
+        IncomingAccID = $33, CostTaxAccID = $34, CostTaxID = $35, CostTaxDetales = $36
+    WHERE extractID = $1
+$$;
+
+CREATE FUNCTION addOwnerExtractDetales(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, WorkType text DEFAULT NULL,
+    Unit text DEFAULT NULL, LastQty numeric DEFAULT NULL, QtyInPeriod numeric DEFAULT NULL, NetQty numeric DEFAULT NULL,
+    Price numeric DEFAULT NULL, NetValue numeric DEFAULT NULL, RowID integer DEFAULT NULL, CurrentValue numeric DEFAULT NULL,
+    TaxFactor text DEFAULT NULL, TaxValue numeric DEFAULT NULL, TotalIncTax numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerExtractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14) $$;
+
+CREATE FUNCTION deleteOwnerExtractDetalesUpdate(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM OwnerExtractDet_tb WHERE extractID = $1 $$;
+
+-- The extract, its lines and its journal lines.
+CREATE FUNCTION DeleteOwnerExtractNo(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM OwnerExtract_tb WHERE extractID = $1);
+    DELETE FROM OwnerExtractDet_tb WHERE extractID = $1;
+    DELETE FROM OwnerExtract_tb WHERE extractID = $1;
+$$;
+
+CREATE FUNCTION postOwnerExtractNo(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OwnerExtract_tb SET Post = $2 WHERE extractID = $1 $$;
+
+-- The contract's extracts numbered SubContExtractNo or later (only the last one is edited or deleted).
+CREATE FUNCTION ChkOwnerExtractDeleteOrEdit(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL)
+RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$
+    SELECT extractID FROM OwnerExtract_tb WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)
+$$;
+
+-- The extract's journal lines: the owner is debited with what he owes (PrjDebit less the retention,
+-- plus the tax unless the amounts include it: ContractorCredit), the retention account with the
+-- retention, the income account (prjAccid) is credited with the extract's net and the tax account
+-- with its tax; a discount (DescAmt, its tax DescTax) goes back to the owner; with amounts that
+-- include tax, the tax is taken out of the income (TaxCostAccID, on TaxCostCenter).
+CREATE FUNCTION PostOwnerExtractToJornal(Prj text DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL,
+    TaxID text DEFAULT NULL, PrjDebit numeric DEFAULT NULL, ContractorCredit numeric DEFAULT NULL, TaxDebit numeric DEFAULT NULL,
+    HajezCredit numeric DEFAULT NULL, Deteles text DEFAULT NULL, Doc text DEFAULT NULL, OP numeric DEFAULT NULL,
+    AccDate date DEFAULT NULL, extractID integer DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL, TaxType text DEFAULT NULL,
+    CostID text DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, DescTax numeric DEFAULT NULL,
+    prjAccid text DEFAULT NULL, TaxCostAccID text DEFAULT NULL, TaxCostCenter text DEFAULT NULL, TaxCostAmt numeric DEFAULT NULL,
+    TaxCostDeteles text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, OP, Project, CostID, OwnerExtractID,
+        LoacalizationInEnt, TaxType, InRecycle)
+    SELECT l.acc, l.d, l.c, l.det, $10, $12, 'غير مرحل', $11, $1, l.cost, $13, coalesce($14, '1'), $15, 'no'
+    FROM (VALUES (1, $2, coalesce($6, 0), 0::numeric, $9, $16),
+                 (2, $3, coalesce($8, 0), 0, $9, $16),
+                 (3, $20, 0, coalesce($5, 0), $9, $16),
+                 (4, $4, 0, coalesce($7, 0), $9, $16),
+                 (5, $20, coalesce($17, 0), 0, $18, $16),
+                 (6, $4, coalesce($19, 0), 0, $18, $16),
+                 (7, $2, 0, coalesce($17, 0) + coalesce($19, 0), $18, $16),
+                 (8, $21, coalesce($23, 0), 0, $24, $22)) AS l(n, acc, d, c, det, cost)
+    WHERE coalesce(l.acc, '') <> '' AND (l.d <> 0 OR l.c <> 0)
+    ORDER BY l.n
+$$;
+
+-- An extract's journal lines for printing: 0 account, 1 its name, 2 debit, 3 credit, 4 details.
+CREATE FUNCTION getOwnerExtractEntryToPrint(extractID integer DEFAULT NULL)
+RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE e.OwnerExtractID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION UpdateOwnerExtractSetting(TaxID text DEFAULT NULL, TaxPercent numeric DEFAULT NULL, Orgin text DEFAULT NULL,
+    TaxType text DEFAULT NULL, chkEnglish boolean DEFAULT NULL, TaxOnIncoming boolean DEFAULT NULL,
+    ErasPostInfo boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerContractSetting_tb SET TaxID = $1, Tax = $2, Orgin = $3, TaxType = $4, chkEnglish = coalesce($5, false),
+        rdbTaxOnIncoming = coalesce($6, true), chkErasPostInfo = coalesce($7, false)
+$$;
+
+-- Owner contracts whose owner's name holds every word AccName1..4 and whose project holds every word
+-- Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 owner, 3 project, 4 date.
+CREATE FUNCTION SerchOwnerCotractNo(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
+    AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
+    ContNo text DEFAULT NULL)
+RETURNS TABLE("رقم" integer, "رقم العقد" integer, "المالك" text, "المشروع" text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate
+    FROM OwnerContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE coalesce(a.AccName, '') ILIKE '%' || coalesce($1, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($2, '') || '%'
+      AND coalesce(a.AccName, '') ILIKE '%' || coalesce($3, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($4, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($5, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($6, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($7, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($8, '') || '%'
+      AND ($9 IS NULL OR c.ContNo::text = $9)
+    ORDER BY c.ContID
+$$;
+
+-- The position (column 0, from 1) of the owner contract whose document is Doc ('عقد مشروع' and its number).
+CREATE FUNCTION search_OwnerContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM OwnerContract_tb) p
+    WHERE 'عقد مشروع' || p.ContNo = $1
+$$;

@@ -8,5 +8,6 @@ namespace ALTENIX.PL
     {
         public OwnerExtract.frmOwnerContract OwnerContract;
         public Subcontractor.frmSubcontractorCont SubcontractorCont;
+        public OwnerExtract.frmOwnerExtractNo OwnerExtractNo;
     }
 }

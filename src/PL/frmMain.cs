@@ -123,6 +123,7 @@ namespace ALTENIX.PL
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
             بطاقاتالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmAddNewPrjGen()); };
             toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };
+            toolStripMenuItem132.Click += delegate { if (OwnerExtractNo == null || OwnerExtractNo.IsDisposed) OwnerExtractNo = new OwnerExtract.frmOwnerExtractNo(); open(OwnerExtractNo); };
             عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });

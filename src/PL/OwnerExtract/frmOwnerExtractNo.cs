@@ -20,7 +20,7 @@ namespace ALTENIX.PL.OwnerExtract
         private readonly Gen gen = new Gen();
         private DataTable Point_DT = new DataTable();
         private decimal TaxCost = 0;
-        private readonly DataTable LastNewBalance = new DataTable();
+        private DataTable LastNewBalance = new DataTable();
         private DataTable dt = new DataTable();
         private DataTable dt1 = new DataTable();
         private string ContractorID = "";
