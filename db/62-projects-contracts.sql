@@ -518,10 +518,6 @@ LANGUAGE sql STABLE AS $$
     FROM p
 $$;
 
--- The cost centre numbered cost (documents accept only a known one): 0 number, 1 name.
-CREATE FUNCTION get_coast_search1(cost text DEFAULT NULL) RETURNS TABLE(CostID text, CostName text)
-LANGUAGE sql STABLE AS $$ SELECT CostID, CostName FROM Cost_tb WHERE CostID = $1 $$;
-
 -- An account's balance before journal operation OP (row 0) and the movement of OP itself (row 1).
 CREATE FUNCTION getLastNewBalnceRec(AccID text DEFAULT NULL, OP integer DEFAULT NULL) RETURNS TABLE(Balance numeric)
 LANGUAGE sql STABLE AS $$
@@ -752,4 +748,203 @@ CREATE FUNCTION search_OwnerContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos 
 LANGUAGE sql STABLE AS $$
     SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM OwnerContract_tb) p
     WHERE 'عقد مشروع' || p.ContNo = $1
+$$;
+
+-- ===== Subcontractor extracts =====
+
+-- The extracts in order: 0 id, 1 number, 2 contract id, 3 date, 4 from, 5 to, 6 Doc, 7 the contract's
+-- extract number, 8 remarks, 9 details, 10 subcontractor account, 11 its name, 12 retention account,
+-- 13 project, 14..18 print fields, 19 cost centre, 20 its name, 21 posted, 22 by quantity,
+-- 23 amounts include tax, 24 retention %, 25 net, 26 total, 27 retention, 28 tax, 29 without tax,
+-- 30 discount, 31 its details, 32 advance payment, 33 the journal operation, 34 subcontractor's net,
+-- 35 journal voucher operation, 36 free extract.
+CREATE FUNCTION getLastExtractNo()
+RETURNS TABLE(extractID integer, extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, Remarks text, Detales text, ContractorID text, ContractorName text, HajezID text, Prj text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    CostName text, Post text, rdbQty boolean, AmtIncTax boolean, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, WithoutTax boolean, DescAmt numeric, DescDetailes text, PayDown numeric,
+    OP numeric, ContractorNet numeric, JournalVocherOP text, IsFree boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT x.extractID, x.extractNo, x.ContID, x.extractDate, x.StartDate, x.EndDate, x.Doc, x.SubContExtractNo, x.Remarks,
+        x.Detales, x.ContractorID, a.AccName, x.HajezID, x.Prj, x.Printfieled1, x.Printfieled2, x.Printfieled3,
+        x.Printfieled4, x.Printfieled5, x.CostID, c.CostName, coalesce(x.Post, 'غير مرحل'), coalesce(x.rdbQty, false),
+        coalesce(x.AmtIncTax, false), x.HajezPercent, x.Net, x.Total, x.HajezTotal, x.TaxTotal, coalesce(x.WithoutTax, false),
+        x.DescAmt, x.DescDetailes, x.PayDown,
+        (SELECT e.OP FROM AccEntrace e WHERE e.Doc = x.Doc AND e.OP IS NOT NULL LIMIT 1),
+        x.ContractorNet, x.JournalVocherOP, coalesce(x.IsFree, false)
+    FROM Extract_tb x
+    LEFT JOIN AccountTree_tb a ON a.AccID = x.ContractorID
+    LEFT JOIN Cost_tb c ON c.CostID = x.CostID
+    ORDER BY x.extractID
+$$;
+
+CREATE FUNCTION get_last_Extract_ID() RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractID), 0) + 1 FROM Extract_tb $$;
+
+CREATE FUNCTION get_last_Extract_No() RETURNS TABLE(extractNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractNo), 0) + 1 FROM Extract_tb $$;
+
+-- The contract a new extract is made on: 0 id, 1 subcontractor account, 2 its name, 3 retention
+-- account, 4 project, 5 by quantity, 6 amounts include tax, 7 retention %, 8 the contract's next
+-- extract number, 9 the day after the last extract's period.
+CREATE FUNCTION getSubContractorNoInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE(ContID integer, ContractorID text, ContractorName text, HajezID text, Prj text, rdbQty boolean,
+    AmtIncTax boolean, HajezPercent numeric, NextExtractNo integer, StartDate date)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContractorID, a.AccName, c.HajezID, c.Prj, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false),
+        c.HajezPercent,
+        (SELECT max(x.SubContExtractNo) + 1 FROM Extract_tb x WHERE x.ContID = c.ContID AND NOT coalesce(x.IsFree, false)),
+        (SELECT max(x.EndDate) + 1 FROM Extract_tb x WHERE x.ContID = c.ContID)
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE c.ContID = $1
+$$;
+
+-- The contract's lines as a new extract's grid (as the grid's text): 0 line number, 1 work, 2 unit,
+-- 3 done before (the contract's earlier extracts), 4 this period, 5 to date, 6 price, 7 value, 8 line.
+CREATE FUNCTION getSubContractorDetalesInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.RowID))::text, d.WorkType, d.Unit,
+        trim_scale((SELECT sum(e.QtyInPeriod) FROM ExtractDet_tb e JOIN Extract_tb x ON x.extractID = e.extractID
+                    WHERE x.ContID = d.ContID AND e.RowID = d.RowID))::text,
+        NULL::text, NULL::text, trim_scale(d.price)::text, NULL::text, d.RowID::text
+    FROM SubContractDet_tb d WHERE d.ContID = $1 ORDER BY d.RowID
+$$;
+
+-- An extract's lines, in the grid's columns (see getSubContractorDetalesInExtract).
+CREATE FUNCTION getExtractDetales(extractID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY ctid))::text, WorkType, Unit, trim_scale(LastQty)::text, trim_scale(QtyInPeriod)::text,
+        trim_scale(NetQty)::text, trim_scale(Price)::text, trim_scale(NetValue)::text, RowID::text
+    FROM ExtractDet_tb WHERE extractID = $1 ORDER BY ctid
+$$;
+
+CREATE FUNCTION AddExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    IsFree boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Extract_tb (extractID, extractNo, ContID, extractDate, StartDate, EndDate, Doc, SubContExtractNo,
+        ContractorID, HajezID, Prj, Remarks, Detales, Printfieled1, Printfieled2, Printfieled3, Printfieled4, Printfieled5,
+        CostID, rdbQty, AmtIncTax, HajezPercent, Net, Total, HajezTotal, TaxTotal, IsFree)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $24,
+        $25, $26, coalesce($27, false))
+$$;
+
+CREATE FUNCTION UpdateExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    chkWithoutTax boolean DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, PayDown numeric DEFAULT NULL,
+    ContractorNet numeric DEFAULT NULL, JournalVocherOP text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Extract_tb SET extractNo = $2, ContID = $3, extractDate = $4, StartDate = $5, EndDate = $6, Doc = $7,
+        SubContExtractNo = $8, ContractorID = $9, HajezID = $10, Prj = $11, Remarks = $12, Detales = $13,
+        Printfieled1 = $14, Printfieled2 = $15, Printfieled3 = $16, Printfieled4 = $17, Printfieled5 = $18, CostID = $19,
+        rdbQty = $20, AmtIncTax = $21, HajezPercent = $22, Net = $23, Total = $24, HajezTotal = $25, TaxTotal = $26,
+        WithoutTax = $27, DescAmt = $28, DescDetailes = $29, PayDown = $30, ContractorNet = $31, JournalVocherOP = $32
+    WHERE extractID = $1
+$$;
+
+CREATE FUNCTION addExtractDetales(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, WorkType text DEFAULT NULL,
+    Unit text DEFAULT NULL, LastQty numeric DEFAULT NULL, QtyInPeriod numeric DEFAULT NULL, NetQty numeric DEFAULT NULL,
+    Price numeric DEFAULT NULL, NetValue numeric DEFAULT NULL, RowID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO ExtractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10) $$;
+
+CREATE FUNCTION deleteExtractDetalesUpdate(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM ExtractDet_tb WHERE extractID = $1 $$;
+
+-- The extract, its lines and its journal lines.
+CREATE FUNCTION DeleteExtractNo(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM Extract_tb WHERE extractID = $1);
+    DELETE FROM ExtractDet_tb WHERE extractID = $1;
+    DELETE FROM Extract_tb WHERE extractID = $1;
+$$;
+
+CREATE FUNCTION postExtractN(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Extract_tb SET Post = $2 WHERE extractID = $1 $$;
+
+-- The contract's extracts numbered SubContExtractNo or later (only the last one is edited or deleted).
+CREATE FUNCTION ChkExtractDeleteOrEdit(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL)
+RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$
+    SELECT extractID FROM Extract_tb WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)
+$$;
+
+-- The extract's journal lines: the project's account (slot 1 of the project) is debited with the
+-- work's net (PrjDebit) and the tax account with its tax; the subcontractor is credited with what he
+-- is owed (ContractorCredit) and the retention account with the retention; a discount (DescAmt, its
+-- tax DescTax) is taken back from the subcontractor.
+CREATE FUNCTION PostExtractToJornal(Prj text DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL,
+    TaxID text DEFAULT NULL, PrjDebit numeric DEFAULT NULL, ContractorCredit numeric DEFAULT NULL, TaxDebit numeric DEFAULT NULL,
+    HajezCredit numeric DEFAULT NULL, Deteles text DEFAULT NULL, Doc text DEFAULT NULL, OP numeric DEFAULT NULL,
+    AccDate date DEFAULT NULL, extractID integer DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL, TaxType text DEFAULT NULL,
+    CostID text DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, DescTax numeric DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, OP, Project, CostID, ExtractID,
+        LoacalizationInEnt, TaxType, InRecycle)
+    SELECT l.acc, l.d, l.c, l.det, $10, $12, 'غير مرحل', $11, $1, $16, $13, coalesce($14, '1'), $15, 'no'
+    FROM (SELECT (SELECT a.AccID FROM PrjAcc_tb a WHERE a.Prj = $1 AND a.Row = '1') AS prjacc) p,
+         LATERAL (VALUES (1, p.prjacc, coalesce($5, 0), 0::numeric, $9),
+                 (2, $4, coalesce($7, 0), 0, $9),
+                 (3, $2, 0, coalesce($6, 0), $9),
+                 (4, $3, 0, coalesce($8, 0), $9),
+                 (5, $2, coalesce($17, 0) + coalesce($19, 0), 0, $18),
+                 (6, p.prjacc, 0, coalesce($17, 0), $18),
+                 (7, $4, 0, coalesce($19, 0), $18)) AS l(n, acc, d, c, det)
+    WHERE coalesce(l.acc, '') <> '' AND (l.d <> 0 OR l.c <> 0)
+    ORDER BY l.n
+$$;
+
+-- An extract's journal lines for printing: 0 account, 1 its name, 2 debit, 3 credit, 4 details.
+CREATE FUNCTION getExtractEntryToPrint(extractID integer DEFAULT NULL)
+RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE e.ExtractID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION UpdateExtractSetting(TaxID text DEFAULT NULL, TaxPercent numeric DEFAULT NULL, Orgin text DEFAULT NULL,
+    TaxType text DEFAULT NULL, chkEnglish boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SubContractSetting_tb SET TaxID = $1, Tax = $2, Orgin = $3, TaxType = $4, chkEnglish = coalesce($5, false)
+$$;
+
+-- Subcontractor contracts whose subcontractor's name holds every word AccName1..4 and whose project
+-- holds every word Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 subcontractor,
+-- 3 project, 4 date.
+CREATE FUNCTION SerchSubContractorCont(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
+    AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
+    ContNo text DEFAULT NULL)
+RETURNS TABLE("رقم" integer, "رقم العقد" integer, "المقاول" text, "المشروع" text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE coalesce(a.AccName, '') ILIKE '%' || coalesce($1, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($2, '') || '%'
+      AND coalesce(a.AccName, '') ILIKE '%' || coalesce($3, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($4, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($5, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($6, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($7, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($8, '') || '%'
+      AND ($9 IS NULL OR c.ContNo::text = $9)
+    ORDER BY c.ContID
+$$;
+
+-- The position (column 0, from 1) of the subcontractor contract whose document is Doc ('عقد' and its number).
+CREATE FUNCTION search_SubContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM SubContract_tb) p
+    WHERE 'عقد' || p.ContNo = $1
 $$;

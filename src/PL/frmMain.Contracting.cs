@@ -9,5 +9,6 @@ namespace ALTENIX.PL
         public OwnerExtract.frmOwnerContract OwnerContract;
         public Subcontractor.frmSubcontractorCont SubcontractorCont;
         public OwnerExtract.frmOwnerExtractNo OwnerExtractNo;
+        public Subcontractor.frmExtractNo ExtractNo;
     }
 }

@@ -125,6 +125,7 @@ namespace ALTENIX.PL
             toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };
             toolStripMenuItem132.Click += delegate { if (OwnerExtractNo == null || OwnerExtractNo.IsDisposed) OwnerExtractNo = new OwnerExtract.frmOwnerExtractNo(); open(OwnerExtractNo); };
             عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
+            المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });

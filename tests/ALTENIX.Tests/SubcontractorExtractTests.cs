@@ -1,0 +1,86 @@
+// The subcontractor extract (frmExtractNo), driven through its own buttons: an extract made on a
+// subcontractor contract with two lines is saved and posted to the journal, found again by moving back to it,
+// edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.PL;
+using ALTENIX.PL.Subcontractor;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class SubcontractorExtractTests : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        public SubcontractorExtractTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f is frmSearchContract s && s.dataGridView1.Rows.Count > 0) s.btnOK.PerformClick();
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void AnExtractOnAContractIsSavedPostedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) VALUES ('الجسر')");
+            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2')");
+            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date)");
+            Sql("INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
+
+            var ext = new frmExtractNo();
+            ext.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ext, "dataGridView1");
+
+            Click(ext, "btnNew");
+            Get<ToolStripMenuItem>(ext, "MenuItemFromContract").PerformClick();
+            Application.DoEvents();
+            string id = Get<TextBox>(ext, "txtID").Text;
+            Assert.Equal("حفريات", grid.Rows[0].Cells[1].Value.ToString());
+            grid.Rows[0].Cells[4].Value = "50";   // half of each line done this period
+            grid.Rows[1].Cells[4].Value = "50";
+            Click(ext, "btnSave");
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM Extract_tb WHERE extractID = {id}"));
+            Assert.Equal(2000m, Convert.ToDecimal(Sql($"SELECT sum(Debit) FROM AccEntrace WHERE ExtractID = {id} AND AccID = 'sex2'")));
+            Assert.Equal(2000m, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE ExtractID = {id} AND AccID = 'sex1'")));
+
+            Click(ext, "btnfirstest");
+            Click(ext, "btnLastest");
+            Assert.Equal(id, Get<TextBox>(ext, "txtID").Text);
+            Assert.Equal("خرسانة", grid.Rows[1].Cells[1].Value.ToString());
+
+            Click(ext, "btnEdit");
+            grid.Rows[1].Cells[4].Value = "100";
+            Click(ext, "btnSave");
+            Assert.Equal(3500m, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE ExtractID = {id} AND AccID = 'sex1'")));
+
+            Click(ext, "btnDelete");
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM Extract_tb WHERE extractID = {id}"));
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE ExtractID = {id}"));
+            ext.Close();
+        }
+    }
+}
