@@ -129,6 +129,11 @@ namespace ALTENIX.PL
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
+            بطاقاتالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmAddNewPrjGen()); };
+            toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };
+            toolStripMenuItem132.Click += delegate { if (OwnerExtractNo == null || OwnerExtractNo.IsDisposed) OwnerExtractNo = new OwnerExtract.frmOwnerExtractNo(); open(OwnerExtractNo); };
+            عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
+            المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
             تسويةفروقاتسعرصرفالعملاتToolStripMenuItem.Click += delegate { open(new Account.frmCrnDiffProcess()); };
