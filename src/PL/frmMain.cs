@@ -88,6 +88,7 @@ namespace ALTENIX.PL
             StockReportsMenu();
             SalesInvoiceMenu();
             ProductionMenu();
+            TaxSalaryMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             OtherList.DropDownItems.Add("مرآة البيانات", null, delegate { open(ALTENIXDataMerror.frmDataMerrorSet.get_DBMerror); });
