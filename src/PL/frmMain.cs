@@ -85,13 +85,13 @@ namespace ALTENIX.PL
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
-            StockReportsMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             OtherList.DropDownItems.Add("مرآة البيانات", null, delegate { open(ALTENIXDataMerror.frmDataMerrorSet.get_DBMerror); });
             استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
             جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
             جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
+            StockReportsMenu();
             toolStripMenuItem111.Click += delegate { open(AllDocument.frmAllDebitNot.get_all_rec); };
             استعراضالاشعاراتالدائنةToolStripMenuItem.Click += delegate { open(AllDocument.frmAllCreditNot.get_all_rec); };
             جدولسنداتالتحريرToolStripMenuItem.Click += delegate { open(AllDocument.frmAllChicOut.get_all_rec); };
