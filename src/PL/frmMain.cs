@@ -95,6 +95,7 @@ namespace ALTENIX.PL
             استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
             جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
             جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
+            StockReportsMenu();
             toolStripMenuItem111.Click += delegate { open(AllDocument.frmAllDebitNot.get_all_rec); };
             استعراضالاشعاراتالدائنةToolStripMenuItem.Click += delegate { open(AllDocument.frmAllCreditNot.get_all_rec); };
             جدولسنداتالتحريرToolStripMenuItem.Click += delegate { open(AllDocument.frmAllChicOut.get_all_rec); };
