@@ -274,3 +274,173 @@ CREATE FUNCTION sort_sales_no(book integer DEFAULT NULL, startBookNo integer DEF
 LANGUAGE sql AS $$ SELECT renumber_documents('Sales_tb', 'SalesNo', $1, $2) $$;
 CREATE FUNCTION Insert_sales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ SELECT shift_documents('Sales_tb', 'SalesNo', $1, $2) $$;
+
+-- ===== Sales return =====
+-- The return (Sreturn_tb, db/42): its item lines bring the quantities back into the store (QtyIn1..3),
+-- its journal slots are RowNumCont 0-15 (add_Sreturn_acc, filled by update_Sreturn_acc).
+CREATE TABLE SreturnOption_tb (
+    PruchBookNo text PRIMARY KEY,
+    Document text, chkRak boolean, chkRemarks boolean, Detels text, ReportName text, chkDely boolean,
+    sales_auto_discount text, chkQty3 boolean, chkQty boolean, chkDate boolean, CastPrj boolean, Detels1 text, Detels2 text,
+    chkTaxFact boolean, chkNetWtax boolean, chkTax boolean, Detels3 text, chkStor boolean, ChkExpiryDate boolean,
+    SerialNo boolean, Detels4 text, Detels5 text, selectCost text, selectPrice text, chkPartNum boolean,
+    ChkSaveCast boolean, chkSaveStor boolean
+);
+
+CREATE FUNCTION get_last_Sreturn_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Sreturn_tb $$;
+CREATE FUNCTION get_Sreturn_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Sreturn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+CREATE FUNCTION add_Sreturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Sreturn_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
+$$;
+CREATE FUNCTION update_Sreturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
+    WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL,
+    lblTaxAmount text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL,
+    chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL, lblTax1Value1 text DEFAULT NULL, lblTax1Value2 text DEFAULT NULL,
+    lblTax1Value3 text DEFAULT NULL, lblTax1Value4 text DEFAULT NULL, lblTax1Value5 text DEFAULT NULL,
+    RDescount text DEFAULT NULL, VoucherInfo text DEFAULT NULL, Sno text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    TaxMetgaenPersent text DEFAULT NULL, TaxMetgaenPersentTotal text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Sreturn_tb s SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, Stor = $7,
+        WayOfPay = $8, error = $9, AccID = $10, Descount = coalesce(sales_num($11), 0), lblTaxAmount = $12,
+        TaxAmount = sales_num($12), chkTax1 = $13, chkTax2 = $14, chkTax3 = $15, chkTax4 = $16, chkTax5 = $17,
+        lblTax1Value1 = $18, lblTax1Value2 = $19, lblTax1Value3 = $20, lblTax1Value4 = $21, lblTax1Value5 = $22,
+        RDescount = coalesce(sales_num($23), 0), VoucherInfo = $24, Sno = $25, Loacalization = $26,
+        TaxMetgaenPersent = sales_num($27), TaxMetgaenPersentTotal = sales_num($28),
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $10),
+        GenTotal = coalesce((SELECT sum(e.Total1) FROM AccEntrace e WHERE e.Doc = $5 AND e.SreturnNo IS NOT NULL AND e.PrdID IS NOT NULL
+            AND coalesce(e.InRecycle, 'no') <> 'yes'), 0) - coalesce(sales_num($11), 0) + coalesce(sales_num($12), 0)
+    WHERE s.Doc = $5
+$$;
+CREATE FUNCTION post_Sreturn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Sreturn_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION post_Sreturn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND SreturnNo IS NOT NULL AND RowNumCont::text = $3 $$;
+CREATE FUNCTION sent_Sreturn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Sreturn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- The returns of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
+-- 5 book, 6 id, 7 book name, 8 customer account, 9 its name, 10 discount, 11 way of pay, 12 store,
+-- 13 printed, 14-18 tax switches, 19-23 tax values, 24 tax total, 25 rounding discount, 26 voucher
+-- info, 27 serial, 28 origin, 29 its name, 30 place in the book (1-based), 31 tax share; the book
+-- dialogs read column 0 only.
+DROP FUNCTION get_last_Sreturn_no(integer, text);
+CREATE FUNCTION get_last_Sreturn_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("SreturnNo" integer, "SreturnDate" date, "Remarks" text, "Sreturnpost" text, "Doc" text, "BookNo" integer,
+    "SreturnID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "WayOfPay" text, "Stor" text,
+    "Printed" boolean, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean,
+    "Tax1" text, "Tax2" text, "Tax3" text, "Tax4" text, "Tax5" text, "TaxAmount" text, "RDescount" text,
+    "VoucherInfo" text, "Sno" text, "Loacalization" text, "Origin" text, "Position" bigint, "TaxMetgaenPersent" text)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END,
+        coalesce(h.Descount, 0)::text, h.WayOfPay, h.Stor,
+        EXISTS (SELECT 1 FROM VocherPrinted_tb v WHERE v.Vocher = 'SReturn' AND v.ID = h.ID),
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
+        coalesce(h.lblTaxAmount, '0'), coalesce(h.RDescount, 0)::text, h.VoucherInfo, h.Sno, coalesce(h.Loacalization, '1'), o.Origin,
+        row_number() OVER (ORDER BY h.VoucherNo, h.ID), coalesce(h.TaxMetgaenPersent, 0)::text
+    FROM Sreturn_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID;
+END $$;
+
+-- The item lines of return Doc (the form sends its id), in the sales invoice's grid columns 0-20.
+CREATE FUNCTION get_last_Sreturn_deteles(Doc text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الخصم" text, "معامل الضريبة" text, "الضريبة" text,
+    "الصافي" text, "رقم سند التسليم" text, "تاريخ التسليم" text, "المشروع" text, "الرف" text, "ملاحظات" text,
+    "المستودع" text, "تاريخ الانتهاء" text, "الرقم التسلسلي" text, "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(p.EnName, ''), p.ProductName) ELSE p.ProductName END,
+        e.Unit, e.QtyIn1::text, nullif(e.QtyIn2, 0)::text, nullif(e.QtyIn3, 0)::text, e.PriceIn1::text,
+        (coalesce(e.QtyIn1, 0) * coalesce(e.PriceIn1, 0))::text, e.RowDescount::text, e.TaxFaxtor, e.TaxAmount::text,
+        e.NetWTax::text, e.DelyNo, e.DelyDate, e.CasrPrj, e.Rak, e.Remarks, e.Stor, e.PrdExpiryDate, e.SerialNumber, p.PartNamber
+    FROM Sreturn_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.SreturnNo IS NOT NULL AND e.PrdID IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+
+-- An item line: the quantities come back into the store at the price.
+CREATE FUNCTION add_Sreturn_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, PruchID text DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    DelyNo text DEFAULT NULL, DelyDate text DEFAULT NULL, CasrPrj text DEFAULT NULL, AccID1 text DEFAULT NULL,
+    TaxFaxtor text DEFAULT NULL, TaxAmount text DEFAULT NULL, NetWTax text DEFAULT NULL, RowDescount text DEFAULT NULL,
+    Loacalization text DEFAULT NULL, PrdExpiryDate text DEFAULT NULL, SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (PrdID, Unit, UnitIndex, Stor, QtyIn1, QtyIn2, QtyIn3, Qty1, Qty2, Qty3, PriceIn1, Price1, Total1,
+        StockBook, Rak, AccDate, OP, SreturnNo, Doc, Remarks, DelyNo, DelyDate, CasrPrj, AccID1, TaxFaxtor, TaxAmount,
+        NetWTax, RowDescount, Loacalization, PrdExpiryDate, SerialNumber, Action, post, InRecycle)
+    SELECT $1, $2, CASE $2 WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, $3,
+        coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), coalesce(sales_num($7), 0), coalesce(sales_num($4), 0) * coalesce(sales_num($7), 0),
+        $8, $9, $10, sales_num($11), nullif($12, '')::integer, $14, $15, $16, $17, $18, $19, $20, sales_num($21),
+        sales_num($22), sales_num($23), coalesce($24, '1'), nullif($25, ''), coalesce($26, ''),
+        'مرتجع مبيع', (SELECT s.Post FROM Sreturn_tb s WHERE s.Doc = $14), 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1
+$$;
+CREATE FUNCTION add_Sreturn_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP text DEFAULT NULL, StockBook text DEFAULT NULL,
+    TaxNo text DEFAULT NULL, SNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (Doc, AccDate, SreturnNo, RowNumCont, OP, StockBook, TaxNo, SNo, Debit, Credit, post, InRecycle)
+    VALUES ($1, $2, nullif($4, '')::integer, nullif($5, '')::integer, sales_num($6), $7, $8, $9, 0, 0,
+            (SELECT s.Post FROM Sreturn_tb s WHERE s.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_Sreturn_acc(AccID text DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = $1, Debit = coalesce(sales_num($2), 0), Credit = coalesce(sales_num($3), 0), AccDate = $5,
+        Deteles = $6, OtherAccID = $9
+    WHERE Doc = $4 AND SreturnNo IS NOT NULL AND PrdID IS NULL AND RowNumCont::text = $8
+$$;
+
+-- The return's settings per book, in the columns read_option reads: 0 document name, 1 shelf,
+-- 2 remarks, 3 details, 4 report, 5 rounding unit, 6 delivery number, 7-8 second and third
+-- quantities, 9 delivery date, 10 project, 11-12 details, 13 tax factor, 14 tax, 15 net with tax,
+-- 16 details, 17 report, 18 store, 19 expiry date, 20 serial number, 21-22 details, 23 costing,
+-- 24 default price, 25 part number, 26 keep the customer, 27 keep the store.
+CREATE FUNCTION get_Sreturn_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, Detels text, ReportName text, sales_auto_discount text,
+    chkDely boolean, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean, Detels1 text, Detels2 text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text, ReportName2 text, chkStor boolean,
+    ChkExpiryDate boolean, SerialNo boolean, Detels4 text, Detels5 text, selectCost text, selectPrice text,
+    chkPartNum boolean, ChkSaveCast boolean, chkSaveStor boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, chkRak, chkRemarks, Detels, ReportName, sales_auto_discount, chkDely, chkQty, chkQty3, chkDate, CastPrj,
+        Detels1, Detels2, chkTaxFact, chkTax, chkNetWtax, Detels3, ReportName, chkStor, ChkExpiryDate, SerialNo, Detels4,
+        Detels5, selectCost, selectPrice, chkPartNum, ChkSaveCast, chkSaveStor
+    FROM SreturnOption_tb WHERE PruchBookNo = $1
+$$;
+CREATE FUNCTION update_Sreturn_option(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, Detels text DEFAULT NULL, ReportName text DEFAULT NULL, chkDely boolean DEFAULT NULL,
+    sales_auto_discount text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL, chkDate boolean DEFAULT NULL,
+    CastPrj boolean DEFAULT NULL, Detels1 text DEFAULT NULL, Detels2 text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL,
+    chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL, Detels3 text DEFAULT NULL, chkStor boolean DEFAULT NULL,
+    ChkExpiryDate boolean DEFAULT NULL, SerialNo boolean DEFAULT NULL, Detels4 text DEFAULT NULL, Detels5 text DEFAULT NULL,
+    selectCost text DEFAULT NULL, selectPrice text DEFAULT NULL, chkPartNum boolean DEFAULT NULL,
+    ChkSaveCast boolean DEFAULT NULL, chkSaveStor boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SreturnOption_tb WHERE PruchBookNo = $1;
+    INSERT INTO SreturnOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19,
+        $20, $21, $22, $23, $24, $25, $26, $27, $28)
+$$;

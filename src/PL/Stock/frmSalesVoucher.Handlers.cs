@@ -813,16 +813,16 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// Sums the cost that the chosen method gives for each returned row, using columns 0, 1 and
+        /// Sums the cost that the chosen method gives for each line sold, using columns 0, 1 and
         /// 2 of the row and the cost center. A row with no result or a failing lookup adds nothing,
-        /// and an empty return gives 0.
+        /// and an empty invoice gives 0.
         /// </summary>
         private decimal Call_continue_jard()
         {
             get_selected_rdb();
             DataTable get_pic_continue = new DataTable();
             Decimal stock_balance_from_continue_jard = 0;
-            get_pic_continue = str.get_qty_out_continue_jard_S_Return(txtDoc.Text);
+            get_pic_continue = str.get_qty_out_continue_jard(txtDoc.Text);
             for (int x = 0; x < get_pic_continue.Rows.Count; x++)
             {
                 try

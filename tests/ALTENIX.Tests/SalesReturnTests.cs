@@ -1,0 +1,104 @@
+// The sales return (frmSalesReturn), driven through its own buttons: a return made with two lines
+// is saved and posted, found again by moving back to it, edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Stock;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class SalesReturnTests : IDisposable
+    {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public SalesReturnTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        static void Line(DataGridView grid, int row, string item, decimal qty, decimal price)
+        {
+            grid.Rows[row].Cells[1].Value = item;
+            grid.Rows[row].Cells[3].Value = "قطعة";
+            grid.Rows[row].Cells[4].Value = qty;
+            grid.Rows[row].Cells[7].Value = price;
+            grid.Rows[row].Cells[8].Value = qty * price;
+        }
+
+        [Fact]
+        public void AReturnWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sr1', 'زبون', 'فرعي'), ('sr2', 'صندوق', 'فرعي'), ('sr3', 'مردودات المبيعات', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('srp1', 'مادة 1', 'قطعة'), ('srp2', 'مادة 2', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("9", 5, "مرتجعات اختبار", 1);
+            new Gen().loadCard();   // the cards the program caches at login
+
+            var ret = new frmSalesReturn();
+            ret.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ret, "DGV_voucher");
+            Get<TextBox>(ret, "txtCashID").Text = "sr2";
+            Get<TextBox>(ret, "txtSalesID").Text = "sr3";
+
+            Click(ret, "btnNew");
+            string doc = ret.txtDoc.Text;
+            ret.txtAccID.Text = "sr1";
+            Get<ComboBox>(ret, "cmbPayWay").SelectedIndex = 1;   // on account
+            Line(grid, 0, "srp1", 2, 10);
+            Line(grid, 1, "srp2", 1, 30);
+            Click(ret, "btnSave");
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM Sreturn_tb WHERE Doc = '{doc}'"));
+            Assert.Equal("srp1 2 10,srp2 1 30", Sql($"SELECT string_agg(PrdID || ' ' || QtyIn1::int || ' ' || PriceIn1::int, ',' ORDER BY PrdID) FROM AccEntrace WHERE Doc = '{doc}' AND PrdID IS NOT NULL"));
+            // The customer is owed the return's total and the sales account gives it back.
+            Assert.Equal("sr1 0 50,sr3 50 0", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}' AND AccID IS NOT NULL AND Debit + Credit <> 0"));
+
+            // A second return saved, then back to the first.
+            Click(ret, "btnNew");
+            Assert.NotEqual(doc, ret.txtDoc.Text);
+            ret.txtAccID.Text = "sr1";
+            Line(grid, 0, "srp2", 1, 5);
+            Click(ret, "btnSave");
+            Click(ret, "btnBack");
+            Assert.Equal(doc, ret.txtDoc.Text);
+            Assert.Equal("srp1", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("srp2", grid.Rows[1].Cells[1].Value);
+
+            // Edited: the first line's quantity becomes 5 (the posted return is unposted first, then posted again).
+            Click(ret, "btnEdit");
+            Line(grid, 0, "srp1", 5, 10);
+            Click(ret, "btnSave");
+            Assert.Equal(5, Convert.ToInt32(Sql($"SELECT QtyIn1 FROM AccEntrace WHERE Doc = '{doc}' AND PrdID = 'srp1' AND InRecycle = 'no'")));
+            Assert.Equal(80m, Convert.ToDecimal(Sql($"SELECT Credit FROM AccEntrace WHERE Doc = '{doc}' AND AccID = 'sr1'")));
+
+            Click(ret, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM Sreturn_tb WHERE Doc = '{doc}'"));
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
+            ret.Close();
+        }
+    }
+}
