@@ -444,3 +444,78 @@ LANGUAGE sql AS $$
     INSERT INTO SreturnOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19,
         $20, $21, $22, $23, $24, $25, $26, $27, $28)
 $$;
+
+-- ===== Delivery note (goods out) =====
+-- The note (Dely_tb, db/42) and its lines (DelyDetail_tb); the notes do not post.
+CREATE TABLE DelyOption_tb (
+    DelyBookNo text PRIMARY KEY,
+    Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean, RefPrice text,
+    PrdID text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text
+);
+
+CREATE FUNCTION get_last_dely_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Dely_tb $$;
+CREATE FUNCTION get_Dely_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Dely_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+CREATE FUNCTION add_dely_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Dely_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
+$$;
+CREATE FUNCTION update_dely_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
+    Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    SalerID text DEFAULT NULL, SalesOrderID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Dely_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Project = $4, BookNo = $6, DelyNamber = $7,
+        Stor = $8, AccID = $9, Descount = coalesce(sales_num($10), 0), Loacalization = $11, SalerID = $12, SalesOrderID = nullif($13, 0),
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $9)
+    WHERE Doc = $5
+$$;
+
+-- A line of note Doc (its id PruchID, its number PruchNo).
+CREATE FUNCTION add_dely_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL,
+    PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Deteles text DEFAULT NULL,
+    Invoiced boolean DEFAULT NULL, Loacalization text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO DelyDetail_tb (PrdID, Unit, Stor, Qty1, Qty2, Qty3, Price, StockBook, Rak, AccDate, VoucherNo, ID, Doc,
+        Remarks, Deteles, Invoiced, Loacalization)
+    VALUES ($1, $2, $3, coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), $8, $9, $10, $11, $12, $13, $14, $15, coalesce($16, false), coalesce($17, '1'))
+$$;
+
+-- The book's settings in the columns read_option reads: 0 document name, 1 shelf, 2 remarks,
+-- 3 default price, 4-5 second and third quantities, 6 reference price, 7 item, 8 its name,
+-- 9-11 keep the project, the store and the serial, 12 report.
+CREATE FUNCTION get_dely_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
+    RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
+        o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName
+    FROM DelyOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
+    WHERE o.DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_dlly_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    RefPrice text DEFAULT NULL, PrdID text DEFAULT NULL, chkGetPrj boolean DEFAULT NULL, chkGetStror boolean DEFAULT NULL,
+    chkGetSNo boolean DEFAULT NULL, ReportName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM DelyOption_tb WHERE DelyBookNo = $1;
+    INSERT INTO DelyOption_tb (DelyBookNo, Document, chkRak, chkRemarks, DefultPrice, chkQty, chkQty3, RefPrice, PrdID,
+        chkGetPrj, chkGetStror, chkGetSNo, ReportName)
+    VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13)
+$$;
+
+-- The account card / item card of code ID, when there is one (the Excel import checks each row's codes).
+CREATE FUNCTION chek_Acc_to_import_voucher(ID text DEFAULT NULL) RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$ SELECT AccID FROM AccountTree_tb WHERE AccID = $1 $$;
+CREATE FUNCTION chek_Prd_to_import_voucher(ID text DEFAULT NULL) RETURNS TABLE("ProductCode" text)
+LANGUAGE sql STABLE AS $$ SELECT ProductCode FROM Product_tb WHERE ProductCode = $1 $$;

@@ -85,6 +85,7 @@ namespace ALTENIX.PL
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
             SalesInvoiceMenu(); SalesReturnMenu();
+            استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             OtherList.DropDownItems.Add("مرآة البيانات", null, delegate { open(ALTENIXDataMerror.frmDataMerrorSet.get_DBMerror); });
