@@ -541,3 +541,98 @@ LANGUAGE sql STABLE AS $$
         WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
     WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
 $$;
+
+-- ===== Internal supply request (PrdRequest_tb; lines PrdRequestDetail_tb, ID = the request's id) =====
+CREATE TABLE PrdRequestOption_tb (
+    PruchBookNo text PRIMARY KEY, Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean, cmbDefulPrice text
+);
+CREATE FUNCTION get_PrdRequestNo_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PrdRequest_tb $$;
+CREATE FUNCTION get_PrdRequestNo_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM PrdRequest_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- The requests of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 Doc, 4 book, 5 id,
+-- 6 place in the book, 7 source store, 8 target store, 9 book name, 10 first number, 11 posting
+-- state, 12 saved at, 13 printed.
+CREATE FUNCTION getLastPrdRequestNo(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Doc" text, "BookNo" integer, "ID" integer,
+    "Position" bigint, "SrcStor" text, "TrgStor" text, "BookName" text, "StartNo" text, "Post" text, "AddedDate" timestamp,
+    "Printed" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        h.SrcStor, h.TrgStor, h.BookName, h.StartNo, h.Post, h.AddedDate,
+        EXISTS (SELECT 1 FROM VocherPrinted_tb p WHERE p.Vocher = 'PrdRecuest' AND p.ID = h.ID)
+    FROM PrdRequest_tb h
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+CREATE FUNCTION AddPrdRequestNo(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, SrcStor text DEFAULT NULL,
+    TrgStor text DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrdRequest_tb (VoucherNo, VoucherDate, Remarks, Doc, BookNo, ID, SrcStor, TrgStor, BookName, StartNo, InRecycle)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, $7, $8, $9, $10, 'no')
+$$;
+CREATE FUNCTION UpdatePrdRequestNo(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, SrcStor text DEFAULT NULL,
+    TrgStor text DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PrdRequest_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Doc = $4, BookNo = $5, SrcStor = $7,
+        TrgStor = $8, BookName = $9, StartNo = $10
+    WHERE ID = $6
+$$;
+CREATE FUNCTION sent_PrdRequestNo_to_recycle(Doc text DEFAULT NULL) RETURNS TABLE("Doc" text)
+LANGUAGE sql AS $$ UPDATE PrdRequest_tb h SET InRecycle = 'yes' WHERE h.Doc = $1 RETURNING h.Doc $$;
+CREATE FUNCTION sort_PrdRequestNo(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN SELECT Doc FROM PrdRequest_tb WHERE BookNo = book AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID LOOP
+        n := n + 1;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        UPDATE PrdRequestDetail_tb SET Doc = nd WHERE Doc = r.Doc;
+        UPDATE PrdRequest_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
+    END LOOP;
+END $$;
+CREATE FUNCTION chck_PrdRequestNo(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM PrdRequest_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+-- The lines of request Doc (its id), in the grid's columns: 0 row, 1 item, 2 its name, 3 unit,
+-- 4-6 quantities, 7 price, 8 value, 9 remarks, 10 note (what was done with it), 11 done.
+CREATE FUNCTION get_last_PrdRecuestDetales(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "ملاحظات" text, "البيان" text, "منفذ" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Remarks, l.Deteles, coalesce(l.Invoiced, false)
+    FROM PrdRequestDetail_tb l LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE l.ID::text = $1
+    ORDER BY l.LineID
+$$;
+CREATE FUNCTION deletePrdRecuestDetalesUpdate(RecuestNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM PrdRequestDetail_tb WHERE ID = $1 $$;
+CREATE FUNCTION AddPrdRecuestDetales(RecuestNo integer DEFAULT NULL, PrdID text DEFAULT NULL, QtyOut1 numeric DEFAULT NULL,
+    QtyOut2 numeric DEFAULT NULL, QtyOut3 numeric DEFAULT NULL, Price numeric DEFAULT NULL, StockBook text DEFAULT NULL,
+    Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Deteles text DEFAULT NULL, Unit text DEFAULT NULL,
+    Invoiced boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrdRequestDetail_tb (ID, VoucherNo, PrdID, Qty1, Qty2, Qty3, Price, StockBook, Doc, Remarks, Deteles, Unit, Invoiced)
+    VALUES ($1, (SELECT VoucherNo FROM PrdRequest_tb h WHERE h.ID = $1), $2, coalesce($3, 0), coalesce($4, 0), coalesce($5, 0),
+        coalesce($6, 0), $7, $8, $9, $10, $11, coalesce($12, false))
+$$;
+CREATE FUNCTION get_PrdRequest_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE("Document" text, "chkRemarks" boolean, "chkQty" boolean, "chkQty3" boolean, "cmbDefulPrice" text)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, coalesce(chkRemarks, false), coalesce(chkQty, false), coalesce(chkQty3, false), cmbDefulPrice
+    FROM PrdRequestOption_tb WHERE PruchBookNo = $1
+$$;
+CREATE FUNCTION update_PrdReques_option(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, chkQty3 boolean DEFAULT NULL, cmbDefulPrice text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrdRequestOption_tb VALUES ($1, $2, $4, $3, $5, $6)
+    ON CONFLICT (PruchBookNo) DO UPDATE SET Document = EXCLUDED.Document, chkRemarks = EXCLUDED.chkRemarks,
+        chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3, cmbDefulPrice = EXCLUDED.cmbDefulPrice
+$$;

@@ -1,8 +1,8 @@
 namespace ALTENIX.PL
 {
     /// <summary>
-    /// Purchases › purchase invoices and returns: wired by frmMain.Purchases.Menu.cs, which comes into
-    /// the build with frmPruchVoucher and frmPrushReturn.
+    /// Purchases › purchase invoices and returns, stock › supply request: wired by frmMain.Purchases.Menu.cs, which comes into
+    /// the build with frmPruchVoucher, frmPrushReturn and frmPrdRequist.
     /// </summary>
     public partial class frmMain
     {

@@ -67,6 +67,9 @@ namespace ALTENIX.PL.Stock
         public frmPrdRequist()
         {
             InitializeComponent();
+            // The alternating-row style comes from the form's resources, where a cell style (not
+            // serializable) cannot be kept: without it the grid keeps a style of its own.
+            if (DGV_voucher.AlternatingRowsDefaultCellStyle == null) DGV_voucher.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle();
             ALTENIX.BL.ToolTripText tool = new ALTENIX.BL.ToolTripText();
             tool.frm = this;
             tool.tip = toolTip1;
@@ -392,6 +395,8 @@ namespace ALTENIX.PL.Stock
 
             }
             dt1 = acc.get_last_PrdRecuestDetales(txtLastIntID.Text);
+            // A new line is not done yet (save reads the box as true or false; Mono shows an empty box as no text).
+            dt1.Columns[11].DefaultValue = false;
 
             // An empty record still gets blank lines to type into. With the trailing row added
             // below, an empty record shows three blank rows.
@@ -940,6 +945,7 @@ namespace ALTENIX.PL.Stock
             this.label16 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.btnTrgStor = new System.Windows.Forms.Button();
+            this.lblRes = new System.Windows.Forms.Label();
             this.btnSrcStor = new System.Windows.Forms.Button();
             this.ChkQty1 = new System.Windows.Forms.CheckBox();
             this.txtBookName = new System.Windows.Forms.TextBox();
@@ -1026,6 +1032,7 @@ namespace ALTENIX.PL.Stock
             this.panel1.Controls.Add(this.btnEmportFromExel);
             this.panel1.Controls.Add(this.btnExportToExel);
             this.panel1.Controls.Add(this.btnAccStatment);
+            this.panel1.Controls.Add(this.lblRes);
             this.panel1.Controls.Add(this.btnAddAttach);
             this.panel1.Controls.Add(this.btnPrint);
             resources.ApplyResources(this.panel1, "panel1");
@@ -1165,7 +1172,7 @@ namespace ALTENIX.PL.Stock
             this.btnMoveDown.Name = "btnMoveDown";
             this.toolTip1.SetToolTip(this.btnMoveDown, resources.GetString("btnMoveDown.ToolTip"));
             this.btnMoveDown.UseVisualStyleBackColor = false;
-            this.btnMoveDown.Click += new System.EventHandler(this.MoveDown);
+            this.btnMoveDown.Click += new System.EventHandler(this.btnMoveDown_Click);
             // 
             // btnMoveUp
             // 
@@ -1176,7 +1183,7 @@ namespace ALTENIX.PL.Stock
             this.btnMoveUp.Name = "btnMoveUp";
             this.toolTip1.SetToolTip(this.btnMoveUp, resources.GetString("btnMoveUp.ToolTip"));
             this.btnMoveUp.UseVisualStyleBackColor = false;
-            this.btnMoveUp.Click += new System.EventHandler(this.MoveUp);
+            this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
             // 
             // btnInertRow
             // 
@@ -1198,7 +1205,7 @@ namespace ALTENIX.PL.Stock
             this.btnDelRow.Name = "btnDelRow";
             this.toolTip1.SetToolTip(this.btnDelRow, resources.GetString("btnDelRow.ToolTip"));
             this.btnDelRow.UseVisualStyleBackColor = false;
-            this.btnDelRow.Click += new System.EventHandler(this.DelRow);
+            this.btnDelRow.Click += new System.EventHandler(this.btnDelRow_Click);
             // 
             // btnDuplicate
             // 
@@ -1225,7 +1232,7 @@ namespace ALTENIX.PL.Stock
             resources.ApplyResources(this.btnSwtch, "btnSwtch");
             this.btnSwtch.Image = global::ALTENIX.Properties.Resources.switchauto;
             this.btnSwtch.Name = "btnSwtch";
-            this.btnSwtch.Click += new System.EventHandler(this.btnSwitch_Click);
+            this.btnSwtch.Click += new System.EventHandler(this.btnSwtch_Click);
             // 
             // btnBookPass
             // 
@@ -1314,6 +1321,13 @@ namespace ALTENIX.PL.Stock
             // 
             resources.ApplyResources(this.label14, "label14");
             this.label14.Name = "label14";
+            // 
+            // lblRes
+            // 
+            resources.ApplyResources(this.lblRes, "lblRes");
+            this.lblRes.ForeColor = System.Drawing.Color.Red;
+            this.lblRes.Name = "lblRes";
+            this.lblRes.Visible = false;
             // 
             // btnTrgStor
             // 
@@ -1407,7 +1421,7 @@ namespace ALTENIX.PL.Stock
             this.btnChkSort.Name = "btnChkSort";
             this.toolTip1.SetToolTip(this.btnChkSort, resources.GetString("btnChkSort.ToolTip"));
             this.btnChkSort.UseVisualStyleBackColor = false;
-            this.btnChkSort.Click += new System.EventHandler(this.btnSortD_Click);
+            this.btnChkSort.Click += new System.EventHandler(this.btnChkSort_Click);
             // 
             // label20
             // 
@@ -1463,7 +1477,7 @@ namespace ALTENIX.PL.Stock
             this.btnSort.Name = "btnSort";
             this.toolTip1.SetToolTip(this.btnSort, resources.GetString("btnSort.ToolTip"));
             this.btnSort.UseVisualStyleBackColor = false;
-            this.btnSort.Click += new System.EventHandler(this.btnSortO_Click);
+            this.btnSort.Click += new System.EventHandler(this.btnSort_Click);
             // 
             // cmbDefultPrice
             // 
@@ -1750,7 +1764,7 @@ namespace ALTENIX.PL.Stock
             // 
             resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.مسحمحتويالسطرToolStripMenuItem_Click);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // حشرسطرعندالمؤشرToolStripMenuItem
             // 
@@ -1783,6 +1797,10 @@ namespace ALTENIX.PL.Stock
             this.Cursor = System.Windows.Forms.Cursors.Default;
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.Name = "frmPrdRequist";
+            this.Enter += new System.EventHandler(this.frmStorIn_Enter);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStorIn_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmStorIn_KeyDown);
+            this.Shown += new System.EventHandler(this.frmStorIn_Shown);
             this.panel1.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);

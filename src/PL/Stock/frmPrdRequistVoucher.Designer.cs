@@ -53,6 +53,7 @@ namespace ALTENIX.PL.Stock
       DGV_voucher.DataSource = null;
       dt = acc.getLastPrdRequestNo(Convert.ToInt32(txtBookNo.Text));
       dt1 = acc.get_last_PrdRecuestDetales(txtLastIntID.Text);
+      dt1.Columns[11].DefaultValue = false;
       for (int i = 0; i < 10; i++)
         dt1.Rows.Add();
       DGV_voucher.DataSource = dt1;
