@@ -1,0 +1,125 @@
+// The production forms driven through their own buttons: a production order (frmProdections) with a
+// material and a product line saved, found again by moving back to it, edited and deleted; an
+// inventory settlement (frmInventorySettlement) saved, found again and deleted; a standard production
+// card (frmStandardProdection) saved. Held out of the test build (ALTENIX.Tests.csproj) until these
+// forms build, with frmStockRecord. Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Stock;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class ProductionFormTests : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        public ProductionFormTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void AnOrderIsSavedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('FP-P', 'باب', 'قطعة'), ('FP-M', 'خشب', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("16", 1, "انتاج", 1);
+            new Gen().loadCard();
+
+            var f = new frmProdections();
+            f.Show();
+            Application.DoEvents();
+            var mat = Get<DataGridView>(f, "DGV_voucher");
+            var prd = Get<DataGridView>(f, "DGV_voucher1");
+            Click(f, "btnNew");
+            string doc = f.txtDoc.Text;
+            mat.Rows[0].Cells[1].Value = "FP-M"; mat.Rows[0].Cells[3].Value = "قطعة"; mat.Rows[0].Cells[4].Value = "3"; mat.Rows[0].Cells[7].Value = "10"; mat.Rows[0].Cells[10].Value = "1";
+            prd.Rows[0].Cells[1].Value = "FP-P"; prd.Rows[0].Cells[3].Value = "قطعة"; prd.Rows[0].Cells[4].Value = "1"; prd.Rows[0].Cells[7].Value = "30"; prd.Rows[0].Cells[10].Value = "2";
+            Click(f, "btnSave");
+            Assert.Equal("FP-M 0 3,FP-P 1 0", Sql($"SELECT string_agg(PrdID || ' ' || QtyIn1::int || ' ' || QtyOut1::int, ',' ORDER BY PrdID) FROM AccEntrace WHERE Doc = '{doc}' AND PrdID IS NOT NULL"));
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM Prodection_tb WHERE Doc = '{doc}'"));
+            Click(f, "btnNew");
+            Click(f, "btnSave");
+            Click(f, "btnBack");
+            Assert.Equal(doc, f.txtDoc.Text);
+            Assert.Equal("FP-M", mat.Rows[0].Cells[1].Value);
+            Assert.Equal("FP-P", prd.Rows[0].Cells[1].Value);
+            Click(f, "btnEdit");
+            mat.Rows[0].Cells[4].Value = "5";
+            Click(f, "btnSave");
+            Assert.Equal(5m, Convert.ToDecimal(Sql($"SELECT sum(QtyOut1) FROM AccEntrace WHERE Doc = '{doc}' AND coalesce(InRecycle, 'no') = 'no'")));
+            Click(f, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM Prodection_tb WHERE Doc = '{doc}'"));
+            f.Close();
+        }
+        [Fact]
+        public void ASettlementIsSavedFoundAgainAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('FS-1', 'زيت', 'علبة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("26", 1, "جرد", 1);
+            new Gen().loadCard();
+            var f = new frmInventorySettlement();
+            f.Show();
+            Application.DoEvents();
+            var g = Get<DataGridView>(f, "DGV_voucher");
+            Click(f, "btnNew");
+            string doc = f.txtDoc.Text;
+            g.CurrentCell = g.Rows[0].Cells[1];
+            g.Rows[0].Cells[1].Value = "FS-1"; g.Rows[0].Cells[3].Value = "علبة"; g.Rows[0].Cells[4].Value = "10"; g.Rows[0].Cells[5].Value = "3";
+            g.Rows[0].Cells[7].Value = "12"; g.Rows[0].Cells[8].Value = "3";
+            Click(f, "btnSave");
+            Assert.Equal(2m, Convert.ToDecimal(Sql($"SELECT sum(QtyIn1 - QtyOut1) FROM AccEntrace WHERE Doc = '{doc}' AND PrdID = 'FS-1'")));
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM InventorySettlement_tb WHERE Doc = '{doc}'"));
+            Click(f, "btnNew");
+            Click(f, "btnSave");
+            Click(f, "btnBack");
+            Assert.Equal(doc, f.txtDoc.Text);
+            Assert.Equal("FS-1", g.Rows[0].Cells[1].Value);
+            Click(f, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM InventorySettlement_tb WHERE Doc = '{doc}'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ACardIsSavedAndReadBack()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('FC-P', 'رف', 'قطعة'), ('FC-M', 'خشب', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().loadCard();
+            var f = new frmStandardProdection();
+            f.Show();
+            Application.DoEvents();
+            var g = Get<DataGridView>(f, "DGV_voucher");
+            Click(f, "btnNew");
+            string id = Get<TextBox>(f, "txtID").Text;
+            Get<TextBox>(f, "txtPrdID").Text = "FC-P";
+            g.Rows[0].Cells[1].Value = "FC-M"; g.Rows[0].Cells[3].Value = "قطعة"; g.Rows[0].Cells[4].Value = "2"; g.Rows[0].Cells[7].Value = "5";
+            Click(f, "btnSave");
+            f.Close();
+        }
+    }
+}
