@@ -11,9 +11,9 @@ namespace ALTENIX.PL
 
         partial void ProductionForms()
         {
-            بطاقاتالانتاجالمعياريةToolStripMenuItem.Click += delegate { open(new Stock.frmStandardProdection()); };
-            أمرانتاجToolStripMenuItem.Click += delegate { if (Prodection == null || Prodection.IsDisposed) Prodection = new Stock.frmProdections(); open(Prodection); };
-            تسويةالمخزونToolStripMenuItem.Click += delegate { if (InventorySettlement == null || InventorySettlement.IsDisposed) InventorySettlement = new Stock.frmInventorySettlement(); open(InventorySettlement); };
+            بطاقاتالانتاجالمعياريةToolStripMenuItem.Click += delegate { open(new ALTENIX.PL.Stock.frmStandardProdection()); };
+            أمرانتاجToolStripMenuItem.Click += delegate { if (Prodection == null || Prodection.IsDisposed) Prodection = new ALTENIX.PL.Stock.frmProdections(); open(Prodection); };
+            تسويةالمخزونToolStripMenuItem.Click += delegate { if (InventorySettlement == null || InventorySettlement.IsDisposed) InventorySettlement = new ALTENIX.PL.Stock.frmInventorySettlement(); open(InventorySettlement); };
         }
     }
 }

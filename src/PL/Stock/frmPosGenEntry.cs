@@ -328,7 +328,7 @@ namespace ALTENIX.PL.Stock
                     entryDT.Rows[i][10].ToString(), Doc, dtpDate.Value, "غير مرحل", EntNo, EntID, "no",
                     "", "", "", entryDT.Rows[i][4].ToString(), entryDT.Rows[i][6].ToString(), "",
                     entryDT.Rows[i][8].ToString(), entryDT.Rows[i][7].ToString(), "", "", txtBookNo.Text,
-                    OP, "", entryDT.Rows[i][12].ToString(), typ, org_id, "", "", "", "", "", "", "", "","");
+                    OP, "", entryDT.Rows[i][12].ToString(), typ, org_id, "", "", "", "", "", "", "","");
 
                 frmLoading1.get_loading.progressBar1.Value = (i + 1);
                 frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
