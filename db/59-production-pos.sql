@@ -594,3 +594,242 @@ LANGUAGE sql STABLE AS $$
     FROM lines GROUP BY PrdID, ProductName, Doc, VoucherDate, SalePrice
     ORDER BY PrdID, VoucherDate, Doc
 $$;
+
+-- ===== Point of sale =====
+
+-- A point of sale's card (Add_pos_card / Update_pos_card), its accounts (UpdatePosAccID: RowsID 1 the
+-- cash account), the shifts with their cash accounts (AddPosWardia), who has a point of sale open on
+-- which machine (SetPosOpen_close), its openings (PosLog_tb, numbered LogNo), its invoices and their lines.
+CREATE TABLE PosCard_tb (
+    PosID integer PRIMARY KEY, PosNo text, DefultPrice text, PosReport text, PosPrinter text, Remarks text,
+    SelectedPriceIndex integer, TaxPercent numeric, TaxName text, PriceIncTax boolean, Loacalization text,
+    MerageRows boolean, PnlPrd boolean, MaxDesc numeric, GoodService text, TaxType text, TaxCol boolean,
+    IsQtyinBarcode boolean, CashToCash boolean, MachineName text, PcEqualPosNo boolean, selectCost text
+);
+CREATE TABLE PosAcc_tb (PosID integer, RowsID integer, AccID text, Detales text, PRIMARY KEY (PosID, RowsID));
+CREATE TABLE PosWardia_tb (WardiaNo text PRIMARY KEY, CashAccID text);
+CREATE TABLE PosOpen_tb (
+    PosID integer PRIMARY KEY, CurrentPc text, CurrentUser text, OpenCashAmt numeric, Wardia text, Isopend boolean,
+    OpenTime text, PosCardLog text
+);
+CREATE TABLE PosLog_tb (
+    LogNo integer PRIMARY KEY, PosID integer, PosNo text, PosUser text, PosPC text, PosDate date, Wardia text,
+    StartTime text, EndTime text, Isopen boolean, EntryDoc text, IsPosted boolean, CashOpenBalance numeric
+);
+CREATE TABLE PosVoucher_tb (
+    VoucherNo integer PRIMARY KEY, PosID integer, PosNo text, CurrentUser text, CurrentPC text, PosDate date,
+    Remarks text, VocherStatus text DEFAULT 'مفتوحة', SubTotal numeric, QtyTotal numeric, TaxTotal numeric,
+    GenTotal numeric, Descount numeric, WayOfPay text, IsHold boolean DEFAULT false, ActTime text, CashPay numeric,
+    CashReturn numeric, CashIndexNo integer, Wardia text, CreditAcc text, IsSalesReturn boolean DEFAULT false,
+    CashRetDiff numeric, LogNo integer, IsPosted boolean DEFAULT false
+);
+CREATE TABLE PosVoucherDetail_tb (
+    LineID serial PRIMARY KEY, VoucherNo integer, PosID integer, PosNo text, PrdID text, Qty numeric, Price numeric,
+    Total numeric, Unit text, TaxAmt numeric, PriceIncTax boolean, CashIndex integer, WayOfPay text, IsHold boolean,
+    PriceIncTaxAmt numeric, IsSalesReturn boolean, PosLogDetales integer
+);
+
+-- The point-of-sale cards.
+CREATE FUNCTION get_last_Pos_card_ID() RETURNS TABLE("PosID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(PosID), 0) + 1 FROM PosCard_tb $$;
+CREATE FUNCTION Add_pos_card(PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, DefultPrice text DEFAULT NULL,
+    PosReport text DEFAULT NULL, PosPrinter text DEFAULT NULL, Remarks text DEFAULT NULL, SelectedPriceIndex integer DEFAULT NULL,
+    TaxPercent numeric DEFAULT NULL, TaxName text DEFAULT NULL, PriceIncTax boolean DEFAULT NULL, Loacalization text DEFAULT NULL,
+    MerageRows boolean DEFAULT NULL, PnlPrd boolean DEFAULT NULL, MaxDesc numeric DEFAULT NULL, GoodService text DEFAULT NULL,
+    TaxType text DEFAULT NULL, TaxCol boolean DEFAULT NULL, IsQtyinBarcode boolean DEFAULT NULL, CashToCash boolean DEFAULT NULL,
+    MachineName text DEFAULT NULL, PcEqualPosNo boolean DEFAULT NULL, selectCost text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PosCard_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, coalesce($10, false), $11, coalesce($12, false),
+        coalesce($13, false), coalesce($14, 0), $15, $16, coalesce($17, false), coalesce($18, false), coalesce($19, false), $20,
+        coalesce($21, false), $22)
+$$;
+CREATE FUNCTION Update_pos_card(PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, DefultPrice text DEFAULT NULL,
+    PosReport text DEFAULT NULL, PosPrinter text DEFAULT NULL, Remarks text DEFAULT NULL, SelectedPriceIndex integer DEFAULT NULL,
+    TaxPercent numeric DEFAULT NULL, TaxName text DEFAULT NULL, PriceIncTax boolean DEFAULT NULL, Loacalization text DEFAULT NULL,
+    MerageRows boolean DEFAULT NULL, PnlPrd boolean DEFAULT NULL, MaxDesc numeric DEFAULT NULL, GoodService text DEFAULT NULL,
+    TaxType text DEFAULT NULL, TaxCol boolean DEFAULT NULL, IsQtyinBarcode boolean DEFAULT NULL, CashToCash boolean DEFAULT NULL,
+    MachineName text DEFAULT NULL, PcEqualPosNo boolean DEFAULT NULL, selectCost text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM PosCard_tb WHERE PosID = $1;
+    SELECT Add_pos_card($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22);
+$$;
+CREATE FUNCTION UpdatePosAccID(PosID integer DEFAULT NULL, AccID text DEFAULT NULL, Detales text DEFAULT NULL, RowsID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PosAcc_tb VALUES ($1, $4, $2, $3) ON CONFLICT (PosID, RowsID) DO UPDATE SET AccID = $2, Detales = $3
+$$;
+CREATE FUNCTION AddPosWardia(WardiaNo text DEFAULT NULL, CashAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO PosWardia_tb VALUES ($1, $2) ON CONFLICT (WardiaNo) DO UPDATE SET CashAccID = $2 $$;
+
+-- The shifts: 0 number, 1 cash account, 2 its name.
+CREATE FUNCTION getPosCardWardia(lang text DEFAULT NULL)
+RETURNS TABLE("الوردية" text, "حساب الصندوق" text, "اسم الحساب" text)
+LANGUAGE sql STABLE AS $$
+    SELECT w.WardiaNo, w.CashAccID, a.AccName FROM PosWardia_tb w LEFT JOIN AccountTree_tb a ON a.AccID = w.CashAccID ORDER BY w.WardiaNo
+$$;
+
+-- An account's balance (its posted and unposted lines).
+CREATE FUNCTION pos_acc_balance(acc text) RETURNS numeric
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(sum(Debit - Credit), 0) FROM AccEntrace WHERE AccID = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- A shift's cash account (0), its balance (1) and name (2); one row, empty when the shift has none.
+CREATE FUNCTION getWardiaAccCash(WardiaNo text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("AccID" text, "Balance" numeric, "AccName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(w.CashAccID, ''), pos_acc_balance(w.CashAccID), a.AccName
+    FROM (SELECT 1) one LEFT JOIN PosWardia_tb w ON w.WardiaNo = $1 LEFT JOIN AccountTree_tb a ON a.AccID = w.CashAccID
+$$;
+
+-- A point of sale's accounts (the cash account first): 0 account, 1 its name, 2 what it is for,
+-- 3 its balance; one row, empty, when it has none.
+CREATE FUNCTION getPosAccID(PosID integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("AccID" text, "AccName" text, "Detales" text, "Balance" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM (
+        SELECT p.AccID, a.AccName, p.Detales, pos_acc_balance(p.AccID) FROM PosAcc_tb p LEFT JOIN AccountTree_tb a ON a.AccID = p.AccID
+        WHERE p.PosID = $1 ORDER BY p.RowsID) r
+    UNION ALL SELECT '', '', '', 0 WHERE NOT EXISTS (SELECT 1 FROM PosAcc_tb WHERE PosID = $1)
+$$;
+
+-- A card's settings as the opening reads them: 0 report, 1 printer, 2 remarks, 3 id, 4 price includes
+-- tax, 5 merge rows, 6 tax percent, 7 product panel, 8 number, 9 default price, 10 largest discount,
+-- 11 tax column, 12 default price, 13 quantity in barcode, 14 only on its own machine (PosID is the
+-- point of sale's number or id).
+CREATE FUNCTION getPosCardSetting(PosID text DEFAULT NULL)
+RETURNS TABLE(PosReport text, PosPrinter text, Remarks text, "PosID" integer, PriceIncTax boolean, MerageRows boolean,
+    TaxPercent numeric, PnlPrd boolean, PosNo text, DefultPrice text, MaxDesc numeric, TaxCol boolean, DefultPrice1 text,
+    IsQtyinBarcode boolean, PcEqualPosNo boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT c.PosReport, c.PosPrinter, c.Remarks, c.PosID, c.PriceIncTax, c.MerageRows, c.TaxPercent, c.PnlPrd, c.PosNo,
+           c.DefultPrice, c.MaxDesc, c.TaxCol, c.DefultPrice, c.IsQtyinBarcode, c.PcEqualPosNo
+    FROM PosCard_tb c WHERE c.PosNo = $1 OR c.PosID::text = $1 ORDER BY c.PosID LIMIT 1
+$$;
+
+-- The point of sale open on this machine for this user: 0..8 as getPosCardSetting, 9 shift, 10
+-- largest discount, 11 its opening (LogNo), 12 tax column, 13 default price, 14 quantity in barcode.
+CREATE FUNCTION getOpenPosCardSetting(CurrentPc text DEFAULT NULL, CurrentUser text DEFAULT NULL)
+RETURNS TABLE(PosReport text, PosPrinter text, Remarks text, "PosID" integer, PriceIncTax boolean, MerageRows boolean,
+    TaxPercent numeric, PnlPrd boolean, PosNo text, Wardia text, MaxDesc numeric, LogNo text, TaxCol boolean,
+    DefultPrice text, IsQtyinBarcode boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT c.PosReport, c.PosPrinter, c.Remarks, c.PosID, c.PriceIncTax, c.MerageRows, c.TaxPercent, c.PnlPrd, c.PosNo,
+           o.Wardia, c.MaxDesc, o.PosCardLog, c.TaxCol, c.DefultPrice, c.IsQtyinBarcode
+    FROM PosOpen_tb o JOIN PosCard_tb c ON c.PosID = o.PosID
+    WHERE o.Isopend AND o.CurrentPc = $1 AND o.CurrentUser = $2
+$$;
+
+-- The machine and user that have point of sale PosNo open, when it is not this machine and user.
+CREATE FUNCTION chkIfPosOpendOtherUser(CurrentPc text DEFAULT NULL, CurrentUser text DEFAULT NULL, PosNo text DEFAULT NULL)
+RETURNS TABLE("CurrentPc" text, "CurrentUser" text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.CurrentPc, o.CurrentUser FROM PosOpen_tb o JOIN PosCard_tb c ON c.PosID = o.PosID
+    WHERE o.Isopend AND c.PosNo = $3 AND (o.CurrentPc <> $1 OR o.CurrentUser <> $2)
+$$;
+
+-- Opening (Isopend) or closing a point of sale on this machine.
+CREATE FUNCTION SetPosOpen_close(PosID integer DEFAULT NULL, CurrentPc text DEFAULT NULL, OpenCashAmt numeric DEFAULT NULL,
+    Wardia text DEFAULT NULL, Isopend boolean DEFAULT NULL, CurrentUser text DEFAULT NULL, OpenTime text DEFAULT NULL,
+    PosCardLog text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PosOpen_tb VALUES ($1, $2, $6, $3, $4, coalesce($5, false), $7, $8)
+    ON CONFLICT (PosID) DO UPDATE SET CurrentPc = $2, CurrentUser = $6, OpenCashAmt = $3, Wardia = $4, Isopend = coalesce($5, false),
+        OpenTime = $7, PosCardLog = $8
+$$;
+
+-- The openings of the points of sale.
+CREATE FUNCTION get_PosLogNo() RETURNS TABLE("LogNo" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(LogNo), 0) + 1 FROM PosLog_tb $$;
+CREATE FUNCTION AddPosLog(PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, PosUser text DEFAULT NULL, PosPC text DEFAULT NULL,
+    PosDate date DEFAULT NULL, Wardia text DEFAULT NULL, StartTime text DEFAULT NULL, EndTime text DEFAULT NULL,
+    Isopen boolean DEFAULT NULL, EntryDoc text DEFAULT NULL, IsPosted boolean DEFAULT NULL, CashOpenBalance numeric DEFAULT NULL,
+    LogNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PosLog_tb VALUES ($13, $1, $2, $3, $4, $5, $6, $7, nullif($8, ''), $9, nullif($10, ''), coalesce($11, false), $12)
+$$;
+CREATE FUNCTION UpdatePosLog(PosID integer DEFAULT NULL, Wardia text DEFAULT NULL, EndTime text DEFAULT NULL, Isopen boolean DEFAULT NULL,
+    EntryDoc text DEFAULT NULL, IsPosted boolean DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PosLog_tb SET Wardia = coalesce($2, Wardia), EndTime = $3, Isopen = $4, EntryDoc = nullif($5, ''), IsPosted = $6 WHERE LogNo = $7
+$$;
+CREATE FUNCTION UpdatePosLogClosed(PosID integer DEFAULT NULL, Isopen boolean DEFAULT NULL, EntryDoc text DEFAULT NULL,
+    IsPosted boolean DEFAULT NULL, EndTime text DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PosLog_tb SET Isopen = $2, EntryDoc = nullif($3, ''), IsPosted = $4, EndTime = $5 WHERE LogNo = $6 $$;
+-- A row when the opening LogNo of point of sale PosNo is closed or its entry posted.
+CREATE FUNCTION checkIfPosClosed_Poasted(PosNo text DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS TABLE("LogNo" integer)
+LANGUAGE sql STABLE AS $$ SELECT LogNo FROM PosLog_tb WHERE PosNo = $1 AND LogNo = $2 AND (NOT coalesce(Isopen, false) OR IsPosted) $$;
+
+-- Invoices: the next number, a new (open) invoice, and the invoice as paid, held or returned.
+CREATE FUNCTION get_PosVocherNo() RETURNS TABLE("VoucherNo" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM PosVoucher_tb $$;
+CREATE FUNCTION addPosNo(PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, CurrentUser text DEFAULT NULL, CurrentPC text DEFAULT NULL,
+    VoucherNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO PosVoucher_tb (VoucherNo, PosID, PosNo, CurrentUser, CurrentPC, PosDate) VALUES ($5, $1, $2, $3, $4, current_date) $$;
+CREATE FUNCTION UpdatePosNo(PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, CurrentUser text DEFAULT NULL, CurrentPC text DEFAULT NULL,
+    VoucherNo integer DEFAULT NULL, PosDate date DEFAULT NULL, Remarks text DEFAULT NULL, VocherStatus text DEFAULT NULL,
+    SubTotal numeric DEFAULT NULL, QtyTotal numeric DEFAULT NULL, TaxTotal numeric DEFAULT NULL, GenTotal numeric DEFAULT NULL,
+    Descount numeric DEFAULT NULL, WayOfPay text DEFAULT NULL, IsHold boolean DEFAULT NULL, ActTime text DEFAULT NULL,
+    CashPay numeric DEFAULT NULL, CashReturn numeric DEFAULT NULL, CashIndexNo integer DEFAULT NULL, Wardia text DEFAULT NULL,
+    CreditAcc text DEFAULT NULL, IsSalesReturn boolean DEFAULT NULL, CashRetDiff numeric DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PosVoucher_tb SET PosID = $1, PosNo = $2, CurrentUser = coalesce($3, CurrentUser), CurrentPC = coalesce($4, CurrentPC),
+        PosDate = $6, Remarks = $7, VocherStatus = $8, SubTotal = $9, QtyTotal = $10, TaxTotal = $11, GenTotal = $12, Descount = $13,
+        WayOfPay = $14, IsHold = coalesce($15, false), ActTime = $16, CashPay = $17, CashReturn = $18, CashIndexNo = $19, Wardia = $20,
+        CreditAcc = $21, IsSalesReturn = coalesce($22, false), CashRetDiff = $23, LogNo = $24
+    WHERE VoucherNo = $5
+$$;
+CREATE FUNCTION setPosVosherPosted(PosID integer DEFAULT NULL, IsPosted boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PosVoucher_tb SET IsPosted = $2 WHERE PosID = $1 AND NOT coalesce(IsHold, false) $$;
+
+-- An invoice's lines are written again on each save: the old ones go first.
+CREATE FUNCTION deletePosDetalesUpdate(VoucherNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM PosVoucherDetail_tb WHERE VoucherNo = $1 $$;
+CREATE FUNCTION AddPosDetales(VoucherNo integer DEFAULT NULL, PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, PrdID text DEFAULT NULL,
+    Qty numeric DEFAULT NULL, Price numeric DEFAULT NULL, Total numeric DEFAULT NULL, Unit text DEFAULT NULL, TaxAmt numeric DEFAULT NULL,
+    PriceIncTax boolean DEFAULT NULL, CashIndex integer DEFAULT NULL, WayOfPay text DEFAULT NULL, IsHold boolean DEFAULT NULL,
+    PriceIncTaxAmt numeric DEFAULT NULL, IsSalesReturn boolean DEFAULT NULL, PosLogDetales integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PosVoucherDetail_tb (VoucherNo, PosID, PosNo, PrdID, Qty, Price, Total, Unit, TaxAmt, PriceIncTax, CashIndex, WayOfPay,
+        IsHold, PriceIncTaxAmt, IsSalesReturn, PosLogDetales)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16)
+$$;
+-- An invoice's lines as the sale grid takes them: 3 item, 4 name, 5 quantity, 6 price, 7 total, 8 unit, 9 tax.
+CREATE FUNCTION getPosDetales(VoucherNo text DEFAULT NULL)
+RETURNS TABLE("LineID" integer, "VoucherNo" integer, "PosNo" text, "PrdID" text, "ProductName" text, "Qty" numeric,
+    "Price" numeric, "Total" numeric, "Unit" text, "TaxAmt" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.LineID, d.VoucherNo, d.PosNo, d.PrdID, p.ProductName, d.Qty, d.Price, d.Total, d.Unit, d.TaxAmt
+    FROM PosVoucherDetail_tb d LEFT JOIN Product_tb p ON p.ProductCode = d.PrdID
+    WHERE d.VoucherNo::text = $1 ORDER BY d.LineID
+$$;
+-- The invoices of a point of sale's opening: one (VoucherNo), the held ones (IsHold) or all (GetALL):
+-- 0 number, 1 date, 2 status, 3 remarks, 4 total, 5 total with tax, 6 discount.
+CREATE FUNCTION getPosVocherHeader(PosID integer DEFAULT NULL, PosNo text DEFAULT NULL, IsHold boolean DEFAULT NULL,
+    GetALL boolean DEFAULT NULL, VoucherNo text DEFAULT NULL, Wardia text DEFAULT NULL, LogNo integer DEFAULT NULL)
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "الحالة" text, "ملاحظات" text, "المجموع" numeric, "الاجمالي" numeric, "الخصم" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT v.VoucherNo, v.PosDate, v.VocherStatus, v.Remarks, v.SubTotal, v.GenTotal, v.Descount
+    FROM PosVoucher_tb v
+    WHERE v.PosID = $1
+      AND CASE WHEN coalesce($5, '') <> '' THEN v.VoucherNo::text = $5
+               WHEN coalesce($4, false) THEN v.LogNo = $7
+               ELSE coalesce(v.IsHold, false) = coalesce($3, false) AND (v.LogNo = $7 OR v.LogNo IS NULL) AND v.VocherStatus <> 'منفذة' END
+    ORDER BY v.VoucherNo
+$$;
+
+-- The item groups shown as buttons (0 group, 1 its name) and a group's items (0 code, 1 name).
+CREATE FUNCTION CreatePOSGrpPrdBtn() RETURNS TABLE("POSGrpID" text, "GrpName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT DISTINCT POSGrpID, POSGrpID FROM Product_tb WHERE coalesce(POSGrpID, '') <> '' ORDER BY 1
+$$;
+CREATE FUNCTION getPOSPrdGroup(POSGrpID text DEFAULT NULL, lang text DEFAULT NULL) RETURNS TABLE("ProductCode" text, "ProductName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT ProductCode, CASE WHEN $2 = 'en' THEN coalesce(EnName, ProductName) ELSE ProductName END FROM Product_tb
+    WHERE POSGrpID = $1 ORDER BY ProductCode
+$$;
+-- The accounts a point of sale's perpetual stock entries use (0 cost of goods, 1 stock, 2 details).
+CREATE FUNCTION getContnueJardSetPos(PosID integer DEFAULT NULL) RETURNS TABLE("CostAccID" text, "StockAccID" text, "Detales" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (SELECT AccID FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 4), (SELECT AccID FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 5),
+           (SELECT Detales FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 4)
+$$;

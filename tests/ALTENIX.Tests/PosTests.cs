@@ -1,0 +1,68 @@
+// Point of sale: a point of sale opened on this machine, an invoice sold with two lines, paid in
+// cash and read back, through BL.POScls as frmPOSVoucher (and its opening dialog) call it. Needs
+// scripts/db-up.sh first.
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using ALTENIX.BL;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class PosTests
+    {
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void AnOpenedPointOfSaleSellsAnInvoiceAndReadsItBack()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, POSGrpID) VALUES ('POS-1', 'عصير', 'علبة', 'مشروبات'), ('POS-2', 'ماء', 'علبة', 'مشروبات') ON CONFLICT DO NOTHING");
+            var pos = new POScls();
+            string id = pos.get_last_Pos_card_ID().Rows[0][0].ToString();
+            pos.Add_pos_card(id, "P" + id, "السعر 1", "", "", "", "1", "15", "ضريبة", true, "1", false, true, "10", "", "", false, false, false, "", false, "");
+            pos.AddPosWardia("W" + id, "");
+
+            // Opening (frmPOSVoucher_Shown after frmPosOpen): the opening's number, this machine's open point of sale, its log.
+            string log = pos.get_PosLogNo().Rows[0][0].ToString();
+            pos.SetPosOpen_close(id, true, "100", "W" + id, "08:00", log);
+            pos.AddPosLog(id, "P" + id, DateTime.Today.ToShortDateString(), "W" + id, "08:00", "", true, "", false, "100", log);
+            DataTable set = pos.getOpenPosCardSetting();
+            Assert.Equal(id, set.Rows[0][3].ToString());
+            Assert.Equal("P" + id, set.Rows[0][8]);
+            Assert.Equal("W" + id, set.Rows[0][9]);
+            Assert.Equal(log, set.Rows[0][11].ToString());
+            Assert.Equal("مشروبات", pos.CreatePOSGrpPrdBtn().Rows[0][0]);
+
+            // A new invoice, its two lines, paid in cash.
+            string no = pos.get_PosVocherNo().Rows[0][0].ToString();
+            pos.addPosNo(id, "P" + id, no);
+            pos.deletePosDetalesUpdate(no);
+            pos.AddPosDetales(no, id, "P" + id, "POS-1", "2", "5", "10", "علبة", "1.5", true, 0, "نقدا", false, "11.5", false, log);
+            pos.AddPosDetales(no, id, "P" + id, "POS-2", "1", "3", "3", "علبة", "0.45", true, 0, "نقدا", false, "3.45", false, log);
+            pos.UpdatePosNo(id, "P" + id, no, DateTime.Today, "", "منفذة", "13", "3", "1.95", "14.95", "0", "نقدا",
+                false, "08:05", "20", "-5.05", "0", "W" + id, "", false, "0", log);
+
+            DataTable head = pos.getPosVocherHeader(id, "P" + id, false, true, no, "W" + id, log);
+            Assert.Equal(no, head.Rows[0][0].ToString());
+            Assert.Equal("منفذة", head.Rows[0][2]);
+            Assert.Equal(14.95m, Convert.ToDecimal(head.Rows[0][5]));
+            DataTable lines = pos.getPosDetales(no);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("عصير", lines.Rows[0][4]);
+            Assert.Equal(10m, Convert.ToDecimal(lines.Rows[0][7]));
+            // A paid invoice is no longer among the held or open ones.
+            Assert.Equal(0, pos.getPosVocherHeader(id, "P" + id, true, false, "", "W" + id, log).Rows.Count);
+
+            // Closing the point of sale.
+            pos.SetPosOpen_close(id, false, "0", "W" + id, "", log);
+            Assert.Equal(0, pos.getOpenPosCardSetting().Rows.Count);
+        }
+    }
+}
