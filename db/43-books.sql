@@ -428,9 +428,30 @@ $$;
 CREATE FUNCTION get_last_Sales_no(SalesBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sales_tb', $1) $$;
+-- The service invoices of a book, as the invoice's form reads them: 0 number, 1 date, 2 remarks,
+-- 3 posting state, 4 Doc, 5 book, 6 id, 7 book name, 8 customer, 9 its name, 10 discount, 11 way of
+-- payment, 12 start number, 13 last balance, 14-18 the taxes applied, 19-23 their amounts, 24 the tax
+-- total, 25 printed, 26 the rounding discount, 27 info, 28 own number, 29 origin, 30 its id, 31 error,
+-- 32 paid in cash, 33 cash discount, 34 store (the book dialogs read column 0 only).
 CREATE FUNCTION get_last_service_voucher_no(SalesBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('ServiceVoucher_tb', $1) $$;
+RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
+    BookName text, AccID text, AccName text, Descount numeric, WayOfPay text, StartNo text, LastBalnce text,
+    chkTax1 boolean, chkTax2 boolean, chkTax3 boolean, chkTax4 boolean, chkTax5 boolean, lblTax1Value1 text,
+    lblTax1Value2 text, lblTax1Value3 text, lblTax1Value4 text, lblTax1Value5 text, lblTaxAmount text, printed boolean,
+    RDescount numeric, VoucherInfo text, Sno text, Origin text, Loacalization text, error text, cashPay numeric,
+    CashDes numeric, Stor text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        h.Descount, h.WayOfPay, h.StartNo, h.LastBalnce, coalesce(h.chkTax1, false), coalesce(h.chkTax2, false),
+        coalesce(h.chkTax3, false), coalesce(h.chkTax4, false), coalesce(h.chkTax5, false), h.lblTax1Value1,
+        h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5, h.lblTaxAmount, false, h.RDescount,
+        h.VoucherInfo, h.Sno, o.Origin, h.Loacalization, h.error, h.cashPay, h.CashDes, h.Stor
+    FROM ServiceVoucher_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
 
 -- Sales invoices numbered no1 to no2 of book book, to print (frmPrintAll): 0 number, 1 remarks, 2 discount,
 -- 3 points discount, 4 date, 5 customer account, 6 its name, 7 way of payment, 8 salesman, 9 tax amount,

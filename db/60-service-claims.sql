@@ -128,3 +128,185 @@ LANGUAGE sql STABLE AS $$
       AND ($8 IS NULL OR EXISTS (SELECT 1 FROM AccEntrace e WHERE e.Doc = s.Doc AND e.PrdID = $8))
     ORDER BY s.BookNo, s.VoucherNo
 $$;
+
+-- ===== Service invoices (frmServiceVocher) =====
+-- The header ServiceVoucher_tb, its lines ServiceVoucherDetail_tb (db/42-documents.sql) and its journal:
+-- AccEntrace rows with ServiceVoucheNo, one per slot (RowNumCont) that save writes empty
+-- (add_serviceVoucher_acc) and then fills (update_service_voucher_acc): 0 sales, 2 discount, 3-7 taxes,
+-- 8-12 taxes added to the total, 13 rounding discount, 14/15 payment, 18/19 payment returned.
+
+-- A service invoice book's settings (get_Service_voucher_setting / updat_service_voucher_setting).
+CREATE TABLE ServiceVoucherOption_tb (
+    SalesBookNo text PRIMARY KEY,
+    Document text, chkRak boolean, chkRemarks boolean, Detels text, DefultPrice text, chkDely boolean,
+    sales_auto_discount text, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean, Detels1 text,
+    Detels2 text, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text, ReportName text, Detels4 text,
+    Detels5 text, SelectRdb text, chkTaxType boolean, chkPrdType boolean, OutputPrice text, EnSpilling boolean,
+    PayMethOpt boolean, chkPrdNes boolean
+);
+
+CREATE FUNCTION get_last_service_voucher_ID() RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM ServiceVoucher_tb $$;
+
+-- The book's next invoice number (1 for an empty book, which then starts at its start number).
+CREATE FUNCTION get_service_voucher_no(SalesBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM ServiceVoucher_tb WHERE BookNo = $1 $$;
+
+CREATE FUNCTION add_Service_voucher_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO ServiceVoucher_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+    VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
+$$;
+
+CREATE FUNCTION update_Service_voucher_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
+    WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount numeric DEFAULT NULL,
+    LastBalnce text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL,
+    chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL, lblTax1Value1 text DEFAULT NULL, lblTax1Value2 text DEFAULT NULL,
+    lblTax1Value3 text DEFAULT NULL, lblTax1Value4 text DEFAULT NULL, lblTax1Value5 text DEFAULT NULL,
+    lblTaxAmount text DEFAULT NULL, RDescount numeric DEFAULT NULL, VoucherInfo text DEFAULT NULL, Sno text DEFAULT NULL,
+    Loacalization text DEFAULT NULL, CashPay numeric DEFAULT NULL, CashDesc numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE ServiceVoucher_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, Stor = $7,
+        WayOfPay = $8, error = $9, AccID = $10, Descount = $11, LastBalnce = $12, chkTax1 = $13, chkTax2 = $14,
+        chkTax3 = $15, chkTax4 = $16, chkTax5 = $17, lblTax1Value1 = $18, lblTax1Value2 = $19, lblTax1Value3 = $20,
+        lblTax1Value4 = $21, lblTax1Value5 = $22, lblTaxAmount = $23, RDescount = $24, VoucherInfo = $25, Sno = $26,
+        Loacalization = $27, cashPay = $28, CashDes = $29
+    WHERE Doc = $5
+$$;
+
+CREATE FUNCTION post_service_voucher_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE ServiceVoucher_tb SET Post = $2 WHERE Doc = $1 $$;
+
+CREATE FUNCTION sent_serviceVoucher_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE ServiceVoucher_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- Rewriting an invoice's lines: the old ones go first.
+CREATE FUNCTION delete_Service_voucher_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM ServiceVoucherDetail_tb WHERE Doc = $1 $$;
+
+CREATE FUNCTION add_service_voucher_deteles(Item text DEFAULT NULL, Qty numeric DEFAULT NULL, Price numeric DEFAULT NULL,
+    RowDescount numeric DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount numeric DEFAULT NULL, NetWTax numeric DEFAULT NULL,
+    Remarks text DEFAULT NULL, SalesNo integer DEFAULT NULL, SalesID integer DEFAULT NULL, Doc text DEFAULT NULL,
+    AccDate date DEFAULT NULL, ItemOrgin text DEFAULT NULL, TaxType text DEFAULT NULL, PrdTyp text DEFAULT NULL,
+    PRDID text DEFAULT NULL, ServiceVoucheID integer DEFAULT NULL, ServiceVoucheNo integer DEFAULT NULL,
+    AccID1 text DEFAULT NULL, OP numeric DEFAULT NULL, StockBook text DEFAULT NULL, Stor text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO ServiceVoucherDetail_tb (Item, Qty1, Price, RowDescount, TaxFaxtor, TaxAmount, NetWTax, Remarks, VoucherNo, ID,
+        Doc, AccDate, ItemOrgin, TaxType, PrdTyp, PrdID, AccID1, OP, StockBook, Stor)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($18, $9), coalesce($17, $10), $11, $12, $13,
+        $14, CASE $15 WHEN 'سلعة' THEN '1' WHEN 'خدمة' THEN '2' ELSE $15 END, $16, $19, $20, $21, $22)
+$$;
+
+-- The grid (see the form's column numbers): 0 row, 1 item, 2 quantity, 3 price, 4 value, 5 row discount,
+-- 6 tax factor, 7 tax amount, 8 net with tax, 9 remarks, 10 tax type, 11 item type, 12 item id; as text.
+CREATE FUNCTION get_last_service_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "البيان" text, "الكمية" text, "السعر" text, "القيمة" text, "الخصم" text, "نسبة الضريبة" text,
+    "الضريبة" text, "الصافي" text, "ملاحظات" text, "نوع الضريبة" text, "نوع المادة" text, "رمز المادة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.LineID))::text, d.Item, d.Qty1::text, d.Price::text, (d.Qty1 * d.Price)::text,
+        d.RowDescount::text, d.TaxFaxtor, d.TaxAmount::text, d.NetWTax::text, d.Remarks, d.TaxType,
+        CASE d.PrdTyp WHEN '1' THEN 'سلعة' WHEN '2' THEN 'خدمة' ELSE d.PrdTyp END, d.PrdID
+    FROM ServiceVoucherDetail_tb d
+    WHERE d.ID::text = $1
+    ORDER BY d.LineID
+$$;
+
+-- One empty journal slot of the invoice (RowNumCont), filled by update_service_voucher_acc.
+CREATE FUNCTION add_serviceVoucher_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchID text DEFAULT NULL,
+    PruchNo text DEFAULT NULL, RowNumCont text DEFAULT NULL, OP numeric DEFAULT NULL, StockBook text DEFAULT NULL,
+    TaxNo text DEFAULT NULL, SNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (Doc, AccDate, ServiceVoucheNo, RowNumCont, OP, AccBook, TaxNo, Debit, Credit, post, InRecycle)
+    VALUES ($1, $2, nullif($3, '')::integer, nullif($5, '')::integer, $6, $7, $8, 0, 0, 'غير مرحل', 'no')
+$$;
+
+CREATE FUNCTION update_service_voucher_acc(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = nullif($1, ''), Debit = coalesce($2, 0), Credit = coalesce($3, 0), AccDate = $5,
+        Deteles = $6, OtherAccID = $9
+    WHERE AccEntrace.Doc = $4 AND AccEntrace.RowNumCont::text = $8
+$$;
+
+-- The sales line's counter account: the invoice's customer (one row when it has one).
+CREATE FUNCTION getOtherSerciceVoucherAccID(SalesID text DEFAULT NULL, Doc text DEFAULT NULL) RETURNS TABLE(AccID text)
+LANGUAGE sql STABLE AS $$ SELECT AccID FROM ServiceVoucher_tb WHERE ServiceVoucher_tb.Doc = $2 AND coalesce(AccID, '') <> '' $$;
+
+CREATE FUNCTION chck_Service_voucher_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM ServiceVoucher_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+CREATE FUNCTION sort_serviceVoucher_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('ServiceVoucher_tb', 'ServiceVoucheNo', $1, $2) $$;
+
+CREATE FUNCTION get_service_voucher_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+    SELECT Doc FROM ServiceVoucher_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND Post <> 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_serviceVoucher_to_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+    SELECT Doc FROM ServiceVoucher_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND Post = 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+$$;
+
+-- The settings in the columns read_option reads: 0 document name, 1 store, 2 remarks, 3 details, 4 price,
+-- 5 rounding, 6-10 deliveries / quantities / date / cost centre, 11-12 details of the sales and the
+-- discount, 13-15 tax factor / tax / net columns, 16 rounding details, 17 report, 18-20 more details and
+-- the chosen button, 21-22 tax type / item type columns, 23 the default price, 24 English, 25 the way of
+-- payment shown, 26 an item required.
+CREATE FUNCTION get_Service_voucher_setting(SalesBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, Detels text, DefultPrice text, sales_auto_discount text,
+    chkDely boolean, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean, Detels1 text, Detels2 text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, Detels3 text, ReportName text, Detels4 text, Detels5 text,
+    SelectRdb text, chkTaxType boolean, chkPrdType boolean, OutputPrice text, EnSpilling boolean, PayMethOpt boolean,
+    chkPrdNes boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, chkRak, chkRemarks, Detels, DefultPrice, sales_auto_discount, chkDely, chkQty, chkQty3, chkDate,
+        CastPrj, Detels1, Detels2, chkTaxFact, chkTax, chkNetWtax, Detels3, ReportName, Detels4, Detels5, SelectRdb,
+        chkTaxType, chkPrdType, OutputPrice, EnSpilling, PayMethOpt, chkPrdNes
+    FROM ServiceVoucherOption_tb WHERE SalesBookNo = $1
+$$;
+
+CREATE FUNCTION updat_service_voucher_setting(SalesBookNo text DEFAULT NULL, Document text DEFAULT NULL,
+    chkRak boolean DEFAULT NULL, chkRemarks boolean DEFAULT NULL, Detels text DEFAULT NULL, DefultPrice text DEFAULT NULL,
+    chkDely boolean DEFAULT NULL, sales_auto_discount text DEFAULT NULL, chkQty3 boolean DEFAULT NULL,
+    chkQty boolean DEFAULT NULL, chkDate boolean DEFAULT NULL, CastPrj boolean DEFAULT NULL, Detels1 text DEFAULT NULL,
+    Detels2 text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL, chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL,
+    Detels3 text DEFAULT NULL, ReportName text DEFAULT NULL, Detels4 text DEFAULT NULL, Detels5 text DEFAULT NULL,
+    SelectRdb text DEFAULT NULL, chkTaxType boolean DEFAULT NULL, chkPrdType boolean DEFAULT NULL,
+    OutputPrice text DEFAULT NULL, EnSpilling boolean DEFAULT NULL, PayMethOpt boolean DEFAULT NULL,
+    chkPrdNes boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO ServiceVoucherOption_tb (SalesBookNo, Document, chkRak, chkRemarks, Detels, DefultPrice, chkDely,
+        sales_auto_discount, chkQty, chkQty3, chkDate, CastPrj, Detels1, Detels2, chkTaxFact, chkTax, chkNetWtax, Detels3,
+        ReportName, Detels4, Detels5, SelectRdb, chkTaxType, chkPrdType, OutputPrice, EnSpilling, PayMethOpt, chkPrdNes)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $10, $9, $11, $12, $13, $14, $15, $17, $16, $18, $19, $20, $21, $22, $23, $24,
+        $25, $26, $27, $28)
+    ON CONFLICT (SalesBookNo) DO UPDATE SET Document = $2, chkRak = $3, chkRemarks = $4, Detels = $5, DefultPrice = $6,
+        chkDely = $7, sales_auto_discount = $8, chkQty3 = $9, chkQty = $10, chkDate = $11, CastPrj = $12, Detels1 = $13,
+        Detels2 = $14, chkTaxFact = $15, chkNetWtax = $16, chkTax = $17, Detels3 = $18, ReportName = $19, Detels4 = $20,
+        Detels5 = $21, SelectRdb = $22, chkTaxType = $23, chkPrdType = $24, OutputPrice = $25, EnSpilling = $26,
+        PayMethOpt = $27, chkPrdNes = $28
+$$;
+
+-- The invoice's sales side: each line's value (quantity x price) credited to the sales account SalesID
+-- (no item carries a sales account of its own here), against OtherAccID; the discounts and taxes have
+-- slots of their own.
+CREATE FUNCTION PostSpecPrdAccServiceVocher(Doc text DEFAULT NULL, SalesID text DEFAULT NULL, Deteles text DEFAULT NULL,
+    OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, OtherAccID, ServiceVoucheNo, post, InRecycle, OP, AccBook)
+    SELECT $2, 0, d.Qty1 * d.Price, $3, $1, h.VoucherDate, $4, h.VoucherNo, h.Post, 'no', d.OP, d.StockBook
+    FROM ServiceVoucherDetail_tb d JOIN ServiceVoucher_tb h ON h.Doc = d.Doc
+    WHERE d.Doc = $1 AND d.Qty1 * d.Price <> 0
+    ORDER BY d.LineID
+$$;

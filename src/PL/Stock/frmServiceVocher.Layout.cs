@@ -404,6 +404,8 @@ namespace ALTENIX.PL.Stock
             this.contextMenuImprtExel.Items.AddRange(new ToolStripItem[] { this.MenuItemImportTable, this.MenuItemImportColumn });
             this.MenuItemImportTable.Text = "استيراد جدول"; this.MenuItemImportColumn.Text = "استيراد عمود";
             toolStrip.Items.Add(this.btnSwtch); this.btnSwtch.Text = "تبديل";
+            this.cmbPayWay.Items.AddRange(new object[] { "على الحساب", "نقداً" });
+            this.cmbDefultPrice.Items.AddRange(new object[] { "السعر الافتراضي", "السعر 1", "السعر 2", "السعر 3" });
             this.ChkPeriod.Text = "ChkPeriod"; this.ChkPeriod.AutoSize = true; pnlOptions.Controls.Add(this.ChkPeriod);
             this.btnAccStatment.Text = "كشف حساب"; this.btnAccStatment.AutoSize = true; pnlButtons.Controls.Add(this.btnAccStatment);
             this.btnAddAttach.Text = "إضافة مرفق"; this.btnAddAttach.AutoSize = true; pnlButtons.Controls.Add(this.btnAddAttach);
