@@ -1,11 +1,12 @@
 namespace ALTENIX.PL
 {
     /// <summary>
-    /// Accounts › opening cheques: the main window's slot through which the document finder reaches
-    /// the opening cheques (frmOpenChic).
+    /// The main window's slots through which the document finder reaches the opening cheques
+    /// (frmOpenChic) and the credit notes (frmCreditNote).
     /// </summary>
     public partial class frmMain
     {
         public Voucher.frmOpenChic openChic;
+        public Voucher.frmCreditNote CreditNot;
     }
 }
