@@ -370,3 +370,117 @@ LANGUAGE sql STABLE AS $$
     SELECT Doc, VoucherNo FROM CreditNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
         AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
 $$;
+
+-- ===== Debit notes (DebitNot_tb, their lines AccEntrace rows with DebitNotNo; frmDebitNote, BL/DebitNot) =====
+-- The note's settings per book (get_Debit_not_option / updat_Debit_not_option).
+CREATE TABLE DebitNotOption_tb (
+    RecNotBookNo text PRIMARY KEY, Document text, Cost boolean, Prj boolean, chkGetDeteles boolean, ReportName text,
+    TaxID text, TaxPercent integer, InckudeTax boolean, TaxType text, Loc text, chkOnAcc boolean
+);
+
+CREATE FUNCTION updat_Debit_not_option(RecNotBookNo text DEFAULT NULL, Document text DEFAULT NULL, Cost boolean DEFAULT NULL,
+    Prj boolean DEFAULT NULL, chkGetDeteles boolean DEFAULT NULL, ReportName text DEFAULT NULL, TaxID text DEFAULT NULL,
+    TaxPercent integer DEFAULT NULL, InckudeTax boolean DEFAULT NULL, TaxType text DEFAULT NULL, Loc text DEFAULT NULL,
+    chkOnAcc boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO DebitNotOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12)
+    ON CONFLICT (RecNotBookNo) DO UPDATE SET Document = $2, Cost = $3, Prj = $4, chkGetDeteles = $5, ReportName = $6,
+        TaxID = $7, TaxPercent = $8, InckudeTax = $9, TaxType = $10, Loc = $11, chkOnAcc = $12
+$$;
+
+-- 0 name, 1 cost, 2 project, 3 details, 4 report, 5 tax account, 6 its name, 7 tax rate, 8 amount includes
+-- tax, 9 tax type, 10 origin, 11 on account.
+CREATE FUNCTION get_Debit_not_option(RecNotBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, Cost boolean, Prj boolean, chkGetDeteles boolean, ReportName text, TaxID text, TaxName text,
+    TaxPercent integer, InckudeTax boolean, TaxType text, Loc text, chkOnAcc boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.Cost, o.Prj, o.chkGetDeteles, o.ReportName, o.TaxID, a.AccName, o.TaxPercent, o.InckudeTax, o.TaxType,
+        o.Loc, o.chkOnAcc
+    FROM DebitNotOption_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.TaxID
+    WHERE o.RecNotBookNo = $1
+$$;
+
+-- The number the next note of a book takes (1 for an empty book) and the id a new note takes.
+CREATE FUNCTION get_DebitNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(DebitNotNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(VoucherNo), 0) + 1 FROM DebitNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+CREATE FUNCTION get_last_Debit_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM DebitNot_tb $$;
+
+CREATE FUNCTION add_Debit_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO DebitNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+$$;
+
+CREATE FUNCTION updat_Debit_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
+    Sno text DEFAULT NULL, TaxAmount numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE DebitNot_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, error = $7, Sno = $8,
+        TaxAmount = $9
+    WHERE Doc = $5
+$$;
+
+-- A line of a note (an AccEntrace row marked with the note's number).
+CREATE FUNCTION add_Debit_not_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL, TaxType text DEFAULT NULL,
+    LoacalizationInEnt text DEFAULT NULL, TaxNo text DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, DebitNotNo, InRecycle, CostID, Project,
+        OtherAccID, OP, SNo, TaxType, LoacalizationInEnt, TaxNo, AccBook)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), $11, $12, $13, $14, $15,
+        nullif($16, ''), coalesce(nullif($17, ''), '1'), nullif($18, ''), $19)
+$$;
+
+-- A note's lines in the order saved (0 the account debited, 1 the other account, 2 the tax): 0 debit,
+-- 1 account, 2 its name, 3 details, 4 credit, 5 cost centre, 6 its name, 7 project, 8 the line's amount,
+-- then the note's 9 remarks, 10 posting state and 11 special number.
+CREATE FUNCTION get_last_Debit_not_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text, "دائن" numeric,
+    "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "المبلغ" numeric, "ملاحظات" text, "الحالة" text, Sno text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.Debit, e.AccID, a.AccName, e.Deteles, e.Credit, e.CostID, c.CostName, e.Project, greatest(e.Debit, e.Credit),
+        h.Remarks, h.Post, h.Sno
+    FROM AccEntrace e
+    JOIN DebitNot_tb h ON h.Doc = e.Doc
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE e.Doc = $1 AND e.DebitNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION post_Debit_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE DebitNot_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION sent_Debit_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE DebitNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
+CREATE FUNCTION chck_Debit_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM DebitNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+CREATE FUNCTION sort_Debit_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('DebitNot_tb', 'DebitNotNo', $1, $2) $$;
+
+-- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
+CREATE FUNCTION get_Debit_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM DebitNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post IS DISTINCT FROM 'مرحل' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_Debit_to_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM DebitNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
+$$;

@@ -123,6 +123,7 @@ namespace ALTENIX.PL
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
+            الاشعاراتالمدينةToolStripMenuItem.Click += delegate { if (DebitNot == null || DebitNot.IsDisposed) DebitNot = new Voucher.frmDebitNote(); open(DebitNot); };
             الاشعاراتالدائنةToolStripMenuItem.Click += delegate { if (CreditNot == null || CreditNot.IsDisposed) CreditNot = new Voucher.frmCreditNote(); open(CreditNot); };
             تسويةفروقاتسعرصرفالعملاتToolStripMenuItem.Click += delegate { open(new Account.frmCrnDiffProcess()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using ALTENIX;
 using ALTENIX.PL;
 using ALTENIX.PL.Voucher;
-using ALTENIX.PL.Master;
 using System.Data.SqlClient;
 using FastReport;
 using FastReport.Preview;
