@@ -1,6 +1,7 @@
--- Accounts setup: the exchange-difference settlement entry (frmCrnDiffProcess), the debit and
--- credit notes (frmDebitNote / frmCreditNote, BL/DebitNot and BL/CreditNote), the accounting settings
--- (frmAccSetting). The shared document procedures are in 48-vouchers.sql, the books in 43-books.sql.
+-- Accounts setup: the exchange-difference settlement entry (frmCrnDiffProcess), opening cheques
+-- (frmOpenChic), journal-voucher templates (frmVocherGenRec / frmVocherGenAplycs), the credit and debit
+-- notes (frmCreditNote / frmDebitNote, BL/CreditNote and BL/DebitNot). The shared document procedures
+-- are in 48-vouchers.sql, the books in 43-books.sql.
 
 -- ===== Exchange-difference settlement (frmCrnDiffProcess) =====
 
