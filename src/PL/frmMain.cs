@@ -141,6 +141,8 @@ namespace ALTENIX.PL
             المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
+            الاشعاراتالمدينةToolStripMenuItem.Click += delegate { if (DebitNot == null || DebitNot.IsDisposed) DebitNot = new Voucher.frmDebitNote(); open(DebitNot); };
+            الاشعاراتالدائنةToolStripMenuItem.Click += delegate { if (CreditNot == null || CreditNot.IsDisposed) CreditNot = new Voucher.frmCreditNote(); open(CreditNot); };
             تسويةفروقاتسعرصرفالعملاتToolStripMenuItem.Click += delegate { open(new Account.frmCrnDiffProcess()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
