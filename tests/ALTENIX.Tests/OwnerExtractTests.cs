@@ -23,7 +23,11 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
-                    else if (f.Modal && f is frmSearchOwnerContract s && s.dataGridView1.Rows.Count > 0) s.btnOK.PerformClick();
+                    else if (f.Modal && f is frmSearchOwnerContract s)
+                    {
+                        if (s.txtContNo.Text != "50") s.txtContNo.Text = "50";   // the test's contract
+                        else if (s.dataGridView1.Rows.Count == 1) s.btnOK.PerformClick();
+                    }
             };
             timer.Start();
         }
@@ -45,9 +49,9 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('oex1', 'مالك البرج', 'حساب تفصيلي'), ('oex2', 'ايرادات البرج', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO Project_gen_tb(ProjectName) VALUES ('البرج')");
-            Sql("INSERT INTO OwnerContract_tb(ContID, ContNo, ContractorID, Prj, IncomeAccID, ContDate) VALUES (50, 50, 'oex1', 'البرج', 'oex2', current_date)");
-            Sql("INSERT INTO OwnerContractDet_tb VALUES (50, 50, 0, 'حفريات', 'م3', 1000, ''), (50, 50, 1, 'خرسانة', 'م3', 3000, '')");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'البرج' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'البرج')");
+            Sql("INSERT INTO OwnerContract_tb(ContID, ContNo, ContractorID, Prj, IncomeAccID, ContDate) VALUES (50, 50, 'oex1', 'البرج', 'oex2', current_date) ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM OwnerContractDet_tb WHERE ContID = 50; INSERT INTO OwnerContractDet_tb VALUES (50, 50, 0, 'حفريات', 'م3', 1000, ''), (50, 50, 1, 'خرسانة', 'م3', 3000, '')");
 
             var ext = new frmOwnerExtractNo();
             ext.Show();

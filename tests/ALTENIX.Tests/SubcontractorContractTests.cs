@@ -52,7 +52,6 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sub1', 'مقاول الحفريات', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO Project_gen_tb(ProjectName) VALUES ('مشروع العقود')");
 
             var cont = new frmSubcontractorCont();
             cont.Show();

@@ -23,7 +23,11 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
-                    else if (f.Modal && f is frmSearchContract s && s.dataGridView1.Rows.Count > 0) s.btnOK.PerformClick();
+                    else if (f.Modal && f is frmSearchContract s)
+                    {
+                        if (s.txtContNo.Text != "60") s.txtContNo.Text = "60";   // the test's contract
+                        else if (s.dataGridView1.Rows.Count == 1) s.btnOK.PerformClick();
+                    }
             };
             timer.Start();
         }
@@ -45,10 +49,10 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO Project_gen_tb(ProjectName) VALUES ('الجسر')");
-            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2')");
-            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date)");
-            Sql("INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'الجسر' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'الجسر')");
+            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date) ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM SubContractDet_tb WHERE ContID = 60; INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
 
             var ext = new frmExtractNo();
             ext.Show();
