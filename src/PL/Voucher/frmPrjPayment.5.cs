@@ -351,7 +351,7 @@ namespace ALTENIX.PL.Voucher
     /// other columns → each gains 200 / 4 = 50. The remainder of the integer division is left
     /// unused.
     /// </summary>
-    private void auto_size_col(DataGridView dgv, int col)
+    private void auto_size_col(DataGridView dgv, int col = 0)
     {
       if (dgv.ColumnCount == 0)
         return;
