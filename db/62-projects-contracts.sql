@@ -107,6 +107,13 @@ CREATE TABLE ExtractDet_tb (
 );
 ALTER TABLE AccEntrace ADD COLUMN IF NOT EXISTS ExtractID integer;
 
+-- Project payments' settings per book (getPrjPaymentOption / setPrjPaymentOption).
+CREATE TABLE PrjPaymentOption_tb (
+    DelyBookNo text PRIMARY KEY,
+    Document text, TaxID text, IncludeTax boolean DEFAULT false, Consut boolean DEFAULT false, Kafala text,
+    ConsPerceSet text, superPerceSet text, AllconsPerecSet text, Orgin text, TaxType text, CostID text, PayReport text
+);
+
 -- ===== Project cards =====
 
 CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
@@ -947,4 +954,158 @@ CREATE FUNCTION search_SubContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bi
 LANGUAGE sql STABLE AS $$
     SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM SubContract_tb) p
     WHERE 'عقد' || p.ContNo = $1
+$$;
+
+-- An account's name (its English name when lang is 'en').
+CREATE FUNCTION prj_payment_acc_name(acc text, lang text) RETURNS text
+LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN $2 = 'en' THEN coalesce(nullif(EnName, ''), AccName) ELSE AccName END FROM AccountTree_tb WHERE AccID = $1
+$$;
+
+-- ===== Project payments (PrjPayment_tb in 42-documents.sql; lines: AccEntrace with PrjPaymentNo) =====
+
+-- A book's payments in order: 0 number, 1 date, 2 remarks, 3 Doc, 4 id, 5 project, 6 owner,
+-- 7 project value, 8 advance payment, 9 stage, 10 previous %, 11 current %, 12 net %, 13 consultant's
+-- total %, 14 supervision %, 15 consultant's net, 16 consultant's %, 17 contractor's net,
+-- 18..29 accounts 1..6 with their names, 30..35 amounts 1..6, 36 cost centre, 37 its name,
+-- 38 details, 39 debit total, 40 credit total, 41 tax number, 42 posted, 43 account 7, 44 its name,
+-- 45 amount 7.
+CREATE FUNCTION getPrjPayment(PrjPaymentBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE(PaymentNo integer, PaymentDate date, Remarks text, Doc text, PaymentID integer, Project text, Owner text,
+    PrjVal text, Adv text, StageNo text, PrevPrec text, CurentPrev text, NetPerce text, AllconsPerec text, superPerce text,
+    consuNet text, ConsPerce text, ContraNet text, AccID1 text, AccName1 text, AccID2 text, AccName2 text, AccID3 text,
+    AccName3 text, AccID4 text, AccName4 text, AccID5 text, AccName5 text, AccID6 text, AccName6 text, Amt1 text, Amt2 text,
+    Amt3 text, Amt4 text, Amt5 text, Amt6 text, CostID text, CostName text, Deteles text, DebitTotal text, CreditTotal text,
+    TaxNo text, Post text, AccID7 text, AccName7 text, Amt7 text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Doc, h.ID, h.Project, p.Owner, h.PrjVal, h.Adv, h.StageNo, h.PrevPrec,
+        h.CurentPrev, h.NetPerce, h.AllconsPerec, h.superPerce, h.consuNet, h.ConsPerce, h.ContraNet,
+        h.AccID1, prj_payment_acc_name(h.AccID1, $2), h.AccID2, prj_payment_acc_name(h.AccID2, $2), h.AccID3, prj_payment_acc_name(h.AccID3, $2), h.AccID4, prj_payment_acc_name(h.AccID4, $2),
+        h.AccID5, prj_payment_acc_name(h.AccID5, $2), h.AccID6, prj_payment_acc_name(h.AccID6, $2), h.Amt1, h.Amt2, h.Amt3, h.Amt4, h.Amt5, h.Amt6,
+        h.CostID, c.CostName, h.Deteles, h.DebitTotal, h.CreditTotal, h.TaxNo, coalesce(h.Post, 'غير مرحل'),
+        h.AccID7, prj_payment_acc_name(h.AccID7, $2), h.Amt7
+    FROM PrjPayment_tb h
+    LEFT JOIN LATERAL (SELECT g.Owner FROM Project_gen_tb g WHERE g.ProjectName = h.Project ORDER BY g.ProjectID LIMIT 1) p ON true
+    LEFT JOIN Cost_tb c ON c.CostID = h.CostID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+CREATE FUNCTION get_last_PrjPayment_ID() RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PrjPayment_tb $$;
+
+-- The next number in book DelyBookNo (1 for an empty book: the form then takes the book's first number).
+CREATE FUNCTION get_PrjPayment_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE(PrjPaymentNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(VoucherNo), 0) + 1 FROM PrjPayment_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- The header of a new payment.
+CREATE FUNCTION AddPrjPayment(PaymentNo integer DEFAULT NULL, PaymentDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    PaymentID integer DEFAULT NULL, PrjPaymentBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjPayment_tb (VoucherNo, VoucherDate, Doc, ID, BookNo) VALUES ($1, $2, $3, $4, $5)
+$$;
+
+CREATE FUNCTION UpdatePrjPayment(PaymentNo integer DEFAULT NULL, PaymentDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Doc text DEFAULT NULL, PaymentID integer DEFAULT NULL, PrjPaymentBookNo integer DEFAULT NULL, BookName text DEFAULT NULL,
+    StartNo integer DEFAULT NULL, Project text DEFAULT NULL, txtPrjVal text DEFAULT NULL, txtAdv text DEFAULT NULL,
+    txtStageNo text DEFAULT NULL, txtPrevPrec text DEFAULT NULL, txtCurentPrev text DEFAULT NULL, txtNetPerce text DEFAULT NULL,
+    txtAllconsPerec text DEFAULT NULL, txtsuperPerce text DEFAULT NULL, txtconsuNet text DEFAULT NULL,
+    txtConsPerce text DEFAULT NULL, txtContraNet text DEFAULT NULL, txtAccID1 text DEFAULT NULL, txtAccID2 text DEFAULT NULL,
+    txtAccID3 text DEFAULT NULL, txtAccID4 text DEFAULT NULL, txtAccID5 text DEFAULT NULL, txtAccID6 text DEFAULT NULL,
+    txtAmt1 text DEFAULT NULL, txtAmt2 text DEFAULT NULL, txtAmt3 text DEFAULT NULL, txtAmt4 text DEFAULT NULL,
+    txtAmt5 text DEFAULT NULL, txtAmt6 text DEFAULT NULL, txtCostID text DEFAULT NULL, txtDeteles text DEFAULT NULL,
+    txtDebitTotal text DEFAULT NULL, txtCreditTotal text DEFAULT NULL, TaxNo text DEFAULT NULL, txtAccID7 text DEFAULT NULL,
+    txtAmt7 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PrjPayment_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Doc = $4, BookNo = $6, BookName = $7,
+        StartNo = $8::text, Project = $9, PrjVal = $10, Adv = $11, StageNo = $12, PrevPrec = $13, CurentPrev = $14,
+        NetPerce = $15, AllconsPerec = $16, superPerce = $17, consuNet = $18, ConsPerce = $19, ContraNet = $20,
+        AccID1 = $21, AccID2 = $22, AccID3 = $23, AccID4 = $24, AccID5 = $25, AccID6 = $26, Amt1 = $27, Amt2 = $28,
+        Amt3 = $29, Amt4 = $30, Amt5 = $31, Amt6 = $32, CostID = $33, Deteles = $34, DebitTotal = $35, CreditTotal = $36,
+        TaxNo = $37, AccID7 = $38, Amt7 = $39
+    WHERE ID = $5
+$$;
+
+-- A journal line of a payment (its fixed lines, and with IsPrjPaymentTable its table's lines).
+CREATE FUNCTION add_PrjPaymentAcc_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    PrjPaymentID integer DEFAULT NULL, PrjPaymentNo integer DEFAULT NULL, TaxNo text DEFAULT NULL, CostID text DEFAULT NULL,
+    Project text DEFAULT NULL, OP numeric DEFAULT NULL, TaxType text DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL,
+    AccBook integer DEFAULT NULL, IsPrjPaymentTable boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, PrjPaymentNo, TaxNo, CostID, Project, OP,
+        TaxType, LoacalizationInEnt, AccBook, IsPrjPaymentTable, InRecycle)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $9, nullif($10, ''), nullif($11, ''), nullif($12, ''), $13,
+        nullif($14, ''), coalesce(nullif($15, ''), '1'), $16::text, coalesce($17, false), 'no')
+$$;
+
+-- A payment's table of further journal lines: 0 line number, 1 debit, 2 credit, 3 account, 4 its name,
+-- 5 details (as the grid's text).
+CREATE FUNCTION getPrjPaymentTable(PrjPaymentID text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("SN" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, trim_scale(e.Debit)::text, trim_scale(e.Credit)::text,
+        e.AccID, prj_payment_acc_name(e.AccID, $2), e.Deteles
+    FROM AccEntrace e JOIN PrjPayment_tb h ON h.Doc = e.Doc
+    WHERE h.ID::text = $1 AND e.IsPrjPaymentTable AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION post_PrjPayment_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PrjPayment_tb SET Post = $2 WHERE Doc = $1 $$;
+
+-- The payment and its journal lines.
+CREATE FUNCTION DeletePrjPayment(PaymentID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM PrjPayment_tb WHERE ID::text = $1);
+    DELETE FROM PrjPayment_tb WHERE ID::text = $1;
+$$;
+
+-- A project's next stage (0) and the completion its payments reached so far (1).
+CREATE FUNCTION getPrjPaymentStageNo(Project text DEFAULT NULL) RETURNS TABLE(StageNo integer, PrevPrec numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT (count(*) + 1)::integer,
+        coalesce(max(CASE WHEN CurentPrev ~ '^-?[0-9.,]+$' THEN replace(CurentPrev, ',', '')::numeric END), 0)
+    FROM PrjPayment_tb WHERE Project = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- A book's numbering: payments whose number is out of sequence (0 number, 1 the number it should have).
+CREATE FUNCTION chck_prjpay_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM PrjPayment_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+CREATE FUNCTION sort_Prjpay_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('PrjPayment_tb', 'PrjPaymentNo', $1, $2) $$;
+
+-- The book's settings: 0 tax account, 1 its name, 2 amounts include tax, 3 consultancy, 4 guarantee %,
+-- 5 consultant's %, 6 supervision %, 7 consultant's total %, 8 item origin, 9 tax type, 10 document
+-- name, 11 cost centre, 12 its name, 13 the payment's report (one row, empty for a new book).
+CREATE FUNCTION getPrjPaymentOption(DelyBookNo text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE(TaxID text, TaxName text, IncludeTax boolean, Consut boolean, Kafala text, ConsPerceSet text,
+    superPerceSet text, AllconsPerecSet text, Orgin text, TaxType text, Document text, CostID text, CostName text,
+    PayReport text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.TaxID, prj_payment_acc_name(o.TaxID, $2), coalesce(o.IncludeTax, false), coalesce(o.Consut, false), o.Kafala,
+        o.ConsPerceSet, o.superPerceSet, o.AllconsPerecSet, o.Orgin, o.TaxType, o.Document, o.CostID, c.CostName, o.PayReport
+    FROM (SELECT 1) one
+    LEFT JOIN PrjPaymentOption_tb o ON o.DelyBookNo = $1
+    LEFT JOIN Cost_tb c ON c.CostID = o.CostID
+$$;
+
+CREATE FUNCTION setPrjPaymentOption(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, txtTaxID text DEFAULT NULL,
+    chkIncludeTax boolean DEFAULT NULL, rdbConsut boolean DEFAULT NULL, txtKafala text DEFAULT NULL,
+    txtConsPerceSet text DEFAULT NULL, txtsuperPerceSet text DEFAULT NULL, txtAllconsPerecSet text DEFAULT NULL,
+    txtOrgin text DEFAULT NULL, txtTaxType text DEFAULT NULL, CostID text DEFAULT NULL, PayReport text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjPaymentOption_tb VALUES ($1, $2, $3, coalesce($4, false), coalesce($5, false), $6, $7, $8, $9, $10, $11, $12, $13)
+    ON CONFLICT (DelyBookNo) DO UPDATE SET Document = $2, TaxID = $3, IncludeTax = coalesce($4, false),
+        Consut = coalesce($5, false), Kafala = $6, ConsPerceSet = $7, superPerceSet = $8, AllconsPerecSet = $9,
+        Orgin = $10, TaxType = $11, CostID = $12, PayReport = $13
 $$;

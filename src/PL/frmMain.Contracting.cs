@@ -10,5 +10,6 @@ namespace ALTENIX.PL
         public Subcontractor.frmSubcontractorCont SubcontractorCont;
         public OwnerExtract.frmOwnerExtractNo OwnerExtractNo;
         public Subcontractor.frmExtractNo ExtractNo;
+        public Voucher.frmPrjPayment prjPayment;
     }
 }

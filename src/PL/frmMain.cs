@@ -126,6 +126,7 @@ namespace ALTENIX.PL
             toolStripMenuItem132.Click += delegate { if (OwnerExtractNo == null || OwnerExtractNo.IsDisposed) OwnerExtractNo = new OwnerExtract.frmOwnerExtractNo(); open(OwnerExtractNo); };
             عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
             المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
+            الدفعاتToolStripMenuItem.Click += delegate { if (prjPayment == null || prjPayment.IsDisposed) prjPayment = new Voucher.frmPrjPayment(); open(prjPayment); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
