@@ -1,0 +1,120 @@
+// The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, and the
+// payroll journal entry (frmInsertSalaryEntry) made from the month's cards.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Salary;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class SalaryTests : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        public SalaryTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sl1', 'موظف أول', 'حساب تفصيلي'), " +
+                "('sl2', 'موظف ثان', 'حساب تفصيلي'), ('sl9', 'الرواتب والأجور', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            new Gen().loadCard();   // the cards the program caches at login
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Set(Form f, string name, object value) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void ACardWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
+            var card = new frmSalaryEntrace();
+            card.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(card, "dataGridView1");
+            var id = Get<TextBox>(card, "txtID");
+
+            Click(card, "btnNew");
+            string first = id.Text;
+            grid.Rows[0].Cells[1].Value = "sl1"; grid.Rows[0].Cells[3].Value = "4"; grid.Rows[0].Cells[4].Value = "4";
+            grid.Rows[0].Cells[10].Value = new DateTime(DateTime.Now.Year, 2, 3);
+            grid.Rows[1].Cells[1].Value = "sl2"; grid.Rows[1].Cells[7].Value = "غياب";
+            grid.Rows[1].Cells[10].Value = new DateTime(DateTime.Now.Year, 2, 3);
+            Click(card, "btnSave");
+            Assert.Equal("sl1 8 ,sl2 0 غياب", Sql($"SELECT string_agg(AccID || ' ' || (coalesce(Morning, 0) + coalesce(Evening, 0)) || ' ' || coalesce(Actions, ''), ',' ORDER BY AccID) FROM SalaryDetales_tb WHERE SalaryID = {first}"));
+
+            Click(card, "btnNew");
+            Assert.NotEqual(first, id.Text);
+            grid.Rows[0].Cells[1].Value = "sl1"; grid.Rows[0].Cells[3].Value = "6";
+            grid.Rows[0].Cells[10].Value = new DateTime(DateTime.Now.Year, 2, 4);
+            Click(card, "btnSave");
+            Click(card, "btnBack");
+            Assert.Equal(first, id.Text);
+            Assert.Equal("sl1", grid.Rows[0].Cells[1].Value);
+            Assert.Equal("موظف ثان", grid.Rows[1].Cells[2].Value);
+
+            Click(card, "btnEdit");
+            grid.Rows[0].Cells[4].Value = "3";
+            Click(card, "btnSave");
+            Assert.Equal(7m, Convert.ToDecimal(Sql($"SELECT Morning + Evening FROM SalaryDetales_tb WHERE SalaryID = {first} AND AccID = 'sl1'")));
+
+            Click(card, "btnDelete");
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM Salary_tb WHERE ID = {first}"));
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM SalaryDetales_tb WHERE SalaryID = {first}"));
+            Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
+            card.Close();
+        }
+
+        [Fact]
+        public void ThePayrollEntryCreditsEachEmployeeTheMonthsNetSalary()
+        {
+            var sal = new ALTENIX.BL.Salary();
+            int year = DateTime.Now.Year;
+            Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
+            sal.UpdateEmpTable("sl1", "3000", "", "شهري", "200");
+            sal.UpdateEmpTable("sl2", "100", "", "يومي", "");
+            string card = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card);
+            sal.Add_Salary_deteles(card, "sl1", "8", "", "", "", $"{year}-05-04", "", "", "", "", "");
+            sal.Add_Salary_deteles(card, "sl1", "", "", "", "", $"{year}-05-05", "غياب", "", "", "", "");   // 3000 / 30 off
+            sal.Add_Salary_deteles(card, "sl2", "8", "", "", "", $"{year}-05-04", "", "", "", "", "");
+            sal.Add_Salary_deteles(card, "sl2", "8", "", "", "", $"{year}-05-05", "", "", "", "", "");
+            new Gen().select_books("1", 4, "قيود اختبار", 1);
+
+            var f = new frmInsertSalaryEntry();
+            f.Show();
+            Application.DoEvents();
+            Get<TextBox>(f, "txtMonth").Text = "5";
+            Get<TextBox>(f, "txtAccID").Text = "sl9";
+            Get<TextBox>(f, "txtAccName").Text = "الرواتب والأجور";
+            Get<TextBox>(f, "txtAccID1").Text = "";
+            Set(f, "BookNo", "4"); Set(f, "StartNo", "1"); Set(f, "DocName", "رواتب");
+            Get<Button>(f, "txtBookNo").Text = "4";
+            Click(f, "btnGenerateEntry");
+            string doc = Get<string>(f, "Doc");
+            Assert.Equal("sl1 0 3100,sl2 0 200,sl9 3300 0",
+                Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
+            sal.Delete_Salary(card);
+        }
+    }
+}
