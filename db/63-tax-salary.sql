@@ -636,9 +636,9 @@ LANGUAGE sql AS $$ INSERT INTO SalaryPayDetales_tb (SalarPayNo, AccID, Amount) V
 
 -- A table's lines: 0 row number, 1 employee, 2 name, 3 amount.
 CREATE FUNCTION get_last_SalaryPayDetales(ID text DEFAULT NULL)
-RETURNS TABLE("م" text, "رمز الموظف" text, "اسم الموظف" text, "المبلغ" numeric)
+RETURNS TABLE("م" text, "رمز الموظف" text, "اسم الموظف" text, "المبلغ" text)
 LANGUAGE sql STABLE AS $$
-    SELECT NULL::text, d.AccID, a.AccName, d.Amount FROM SalaryPayDetales_tb d LEFT JOIN AccountTree_tb a ON a.AccID = d.AccID
+    SELECT NULL::text, d.AccID, a.AccName, d.Amount::text FROM SalaryPayDetales_tb d LEFT JOIN AccountTree_tb a ON a.AccID = d.AccID
     WHERE d.SalarPayNo::text = $1 ORDER BY d.ID
 $$;
 

@@ -1,5 +1,6 @@
-// The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, and the
-// payroll journal entry (frmInsertSalaryEntry) made from the month's cards.
+// The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, the
+// payroll journal entry (frmInsertSalaryEntry) made from the month's cards, and the salary payment
+// table (frmSalarPaySetting) filled with what the employees are owed.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -22,12 +23,15 @@ namespace ALTENIX.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmSelectEmpAccSalary e) { e.select = 1; e.BeginInvoke((MethodInvoker)e.Close); }
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
             };
             timer.Start();
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sl1', 'موظف أول', 'حساب تفصيلي'), " +
-                "('sl2', 'موظف ثان', 'حساب تفصيلي'), ('sl9', 'الرواتب والأجور', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+                "('sl2', 'موظف ثان', 'حساب تفصيلي'), ('sl9', 'الرواتب والأجور', 'حساب تفصيلي'), ('sp', 'موظفو الفرع', 'حساب رئيسي'), ('sp8', 'صندوق الرواتب', 'حساب تفصيلي') " +
+                "ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type, AccRoot) VALUES ('sp1', 'موظف الفرع', 'حساب تفصيلي', 'sp') ON CONFLICT DO NOTHING");
             new Gen().loadCard();   // the cards the program caches at login
         }
         public void Dispose() { timer.Stop(); }
@@ -115,6 +119,29 @@ namespace ALTENIX.Tests
             Assert.Equal("sl1 0 3100,sl2 0 200,sl9 3300 0",
                 Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
             sal.Delete_Salary(card);
+        }
+
+        [Fact]
+        public void TheSalariesOwedAreTabledForPayment()
+        {
+            // sp1 is owed 900 (its salary entry's credit).
+            Sql("DELETE FROM AccEntrace WHERE AccID = 'sp1'");
+            Sql("INSERT INTO AccEntrace (AccID, Debit, Credit, Doc, AccDate) VALUES ('sp1', 0, 900, 'sal-sp1', current_date)");
+            var table = new frmSalarPaySetting();
+            table.Show();
+            Application.DoEvents();
+            Click(table, "btnNew");
+            string id = Get<TextBox>(table, "txtID").Text;
+            Get<frmSelectEmpAccSalary>(table, "SelectEmp").txtAccID.Text = "sp";
+            // The buttons rebind the grid; Mono raises CellLeave with no current row, which the form's
+            // handler does not expect, so no cell is current when they are clicked.
+            var grid = Get<DataGridView>(table, "dataGridView1");
+            grid.CurrentCell = null;
+            Click(table, "btnAsmKit");
+            grid.CurrentCell = null;
+            Click(table, "btnSave");
+            Assert.Equal("sp1 900", Sql($"SELECT string_agg(AccID || ' ' || Amount::int, ',') FROM SalaryPayDetales_tb WHERE SalarPayNo = {id}"));
+            table.Close();
         }
     }
 }
