@@ -443,6 +443,31 @@ LANGUAGE sql STABLE AS $$
     WHERE d.SalaryID::text = $1 ORDER BY d.ID
 $$;
 
+-- The attendance lines of every card passing the filters given (NULL = none): month, employee,
+-- project, period date1..date2, one day Date, card NO, work type; with any of the flags, only the
+-- lines of those kinds: A absences, M paid absences, H public holidays, F leaves, OH overtime.
+-- 0 card, 1 date, 2 employee, 3 name, 4 morning, 5 evening, 6 overtime, 7 project, 8 status,
+-- 9 deduction type, 10 deduction hours, 11 work type, 12 overtime amount.
+CREATE FUNCTION get_all_last_Salary_deteles(month integer DEFAULT NULL, AccID text DEFAULT NULL, Prj text DEFAULT NULL,
+    date1 date DEFAULT NULL, date2 date DEFAULT NULL, "Date" date DEFAULT NULL, "NO" integer DEFAULT NULL,
+    WorkType text DEFAULT NULL, "A" boolean DEFAULT NULL, "M" boolean DEFAULT NULL, "H" boolean DEFAULT NULL,
+    "F" boolean DEFAULT NULL, "OH" boolean DEFAULT NULL)
+RETURNS TABLE("رقم البطاقة" integer, "التاريخ" date, "رمز الموظف" text, "اسم الموظف" text, "صباحي" numeric, "مسائي" numeric,
+    "اضافي" numeric, "المشروع" text, "الحالة" text, "نوع الخصم" text, "ساعات الخصم" numeric, "طبيعة العمل" text,
+    "مبلغ الاضافي" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.SalaryID, d.SalaryDate, d.AccID, a.AccName, d.Morning, d.Evening, d.OverTime, d.Project, d.Actions, d.DescountType,
+        d.DescountHoure, d.WorkType, d.OverTimeAmt
+    FROM SalaryDetales_tb d LEFT JOIN AccountTree_tb a ON a.AccID = d.AccID
+    WHERE ($1 IS NULL OR extract(month FROM d.SalaryDate) = $1) AND (coalesce($2, '') = '' OR d.AccID = $2)
+      AND (coalesce($3, '') = '' OR d.Project = $3) AND ($4 IS NULL OR d.SalaryDate >= $4) AND ($5 IS NULL OR d.SalaryDate <= $5)
+      AND ($6 IS NULL OR d.SalaryDate = $6) AND ($7 IS NULL OR d.SalaryID = $7) AND (coalesce($8, '') = '' OR d.WorkType = $8)
+      AND (NOT (coalesce($9, false) OR coalesce($10, false) OR coalesce($11, false) OR coalesce($12, false) OR coalesce($13, false))
+           OR ($9 AND d.Actions = 'غياب') OR ($10 AND d.Actions = 'غياب مأجور') OR ($11 AND d.Actions = 'عطلة رسمية')
+           OR ($12 AND d.Actions = 'اجازة') OR ($13 AND coalesce(d.OverTime, 0) > 0))
+    ORDER BY d.SalaryDate, d.SalaryID, d.ID
+$$;
+
 -- The employees whose basic hours on a day of the card's month exceed the hours of a day: 0 name, 1 date.
 CREATE FUNCTION checkHourCountSalary(SalaryDate date DEFAULT NULL) RETURNS TABLE("الموظف" text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$

@@ -143,5 +143,26 @@ namespace ALTENIX.Tests
             Assert.Equal("sp1 900", Sql($"SELECT string_agg(AccID || ' ' || Amount::int, ',') FROM SalaryPayDetales_tb WHERE SalarPayNo = {id}"));
             table.Close();
         }
+
+        [Fact]
+        public void TheAttendanceBrowseListsTheAbsencesOfThePeriod()
+        {
+            var sal = new ALTENIX.BL.Salary();
+            int year = DateTime.Now.Year;
+            Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
+            string card = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card);
+            sal.Add_Salary_deteles(card, "sl1", "", "", "", "", $"{year}-06-02", "غياب", "", "", "", "");
+            sal.Add_Salary_deteles(card, "sl2", "8", "", "", "", $"{year}-06-02", "", "", "", "", "");
+            sal.Add_Salary_deteles(card, "sl2", "", "", "", "", $"{year}-07-01", "غياب", "", "", "", "");   // after the period
+
+            var options = frmGetAllAttendece.get_all_dely;
+            options.chkDate.Checked = true;
+            options.chkDay.Checked = false;
+            var rows = sal.get_all_last_Salary_deteles("", new DateTime(year, 6, 1), new DateTime(year, 6, 30), "", "", DateTime.Now, "", "",
+                true, false, false, false, false);
+            Assert.Equal("sl1 موظف أول غياب", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[2]} {r[3]} {r[8]}")));
+            sal.Delete_Salary(card);
+        }
     }
 }
