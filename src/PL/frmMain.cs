@@ -84,7 +84,7 @@ namespace ALTENIX.PL
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
-            SalesInvoiceMenu(); SalesReturnMenu();
+            SalesInvoiceMenu(); SalesReturnMenu(); SalesDocsMenu();
             استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
