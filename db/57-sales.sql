@@ -447,6 +447,7 @@ $$;
 
 -- ===== Delivery note (goods out) =====
 -- The note (Dely_tb, db/42) and its lines (DelyDetail_tb); the notes do not post.
+ALTER TABLE DelyDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
 CREATE TABLE DelyOption_tb (
     DelyBookNo text PRIMARY KEY,
     Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean, RefPrice text,
@@ -519,3 +520,55 @@ CREATE FUNCTION chek_Acc_to_import_voucher(ID text DEFAULT NULL) RETURNS TABLE("
 LANGUAGE sql STABLE AS $$ SELECT AccID FROM AccountTree_tb WHERE AccID = $1 $$;
 CREATE FUNCTION chek_Prd_to_import_voucher(ID text DEFAULT NULL) RETURNS TABLE("ProductCode" text)
 LANGUAGE sql STABLE AS $$ SELECT ProductCode FROM Product_tb WHERE ProductCode = $1 $$;
+-- The delivery notes of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 project,
+-- 4 Doc, 5 book, 6 id, 7 book name, 8 customer account, 9 its name, 10 discount, 11 delivery
+-- number, 12 store, 13 origin, 14-15 seller and name, 16 checked, 17 origin's name, 18 place in
+-- the book (1-based), 19 the sales order it came from (0 none); the book dialogs read column 0 only.
+DROP FUNCTION get_last_dely_no(integer);
+CREATE FUNCTION get_last_dely_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint,
+    "SalesOrderID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.Stor, coalesce(h.Loacalization, '1'), h.SalerID, r.AccName,
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName = 'Dely' LIMIT 1), false),
+        o.Origin, row_number() OVER (ORDER BY h.VoucherNo, h.ID), coalesce(h.SalesOrderID, 0)
+    FROM Dely_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN AccountTree_tb r ON r.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The lines of note Doc (the form sends its id) in the grid's columns: 0 row, 1 item, 2 its name,
+-- 3 unit, 4-6 quantities, 7 price, 8 value, 9 shelf, 10 remarks, 11 details, 12 invoiced.
+CREATE FUNCTION get_last_dely_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, l.Deteles, coalesce(l.Invoiced, false)
+    FROM Dely_tb h
+    JOIN DelyDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+
+-- The note's lines dropped before they are written again; the recycle bin; the book's numbers out of order.
+CREATE FUNCTION delete_dely_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM DelyDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_dely_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Dely_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_dely_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE DelyDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION chck_dely_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Dely_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
