@@ -90,6 +90,7 @@ namespace ALTENIX.PL
             ProductionMenu();
             TaxSalaryMenu();
             SalesInvoiceMenu(); SalesReturnMenu();
+            SalesInvoiceMenu(); SalesReturnMenu(); SalesDocsMenu();
             استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
             ProductionMenu(); PosMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
