@@ -377,9 +377,7 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sreturn_tb', $1) $$;
 CREATE FUNCTION get_last_StorInNo(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorIn_tb', $1) $$;
-CREATE FUNCTION get_last_StorOutNo(PruchBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorOut_tb', $1) $$;
+-- The stock-out orders of a book (get_last_StorOutNo): db/58-purchases.sql.
 CREATE FUNCTION get_last_delyIn_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DelyIn_tb', $1) $$;
