@@ -365,9 +365,7 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PurchasOrder_tb', $1) $$;
 CREATE FUNCTION get_last_Qutation_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Qutation_tb', $1) $$;
-CREATE FUNCTION get_last_STransferNo(PruchBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('STransfer_tb', $1) $$;
+-- The stock transfer orders of a book (get_last_STransferNo): db/58-purchases.sql.
 CREATE FUNCTION get_last_SalesOrder_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('SalesOrder_tb', $1) $$;

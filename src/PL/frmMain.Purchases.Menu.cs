@@ -2,19 +2,21 @@ namespace ALTENIX.PL
 {
     /// <summary>
     /// Purchases › purchase invoices and purchase returns open their forms through the pruchInvo and
-    /// Preturn slots, which the document finder (searchDoc) fills too; stock › stock-out order
-    /// opens through the storOut slot, stock › internal supply request opens the supply request.
+    /// Preturn slots, which the document finder (searchDoc) fills too; stock › stock-out and
+    /// transfer orders open through the storOut and sTransfer slots, stock › internal supply request opens the supply request.
     /// </summary>
     public partial class frmMain
     {
         public Stock.frmPruchVoucher pruchInvo;
         public Stock.frmPrushReturn Preturn;
         public Stock.frmStorOut storOut;
+        public Stock.frmStockTransfer sTransfer;
 
         partial void PurchasesMenu()
         {
             فواتيرالشراءToolStripMenuItem.Click += delegate { if (pruchInvo == null || pruchInvo.IsDisposed) pruchInvo = new Stock.frmPruchVoucher(); open(pruchInvo); };
             أمراخراجToolStripMenuItem.Click += delegate { if (storOut == null || storOut.IsDisposed) storOut = new Stock.frmStorOut(); open(storOut); };
+            أمرمناقلةموادToolStripMenuItem.Click += delegate { if (sTransfer == null || sTransfer.IsDisposed) sTransfer = new Stock.frmStockTransfer(); open(sTransfer); };
             طلبتوريدداخليToolStripMenuItem.Click += delegate { open(new Stock.frmPrdRequist()); };
             مرتجعاتالشراءToolStripMenuItem.Click += delegate { if (Preturn == null || Preturn.IsDisposed) Preturn = new Stock.frmPrushReturn(); open(Preturn); };
         }
