@@ -370,9 +370,7 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PurchasOrder_tb', $1) $$;
 CREATE FUNCTION get_last_Qutation_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Qutation_tb', $1) $$;
-CREATE FUNCTION get_last_STransferNo(PruchBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('STransfer_tb', $1) $$;
+-- The stock transfer orders of a book (get_last_STransferNo): db/58-purchases.sql.
 CREATE FUNCTION get_last_SalesOrder_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('SalesOrder_tb', $1) $$;
@@ -382,9 +380,7 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sreturn_tb', $1) $$;
 CREATE FUNCTION get_last_StorInNo(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorIn_tb', $1) $$;
-CREATE FUNCTION get_last_StorOutNo(PruchBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorOut_tb', $1) $$;
+-- The stock-out orders of a book (get_last_StorOutNo): db/58-purchases.sql.
 CREATE FUNCTION get_last_delyIn_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DelyIn_tb', $1) $$;
