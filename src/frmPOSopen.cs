@@ -350,7 +350,7 @@ namespace ALTENIX
                 private void InitializeComponent()
                 {
                     this.components = new System.ComponentModel.Container();
-                    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPosOpen));
+                    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ALTENIX.PL.Stock.frmPosOpen));
                     this.txtID = new TextBox();
                     this.label7 = new Label();
                     this.txtWardia = new TextBox();
