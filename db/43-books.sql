@@ -351,12 +351,22 @@ $$;
 CREATE FUNCTION get_last_Credit_not_no(RecNotBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CreditNot_tb', $1) $$;
+-- The book's vouchers (0 number, 1 id, 2 Doc, 3 date, as doc_numbers) with 4 remarks, 5 posting state,
+-- 6 own number, as the currency invoice's form reads them.
 CREATE FUNCTION get_last_CrnPurchase_no(RecNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CrnPurchase_tb', $1) $$;
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date, "البيان" text, "الحالة" text, Sno text)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID, Doc, VoucherDate, Remarks, Post, Sno FROM CrnPurchase_tb
+    WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
+-- The book's vouchers (0 number, 1 id, 2 Doc, 3 date, as doc_numbers) with 4 remarks, 5 posting state,
+-- 6 own number, as the currency invoice's form reads them.
 CREATE FUNCTION get_last_CrnSales_no(RecNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CrnSales_tb', $1) $$;
+RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date, "البيان" text, "الحالة" text, Sno text)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID, Doc, VoucherDate, Remarks, Post, Sno FROM CrnSales_tb
+    WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
 CREATE FUNCTION get_last_Debit_not_no(RecNotBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DebitNot_tb', $1) $$;

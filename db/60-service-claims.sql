@@ -310,3 +310,159 @@ LANGUAGE sql AS $$
     WHERE d.Doc = $1 AND d.Qty1 * d.Price <> 0
     ORDER BY d.LineID
 $$;
+
+-- ===== Foreign-currency invoices (frmCrnSales, frmCrnPurchase) =====
+-- Headers CrnSales_tb / CrnPurchase_tb (db/42-documents.sql); their lines are AccEntrace rows with
+-- CrnSalesNo / CrnPurchaseNo, each with its currency, the amounts in it and its rate (CurrenctEq).
+
+CREATE FUNCTION get_CrnSales_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM CrnSales_tb WHERE BookNo = $1 $$;
+
+-- The next voucher id.
+CREATE FUNCTION get_last_CrnSales_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM CrnSales_tb $$;
+
+CREATE FUNCTION add_CrnSales_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO CrnSales_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+    VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
+$$;
+
+CREATE FUNCTION updat_CrnSales_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
+    Sno text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE CrnSales_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7, Sno = $8 WHERE Doc = $5
+$$;
+
+CREATE FUNCTION post_CrnSales_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE CrnSales_tb SET Post = $2 WHERE Doc = $1 $$;
+
+CREATE FUNCTION sent_CrnSales_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE CrnSales_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+CREATE FUNCTION add_CrnSales_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
+    CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
+    CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, CrnSalesNo, InRecycle, CostID, Project, OtherAccID,
+        OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), nullif($11, ''), nullif($12, ''),
+        nullif($13, ''), $14, $15, nullif($16, ''), coalesce($17, 0), coalesce($18, 0), coalesce($19, 1), $20)
+$$;
+
+-- The grid: 0 row, 1 account, 2 its name, 3 debit in the currency, 4 credit in the currency, 5 currency,
+-- 6 rate, 7 local debit, 8 local credit, 9 details, 10 cost centre, 11 project; as text.
+CREATE FUNCTION get_last_CrnSales_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رقم الحساب" text, "اسم الحساب" text, "مدين بالعملة" text, "دائن بالعملة" text, "العملة" text,
+    "سعر الصرف" text, "مدين" text, "دائن" text, "البيان" text, "مركز الكلفة" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.AccID, a.AccName, e.DebitCurrency::text,
+        e.CreditCurrency::text, e.CurrencyID, e.CurrenctEq::text, e.Debit::text, e.Credit::text, e.Deteles, e.CostID, e.Project
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE e.Doc = $1 AND e.CrnSalesNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION chck_CrnSales_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM CrnSales_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+CREATE FUNCTION sort_CrnSales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('CrnSales_tb', 'CrnSalesNo', $1, $2) $$;
+
+CREATE FUNCTION get_CrnSales_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+    SELECT Doc FROM CrnSales_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND Post <> 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_CrnSales_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+    SELECT Doc FROM CrnSales_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND Post = 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+$$;
+
+CREATE FUNCTION get_CrnPurchase_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM CrnPurchase_tb WHERE BookNo = $1 $$;
+
+-- The next voucher id.
+CREATE FUNCTION get_last_CrnPurchase_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM CrnPurchase_tb $$;
+
+CREATE FUNCTION add_CrnPurchase_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO CrnPurchase_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+    VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
+$$;
+
+CREATE FUNCTION updat_CrnPurchase_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
+    Sno text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE CrnPurchase_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7, Sno = $8 WHERE Doc = $5
+$$;
+
+CREATE FUNCTION post_CrnPurchase_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE CrnPurchase_tb SET Post = $2 WHERE Doc = $1 $$;
+
+CREATE FUNCTION sent_CrnPurchase_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE CrnPurchase_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+CREATE FUNCTION add_CrnPurchase_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
+    CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
+    CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, CrnPurchaseNo, InRecycle, CostID, Project, OtherAccID,
+        OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), nullif($11, ''), nullif($12, ''),
+        nullif($13, ''), $14, $15, nullif($16, ''), coalesce($17, 0), coalesce($18, 0), coalesce($19, 1), $20)
+$$;
+
+-- The grid: 0 row, 1 account, 2 its name, 3 debit in the currency, 4 credit in the currency, 5 currency,
+-- 6 rate, 7 local debit, 8 local credit, 9 details, 10 cost centre, 11 project; as text.
+CREATE FUNCTION get_last_CrnPurchase_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رقم الحساب" text, "اسم الحساب" text, "مدين بالعملة" text, "دائن بالعملة" text, "العملة" text,
+    "سعر الصرف" text, "مدين" text, "دائن" text, "البيان" text, "مركز الكلفة" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.AccID, a.AccName, e.DebitCurrency::text,
+        e.CreditCurrency::text, e.CurrencyID, e.CurrenctEq::text, e.Debit::text, e.Credit::text, e.Deteles, e.CostID, e.Project
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE e.Doc = $1 AND e.CrnPurchaseNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION chck_CrnPurchase_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM CrnPurchase_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+CREATE FUNCTION sort_CrnPurchase_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('CrnPurchase_tb', 'CrnPurchaseNo', $1, $2) $$;
+
+CREATE FUNCTION get_CrnPurchase_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+    SELECT Doc FROM CrnPurchase_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND Post <> 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_CrnPurchase_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+    SELECT Doc FROM CrnPurchase_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND Post = 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+$$;

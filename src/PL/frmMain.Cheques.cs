@@ -1,14 +1,17 @@
 namespace ALTENIX.PL
 {
     /// <summary>
-    /// The slots of the cheque-in voucher and the claims (the document finder opens a found document in
-    /// them) and the menu items of the cheque vouchers (cheques received, under the post-dated cheques
-    /// menu, and cheques issued) and of the claims and their list.
+    /// The slots of the cheque-in voucher, the claims and the foreign-currency invoices (the document
+    /// finder opens a found document in them) and the menu items of the cheque vouchers (cheques
+    /// received, under the post-dated cheques menu, and cheques issued), the claims and their list and
+    /// the foreign-currency invoices.
     /// </summary>
     public partial class frmMain
     {
         public Voucher.ChicIn ChicIn;
         public ClaimsFolder.frmClaims claims;
+        public Voucher.frmCrnSales CrnSales;
+        public Voucher.frmCrnPurchase CrnPurshase;
 
         partial void ServiceVoucherMenu();
 
@@ -19,6 +22,8 @@ namespace ALTENIX.PL
             سندتحريرشيكاتToolStripMenuItem.Click += delegate { if (ChicOut == null || ChicOut.IsDisposed) ChicOut = new Voucher.ChicOut(); open(ChicOut); };
             المطالباتToolStripMenuItem.Click += delegate { if (claims == null || claims.IsDisposed) claims = new ClaimsFolder.frmClaims(); open(claims); };
             استعراضالمطالباتToolStripMenuItem.Click += delegate { open(ClaimsFolder.frmAllClaims.get_all_dely); };
+            فاتورةمبيععملاتأجنبيةToolStripMenuItem.Click += delegate { if (CrnSales == null || CrnSales.IsDisposed) CrnSales = new Voucher.frmCrnSales(); open(CrnSales); };
+            فاتورةشراءعملاتأجنبيةToolStripMenuItem.Click += delegate { if (CrnPurshase == null || CrnPurshase.IsDisposed) CrnPurshase = new Voucher.frmCrnPurchase(); open(CrnPurshase); };
         }
     }
 }
