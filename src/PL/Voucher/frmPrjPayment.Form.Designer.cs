@@ -710,6 +710,7 @@ namespace ALTENIX.PL.Voucher
             this.Controls.Add(this.txtDocName);
             this.dgvSideEnt.ContextMenuStrip = this.contextMenuStrip1;
             this.txtPosition.Text = "1";
+            this.dgvSideEnt.AllowUserToAddRows = false;
             this.txtAmt5.Leave += new System.EventHandler(this.txtAmt5_Leave);
             this.txtAmt6.Leave += new System.EventHandler(this.txtAmt6_Leave);
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);

@@ -1,0 +1,97 @@
+// The project payment (frmPrjPayment), driven through its own buttons: a new payment gets the next
+// number of its book and its document key, an empty project gives the code's own message, and a
+// payment of a project's completion is saved and posted with balanced journal lines, found again
+// by moving back to it, edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Voucher;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class ProjectPaymentTests : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        string message = "";
+        public ProjectPaymentTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK o) { message = o.lblText.Text; f.BeginInvoke((MethodInvoker)f.Close); }
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void APaymentIsNumberedSavedPostedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("21", 7, "دفعات اختبار", 1);
+            Sql("SELECT setPrjPaymentOption('7', 'دفعة مشروع')");
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) SELECT 'ppa' || n, 'حساب دفعات ' || n, 'حساب تفصيلي' FROM generate_series(1, 7) n ON CONFLICT DO NOTHING");
+            new Gen().loadCard();   // the cards the program caches at login
+            long before = Convert.ToInt64(Sql("SELECT count(*) FROM PrjPayment_tb WHERE BookNo = 7"));
+
+            var pay = new frmPrjPayment();
+            pay.Show();
+            Application.DoEvents();
+
+            Click(pay, "btnNew");
+            Assert.Equal(before + 1, Convert.ToInt64(Sql("SELECT count(*) FROM PrjPayment_tb WHERE BookNo = 7")));
+            Assert.Equal((before + 1).ToString(), Get<TextBox>(pay, "txtEntNo").Text);
+            Assert.Equal("دفعة مشروع7/" + (before + 1), pay.txtDoc.Text);
+
+            Click(pay, "btnSave");
+            Assert.Contains("المشروع غير محدد", message);
+
+            // Every account of the payment is set, the project is worth 100,000 and is 10% done.
+            Get<TextBox>(pay, "btnPrj").Text = "مشروع الدفعات";
+            for (int i = 1; i <= 7; i++) Get<TextBox>(pay, "txtAccID" + i).Text = "ppa" + i;
+            Get<TextBox>(pay, "txtPrjVal").Text = "100000";
+            Get<TextBox>(pay, "txtCurentPrev").Text = "10";
+            Click(pay, "btnSave");
+            string doc = pay.txtDoc.Text;
+            Assert.Equal("مرحل", Sql($"SELECT Post FROM PrjPayment_tb WHERE Doc = '{doc}'"));
+            decimal debit = Convert.ToDecimal(Sql($"SELECT sum(Debit) FROM AccEntrace WHERE Doc = '{doc}'"));
+            Assert.True(debit > 0);
+            Assert.Equal(debit, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}'")));
+
+            Click(pay, "btnfirstest");
+            Click(pay, "btnLastest");
+            Assert.Equal(doc, pay.txtDoc.Text);
+            Assert.Equal("مشروع الدفعات", Get<TextBox>(pay, "btnPrj").Text);
+
+            Click(pay, "btnEdit");
+            Get<TextBox>(pay, "txtCurentPrev").Text = "20";
+            Click(pay, "btnSave");
+            decimal debit2 = Convert.ToDecimal(Sql($"SELECT sum(Debit) FROM AccEntrace WHERE Doc = '{doc}'"));
+            Assert.Equal(2 * debit, debit2, 1);   // twice the completion, to the cent's rounding
+            Assert.Equal(debit2, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}'")));
+
+            Click(pay, "btnDelete");
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM PrjPayment_tb WHERE Doc = '{doc}'"));
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}'"));
+            pay.Close();
+        }
+    }
+}
