@@ -114,6 +114,10 @@ CREATE TABLE PrjPaymentOption_tb (
     ConsPerceSet text, superPerceSet text, AllconsPerecSet text, Orgin text, TaxType text, CostID text, PayReport text
 );
 
+-- The overheads distribution's accounts (getOutlatOption / UpdateUotlaySetting), one row.
+CREATE TABLE OutlaySetting_tb (MangeOutlayAccID text, PrjOutlayAccID text, costID text);
+INSERT INTO OutlaySetting_tb DEFAULT VALUES;
+
 -- ===== Project cards =====
 
 CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
@@ -1108,4 +1112,52 @@ LANGUAGE sql AS $$
     ON CONFLICT (DelyBookNo) DO UPDATE SET Document = $2, TaxID = $3, IncludeTax = coalesce($4, false),
         Consut = coalesce($5, false), Kafala = $6, ConsPerceSet = $7, superPerceSet = $8, AllconsPerecSet = $9,
         Orgin = $10, TaxType = $11, CostID = $12, PayReport = $13
+$$;
+
+-- ===== Distributing overheads to projects =====
+
+-- 0 overheads account, 1 its name, 2 the projects' overheads account, 3 its name, 4 cost centre, 5 its name.
+CREATE FUNCTION getOutlatOption() RETURNS TABLE(MangeOutlayAccID text, MangeName text, PrjOutlayAccID text, PrjName text,
+    costID text, CostName text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.MangeOutlayAccID, a.AccName, o.PrjOutlayAccID, b.AccName, o.costID, c.CostName
+    FROM OutlaySetting_tb o
+    LEFT JOIN AccountTree_tb a ON a.AccID = o.MangeOutlayAccID
+    LEFT JOIN AccountTree_tb b ON b.AccID = o.PrjOutlayAccID
+    LEFT JOIN Cost_tb c ON c.CostID = o.costID
+    LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateUotlaySetting(MangeOutlayAccID text DEFAULT NULL, PrjOutlayAccID text DEFAULT NULL, costID text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$ UPDATE OutlaySetting_tb SET MangeOutlayAccID = $1, PrjOutlayAccID = $2, costID = $3 $$;
+
+-- The entry that moves the overheads of the period (the balance of MangeOutlayAccID from date1 to
+-- date2, on cost centre costID when given) to the projects, in proportion to each project's costs
+-- (the debits its journal lines carry) in the period: one debit line on PrjOutlayAccID per project
+-- and the credit of the whole on the overheads account. Columns as the generated entry's lines:
+-- 0 debit, 1 credit, 2 account, 3 its name, 4 details, 5 cost centre, 6 its name, 7 project.
+CREATE FUNCTION InsertPrjOutlay(MangeOutlayAccID text DEFAULT NULL, PrjOutlayAccID text DEFAULT NULL, costID text DEFAULT NULL,
+    Deteles text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "مركز الكلفة" text, "اسم المركز" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    WITH total AS (
+        SELECT coalesce(sum(Debit - Credit), 0) AS amt FROM AccEntrace
+        WHERE AccID = $1 AND AccDate BETWEEN $5 AND $6 AND coalesce(InRecycle, 'no') <> 'yes'
+          AND (coalesce($3, '') = '' OR CostID = $3)),
+    costs AS (
+        SELECT Project, sum(Debit) AS c FROM AccEntrace
+        WHERE coalesce(Project, '') <> '' AND AccDate BETWEEN $5 AND $6 AND coalesce(InRecycle, 'no') <> 'yes'
+          AND AccID IS DISTINCT FROM $2 AND Debit > 0
+        GROUP BY Project),
+    shares AS (
+        SELECT c.Project, round(t.amt * c.c / sum(c.c) OVER (), 2) AS amt
+        FROM costs c, total t WHERE t.amt > 0)
+    SELECT s.amt, 0::numeric, $2, a.AccName, $4, NULL::text, NULL::text, s.Project
+    FROM shares s LEFT JOIN AccountTree_tb a ON a.AccID = $2 WHERE s.amt <> 0
+    UNION ALL
+    SELECT 0, sum(s.amt), $1, (SELECT AccName FROM AccountTree_tb WHERE AccID = $1), $4, nullif($3, ''),
+        (SELECT CostName FROM Cost_tb WHERE CostID = $3), NULL
+    FROM shares s HAVING sum(s.amt) <> 0
 $$;
