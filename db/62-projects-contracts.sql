@@ -118,6 +118,19 @@ CREATE TABLE PrjPaymentOption_tb (
 CREATE TABLE OutlaySetting_tb (MangeOutlayAccID text, PrjOutlayAccID text, costID text);
 INSERT INTO OutlaySetting_tb DEFAULT VALUES;
 
+-- Tax invoices to the project owner (frmOwnerInv), their lines and settings.
+CREATE TABLE OwnerInv_tb (
+    SaleID integer PRIMARY KEY,
+    SaleNo integer, SaleDate date, CompDate date, StageNo text, Project text, AccID text, SubTotal numeric, Tax numeric,
+    Total numeric, chkTax boolean DEFAULT false, PayDown numeric, OurRef text, YouRef text
+);
+CREATE TABLE OwnerInvDet_tb (SaleID integer, SaleNo integer, Description text, Description1 text, Description2 text, Amount numeric);
+CREATE TABLE OwnerInvOption_tb (
+    ChkSerial boolean DEFAULT false, chk1 boolean DEFAULT false, chk2 boolean DEFAULT false, chkEn boolean DEFAULT false,
+    Report text DEFAULT '', Detels1 text, Detels2 text, TaxPersent text DEFAULT '15'
+);
+INSERT INTO OwnerInvOption_tb DEFAULT VALUES;
+
 -- ===== Project cards =====
 
 CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
@@ -1161,3 +1174,81 @@ LANGUAGE sql STABLE AS $$
         (SELECT CostName FROM Cost_tb WHERE CostID = $3), NULL
     FROM shares s HAVING sum(s.amt) <> 0
 $$;
+
+-- ===== Tax invoices to the project owner =====
+
+-- The invoices in order: 0 id, 1 number, 2 date, 3 completion date, 4 stage, 5 project, 6 owner's
+-- account, 7 its name, 8 subtotal, 9 tax, 10 total, 11 without tax, 12 advance payment, 13 our
+-- reference, 14 your reference.
+CREATE FUNCTION get_last_OwnerInv_no()
+RETURNS TABLE(SaleID integer, SaleNo integer, SaleDate date, CompDate date, StageNo text, Project text, AccID text,
+    AccName text, SubTotal numeric, Tax numeric, Total numeric, chkTax boolean, PayDown numeric, OurRef text, YouRef text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.SaleID, o.SaleNo, o.SaleDate, o.CompDate, o.StageNo, o.Project, o.AccID, a.AccName, o.SubTotal, o.Tax, o.Total,
+        coalesce(o.chkTax, false), o.PayDown, o.OurRef, o.YouRef
+    FROM OwnerInv_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.AccID ORDER BY o.SaleID
+$$;
+
+CREATE FUNCTION get_last_OwnerInv_ID() RETURNS TABLE(SaleID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(SaleID), 0) + 1 FROM OwnerInv_tb $$;
+
+-- The next invoice number: of the project's invoices when numbered by project (chkSerial), else of all.
+CREATE FUNCTION get_last_OwnerInv_number(Project text DEFAULT NULL, chkSerial boolean DEFAULT NULL) RETURNS TABLE(SaleNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(SaleNo), 0) + 1 FROM OwnerInv_tb WHERE NOT coalesce($2, false) OR Project = $1
+$$;
+
+CREATE FUNCTION Add_Owner_no(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerInv_tb (SaleID) VALUES ($1) ON CONFLICT DO NOTHING $$;
+
+CREATE FUNCTION UpdateOwnerInvNo(SaleID integer DEFAULT NULL, SaleNo integer DEFAULT NULL, SaleDate date DEFAULT NULL,
+    CompDate date DEFAULT NULL, StageNo text DEFAULT NULL, Project text DEFAULT NULL, AccID text DEFAULT NULL,
+    SubTotal numeric DEFAULT NULL, Tax numeric DEFAULT NULL, Total numeric DEFAULT NULL, chkTax boolean DEFAULT NULL,
+    PayDown numeric DEFAULT NULL, OurRef text DEFAULT NULL, YouRef text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerInv_tb SET SaleNo = $2, SaleDate = $3, CompDate = $4, StageNo = $5, Project = $6, AccID = $7, SubTotal = $8,
+        Tax = $9, Total = $10, chkTax = coalesce($11, false), PayDown = $12, OurRef = $13, YouRef = $14
+    WHERE SaleID = $1
+$$;
+
+-- An invoice's lines (as the grid's text): 0 line number, 1..3 descriptions, 4 amount.
+CREATE FUNCTION get_last_OwnerInv_deteles(ID text DEFAULT NULL)
+RETURNS TABLE("م" text, "البيان" text, "البيان 1" text, "البيان 2" text, "المبلغ" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY ctid))::text, Description, Description1, Description2, trim_scale(Amount)::text
+    FROM OwnerInvDet_tb WHERE SaleID::text = $1 ORDER BY ctid
+$$;
+
+CREATE FUNCTION Delete_OwnerInv_update(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM OwnerInvDet_tb WHERE SaleID = $1 $$;
+
+CREATE FUNCTION AddOwnerInvDetales(SaleID integer DEFAULT NULL, SaleNo integer DEFAULT NULL, Description text DEFAULT NULL,
+    Description1 text DEFAULT NULL, Description2 text DEFAULT NULL, Amount numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerInvDet_tb VALUES ($1, $2, $3, $4, $5, $6) $$;
+
+CREATE FUNCTION DeleteOwnerInv(SaleID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM OwnerInvDet_tb WHERE SaleID = $1;
+    DELETE FROM OwnerInv_tb WHERE SaleID = $1;
+$$;
+
+-- 0 numbered by project, 1..2 print switches, 3 English, 4 report, 5..6 fixed details, 7 tax %.
+CREATE FUNCTION getOwnerInvOption() RETURNS TABLE(ChkSerial boolean, chk1 boolean, chk2 boolean, chkEn boolean, Report text,
+    Detels1 text, Detels2 text, TaxPersent text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(ChkSerial, false), coalesce(chk1, false), coalesce(chk2, false), coalesce(chkEn, false), Report, Detels1,
+        Detels2, TaxPersent
+    FROM OwnerInvOption_tb LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateOnerInvOption(ChkSerial boolean DEFAULT NULL, chk1 boolean DEFAULT NULL, Report text DEFAULT NULL,
+    chk2 boolean DEFAULT NULL, chkEn boolean DEFAULT NULL, Detels1 text DEFAULT NULL, Detels2 text DEFAULT NULL,
+    TaxPersent text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerInvOption_tb SET ChkSerial = coalesce($1, false), chk1 = coalesce($2, false), Report = $3,
+        chk2 = coalesce($4, false), chkEn = coalesce($5, false), Detels1 = $6, Detels2 = $7, TaxPersent = $8
+$$;
+
+-- A project's details for printing: 0 owner, 1 address, 2 end date.
+CREATE FUNCTION getPrjDelToPrint(prj text DEFAULT NULL) RETURNS TABLE(Owner text, Address text, EndDate date)
+LANGUAGE sql STABLE AS $$ SELECT Owner, Address, EndDate FROM Project_gen_tb WHERE ProjectName = $1 ORDER BY ProjectID LIMIT 1 $$;

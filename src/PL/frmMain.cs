@@ -124,6 +124,7 @@ namespace ALTENIX.PL
             بطاقاتالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmAddNewPrjGen()); };
             توزيعالمصاريفعلىالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmInsertPrjOutlay()); };
             جدولمراكزالكلفةToolStripMenuItem.Click += delegate { open(Account.frmCoastList.get_c_balance); };
+            toolStripMenuItem105.Click += delegate { open(new Stock.frmOwnerInv()); };
             toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };
             toolStripMenuItem132.Click += delegate { if (OwnerExtractNo == null || OwnerExtractNo.IsDisposed) OwnerExtractNo = new OwnerExtract.frmOwnerExtractNo(); open(OwnerExtractNo); };
             عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
