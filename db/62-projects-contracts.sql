@@ -114,6 +114,23 @@ CREATE TABLE PrjPaymentOption_tb (
     ConsPerceSet text, superPerceSet text, AllconsPerecSet text, Orgin text, TaxType text, CostID text, PayReport text
 );
 
+-- The overheads distribution's accounts (getOutlatOption / UpdateUotlaySetting), one row.
+CREATE TABLE OutlaySetting_tb (MangeOutlayAccID text, PrjOutlayAccID text, costID text);
+INSERT INTO OutlaySetting_tb DEFAULT VALUES;
+
+-- Tax invoices to the project owner (frmOwnerInv), their lines and settings.
+CREATE TABLE OwnerInv_tb (
+    SaleID integer PRIMARY KEY,
+    SaleNo integer, SaleDate date, CompDate date, StageNo text, Project text, AccID text, SubTotal numeric, Tax numeric,
+    Total numeric, chkTax boolean DEFAULT false, PayDown numeric, OurRef text, YouRef text
+);
+CREATE TABLE OwnerInvDet_tb (SaleID integer, SaleNo integer, Description text, Description1 text, Description2 text, Amount numeric);
+CREATE TABLE OwnerInvOption_tb (
+    ChkSerial boolean DEFAULT false, chk1 boolean DEFAULT false, chk2 boolean DEFAULT false, chkEn boolean DEFAULT false,
+    Report text DEFAULT '', Detels1 text, Detels2 text, TaxPersent text DEFAULT '15'
+);
+INSERT INTO OwnerInvOption_tb DEFAULT VALUES;
+
 -- ===== Project cards =====
 
 CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
@@ -1109,3 +1126,129 @@ LANGUAGE sql AS $$
         Consut = coalesce($5, false), Kafala = $6, ConsPerceSet = $7, superPerceSet = $8, AllconsPerecSet = $9,
         Orgin = $10, TaxType = $11, CostID = $12, PayReport = $13
 $$;
+
+-- ===== Distributing overheads to projects =====
+
+-- 0 overheads account, 1 its name, 2 the projects' overheads account, 3 its name, 4 cost centre, 5 its name.
+CREATE FUNCTION getOutlatOption() RETURNS TABLE(MangeOutlayAccID text, MangeName text, PrjOutlayAccID text, PrjName text,
+    costID text, CostName text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.MangeOutlayAccID, a.AccName, o.PrjOutlayAccID, b.AccName, o.costID, c.CostName
+    FROM OutlaySetting_tb o
+    LEFT JOIN AccountTree_tb a ON a.AccID = o.MangeOutlayAccID
+    LEFT JOIN AccountTree_tb b ON b.AccID = o.PrjOutlayAccID
+    LEFT JOIN Cost_tb c ON c.CostID = o.costID
+    LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateUotlaySetting(MangeOutlayAccID text DEFAULT NULL, PrjOutlayAccID text DEFAULT NULL, costID text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$ UPDATE OutlaySetting_tb SET MangeOutlayAccID = $1, PrjOutlayAccID = $2, costID = $3 $$;
+
+-- The entry that moves the overheads of the period (the balance of MangeOutlayAccID from date1 to
+-- date2, on cost centre costID when given) to the projects, in proportion to each project's costs
+-- (the debits its journal lines carry) in the period: one debit line on PrjOutlayAccID per project
+-- and the credit of the whole on the overheads account. Columns as the generated entry's lines:
+-- 0 debit, 1 credit, 2 account, 3 its name, 4 details, 5 cost centre, 6 its name, 7 project.
+CREATE FUNCTION InsertPrjOutlay(MangeOutlayAccID text DEFAULT NULL, PrjOutlayAccID text DEFAULT NULL, costID text DEFAULT NULL,
+    Deteles text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "مركز الكلفة" text, "اسم المركز" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    WITH total AS (
+        SELECT coalesce(sum(Debit - Credit), 0) AS amt FROM AccEntrace
+        WHERE AccID = $1 AND AccDate BETWEEN $5 AND $6 AND coalesce(InRecycle, 'no') <> 'yes'
+          AND (coalesce($3, '') = '' OR CostID = $3)),
+    costs AS (
+        SELECT Project, sum(Debit) AS c FROM AccEntrace
+        WHERE coalesce(Project, '') <> '' AND AccDate BETWEEN $5 AND $6 AND coalesce(InRecycle, 'no') <> 'yes'
+          AND AccID IS DISTINCT FROM $2 AND Debit > 0
+        GROUP BY Project),
+    shares AS (
+        SELECT c.Project, round(t.amt * c.c / sum(c.c) OVER (), 2) AS amt
+        FROM costs c, total t WHERE t.amt > 0)
+    SELECT s.amt, 0::numeric, $2, a.AccName, $4, NULL::text, NULL::text, s.Project
+    FROM shares s LEFT JOIN AccountTree_tb a ON a.AccID = $2 WHERE s.amt <> 0
+    UNION ALL
+    SELECT 0, sum(s.amt), $1, (SELECT AccName FROM AccountTree_tb WHERE AccID = $1), $4, nullif($3, ''),
+        (SELECT CostName FROM Cost_tb WHERE CostID = $3), NULL
+    FROM shares s HAVING sum(s.amt) <> 0
+$$;
+
+-- ===== Tax invoices to the project owner =====
+
+-- The invoices in order: 0 id, 1 number, 2 date, 3 completion date, 4 stage, 5 project, 6 owner's
+-- account, 7 its name, 8 subtotal, 9 tax, 10 total, 11 without tax, 12 advance payment, 13 our
+-- reference, 14 your reference.
+CREATE FUNCTION get_last_OwnerInv_no()
+RETURNS TABLE(SaleID integer, SaleNo integer, SaleDate date, CompDate date, StageNo text, Project text, AccID text,
+    AccName text, SubTotal numeric, Tax numeric, Total numeric, chkTax boolean, PayDown numeric, OurRef text, YouRef text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.SaleID, o.SaleNo, o.SaleDate, o.CompDate, o.StageNo, o.Project, o.AccID, a.AccName, o.SubTotal, o.Tax, o.Total,
+        coalesce(o.chkTax, false), o.PayDown, o.OurRef, o.YouRef
+    FROM OwnerInv_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.AccID ORDER BY o.SaleID
+$$;
+
+CREATE FUNCTION get_last_OwnerInv_ID() RETURNS TABLE(SaleID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(SaleID), 0) + 1 FROM OwnerInv_tb $$;
+
+-- The next invoice number: of the project's invoices when numbered by project (chkSerial), else of all.
+CREATE FUNCTION get_last_OwnerInv_number(Project text DEFAULT NULL, chkSerial boolean DEFAULT NULL) RETURNS TABLE(SaleNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(SaleNo), 0) + 1 FROM OwnerInv_tb WHERE NOT coalesce($2, false) OR Project = $1
+$$;
+
+CREATE FUNCTION Add_Owner_no(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerInv_tb (SaleID) VALUES ($1) ON CONFLICT DO NOTHING $$;
+
+CREATE FUNCTION UpdateOwnerInvNo(SaleID integer DEFAULT NULL, SaleNo integer DEFAULT NULL, SaleDate date DEFAULT NULL,
+    CompDate date DEFAULT NULL, StageNo text DEFAULT NULL, Project text DEFAULT NULL, AccID text DEFAULT NULL,
+    SubTotal numeric DEFAULT NULL, Tax numeric DEFAULT NULL, Total numeric DEFAULT NULL, chkTax boolean DEFAULT NULL,
+    PayDown numeric DEFAULT NULL, OurRef text DEFAULT NULL, YouRef text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerInv_tb SET SaleNo = $2, SaleDate = $3, CompDate = $4, StageNo = $5, Project = $6, AccID = $7, SubTotal = $8,
+        Tax = $9, Total = $10, chkTax = coalesce($11, false), PayDown = $12, OurRef = $13, YouRef = $14
+    WHERE SaleID = $1
+$$;
+
+-- An invoice's lines (as the grid's text): 0 line number, 1..3 descriptions, 4 amount.
+CREATE FUNCTION get_last_OwnerInv_deteles(ID text DEFAULT NULL)
+RETURNS TABLE("م" text, "البيان" text, "البيان 1" text, "البيان 2" text, "المبلغ" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY ctid))::text, Description, Description1, Description2, trim_scale(Amount)::text
+    FROM OwnerInvDet_tb WHERE SaleID::text = $1 ORDER BY ctid
+$$;
+
+CREATE FUNCTION Delete_OwnerInv_update(ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM OwnerInvDet_tb WHERE SaleID = $1 $$;
+
+CREATE FUNCTION AddOwnerInvDetales(SaleID integer DEFAULT NULL, SaleNo integer DEFAULT NULL, Description text DEFAULT NULL,
+    Description1 text DEFAULT NULL, Description2 text DEFAULT NULL, Amount numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerInvDet_tb VALUES ($1, $2, $3, $4, $5, $6) $$;
+
+CREATE FUNCTION DeleteOwnerInv(SaleID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM OwnerInvDet_tb WHERE SaleID = $1;
+    DELETE FROM OwnerInv_tb WHERE SaleID = $1;
+$$;
+
+-- 0 numbered by project, 1..2 print switches, 3 English, 4 report, 5..6 fixed details, 7 tax %.
+CREATE FUNCTION getOwnerInvOption() RETURNS TABLE(ChkSerial boolean, chk1 boolean, chk2 boolean, chkEn boolean, Report text,
+    Detels1 text, Detels2 text, TaxPersent text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(ChkSerial, false), coalesce(chk1, false), coalesce(chk2, false), coalesce(chkEn, false), Report, Detels1,
+        Detels2, TaxPersent
+    FROM OwnerInvOption_tb LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateOnerInvOption(ChkSerial boolean DEFAULT NULL, chk1 boolean DEFAULT NULL, Report text DEFAULT NULL,
+    chk2 boolean DEFAULT NULL, chkEn boolean DEFAULT NULL, Detels1 text DEFAULT NULL, Detels2 text DEFAULT NULL,
+    TaxPersent text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerInvOption_tb SET ChkSerial = coalesce($1, false), chk1 = coalesce($2, false), Report = $3,
+        chk2 = coalesce($4, false), chkEn = coalesce($5, false), Detels1 = $6, Detels2 = $7, TaxPersent = $8
+$$;
+
+-- A project's details for printing: 0 owner, 1 address, 2 end date.
+CREATE FUNCTION getPrjDelToPrint(prj text DEFAULT NULL) RETURNS TABLE(Owner text, Address text, EndDate date)
+LANGUAGE sql STABLE AS $$ SELECT Owner, Address, EndDate FROM Project_gen_tb WHERE ProjectName = $1 ORDER BY ProjectID LIMIT 1 $$;
