@@ -164,23 +164,32 @@ $$;
 -- The year's periods: Date0..Date023 the twelve months (start, end of each), Date024..Date031 the
 -- quarters, Date032..Date037 the four-month periods, Date038..Date039 the year; chkSel1..4 the kind
 -- filed by.
-CREATE FUNCTION update_tax_period(params jsonb DEFAULT NULL) RETURNS void
+CREATE FUNCTION update_tax_period(Date0 date DEFAULT NULL, Date01 date DEFAULT NULL, Date02 date DEFAULT NULL,
+    Date03 date DEFAULT NULL, Date04 date DEFAULT NULL, Date05 date DEFAULT NULL, Date06 date DEFAULT NULL,
+    Date07 date DEFAULT NULL, Date08 date DEFAULT NULL, Date09 date DEFAULT NULL, Date010 date DEFAULT NULL,
+    Date011 date DEFAULT NULL, Date012 date DEFAULT NULL, Date013 date DEFAULT NULL, Date014 date DEFAULT NULL,
+    Date015 date DEFAULT NULL, Date016 date DEFAULT NULL, Date017 date DEFAULT NULL, Date018 date DEFAULT NULL,
+    Date019 date DEFAULT NULL, Date020 date DEFAULT NULL, Date021 date DEFAULT NULL, Date022 date DEFAULT NULL,
+    Date023 date DEFAULT NULL, Date024 date DEFAULT NULL, Date025 date DEFAULT NULL, Date026 date DEFAULT NULL,
+    Date027 date DEFAULT NULL, Date028 date DEFAULT NULL, Date029 date DEFAULT NULL, Date030 date DEFAULT NULL,
+    Date031 date DEFAULT NULL, chkSel1 boolean DEFAULT NULL, chkSel2 boolean DEFAULT NULL,
+    chkSel3 boolean DEFAULT NULL, chkSel4 boolean DEFAULT NULL, Date032 date DEFAULT NULL, Date033 date DEFAULT NULL,
+    Date034 date DEFAULT NULL, Date035 date DEFAULT NULL, Date036 date DEFAULT NULL, Date037 date DEFAULT NULL,
+    Date038 date DEFAULT NULL, Date039 date DEFAULT NULL) RETURNS void
 LANGUAGE plpgsql AS $$
 DECLARE
-    d date[] := ARRAY[]::date[];
+    d date[] := ARRAY[Date0, Date01, Date02, Date03, Date04, Date05, Date06, Date07, Date08, Date09, Date010, Date011, Date012, Date013,
+        Date014, Date015, Date016, Date017, Date018, Date019, Date020, Date021, Date022, Date023, Date024, Date025, Date026, Date027,
+        Date028, Date029, Date030, Date031, Date032, Date033, Date034, Date035, Date036, Date037, Date038, Date039];
     i integer;
 BEGIN
-    FOR i IN 0..39 LOOP
-        d := d || (params ->> ('Date0' || i::text))::date;
-    END LOOP;
     DELETE FROM TaxPeriod_tb;
     FOR i IN 0..11 LOOP INSERT INTO TaxPeriod_tb VALUES (1, i + 1, d[2 * i + 1], d[2 * i + 2]); END LOOP;
     FOR i IN 0..3 LOOP INSERT INTO TaxPeriod_tb VALUES (2, i + 1, d[25 + 2 * i], d[26 + 2 * i]); END LOOP;
     FOR i IN 0..2 LOOP INSERT INTO TaxPeriod_tb VALUES (3, i + 1, d[33 + 2 * i], d[34 + 2 * i]); END LOOP;
     INSERT INTO TaxPeriod_tb VALUES (4, 1, d[39], d[40]);
     DELETE FROM TaxPeriod_tb WHERE DateFrom IS NULL OR DateTo IS NULL;
-    UPDATE TaxPeriodKind_tb SET Selected = CASE WHEN (params ->> 'chkSel2')::boolean THEN 2 WHEN (params ->> 'chkSel3')::boolean THEN 3
-        WHEN (params ->> 'chkSel4')::boolean THEN 4 ELSE 1 END;
+    UPDATE TaxPeriodKind_tb SET Selected = CASE WHEN chkSel2 THEN 2 WHEN chkSel3 THEN 3 WHEN chkSel4 THEN 4 ELSE 1 END;
 END $$;
 
 -- The periods set: 0 kind, 1 number, 2 start, 3 end, 4 the kind filed by.
