@@ -146,5 +146,21 @@ namespace ALTENIX.Tests
                 x => x.Cells[1].Value?.ToString() == "300000000000003" && x.Cells[0].Value?.ToString() == "شركة الاختبار");
             frmTaxNoList.get_TaxNoList.Close();
         }
+
+        [Fact]
+        public void TheVatPaidListsThePaymentsToTheTaxAuthority()
+        {
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('tx4', 'هيئة الزكاة والضريبة', 'حساب تفصيلي'), ('tx5', 'بنك', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            var tax = new Tax();
+            tax.Update_tax_option_in_tax_list("tx1", "15", false, true, false, false, false, "tx4", false);
+            Sql("DELETE FROM AccEntrace WHERE Doc = 'Ppaid'");
+            Sql("INSERT INTO AccEntrace (AccID, Debit, Credit, Doc, AccDate) VALUES ('tx4', 45, 0, 'Ppaid', '2025-05-20'), ('tx5', 0, 45, 'Ppaid', '2025-05-20')");
+            var paid = frmTaxInPaied.get_Tax;
+            paid.chkSp.Checked = true;
+            DataTable r = tax.Tax_returnPaied(new DateTime(2025, 5, 1), new DateTime(2025, 5, 31), "", "", DateTime.Now, "tx1", "15", "", "", "",
+                "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false);
+            Assert.Equal("Ppaid tx5 45", string.Join(",", r.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]}")));
+            tax.Update_tax_option_in_tax_list("tx1", "15", false, true, false, false, false, "", false);
+        }
     }
 }
