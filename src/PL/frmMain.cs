@@ -86,6 +86,7 @@ namespace ALTENIX.PL
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
             StockReportsMenu();
+            FinalAccountsMenu();
             SalesInvoiceMenu();
             ProductionMenu();
             TaxSalaryMenu();

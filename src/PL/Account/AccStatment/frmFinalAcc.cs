@@ -8,7 +8,7 @@ namespace ALTENIX.PL.Account.AccStatment
     /// The final accounts' period: the whole period (rdbAllDuty) or up to DtpSpFrom
     /// (rdbSelectedDuty, read by BL.AccFinal and BL.StockStatment through get_wizard).
     /// </summary>
-    public class frmFinalAcc : Form
+    public partial class frmFinalAcc : Form
     {
         public static frmFinalAcc frm;
 
