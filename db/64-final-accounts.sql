@@ -420,3 +420,109 @@ $$;
 
 CREATE FUNCTION Delete_prvSheet(ID integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ DELETE FROM PrevSheet_tb WHERE ID = $1; DELETE FROM PrevSheetSummery_tb WHERE ID = $1 $$;
+
+-- ===== The new year and the opening entry brought from the previous year =====
+
+-- The balance sheet's lines of the closing (final account ID), summed per account, as the opening
+-- entry's lines: 0 account, 1 debit, 2 credit, 3 cost centre, 4 project, 5 currency, 6 its rate,
+-- 7 debit and 8 credit in it.
+CREATE FUNCTION finals_open_ent(id text)
+    RETURNS TABLE("AccID" text, "Debit" numeric, "Credit" numeric, "CostID" text, "Project" text, "CurrencyID" text,
+                  "CurrenctEq" text, "DebitCurrency" text, "CreditCurrency" text)
+LANGUAGE sql STABLE AS $$
+    SELECT x.AccID, CASE WHEN x.bal > 0 THEN x.bal ELSE 0 END, CASE WHEN x.bal < 0 THEN -x.bal ELSE 0 END,
+           NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text
+    FROM (SELECT f.AccID, sum(f.Balance) AS bal, min(f.ID) AS ord FROM AccFinal_tb f
+          WHERE f.FinalID::text = $1 AND coalesce(f.AccID, '') <> '' GROUP BY f.AccID) x
+    WHERE x.bal <> 0 ORDER BY x.ord
+$$;
+
+CREATE FUNCTION Fill_final1_new_year(ID text DEFAULT NULL, "date" date DEFAULT NULL, Select_coust text DEFAULT NULL,
+    ManualPrice boolean DEFAULT NULL)
+    RETURNS TABLE("AccID" text, "Debit" numeric, "Credit" numeric, "CostID" text, "Project" text, "CurrencyID" text,
+                  "CurrenctEq" text, "DebitCurrency" text, "CreditCurrency" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM finals_open_ent($1) $$;
+
+-- The opening entry's grid (frmOpenEntry) from the balance sheet's lines of the closing: 0 row, 1 debit,
+-- 2 credit, 3 account, 4 name, 5 details, 6 document, 7-8 cost centre, 9 project, 10-19 item columns
+-- (empty), 20-23 currency.
+CREATE TYPE OpenEntGrid_t AS ("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "المستند" text, "رمز مركز الكلفة" text, "اسم مركز الكلفة" text, "المشروع" text, "رمز المادة" text, "اسم المادة" text,
+    "الوحدة" text, "الكمية" text, "الكمية 2" text, "الكمية 3" text, "السعر" text, "الاجمالي" text, "الرف" text,
+    "المستودع" text, "العملة" text, "سعر التعادل" text, "مدين بالعملة" text, "دائن بالعملة" text);
+
+CREATE FUNCTION finals_open_ent_grid(id text) RETURNS SETOF OpenEntGrid_t
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER ())::text, nullif(o."Debit", 0)::text, nullif(o."Credit", 0)::text, o."AccID", a.AccName,
+           'الأرصدة الافتتاحية', 'القيد الافتتاحي', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL,
+           NULL, NULL, NULL, NULL, NULL
+    FROM finals_open_ent($1) o LEFT JOIN AccountTree_tb a ON a.AccID = o."AccID"
+$$;
+
+CREATE FUNCTION get_open_ent_in_OpenEnt(ID text DEFAULT NULL, "date" date DEFAULT NULL, Select_coust text DEFAULT NULL,
+    ManualPrice boolean DEFAULT NULL) RETURNS SETOF OpenEntGrid_t
+LANGUAGE sql STABLE AS $$ SELECT * FROM finals_open_ent_grid($1) $$;
+
+CREATE FUNCTION get_open_ent_in_AccFinal(ID text DEFAULT NULL, "date" date DEFAULT NULL, Select_coust text DEFAULT NULL,
+    ManualPrice boolean DEFAULT NULL, CostID text DEFAULT NULL) RETURNS SETOF OpenEntGrid_t
+LANGUAGE sql STABLE AS $$ SELECT * FROM finals_open_ent_grid($1) $$;
+
+-- The items in stock at "date" with their cost by the method Select_coust, as the opening stock's lines
+-- (add_open_stock_deteles): 0 item, 1 unit, 2 store, 3-5 quantities in units 1..3, 6 price, 7 shelf,
+-- 8 expiry date, 9 serial number, 10 cost centre; per store.
+CREATE FUNCTION get_inventory_for_new_Year(Select_coust text DEFAULT NULL, "date" date DEFAULT NULL)
+    RETURNS TABLE("PrdID" text, "Unit" text, "Stor" text, "Qty1" numeric, "Qty2" numeric, "Qty3" numeric, "Price" numeric,
+                  "Rak" text, "PrdExpiryDate" text, "SerialNumber" text, "CostID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT q.PrdID, '1', q.Stor, q.Qty, 0::numeric, 0::numeric, s.Cost, NULL, NULL, NULL, NULL
+    FROM (SELECT l.PrdID, l.Stor, sum(l.QtyIn1 - l.QtyOut1) AS Qty FROM StockLine_v l
+          WHERE ($2 IS NULL OR l.AccDate <= $2) GROUP BY l.PrdID, l.Stor) q
+    JOIN finals_stock($2, $1, NULL) s ON s.PrdID = q.PrdID
+    WHERE q.Qty > 0 ORDER BY q.PrdID, q.Stor
+$$;
+
+-- The same items in the opening stock's grid (get_stock_open_detels' columns).
+CREATE FUNCTION finals_open_inv(sel text, upto date)
+    RETURNS TABLE("م" bigint, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "المستودع" text, "ملاحظات" text,
+    "تاريخ انتهاء الصلاحية" text, "الرقم التسلسلي" text, "رمز مركز الكلفة" text, "اسم مركز الكلفة" text, "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT row_number() OVER (), i."PrdID", p.ProductName, p.Unit1, i."Qty1"::text, NULL, NULL, i."Price"::text,
+           round(i."Qty1" * i."Price", 2)::text, NULL, i."Stor", 'الأرصدة الافتتاحية', NULL, NULL, NULL, NULL, p.PartNamber
+    FROM get_inventory_for_new_Year($1, $2) i LEFT JOIN Product_tb p ON p.ProductCode = i."PrdID"
+$$;
+
+CREATE FUNCTION get_inventory_In_openInv(Select_coust text DEFAULT NULL, "date" date DEFAULT NULL)
+    RETURNS TABLE("م" bigint, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "المستودع" text, "ملاحظات" text,
+    "تاريخ انتهاء الصلاحية" text, "الرقم التسلسلي" text, "رمز مركز الكلفة" text, "اسم مركز الكلفة" text, "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM finals_open_inv($1, $2) $$;
+
+CREATE FUNCTION get_inventory_In_AccFinal(Select_coust text DEFAULT NULL, "date" date DEFAULT NULL, CostID text DEFAULT NULL)
+    RETURNS TABLE("م" bigint, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "المستودع" text, "ملاحظات" text,
+    "تاريخ انتهاء الصلاحية" text, "الرقم التسلسلي" text, "رمز مركز الكلفة" text, "اسم مركز الكلفة" text, "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM finals_open_inv($1, $2) $$;
+
+CREATE FUNCTION get_inventory_new_year(Select_coust text DEFAULT NULL, "date" date DEFAULT NULL, AccDate date DEFAULT NULL)
+    RETURNS TABLE("PrdID" text, "Unit" text, "Stor" text, "Qty1" numeric, "Qty2" numeric, "Qty3" numeric, "Price" numeric,
+                  "Rak" text, "PrdExpiryDate" text, "SerialNumber" text, "CostID" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM get_inventory_for_new_Year($1, $2) $$;
+
+-- The cheques still open at "date" (received or issued, not collected), carried into the new year
+-- (openEntDate): 0 account, 1 cheque number, 2 cheque date, 3 debit, 4 credit, 5 bank, 6 state.
+CREATE FUNCTION get_chq_for_new_year("date" date DEFAULT NULL, openEntDate date DEFAULT NULL)
+    RETURNS TABLE("AccID" text, "ChequeNO" text, "ChequeDate" date, "Debit" numeric, "Credit" numeric, "CastBank" text, "chequeState" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.AccID, e.ChequeNO, e.ChequeDate, e.Debit, e.Credit, e.CastBank, e.chequeState FROM AccEntrace e
+    WHERE coalesce(e.InRecycle, 'no') <> 'yes' AND e.IsChecque = 'yes' AND coalesce(e.chequeState, '') <> 'حصّل'
+      AND ($1 IS NULL OR e.AccDate <= $1) ORDER BY e.ChequeDate, e.AccEntraceID
+$$;
+
+CREATE FUNCTION get_chq_In_AccFinal("date" date DEFAULT NULL, openEntDate date DEFAULT NULL)
+    RETURNS TABLE("AccID" text, "ChequeNO" text, "ChequeDate" date, "Debit" numeric, "Credit" numeric, "CastBank" text, "chequeState" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM get_chq_for_new_year($1, $2) $$;
+
+-- The attachments copied into the new year's shared folder: 0 number, 1 file name.
+CREATE FUNCTION get_attach_new_year() RETURNS TABLE("ID" integer, "Path" text)
+LANGUAGE sql STABLE AS $$ SELECT ID, Path FROM Attach_tb WHERE coalesce(Path, '') <> '' ORDER BY ID $$;
