@@ -526,3 +526,53 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM get_chq_for_new_year($1, $2) $$;
 -- The attachments copied into the new year's shared folder: 0 number, 1 file name.
 CREATE FUNCTION get_attach_new_year() RETURNS TABLE("ID" integer, "Path" text)
 LANGUAGE sql STABLE AS $$ SELECT ID, Path FROM Attach_tb WHERE coalesce(Path, '') <> '' ORDER BY ID $$;
+
+-- ===== The new year's file: emptied of the year's documents, opened with the balances carried =====
+
+-- The opening entry's header (one row; its lines are the AccEntrace rows of Doc 'القيد الافتتاحي'),
+-- as the opening stock's (45-stock-cards.sql): 0 id, 1 date, 2 remarks, 3 state.
+CREATE TABLE OpenEnt_tb (ID integer PRIMARY KEY DEFAULT 1, AccDate date, Remarks text DEFAULT '', Post text DEFAULT 'غير مرحل');
+INSERT INTO OpenEnt_tb DEFAULT VALUES;
+
+CREATE FUNCTION get_open_ent_no() RETURNS TABLE("ID" integer, "التاريخ" text, "ملاحظات" text, "الحالة" text)
+LANGUAGE sql STABLE AS $$ SELECT ID, to_char(AccDate, 'DD/MM/YYYY'), Remarks, Post FROM OpenEnt_tb ORDER BY ID LIMIT 1 $$;
+
+CREATE FUNCTION update_open_ent("Date" date DEFAULT NULL, Remarks text DEFAULT NULL, Post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OpenEnt_tb SET AccDate = $1, Remarks = $2, Post = $3 $$;
+
+-- The lines of document Doc keep the journal-voucher operation and who wrote them.
+CREATE FUNCTION updateJournalOP(Doc text DEFAULT NULL, currentJournalVocherOP integer DEFAULT NULL, userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET JournalVocherOP = $2, EditDate = current_date, EditTime = localtime, EditUser = $3 WHERE Doc = $1
+$$;
+
+-- Empties the new year's file of the closed year's documents: every journal line but the cheques
+-- still open (add_openCheckNewYear carries them), the documents' headers, the closing.
+CREATE FUNCTION delete_all() RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE t text;
+BEGIN
+    DELETE FROM AccEntrace WHERE NOT (coalesce(IsChecque, 'no') = 'yes' AND coalesce(chequeState, '') <> 'حصّل'
+                                      AND coalesce(InRecycle, 'no') <> 'yes');
+    FOREACH t IN ARRAY ARRAY['Ent_tb', 'RecNot_tb', 'PayNot_tb', 'DebitNot_tb', 'CreditNot_tb', 'CrnPurchase_tb', 'CrnSales_tb',
+        'ChequeIn_tb', 'ChequeOut_tb', 'OpenChic_tb', 'Cash_tb', 'PrjPayment_tb', 'Claim_tb', 'ClaimDetail_tb', 'Sales_tb',
+        'Sreturn_tb', 'Pruch_tb', 'Preturn_tb', 'StorIn_tb', 'StorOut_tb', 'STransfer_tb', 'Prodection_tb', 'InventorySettlement_tb',
+        'ServiceVoucher_tb', 'ServiceVoucherDetail_tb', 'Dely_tb', 'DelyDetail_tb', 'DelyIn_tb', 'DelyInDetail_tb', 'Qutation_tb',
+        'QutationDetail_tb', 'SalesOrder_tb', 'SalesOrderDetail_tb', 'PurchasOrder_tb', 'PurchasOrderDetail_tb', 'PrdRequest_tb',
+        'PrdRequestDetail_tb', 'AccFinal_tb', 'ItemCost_tb'] LOOP
+        EXECUTE format('DELETE FROM %I', lower(t));
+    END LOOP;
+END $$;
+
+-- The opening cheques of the new year ("date"): one batch holding the cheques still open.
+CREATE FUNCTION add_openCheckNewYear("date" date DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM AccEntrace WHERE coalesce(IsChecque, 'no') = 'yes' AND OpenChicID IS NULL) THEN RETURN; END IF;
+    SELECT coalesce(max(ID), 0) + 1 INTO n FROM OpenChic_tb;
+    INSERT INTO OpenChic_tb (ID, VoucherNo, VoucherDate, Remarks, Doc, InRecycle, Post)
+    VALUES (n, n, $1, rtrim($2), 'شيكات البداية ' || n, 'no', 'غير مرحل');
+    UPDATE AccEntrace SET OpenChicID = n, OpenChicNo = n, Doc = 'شيكات البداية ' || n, AccDate = $1
+    WHERE coalesce(IsChecque, 'no') = 'yes' AND OpenChicID IS NULL;
+END $$;
