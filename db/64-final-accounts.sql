@@ -117,6 +117,8 @@ BEGIN
             INSERT INTO AccFinal_tb (FinalID, AccID, AccName, Balance, Kind) VALUES (3, acc, coalesce(nm, 'بضاعة أول المدة'), v, 'stock');
         END IF;
     END IF;
+    -- Booked after the results were handed on (the opening-entry import does so): handed on again.
+    IF EXISTS (SELECT 1 FROM AccFinal_tb WHERE Kind = 'final') THEN PERFORM CloseBalanceFinal(); END IF;
 END $$;
 
 -- The lines of final account id: 0 account, 1 name, 2 debit, 3 credit; asm: the accounts summed under
