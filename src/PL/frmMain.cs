@@ -87,10 +87,7 @@ namespace ALTENIX.PL
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
             StockReportsMenu();
             FinalAccountsMenu();
-            SalesInvoiceMenu();
-            ProductionMenu();
             TaxSalaryMenu();
-            SalesInvoiceMenu(); SalesReturnMenu();
             SalesInvoiceMenu(); SalesReturnMenu(); SalesDocsMenu();
             استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
             ProductionMenu(); PosMenu();
@@ -100,7 +97,6 @@ namespace ALTENIX.PL
             استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
             جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
             جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
-            StockReportsMenu();
             toolStripMenuItem111.Click += delegate { open(AllDocument.frmAllDebitNot.get_all_rec); };
             استعراضالاشعاراتالدائنةToolStripMenuItem.Click += delegate { open(AllDocument.frmAllCreditNot.get_all_rec); };
             جدولسنداتالتحريرToolStripMenuItem.Click += delegate { open(AllDocument.frmAllChicOut.get_all_rec); };
