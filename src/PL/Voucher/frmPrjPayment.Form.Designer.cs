@@ -393,42 +393,6 @@ namespace ALTENIX.PL.Voucher
             this.btnUnPostAll.Size = new System.Drawing.Size(90, 30);
             this.btnUnPostAll.Text = "الغاء ترحيل الكل";
             this.Controls.Add(this.btnUnPostAll);
-            this.rdbCont.Location = new System.Drawing.Point(792, 10);
-            this.rdbCont.Size = new System.Drawing.Size(170, 22);
-            this.rdbCont.Text = "مقاولات";
-            this.tabPage3.Controls.Add(this.rdbCont);
-            this.rdbConsut.Location = new System.Drawing.Point(614, 10);
-            this.rdbConsut.Size = new System.Drawing.Size(170, 22);
-            this.rdbConsut.Text = "استشارات";
-            this.tabPage3.Controls.Add(this.rdbConsut);
-            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "مركز الكلفة"; l.Location = new System.Drawing.Point(852, 41); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
-            this.txtCostIDSet.Location = new System.Drawing.Point(708, 38);
-            this.txtCostIDSet.Size = new System.Drawing.Size(140, 24);
-            this.tabPage3.Controls.Add(this.txtCostIDSet);
-            this.txtCostNameSet.Location = new System.Drawing.Point(560, 38);
-            this.txtCostNameSet.Size = new System.Drawing.Size(140, 24);
-            this.tabPage3.Controls.Add(this.txtCostNameSet);
-            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "نسبة الكفالة"; l.Location = new System.Drawing.Point(852, 71); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
-            this.txtKafala.Location = new System.Drawing.Point(708, 68);
-            this.txtKafala.Size = new System.Drawing.Size(140, 24);
-            this.tabPage3.Controls.Add(this.txtKafala);
-            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "نسبة الاستشاري"; l.Location = new System.Drawing.Point(590, 71); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
-            this.txtConsPerceSet.Location = new System.Drawing.Point(446, 68);
-            this.txtConsPerceSet.Size = new System.Drawing.Size(140, 24);
-            this.tabPage3.Controls.Add(this.txtConsPerceSet);
-            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "النسبة الكلية"; l.Location = new System.Drawing.Point(328, 71); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
-            this.txtAllconsPerecSet.Location = new System.Drawing.Point(184, 68);
-            this.txtAllconsPerecSet.Size = new System.Drawing.Size(140, 24);
-            this.tabPage3.Controls.Add(this.txtAllconsPerecSet);
-            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "نسبة الاشراف"; l.Location = new System.Drawing.Point(852, 101); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
-            this.txtsuperPerceSet.Location = new System.Drawing.Point(708, 98);
-            this.txtsuperPerceSet.Size = new System.Drawing.Size(140, 24);
-            this.tabPage3.Controls.Add(this.txtsuperPerceSet);
-            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "التقرير"; l.Location = new System.Drawing.Point(852, 131); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
-            this.btnSelectReport.Location = new System.Drawing.Point(598, 128);
-            this.btnSelectReport.Size = new System.Drawing.Size(250, 28);
-            this.btnSelectReport.Text = "";
-            this.tabPage3.Controls.Add(this.btnSelectReport);
             { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "رقم الدفعة"; l.Location = new System.Drawing.Point(852, 13); l.Size = new System.Drawing.Size(110, 22); this.tabPage1.Controls.Add(l); }
             this.txtEntNo.Location = new System.Drawing.Point(708, 10);
             this.txtEntNo.Size = new System.Drawing.Size(140, 24);
@@ -680,14 +644,50 @@ namespace ALTENIX.PL.Voucher
             this.txtCreditTotal1.Location = new System.Drawing.Point(446, 382);
             this.txtCreditTotal1.Size = new System.Drawing.Size(140, 24);
             this.tabPage2.Controls.Add(this.txtCreditTotal1);
+            this.rdbCont.Location = new System.Drawing.Point(792, 10);
+            this.rdbCont.Size = new System.Drawing.Size(170, 22);
+            this.rdbCont.Text = "مقاولات";
+            this.tabPage3.Controls.Add(this.rdbCont);
+            this.rdbConsut.Location = new System.Drawing.Point(614, 10);
+            this.rdbConsut.Size = new System.Drawing.Size(170, 22);
+            this.rdbConsut.Text = "استشارات";
+            this.tabPage3.Controls.Add(this.rdbConsut);
+            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "مركز الكلفة"; l.Location = new System.Drawing.Point(852, 41); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
+            this.txtCostIDSet.Location = new System.Drawing.Point(708, 38);
+            this.txtCostIDSet.Size = new System.Drawing.Size(140, 24);
+            this.tabPage3.Controls.Add(this.txtCostIDSet);
+            this.txtCostNameSet.Location = new System.Drawing.Point(560, 38);
+            this.txtCostNameSet.Size = new System.Drawing.Size(140, 24);
+            this.tabPage3.Controls.Add(this.txtCostNameSet);
+            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "نسبة الكفالة"; l.Location = new System.Drawing.Point(852, 71); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
+            this.txtKafala.Location = new System.Drawing.Point(708, 68);
+            this.txtKafala.Size = new System.Drawing.Size(140, 24);
+            this.tabPage3.Controls.Add(this.txtKafala);
+            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "نسبة الاستشاري"; l.Location = new System.Drawing.Point(590, 71); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
+            this.txtConsPerceSet.Location = new System.Drawing.Point(446, 68);
+            this.txtConsPerceSet.Size = new System.Drawing.Size(140, 24);
+            this.tabPage3.Controls.Add(this.txtConsPerceSet);
+            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "النسبة الكلية"; l.Location = new System.Drawing.Point(328, 71); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
+            this.txtAllconsPerecSet.Location = new System.Drawing.Point(184, 68);
+            this.txtAllconsPerecSet.Size = new System.Drawing.Size(140, 24);
+            this.tabPage3.Controls.Add(this.txtAllconsPerecSet);
+            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "نسبة الاشراف"; l.Location = new System.Drawing.Point(852, 101); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
+            this.txtsuperPerceSet.Location = new System.Drawing.Point(708, 98);
+            this.txtsuperPerceSet.Size = new System.Drawing.Size(140, 24);
+            this.tabPage3.Controls.Add(this.txtsuperPerceSet);
+            { System.Windows.Forms.Label l = new System.Windows.Forms.Label(); l.Text = "التقرير"; l.Location = new System.Drawing.Point(852, 131); l.Size = new System.Drawing.Size(110, 22); this.tabPage3.Controls.Add(l); }
+            this.btnSelectReport.Location = new System.Drawing.Point(598, 128);
+            this.btnSelectReport.Size = new System.Drawing.Size(250, 28);
+            this.btnSelectReport.Text = "";
+            this.tabPage3.Controls.Add(this.btnSelectReport);
             this.tabControl1.Location = new System.Drawing.Point(10, 226);
             this.tabControl1.Size = new System.Drawing.Size(980, 732);
-            this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabPage3.Text = "الاعدادات";
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabPage1.Text = "الدفعة";
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabPage2.Text = "جدول القيود";
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabPage3.Text = "الاعدادات";
             this.Controls.Add(this.tabControl1);
             this.txtBookNo.Location = new System.Drawing.Point(850, 966);
             this.txtBookNo.Size = new System.Drawing.Size(140, 24);
