@@ -1,6 +1,6 @@
 // The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, the
 // payroll journal entry (frmInsertSalaryEntry) made from the month's cards, and the salary payment
-// table (frmSalarPaySetting) filled with what the employees are owed.
+// table (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary).
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -163,6 +163,23 @@ namespace ALTENIX.Tests
                 true, false, false, false, false);
             Assert.Equal("sl1 موظف أول غياب", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[2]} {r[3]} {r[8]}")));
             sal.Delete_Salary(card);
+        }
+
+        [Fact]
+        public void TheSalaryPaymentTableIsPaidByOneVoucherForEachEmployee()
+        {
+            var pay = new ALTENIX.BL.SalaryPayCls();
+            string id = pay.get_last_SalaryPay_ID().Rows[0][0].ToString();
+            pay.Add_SalaryPay_no(id);
+            pay.Add_SalaryPayDetales(id, "sp1", "900");
+            new Gen().select_books("6", 9, "صرف رواتب", 1);
+            new ALTENIX.BL.SalaryPayCls().UpdateSalaryPayAccSet("9", id, "sp8", "رواتب الشهر", "1", "صرف رواتب", "SP/");
+            var exe = new frmExeSalary();
+            exe.Show();
+            Application.DoEvents();
+            Click(exe, "btnGenerateEntry");
+            Assert.Equal("sp1 900 0,sp8 0 900", Sql("SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace " +
+                "WHERE Doc = (SELECT max(Doc) FROM AccEntrace WHERE AccID = 'sp1' AND Doc LIKE 'SP/9/%')"));
         }
     }
 }
