@@ -162,5 +162,21 @@ namespace ALTENIX.Tests
             Assert.Equal("Ppaid tx5 45", string.Join(",", r.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]}")));
             tax.Update_tax_option_in_tax_list("tx1", "15", false, true, false, false, false, "", false);
         }
+
+        [Fact]
+        public void TheTaxAndSalaryMenusOpenTheirForms()
+        {
+            var main = frmMain.get_main;
+            main.الاقرارالضريبيToolStripMenuItem.PerformClick();
+            main.بطاقاتالدوامToolStripMenuItem.PerformClick();
+            main.جدولالأرقامالضريبيةToolStripMenuItem.PerformClick();
+            main.توليدقيدالرواتبToolStripMenuItem.PerformClick();
+            Application.DoEvents();
+            Assert.Same(frmTaxList.get_Tax, main.tax);
+            Assert.Contains(main.salaryEntrace, main.MdiChildren);
+            Assert.Contains(main.MdiChildren, f => f is frmTaxNoTable);
+            Assert.Contains(main.MdiChildren, f => f is ALTENIX.PL.Salary.frmInsertSalaryEntry);
+            foreach (Form f in main.MdiChildren) f.Close();
+        }
     }
 }
