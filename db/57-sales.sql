@@ -572,3 +572,22 @@ LANGUAGE sql STABLE AS $$
         WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
     WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
 $$;
+
+-- ===== What the delivery note, the quotation and the orders read on the way =====
+-- The project named Project, when there is one.
+CREATE FUNCTION get_project_withName(Project text DEFAULT NULL) RETURNS TABLE("ProjectName" text, "Owner" text)
+LANGUAGE sql STABLE AS $$ SELECT ProjectName, Owner FROM Project_gen_tb WHERE ProjectName = $1 $$;
+-- The project Project of owner AccID; a document with no project needs none.
+CREATE FUNCTION GetPrjAndOunerWithPrj(AccID text DEFAULT NULL, Project text DEFAULT NULL) RETURNS TABLE("ProjectName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT ProjectName FROM Project_gen_tb WHERE Owner = $1 AND ProjectName = $2
+    UNION ALL SELECT '' WHERE coalesce($2, '') = ''
+$$;
+-- The account (0 its name) whose balance with ActBalance more would pass its debit limit (a limit of 0: none).
+CREATE FUNCTION CheckDelyOutBalanceLimt(AccID text DEFAULT NULL, ActBalance text DEFAULT NULL) RETURNS TABLE("AccName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT a.AccName FROM AccountTree_tb a
+    WHERE a.AccID = $1 AND coalesce(a.DebitLimt, 0) > 0
+      AND (SELECT coalesce(sum(e.Debit - e.Credit), 0) FROM AccEntrace e
+           WHERE e.AccID = a.AccID AND coalesce(e.InRecycle, 'no') <> 'yes') + coalesce(sales_num($2), 0) > a.DebitLimt
+$$;
