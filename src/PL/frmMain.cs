@@ -87,6 +87,7 @@ namespace ALTENIX.PL
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
             StockReportsMenu();
             FinalAccountsMenu();
+            ProductionMenu();
             TaxSalaryMenu();
             SalesInvoiceMenu(); SalesReturnMenu(); SalesDocsMenu();
             استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
