@@ -359,9 +359,7 @@ CREATE FUNCTION get_last_InventorySettlement(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('InventorySettlement_tb', $1) $$;
 -- The purchase returns of a book (get_last_Preturn_no): db/58-purchases.sql.
-CREATE FUNCTION get_last_PurchasOrder_no(DelyBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('PurchasOrder_tb', $1) $$;
+-- The purchase orders of a book (get_last_PurchasOrder_no): db/58-purchases.sql.
 CREATE FUNCTION get_last_Qutation_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Qutation_tb', $1) $$;

@@ -891,3 +891,116 @@ LANGUAGE sql AS $$
         chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3, Report = EXCLUDED.Report, ChkExpiryDate = EXCLUDED.ChkExpiryDate,
         CmbDefultPrice = EXCLUDED.CmbDefultPrice, SaveStor = EXCLUDED.SaveStor, chkSn = EXCLUDED.chkSn
 $$;
+
+-- ===== Purchase order (PurchasOrder_tb; lines PurchasOrderDetail_tb, ID = the order's id) =====
+CREATE TABLE PurchasOrderOption_tb (
+    DelyBookNo text PRIMARY KEY, Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean,
+    chkQty3 boolean, RefPrice text, PrdID text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text,
+    TaxPersent text
+);
+CREATE FUNCTION get_last_PurchasOrder_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PurchasOrder_tb $$;
+CREATE FUNCTION get_PurchasOrder_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM PurchasOrder_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 project, 4 Doc, 5 book,
+-- 6 id, 7 place in the book, 8 supplier account, 9 its name, 10 discount, 11 supplier's number, 12 store,
+-- 13 origin, 14 buyer, 15 his name, 16 invoiced, 17 origin's name, 18 book name, 19 tax, 20 taxed.
+CREATE FUNCTION get_last_PurchasOrder_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer, "ID" integer,
+    "Position" bigint, "AccID" text, "AccName" text, "Descount" numeric, "DelyNamber" text, "Stor" text, "Loacalization" text,
+    "SalerID" text, "SalerName" text, "Invoiced" boolean, "Origin" text, "BookName" text, "TaxAmount" numeric, "chkTax" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        h.AccID, a.AccName, h.Descount, h.DelyNamber, h.Stor, h.Loacalization, h.SalerID, s.AccName, coalesce(h.Invoiced, false),
+        coalesce(o.Origin, h.Loacalization), h.BookName, h.TaxAmount, coalesce(h.chkTax, false)
+    FROM PurchasOrder_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID LEFT JOIN AccountTree_tb s ON s.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+CREATE FUNCTION add_PurchasOrder_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PurchasOrder_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+$$;
+CREATE FUNCTION update_PurchasOrder_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
+    Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount numeric DEFAULT NULL, Loacalization text DEFAULT NULL,
+    SalerID text DEFAULT NULL, TaxAmount numeric DEFAULT NULL, chkTax boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PurchasOrder_tb h SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Project = $4, BookNo = $6,
+        DelyNamber = $7, Stor = $8, AccID = $9, Descount = $10, Loacalization = $11, SalerID = $12, TaxAmount = $13, chkTax = $14
+    WHERE h.Doc = $5
+$$;
+CREATE FUNCTION delete_PurchasOrder_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM PurchasOrderDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_PurchasOrder_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PurchasOrder_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_PurchasOrder_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM PurchasOrderDetail_tb WHERE Doc = $1 $$;
+-- The lines of order Doc (its id): 0 row, 1 item, 2 its name, 3 unit, 4-6 quantities, 7 price,
+-- 8 value, 9 shelf, 10 remarks.
+CREATE FUNCTION get_last_PurchasOrder_deteles(Doc text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(p.EnName, ''), p.ProductName) ELSE p.ProductName END, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks
+    FROM PurchasOrderDetail_tb l LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE l.ID::text = $1
+    ORDER BY l.LineID
+$$;
+CREATE FUNCTION add_PurchasOrder_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL,
+    PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Loacalization text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PurchasOrderDetail_tb (PrdID, Unit, Stor, Qty1, Qty2, Qty3, Price, StockBook, Rak, AccDate, VoucherNo, ID, Doc,
+        Remarks, Loacalization)
+    VALUES ($1, $2, $3, coalesce($4, 0), coalesce($5, 0), coalesce($6, 0), coalesce($7, 0), $8, $9, $10, $11, $12, $13, $14, $15)
+$$;
+CREATE FUNCTION sort_PurchasOrder_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN SELECT Doc FROM PurchasOrder_tb WHERE BookNo = book AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID LOOP
+        n := n + 1;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        UPDATE PurchasOrderDetail_tb SET Doc = nd, VoucherNo = n WHERE Doc = r.Doc;
+        UPDATE PurchasOrder_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
+    END LOOP;
+END $$;
+CREATE FUNCTION chck_PurchasOrder_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM PurchasOrder_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+-- The book's options as the form reads them: 0 document name, 1 shelf column, 2 remarks column,
+-- 3 default price, 4 / 5 second and third quantity, 6 reference price, 7 item, 8 unused,
+-- 9-11 carry the project, store and supplier's number, 12 report, 13 tax percent.
+CREATE FUNCTION get_PurchasOrder_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE("Document" text, "chkRak" boolean, "chkRemarks" boolean, "DefultPrice" text, "chkQty" boolean, "chkQty3" boolean,
+    "RefPrice" text, "PrdID" text, "Unused" text, "chkGetPrj" boolean, "chkGetStror" boolean, "chkGetSNo" boolean,
+    "ReportName" text, "TaxPersent" text)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, coalesce(chkRak, false), coalesce(chkRemarks, false), DefultPrice, coalesce(chkQty, false),
+        coalesce(chkQty3, false), RefPrice, PrdID, NULL::text, coalesce(chkGetPrj, false), coalesce(chkGetStror, false),
+        coalesce(chkGetSNo, false), ReportName, TaxPersent
+    FROM PurchasOrderOption_tb WHERE DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_PurchasOrder_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    RefPrice text DEFAULT NULL, PrdID text DEFAULT NULL, chkGetPrj boolean DEFAULT NULL, chkGetStror boolean DEFAULT NULL,
+    chkGetSNo boolean DEFAULT NULL, ReportName text DEFAULT NULL, TaxPersent text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PurchasOrderOption_tb VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13, $14)
+    ON CONFLICT (DelyBookNo) DO UPDATE SET Document = EXCLUDED.Document, chkRak = EXCLUDED.chkRak,
+        chkRemarks = EXCLUDED.chkRemarks, DefultPrice = EXCLUDED.DefultPrice, chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3,
+        RefPrice = EXCLUDED.RefPrice, PrdID = EXCLUDED.PrdID, chkGetPrj = EXCLUDED.chkGetPrj, chkGetStror = EXCLUDED.chkGetStror,
+        chkGetSNo = EXCLUDED.chkGetSNo, ReportName = EXCLUDED.ReportName, TaxPersent = EXCLUDED.TaxPersent
+$$;

@@ -1,8 +1,8 @@
 namespace ALTENIX.PL
 {
     /// <summary>
-    /// Purchases › purchase invoices and purchase returns open their forms through the pruchInvo and
-    /// Preturn slots, which the document finder (searchDoc) fills too; stock › stock-out and
+    /// Purchases › purchase invoices, purchase returns and purchase orders open their forms through the
+    /// pruchInvo, Preturn and PurchesOrder slots, which the document finder (searchDoc) fills too; stock › stock-out and
     /// transfer orders open through the storOut and sTransfer slots, stock › internal supply request opens the supply request.
     /// </summary>
     public partial class frmMain
@@ -11,10 +11,12 @@ namespace ALTENIX.PL
         public Stock.frmPrushReturn Preturn;
         public Stock.frmStorOut storOut;
         public Stock.frmStockTransfer sTransfer;
+        public Stock.frmPurchesOrder PurchesOrder;
 
         partial void PurchasesMenu()
         {
             فواتيرالشراءToolStripMenuItem.Click += delegate { if (pruchInvo == null || pruchInvo.IsDisposed) pruchInvo = new Stock.frmPruchVoucher(); open(pruchInvo); };
+            toolStripMenuItem107.Click += delegate { if (PurchesOrder == null || PurchesOrder.IsDisposed) PurchesOrder = new Stock.frmPurchesOrder(); open(PurchesOrder); };
             أمراخراجToolStripMenuItem.Click += delegate { if (storOut == null || storOut.IsDisposed) storOut = new Stock.frmStorOut(); open(storOut); };
             أمرمناقلةموادToolStripMenuItem.Click += delegate { if (sTransfer == null || sTransfer.IsDisposed) sTransfer = new Stock.frmStockTransfer(); open(sTransfer); };
             طلبتوريدداخليToolStripMenuItem.Click += delegate { open(new Stock.frmPrdRequist()); };
