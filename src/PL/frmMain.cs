@@ -62,6 +62,7 @@ namespace ALTENIX.PL
 
         // Stock › cards: each wired by the frmMain piece that comes into the build with its form.
         partial void StockRecordMenu(); partial void StorSettingMenu(); partial void AssemblyKitMenu(); partial void OpenStockMenu();
+        partial void StockReportsMenu(); // Stock › reports and the new-year wizard, wired in frmMain.StockReports.cs
         public Voucher.frmEntVoucher1 EntVoucher;
         public Voucher.frmRecNote recNot;
         public Voucher.frmPayNot paynot;
@@ -84,12 +85,20 @@ namespace ALTENIX.PL
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
+            StockReportsMenu();
+            SalesInvoiceMenu();
+            ProductionMenu();
+            TaxSalaryMenu();
+            SalesInvoiceMenu(); SalesReturnMenu();
+            استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
+            ProductionMenu(); PosMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });
             OtherList.DropDownItems.Add("مرآة البيانات", null, delegate { open(ALTENIXDataMerror.frmDataMerrorSet.get_DBMerror); });
             استعراضسنداتالقيد.Click += delegate { open(AllDocument.frmAllEnt.get_all_ent); };
             جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
             جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
+            StockReportsMenu();
             toolStripMenuItem111.Click += delegate { open(AllDocument.frmAllDebitNot.get_all_rec); };
             استعراضالاشعاراتالدائنةToolStripMenuItem.Click += delegate { open(AllDocument.frmAllCreditNot.get_all_rec); };
             جدولسنداتالتحريرToolStripMenuItem.Click += delegate { open(AllDocument.frmAllChicOut.get_all_rec); };
@@ -110,6 +119,7 @@ namespace ALTENIX.PL
             بطاقاتمركزالكلفةToolStripMenuItem.Click += delegate { open(new Account.frmCostEdit()); };
             اليوميةالمفصلةToolStripMenuItem.Click += delegate { if (journal != null) journal.Close(); frmSearchOption.frm = null; journal = new Account.AccStatment.frmJournalReprt(); journal.stat = 1; open(journal); };
             AlarmMenu();
+            ChequesMenu();
             كشفحسابToolStripMenuItem.Click += delegate { if (Accstatment != null) Accstatment.Close(); frmSearchOption.frm = null; Accstatment = new Account.AccStatment.frmAccStatmentGen(); open(Accstatment); };
             كشفحسابتحليليToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAccStatement_prd.get_prd_act); };
             اليوميةالرسميةالعامةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmJornalOffical.get_jornal); };
@@ -118,11 +128,23 @@ namespace ALTENIX.PL
             toolStripMenuItem86.Click += delegate { open(Account.AccStatment.frmAccMizanAssembly.get_c_balance); };
             استعراضالشيكاتالمؤجلةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmAllCheque.get_statment); };
             كشفحركةمركزكلفةToolStripMenuItem.Click += delegate { if (cstStatment != null) cstStatment.Close(); frmSearchOption.frm = null; cstStatment = new Account.AccStatment.frmCostStatment(); open(cstStatment); };
+            أرصدوالعملاتToolStripMenuItem.Click += delegate { open(new Account.AccStatment.frmAccMultiCuurncyBalance()); };
+            كشفحسابعدةعملاتToolStripMenuItem.Click += delegate { if (AccstatmentCrn != null) AccstatmentCrn.Close(); frmSearchOption.frm = null; AccstatmentCrn = new Account.AccStatment.frmAccStatementMultiCrn(); open(AccstatmentCrn); };
             أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };
+            بطاقاتالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmAddNewPrjGen()); };
+            toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };
+            toolStripMenuItem132.Click += delegate { if (OwnerExtractNo == null || OwnerExtractNo.IsDisposed) OwnerExtractNo = new OwnerExtract.frmOwnerExtractNo(); open(OwnerExtractNo); };
+            عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
+            المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
+            الدفعاتToolStripMenuItem.Click += delegate { if (prjPayment == null || prjPayment.IsDisposed) prjPayment = new Voucher.frmPrjPayment(); open(prjPayment); };
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
+            شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
+            الاشعاراتالمدينةToolStripMenuItem.Click += delegate { if (DebitNot == null || DebitNot.IsDisposed) DebitNot = new Voucher.frmDebitNote(); open(DebitNot); };
+            الاشعاراتالدائنةToolStripMenuItem.Click += delegate { if (CreditNot == null || CreditNot.IsDisposed) CreditNot = new Voucher.frmCreditNote(); open(CreditNot); };
+            تسويةفروقاتسعرصرفالعملاتToolStripMenuItem.Click += delegate { open(new Account.frmCrnDiffProcess()); };
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });

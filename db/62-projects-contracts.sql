@@ -1,0 +1,1111 @@
+-- Contracting: project cards and their accounts, project groups, project payments, owner and
+-- subcontractor contracts and extracts. Same conventions as 10-start.sql. Tables this area needs
+-- that 00-schema.sql and 42-documents.sql lack come first.
+
+-- A project's accounts by slot (Row '1'..'15', the card's account fields; see frmAddNewPrjGen).
+CREATE TABLE PrjAcc_tb (
+    Prj text NOT NULL,
+    Row text NOT NULL,
+    AccID text,
+    PRIMARY KEY (Prj, Row)
+);
+
+-- The main accounts under which the project card makes each project's accounts (slot ID 1..9).
+CREATE TABLE PrjAccSetup_tb (
+    ID integer PRIMARY KEY,
+    AccID text,
+    rdbIrad boolean DEFAULT false
+);
+
+-- Which account groups the project card makes by default, and the accounts' layout.
+CREATE TABLE PrjAccChecked_tb (
+    chk boolean DEFAULT true, chk1 boolean DEFAULT true, chk2 boolean DEFAULT true, chk3 boolean DEFAULT true,
+    chk4 boolean DEFAULT true, chk5 boolean DEFAULT true, chk6 boolean DEFAULT true, chk7 boolean DEFAULT true,
+    rdb1 boolean DEFAULT true, rdb2 boolean DEFAULT false, rdb3 boolean DEFAULT false, chk8 boolean DEFAULT true
+);
+INSERT INTO PrjAccChecked_tb DEFAULT VALUES;
+
+-- Project groups: a project's PrjAsmID is its group's ID (its row in the group list).
+CREATE TABLE PrjAsmName_tb (
+    ID integer PRIMARY KEY,
+    AsmPrj text DEFAULT ''
+);
+INSERT INTO PrjAsmName_tb (ID) SELECT generate_series(0, 19);
+
+-- Owner contracts (frmOwnerContract): the header, its lines, and the contract/extract settings row.
+CREATE TABLE OwnerContract_tb (
+    ContID integer PRIMARY KEY,
+    ContNo integer,
+    ContractorID text, HajezID text, Prj text, WorType text, Remarks text,
+    ContDate date, PrjStartDate date, PrjEndDate date,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text,
+    ConrtCond text, ContActive text, IncomeAccID text
+);
+CREATE TABLE OwnerContractDet_tb (
+    ContID integer, ContNo integer, RowID integer, WorkType text, Unit text, price numeric, Remarks text
+);
+-- 0 tax account, 1 its name, 2 tax rate, 3 item origin, 4 tax type, 5 erase the conditions on a new
+-- contract, 6 default conditions (RTF), 7 English print, 8 tax on the incoming account, 9 erase posting info.
+CREATE TABLE OwnerContractSetting_tb (
+    TaxID text, Tax numeric, Orgin text, TaxType text, chkErasCon boolean DEFAULT false, rtbDifCond text DEFAULT '',
+    chkEnglish boolean DEFAULT false, rdbTaxOnIncoming boolean DEFAULT true, chkErasPostInfo boolean DEFAULT false
+);
+INSERT INTO OwnerContractSetting_tb DEFAULT VALUES;
+
+-- Owner extracts (frmOwnerExtractNo): progress bills on an owner contract; posted as journal lines
+-- (AccEntrace with OwnerExtractID).
+CREATE TABLE OwnerExtract_tb (
+    extractID integer PRIMARY KEY,
+    extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, ContractorID text, HajezID text, Prj text, Remarks text, Detales text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, IsFree boolean DEFAULT false, IncomingAccID text, WithoutTax boolean DEFAULT false,
+    DescAmt numeric, DescDetailes text, PayDown numeric, ContractorNet numeric, JournalVocherOP text,
+    CostTaxAccID text, CostTaxID text, CostTaxDetales text, Post text DEFAULT 'غير مرحل'
+);
+CREATE TABLE OwnerExtractDet_tb (
+    extractID integer, extractNo integer, WorkType text, Unit text, LastQty numeric, QtyInPeriod numeric, NetQty numeric,
+    Price numeric, NetValue numeric, RowID integer, CurrentValue numeric, TaxFactor text, TaxValue numeric, TotalIncTax numeric
+);
+ALTER TABLE AccEntrace ADD COLUMN IF NOT EXISTS OwnerExtractID integer;
+
+-- Subcontractor contracts (frmSubcontractorCont): the header, its lines, and the contract/extract
+-- settings row.
+CREATE TABLE SubContract_tb (
+    ContID integer PRIMARY KEY,
+    ContNo integer, ContractorID text, HajezID text, Prj text, WorType text, Remarks text,
+    ContDate date, ContStartDate date, ContEndDate date, PrjStartDate date, PrjEndDate date,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text,
+    ConrtCond text, ContLicNo text, ContFacilityNo text, ContLabNo text, ContLicExpire date, ContActive text
+);
+CREATE TABLE SubContractDet_tb (
+    ContID integer, ContNo integer, RowID integer, WorkType text, Unit text, price numeric, Remarks text
+);
+CREATE TABLE SubContractSetting_tb (
+    TaxID text, Tax numeric, Orgin text, TaxType text, MainSubAccID text, MainHajezAccID text,
+    chkCreateHajezAcc boolean DEFAULT false, chkErasCon boolean DEFAULT false, OwnerLicNo text, OnerFacilityNo text,
+    OwnerLabNo text, OwnerLicExpire date, rtbDifCond text DEFAULT '', OwnerActive text, chkEnglish boolean DEFAULT false
+);
+INSERT INTO SubContractSetting_tb DEFAULT VALUES;
+-- Subcontractor extracts (frmExtractNo); posted as journal lines (AccEntrace with ExtractID).
+CREATE TABLE Extract_tb (
+    extractID integer PRIMARY KEY,
+    extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, ContractorID text, HajezID text, Prj text, Remarks text, Detales text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    rdbQty boolean DEFAULT false, AmtIncTax boolean DEFAULT false, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, IsFree boolean DEFAULT false, WithoutTax boolean DEFAULT false,
+    DescAmt numeric, DescDetailes text, PayDown numeric, ContractorNet numeric, JournalVocherOP text,
+    Post text DEFAULT 'غير مرحل'
+);
+CREATE TABLE ExtractDet_tb (
+    extractID integer, extractNo integer, WorkType text, Unit text, LastQty numeric, QtyInPeriod numeric, NetQty numeric,
+    Price numeric, NetValue numeric, RowID integer
+);
+ALTER TABLE AccEntrace ADD COLUMN IF NOT EXISTS ExtractID integer;
+
+-- Project payments' settings per book (getPrjPaymentOption / setPrjPaymentOption).
+CREATE TABLE PrjPaymentOption_tb (
+    DelyBookNo text PRIMARY KEY,
+    Document text, TaxID text, IncludeTax boolean DEFAULT false, Consut boolean DEFAULT false, Kafala text,
+    ConsPerceSet text, superPerceSet text, AllconsPerecSet text, Orgin text, TaxType text, CostID text, PayReport text
+);
+
+-- ===== Project cards =====
+
+CREATE FUNCTION add_new_prj_gen(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
+    EndDate date DEFAULT NULL, Value numeric DEFAULT NULL, PayDown text DEFAULT NULL, hajz text DEFAULT NULL,
+    Address text DEFAULT NULL, Eng text DEFAULT NULL, Forman text DEFAULT NULL, "Const" text DEFAULT NULL,
+    Stat text DEFAULT NULL, Remarks text DEFAULT NULL, PrjManeger text DEFAULT NULL, PrjNo text DEFAULT NULL,
+    PrjEnName text DEFAULT NULL, AdvPayment numeric DEFAULT NULL, txtStageNo text DEFAULT NULL,
+    txtPrevPrec text DEFAULT NULL, PrjAsmID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Project_gen_tb (ProjectName, Owner, StartDate, EndDate, Value, PayDown, hajz, Address, Eng, Forman,
+        Const, Stat, Remarks, PrjManeger, PrjNo, PrjEnName, AdvPayment, StageNo, PrevPrec, PrjAsmID)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20)
+$$;
+
+-- Edits project prjID; its account slots and the documents' project follow a new name.
+CREATE FUNCTION update_prj(ProjectName text DEFAULT NULL, Owner text DEFAULT NULL, StartDate date DEFAULT NULL,
+    EndDate date DEFAULT NULL, Value numeric DEFAULT NULL, PayDown text DEFAULT NULL, hajz text DEFAULT NULL,
+    Address text DEFAULT NULL, Eng text DEFAULT NULL, Forman text DEFAULT NULL, "Const" text DEFAULT NULL,
+    Stat text DEFAULT NULL, Remarks text DEFAULT NULL, PrjManeger text DEFAULT NULL, prjID integer DEFAULT NULL,
+    ProjectName1 text DEFAULT NULL, PrjNo text DEFAULT NULL, PrjEnName text DEFAULT NULL, AdvPayment numeric DEFAULT NULL,
+    txtStageNo text DEFAULT NULL, txtPrevPrec text DEFAULT NULL, PrjEnName1 text DEFAULT NULL, PrjAsmID integer DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE Project_gen_tb SET ProjectName = $1, Owner = $2, StartDate = $3, EndDate = $4, Value = $5, PayDown = $6,
+        hajz = $7, Address = $8, Eng = $9, Forman = $10, Const = $11, Stat = $12, Remarks = $13, PrjManeger = $14,
+        PrjNo = $17, PrjEnName = $18, AdvPayment = $19, StageNo = $20, PrevPrec = $21, PrjAsmID = $23
+    WHERE ProjectID = $15;
+    UPDATE PrjAcc_tb SET Prj = $1 WHERE Prj = $16 AND $16 IS DISTINCT FROM $1;
+    UPDATE AccEntrace SET Project = $1 WHERE Project = $16 AND $16 IS DISTINCT FROM $1;
+$$;
+
+-- The project named prj: 0 name, 1 owner, 2 start, 3 end, 4 value, 5 id, 6 address, 7 engineer,
+-- 8 foreman, 9 contractor, 10 status, 11 remarks, 12 manager, 13 number, 14 foreign name,
+-- 15 advance payment, 16 stage number, 17 previous percentage, 18 group id, 19 group name,
+-- 20..34 the accounts of slots 1..15, 35..49 their names.
+CREATE FUNCTION get__prj_gen_edit(prj text DEFAULT NULL)
+RETURNS TABLE(ProjectName text, Owner text, StartDate date, EndDate date, Value numeric, ProjectID integer,
+    Address text, Eng text, Forman text, "Const" text, Stat text, Remarks text, PrjManeger text, PrjNo text,
+    PrjEnName text, AdvPayment numeric, StageNo text, PrevPrec text, PrjAsmID integer, AsmPrj text,
+    Acc1 text, Acc2 text, Acc3 text, Acc4 text, Acc5 text, Acc6 text, Acc7 text, Acc8 text, Acc9 text, Acc10 text,
+    Acc11 text, Acc12 text, Acc13 text, Acc14 text, Acc15 text,
+    Name1 text, Name2 text, Name3 text, Name4 text, Name5 text, Name6 text, Name7 text, Name8 text, Name9 text,
+    Name10 text, Name11 text, Name12 text, Name13 text, Name14 text, Name15 text)
+LANGUAGE sql STABLE AS $$
+    SELECT p.ProjectName, p.Owner, p.StartDate, p.EndDate, p.Value, p.ProjectID, p.Address, p.Eng, p.Forman, p.Const,
+        p.Stat, p.Remarks, p.PrjManeger, p.PrjNo, p.PrjEnName, p.AdvPayment, p.StageNo, p.PrevPrec, p.PrjAsmID, g.AsmPrj,
+        a[1], a[2], a[3], a[4], a[5], a[6], a[7], a[8], a[9], a[10], a[11], a[12], a[13], a[14], a[15],
+        n[1], n[2], n[3], n[4], n[5], n[6], n[7], n[8], n[9], n[10], n[11], n[12], n[13], n[14], n[15]
+    FROM Project_gen_tb p
+    LEFT JOIN PrjAsmName_tb g ON g.ID = p.PrjAsmID
+    CROSS JOIN LATERAL (
+        SELECT array_agg(s.AccID ORDER BY r) AS a, array_agg(t.AccName ORDER BY r) AS n
+        FROM generate_series(1, 15) r
+        LEFT JOIN PrjAcc_tb s ON s.Prj = p.ProjectName AND s.Row = r::text
+        LEFT JOIN AccountTree_tb t ON t.AccID = s.AccID) x
+    WHERE p.ProjectName = $1
+    ORDER BY p.ProjectID LIMIT 1
+$$;
+
+-- Another project (not prjID) already has this name / foreign name.
+CREATE FUNCTION check_prjID_to_update(projectName text DEFAULT NULL, PrjID integer DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE ProjectName = $1 AND ProjectID <> $2 $$;
+
+CREATE FUNCTION check_prjID_to_update1(projectName text DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE ProjectName = $1 $$;
+
+CREATE FUNCTION check_prjIDForgin_to_update(projectName text DEFAULT NULL, PrjID integer DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE coalesce($1, '') <> '' AND PrjEnName = $1 AND ProjectID <> $2 $$;
+
+CREATE FUNCTION check_prjIDForgin_to_update1(projectName text DEFAULT NULL) RETURNS TABLE(ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectID FROM Project_gen_tb WHERE coalesce($1, '') <> '' AND PrjEnName = $1 $$;
+
+-- Writes (or rewrites) slot Row of project Prj.
+CREATE FUNCTION Add_PrjAcc(Prj text DEFAULT NULL, Acc text DEFAULT NULL, "Row" text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjAcc_tb (Prj, Row, AccID) VALUES ($1, $3, $2)
+    ON CONFLICT (Prj, Row) DO UPDATE SET AccID = EXCLUDED.AccID
+$$;
+
+CREATE FUNCTION Update_PrjAcc(Prj text DEFAULT NULL, Acc text DEFAULT NULL, "Row" text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT Add_PrjAcc($1, $2, $3) $$;
+
+-- Makes sure project Prj has its fifteen slots before they are updated.
+CREATE FUNCTION AddPrjAccUpdate(Prj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjAcc_tb (Prj, Row) SELECT $1, r::text FROM generate_series(1, 15) r WHERE $1 IS NOT NULL
+    ON CONFLICT DO NOTHING
+$$;
+
+CREATE FUNCTION Add_PrjAccEmpty(Prj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT AddPrjAccUpdate($1) $$;
+
+-- Journal lines that name the project (a used project is not deleted).
+CREATE FUNCTION check_prj_delete(prj text DEFAULT NULL) RETURNS TABLE(Project text)
+LANGUAGE sql STABLE AS $$ SELECT Project FROM AccEntrace WHERE Project = $1 AND coalesce(InRecycle, '') <> 'yes' LIMIT 1 $$;
+
+CREATE FUNCTION delete_prg(prj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM PrjAcc_tb WHERE Prj = $1;
+    DELETE FROM Project_gen_tb WHERE ProjectName = $1;
+$$;
+
+-- The main accounts: 0 slot, 1 account, 2 its name (English name when Lang is 'en'), 3 layout switch.
+CREATE FUNCTION getPrjAccSetup(Lang text DEFAULT NULL) RETURNS TABLE(ID integer, AccID text, AccName text, rdbIrad boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT s.ID, s.AccID, CASE WHEN $1 = 'en' THEN coalesce(nullif(t.EnName, ''), t.AccName) ELSE t.AccName END, s.rdbIrad
+    FROM PrjAccSetup_tb s LEFT JOIN AccountTree_tb t ON t.AccID = s.AccID ORDER BY s.ID
+$$;
+
+CREATE FUNCTION UpdatePrjAccSetup(ID integer DEFAULT NULL, AccID text DEFAULT NULL, rdbIrad boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjAccSetup_tb (ID, AccID, rdbIrad) VALUES ($1, $2, coalesce($3, false))
+    ON CONFLICT (ID) DO UPDATE SET AccID = EXCLUDED.AccID, rdbIrad = EXCLUDED.rdbIrad
+$$;
+
+CREATE FUNCTION getPrjAccChecked() RETURNS TABLE(chk boolean, chk1 boolean, chk2 boolean, chk3 boolean, chk4 boolean,
+    chk5 boolean, chk6 boolean, chk7 boolean, rdb1 boolean, rdb2 boolean, rdb3 boolean, chk8 boolean)
+LANGUAGE sql STABLE AS $$ SELECT chk, chk1, chk2, chk3, chk4, chk5, chk6, chk7, rdb1, rdb2, rdb3, chk8 FROM PrjAccChecked_tb LIMIT 1 $$;
+
+CREATE FUNCTION updatePrjAccChecked(chk boolean DEFAULT NULL, chk1 boolean DEFAULT NULL, chk2 boolean DEFAULT NULL,
+    chk3 boolean DEFAULT NULL, chk4 boolean DEFAULT NULL, chk5 boolean DEFAULT NULL, chk6 boolean DEFAULT NULL,
+    chk7 boolean DEFAULT NULL, rdb1 boolean DEFAULT NULL, rdb2 boolean DEFAULT NULL, rdb3 boolean DEFAULT NULL,
+    chk8 boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PrjAccChecked_tb SET chk = $1, chk1 = $2, chk2 = $3, chk3 = $4, chk4 = $5, chk5 = $6, chk6 = $7, chk7 = $8,
+        rdb1 = $9, rdb2 = $10, rdb3 = $11, chk8 = $12
+$$;
+
+-- Project groups: 0 name, 1 id (= the row's index).
+CREATE FUNCTION getPrjAsmName() RETURNS TABLE("اسم المجموعة" text, "ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(AsmPrj, ''), ID FROM PrjAsmName_tb ORDER BY ID $$;
+
+CREATE FUNCTION updatePrjAsmName(ID integer DEFAULT NULL, AsmPrj text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PrjAsmName_tb SET AsmPrj = coalesce($2, '') WHERE ID = $1 $$;
+
+-- A project's start and end dates.
+CREATE FUNCTION getPrjStartEndDtae(ProjectName text DEFAULT NULL) RETURNS TABLE(StartDate date, EndDate date)
+LANGUAGE sql STABLE AS $$ SELECT StartDate, EndDate FROM Project_gen_tb WHERE ProjectName = $1 $$;
+
+-- The project named ProjectName (documents accept only a known project).
+CREATE FUNCTION get_prj_in_voucher(ProjectName text DEFAULT NULL) RETURNS TABLE(ProjectName text, ProjectID integer)
+LANGUAGE sql STABLE AS $$ SELECT ProjectName, ProjectID FROM Project_gen_tb WHERE ProjectName = $1 OR PrjEnName = $1 $$;
+
+-- An account's details for printing: 0 telephone, 1 tax number, 2 address, 3 remarks, 4 e-mail,
+-- 5 name, 6 English name.
+CREATE FUNCTION get_cast_info_to_print(AccID text DEFAULT NULL)
+RETURNS TABLE(Tel text, TaxNo text, Adrees text, Remarks text, Email text, AccName text, EnName text)
+LANGUAGE sql STABLE AS $$ SELECT Tel, TaxNo, Adrees, Remarks, Email, AccName, EnName FROM AccountTree_tb WHERE AccID = $1 $$;
+
+-- ===== Owner contracts =====
+
+-- The contracts in order: 0 id, 1 number, 2 owner account, 3 its name, 4 project, 5 work type,
+-- 6 remarks, 7 date, 8 project start, 9 project end, 10 by quantity, 11 amounts include tax,
+-- 12 retention %, 13 retention account, 14 its name, 15..19 print fields, 20 conditions (RTF),
+-- 21 income account, 22 its name, 23 active.
+CREATE FUNCTION getLastOwnerCotractNo()
+RETURNS TABLE(ContID integer, ContNo integer, ContractorID text, ContractorName text, Prj text, WorType text, Remarks text,
+    ContDate date, PrjStartDate date, PrjEndDate date, rdbQty boolean, AmtIncTax boolean, HajezPercent numeric,
+    HajezID text, HajezName text, Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text,
+    Printfieled5 text, ConrtCond text, IncomeAccID text, IncomeAccName text, ContActive text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, c.ContractorID, a.AccName, c.Prj, c.WorType, c.Remarks, c.ContDate, c.PrjStartDate,
+        c.PrjEndDate, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false), c.HajezPercent, c.HajezID, h.AccName,
+        c.Printfieled1, c.Printfieled2, c.Printfieled3, c.Printfieled4, c.Printfieled5, c.ConrtCond, c.IncomeAccID,
+        i.AccName, c.ContActive
+    FROM OwnerContract_tb c
+    LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    LEFT JOIN AccountTree_tb h ON h.AccID = c.HajezID
+    LEFT JOIN AccountTree_tb i ON i.AccID = c.IncomeAccID
+    ORDER BY c.ContID
+$$;
+
+CREATE FUNCTION get_last_OwnerCotract_ID() RETURNS TABLE(ContID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContID), 0) + 1 FROM OwnerContract_tb $$;
+
+CREATE FUNCTION get_last_OwnerCotractNo_No() RETURNS TABLE(ContNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContNo), 0) + 1 FROM OwnerContract_tb $$;
+
+-- A contract's lines: 0 line number (rewritten by the grid), 1 work, 2 unit, 3 price (as the grid's
+-- text), 4 remarks.
+CREATE FUNCTION getOwnerCotractDeatles(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks
+    FROM OwnerContractDet_tb WHERE ContID = $1 ORDER BY RowID
+$$;
+
+CREATE FUNCTION AddOwnerCotractNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL,
+    rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL,
+    txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO OwnerContract_tb (ContID, ContNo, ContractorID, HajezID, Prj, WorType, Remarks, ContDate, PrjStartDate,
+        PrjEndDate, rdbQty, AmtIncTax, HajezPercent, Printfieled1, Printfieled2, Printfieled3, Printfieled4, Printfieled5)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18)
+$$;
+
+CREATE FUNCTION UpdateOwnerCotractNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL,
+    rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL,
+    txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL, ConrtCond text DEFAULT NULL,
+    ContActive text DEFAULT NULL, IncomeAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerContract_tb SET ContNo = $2, ContractorID = $3, HajezID = $4, Prj = $5, WorType = $6, Remarks = $7,
+        ContDate = $8, PrjStartDate = $9, PrjEndDate = $10, rdbQty = $11, AmtIncTax = $12, HajezPercent = $13,
+        Printfieled1 = $14, Printfieled2 = $15, Printfieled3 = $16, Printfieled4 = $17, Printfieled5 = $18,
+        ConrtCond = $19, ContActive = $20, IncomeAccID = $21
+    WHERE ContID = $1
+$$;
+
+CREATE FUNCTION deleteOwnerCotractDeatlesUpdate(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM OwnerContractDet_tb WHERE ContID = $1 $$;
+
+CREATE FUNCTION AddOwnerCotractDeatles(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL,
+    WorkType text DEFAULT NULL, Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerContractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7) $$;
+
+CREATE FUNCTION DeleteOwenContractorNo(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM OwnerContractDet_tb WHERE ContID = $1;
+    DELETE FROM OwnerContract_tb WHERE ContID = $1;
+$$;
+
+CREATE FUNCTION getOwnerContractExtractSetting()
+RETURNS TABLE(TaxID text, TaxName text, Tax numeric, Orgin text, TaxType text, chkErasCon boolean, rtbDifCond text,
+    chkEnglish boolean, rdbTaxOnIncoming boolean, chkErasPostInfo boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT s.TaxID, a.AccName, s.Tax, s.Orgin, s.TaxType, coalesce(s.chkErasCon, false), coalesce(s.rtbDifCond, ''),
+        coalesce(s.chkEnglish, false), coalesce(s.rdbTaxOnIncoming, true), coalesce(s.chkErasPostInfo, false)
+    FROM OwnerContractSetting_tb s LEFT JOIN AccountTree_tb a ON a.AccID = s.TaxID LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateOwnerContractSetting(chkErasCon boolean DEFAULT NULL, rtbDifCond text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OwnerContractSetting_tb SET chkErasCon = coalesce($1, false), rtbDifCond = $2 $$;
+
+-- The extracts made on contract ContID (such a contract is neither edited nor deleted).
+CREATE FUNCTION chkOwnerContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT extractID FROM OwnerExtract_tb WHERE ContID = $1 $$;
+
+-- ===== Subcontractor contracts =====
+
+-- The contracts in order: 0 id, 1 number, 2 subcontractor account, 3 its name, 4 retention account,
+-- 5 project, 6 work type, 7 remarks, 8 date, 9 contract start, 10 contract end, 11 project start,
+-- 12 project end, 13 by quantity, 14 amounts include tax, 15 retention %, 16 retention account's
+-- name, 17..21 print fields, 22 conditions (RTF), 23 licence, 24 facility, 25 lab, 26 licence
+-- expiry, 27 activity.
+CREATE FUNCTION getLastSubContractorNo()
+RETURNS TABLE(ContID integer, ContNo integer, ContractorID text, ContractorName text, HajezID text, Prj text, WorType text,
+    Remarks text, ContDate date, ContStartDate date, ContEndDate date, PrjStartDate date, PrjEndDate date, rdbQty boolean,
+    AmtIncTax boolean, HajezPercent numeric, HajezName text, Printfieled1 text, Printfieled2 text, Printfieled3 text,
+    Printfieled4 text, Printfieled5 text, ConrtCond text, ContLicNo text, ContFacilityNo text, ContLabNo text,
+    ContLicExpire date, ContActive text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, c.ContractorID, a.AccName, c.HajezID, c.Prj, c.WorType, c.Remarks, c.ContDate,
+        c.ContStartDate, c.ContEndDate, c.PrjStartDate, c.PrjEndDate, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false),
+        c.HajezPercent, h.AccName, c.Printfieled1, c.Printfieled2, c.Printfieled3, c.Printfieled4, c.Printfieled5,
+        c.ConrtCond, c.ContLicNo, c.ContFacilityNo, c.ContLabNo, c.ContLicExpire, c.ContActive
+    FROM SubContract_tb c
+    LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    LEFT JOIN AccountTree_tb h ON h.AccID = c.HajezID
+    ORDER BY c.ContID
+$$;
+
+CREATE FUNCTION get_last_SubContractor_ID() RETURNS TABLE(ContID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContID), 0) + 1 FROM SubContract_tb $$;
+
+CREATE FUNCTION get_last_SubContractor_No() RETURNS TABLE(ContNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContNo), 0) + 1 FROM SubContract_tb $$;
+
+-- A contract's lines: 0 line number, 1 work, 2 unit, 3 price (as the grid's text), 4 remarks.
+CREATE FUNCTION getSupContractorDetales(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks
+    FROM SubContractDet_tb WHERE ContID = $1 ORDER BY RowID
+$$;
+
+CREATE FUNCTION AddSubContractorNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpContStartDate date DEFAULT NULL, dtpContEndDate date DEFAULT NULL,
+    dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL, rdbQty boolean DEFAULT NULL,
+    chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL,
+    txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL,
+    txtPrintfieled5 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SubContract_tb (ContID, ContNo, ContractorID, HajezID, Prj, WorType, Remarks, ContDate, ContStartDate,
+        ContEndDate, PrjStartDate, PrjEndDate, rdbQty, AmtIncTax, HajezPercent, Printfieled1, Printfieled2, Printfieled3,
+        Printfieled4, Printfieled5)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20)
+$$;
+
+CREATE FUNCTION UpdateSubContractorNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
+    HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
+    dtpContDate date DEFAULT NULL, dtpContStartDate date DEFAULT NULL, dtpContEndDate date DEFAULT NULL,
+    dtpPrjStartDate date DEFAULT NULL, dtpPrjEndDate date DEFAULT NULL, rdbQty boolean DEFAULT NULL,
+    chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL,
+    txtPrintfieled2 text DEFAULT NULL, txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL,
+    txtPrintfieled5 text DEFAULT NULL, ConrtCond text DEFAULT NULL, txtContLicNo text DEFAULT NULL,
+    txtContFacilityNo text DEFAULT NULL, txtContLabNo text DEFAULT NULL, dtpContLicExpire date DEFAULT NULL,
+    ContActive text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SubContract_tb SET ContNo = $2, ContractorID = $3, HajezID = $4, Prj = $5, WorType = $6, Remarks = $7,
+        ContDate = $8, ContStartDate = $9, ContEndDate = $10, PrjStartDate = $11, PrjEndDate = $12, rdbQty = $13,
+        AmtIncTax = $14, HajezPercent = $15, Printfieled1 = $16, Printfieled2 = $17, Printfieled3 = $18,
+        Printfieled4 = $19, Printfieled5 = $20, ConrtCond = $21, ContLicNo = $22, ContFacilityNo = $23,
+        ContLabNo = $24, ContLicExpire = $25, ContActive = $26
+    WHERE ContID = $1
+$$;
+
+CREATE FUNCTION deleteSupContractorDetalesUpdate(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM SubContractDet_tb WHERE ContID = $1 $$;
+
+CREATE FUNCTION AddSupContractorDetales(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL,
+    WorkType text DEFAULT NULL, Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO SubContractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7) $$;
+
+CREATE FUNCTION DeleteSubContractorNo(ContID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SubContractDet_tb WHERE ContID = $1;
+    DELETE FROM SubContract_tb WHERE ContID = $1;
+$$;
+
+-- The extracts made on contract ContID (such a contract is neither edited nor deleted).
+CREATE FUNCTION chkContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT extractID FROM Extract_tb WHERE ContID = $1 $$;
+
+-- The subcontractor's latest contract: 0 retention account, 1 its name, 2 licence, 3 facility,
+-- 4 lab, 5 licence expiry, 6 activity.
+CREATE FUNCTION getHajezIDfromContractorID(ContractorID text DEFAULT NULL)
+RETURNS TABLE(HajezID text, HajezName text, ContLicNo text, ContFacilityNo text, ContLabNo text, ContLicExpire date, ContActive text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.HajezID, h.AccName, c.ContLicNo, c.ContFacilityNo, c.ContLabNo, c.ContLicExpire, c.ContActive
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb h ON h.AccID = c.HajezID
+    WHERE c.ContractorID = $1 ORDER BY c.ContID DESC LIMIT 1
+$$;
+
+-- 0 tax account, 1 its name, 2 tax rate, 3 item origin, 4 tax type, 5 main subcontractors' account,
+-- 6 its name, 7 main retention account, 8 its name, 9 make a retention account, 10 erase the
+-- conditions, 11 owner's licence, 12 facility, 13 lab, 14 licence expiry, 15 default conditions (RTF),
+-- 16 owner's activity, 17 English print.
+CREATE FUNCTION getSubContractExtractSetting()
+RETURNS TABLE(TaxID text, TaxName text, Tax numeric, Orgin text, TaxType text, MainSubAccID text, MainSubAccName text,
+    MainHajezAccID text, MainHajezAccName text, chkCreateHajezAcc boolean, chkErasCon boolean, OwnerLicNo text,
+    OnerFacilityNo text, OwnerLabNo text, OwnerLicExpire date, rtbDifCond text, OwnerActive text, chkEnglish boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT s.TaxID, t.AccName, s.Tax, s.Orgin, s.TaxType, s.MainSubAccID, m.AccName, s.MainHajezAccID, h.AccName,
+        coalesce(s.chkCreateHajezAcc, false), coalesce(s.chkErasCon, false), s.OwnerLicNo, s.OnerFacilityNo, s.OwnerLabNo,
+        s.OwnerLicExpire, coalesce(s.rtbDifCond, ''), s.OwnerActive, coalesce(s.chkEnglish, false)
+    FROM SubContractSetting_tb s
+    LEFT JOIN AccountTree_tb t ON t.AccID = s.TaxID
+    LEFT JOIN AccountTree_tb m ON m.AccID = s.MainSubAccID
+    LEFT JOIN AccountTree_tb h ON h.AccID = s.MainHajezAccID
+    LIMIT 1
+$$;
+
+CREATE FUNCTION UpdateSubContractSetting(MainSubAccID text DEFAULT NULL, MainHajezAccID text DEFAULT NULL,
+    chkCreateHajezAcc boolean DEFAULT NULL, chkErasCon boolean DEFAULT NULL, txtOwnerLicNo text DEFAULT NULL,
+    txtOnerFacilityNo text DEFAULT NULL, txtOwnerLabNo text DEFAULT NULL, dtpOwnerLicExpire date DEFAULT NULL,
+    rtbDifCond text DEFAULT NULL, OwnerActive text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SubContractSetting_tb SET MainSubAccID = $1, MainHajezAccID = $2, chkCreateHajezAcc = coalesce($3, false),
+        chkErasCon = coalesce($4, false), OwnerLicNo = $5, OnerFacilityNo = $6, OwnerLabNo = $7, OwnerLicExpire = $8,
+        rtbDifCond = $9, OwnerActive = $10
+$$;
+
+-- An account already named AccName (a new subcontractor's name must be new).
+CREATE FUNCTION chkSubContractorNameExist(AccName text DEFAULT NULL) RETURNS TABLE(AccID text)
+LANGUAGE sql STABLE AS $$ SELECT AccID FROM AccountTree_tb WHERE AccName = $1 $$;
+
+-- ===== Shared by the contracting documents =====
+
+-- A project's details and accounts for its documents: 0 name, 1 id, 2 owner, 3 start, 4 end, 5 value,
+-- 6 address, 7 engineer, 8 foreman, 9 contractor, 10 status, 11 remarks, 12 manager, 13 number,
+-- 14 foreign name; then the accounts of its slots (see PrjAcc_tb) as id / English name / name:
+-- 15-17 slot 1 (the project), 18 slot 2, 19-22 slots 3 and 4 (retention, advance payment: ids, names),
+-- 23 slot 2's name, 24-26 slot 5 (design), 27-29 slot 7 (accrued revenue), 30-36 slots 8, 9, 10, 11,
+-- 12, 14, 15, 39-40 slot 13 (the owner), 41-42 slot 2 (revenue), 43-44 slot 8 (performance
+-- guarantees), 45 advance payment, 46-47 slot 15 (tax provision).
+CREATE FUNCTION getPrjDetalesPayment(Prj text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE(ProjectName text, ProjectID integer, Owner text, StartDate date, EndDate date, Value numeric, Address text,
+    Eng text, Forman text, "Const" text, Stat text, Remarks text, PrjManeger text, PrjNo text, PrjEnName text,
+    Acc1 text, AccEn1 text, AccName1 text, Acc2 text, Acc3 text, Acc4 text, AccName3 text, AccName4 text, AccName2 text,
+    Acc5 text, AccEn5 text, AccName5 text, Acc7 text, AccEn7 text, AccName7 text,
+    Acc8 text, Acc9 text, Acc10 text, Acc11 text, Acc12 text, Acc14 text, Acc15 text, Spare1 text, Spare2 text,
+    Acc13 text, AccName13 text, AccRev text, AccNameRev text, AccG text, AccNameG text, AdvPayment numeric,
+    AccTax text, AccNameTax text)
+LANGUAGE sql STABLE AS $$
+    WITH p AS (SELECT * FROM Project_gen_tb WHERE ProjectName = $1 OR PrjEnName = $1 ORDER BY ProjectID LIMIT 1),
+    a AS (SELECT s.Row, s.AccID,
+            CASE WHEN $2 = 'en' THEN coalesce(nullif(t.EnName, ''), t.AccName) ELSE t.AccName END AS nm, t.EnName AS en
+          FROM PrjAcc_tb s JOIN p ON s.Prj = p.ProjectName LEFT JOIN AccountTree_tb t ON t.AccID = s.AccID)
+    SELECT p.ProjectName, p.ProjectID, p.Owner, p.StartDate, p.EndDate, p.Value, p.Address, p.Eng, p.Forman, p.Const,
+        p.Stat, p.Remarks, p.PrjManeger, p.PrjNo, p.PrjEnName,
+        (SELECT AccID FROM a WHERE Row = '1'), (SELECT en FROM a WHERE Row = '1'), (SELECT nm FROM a WHERE Row = '1'),
+        (SELECT AccID FROM a WHERE Row = '2'), (SELECT AccID FROM a WHERE Row = '3'), (SELECT AccID FROM a WHERE Row = '4'),
+        (SELECT nm FROM a WHERE Row = '3'), (SELECT nm FROM a WHERE Row = '4'), (SELECT nm FROM a WHERE Row = '2'),
+        (SELECT AccID FROM a WHERE Row = '5'), (SELECT en FROM a WHERE Row = '5'), (SELECT nm FROM a WHERE Row = '5'),
+        (SELECT AccID FROM a WHERE Row = '7'), (SELECT en FROM a WHERE Row = '7'), (SELECT nm FROM a WHERE Row = '7'),
+        (SELECT AccID FROM a WHERE Row = '8'), (SELECT AccID FROM a WHERE Row = '9'), (SELECT AccID FROM a WHERE Row = '10'),
+        (SELECT AccID FROM a WHERE Row = '11'), (SELECT AccID FROM a WHERE Row = '12'), (SELECT AccID FROM a WHERE Row = '14'),
+        (SELECT AccID FROM a WHERE Row = '15'), NULL::text, NULL::text,
+        (SELECT AccID FROM a WHERE Row = '13'), (SELECT nm FROM a WHERE Row = '13'),
+        (SELECT AccID FROM a WHERE Row = '2'), (SELECT nm FROM a WHERE Row = '2'),
+        (SELECT AccID FROM a WHERE Row = '8'), (SELECT nm FROM a WHERE Row = '8'), p.AdvPayment,
+        (SELECT AccID FROM a WHERE Row = '15'), (SELECT nm FROM a WHERE Row = '15')
+    FROM p
+$$;
+
+-- An account's balance before journal operation OP (row 0) and the movement of OP itself (row 1).
+CREATE FUNCTION getLastNewBalnceRec(AccID text DEFAULT NULL, OP integer DEFAULT NULL) RETURNS TABLE(Balance numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(sum(Debit - Credit), 0) FROM AccEntrace
+    WHERE AccID = $1 AND OP < $2 AND coalesce(InRecycle, 'no') <> 'yes'
+    UNION ALL
+    SELECT coalesce(sum(Debit - Credit), 0) FROM AccEntrace
+    WHERE AccID = $1 AND OP = $2 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- Drops the checked mark of the contracting document VocherDoc (the marks are kept by the
+-- document's id and form: an owner extract, a subcontractor extract, a project payment).
+CREATE FUNCTION deleteVocherChecked(VocherDoc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM VocherChecked_tb c
+    WHERE (c.VocherName = 'frmOwnerExtractNo' AND c.voucherID IN (SELECT extractID::text FROM OwnerExtract_tb WHERE Doc = $1))
+       OR (c.VocherName = 'frmExtractNo' AND c.voucherID IN (SELECT extractID::text FROM Extract_tb WHERE Doc = $1))
+       OR (c.VocherName = 'frmPrjPayment' AND c.voucherID IN (SELECT ID::text FROM PrjPayment_tb WHERE Doc = $1))
+$$;
+
+-- ===== Owner extracts =====
+
+-- The extracts in order: 0 id, 1 number, 2 contract id, 3 date, 4 from, 5 to, 6 Doc, 7 the contract's
+-- extract number, 8 remarks, 9 details, 10 owner account, 11 its name, 12 retention account,
+-- 13 project, 14..18 print fields, 19 cost centre, 20 its name, 21 posted, 22 by quantity,
+-- 23 amounts include tax, 24 retention %, 25 net, 26 total, 27 retention, 28 tax, 29 without tax,
+-- 30 discount, 31 its details, 32 advance payment, 33 the journal operation, 34 owner's net,
+-- 35 journal voucher operation, 36 free extract, 37 income account, 38 tax-cost account, 39 its
+-- name, 40 tax-cost centre, 41 its name, 42 tax-cost details.
+CREATE FUNCTION getLastOwnerExtractNo()
+RETURNS TABLE(extractID integer, extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, Remarks text, Detales text, ContractorID text, ContractorName text, HajezID text, Prj text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    CostName text, Post text, rdbQty boolean, AmtIncTax boolean, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, WithoutTax boolean, DescAmt numeric, DescDetailes text, PayDown numeric,
+    OP numeric, ContractorNet numeric, JournalVocherOP text, IsFree boolean, IncomingAccID text, CostTaxAccID text,
+    CostTaxAccName text, CostTaxID text, CostTaxName text, CostTaxDetales text)
+LANGUAGE sql STABLE AS $$
+    SELECT x.extractID, x.extractNo, x.ContID, x.extractDate, x.StartDate, x.EndDate, x.Doc, x.SubContExtractNo, x.Remarks,
+        x.Detales, x.ContractorID, a.AccName, x.HajezID, x.Prj, x.Printfieled1, x.Printfieled2, x.Printfieled3,
+        x.Printfieled4, x.Printfieled5, x.CostID, c.CostName, coalesce(x.Post, 'غير مرحل'), coalesce(x.rdbQty, false),
+        coalesce(x.AmtIncTax, false), x.HajezPercent, x.Net, x.Total, x.HajezTotal, x.TaxTotal, coalesce(x.WithoutTax, false),
+        x.DescAmt, x.DescDetailes, x.PayDown,
+        (SELECT e.OP FROM AccEntrace e WHERE e.Doc = x.Doc AND e.OP IS NOT NULL LIMIT 1),
+        x.ContractorNet, x.JournalVocherOP, coalesce(x.IsFree, false), x.IncomingAccID, x.CostTaxAccID, t.AccName,
+        x.CostTaxID, tc.CostName, x.CostTaxDetales
+    FROM OwnerExtract_tb x
+    LEFT JOIN AccountTree_tb a ON a.AccID = x.ContractorID
+    LEFT JOIN Cost_tb c ON c.CostID = x.CostID
+    LEFT JOIN AccountTree_tb t ON t.AccID = x.CostTaxAccID
+    LEFT JOIN Cost_tb tc ON tc.CostID = x.CostTaxID
+    ORDER BY x.extractID
+$$;
+
+CREATE FUNCTION get_last_OwnerExtract_ID() RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractID), 0) + 1 FROM OwnerExtract_tb $$;
+
+CREATE FUNCTION get_last_OwnerExtract_No() RETURNS TABLE(extractNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractNo), 0) + 1 FROM OwnerExtract_tb $$;
+
+-- The contract a new extract is made on: 0 id, 1 owner account, 2 its name, 3 retention account,
+-- 4 project, 5 by quantity, 6 amounts include tax, 7 retention %, 8 the contract's next extract
+-- number, 9 the day after the last extract's period, 10 income account.
+CREATE FUNCTION getOwnerCotractNoInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE(ContID integer, ContractorID text, ContractorName text, HajezID text, Prj text, rdbQty boolean,
+    AmtIncTax boolean, HajezPercent numeric, NextExtractNo integer, StartDate date, IncomeAccID text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContractorID, a.AccName, c.HajezID, c.Prj, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false),
+        c.HajezPercent,
+        (SELECT max(x.SubContExtractNo) + 1 FROM OwnerExtract_tb x WHERE x.ContID = c.ContID AND NOT coalesce(x.IsFree, false)),
+        (SELECT max(x.EndDate) + 1 FROM OwnerExtract_tb x WHERE x.ContID = c.ContID), c.IncomeAccID
+    FROM OwnerContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE c.ContID = $1
+$$;
+
+-- The contract's lines as a new extract's grid (all as the grid's text): 0 line number, 1 work,
+-- 2 unit, 3 quantity done before (the contract's earlier extracts), 4 this period, 5 to date,
+-- 6 price, 7 this period's value, 8 tax factor, 9 tax, 10 total with tax, 11 value to date, 12 line.
+CREATE FUNCTION getOwnerCotractDeatlesInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "قيمة الحالي" text, "معامل الضريبة" text, "الضريبة" text, "الاجمالي مع الضريبة" text, "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.RowID))::text, d.WorkType, d.Unit,
+        trim_scale((SELECT sum(e.QtyInPeriod) FROM OwnerExtractDet_tb e JOIN OwnerExtract_tb x ON x.extractID = e.extractID
+                    WHERE x.ContID = d.ContID AND e.RowID = d.RowID))::text,
+        NULL::text, NULL::text, trim_scale(d.price)::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, d.RowID::text
+    FROM OwnerContractDet_tb d WHERE d.ContID = $1 ORDER BY d.RowID
+$$;
+
+-- An extract's lines, in the grid's columns (see getOwnerCotractDeatlesInExtract).
+CREATE FUNCTION getOwnerExtractDetales(extractID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "قيمة الحالي" text, "معامل الضريبة" text, "الضريبة" text, "الاجمالي مع الضريبة" text, "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY ctid))::text, WorkType, Unit, trim_scale(LastQty)::text, trim_scale(QtyInPeriod)::text,
+        trim_scale(NetQty)::text, trim_scale(Price)::text, trim_scale(CurrentValue)::text, TaxFactor, trim_scale(TaxValue)::text,
+        trim_scale(TotalIncTax)::text, trim_scale(NetValue)::text, RowID::text
+    FROM OwnerExtractDet_tb WHERE extractID = $1 ORDER BY ctid
+$$;
+
+CREATE FUNCTION AddOwnerExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    IsFree boolean DEFAULT NULL, IncomingAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO OwnerExtract_tb (extractID, extractNo, ContID, extractDate, StartDate, EndDate, Doc, SubContExtractNo,
+        ContractorID, HajezID, Prj, Remarks, Detales, Printfieled1, Printfieled2, Printfieled3, Printfieled4, Printfieled5,
+        CostID, rdbQty, AmtIncTax, HajezPercent, Net, Total, HajezTotal, TaxTotal, IsFree, IncomingAccID)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $24,
+        $25, $26, coalesce($27, false), $28)
+$$;
+
+CREATE FUNCTION UpdateOwnerExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    chkWithoutTax boolean DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, PayDown numeric DEFAULT NULL,
+    ContractorNet numeric DEFAULT NULL, JournalVocherOP text DEFAULT NULL, IncomingAccID text DEFAULT NULL,
+    CostTaxAccID text DEFAULT NULL, CostTaxID text DEFAULT NULL, CostTaxDetales text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerExtract_tb SET extractNo = $2, ContID = $3, extractDate = $4, StartDate = $5, EndDate = $6, Doc = $7,
+        SubContExtractNo = $8, ContractorID = $9, HajezID = $10, Prj = $11, Remarks = $12, Detales = $13,
+        Printfieled1 = $14, Printfieled2 = $15, Printfieled3 = $16, Printfieled4 = $17, Printfieled5 = $18, CostID = $19,
+        rdbQty = $20, AmtIncTax = $21, HajezPercent = $22, Net = $23, Total = $24, HajezTotal = $25, TaxTotal = $26,
+        WithoutTax = $27, DescAmt = $28, DescDetailes = $29, PayDown = $30, ContractorNet = $31, JournalVocherOP = $32,
+        IncomingAccID = $33, CostTaxAccID = $34, CostTaxID = $35, CostTaxDetales = $36
+    WHERE extractID = $1
+$$;
+
+CREATE FUNCTION addOwnerExtractDetales(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, WorkType text DEFAULT NULL,
+    Unit text DEFAULT NULL, LastQty numeric DEFAULT NULL, QtyInPeriod numeric DEFAULT NULL, NetQty numeric DEFAULT NULL,
+    Price numeric DEFAULT NULL, NetValue numeric DEFAULT NULL, RowID integer DEFAULT NULL, CurrentValue numeric DEFAULT NULL,
+    TaxFactor text DEFAULT NULL, TaxValue numeric DEFAULT NULL, TotalIncTax numeric DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO OwnerExtractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14) $$;
+
+CREATE FUNCTION deleteOwnerExtractDetalesUpdate(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM OwnerExtractDet_tb WHERE extractID = $1 $$;
+
+-- The extract, its lines and its journal lines.
+CREATE FUNCTION DeleteOwnerExtractNo(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM OwnerExtract_tb WHERE extractID = $1);
+    DELETE FROM OwnerExtractDet_tb WHERE extractID = $1;
+    DELETE FROM OwnerExtract_tb WHERE extractID = $1;
+$$;
+
+CREATE FUNCTION postOwnerExtractNo(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE OwnerExtract_tb SET Post = $2 WHERE extractID = $1 $$;
+
+-- The contract's extracts numbered SubContExtractNo or later (only the last one is edited or deleted).
+CREATE FUNCTION ChkOwnerExtractDeleteOrEdit(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL)
+RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$
+    SELECT extractID FROM OwnerExtract_tb WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)
+$$;
+
+-- The extract's journal lines: the owner is debited with what he owes (PrjDebit less the retention,
+-- plus the tax unless the amounts include it: ContractorCredit), the retention account with the
+-- retention, the income account (prjAccid) is credited with the extract's net and the tax account
+-- with its tax; a discount (DescAmt, its tax DescTax) goes back to the owner; with amounts that
+-- include tax, the tax is taken out of the income (TaxCostAccID, on TaxCostCenter).
+CREATE FUNCTION PostOwnerExtractToJornal(Prj text DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL,
+    TaxID text DEFAULT NULL, PrjDebit numeric DEFAULT NULL, ContractorCredit numeric DEFAULT NULL, TaxDebit numeric DEFAULT NULL,
+    HajezCredit numeric DEFAULT NULL, Deteles text DEFAULT NULL, Doc text DEFAULT NULL, OP numeric DEFAULT NULL,
+    AccDate date DEFAULT NULL, extractID integer DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL, TaxType text DEFAULT NULL,
+    CostID text DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, DescTax numeric DEFAULT NULL,
+    prjAccid text DEFAULT NULL, TaxCostAccID text DEFAULT NULL, TaxCostCenter text DEFAULT NULL, TaxCostAmt numeric DEFAULT NULL,
+    TaxCostDeteles text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, OP, Project, CostID, OwnerExtractID,
+        LoacalizationInEnt, TaxType, InRecycle)
+    SELECT l.acc, l.d, l.c, l.det, $10, $12, 'غير مرحل', $11, $1, l.cost, $13, coalesce($14, '1'), $15, 'no'
+    FROM (VALUES (1, $2, coalesce($6, 0), 0::numeric, $9, $16),
+                 (2, $3, coalesce($8, 0), 0, $9, $16),
+                 (3, $20, 0, coalesce($5, 0), $9, $16),
+                 (4, $4, 0, coalesce($7, 0), $9, $16),
+                 (5, $20, coalesce($17, 0), 0, $18, $16),
+                 (6, $4, coalesce($19, 0), 0, $18, $16),
+                 (7, $2, 0, coalesce($17, 0) + coalesce($19, 0), $18, $16),
+                 (8, $21, coalesce($23, 0), 0, $24, $22)) AS l(n, acc, d, c, det, cost)
+    WHERE coalesce(l.acc, '') <> '' AND (l.d <> 0 OR l.c <> 0)
+    ORDER BY l.n
+$$;
+
+-- An extract's journal lines for printing: 0 account, 1 its name, 2 debit, 3 credit, 4 details.
+CREATE FUNCTION getOwnerExtractEntryToPrint(extractID integer DEFAULT NULL)
+RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE e.OwnerExtractID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION UpdateOwnerExtractSetting(TaxID text DEFAULT NULL, TaxPercent numeric DEFAULT NULL, Orgin text DEFAULT NULL,
+    TaxType text DEFAULT NULL, chkEnglish boolean DEFAULT NULL, TaxOnIncoming boolean DEFAULT NULL,
+    ErasPostInfo boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OwnerContractSetting_tb SET TaxID = $1, Tax = $2, Orgin = $3, TaxType = $4, chkEnglish = coalesce($5, false),
+        rdbTaxOnIncoming = coalesce($6, true), chkErasPostInfo = coalesce($7, false)
+$$;
+
+-- Owner contracts whose owner's name holds every word AccName1..4 and whose project holds every word
+-- Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 owner, 3 project, 4 date.
+CREATE FUNCTION SerchOwnerCotractNo(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
+    AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
+    ContNo text DEFAULT NULL)
+RETURNS TABLE("رقم" integer, "رقم العقد" integer, "المالك" text, "المشروع" text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate
+    FROM OwnerContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE coalesce(a.AccName, '') ILIKE '%' || coalesce($1, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($2, '') || '%'
+      AND coalesce(a.AccName, '') ILIKE '%' || coalesce($3, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($4, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($5, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($6, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($7, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($8, '') || '%'
+      AND ($9 IS NULL OR c.ContNo::text = $9)
+    ORDER BY c.ContID
+$$;
+
+-- The position (column 0, from 1) of the owner contract whose document is Doc ('عقد مشروع' and its number).
+CREATE FUNCTION search_OwnerContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM OwnerContract_tb) p
+    WHERE 'عقد مشروع' || p.ContNo = $1
+$$;
+
+-- ===== Subcontractor extracts =====
+
+-- The extracts in order: 0 id, 1 number, 2 contract id, 3 date, 4 from, 5 to, 6 Doc, 7 the contract's
+-- extract number, 8 remarks, 9 details, 10 subcontractor account, 11 its name, 12 retention account,
+-- 13 project, 14..18 print fields, 19 cost centre, 20 its name, 21 posted, 22 by quantity,
+-- 23 amounts include tax, 24 retention %, 25 net, 26 total, 27 retention, 28 tax, 29 without tax,
+-- 30 discount, 31 its details, 32 advance payment, 33 the journal operation, 34 subcontractor's net,
+-- 35 journal voucher operation, 36 free extract.
+CREATE FUNCTION getLastExtractNo()
+RETURNS TABLE(extractID integer, extractNo integer, ContID integer, extractDate date, StartDate date, EndDate date, Doc text,
+    SubContExtractNo integer, Remarks text, Detales text, ContractorID text, ContractorName text, HajezID text, Prj text,
+    Printfieled1 text, Printfieled2 text, Printfieled3 text, Printfieled4 text, Printfieled5 text, CostID text,
+    CostName text, Post text, rdbQty boolean, AmtIncTax boolean, HajezPercent numeric, Net numeric, Total numeric,
+    HajezTotal numeric, TaxTotal numeric, WithoutTax boolean, DescAmt numeric, DescDetailes text, PayDown numeric,
+    OP numeric, ContractorNet numeric, JournalVocherOP text, IsFree boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT x.extractID, x.extractNo, x.ContID, x.extractDate, x.StartDate, x.EndDate, x.Doc, x.SubContExtractNo, x.Remarks,
+        x.Detales, x.ContractorID, a.AccName, x.HajezID, x.Prj, x.Printfieled1, x.Printfieled2, x.Printfieled3,
+        x.Printfieled4, x.Printfieled5, x.CostID, c.CostName, coalesce(x.Post, 'غير مرحل'), coalesce(x.rdbQty, false),
+        coalesce(x.AmtIncTax, false), x.HajezPercent, x.Net, x.Total, x.HajezTotal, x.TaxTotal, coalesce(x.WithoutTax, false),
+        x.DescAmt, x.DescDetailes, x.PayDown,
+        (SELECT e.OP FROM AccEntrace e WHERE e.Doc = x.Doc AND e.OP IS NOT NULL LIMIT 1),
+        x.ContractorNet, x.JournalVocherOP, coalesce(x.IsFree, false)
+    FROM Extract_tb x
+    LEFT JOIN AccountTree_tb a ON a.AccID = x.ContractorID
+    LEFT JOIN Cost_tb c ON c.CostID = x.CostID
+    ORDER BY x.extractID
+$$;
+
+CREATE FUNCTION get_last_Extract_ID() RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractID), 0) + 1 FROM Extract_tb $$;
+
+CREATE FUNCTION get_last_Extract_No() RETURNS TABLE(extractNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractNo), 0) + 1 FROM Extract_tb $$;
+
+-- The contract a new extract is made on: 0 id, 1 subcontractor account, 2 its name, 3 retention
+-- account, 4 project, 5 by quantity, 6 amounts include tax, 7 retention %, 8 the contract's next
+-- extract number, 9 the day after the last extract's period.
+CREATE FUNCTION getSubContractorNoInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE(ContID integer, ContractorID text, ContractorName text, HajezID text, Prj text, rdbQty boolean,
+    AmtIncTax boolean, HajezPercent numeric, NextExtractNo integer, StartDate date)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContractorID, a.AccName, c.HajezID, c.Prj, coalesce(c.rdbQty, false), coalesce(c.AmtIncTax, false),
+        c.HajezPercent,
+        (SELECT max(x.SubContExtractNo) + 1 FROM Extract_tb x WHERE x.ContID = c.ContID AND NOT coalesce(x.IsFree, false)),
+        (SELECT max(x.EndDate) + 1 FROM Extract_tb x WHERE x.ContID = c.ContID)
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE c.ContID = $1
+$$;
+
+-- The contract's lines as a new extract's grid (as the grid's text): 0 line number, 1 work, 2 unit,
+-- 3 done before (the contract's earlier extracts), 4 this period, 5 to date, 6 price, 7 value, 8 line.
+CREATE FUNCTION getSubContractorDetalesInExtract(ContID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.RowID))::text, d.WorkType, d.Unit,
+        trim_scale((SELECT sum(e.QtyInPeriod) FROM ExtractDet_tb e JOIN Extract_tb x ON x.extractID = e.extractID
+                    WHERE x.ContID = d.ContID AND e.RowID = d.RowID))::text,
+        NULL::text, NULL::text, trim_scale(d.price)::text, NULL::text, d.RowID::text
+    FROM SubContractDet_tb d WHERE d.ContID = $1 ORDER BY d.RowID
+$$;
+
+-- An extract's lines, in the grid's columns (see getSubContractorDetalesInExtract).
+CREATE FUNCTION getExtractDetales(extractID integer DEFAULT NULL)
+RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السابق" text, "الحالي" text, "الاجمالي" text, "السعر" text,
+    "القيمة" text, "RowID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY ctid))::text, WorkType, Unit, trim_scale(LastQty)::text, trim_scale(QtyInPeriod)::text,
+        trim_scale(NetQty)::text, trim_scale(Price)::text, trim_scale(NetValue)::text, RowID::text
+    FROM ExtractDet_tb WHERE extractID = $1 ORDER BY ctid
+$$;
+
+CREATE FUNCTION AddExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    IsFree boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Extract_tb (extractID, extractNo, ContID, extractDate, StartDate, EndDate, Doc, SubContExtractNo,
+        ContractorID, HajezID, Prj, Remarks, Detales, Printfieled1, Printfieled2, Printfieled3, Printfieled4, Printfieled5,
+        CostID, rdbQty, AmtIncTax, HajezPercent, Net, Total, HajezTotal, TaxTotal, IsFree)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $24,
+        $25, $26, coalesce($27, false))
+$$;
+
+CREATE FUNCTION UpdateExtractNo(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, ContID integer DEFAULT NULL,
+    extractDate date DEFAULT NULL, StartDate date DEFAULT NULL, EndDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    SubContExtractNo integer DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    txtRemarks text DEFAULT NULL, Detales text DEFAULT NULL, txtPrintfieled1 text DEFAULT NULL, txtPrintfieled2 text DEFAULT NULL,
+    txtPrintfieled3 text DEFAULT NULL, txtPrintfieled4 text DEFAULT NULL, txtPrintfieled5 text DEFAULT NULL,
+    CostID text DEFAULT NULL, rdbQty boolean DEFAULT NULL, chkAmtIncTax boolean DEFAULT NULL, txtHajezPercent numeric DEFAULT NULL,
+    lblNet numeric DEFAULT NULL, lblTotal numeric DEFAULT NULL, lblHajezTotal numeric DEFAULT NULL, lblTaxTotal numeric DEFAULT NULL,
+    chkWithoutTax boolean DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, PayDown numeric DEFAULT NULL,
+    ContractorNet numeric DEFAULT NULL, JournalVocherOP text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Extract_tb SET extractNo = $2, ContID = $3, extractDate = $4, StartDate = $5, EndDate = $6, Doc = $7,
+        SubContExtractNo = $8, ContractorID = $9, HajezID = $10, Prj = $11, Remarks = $12, Detales = $13,
+        Printfieled1 = $14, Printfieled2 = $15, Printfieled3 = $16, Printfieled4 = $17, Printfieled5 = $18, CostID = $19,
+        rdbQty = $20, AmtIncTax = $21, HajezPercent = $22, Net = $23, Total = $24, HajezTotal = $25, TaxTotal = $26,
+        WithoutTax = $27, DescAmt = $28, DescDetailes = $29, PayDown = $30, ContractorNet = $31, JournalVocherOP = $32
+    WHERE extractID = $1
+$$;
+
+CREATE FUNCTION addExtractDetales(extractID integer DEFAULT NULL, extractNo integer DEFAULT NULL, WorkType text DEFAULT NULL,
+    Unit text DEFAULT NULL, LastQty numeric DEFAULT NULL, QtyInPeriod numeric DEFAULT NULL, NetQty numeric DEFAULT NULL,
+    Price numeric DEFAULT NULL, NetValue numeric DEFAULT NULL, RowID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO ExtractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10) $$;
+
+CREATE FUNCTION deleteExtractDetalesUpdate(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM ExtractDet_tb WHERE extractID = $1 $$;
+
+-- The extract, its lines and its journal lines.
+CREATE FUNCTION DeleteExtractNo(extractID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM Extract_tb WHERE extractID = $1);
+    DELETE FROM ExtractDet_tb WHERE extractID = $1;
+    DELETE FROM Extract_tb WHERE extractID = $1;
+$$;
+
+CREATE FUNCTION postExtractN(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Extract_tb SET Post = $2 WHERE extractID = $1 $$;
+
+-- The contract's extracts numbered SubContExtractNo or later (only the last one is edited or deleted).
+CREATE FUNCTION ChkExtractDeleteOrEdit(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL)
+RETURNS TABLE(extractID integer)
+LANGUAGE sql STABLE AS $$
+    SELECT extractID FROM Extract_tb WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)
+$$;
+
+-- The extract's journal lines: the project's account (slot 1 of the project) is debited with the
+-- work's net (PrjDebit) and the tax account with its tax; the subcontractor is credited with what he
+-- is owed (ContractorCredit) and the retention account with the retention; a discount (DescAmt, its
+-- tax DescTax) is taken back from the subcontractor.
+CREATE FUNCTION PostExtractToJornal(Prj text DEFAULT NULL, ContractorID text DEFAULT NULL, HajezID text DEFAULT NULL,
+    TaxID text DEFAULT NULL, PrjDebit numeric DEFAULT NULL, ContractorCredit numeric DEFAULT NULL, TaxDebit numeric DEFAULT NULL,
+    HajezCredit numeric DEFAULT NULL, Deteles text DEFAULT NULL, Doc text DEFAULT NULL, OP numeric DEFAULT NULL,
+    AccDate date DEFAULT NULL, extractID integer DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL, TaxType text DEFAULT NULL,
+    CostID text DEFAULT NULL, DescAmt numeric DEFAULT NULL, DescDetailes text DEFAULT NULL, DescTax numeric DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, OP, Project, CostID, ExtractID,
+        LoacalizationInEnt, TaxType, InRecycle)
+    SELECT l.acc, l.d, l.c, l.det, $10, $12, 'غير مرحل', $11, $1, $16, $13, coalesce($14, '1'), $15, 'no'
+    FROM (SELECT (SELECT a.AccID FROM PrjAcc_tb a WHERE a.Prj = $1 AND a.Row = '1') AS prjacc) p,
+         LATERAL (VALUES (1, p.prjacc, coalesce($5, 0), 0::numeric, $9),
+                 (2, $4, coalesce($7, 0), 0, $9),
+                 (3, $2, 0, coalesce($6, 0), $9),
+                 (4, $3, 0, coalesce($8, 0), $9),
+                 (5, $2, coalesce($17, 0) + coalesce($19, 0), 0, $18),
+                 (6, p.prjacc, 0, coalesce($17, 0), $18),
+                 (7, $4, 0, coalesce($19, 0), $18)) AS l(n, acc, d, c, det)
+    WHERE coalesce(l.acc, '') <> '' AND (l.d <> 0 OR l.c <> 0)
+    ORDER BY l.n
+$$;
+
+-- An extract's journal lines for printing: 0 account, 1 its name, 2 debit, 3 credit, 4 details.
+CREATE FUNCTION getExtractEntryToPrint(extractID integer DEFAULT NULL)
+RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    WHERE e.ExtractID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION UpdateExtractSetting(TaxID text DEFAULT NULL, TaxPercent numeric DEFAULT NULL, Orgin text DEFAULT NULL,
+    TaxType text DEFAULT NULL, chkEnglish boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SubContractSetting_tb SET TaxID = $1, Tax = $2, Orgin = $3, TaxType = $4, chkEnglish = coalesce($5, false)
+$$;
+
+-- Subcontractor contracts whose subcontractor's name holds every word AccName1..4 and whose project
+-- holds every word Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 subcontractor,
+-- 3 project, 4 date.
+CREATE FUNCTION SerchSubContractorCont(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
+    AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
+    ContNo text DEFAULT NULL)
+RETURNS TABLE("رقم" integer, "رقم العقد" integer, "المقاول" text, "المشروع" text, "التاريخ" date)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE coalesce(a.AccName, '') ILIKE '%' || coalesce($1, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($2, '') || '%'
+      AND coalesce(a.AccName, '') ILIKE '%' || coalesce($3, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($4, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($5, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($6, '') || '%'
+      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($7, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($8, '') || '%'
+      AND ($9 IS NULL OR c.ContNo::text = $9)
+    ORDER BY c.ContID
+$$;
+
+-- The position (column 0, from 1) of the subcontractor contract whose document is Doc ('عقد' and its number).
+CREATE FUNCTION search_SubContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM SubContract_tb) p
+    WHERE 'عقد' || p.ContNo = $1
+$$;
+
+-- An account's name (its English name when lang is 'en').
+CREATE FUNCTION prj_payment_acc_name(acc text, lang text) RETURNS text
+LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN $2 = 'en' THEN coalesce(nullif(EnName, ''), AccName) ELSE AccName END FROM AccountTree_tb WHERE AccID = $1
+$$;
+
+-- ===== Project payments (PrjPayment_tb in 42-documents.sql; lines: AccEntrace with PrjPaymentNo) =====
+
+-- A book's payments in order: 0 number, 1 date, 2 remarks, 3 Doc, 4 id, 5 project, 6 owner,
+-- 7 project value, 8 advance payment, 9 stage, 10 previous %, 11 current %, 12 net %, 13 consultant's
+-- total %, 14 supervision %, 15 consultant's net, 16 consultant's %, 17 contractor's net,
+-- 18..29 accounts 1..6 with their names, 30..35 amounts 1..6, 36 cost centre, 37 its name,
+-- 38 details, 39 debit total, 40 credit total, 41 tax number, 42 posted, 43 account 7, 44 its name,
+-- 45 amount 7.
+CREATE FUNCTION getPrjPayment(PrjPaymentBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE(PaymentNo integer, PaymentDate date, Remarks text, Doc text, PaymentID integer, Project text, Owner text,
+    PrjVal text, Adv text, StageNo text, PrevPrec text, CurentPrev text, NetPerce text, AllconsPerec text, superPerce text,
+    consuNet text, ConsPerce text, ContraNet text, AccID1 text, AccName1 text, AccID2 text, AccName2 text, AccID3 text,
+    AccName3 text, AccID4 text, AccName4 text, AccID5 text, AccName5 text, AccID6 text, AccName6 text, Amt1 text, Amt2 text,
+    Amt3 text, Amt4 text, Amt5 text, Amt6 text, CostID text, CostName text, Deteles text, DebitTotal text, CreditTotal text,
+    TaxNo text, Post text, AccID7 text, AccName7 text, Amt7 text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Doc, h.ID, h.Project, p.Owner, h.PrjVal, h.Adv, h.StageNo, h.PrevPrec,
+        h.CurentPrev, h.NetPerce, h.AllconsPerec, h.superPerce, h.consuNet, h.ConsPerce, h.ContraNet,
+        h.AccID1, prj_payment_acc_name(h.AccID1, $2), h.AccID2, prj_payment_acc_name(h.AccID2, $2), h.AccID3, prj_payment_acc_name(h.AccID3, $2), h.AccID4, prj_payment_acc_name(h.AccID4, $2),
+        h.AccID5, prj_payment_acc_name(h.AccID5, $2), h.AccID6, prj_payment_acc_name(h.AccID6, $2), h.Amt1, h.Amt2, h.Amt3, h.Amt4, h.Amt5, h.Amt6,
+        h.CostID, c.CostName, h.Deteles, h.DebitTotal, h.CreditTotal, h.TaxNo, coalesce(h.Post, 'غير مرحل'),
+        h.AccID7, prj_payment_acc_name(h.AccID7, $2), h.Amt7
+    FROM PrjPayment_tb h
+    LEFT JOIN LATERAL (SELECT g.Owner FROM Project_gen_tb g WHERE g.ProjectName = h.Project ORDER BY g.ProjectID LIMIT 1) p ON true
+    LEFT JOIN Cost_tb c ON c.CostID = h.CostID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+CREATE FUNCTION get_last_PrjPayment_ID() RETURNS TABLE(ID integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PrjPayment_tb $$;
+
+-- The next number in book DelyBookNo (1 for an empty book: the form then takes the book's first number).
+CREATE FUNCTION get_PrjPayment_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE(PrjPaymentNo integer)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(max(VoucherNo), 0) + 1 FROM PrjPayment_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- The header of a new payment.
+CREATE FUNCTION AddPrjPayment(PaymentNo integer DEFAULT NULL, PaymentDate date DEFAULT NULL, Doc text DEFAULT NULL,
+    PaymentID integer DEFAULT NULL, PrjPaymentBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjPayment_tb (VoucherNo, VoucherDate, Doc, ID, BookNo) VALUES ($1, $2, $3, $4, $5)
+$$;
+
+CREATE FUNCTION UpdatePrjPayment(PaymentNo integer DEFAULT NULL, PaymentDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Doc text DEFAULT NULL, PaymentID integer DEFAULT NULL, PrjPaymentBookNo integer DEFAULT NULL, BookName text DEFAULT NULL,
+    StartNo integer DEFAULT NULL, Project text DEFAULT NULL, txtPrjVal text DEFAULT NULL, txtAdv text DEFAULT NULL,
+    txtStageNo text DEFAULT NULL, txtPrevPrec text DEFAULT NULL, txtCurentPrev text DEFAULT NULL, txtNetPerce text DEFAULT NULL,
+    txtAllconsPerec text DEFAULT NULL, txtsuperPerce text DEFAULT NULL, txtconsuNet text DEFAULT NULL,
+    txtConsPerce text DEFAULT NULL, txtContraNet text DEFAULT NULL, txtAccID1 text DEFAULT NULL, txtAccID2 text DEFAULT NULL,
+    txtAccID3 text DEFAULT NULL, txtAccID4 text DEFAULT NULL, txtAccID5 text DEFAULT NULL, txtAccID6 text DEFAULT NULL,
+    txtAmt1 text DEFAULT NULL, txtAmt2 text DEFAULT NULL, txtAmt3 text DEFAULT NULL, txtAmt4 text DEFAULT NULL,
+    txtAmt5 text DEFAULT NULL, txtAmt6 text DEFAULT NULL, txtCostID text DEFAULT NULL, txtDeteles text DEFAULT NULL,
+    txtDebitTotal text DEFAULT NULL, txtCreditTotal text DEFAULT NULL, TaxNo text DEFAULT NULL, txtAccID7 text DEFAULT NULL,
+    txtAmt7 text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE PrjPayment_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Doc = $4, BookNo = $6, BookName = $7,
+        StartNo = $8::text, Project = $9, PrjVal = $10, Adv = $11, StageNo = $12, PrevPrec = $13, CurentPrev = $14,
+        NetPerce = $15, AllconsPerec = $16, superPerce = $17, consuNet = $18, ConsPerce = $19, ContraNet = $20,
+        AccID1 = $21, AccID2 = $22, AccID3 = $23, AccID4 = $24, AccID5 = $25, AccID6 = $26, Amt1 = $27, Amt2 = $28,
+        Amt3 = $29, Amt4 = $30, Amt5 = $31, Amt6 = $32, CostID = $33, Deteles = $34, DebitTotal = $35, CreditTotal = $36,
+        TaxNo = $37, AccID7 = $38, Amt7 = $39
+    WHERE ID = $5
+$$;
+
+-- A journal line of a payment (its fixed lines, and with IsPrjPaymentTable its table's lines).
+CREATE FUNCTION add_PrjPaymentAcc_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+    PrjPaymentID integer DEFAULT NULL, PrjPaymentNo integer DEFAULT NULL, TaxNo text DEFAULT NULL, CostID text DEFAULT NULL,
+    Project text DEFAULT NULL, OP numeric DEFAULT NULL, TaxType text DEFAULT NULL, LoacalizationInEnt text DEFAULT NULL,
+    AccBook integer DEFAULT NULL, IsPrjPaymentTable boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, PrjPaymentNo, TaxNo, CostID, Project, OP,
+        TaxType, LoacalizationInEnt, AccBook, IsPrjPaymentTable, InRecycle)
+    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $9, nullif($10, ''), nullif($11, ''), nullif($12, ''), $13,
+        nullif($14, ''), coalesce(nullif($15, ''), '1'), $16::text, coalesce($17, false), 'no')
+$$;
+
+-- A payment's table of further journal lines: 0 line number, 1 debit, 2 credit, 3 account, 4 its name,
+-- 5 details (as the grid's text).
+CREATE FUNCTION getPrjPaymentTable(PrjPaymentID text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("SN" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, trim_scale(e.Debit)::text, trim_scale(e.Credit)::text,
+        e.AccID, prj_payment_acc_name(e.AccID, $2), e.Deteles
+    FROM AccEntrace e JOIN PrjPayment_tb h ON h.Doc = e.Doc
+    WHERE h.ID::text = $1 AND e.IsPrjPaymentTable AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+CREATE FUNCTION post_PrjPayment_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE PrjPayment_tb SET Post = $2 WHERE Doc = $1 $$;
+
+-- The payment and its journal lines.
+CREATE FUNCTION DeletePrjPayment(PaymentID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM PrjPayment_tb WHERE ID::text = $1);
+    DELETE FROM PrjPayment_tb WHERE ID::text = $1;
+$$;
+
+-- A project's next stage (0) and the completion its payments reached so far (1).
+CREATE FUNCTION getPrjPaymentStageNo(Project text DEFAULT NULL) RETURNS TABLE(StageNo integer, PrevPrec numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT (count(*) + 1)::integer,
+        coalesce(max(CASE WHEN CurentPrev ~ '^-?[0-9.,]+$' THEN replace(CurentPrev, ',', '')::numeric END), 0)
+    FROM PrjPayment_tb WHERE Project = $1 AND coalesce(InRecycle, 'no') <> 'yes'
+$$;
+
+-- A book's numbering: payments whose number is out of sequence (0 number, 1 the number it should have).
+CREATE FUNCTION chck_prjpay_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM PrjPayment_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+
+CREATE FUNCTION sort_Prjpay_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('PrjPayment_tb', 'PrjPaymentNo', $1, $2) $$;
+
+-- The book's settings: 0 tax account, 1 its name, 2 amounts include tax, 3 consultancy, 4 guarantee %,
+-- 5 consultant's %, 6 supervision %, 7 consultant's total %, 8 item origin, 9 tax type, 10 document
+-- name, 11 cost centre, 12 its name, 13 the payment's report (one row, empty for a new book).
+CREATE FUNCTION getPrjPaymentOption(DelyBookNo text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE(TaxID text, TaxName text, IncludeTax boolean, Consut boolean, Kafala text, ConsPerceSet text,
+    superPerceSet text, AllconsPerecSet text, Orgin text, TaxType text, Document text, CostID text, CostName text,
+    PayReport text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.TaxID, prj_payment_acc_name(o.TaxID, $2), coalesce(o.IncludeTax, false), coalesce(o.Consut, false), o.Kafala,
+        o.ConsPerceSet, o.superPerceSet, o.AllconsPerecSet, o.Orgin, o.TaxType, o.Document, o.CostID, c.CostName, o.PayReport
+    FROM (SELECT 1) one
+    LEFT JOIN PrjPaymentOption_tb o ON o.DelyBookNo = $1
+    LEFT JOIN Cost_tb c ON c.CostID = o.CostID
+$$;
+
+CREATE FUNCTION setPrjPaymentOption(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, txtTaxID text DEFAULT NULL,
+    chkIncludeTax boolean DEFAULT NULL, rdbConsut boolean DEFAULT NULL, txtKafala text DEFAULT NULL,
+    txtConsPerceSet text DEFAULT NULL, txtsuperPerceSet text DEFAULT NULL, txtAllconsPerecSet text DEFAULT NULL,
+    txtOrgin text DEFAULT NULL, txtTaxType text DEFAULT NULL, CostID text DEFAULT NULL, PayReport text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO PrjPaymentOption_tb VALUES ($1, $2, $3, coalesce($4, false), coalesce($5, false), $6, $7, $8, $9, $10, $11, $12, $13)
+    ON CONFLICT (DelyBookNo) DO UPDATE SET Document = $2, TaxID = $3, IncludeTax = coalesce($4, false),
+        Consut = coalesce($5, false), Kafala = $6, ConsPerceSet = $7, superPerceSet = $8, AllconsPerecSet = $9,
+        Orgin = $10, TaxType = $11, CostID = $12, PayReport = $13
+$$;
