@@ -280,12 +280,12 @@ LANGUAGE sql AS $$
         cmbDefultPrice = EXCLUDED.cmbDefultPrice, ChkPartNum = EXCLUDED.ChkPartNum, ChkSaveCast = EXCLUDED.ChkSaveCast
 $$;
 
--- The accounts of a document kind's book, slots 0-3 always: 0 account, 1 its name (empty when unset).
+-- The accounts of a document kind's book, slots 0-9 always (the sales invoice reads 7, the return 6): 0 account, 1 its name (empty when unset).
 CREATE FUNCTION get_Acc_setting_in_vocher(Vocher text DEFAULT NULL, BookNo text DEFAULT NULL, lang text DEFAULT NULL)
 RETURNS TABLE("AccID" text, "AccName" text)
 LANGUAGE sql STABLE AS $$
     SELECT coalesce(s.AccID, ''), coalesce(CASE WHEN $3 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END, '')
-    FROM generate_series(0, 3) n
+    FROM generate_series(0, 9) n
     LEFT JOIN AccSettingInVoucher_tb s ON s.Vocher = $1 AND s.BookNo = $2 AND s.RowNum = n
     LEFT JOIN AccountTree_tb a ON a.AccID = s.AccID
     ORDER BY n

@@ -87,7 +87,6 @@ namespace ALTENIX.PL
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
             StockReportsMenu();
             FinalAccountsMenu();
-            ProductionMenu();
             TaxSalaryMenu();
             SalesInvoiceMenu(); SalesReturnMenu(); SalesDocsMenu();
             استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
