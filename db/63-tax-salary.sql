@@ -711,3 +711,18 @@ CREATE FUNCTION UpdateSalaryPayAccSet(BookNo text DEFAULT NULL, CardNo text DEFA
 LANGUAGE sql AS $$
     UPDATE SalaryPayAccSet_tb SET BookNo = $1, CardNo = $2, AccID = $3, Detales = $4, StartNo = $5, BookName = $6, DocName = $7
 $$;
+
+-- The tax balance an opening entry carries (frmTaxProcess): the tax account TaxID's balance up to
+-- EntDate, on its side: 0 debit, 1 credit.
+CREATE FUNCTION TaxTotalProcess(date1 timestamp DEFAULT NULL, date2 timestamp DEFAULT NULL, month text DEFAULT NULL,
+    TaxType text DEFAULT NULL, Date timestamp DEFAULT NULL, Loc text DEFAULT NULL, TaxID text DEFAULT NULL,
+    Persent numeric DEFAULT NULL, AccID text DEFAULT NULL, rdb1 boolean DEFAULT NULL, rdb2 boolean DEFAULT NULL,
+    rdb3 boolean DEFAULT NULL, rdb4 boolean DEFAULT NULL, rdb5 boolean DEFAULT NULL, prj text DEFAULT NULL,
+    book text DEFAULT NULL, voucher text DEFAULT NULL, EntDate timestamp DEFAULT NULL, DatabaseName text DEFAULT NULL,
+    rdb6 boolean DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT greatest(b.bal, 0), greatest(-b.bal, 0)
+    FROM (SELECT coalesce(sum(coalesce(e.Debit, 0) - coalesce(e.Credit, 0)), 0) AS bal FROM AccEntrace e
+          WHERE e.AccID = $7 AND coalesce(e.InRecycle, 'no') <> 'yes' AND ($18 IS NULL OR e.AccDate <= $18::date)) b
+$$;

@@ -7,7 +7,6 @@ namespace ALTENIX.PL
     public partial class frmMain
     {
         public Stock.frmStorIn storIn;
-        public Stock.frmPurchesOrder PurchesOrder;
         public Stock.frmDelyIn delyIn;
         public Stock.frmSupVocher supVocher;
         public Stock.frmBorrow Borrow;

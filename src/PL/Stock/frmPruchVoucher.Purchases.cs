@@ -1349,7 +1349,7 @@ namespace ALTENIX.PL.Stock
         /// The book's options (get_pruch_option, in the order set_optons stores them), its taxes and
         /// its accounts. Blank texts take the purchase invoice's own defaults.
         /// </summary>
-        private void read_option()
+        public void read_option()
         {
             DataTable dtInfo = set.get_pruch_option(txtBookNo.Text);
             try
