@@ -24,7 +24,7 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
-                    else if (f.Modal && f is FrmGetSalesInvClaims s && s.dataGridView1.Rows.Count > 0) { s.dataGridView1.SelectAll(); s.btnOK.PerformClick(); }
+                    else if (f.Modal && f is FrmGetSalesInvClaims s && s.dataGridView1.Rows.Count > 0) { s.dataGridView1.ClearSelection(); foreach (DataGridViewRow r in s.dataGridView1.Rows) r.Selected = r.Cells[2].Value.ToString().StartsWith("SVC9/"); s.btnOK.PerformClick(); }
             };
             timer.Start();
         }
