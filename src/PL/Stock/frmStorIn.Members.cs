@@ -936,5 +936,639 @@ namespace ALTENIX.PL.Stock
             resize_dgv(DGV_voucher);
             read_col_option();
         }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+
+
+            // While editing, Exit discards changes by reloading the current book and stays open.
+            // It closes the form only in view mode.
+            if (edit == 1)
+            {
+                frmTowBtn.get_TowBtn.lblText.Text = "هل تريد فعلا الانسحاب دون حفظ التعديلات ؟\nExit Without Saving , Yes?";
+                frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
+                frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+                frmTowBtn.get_TowBtn.ShowDialog();
+                if (frmTowBtn.get_TowBtn.select == 1)
+                {
+                    dt = acc.get_last_StorInNo(Convert.ToInt32(txtBookNo.Text));
+                    read();
+                    Disable_btn();
+                    // Position is zero-based while txtPosition is one-based. For example, on order
+                    // 5 of 5, position is 4 and Back is enabled, 5 >= 4 disables Next, and 5 <= 4
+                    // is false, so Next stays off.
+                    position = Convert.ToInt32(txtPosition.Text) - 1;
+                    if (position > 0) { btnBack.Enabled = true; btnfirstest.Enabled = true; }
+                  
+                    if (Convert.ToInt32(txtPosition.Text) >= dt.Rows.Count - 1)
+                    { btnNext.Enabled = false; btnLastest.Enabled = false; }
+                    if (Convert.ToInt32(txtPosition.Text) <= dt.Rows.Count - 1)
+                    { btnNext.Enabled = true; btnLastest.Enabled = true; }
+
+                    if (position == 0) { btnBack.Enabled = false; btnfirstest.Enabled = false; }
+                    edit = 0;
+                }
+                else
+                {
+                }
+            }
+            else Close();
+        }
+
+        private void btnReload_Click(object sender, EventArgs e)
+        {
+            // The owner row is reread so changed decimal settings apply to later formatting.
+            Point_DT = gen.get_owner();
+            btnNext.Enabled = false;
+            btnBack.Enabled = false;
+            btnLastest.Enabled = false;
+            btnfirstest.Enabled = false;
+            set_optons();
+            // Only the load1 call depends on edit; the tab reset after the else runs in both
+            // cases, so the first tab is always selected after a reload.
+            if (edit == 0) load(); else read_col_option(); tabControl1.SelectedIndex = 0;
+            auto_size_col(DGV_voucher, 0);
+        }
+
+        private void btnfirstest_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                position = 0;
+                txtPosition.Text = Convert.ToString(position + 1);
+                // txtPosition is always "1" here, so this test always passes and Next and Last are
+                // re-enabled.
+                if (Convert.ToInt32(txtPosition.Text) <= (position + 2))
+                {
+                    btnNext.Enabled = true;
+                    btnLastest.Enabled = true;
+                }
+                get_last_pruch_no();
+                get_last_pruch_deteles();
+                if (position == 0)
+                {
+                    btnBack.Enabled = false;
+                    btnfirstest.Enabled = false;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                position--;
+
+                // position has already been decremented while txtPosition still holds the old
+                // value, so this test always passes. For example, going from "4" to position 2
+                // compares 4 <= 4.
+                if (Convert.ToInt32(txtPosition.Text) <= (position + 2))
+                {
+                    btnNext.Enabled = true;
+                    btnLastest.Enabled = true;
+                }
+                if (position == 0)
+                {
+                    btnBack.Enabled = false;
+                    btnfirstest.Enabled = false;
+                }
+
+                txtPosition.Text = Convert.ToString(position + 1);
+                get_last_pruch_no();
+                get_last_pruch_deteles();
+            }
+            catch
+            {
+            }
+        }
+
+        private void txtPosition_Click(object sender, EventArgs e)
+        {
+
+            getRec.lblText.Text = "الذهاب الى السجل رقم";
+            getRec.lblText.BackColor = SystemColors.ButtonFace;
+            getRec.lblText.ForeColor = Color.Black;
+            getRec.txt.Text = txtPosition.Text;
+
+            getRec.ShowDialog();
+            if (getRec.select == 0)
+                return;
+            txtPosition.Text = getRec.txt.Text;
+            // Input is clamped to the range 1 to the voucher count. Non-numeric input makes
+            // Convert.ToInt32 throw, and the catch then leaves position and the grid unchanged.
+            try
+            {
+                if (Convert.ToInt32(txtPosition.Text) <= 1)
+                {
+                    btnBack.Enabled = false;
+                    btnfirstest.Enabled = false;
+                    txtPosition.Text = "1";
+                }
+                if (Convert.ToInt32(txtPosition.Text) < dt.Rows.Count)
+                {
+
+                    btnNext.Enabled = true;
+                    btnLastest.Enabled = true;
+                }
+                if (!(Convert.ToInt32(txtPosition.Text) < dt.Rows.Count))
+                {
+                    txtPosition.Text = dt.Rows.Count.ToString();
+                    btnNext.Enabled = false;
+                    btnLastest.Enabled = false;
+                }
+                if (Convert.ToInt32(txtPosition.Text) > 1)
+                {
+                    btnBack.Enabled = true;
+                    btnfirstest.Enabled = true;
+                }
+                position = Convert.ToInt32(txtPosition.Text) - 1;
+                get_last_pruch_no();
+                get_last_pruch_deteles();
+            }
+            catch
+            {
+            }
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Moving forward always returns the form to browse mode.
+                mode = 0;
+
+                position++;
+                // position and txtPosition are advanced separately, so the pair stay one apart
+                // only if they were in step before.
+                txtPosition.Text = (Convert.ToInt32(txtPosition.Text) + 1).ToString();
+
+                if (position > 0)
+                {
+                    btnBack.Enabled = true;
+                    btnfirstest.Enabled = true;
+                }
+                if (position >= (dt.Rows.Count - 1))
+                {
+                    btnNext.Enabled = false;
+                    btnLastest.Enabled = false;
+                }
+                if (Convert.ToInt32(txtPosition.Text) > dt.Rows.Count)
+                {
+                    btnNext.Enabled = false;
+                    btnLastest.Enabled = false;
+                }
+                get_last_pruch_no();
+                get_last_pruch_deteles();
+            }
+            catch
+            {
+            }
+
+        }
+
+        private void btnLastest_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                position = dt.Rows.Count - 1;
+                txtPosition.Text = Convert.ToString(position + 1);
+                if (position > 0)
+                {
+                    btnBack.Enabled = true;
+                    btnfirstest.Enabled = true;
+                }
+                if (position >= (dt.Rows.Count - 1))
+                {
+                    btnNext.Enabled = false;
+                    btnLastest.Enabled = false;
+                }
+                get_last_pruch_no();
+                get_last_pruch_deteles();
+                // This runs after loading so that a count change during the load still leaves Next
+                // and Last disabled past the end.
+                if (Convert.ToInt32(txtPosition.Text) > dt.Rows.Count)
+                {
+                    btnNext.Enabled = false;
+                    btnLastest.Enabled = false;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void btnExportToExel_Click(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            frmExportToExel form = new frmExportToExel();
+            // The export reads the grid itself, so it exports whatever rows are currently shown.
+            form.dgv = DGV_voucher;
+            form.titl = this.Text;
+            form.ShowDialog();
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            if (gen.UserCmdMsg("22", 3))
+                return;
+            if (Einvoice.EnableEdit(lblPost.Text))
+                return;
+            if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()))
+            {
+                frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام" +
+                                            "\nSecurity error. You have read-only permission, Call System Administrator";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
+            // A reservation row means another machine holds this voucher open for editing. Column
+            // 0 of that row is the machine name shown to the user.
+            if (gen.ChkDocRes(txtLastIntID.Text, "StorIn").Rows.Count > 0)
+            {
+                frmOK.get_Ok.lblText.Text = "السند محجوز من قبل الجهاز " + gen.ChkDocRes(txtLastIntID.Text, "StorIn").Rows[0][0];
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
+            if (!Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][6].ToString()) && chkChecked.Checked)
+            {
+                frmOK.get_Ok.lblText.Text = "خطأ أمني . ليس لديكم الصلاحيات الكافية لتعديل السندات المدققة ,راجع مدير النظام";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
+            // These labels are the status values stored with the voucher, so the comparison must
+            // match the stored text exactly.
+            if (lblPost.Text == "مجمّد")
+            {
+                frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً" + "\nDocument Status is Frozen";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
+            if (lblPost.Text == "مرحل")
+            {
+                frmOK.get_Ok.lblText.Text = "السند مرحّل حاليا" + "\nDocument Status is Posted";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+
+                frmTowBtn.get_TowBtn.lblText.Text = "الغاء ترحيل السند رقم " + txtEntNo.Text + "\nDelete Doument Posting";
+                frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
+                frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
+
+                frmTowBtn.get_TowBtn.ShowDialog();
+                if (frmTowBtn.get_TowBtn.select == 1)
+                {
+                    // Column 3 of the user row is the right to unpost.
+                    if (!Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][3].ToString()))
+                    {
+                        frmOK.get_Ok.lblText.Text = "خطأ أمني . ليس لديكم الصلاحيات الكافية لإلغاء الترحيل ,راجع مدير النظام";
+                        frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                        frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+
+                        frmOK.get_Ok.ShowDialog();
+                        return;
+                    }
+                    // Unposting resets the accounting entries, the header and both detail sets
+                    // (flags "0" and "1") to unposted before editing is allowed.
+                    acc.post_ent_deteles(Convert.ToString(txtDoc.Text), "غير مرحل");
+                    acc.post_StorIn_no(Convert.ToString(txtDoc.Text), "غير مرحل");
+                    acc.post_StorIn_deteles(txtDoc.Text, "غير مرحل", "0");
+                    acc.post_StorIn_deteles(txtDoc.Text, "غير مرحل", "1");
+                    lblPost.Text = "غير مرحل";
+                    lblPost.BackColor = Color.Yellow;
+
+                }
+                else return;
+            }
+
+            if (DGV_voucher.Rows.Count == 0)
+            {
+                for (int i = 0; i < 10; i++)
+                    dt1.Rows.Add();
+                DGV_voucher.DataSource = dt1;
+            }
+            // The voucher list is re-read so that navigation counts match the database once
+            // editing starts.
+            dt = acc.get_last_StorInNo(Convert.ToInt32(txtBookNo.Text));
+            resize_dgv(DGV_voucher);
+            row_num(DGV_voucher);
+            edit = 1;
+            enable_btn();
+
+            write();
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+
+
+            // Creating a voucher needs the command right, a user who is not read-only (column 4)
+            // and a non-empty document name.
+            if (gen.UserCmdMsg("22", 2))
+                return;
+            if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()))
+            {
+                frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام" +
+                                            "\nSecurity error. You have read-only permission, Call System Administrator";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
+
+
+            if (string.IsNullOrEmpty(txtDocName.Text.Trim()))
+            {
+                frmOK.get_Ok.lblText.Text = "اسم المستند غير صالح" +
+                                            "\nThe Document Name is Invalid";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
+
+            // Owner column 12 decides whether a new voucher takes today's date or keeps the date
+            // already shown.
+            if (Convert.ToBoolean(gen.get_owner().Rows[0][12].ToString()))
+                dtpDate.Value = DateTime.Now;
+
+            edit = 1;
+            printed = false;
+            lblPost.Text = "غير مرحل";
+            lblPost.BackColor = Color.Yellow;
+            txtLastIntID.Text = acc.get_last_StorIn_ID().Rows[0][0].ToString();
+            // A returned number of 1 is taken to mean the book has no voucher yet, so the book's
+            // start number is used. For example, a book starting at 100 gives entry 100, and a
+            // returned 7 gives entry 7.
+            if (Convert.ToInt32(acc.get_storIn_no(Convert.ToInt32(txtBookNo.Text)).Rows[0][0]) != 1)
+                txtEntNo.Text = acc.get_storIn_no(Convert.ToInt32(txtBookNo.Text)).Rows[0][0].ToString();
+            else txtEntNo.Text = txtStartNo.Text;
+
+            // When e-invoice numbering starts from one, its serial replaces the book-based entry
+            // number.
+            if (Einvoice.IsDocStartFromOne())
+                txtEntNo.Text = Einvoice.LastDocSerial(txtLastIntID.Text);
+
+            // The document code is document name + book number + "/" + entry number. For example,
+            // "SO", book 2 and entry 15 give "SO2/15". The unpost calls in btnEdit_Click look
+            // records up by this code.
+            txtDoc.Text = txtDocName.Text + txtBookNo.Text + "/" + txtEntNo.Text;
+            // The header row is written to the database as soon as New is pressed, before any
+            // save, using the "no" flag and the ID read above. It is updated again after the
+            // buttons switch to edit mode.
+            acc.add_StorIn_no(Convert.ToInt32(txtEntNo.Text), dtpDate.Value, txtRemarks.Text, lblPost.Text, txtDoc.Text, Convert.ToInt32(txtBookNo.Text), "no", Convert.ToInt32(txtLastIntID.Text), txtBookName.Text, txtStartNo.Text);
+            chkChecked.Checked = false;
+            txtRemarks.Clear();
+            txtPrj.Clear(); txtCostCenterID.Clear(); txtCostCenterName.Clear();
+            btnStorImport.Text = ""; btnRakImport.Text = "";
+
+            try
+            {
+                // DataGridView.Rows.Clear throws while the grid is data-bound, and the empty catch
+                // covers that case. Setting DataSource to null below is what actually unbinds the
+                // grid.
+                DGV_voucher.Rows.Clear();
+                DGV_voucher.Columns.Clear();
+
+            }
+            catch { }
+
+            DGV_voucher.DataSource = null;
+
+            dt = acc.get_last_StorInNo(Convert.ToInt32(txtBookNo.Text));
+            dt1 = acc.get_last_StorIn_deteles(txtLastIntID.Text);
+            // Ten blank rows are appended so the user has lines to type into. btnEdit_Click does
+            // the same when the grid is empty.
+            for (int i = 0; i < 10; i++)
+                dt1.Rows.Add();
+
+            DGV_voucher.DataSource = dt1;
+            resize_dgv(DGV_voucher);
+            row_num(DGV_voucher);
+            write();
+            try
+            {
+                // The new voucher is the last in the list, so its position equals the row count.
+                txtPosition.Text = dt.Rows.Count.ToString();
+            }
+            catch
+            {
+                txtPosition.Text = "1";
+            }
+
+            call_balance();
+            enable_btn();
+            acc.update_storIn_no(txtEntNo.Text, dtpDate.Value, txtRemarks.Text, lblPost.Text, txtDoc.Text, txtBookNo.Text, txtAccID.Text, txtAccID1.Text, "", btnStorImport.Text, "", btnRakImport.Text, "1", txtVoucherInfo.Text);
+            if (tabControl2.Visible)
+            {
+                DocNovigatAttach.Doc = txtDoc.Text;
+                DocNovigatAttach.get_attachNovigate();
+            }
+
+        }
+
+        private void btnBook_Click(object sender, EventArgs e)
+        {
+            frmStorInBook frm = new frmStorInBook();
+            frm.ShowDialog();
+            if (frm.select == 1)
+            {
+                try
+                {
+                    // If the book's password check fails, nothing on the form is changed.
+                    if (!gen.BookPasswordRequr(frm.dataGridView1.CurrentRow.Cells[0].Value.ToString(), "StorIn"))
+                    {
+                        return;
+                    }
+                    txtBook.Text = "دفتر :" + frm.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                    txtBook.Text += " - " + frm.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+
+                    txtBookNo.Text = frm.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                    txtStartNo.Text = frm.dataGridView1.CurrentRow.Cells[2].Value.ToString();
+                 
+                    txtBookName.Text = frm.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+
+                    btnNew.Enabled = true;
+                    btnPrint.Enabled = true;
+                    btnDuplicatVocher.Enabled = true;
+                    btnAddAttach.Enabled = true;
+
+                    dt = acc.get_last_StorInNo(Convert.ToInt32(txtBookNo.Text));
+                    get_last_pruch_deteles();
+                    read_option();
+                    read_col_option();
+                }
+                catch
+                {
+
+                    frmOK.get_Ok.lblText.Text = "يجب اختيار / انشاء دفتر واحد على الأقل";
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                    frm.ShowDialog();
+
+                    btnNew.Enabled = false;
+                    btnEdit.Enabled = false;
+                    btnDelete.Enabled = false;
+                    btnPrint.Enabled = false;
+                    btnDuplicatVocher.Enabled = false;
+                    btnAddAttach.Enabled = false;
+
+                }
+            }
+            try
+            {
+                if (frm.select == 1)
+                {
+                    btnBack.Enabled = false;
+                    btnNext.Enabled = false;
+
+
+                    // Positions the form on the last voucher of the book. Example: 5 vouchers give
+                    // position 4 and show "5". An empty book gives -1, which shows "0" and is
+                    // turned into "1".
+                    position = dt.Rows.Count - 1;
+                    txtPosition.Text = Convert.ToString(position + 1);
+                    if (txtPosition.Text == "0")
+                        txtPosition.Text = "1";
+
+                    btnBack.Enabled = false;
+                    btnfirstest.Enabled = false;
+                    btnNext.Enabled = false;
+                    btnLastest.Enabled = false;
+
+                    if (Convert.ToInt32(txtPosition.Text) < dt.Rows.Count)
+                    {
+                        btnNext.Enabled = true;
+                        btnLastest.Enabled = true;
+                    }
+                    if (Convert.ToInt32(txtPosition.Text) > 1)
+                    {
+                        btnBack.Enabled = true;
+                        btnfirstest.Enabled = true;
+                    }
+                    get_last_pruch_no();
+                    get_last_pruch_deteles();
+
+                }
+            }
+            catch
+            {
+            }
+
+            // A book with no vouchers clears the header fields. The grid is reset to two blank dt1
+            // rows and the status label shows its not-posted text.
+            if (dt.Rows.Count > 0)
+            {
+                btnEdit.Enabled = true;
+                btnDelete.Enabled = true;
+                btnPrint.Enabled = true;
+                btnDuplicatVocher.Enabled = true;
+                btnExportToExel.Enabled = true;
+                btnAccStatment.Enabled = true;
+                btnAddAttach.Enabled = true;
+            }
+            else
+            {
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+                btnPrint.Enabled = false;
+                btnDuplicatVocher.Enabled = false;
+                btnExportToExel.Enabled = false;
+                btnAccStatment.Enabled = false;
+                btnAddAttach.Enabled = false;
+
+                txtRemarks.Clear();
+
+                txtAccID.Clear();
+                txtAccName.Clear();
+
+                txtAccID1.Clear();
+                txtAccName1.Clear();
+
+                btnStorImport.Text = "";
+                btnRakImport.Text = "";
+
+                dt1.Rows.Clear();
+                dt1.Rows.Add();
+                dt1.Rows.Add();
+
+                call_balance();
+                DGV_voucher.DataSource = dt1;
+                lblPost.BackColor = Color.Yellow;
+                lblPost.Text = "غير مرحل";
+                txtEntNo.Clear();
+
+            }
+        }
+
+
+        void enable_btn()
+        {
+            if (tabControl1.SelectedIndex != 0)
+                tabControl1.SelectedIndex = 0;
+            ALTENIX.BL.Gen gen = new ALTENIX.BL.Gen();
+            gen.update_all_balance();
+            txtVoucherInfo.Enabled = true;
+            lblRes.Visible = true;
+            lblRes.Text = "محجوز من قبل الجهاز " + Environment.MachineName;
+            gen.DocRes(txtLastIntID.Text, "StorIn", true);
+            btnSearch3.Enabled = true;
+            btnSearch4.Enabled = true;
+            txtCostCenterID.Enabled = true;
+            txtPrj.Enabled = true;
+            btnFreez.Enabled = false;
+            btnAddGroup.Enabled = true;
+            btnStorImport.Enabled = true;
+            btnRakImport.Enabled = true;
+            btnDeleteAll.Enabled = false;
+            txtAccID.Enabled = true;
+            txtAccID1.Enabled = true;
+            btnSearch.Enabled = true;
+            btnSearch1.Enabled = true;
+            btnAddAttach.Enabled = true;
+            btnDuplicateAll.Enabled = true;
+            btnPrint.Enabled = false;
+            btnDuplicatVocher.Enabled = false;
+            txtRemarks.Enabled = true;
+            dtpDate.Enabled = true;
+            btnSave.Enabled = true;
+            btnEdit.Enabled = false;
+            btnNew.Enabled = false;
+            btnBook.Enabled = false;
+            btnDelete.Enabled = false;
+            btnDelRow.Enabled = true;
+            btnDuplicate.Enabled = true;
+            btnInertRow.Enabled = true;
+            btnNext.Enabled = false;
+            btnBack.Enabled = false;
+            txtPosition.Enabled = false;
+            btnMoveUp.Enabled = true;
+            btnMoveDown.Enabled = true;
+            btnLastest.Enabled = false;
+            btnfirstest.Enabled = false;
+            btnAddNewRow.Enabled = true;
+            btnEmportFromExel.Enabled = true;
+            btnExportToExel.Enabled = false;
+            this.BackColor = Color.White;
+            tabPage1.BackColor = Color.White;
+            tabPage3.BackColor = Color.White;
+
+            DGV_voucher.BackgroundColor = Color.White;
+            btnSort.Enabled = false;
+            btnChkSort.Enabled = false;
+            btnPost.Enabled = false;
+            btnUnPostAll.Enabled = false;
+            btnPrintGroup.Enabled = false;
+        }
 }
 }
