@@ -385,9 +385,7 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('SalesOrder_tb', $1) $$;
 CREATE FUNCTION get_last_Sreturn_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sreturn_tb', $1) $$;
-CREATE FUNCTION get_last_StorInNo(PruchBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('StorIn_tb', $1) $$;
+-- The stock-in orders of a book (get_last_StorInNo): db/58-purchases.sql.
 -- The stock-out orders of a book (get_last_StorOutNo): db/58-purchases.sql.
 CREATE FUNCTION get_last_delyIn_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)

@@ -760,6 +760,128 @@ LANGUAGE sql AS $$
         ChkExpiryDate = EXCLUDED.ChkExpiryDate, CmbDefultPrice = EXCLUDED.CmbDefultPrice, chkSn = EXCLUDED.chkSn
 $$;
 
+-- ===== Stock-in order (StorIn_tb; its item lines and journal slots are AccEntrace rows with StockInNo) =====
+CREATE TABLE StorInOption_tb (
+    PruchBookNo text PRIMARY KEY, Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean,
+    Report text, ChkExpiryDate boolean, CmbDefultPrice text, chkSn boolean
+);
+CREATE FUNCTION get_last_StorIn_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM StorIn_tb $$;
+CREATE FUNCTION get_storIn_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM StorIn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
+-- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
+-- 14 shelf, 15 book name, 16 voucher info, 17 cost centre, 18 its name, 19 project.
+CREATE FUNCTION get_last_StorInNo(PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Pruchpost" text, "Doc" text, "BookNo" integer,
+    "ID" integer, "Position" bigint, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storIN" text,
+    "Printed" boolean, "RakIN" text, "BookName" text, "VoucherInfo" text, "CostID" text, "CostName" text, "Project" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        h.AccID, h.AccID1, a.AccName, a1.AccName, h.storIN,
+        EXISTS (SELECT 1 FROM VocherPrinted_tb p WHERE p.Vocher IN ('StorIn', 'storIn') AND p.ID = h.ID),
+        h.RakIN, h.BookName, h.VoucherInfo, h.CostID, c.CostName, h.Project
+    FROM StorIn_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID LEFT JOIN AccountTree_tb a1 ON a1.AccID = h.AccID1
+    LEFT JOIN Cost_tb c ON c.CostID = h.CostID
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+CREATE FUNCTION add_StorIn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO StorIn_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
+$$;
+CREATE FUNCTION update_storIn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, AccID text DEFAULT NULL,
+    AccID1 text DEFAULT NULL, storOut text DEFAULT NULL, storIN text DEFAULT NULL, RakOut text DEFAULT NULL,
+    RakIN text DEFAULT NULL, error text DEFAULT NULL, VoucherInfo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE StorIn_tb h SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Post = $4, BookNo = $6, AccID = $7,
+        AccID1 = $8, storOut = $9, storIN = $10, RakOut = $11, RakIN = $12, error = $13, VoucherInfo = $14
+    WHERE h.Doc = $5
+$$;
+CREATE FUNCTION post_StorIn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE StorIn_tb SET Post = $2 WHERE Doc = $1 $$;
+CREATE FUNCTION post_StorIn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND StockInNo IS NOT NULL AND RowNumCont::text = $3 $$;
+CREATE FUNCTION sent_StorIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE StorIn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+-- The item lines of order Doc (its id): 0 row, 1 item, 2 its name, 3 unit, 4-6 quantities, 7 price,
+-- 8 value, 9 remarks, 10 expiry date, 11 serial number.
+CREATE FUNCTION get_last_StorIn_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "ملاحظات" text, "تاريخ الانتهاء" text, "الرقم التسلسلي" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.PrdID, p.ProductName, e.Unit, e.QtyIn1::text,
+        nullif(e.QtyIn2, 0)::text, nullif(e.QtyIn3, 0)::text, e.PriceIn1::text,
+        (coalesce(e.QtyIn1, 0) * coalesce(e.PriceIn1, 0))::text, e.Remarks, e.PrdExpiryDate, e.SerialNumber
+    FROM StorIn_tb h
+    JOIN AccEntrace e ON e.Doc = h.Doc AND e.StockInNo IS NOT NULL AND e.PrdID IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY e.AccEntraceID
+$$;
+-- An item line: the quantities enter the store at the price.
+CREATE FUNCTION add_StorIn_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 numeric DEFAULT NULL, Qty22 numeric DEFAULT NULL, Qty33 numeric DEFAULT NULL, Price1 numeric DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, OP numeric DEFAULT NULL,
+    PruchNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL,
+    AccID1 text DEFAULT NULL, Stor1 text DEFAULT NULL, Rak1 text DEFAULT NULL, AccID2 text DEFAULT NULL,
+    PrdExpiryDate date DEFAULT NULL, SerialNumber text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (PrdID, Unit, UnitIndex, Stor, QtyIn1, QtyIn2, QtyIn3, Qty1, Qty2, Qty3, PriceIn1, Price1, Total1,
+        StockBook, Rak, AccDate, OP, StockInNo, Doc, Remarks, AccID1, CostID, Project, PrdExpiryDate, SerialNumber, Action, post, InRecycle)
+    SELECT $1, $2, CASE $2 WHEN p.Unit1 THEN 1 WHEN p.Unit2 THEN 2 WHEN p.Unit3 THEN 3 ELSE 1 END, coalesce($3, $17),
+        coalesce($4, 0), coalesce($5, 0), coalesce($6, 0), coalesce($4, 0), coalesce($5, 0), coalesce($6, 0),
+        coalesce($7, 0), coalesce($7, 0), coalesce($4, 0) * coalesce($7, 0), $8, coalesce($9, $18), $10, $11, $12, $14, $15, $16,
+        h.CostID, h.Project, $20::text, coalesce($21, ''), 'أمر إدخال', h.Post, 'no'
+    FROM (SELECT 1) one LEFT JOIN Product_tb p ON p.ProductCode = $1 LEFT JOIN StorIn_tb h ON h.Doc = $14
+$$;
+CREATE FUNCTION add_StorIn_acc(Doc text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OP numeric DEFAULT NULL, StockBook text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (Doc, AccDate, StockInNo, RowNumCont, OP, StockBook, Debit, Credit, post, InRecycle)
+    VALUES ($1, $2, nullif($3, '')::integer, nullif($4, '')::integer, $5, $6, 0, 0, (SELECT Post FROM StorIn_tb h WHERE h.Doc = $1), 'no')
+$$;
+CREATE FUNCTION update_StorIn_acc(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+    Doc text DEFAULT NULL, AccDate date DEFAULT NULL, Deteles text DEFAULT NULL, PruchID text DEFAULT NULL,
+    RowNumCont text DEFAULT NULL, OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET AccID = $1, Debit = coalesce($2, 0), Credit = coalesce($3, 0), AccDate = $5, Deteles = $6,
+        OtherAccID = $9
+    WHERE Doc = $4 AND StockInNo IS NOT NULL AND RowNumCont::text = $8
+$$;
+CREATE FUNCTION sort_StorIn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('StorIn_tb', 'StockInNo', $1, $2) $$;
+CREATE FUNCTION chck_StorIn_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM StorIn_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+-- The book's options as the form reads them (the stock-out layout): 0 document name, 2 remarks column,
+-- 4 / 5 second and third quantity, 6 (no costing choice here), 7 report, 8 expiry column, 9 default
+-- price, 10 serial column.
+CREATE FUNCTION get_StorIn_option(PruchBookNo text DEFAULT NULL)
+RETURNS TABLE("Document" text, "Book" text, "chkRemarks" boolean, "Unused" text, "chkQty" boolean, "chkQty3" boolean,
+    "SelectRdb" text, "Report" text, "ChkExpiryDate" boolean, "CmbDefultPrice" text, "chkSn" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, PruchBookNo, coalesce(chkRemarks, false), NULL::text, coalesce(chkQty, false), coalesce(chkQty3, false),
+        NULL::text, Report, coalesce(ChkExpiryDate, false), CmbDefultPrice, coalesce(chkSn, false)
+    FROM StorInOption_tb WHERE PruchBookNo = $1
+$$;
+CREATE FUNCTION update_StorIn_option(PruchBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRemarks boolean DEFAULT NULL,
+    chkQty boolean DEFAULT NULL, chkQty3 boolean DEFAULT NULL, Report text DEFAULT NULL,
+    ChkExpiryDate boolean DEFAULT NULL, CmbDefultPrice text DEFAULT NULL, chkSn boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO StorInOption_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9)
+    ON CONFLICT (PruchBookNo) DO UPDATE SET Document = EXCLUDED.Document, chkRemarks = EXCLUDED.chkRemarks,
+        chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3, Report = EXCLUDED.Report,
+        ChkExpiryDate = EXCLUDED.ChkExpiryDate, CmbDefultPrice = EXCLUDED.CmbDefultPrice, chkSn = EXCLUDED.chkSn
+$$;
+
 -- ===== Stock transfer order (STransfer_tb; each line is two AccEntrace rows with STransferNo: out of
 -- the source store, and into the target store marked IsTransfer; journal slots with RowNumCont) =====
 CREATE TABLE STransferOption_tb (
