@@ -369,7 +369,7 @@ namespace ALTENIX.PL.Stock
             this.btnRakImport.Location = new System.Drawing.Point(332, 592);
             this.btnRakImport.Size = new System.Drawing.Size(104, 28);
             this.btnRakImport.Name = "btnRakImport";
-            this.btnRakImport.Text = "رف الإخراج";
+            this.btnRakImport.Text = "رف الإدخال";
             this.Controls.Add(this.btnRakImport);
             this.btnChkSort.Location = new System.Drawing.Point(440, 592);
             this.btnChkSort.Size = new System.Drawing.Size(104, 28);
@@ -404,7 +404,7 @@ namespace ALTENIX.PL.Stock
             this.btnStorImport.Location = new System.Drawing.Point(1088, 592);
             this.btnStorImport.Size = new System.Drawing.Size(104, 28);
             this.btnStorImport.Name = "btnStorImport";
-            this.btnStorImport.Text = "مستودع الإخراج";
+            this.btnStorImport.Text = "مستودع الإدخال";
             this.Controls.Add(this.btnStorImport);
             this.btnSearch.Location = new System.Drawing.Point(8, 624);
             this.btnSearch.Size = new System.Drawing.Size(104, 28);
@@ -485,17 +485,14 @@ namespace ALTENIX.PL.Stock
             this.btnDuplicatVocher.Size = new System.Drawing.Size(104, 28);
             this.btnDuplicatVocher.Name = "btnDuplicatVocher";
             this.btnDuplicatVocher.Text = "نسخ الفاتورة";
-            this.Controls.Add(this.btnDuplicatVocher);
             this.btnEmportFromExel.Location = new System.Drawing.Point(548, 656);
             this.btnEmportFromExel.Size = new System.Drawing.Size(104, 28);
             this.btnEmportFromExel.Name = "btnEmportFromExel";
             this.btnEmportFromExel.Text = "استيراد Excel";
-            this.Controls.Add(this.btnEmportFromExel);
             this.button1.Location = new System.Drawing.Point(656, 656);
             this.button1.Size = new System.Drawing.Size(104, 28);
             this.button1.Name = "button1";
             this.button1.Text = "عرض المرفقات";
-            this.Controls.Add(this.button1);
             this.btnBook.Location = new System.Drawing.Point(764, 656);
             this.btnBook.Size = new System.Drawing.Size(104, 28);
             this.btnBook.Name = "btnBook";
@@ -530,7 +527,6 @@ namespace ALTENIX.PL.Stock
             this.btnAddAttach.Size = new System.Drawing.Size(104, 28);
             this.btnAddAttach.Name = "btnAddAttach";
             this.btnAddAttach.Text = "مرفقات";
-            this.Controls.Add(this.btnAddAttach);
             this.btnPrint.Location = new System.Drawing.Point(332, 688);
             this.btnPrint.Size = new System.Drawing.Size(104, 28);
             this.btnPrint.Name = "btnPrint";
@@ -565,7 +561,6 @@ namespace ALTENIX.PL.Stock
             this.btnSearch4.Size = new System.Drawing.Size(104, 28);
             this.btnSearch4.Name = "btnSearch4";
             this.btnSearch4.Text = "...";
-            this.Controls.Add(this.btnSearch4);
             this.btnBookPass.Location = new System.Drawing.Point(1088, 688);
             this.btnBookPass.Size = new System.Drawing.Size(104, 28);
             this.btnBookPass.Name = "btnBookPass";
@@ -778,7 +773,7 @@ namespace ALTENIX.PL.Stock
             this.KeyPreview = true;
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Name = "frmStorIn";
-            this.Text = "أمر إخراج";
+            this.Text = "أمر إدخال";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

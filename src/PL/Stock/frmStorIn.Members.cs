@@ -1319,7 +1319,7 @@ namespace ALTENIX.PL.Stock
                 txtEntNo.Text = Einvoice.LastDocSerial(txtLastIntID.Text);
 
             // The document code is document name + book number + "/" + entry number. For example,
-            // "SO", book 2 and entry 15 give "SO2/15". The unpost calls in btnEdit_Click look
+            // "SI", book 2 and entry 15 give "SI2/15". The unpost calls in btnEdit_Click look
             // records up by this code.
             txtDoc.Text = txtDocName.Text + txtBookNo.Text + "/" + txtEntNo.Text;
             // The header row is written to the database as soon as New is pressed, before any

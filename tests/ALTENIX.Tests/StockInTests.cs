@@ -1,0 +1,90 @@
+// The stock-in order (frmStorIn), driven through its own buttons: an order bringing two items into a
+// store against an account is saved, found again by moving back to it, edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Stock;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class StockInTests : IDisposable
+    {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public StockInTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void AnOrderWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('si1', 'مورد مواد', 'فرعي'), ('si2', 'مخزون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('SI-1', 'لوح', 'قطعة'), ('SI-2', 'مسمار', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("13", 2, "أوامر إدخال اختبار", 1);
+            new Gen().loadCard();
+
+            var ord = new frmStorIn();
+            ord.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(ord, "DGV_voucher");
+
+            Click(ord, "btnNew");
+            string doc = Get<TextBox>(ord, "txtDoc").Text;
+            Get<TextBox>(ord, "txtAccID").Text = "si1"; Get<TextBox>(ord, "txtAccID1").Text = "si2";
+            Get<Button>(ord, "btnStorImport").Text = "1";
+            grid.Rows[0].Cells[1].Value = "SI-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "3";
+            grid.Rows[1].Cells[1].Value = "SI-2"; grid.Rows[1].Cells[3].Value = "قطعة"; grid.Rows[1].Cells[4].Value = "50";
+            Click(ord, "btnSave");
+            Assert.Equal("SI-1 3,SI-2 50", Sql($"SELECT string_agg(PrdID || ' ' || Qty1::int, ',' ORDER BY PrdID) FROM (SELECT PrdID, QtyIn1 AS Qty1 FROM AccEntrace WHERE Doc = '{doc}' AND PrdID IS NOT NULL) l"));
+
+            // A second request saved, then back to the first.
+            Click(ord, "btnNew");
+            Assert.NotEqual(doc, Get<TextBox>(ord, "txtDoc").Text);
+            Get<TextBox>(ord, "txtAccID").Text = "si1"; Get<TextBox>(ord, "txtAccID1").Text = "si2";
+            Get<Button>(ord, "btnStorImport").Text = "1";
+            grid.Rows[0].Cells[1].Value = "SI-2"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "1";
+            Click(ord, "btnSave");
+            Click(ord, "btnBack");
+            Assert.Equal(doc, Get<TextBox>(ord, "txtDoc").Text);
+            Assert.Equal("si2", Get<TextBox>(ord, "txtAccID1").Text);
+            Assert.Equal("SI-1", grid.Rows[0].Cells[1].Value.ToString());
+            Assert.Equal("SI-2", grid.Rows[1].Cells[1].Value.ToString());
+
+            // Edited: the first line's quantity becomes 5.
+            Click(ord, "btnEdit");
+            grid.Rows[0].Cells[4].Value = "5";
+            Click(ord, "btnSave");
+            Assert.Equal(5m, Convert.ToDecimal(Sql($"SELECT QtyIn1 FROM AccEntrace WHERE Doc = '{doc}' AND PrdID = 'SI-1'")));
+
+            Click(ord, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM StorIn_tb WHERE Doc = '{doc}'"));
+            ord.Close();
+        }
+    }
+}
