@@ -861,6 +861,19 @@ LANGUAGE sql STABLE AS $$
         WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
     WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
 $$;
+-- The orders numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number), for frmPostEnt.
+CREATE FUNCTION get_Storin_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM StorIn_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post IS DISTINCT FROM 'مرحل' ORDER BY VoucherNo
+$$;
+CREATE FUNCTION get_storin_un_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+RETURNS TABLE(Doc text, "الرقم" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT Doc, VoucherNo FROM StorIn_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+        AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
+$$;
 -- The book's options as the form reads them (the stock-out layout): 0 document name, 2 remarks column,
 -- 4 / 5 second and third quantity, 6 (no costing choice here), 7 report, 8 expiry column, 9 default
 -- price, 10 serial column.
