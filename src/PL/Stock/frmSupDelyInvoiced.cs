@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ALTENIX.BL;
+
+namespace ALTENIX.PL.Stock
+{
+    /// <summary>
+    /// فوترة سندات الاستلام: lists the supplier receipt notes (get_sup_dely_to_invoice, whose date
+    /// filters SupDely reads from this form's check boxes) and puts the ticked ones on one new
+    /// supplier invoice.
+    /// </summary>
+    public class frmSupDelyInvoiced : frmReportOptions
+    {
+        public static frmSupDelyInvoiced frm;
+
+        public static frmSupDelyInvoiced get_dely
+        {
+            get
+            {
+                if (frm == null || frm.IsDisposed) { frm = new frmSupDelyInvoiced(); }
+                return frm;
+            }
+        }
+
+        public CheckBox chkSp, chkDate, chkShowInv;
+        public DateTimePicker dtpDate, dtpDate1, dtpDate2;
+        public TextBox txtAccID, txtDelyNo, txtSno, txtBook, txtMonth;
+        public DataGridView dataGridView1 = new DataGridView();
+        SupDely sup = new SupDely();
+
+        public frmSupDelyInvoiced() : base("فوترة سندات الاستلام")
+        {
+            if (frm == null) frm = this;
+            txtAccID = option<TextBox>("txtAccID");
+            chkDate = option<CheckBox>("chkDate");
+            dtpDate = option<DateTimePicker>("dtpDate");
+            chkSp = option<CheckBox>("chkSp");
+            dtpDate1 = option<DateTimePicker>("dtpDate1");
+            dtpDate2 = option<DateTimePicker>("dtpDate2");
+            txtDelyNo = option<TextBox>("txtDelyNo");
+            txtSno = option<TextBox>("txtSno");
+            txtBook = option<TextBox>("txtBook");
+            txtMonth = option<TextBox>("txtMonth");
+            chkShowInv = option<CheckBox>("chkShowInv");
+            foreach (TextBox t in new[] { txtAccID, txtDelyNo, txtSno, txtBook, txtMonth }) t.Text = "";
+            chkDate.Text = "بتاريخ"; chkSp.Text = "من - الى"; chkShowInv.Text = "المفوترة";
+            option<Button>("btnSearch").Click += btnSearch_Click;
+            option<Button>("btnInvoice").Click += btnInvoice_Click;
+            dataGridView1.Dock = DockStyle.Fill;
+            dataGridView1.AllowUserToAddRows = false;
+            Controls.Add(dataGridView1);
+            dataGridView1.BringToFront();
+            Width = 900; Height = 600;
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            dataGridView1.DataSource = sup.get_sup_dely_to_invoice(txtAccID.Text, dtpDate.Value, dtpDate1.Value,
+                dtpDate2.Value, txtDelyNo.Text, txtSno.Text, txtBook.Text, txtMonth.Text);
+        }
+
+        /// <summary>
+        /// The selected receipt notes (columns Doc, Post, Date, AccID) go on the next supplier
+        /// invoice number (get_Sup_dely_ID), each marked invoiced by it.
+        /// </summary>
+        private void btnInvoice_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.SelectedRows.Count == 0) return;
+            string no = sup.get_Sup_dely_ID().Rows[0][0].ToString();
+            foreach (DataGridViewRow r in dataGridView1.SelectedRows)
+            {
+                string doc = r.Cells["Doc"].Value.ToString();
+                sup.add_sup_dely_to_invoice(no, doc, r.Cells["Post"].Value.ToString(),
+                    Convert.ToDateTime(r.Cells["Date"].Value), r.Cells["AccID"].Value.ToString());
+                sup.update_dely_in_invoiced(no, doc);
+            }
+            btnSearch_Click(sender, e);
+        }
+    }
+}
