@@ -1252,3 +1252,156 @@ $$;
 -- A project's details for printing: 0 owner, 1 address, 2 end date.
 CREATE FUNCTION getPrjDelToPrint(prj text DEFAULT NULL) RETURNS TABLE(Owner text, Address text, EndDate date)
 LANGUAGE sql STABLE AS $$ SELECT Owner, Address, EndDate FROM Project_gen_tb WHERE ProjectName = $1 ORDER BY ProjectID LIMIT 1 $$;
+
+-- Supplier invoices (frmSupVocher, BL/SupDely): one invoice gathers a supplier's receipt notes
+-- (DelyIn_tb); SupVocherDely_tb holds which notes each invoice carries.
+CREATE TABLE SupVocher_tb (
+    SupVocherNo integer PRIMARY KEY,
+    Doc text,
+    Post text DEFAULT 'غير مرحل',
+    VoucherDate date,
+    Remarks text,
+    AccID text,
+    Descount numeric DEFAULT 0,
+    TaxAmount text,
+    VoucherInfo text,
+    Sno text
+);
+CREATE TABLE SupVocherDely_tb (
+    SupVocherNo integer,
+    Doc text,
+    PRIMARY KEY (SupVocherNo, Doc)
+);
+
+-- The receipt notes to invoice (Inv = false) or already invoiced (Inv = true), each filter left
+-- NULL matching all; month is the note's month number.
+CREATE FUNCTION get_sup_dely_to_invoice(AccID text DEFAULT NULL, date date DEFAULT NULL, date1 date DEFAULT NULL,
+    date2 date DEFAULT NULL, delyNo text DEFAULT NULL, delySno text DEFAULT NULL, Book text DEFAULT NULL,
+    month text DEFAULT NULL, Inv boolean DEFAULT NULL)
+RETURNS TABLE("Doc" text, "Post" text, "Date" date, "AccID" text, "AccName" text, "Sno" text, "GenTotal" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.Doc, d.Post, d.VoucherDate, d.AccID, a.AccName, d.Sno, d.GenTotal FROM DelyIn_tb d
+    LEFT JOIN AccountTree_tb a ON a.AccID = d.AccID
+    WHERE coalesce(d.InRecycle, 'no') = 'no' AND coalesce(d.Invoiced, false) = coalesce($9, false)
+      AND ($1 IS NULL OR d.AccID = $1) AND ($2 IS NULL OR d.VoucherDate = $2)
+      AND ($3 IS NULL OR d.VoucherDate >= $3) AND ($4 IS NULL OR d.VoucherDate <= $4)
+      AND ($5 IS NULL OR d.VoucherNo::text = $5) AND ($6 IS NULL OR d.Sno = $6)
+      AND ($7 IS NULL OR d.BookNo::text = $7) AND ($8 IS NULL OR extract(month FROM d.VoucherDate)::text = $8)
+    ORDER BY d.VoucherDate, d.Doc
+$$;
+
+-- The number the next supplier invoice takes.
+CREATE FUNCTION get_Sup_dely_ID() RETURNS TABLE(SupVocherNo integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(SupVocherNo), 0) + 1 FROM SupVocher_tb $$;
+
+-- The suppliers with receipt notes not yet invoiced.
+CREATE FUNCTION get_sup_to_invoice() RETURNS TABLE(AccID text, AccName text)
+LANGUAGE sql STABLE AS $$
+    SELECT DISTINCT d.AccID, a.AccName FROM DelyIn_tb d LEFT JOIN AccountTree_tb a ON a.AccID = d.AccID
+    WHERE coalesce(d.InRecycle, 'no') = 'no' AND NOT coalesce(d.Invoiced, false) ORDER BY 1
+$$;
+
+-- Opens supplier invoice SupVocherNo (its Doc, state, date and supplier), once.
+CREATE FUNCTION add_sup_dely_to_invoice(SupVocherNo integer DEFAULT NULL, Doc text DEFAULT NULL, Post text DEFAULT NULL,
+    Date date DEFAULT NULL, AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SupVocher_tb (SupVocherNo, Doc, Post, VoucherDate, AccID) VALUES ($1, $2, coalesce($3, 'غير مرحل'), $4, $5)
+    ON CONFLICT (SupVocherNo) DO NOTHING
+$$;
+
+-- Receipt note Doc goes on supplier invoice SupVocherNo and counts as invoiced.
+CREATE FUNCTION update_dely_in_invoiced(SupVocherNo integer DEFAULT NULL, Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SupVocherDely_tb VALUES ($1, $2) ON CONFLICT DO NOTHING;
+    UPDATE DelyIn_tb SET Invoiced = true WHERE Doc = $2;
+$$;
+
+-- A receipt note taken off its supplier invoice is to invoice again.
+CREATE FUNCTION Cancel_delyIn_invoiced(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SupVocherDely_tb WHERE Doc = $1;
+    UPDATE DelyIn_tb SET Invoiced = false WHERE Doc = $1;
+$$;
+
+-- Marks (selInv) or unmarks (Unsel) a receipt note in the list.
+CREATE FUNCTION update_sup_dely_select(selInv boolean DEFAULT NULL, Doc text DEFAULT NULL, Unsel boolean DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$ UPDATE DelyIn_tb SET RowCheck = coalesce($1, false) AND NOT coalesce($3, false) WHERE Doc = $2 $$;
+
+CREATE FUNCTION update_tax_in_sup_voucher(SupVocherNo integer DEFAULT NULL, lblTaxAmount text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE SupVocher_tb SET TaxAmount = $2 WHERE SupVocherNo = $1 $$;
+
+-- The supplier invoices as the form reads them: 0 number, 1 Doc, 2 state, 3 date, 4 remarks,
+-- 5 supplier, 6 its name, 7 discount, 8 tax, 9 voucher info, 10 serial.
+CREATE FUNCTION get_last_sup_vocher_no()
+RETURNS TABLE("الرقم" integer, Doc text, "الحالة" text, "التاريخ" date, "البيان" text, AccID text, AccName text,
+    Descount numeric, TaxAmount text, VoucherInfo text, Sno text)
+LANGUAGE sql STABLE AS $$
+    SELECT v.SupVocherNo, v.Doc, v.Post, v.VoucherDate, v.Remarks, v.AccID, a.AccName, v.Descount, v.TaxAmount,
+        v.VoucherInfo, v.Sno
+    FROM SupVocher_tb v LEFT JOIN AccountTree_tb a ON a.AccID = v.AccID ORDER BY v.SupVocherNo
+$$;
+
+-- The receipt notes of an invoice: 0 date, 1 Doc, 2 amount before tax, 3 remarks, 4 book, 5..9 taxes 1..5.
+CREATE FUNCTION get_last_sup_Vocher_deteles(SupVocherNo integer DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "المبلغ" numeric, "البيان" text, "الدفتر" integer,
+    "ضريبة1" numeric, "ضريبة2" numeric, "ضريبة3" numeric, "ضريبة4" numeric, "ضريبة5" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.VoucherDate, d.Doc,
+        (SELECT coalesce(sum(l.Qty1 * l.Price), 0) FROM DelyInDetail_tb l WHERE l.Doc = d.Doc),
+        d.Remarks, d.BookNo,
+        coalesce(NULLIF(d.lblTax1Value1, '')::numeric, 0), coalesce(NULLIF(d.lblTax1Value2, '')::numeric, 0),
+        coalesce(NULLIF(d.lblTax1Value3, '')::numeric, 0), coalesce(NULLIF(d.lblTax1Value4, '')::numeric, 0),
+        coalesce(NULLIF(d.lblTax1Value5, '')::numeric, 0)
+    FROM SupVocherDely_tb s JOIN DelyIn_tb d ON d.Doc = s.Doc WHERE s.SupVocherNo = $1 ORDER BY d.VoucherDate, d.Doc
+$$;
+
+-- The invoices already carrying serial Sno: 0 number, 1 Doc.
+CREATE FUNCTION chk_sNo_inSupVoucher(Sno text DEFAULT NULL) RETURNS TABLE(SupVocherNo integer, Doc text)
+LANGUAGE sql STABLE AS $$ SELECT SupVocherNo, Doc FROM SupVocher_tb WHERE Sno = $1 $$;
+
+-- Posting: the supplier is credited with the invoice's amount without tax; the invoice is posted.
+CREATE FUNCTION Post_sup_Vocher(SupVocherNo integer DEFAULT NULL, Doc text DEFAULT NULL, Date date DEFAULT NULL,
+    OP integer DEFAULT NULL, Deteles text DEFAULT NULL, Credit numeric DEFAULT NULL, Sno text DEFAULT NULL,
+    AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, InRecycle, OP, SNo)
+    VALUES (trim($8), 0, coalesce($6, 0), $5, $2, $3, 'مرحل', 'no', $4, trim($7));
+    UPDATE SupVocher_tb SET Post = 'مرحل' WHERE SupVocherNo = $1;
+$$;
+
+-- One journal line of the invoice (a tax against the supplier, each side in its own call).
+CREATE FUNCTION add_Debit_acc_to_sup_voucher(SupVocherNo integer DEFAULT NULL, Doc text DEFAULT NULL,
+    Date date DEFAULT NULL, OP integer DEFAULT NULL, Deteles text DEFAULT NULL, Debit numeric DEFAULT NULL,
+    AccID text DEFAULT NULL, Credit numeric DEFAULT NULL, OtherAccID text DEFAULT NULL, Sno text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, InRecycle, OP, OtherAccID, SNo)
+    VALUES ($7, coalesce($6, 0), coalesce($8, 0), $5, $2, $3, 'مرحل', 'no', $4, $9, trim($10))
+$$;
+
+CREATE FUNCTION Post_Tax_sup_Vocher(AccID text DEFAULT NULL, Doc text DEFAULT NULL, Date date DEFAULT NULL,
+    OP integer DEFAULT NULL, Deteles text DEFAULT NULL, Credit numeric DEFAULT NULL, Debit numeric DEFAULT NULL,
+    OtherAccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, InRecycle, OP, OtherAccID)
+    VALUES ($1, coalesce($7, 0), coalesce($6, 0), $5, $2, $3, 'مرحل', 'no', $4, $8)
+$$;
+
+CREATE FUNCTION Update_SupVocher(SupVocherNo integer DEFAULT NULL, Descount numeric DEFAULT NULL, Date date DEFAULT NULL,
+    Remarks text DEFAULT NULL, VoucherInfo text DEFAULT NULL, Sno text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SupVocher_tb SET Descount = coalesce($2, 0), VoucherDate = $3, Remarks = trim($4), VoucherInfo = trim($5),
+        Sno = trim($6) WHERE SupVocherNo = $1
+$$;
+
+CREATE FUNCTION cance_sup_vocher_Post(SupVocherNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE SupVocher_tb SET Post = 'غير مرحل' WHERE SupVocherNo::text = $1 $$;
+
+-- Deleting an invoice sets its receipt notes free to invoice again.
+CREATE FUNCTION delete_sup_vocher(SupVocherNo text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE DelyIn_tb SET Invoiced = false WHERE Doc IN (SELECT Doc FROM SupVocherDely_tb WHERE SupVocherNo::text = $1);
+    DELETE FROM SupVocherDely_tb WHERE SupVocherNo::text = $1;
+    DELETE FROM SupVocher_tb WHERE SupVocherNo::text = $1;
+$$;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
 
@@ -61,19 +62,18 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// The selected receipt notes (columns Doc, Post, Date, AccID) go on the next supplier
-        /// invoice number (get_Sup_dely_ID), each marked invoiced by it.
+        /// The selected receipt notes (columns Doc, Date, AccID) go on supplier invoices, one per
+        /// supplier, each taking the next number (get_Sup_dely_ID); each note is marked invoiced.
         /// </summary>
         private void btnInvoice_Click(object sender, EventArgs e)
         {
-            if (dataGridView1.SelectedRows.Count == 0) return;
-            string no = sup.get_Sup_dely_ID().Rows[0][0].ToString();
-            foreach (DataGridViewRow r in dataGridView1.SelectedRows)
+            foreach (var sup1 in dataGridView1.SelectedRows.Cast<DataGridViewRow>().GroupBy(r => r.Cells["AccID"].Value.ToString()))
             {
-                string doc = r.Cells["Doc"].Value.ToString();
-                sup.add_sup_dely_to_invoice(no, doc, r.Cells["Post"].Value.ToString(),
-                    Convert.ToDateTime(r.Cells["Date"].Value), r.Cells["AccID"].Value.ToString());
-                sup.update_dely_in_invoiced(no, doc);
+                string no = sup.get_Sup_dely_ID().Rows[0][0].ToString();
+                sup.add_sup_dely_to_invoice(no, "ف/مورد/" + no, "غير مرحل",
+                    Convert.ToDateTime(sup1.First().Cells["Date"].Value), sup1.Key);
+                foreach (DataGridViewRow r in sup1)
+                    sup.update_dely_in_invoiced(no, r.Cells["Doc"].Value.ToString());
             }
             btnSearch_Click(sender, e);
         }
