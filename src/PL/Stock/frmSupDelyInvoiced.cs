@@ -33,12 +33,13 @@ namespace ALTENIX.PL.Stock
         public frmSupDelyInvoiced() : base("فوترة سندات الاستلام")
         {
             if (frm == null) frm = this;
+            // The dates sit on a row of their own (a picker takes no name for its text).
+            FlowLayoutPanel dates = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+            dates.Controls.AddRange(new Control[] { dtpDate = new DateTimePicker(), dtpDate1 = new DateTimePicker(), dtpDate2 = new DateTimePicker() });
+            Controls.Add(dates);
             txtAccID = option<TextBox>("txtAccID");
             chkDate = option<CheckBox>("chkDate");
-            dtpDate = option<DateTimePicker>("dtpDate");
             chkSp = option<CheckBox>("chkSp");
-            dtpDate1 = option<DateTimePicker>("dtpDate1");
-            dtpDate2 = option<DateTimePicker>("dtpDate2");
             txtDelyNo = option<TextBox>("txtDelyNo");
             txtSno = option<TextBox>("txtSno");
             txtBook = option<TextBox>("txtBook");
