@@ -10,7 +10,7 @@ namespace ALTENIX.PL.Stock
         static StorIn bl = new StorIn();
 
         public frmStorInBook()
-            : base("دفاتر أوامر الإدخال", null, null, bl.get_StorIn_book, bl.create_StorIN_book, bl.update_StorIn_book)
+            : base("دفاتر أوامر الإدخال", "13", null, bl.get_StorIn_book, bl.create_StorIN_book, bl.update_StorIn_book)
         {
         }
     }
