@@ -1252,3 +1252,106 @@ $$;
 -- A project's details for printing: 0 owner, 1 address, 2 end date.
 CREATE FUNCTION getPrjDelToPrint(prj text DEFAULT NULL) RETURNS TABLE(Owner text, Address text, EndDate date)
 LANGUAGE sql STABLE AS $$ SELECT Owner, Address, EndDate FROM Project_gen_tb WHERE ProjectName = $1 ORDER BY ProjectID LIMIT 1 $$;
+
+-- ===== Material receipt note (goods in, frmDelyIn) =====
+-- The note (DelyIn_tb, db/42) and its lines (DelyInDetail_tb); the notes do not post.
+ALTER TABLE DelyInDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
+CREATE FUNCTION get_last_delyIn_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM DelyIn_tb $$;
+CREATE FUNCTION get_DelyIn_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM DelyIn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+CREATE FUNCTION add_delyIn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO DelyIn_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
+$$;
+-- The header as saved: error '1' while its lines are being written, '0' once they are.
+CREATE FUNCTION update_delyIn_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL, AccID text DEFAULT NULL,
+    Descount text DEFAULT NULL, error text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL,
+    chkTax3 boolean DEFAULT NULL, chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL,
+    lblTax1Value1 text DEFAULT NULL, lblTax1Value2 text DEFAULT NULL, lblTax1Value3 text DEFAULT NULL,
+    lblTax1Value4 text DEFAULT NULL, lblTax1Value5 text DEFAULT NULL, lblTaxAmount text DEFAULT NULL,
+    Loacalization text DEFAULT NULL, GenTotal text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE DelyIn_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), BookNo = $5, DelyNamber = $6, AccID = $7,
+        Descount = coalesce(sales_num($8), 0), error = $9, chkTax1 = $10, chkTax2 = $11, chkTax3 = $12, chkTax4 = $13,
+        chkTax5 = $14, lblTax1Value1 = $15, lblTax1Value2 = $16, lblTax1Value3 = $17, lblTax1Value4 = $18,
+        lblTax1Value5 = $19, lblTaxAmount = $20, Loacalization = $21, GenTotal = sales_num($22),
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $7)
+    WHERE Doc = $4
+$$;
+
+-- A line of note Doc (its id PruchID, its number PruchNo).
+CREATE FUNCTION add_delyIn_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Qty11 text DEFAULT NULL,
+    Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL, StockBook text DEFAULT NULL,
+    AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL, PruchID integer DEFAULT NULL, Doc text DEFAULT NULL,
+    Remarks text DEFAULT NULL, Cost text DEFAULT NULL, Prj text DEFAULT NULL, OtherAcc text DEFAULT NULL,
+    Line text DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount text DEFAULT NULL, NetWTax text DEFAULT NULL,
+    RowDescount text DEFAULT NULL, Loacalization text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO DelyInDetail_tb (PrdID, Unit, Qty1, Qty2, Qty3, Price, StockBook, AccDate, VoucherNo, ID, Doc, Remarks,
+        CostID, Project, OtherAcc, Line, TaxFaxtor, TaxAmount, NetWTax, RowDescount, Loacalization)
+    VALUES ($1, $2, coalesce(sales_num($3), 0), coalesce(sales_num($4), 0), coalesce(sales_num($5), 0),
+        coalesce(sales_num($6), 0), $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, sales_num($18), sales_num($19),
+        sales_num($20), coalesce($21, '1'))
+$$;
+
+-- The receipt notes of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 project,
+-- 4 Doc, 5 book, 6 id, 7 book name, 8 supplier account, 9 its name, 10 discount, 11 delivery
+-- number, 12 start number, 13 total, 14 save mark (0 saved whole), 15 invoiced, 16-20 the taxes
+-- applied, 21-25 their amounts, 26 tax total, 27 origin, 28 its name; the book dialogs read column 0 only.
+DROP FUNCTION get_last_delyIn_no(integer);
+CREATE FUNCTION get_last_delyIn_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "StartNo" text,
+    "GenTotal" numeric, "error" text, "Invoiced" boolean, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean,
+    "chkTax4" boolean, "chkTax5" boolean, "lblTax1Value1" text, "lblTax1Value2" text, "lblTax1Value3" text,
+    "lblTax1Value4" text, "lblTax1Value5" text, "lblTaxAmount" text, "Loacalization" text, "Origin" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.StartNo, h.GenTotal, h.error, coalesce(h.Invoiced, false),
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
+        h.lblTaxAmount, coalesce(h.Loacalization, '1'), o.Origin
+    FROM DelyIn_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The lines of note Doc (the form sends its id) in the grid's columns: 0 row, 1 item, 2 its name,
+-- 3 unit, 4-6 quantities, 7 price, 8 value, 9 line, 10 other account, 11 its name, 12 cost
+-- centre, 13 its name, 14 project, 15 remarks, 16 discount, 17 tax factor, 18 tax, 19 net with tax.
+CREATE FUNCTION get_last_delyIn_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "السطر" text, "الحساب المقابل" text, "اسم الحساب" text,
+    "مركز التكلفة" text, "اسم المركز" text, "المشروع" text, "ملاحظات" text, "الخصم" text, "معامل الضريبة" text,
+    "الضريبة" text, "الصافي مع الضريبة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text,
+        (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text, l.Line, l.OtherAcc, a.AccName, l.CostID, c.CostName,
+        l.Project, l.Remarks, l.RowDescount::text, l.TaxFaxtor, l.TaxAmount::text, l.NetWTax::text
+    FROM DelyIn_tb h
+    JOIN DelyInDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    LEFT JOIN AccountTree_tb a ON a.AccID = l.OtherAcc
+    LEFT JOIN Cost_tb c ON c.CostID = l.CostID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+
+-- The note's lines dropped before they are written again; the recycle bin.
+CREATE FUNCTION delete_delyIn_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM DelyInDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_delyIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE DelyIn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_delyIn_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE DelyInDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;

@@ -370,8 +370,11 @@ namespace ALTENIX.PL.Stock
             this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.btnSwtch });
             this.btnSwtch.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.SuspendLayout();
+            this.tabPage1.Size = new System.Drawing.Size(1172, 524);
+            this.tabPage3.Size = new System.Drawing.Size(1172, 524);
+            this.ClientSize = new System.Drawing.Size(1190, 622);
             this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Size = new System.Drawing.Size(1170, 92);
+            this.panel1.Size = new System.Drawing.Size(1170, 118);
             this.panel1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.label1.Location = new System.Drawing.Point(1074, 4);
             this.label1.Size = new System.Drawing.Size(90, 24);
@@ -439,7 +442,7 @@ namespace ALTENIX.PL.Stock
             this.txtRemarks.Location = new System.Drawing.Point(810, 88);
             this.txtRemarks.Size = new System.Drawing.Size(260, 24);
             this.panel1.Controls.Add(this.txtRemarks);
-            this.panel2.Location = new System.Drawing.Point(0, 92);
+            this.panel2.Location = new System.Drawing.Point(0, 118);
             this.panel2.Size = new System.Drawing.Size(1170, 32);
             this.panel2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.btnAddNewRow.Location = new System.Drawing.Point(1064, 4);
@@ -475,8 +478,8 @@ namespace ALTENIX.PL.Stock
             this.toolStrip2.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip2.Location = new System.Drawing.Point(4, 4);
             this.panel2.Controls.Add(this.toolStrip2);
-            this.DGV_voucher.Location = new System.Drawing.Point(0, 126);
-            this.DGV_voucher.Size = new System.Drawing.Size(1170, 330);
+            this.DGV_voucher.Location = new System.Drawing.Point(0, 152);
+            this.DGV_voucher.Size = new System.Drawing.Size(1170, 304);
             this.DGV_voucher.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.DGV_voucher.ContextMenuStrip = this.contextMenuStrip1;
             this.DGV_voucher.AllowUserToAddRows = false;
