@@ -1253,7 +1253,6 @@ $$;
 CREATE FUNCTION getPrjDelToPrint(prj text DEFAULT NULL) RETURNS TABLE(Owner text, Address text, EndDate date)
 LANGUAGE sql STABLE AS $$ SELECT Owner, Address, EndDate FROM Project_gen_tb WHERE ProjectName = $1 ORDER BY ProjectID LIMIT 1 $$;
 
-<<<<<<< HEAD
 -- Supplier invoices (frmSupVocher, BL/SupDely): one invoice gathers a supplier's receipt notes
 -- (DelyIn_tb); SupVocherDely_tb holds which notes each invoice carries.
 CREATE TABLE SupVocher_tb (
@@ -1406,7 +1405,6 @@ LANGUAGE sql AS $$
     DELETE FROM SupVocherDely_tb WHERE SupVocherNo::text = $1;
     DELETE FROM SupVocher_tb WHERE SupVocherNo::text = $1;
 $$;
-=======
 -- ===== Material receipt note (goods in, frmDelyIn) =====
 -- The note (DelyIn_tb, db/42) and its lines (DelyInDetail_tb); the notes do not post.
 ALTER TABLE DelyInDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
@@ -1509,4 +1507,3 @@ CREATE FUNCTION sent_delyIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE DelyIn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 CREATE FUNCTION sent_delyIn_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE DelyInDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
->>>>>>> h-delyin
