@@ -1355,3 +1355,13 @@ CREATE FUNCTION sent_delyIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE DelyIn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 CREATE FUNCTION sent_delyIn_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE DelyInDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+-- The book renumbered from startBookNo on (the notes have no journal lines, so the number column
+-- named for them there is the purchases' one and meets none); the book's numbers out of order.
+CREATE FUNCTION sort_delyIn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('DelyIn_tb', 'PruchNo', $1, $2) $$;
+CREATE FUNCTION chck_delyIn_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM DelyIn_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
