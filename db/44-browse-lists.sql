@@ -480,3 +480,12 @@ LANGUAGE sql STABLE AS $$
       AND (coalesce($20, '') = '' OR a.OP <= $20::numeric)
     ORDER BY CASE WHEN $36 = 0 THEN a.ChequeDate END, CASE WHEN $36 = 2 THEN t.AccName END, a.Doc, a.AccEntraceID
 $$;
+
+-- The document finder's first check: in the simplified edition (IsSimplifiedEddition) a document of
+-- a book other than the first is refused (one row); otherwise no row.
+CREATE FUNCTION getDocIsSimplifiedEddition(Doc text DEFAULT NULL, IsSimplifiedEddition boolean DEFAULT NULL)
+RETURNS TABLE(Doc text)
+LANGUAGE sql STABLE AS $$
+    SELECT $1 WHERE coalesce($2, false)
+        AND EXISTS (SELECT 1 FROM AccEntrace e WHERE e.Doc = $1 AND coalesce(e.AccBook, '1') NOT IN ('', '1'))
+$$;
