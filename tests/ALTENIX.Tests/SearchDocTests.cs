@@ -24,11 +24,16 @@ namespace ALTENIX.Tests
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO Ent_tb(ID, VoucherNo, VoucherDate, BookNo, BookName, StartNo, Doc) VALUES "
                 + "(9701, 1, now(), 97, 'دفتر البحث', '1', 'قيد97/1'), (9702, 2, now(), 97, 'دفتر البحث', '1', 'قيد97/2') ON CONFLICT DO NOTHING");
+            // The user's journal book is chosen, so the voucher opens without asking for one.
+            new ALTENIX.BL.Gen().select_books("1", 97, "دفتر البحث", 1);
             var main = frmMain.get_main;
             main.Show();
             if (main.EntVoucher != null) main.EntVoucher.Close();
             main.EntVoucher = null;
-            new searchDoc().search_doc("قيد97/2", main);
+            // search_doc runs these lookups on the main window's thread behind its loading dialog.
+            var finder = new searchDoc();
+            typeof(searchDoc).GetField("Doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(finder, "قيد97/2");
+            finder.search_doc1();
             Application.DoEvents();
             Assert.NotNull(main.EntVoucher);
             Assert.Equal("97", main.EntVoucher.txtBookNo.Text);
