@@ -350,7 +350,10 @@ LANGUAGE sql STABLE AS $$
 $$;
 CREATE FUNCTION get_last_Credit_not_no(RecNotBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('CreditNot_tb', $1) $$;
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID, Doc, VoucherDate FROM CreditNot_tb
+    WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
 -- The book's vouchers (0 number, 1 id, 2 Doc, 3 date, as doc_numbers) with 4 remarks, 5 posting state,
 -- 6 own number, as the currency invoice's form reads them.
 CREATE FUNCTION get_last_CrnPurchase_no(RecNotBookNo integer DEFAULT NULL)
@@ -369,7 +372,10 @@ LANGUAGE sql STABLE AS $$
 $$;
 CREATE FUNCTION get_last_Debit_not_no(RecNotBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('DebitNot_tb', $1) $$;
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID, Doc, VoucherDate FROM DebitNot_tb
+    WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
+$$;
 CREATE FUNCTION get_last_InventorySettlement(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('InventorySettlement_tb', $1) $$;

@@ -75,6 +75,8 @@ namespace ALTENIX.Tests
 
             Click(note, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM CreditNot_tb WHERE Doc = '{doc}'"));
+            // The book no longer lists the deleted note, so browsing cannot step onto it.
+            Assert.Equal(1, new CreditNote().get_last_Credit_not_no(1).Rows.Count);
             note.Close();
         }
     }
