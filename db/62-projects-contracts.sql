@@ -32,6 +32,19 @@ CREATE TABLE PrjAsmName_tb (
 );
 INSERT INTO PrjAsmName_tb (ID) SELECT generate_series(0, 19);
 
+-- Estimated project cost cards (frmprojectEstimatedCost): one card per project, an amount per cost centre.
+CREATE TABLE projectEstimatedCost_tb (
+    No integer PRIMARY KEY,
+    Prj text,
+    Remarks text
+);
+CREATE TABLE projectEstimatedCostDet_tb (
+    LineID serial PRIMARY KEY,
+    No integer,
+    CostID text,
+    Amount numeric
+);
+
 -- Owner contracts (frmOwnerContract): the header, its lines, and the contract/extract settings row.
 CREATE TABLE OwnerContract_tb (
     ContID integer PRIMARY KEY,
@@ -1272,6 +1285,9 @@ CREATE TABLE SupVocherDely_tb (
     Doc text,
     PRIMARY KEY (SupVocherNo, Doc)
 );
+-- The supplier invoice a receipt note was put on; it stays while the note is off the invoice for an
+-- edit, so saving the note can offer to put it back (frmDelyIn: column 13 of get_last_delyIn_no).
+ALTER TABLE DelyIn_tb ADD COLUMN SupVocherNo integer;
 
 -- The receipt notes to invoice (Inv = false) or already invoiced (Inv = true), each filter left
 -- NULL matching all; month is the note's month number.
@@ -1313,14 +1329,14 @@ $$;
 CREATE FUNCTION update_dely_in_invoiced(SupVocherNo integer DEFAULT NULL, Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     INSERT INTO SupVocherDely_tb VALUES ($1, $2) ON CONFLICT DO NOTHING;
-    UPDATE DelyIn_tb SET Invoiced = true WHERE Doc = $2;
+    UPDATE DelyIn_tb SET Invoiced = true, SupVocherNo = $1 WHERE Doc = $2;
 $$;
 
 -- A receipt note taken off its supplier invoice is to invoice again.
 CREATE FUNCTION Cancel_delyIn_invoiced(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     DELETE FROM SupVocherDely_tb WHERE Doc = $1;
-    UPDATE DelyIn_tb SET Invoiced = false WHERE Doc = $1;
+    UPDATE DelyIn_tb SET Invoiced = false, SupVocherNo = NULL WHERE Doc = $1;
 $$;
 
 -- Marks (selInv) or unmarks (Unsel) a receipt note in the list.
@@ -1401,7 +1417,8 @@ LANGUAGE sql AS $$ UPDATE SupVocher_tb SET Post = 'غير مرحل' WHERE SupVoc
 -- Deleting an invoice sets its receipt notes free to invoice again.
 CREATE FUNCTION delete_sup_vocher(SupVocherNo text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
-    UPDATE DelyIn_tb SET Invoiced = false WHERE Doc IN (SELECT Doc FROM SupVocherDely_tb WHERE SupVocherNo::text = $1);
+    UPDATE DelyIn_tb SET Invoiced = false, SupVocherNo = NULL WHERE SupVocherNo::text = $1
+        OR Doc IN (SELECT Doc FROM SupVocherDely_tb WHERE SupVocherNo::text = $1);
     DELETE FROM SupVocherDely_tb WHERE SupVocherNo::text = $1;
     DELETE FROM SupVocher_tb WHERE SupVocherNo::text = $1;
 $$;
@@ -1456,18 +1473,18 @@ $$;
 
 -- The receipt notes of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 project,
 -- 4 Doc, 5 book, 6 id, 7 book name, 8 supplier account, 9 its name, 10 discount, 11 delivery
--- number, 12 start number, 13 total, 14 save mark (0 saved whole), 15 invoiced, 16-20 the taxes
+-- number, 12 start number, 13 the supplier invoice it is on ('0' none), 14 save mark (0 saved whole), 15 invoiced, 16-20 the taxes
 -- applied, 21-25 their amounts, 26 tax total, 27 origin, 28 its name; the book dialogs read column 0 only.
 DROP FUNCTION get_last_delyIn_no(integer);
 CREATE FUNCTION get_last_delyIn_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
     "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "StartNo" text,
-    "GenTotal" numeric, "error" text, "Invoiced" boolean, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean,
+    "SupVocherNo" text, "error" text, "Invoiced" boolean, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean,
     "chkTax4" boolean, "chkTax5" boolean, "lblTax1Value1" text, "lblTax1Value2" text, "lblTax1Value3" text,
     "lblTax1Value4" text, "lblTax1Value5" text, "lblTaxAmount" text, "Loacalization" text, "Origin" text)
 LANGUAGE sql STABLE AS $$
     SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
-        coalesce(h.Descount, 0)::text, h.DelyNamber, h.StartNo, h.GenTotal, h.error, coalesce(h.Invoiced, false),
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.StartNo, coalesce(h.SupVocherNo, 0)::text, h.error, coalesce(h.Invoiced, false),
         coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
         coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
         h.lblTaxAmount, coalesce(h.Loacalization, '1'), o.Origin
@@ -1516,4 +1533,114 @@ LANGUAGE sql STABLE AS $$
     SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM DelyIn_tb
         WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
     WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+
+-- ===== Estimated project cost (frmprojectEstimatedCost, BL/projectEstimatedCost) =====
+CREATE FUNCTION projectEstimatedCostNo() RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(No), 0) + 1 FROM projectEstimatedCost_tb $$;
+CREATE FUNCTION projectEstimatedCost_no(No integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO projectEstimatedCost_tb (No) VALUES ($1) ON CONFLICT DO NOTHING $$;
+-- The cards: 0 number, 1 project, 2 remarks.
+CREATE FUNCTION get_last_projectEstimatedCostNo()
+RETURNS TABLE("الرقم" integer, "المشروع" text, "البيان" text)
+LANGUAGE sql STABLE AS $$ SELECT No, Prj, Remarks FROM projectEstimatedCost_tb ORDER BY No $$;
+-- The items of card No in the grid's columns: 0 row, 1 cost centre, 2 its name, 3 amount.
+CREATE FUNCTION getLast_projectEstimatedCostDetales(No integer DEFAULT NULL)
+RETURNS TABLE("م" text, "مركز الكلفة" text, "اسم المركز" text, "المبلغ" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY d.LineID))::text, d.CostID, c.CostName, d.Amount::text
+    FROM projectEstimatedCostDet_tb d LEFT JOIN Cost_tb c ON c.CostID = d.CostID
+    WHERE d.No = $1 ORDER BY d.LineID
+$$;
+-- The other cards already holding project Prj: 0 their number.
+CREATE FUNCTION chkPrjinprojectEstimatedCost(Prj text DEFAULT NULL, No integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT No FROM projectEstimatedCost_tb WHERE Prj = $1 AND No IS DISTINCT FROM $2 ORDER BY No $$;
+-- Every detail cost centre card No does not list yet is added to it, with no amount.
+CREATE FUNCTION insertCosttoprojectEstimatedCostDetales(No integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO projectEstimatedCostDet_tb (No, CostID)
+    SELECT $1, c.CostID FROM Cost_tb c
+    WHERE c.Type = 'حساب تفصيلي' AND NOT EXISTS (SELECT 1 FROM projectEstimatedCostDet_tb d WHERE d.No = $1 AND d.CostID = c.CostID)
+    ORDER BY c.CostID
+$$;
+CREATE FUNCTION deleteprojectEstimatedCostDetales(No integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM projectEstimatedCostDet_tb WHERE No = $1 $$;
+-- One item of card No; the amount comes as the grid shows it (group separators, maybe empty).
+CREATE FUNCTION insertprojectEstimatedCostDetales(No integer DEFAULT NULL, CostID text DEFAULT NULL, Amount text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$ INSERT INTO projectEstimatedCostDet_tb (No, CostID, Amount) VALUES ($1, trim($2), sales_num($3)) $$;
+CREATE FUNCTION UpdateprojectEstimatedCostNo(No integer DEFAULT NULL, Prj text DEFAULT NULL, Remarks text DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO projectEstimatedCost_tb (No, Prj, Remarks) VALUES ($1, trim($2), trim($3))
+    ON CONFLICT (No) DO UPDATE SET Prj = EXCLUDED.Prj, Remarks = EXCLUDED.Remarks
+$$;
+CREATE FUNCTION DeleteprojectEstimatedCostNo(No integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM projectEstimatedCostDet_tb WHERE No = $1;
+    DELETE FROM projectEstimatedCost_tb WHERE No = $1;
+$$;
+-- The card of project Prj: 0 its place among the cards (from 1), 1 its number.
+CREATE FUNCTION search_projectEstimatedCostNo(Prj text DEFAULT NULL) RETURNS TABLE("Position" bigint, "No" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT pos, No FROM (SELECT No, Prj, row_number() OVER (ORDER BY No) AS pos FROM projectEstimatedCost_tb) t
+    WHERE Prj = $1 ORDER BY pos LIMIT 1
+$$;
+
+-- ===== Receipt notes on supplier invoices (frmDelyIn, frmSupVocher) =====
+-- A receipt note on a posted supplier invoice can't be edited or deleted: 0 that invoice's number.
+-- A note on an invoice not posted is taken off it for the edit (it keeps the invoice's number).
+CREATE FUNCTION check_Cancel_delyIn_invoiced_to_edit(Doc text DEFAULT NULL) RETURNS TABLE("SupVocherNo" integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.SupVocherNo FROM SupVocherDely_tb s JOIN SupVocher_tb v ON v.SupVocherNo = s.SupVocherNo
+        WHERE s.Doc = $1 AND v.Post = 'مرحل';
+    IF NOT FOUND THEN
+        DELETE FROM SupVocherDely_tb WHERE SupVocherDely_tb.Doc = $1;
+        UPDATE DelyIn_tb SET Invoiced = false WHERE DelyIn_tb.Doc = $1;
+    END IF;
+END $$;
+-- The state of supplier invoice SupVocherNo: 0 'مرحل' once posted.
+CREATE FUNCTION chek_sup_vocher_post(SupVocherNo integer DEFAULT NULL) RETURNS TABLE("Post" text)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(Post, 'غير مرحل') FROM SupVocher_tb WHERE SupVocherNo = $1 $$;
+-- Receipt note Doc goes back on supplier invoice SupVocherNo.
+CREATE FUNCTION return_delyIn_to_supVocher(Doc text DEFAULT NULL, SupVocherNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT update_dely_in_invoiced($2, $1) $$;
+-- The supplier invoice of Doc: 0 its number, 1 its place among the invoices (from 1).
+CREATE FUNCTION search_Sup_vocher_doc(Doc text DEFAULT NULL) RETURNS TABLE("SupVocherNo" integer, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT SupVocherNo, pos FROM (SELECT SupVocherNo, Doc, row_number() OVER (ORDER BY SupVocherNo) AS pos FROM SupVocher_tb) t
+    WHERE Doc = $1
+$$;
+-- The accounts setting ID (the supplier invoice's discount account is setting '3').
+CREATE FUNCTION update_acc_setting(AccID text DEFAULT NULL, ID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO AccSetting_tb (ID, AccID) VALUES ($2, $1) ON CONFLICT (ID) DO UPDATE SET AccID = EXCLUDED.AccID $$;
+-- The account Acc is one of a project's accounts (a receipt note's line on it needs a cost centre and a project).
+CREATE FUNCTION CheckPrjSelectInDelyIN(Acc text DEFAULT NULL) RETURNS TABLE("Prj" text)
+LANGUAGE sql STABLE AS $$ SELECT Prj FROM PrjAcc_tb WHERE AccID = $1 $$;
+
+-- A receipt-note book's options: 0 document name, 1 remarks, 2 second quantity, 3 third quantity,
+-- 4 cost centre, 5 project, 6 tax factor, 7 tax, 8 net with tax, 9 report, 10 default price.
+CREATE TABLE DelyInOption_tb (
+    DelyBookNo text PRIMARY KEY,
+    Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean, Cost boolean, Prj text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, ReportName text, CmbDefultPrice text
+);
+CREATE FUNCTION get_delyIn_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean, Cost boolean, Prj text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean, ReportName text, CmbDefultPrice text)
+LANGUAGE sql STABLE AS $$
+    SELECT Document, chkRemarks, chkQty, chkQty3, Cost, Prj, chkTaxFact, chkTax, chkNetWtax, ReportName, CmbDefultPrice
+    FROM DelyInOption_tb WHERE DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_dllyIn_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, Cost boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, Prj text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    chkTaxFact boolean DEFAULT NULL, chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL,
+    ReportName text DEFAULT NULL, CmbDefultPrice text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO DelyInOption_tb VALUES ($1, $2, $4, $7, $6, $3, $5, $8, $10, $9, $11, $12)
+    ON CONFLICT (DelyBookNo) DO UPDATE SET Document = EXCLUDED.Document, chkRemarks = EXCLUDED.chkRemarks,
+        chkQty = EXCLUDED.chkQty, chkQty3 = EXCLUDED.chkQty3, Cost = EXCLUDED.Cost, Prj = EXCLUDED.Prj,
+        chkTaxFact = EXCLUDED.chkTaxFact, chkTax = EXCLUDED.chkTax, chkNetWtax = EXCLUDED.chkNetWtax,
+        ReportName = EXCLUDED.ReportName, CmbDefultPrice = EXCLUDED.CmbDefultPrice
 $$;
