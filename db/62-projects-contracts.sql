@@ -1644,3 +1644,25 @@ LANGUAGE sql AS $$
         chkTaxFact = EXCLUDED.chkTaxFact, chkTax = EXCLUDED.chkTax, chkNetWtax = EXCLUDED.chkNetWtax,
         ReportName = EXCLUDED.ReportName, CmbDefultPrice = EXCLUDED.CmbDefultPrice
 $$;
+-- The first card a receipt note's lines name wrongly: 0 the card, 1 why: '1' no such account,
+-- '2' no such item, '3' no such cost centre, '4' no such project, '5' the account belongs to
+-- another project, '6' a project's account with no project.
+CREATE FUNCTION CheckCardValidateDelyIn(Doc text DEFAULT NULL) RETURNS TABLE("Card" text, "Why" text)
+LANGUAGE sql STABLE AS $$
+    WITH l AS (SELECT * FROM DelyInDetail_tb WHERE Doc = $1 AND coalesce(InRecycle, 'no') <> 'yes')
+    SELECT card, why FROM (
+        SELECT l.LineID, 1 AS k, l.OtherAcc AS card, '1' AS why FROM l
+            WHERE nullif(l.OtherAcc, '') IS NOT NULL AND NOT EXISTS (SELECT 1 FROM AccountTree_tb a WHERE a.AccID = l.OtherAcc)
+        UNION ALL SELECT l.LineID, 2, l.PrdID, '2' FROM l
+            WHERE nullif(l.PrdID, '') IS NOT NULL AND NOT EXISTS (SELECT 1 FROM Product_tb p WHERE p.ProductCode = l.PrdID)
+        UNION ALL SELECT l.LineID, 3, l.CostID, '3' FROM l
+            WHERE nullif(l.CostID, '') IS NOT NULL AND NOT EXISTS (SELECT 1 FROM Cost_tb c WHERE c.CostID = l.CostID)
+        UNION ALL SELECT l.LineID, 4, l.Project, '4' FROM l
+            WHERE nullif(l.Project, '') IS NOT NULL AND NOT EXISTS (SELECT 1 FROM Project_gen_tb p WHERE p.ProjectName = l.Project)
+        UNION ALL SELECT l.LineID, 5, l.OtherAcc, '5' FROM l
+            WHERE nullif(l.Project, '') IS NOT NULL AND EXISTS (SELECT 1 FROM PrjAcc_tb p WHERE p.AccID = l.OtherAcc)
+              AND NOT EXISTS (SELECT 1 FROM PrjAcc_tb p WHERE p.AccID = l.OtherAcc AND p.Prj = l.Project)
+        UNION ALL SELECT l.LineID, 6, l.OtherAcc, '6' FROM l
+            WHERE nullif(l.Project, '') IS NULL AND EXISTS (SELECT 1 FROM PrjAcc_tb p WHERE p.AccID = l.OtherAcc)
+    ) t ORDER BY t.LineID, t.k LIMIT 1
+$$;
