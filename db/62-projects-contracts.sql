@@ -1288,6 +1288,7 @@ CREATE TABLE SupVocherDely_tb (
 -- The supplier invoice a receipt note was put on; it stays while the note is off the invoice for an
 -- edit, so saving the note can offer to put it back (frmDelyIn: column 13 of get_last_delyIn_no).
 ALTER TABLE DelyIn_tb ADD COLUMN SupVocherNo integer;
+ALTER TABLE DelyInDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
 
 -- The receipt notes to invoice (Inv = false) or already invoiced (Inv = true), each filter left
 -- NULL matching all; month is the note's month number.
@@ -1358,13 +1359,15 @@ LANGUAGE sql STABLE AS $$
     FROM SupVocher_tb v LEFT JOIN AccountTree_tb a ON a.AccID = v.AccID ORDER BY v.SupVocherNo
 $$;
 
--- The receipt notes of an invoice: 0 date, 1 Doc, 2 amount before tax, 3 remarks, 4 book, 5..9 taxes 1..5.
+-- The receipt notes of an invoice: 0 date, 1 Doc, 2 the note's total with its tax (the invoice posts it
+-- less the taxes, which go on their own lines), 3 remarks, 4 book, 5..9 taxes 1..5.
 CREATE FUNCTION get_last_sup_Vocher_deteles(SupVocherNo integer DEFAULT NULL)
 RETURNS TABLE("التاريخ" date, "المستند" text, "المبلغ" numeric, "البيان" text, "الدفتر" integer,
     "ضريبة1" numeric, "ضريبة2" numeric, "ضريبة3" numeric, "ضريبة4" numeric, "ضريبة5" numeric)
 LANGUAGE sql STABLE AS $$
     SELECT d.VoucherDate, d.Doc,
-        (SELECT coalesce(sum(l.Qty1 * l.Price), 0) FROM DelyInDetail_tb l WHERE l.Doc = d.Doc),
+        coalesce(d.GenTotal, (SELECT coalesce(sum(l.Qty1 * l.Price - coalesce(l.RowDescount, 0)), 0) FROM DelyInDetail_tb l
+            WHERE l.Doc = d.Doc AND coalesce(l.InRecycle, 'no') <> 'yes') + coalesce(sales_num(d.lblTaxAmount), 0)),
         d.Remarks, d.BookNo,
         coalesce(NULLIF(d.lblTax1Value1, '')::numeric, 0), coalesce(NULLIF(d.lblTax1Value2, '')::numeric, 0),
         coalesce(NULLIF(d.lblTax1Value3, '')::numeric, 0), coalesce(NULLIF(d.lblTax1Value4, '')::numeric, 0),
@@ -1376,13 +1379,23 @@ $$;
 CREATE FUNCTION chk_sNo_inSupVoucher(Sno text DEFAULT NULL) RETURNS TABLE(SupVocherNo integer, Doc text)
 LANGUAGE sql STABLE AS $$ SELECT SupVocherNo, Doc FROM SupVocher_tb WHERE Sno = $1 $$;
 
--- Posting: the supplier is credited with the invoice's amount without tax; the invoice is posted.
+-- Posting: the supplier is credited with the invoice's amount without tax; each line of its receipt
+-- notes debits the line's account (with its cost centre and project) with its value before tax; the
+-- invoice's discount is credited to the discount account (accounts setting '3'); the invoice is posted.
 CREATE FUNCTION Post_sup_Vocher(SupVocherNo integer DEFAULT NULL, Doc text DEFAULT NULL, Date date DEFAULT NULL,
     OP integer DEFAULT NULL, Deteles text DEFAULT NULL, Credit numeric DEFAULT NULL, Sno text DEFAULT NULL,
     AccID text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, InRecycle, OP, SNo)
     VALUES (trim($8), 0, coalesce($6, 0), $5, $2, $3, 'مرحل', 'no', $4, trim($7));
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, InRecycle, OP, SNo, OtherAccID, CostID, Project)
+    SELECT l.OtherAcc, sum(l.Qty1 * l.Price - coalesce(l.RowDescount, 0)), 0, $5, $2, $3, 'مرحل', 'no', $4, trim($7), trim($8),
+        l.CostID, l.Project
+    FROM SupVocherDely_tb s JOIN DelyInDetail_tb l ON l.Doc = s.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    WHERE s.SupVocherNo = $1 GROUP BY l.OtherAcc, l.CostID, l.Project;
+    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, InRecycle, OP, SNo, OtherAccID)
+    SELECT (SELECT a.AccID FROM AccSetting_tb a WHERE a.ID = '3'), 0, v.Descount, $5, $2, $3, 'مرحل', 'no', $4, trim($7), trim($8)
+    FROM SupVocher_tb v WHERE v.SupVocherNo = $1 AND coalesce(v.Descount, 0) <> 0;
     UPDATE SupVocher_tb SET Post = 'مرحل' WHERE SupVocherNo = $1;
 $$;
 
@@ -1424,7 +1437,6 @@ LANGUAGE sql AS $$
 $$;
 -- ===== Material receipt note (goods in, frmDelyIn) =====
 -- The note (DelyIn_tb, db/42) and its lines (DelyInDetail_tb); the notes do not post.
-ALTER TABLE DelyInDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
 CREATE FUNCTION get_last_delyIn_ID() RETURNS TABLE("ID" integer)
 LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM DelyIn_tb $$;
 CREATE FUNCTION get_DelyIn_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)

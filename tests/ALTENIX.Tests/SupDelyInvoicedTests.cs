@@ -4,6 +4,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ALTENIX.PL.Stock;
 using Xunit;
@@ -41,6 +42,45 @@ namespace ALTENIX.Tests
             search.PerformClick(); Application.DoEvents();
             Assert.Equal("supd/1", f.dataGridView1.Rows[0].Cells["Doc"].Value);
             f.Close();
+        }
+
+        // Posting a supplier invoice: the supplier is credited with the invoice less its discount, the
+        // note's line account debited with the line's value and the discount credited to its account.
+        [Fact]
+        public void APostedSupplierInvoiceDebitsTheNotesLinesAndBalances()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('supd2', 'مواد', 'حساب تفصيلي'), ('supd4', 'مورد', 'حساب تفصيلي'), ('supd3', 'حسم مكتسب', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM DelyInDetail_tb WHERE Doc = 'supd/2'; DELETE FROM SupVocherDely_tb WHERE Doc = 'supd/2'; DELETE FROM DelyIn_tb WHERE Doc = 'supd/2'");
+            Sql("INSERT INTO DelyIn_tb(Doc, VoucherNo, VoucherDate, AccID, BookNo, GenTotal) VALUES ('supd/2', 2, '2026-02-04', 'supd4', 1, 100)");
+            Sql("INSERT INTO DelyInDetail_tb(Doc, PrdID, Qty1, Price, OtherAcc) VALUES ('supd/2', 'X', 2, 50, 'supd2')");
+            int no = Convert.ToInt32(Sql("SELECT * FROM get_Sup_dely_ID()"));
+            Sql($"SELECT add_sup_dely_to_invoice({no}, 'supv/{no}', 'غير مرحل', '2026-02-05', 'supd4'); SELECT update_dely_in_invoiced({no}, 'supd/2')");
+            Sql($"UPDATE SupVocher_tb SET Descount = 10 WHERE SupVocherNo = {no}");
+
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
+                    if (m.Modal && m is ALTENIX.PL.frmTowBtn t) t.btnOK.PerformClick();
+                    else if (m.Modal && m is ALTENIX.PL.frmOK) m.BeginInvoke((MethodInvoker)m.Close);
+            };
+            timer.Start();
+            var f = new frmSupVocher();
+            f.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            Assert.Equal(no.ToString(), f.txtEntNo.Text);
+            Button Btn(string name) => (Button)typeof(frmSupVocher).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            ((TextBox)typeof(frmSupVocher).GetField("txtDescounID", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "supd3";
+            // The discount account is saved from the options tab (hidden until that tab is opened).
+            typeof(frmSupVocher).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            Btn("btnPost").PerformClick(); Application.DoEvents();
+            timer.Stop();
+            f.Close();
+
+            string doc = $"supv/{no}";
+            Assert.Equal("supd2:100/0,supd3:0/10,supd4:0/90",
+                Sql($"SELECT string_agg(AccID || ':' || Debit::int || '/' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
         }
     }
 }
