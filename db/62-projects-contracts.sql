@@ -1624,9 +1624,12 @@ LANGUAGE sql STABLE AS $$
     SELECT SupVocherNo, pos FROM (SELECT SupVocherNo, Doc, row_number() OVER (ORDER BY SupVocherNo) AS pos FROM SupVocher_tb) t
     WHERE Doc = $1
 $$;
--- The accounts setting ID (the supplier invoice's discount account is setting '3').
-CREATE FUNCTION update_acc_setting(AccID text DEFAULT NULL, ID text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ INSERT INTO AccSetting_tb (ID, AccID) VALUES ($2, $1) ON CONFLICT (ID) DO UPDATE SET AccID = EXCLUDED.AccID $$;
+-- Which of item PrdID's units (0-based) is called unit; no row when none is.
+CREATE FUNCTION unit_index(PrdID text DEFAULT NULL, unit text DEFAULT NULL) RETURNS TABLE("UnitIndex" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE $2 WHEN p.Unit1 THEN 0 WHEN p.Unit2 THEN 1 ELSE 2 END FROM Product_tb p
+    WHERE p.ProductCode = $1 AND $2 IN (p.Unit1, p.Unit2, p.Unit3)
+$$;
 -- The account Acc is one of a project's accounts (a receipt note's line on it needs a cost centre and a project).
 CREATE FUNCTION CheckPrjSelectInDelyIN(Acc text DEFAULT NULL) RETURNS TABLE("Prj" text)
 LANGUAGE sql STABLE AS $$ SELECT Prj FROM PrjAcc_tb WHERE AccID = $1 $$;

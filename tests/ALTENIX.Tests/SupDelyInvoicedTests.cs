@@ -57,6 +57,7 @@ namespace ALTENIX.Tests
             int no = Convert.ToInt32(Sql("SELECT * FROM get_Sup_dely_ID()"));
             Sql($"SELECT add_sup_dely_to_invoice({no}, 'supv/{no}', 'غير مرحل', '2026-02-05', 'supd4'); SELECT update_dely_in_invoiced({no}, 'supd/2')");
             Sql($"UPDATE SupVocher_tb SET Descount = 10 WHERE SupVocherNo = {no}");
+            Sql("UPDATE AccSetting_tb SET AccID = 'supd3' WHERE ID = '3'");
 
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
@@ -70,11 +71,8 @@ namespace ALTENIX.Tests
             f.Show();
             for (int i = 0; i < 5; i++) Application.DoEvents();
             Assert.Equal(no.ToString(), f.txtEntNo.Text);
-            Button Btn(string name) => (Button)typeof(frmSupVocher).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            ((TextBox)typeof(frmSupVocher).GetField("txtDescounID", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "supd3";
-            // The discount account is saved from the options tab (hidden until that tab is opened).
-            typeof(frmSupVocher).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-            Btn("btnPost").PerformClick(); Application.DoEvents();
+            ((Button)typeof(frmSupVocher).GetField("btnPost", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+            Application.DoEvents();
             timer.Stop();
             f.Close();
 
