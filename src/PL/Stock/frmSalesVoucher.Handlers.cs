@@ -212,6 +212,7 @@ namespace ALTENIX.PL.Stock
             // returns before the grid is touched.
             if (gen.UserCmdMsg("13", 3)) return;
             if (Einvoice.EnableEdit(lblPost.Text)) return;
+            if (copon_deleverd()) return;
 
             if (Convert.ToBoolean(gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][4].ToString()))
             {
@@ -1638,6 +1639,7 @@ namespace ALTENIX.PL.Stock
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (gen.UserCmdMsg("13", 4)) return;
+            if (copon_deleverd()) return;
 
             if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()))
             {
@@ -1686,6 +1688,7 @@ namespace ALTENIX.PL.Stock
                     // details go to the recycle bin. The header, entries and the three detail
                     // kinds 0, 1 and 2 are all reset to unposted.
                     gen.setDocDeleted(txtDoc.Text, true);
+                    cpn.DeleteCoponUpdate(txtLastIntID.Text);
                     acc.sent_sales_no_to_recycle(txtDoc.Text);
                     acc.sent_ent_detles_to_recycle(txtDoc.Text);
                     acc.post_sales_no(Convert.ToString(txtDoc.Text), "غير مرحل");
@@ -1821,6 +1824,7 @@ namespace ALTENIX.PL.Stock
             // the posting status that save() left behind.
             frmLoading1.get_loading.ShowDialog();
             frmLoading1.get_loading.Update();
+            sale_copon();
             // Printing is offered only when the owner option in column 14 is true and the return
             // ended up posted. Convert.ToBoolean needs that cell to read "True" or "False".
             if (Convert.ToBoolean(gen.get_owner().Rows[0][14].ToString()) && lblPost.Text == "مرحل")
