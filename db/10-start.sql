@@ -335,10 +335,11 @@ $$;
 
 -- Tax settings of every item (frmMain.taxDT, looked up by ProductCode): 0..4 exempt from tax 1..5,
 -- 5 code, 6 tax on profit margin, 7 zero-rated, 8 own tax percentage, 9 price includes tax, 10 tax type,
--- 11 commission per quantity, 12 commission amount.
+-- 11 commission per quantity, 12 commission amount. Columns 0 and 8 are read by name as taxIncTax and
+-- taxPercent (frmMKRPOSBrowse), the others by position.
 CREATE FUNCTION get_prd_Tax_cheked()
-RETURNS TABLE("WithOutTax" boolean, "WithOutTax1" boolean, "WithOutTax2" boolean, "WithOutTax3" boolean,
-    "WithOutTax4" boolean, "ProductCode" text, "TaxProfitmargin" boolean, "ChkTaxZero" boolean, "prdTax" integer,
+RETURNS TABLE("taxIncTax" boolean, "WithOutTax1" boolean, "WithOutTax2" boolean, "WithOutTax3" boolean,
+    "WithOutTax4" boolean, "ProductCode" text, "TaxProfitmargin" boolean, "ChkTaxZero" boolean, "taxPercent" integer,
     "priceIncTax" boolean, "TaxType" text, "chkQtyCom" boolean, "txtComAmt" numeric)
 LANGUAGE sql STABLE AS $$
     SELECT coalesce(WithOutTax, false), coalesce(WithOutTax1, false), coalesce(WithOutTax2, false),

@@ -833,3 +833,94 @@ LANGUAGE sql STABLE AS $$
     SELECT (SELECT AccID FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 4), (SELECT AccID FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 5),
            (SELECT Detales FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 4)
 $$;
+
+-- ===== The MKR point of sale (MKRPOSCls): its users and the invoices it sells, browsed by their
+-- document (frmMKRPOSBrowse, opened by the document finder) =====
+
+-- A point-of-sale user (AddAltenixPosUser): its accounts and switches.
+CREATE TABLE AltenixPosUser_tb (
+    ID integer PRIMARY KEY, PosUserName text, CashID text, SalesID text, RSalesID text, DescounID text, CashCastID text,
+    CostAccID text, StockAccID text, TaxID text, SelectedCost text, MarginClol boolean, PriceOut text, ReportName text,
+    PrinterName text, TaxOrgin text, TaxType text, ItemType text, PriceIncTax boolean, ShowTaxCol boolean, PrdPnl boolean,
+    PriceOutIndex integer, TaxPersent numeric, chkPOS boolean, chkPrd boolean, chkSet boolean, chkInvoiceSet boolean,
+    chkPrdSet boolean, chkRsale boolean, chkCredt boolean, chkDescount boolean, chkReprice boolean, chkEdit boolean,
+    chkMizan boolean, CostID text, chkRestOpt boolean
+);
+-- An invoice of the point of sale (AddALTENIXPosInvoiceHeader), dated when it is recorded; its lines.
+CREATE TABLE ALTENIXPosInvoiceHeader_tb (
+    InvoiceNo integer PRIMARY KEY, InvoiceDate date DEFAULT current_date, InvoiceTime text DEFAULT to_char(localtime, 'HH24:MI'),
+    PosUser text, Remarks text, InvoiceStatus integer, Descount numeric, QtyTotal numeric, SubTotal text, Tax text, GenTotal text,
+    CashID text, SalesID text, RSalesID text, DescounID text, CashCastID text, CostAccID text, StockAccID text, TaxID text,
+    IsSale boolean, Doc text, PayAmt numeric, RetAmt numeric, IsCashPay boolean, selectCost text, DefultPrice text,
+    TaxPercent text, MerageRows boolean, PriceIncTax boolean, PnlPrd boolean, TaxCol boolean, UserCardNo text, CostID text,
+    TableID integer
+);
+CREATE TABLE ALTENIXPosDetales_tb (
+    LineID serial PRIMARY KEY, VoucherNo integer, PrdID text, Qty numeric, Price numeric, Total numeric, Unit text, Tax numeric,
+    taxPercent numeric, Doc text, OP text, AccID text, Stor text, IsSale text, IsRowPrint boolean
+);
+
+CREATE FUNCTION getMaxALTENIXPosInvoiceHeader() RETURNS TABLE("InvoiceNo" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(InvoiceNo), 0) + 1 FROM ALTENIXPosInvoiceHeader_tb $$;
+
+CREATE FUNCTION AddALTENIXPosInvoiceHeader(InvoiceNo integer DEFAULT NULL, PosUser text DEFAULT NULL, Remarks text DEFAULT NULL,
+    InvoiceStatus integer DEFAULT NULL, Descount numeric DEFAULT NULL, QtyTotal numeric DEFAULT NULL, SubTotal text DEFAULT NULL,
+    Tax text DEFAULT NULL, GenTotal text DEFAULT NULL, CashID text DEFAULT NULL, SalesID text DEFAULT NULL, RSalesID text DEFAULT NULL,
+    DescounID text DEFAULT NULL, CashCastID text DEFAULT NULL, CostAccID text DEFAULT NULL, StockAccID text DEFAULT NULL,
+    IsSale boolean DEFAULT NULL, Doc text DEFAULT NULL, TaxID text DEFAULT NULL, PayAmt numeric DEFAULT NULL, RetAmt numeric DEFAULT NULL,
+    IsCashPay boolean DEFAULT NULL, selectCost text DEFAULT NULL, DefultPrice text DEFAULT NULL, TaxPercent text DEFAULT NULL,
+    MerageRows boolean DEFAULT NULL, PriceIncTax boolean DEFAULT NULL, PnlPrd boolean DEFAULT NULL, TaxCol boolean DEFAULT NULL,
+    UserCardNo text DEFAULT NULL, CostID text DEFAULT NULL, TableID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO ALTENIXPosInvoiceHeader_tb (InvoiceNo, PosUser, Remarks, InvoiceStatus, Descount, QtyTotal, SubTotal, Tax, GenTotal,
+        CashID, SalesID, RSalesID, DescounID, CashCastID, CostAccID, StockAccID, IsSale, Doc, TaxID, PayAmt, RetAmt, IsCashPay,
+        selectCost, DefultPrice, TaxPercent, MerageRows, PriceIncTax, PnlPrd, TaxCol, UserCardNo, CostID, TableID)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $24, $25,
+        $26, $27, $28, $29, $30, $31, $32)
+$$;
+
+CREATE FUNCTION AddALTENIXPosDetales(VoucherNo integer DEFAULT NULL, PrdID text DEFAULT NULL, Qty numeric DEFAULT NULL,
+    Price numeric DEFAULT NULL, Total numeric DEFAULT NULL, Unit text DEFAULT NULL, Tax numeric DEFAULT NULL,
+    taxPercent numeric DEFAULT NULL, Doc text DEFAULT NULL, OP text DEFAULT NULL, AccID text DEFAULT NULL, Stor text DEFAULT NULL,
+    IsSale text DEFAULT NULL, IsRowPrint boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO ALTENIXPosDetales_tb (VoucherNo, PrdID, Qty, Price, Total, Unit, Tax, taxPercent, Doc, OP, AccID, Stor, IsSale, IsRowPrint)
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14)
+$$;
+
+-- The invoice of the document Doc: 0 number, 1 date, 2 time, 3 user, 4 remarks, 5 status, 6 discount, 7 quantity,
+-- 8 subtotal, 9 tax, 10 total, 11 cash, 12 sales, 13 sales return, 14 discount, 15 cash cost, 16 cost, 17 stock and
+-- 18 tax accounts, 19 a sale, 20 document, 21 paid, 22 change, 23 paid in cash, 24 cost selection, 25 default
+-- price, 26 tax percent, 27 merged rows, 28 price with tax, 29 item panel, 30 tax column, 31 user card, 32 cash
+-- account's name, 33 status.
+CREATE FUNCTION getALTENIXPosInvoiceHeaderSearched(Doc text DEFAULT NULL)
+RETURNS TABLE("InvoiceNo" integer, "InvoiceDate" date, "InvoiceTime" text, "PosUser" text, "Remarks" text, "InvoiceStatus" integer,
+    "Descount" numeric, "QtyTotal" numeric, "SubTotal" text, "Tax" text, "GenTotal" text, "CashID" text, "SalesID" text,
+    "RSalesID" text, "DescounID" text, "CashCastID" text, "CostAccID" text, "StockAccID" text, "TaxID" text, "IsSale" boolean,
+    "Doc" text, "PayAmt" numeric, "RetAmt" numeric, "IsCashPay" boolean, "selectCost" text, "DefultPrice" text,
+    "TaxPercent" text, "MerageRows" boolean, "PriceIncTax" boolean, "PnlPrd" boolean, "TaxCol" boolean, "UserCardNo" text,
+    "CashName" text, "Status" text)
+LANGUAGE sql STABLE AS $$
+    SELECT h.InvoiceNo, h.InvoiceDate, h.InvoiceTime, h.PosUser, h.Remarks, h.InvoiceStatus, h.Descount, h.QtyTotal, h.SubTotal,
+        h.Tax, h.GenTotal, h.CashID, h.SalesID, h.RSalesID, h.DescounID, h.CashCastID, h.CostAccID, h.StockAccID, h.TaxID,
+        h.IsSale, h.Doc, h.PayAmt, h.RetAmt, h.IsCashPay, h.selectCost, h.DefultPrice, h.TaxPercent,
+        coalesce(h.MerageRows, false), coalesce(h.PriceIncTax, false), coalesce(h.PnlPrd, false), coalesce(h.TaxCol, false),
+        h.UserCardNo, a.AccName, h.InvoiceStatus::text
+    FROM ALTENIXPosInvoiceHeader_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.CashID
+    WHERE h.Doc = $1
+$$;
+
+-- The invoice's lines: 0 item code, 1 name, 2 quantity, 3 price, 4 value, 5 unit, 6 tax.
+CREATE FUNCTION getALTENIXPosDetalesSearched(VoucherNo integer DEFAULT NULL)
+RETURNS TABLE("PrdID" text, "ProductName" text, "Qty" numeric, "Price" numeric, "Total" numeric, "Unit" text, "Tax" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.PrdID, p.ProductName, d.Qty, d.Price, d.Total, d.Unit, d.Tax
+    FROM ALTENIXPosDetales_tb d LEFT JOIN Product_tb p ON p.ProductCode = d.PrdID
+    WHERE d.VoucherNo = $1 ORDER BY d.LineID
+$$;
+
+-- The cash account of the point-of-sale user (by its card number): 0 account, 1 name.
+CREATE FUNCTION GetPosCashAccID(ID text DEFAULT NULL) RETURNS TABLE("CashID" text, "AccName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT u.CashID, a.AccName FROM AltenixPosUser_tb u LEFT JOIN AccountTree_tb a ON a.AccID = u.CashID WHERE u.ID::text = $1
+$$;
