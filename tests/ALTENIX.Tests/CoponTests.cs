@@ -1,7 +1,8 @@
 // Coupons: a coupon book sold on a sales invoice (frmSaleCopon after the invoice's save), a coupon
-// disbursed (frmDeleverCopon) and its movements listed as the document finder opens them; the coupon
-// statement (frmCoponStatement); the coupon items (frmPrdCopon); the MKR point of sale's invoice
-// browsed by its document (frmMKRPOSBrowse). Needs scripts/db-up.sh first and an X display.
+// disbursed (frmDeleverCopon, from its menu item) and its movements listed as the document finder
+// opens them; the coupon statement (frmCoponStatement) and the coupon items (frmPrdCopon) opened from
+// their menu items; the MKR point of sale's invoice browsed by its document (frmMKRPOSBrowse).
+// Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
 using System.Linq;
@@ -49,6 +50,18 @@ namespace ALTENIX.Tests
             finally { dal.close(); }
         }
 
+        // The menu item opens its form in the main window (not shown in the tests); the test goes on in
+        // one of its own.
+        static T FromMenu<T>(ToolStripMenuItem item) where T : Form, new()
+        {
+            item.PerformClick();
+            frmMain.get_main.MdiChildren.OfType<T>().Single().Close();
+            var f = new T();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
         [Fact]
         public void CouponsSoldOnAnInvoiceAreDisbursedAndListed()
         {
@@ -82,8 +95,7 @@ namespace ALTENIX.Tests
                 Sql($"SELECT string_agg(CoponNo || ' ' || AccID || ' ' || Price::int, ',' ORDER BY CoponNo) FROM Copon_tb WHERE Doc = '{doc}'"));
 
             // Coupon 102 disbursed: it is no longer offered.
-            var d = new frmDeleverCopon();
-            d.Show();
+            var d = FromMenu<frmDeleverCopon>(frmMain.get_main.صرفالكوبوناتToolStripMenuItem);
             d.txtSearch.Text = "102";
             Assert.Equal(1, d.dataGridView1.Rows.Count);
             d.txtRemarks.Text = "صرف";
@@ -114,9 +126,7 @@ namespace ALTENIX.Tests
             cpn.AddCoponSale("9001", "1", "كشف9/1", DateTime.Today, "cs1", "1", "2", "9", "", "4", "csp", "كوبون كشف");
             cpn.EXEcuteCopon("cs1", "csp-1", "", "csp", "4", "1", "كوبون/9001", "كوبون كشف", "1");
 
-            var st = new frmCoponStatement();
-            st.Show();
-            Application.DoEvents();
+            var st = FromMenu<frmCoponStatement>(frmMain.get_main.تقريرحركةالكوبوناتToolStripMenuItem);
             Get<TextBox>(st, "txtAccID").Text = "cs1";
             Get<CheckBox>(st, "chkSel").Checked = true;   // executed or not
             Click(st, "btnReload");
@@ -140,9 +150,7 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, IsCopon) VALUES ('cpi1', 'كوبون مادة', 'قطعة', true), ('cpi2', 'مادة عادية', 'قطعة', false) ON CONFLICT DO NOTHING");
-            var f = new frmPrdCopon();
-            f.Show();
-            Application.DoEvents();
+            var f = FromMenu<frmPrdCopon>(frmMain.get_main.موادالكوبوناتToolStripMenuItem);
             var grid = Get<DataGridView>(f, "dataGridView1");
             DataGridViewRow row(string code) => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == code);
             Assert.Equal(true, row("cpi1").Cells[0].Value);
