@@ -10,7 +10,7 @@ namespace ALTENIX.BL
   /// Each method builds its own DataAccessLayer and runs one stored procedure, so a sequence of
   /// these calls shares no transaction here and a failure partway leaves earlier steps applied.
   /// </summary>
-  internal  class DelyOrder
+  internal partial class DelyOrder
     {
       public DataTable get_project()
       {

@@ -90,6 +90,7 @@ namespace ALTENIX.PL
             TaxSalaryMenu();
             SalesInvoiceMenu(); SalesReturnMenu(); SalesDocsMenu();
             استيرادسنداتالتسليممنالبازارToolStripMenuItem.Click += delegate { open(new Stock.frmImportDelyFromBazar1()); };
+            فوترةسنداتالتسليمToolStripMenuItem.Click += delegate { open(new Stock.frmDelyInInvoiced()); };
             ProductionMenu(); PosMenu();
             OtherList.DropDownItems.Add("الوثائق العامة", null, delegate { open(new PLDOC.frmAddGenDoc()); });
             OtherList.DropDownItems.Add("مزامنة الفروع والمركز", null, delegate { open(AltenixSync.frmAltenixSyncSetup.getAltenixSyncSetup); });

@@ -134,9 +134,6 @@ namespace ALTENIX.PL.Stock
         private ToolStripMenuItem btnSumCol;
         private Panel panel3;
         private SplitContainer splitContainer1;
-        private Size ClientSize;
-        private Font Font;
-        private Padding Margin;
 
         public frmDelyInInvoiced()
         {
