@@ -17,14 +17,13 @@ namespace ALTENIX.PL.Stock
         {
             Text = "اضافة سندات التسليم الى فاتورة مبيع";
             RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = MinimizeBox = false;
             Font = new Font("Times New Roman", 11.25f, FontStyle.Bold);
             ClientSize = new Size(360, 100);
-            Label l = new Label { Text = "رقم فاتورة المبيع", AutoSize = true, Location = new Point(230, 20) };
-            txtBookNo.SetBounds(20, 16, 200, 25);
+            Label l = new Label { Text = "رقم فاتورة المبيع", AutoSize = true, Location = new Point(225, 20) };
+            txtBookNo.SetBounds(15, 16, 200, 25);
             Button ok = new Button { Text = "موافق" }, cancel = new Button { Text = "الغاء" };
             ok.SetBounds(110, 56, 100, 30);
             cancel.SetBounds(220, 56, 100, 30);
