@@ -11,6 +11,22 @@ CREATE TABLE CanceledChic_tb (
     Doc text, userID integer, CanceledDate date DEFAULT current_date, CanceledTime time DEFAULT localtime
 );
 
+-- Special prices per customer (and project) for items: the card (Add_SpecialPrice's parameters) and
+-- its items' prices (add_SpecialPrice_deteles).
+CREATE TABLE SpecialPrice_tb (
+    ID integer PRIMARY KEY, AccID text, Remarks text, Active boolean DEFAULT true, persent numeric, project text
+);
+CREATE TABLE SpecialPriceDet_tb (
+    LineID serial PRIMARY KEY, ID integer, PrdID text, Price numeric, Price1 numeric, Price2 numeric, Price3 numeric
+);
+
+-- Customers' points (InsertCastPoint's parameters): points earned (PointIn) and spent (PointOut) by
+-- account, with the document and invoice they came with.
+CREATE TABLE CastPoint_tb (
+    ID serial PRIMARY KEY, AccID text, PointDate date, Doc text, PointIn integer DEFAULT 0, SalesID integer, DB text,
+    PointOut integer DEFAULT 0
+);
+
 -- ===== Attachments =====
 
 -- The content of the first attachment of document Doc of one kind that the server keeps
@@ -134,3 +150,278 @@ CREATE FUNCTION get_InventorySettlement_to_post(book text DEFAULT NULL, no1 text
 RETURNS TABLE(Doc text, "الرقم" integer) LANGUAGE sql STABLE AS $$ SELECT * FROM gaps_post_list('inventorysettlement_tb', $1, $2, $3, false) $$;
 CREATE FUNCTION get_InventorySettlement_un_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
 RETURNS TABLE(Doc text, "الرقم" integer) LANGUAGE sql STABLE AS $$ SELECT * FROM gaps_post_list('inventorysettlement_tb', $1, $2, $3, true) $$;
+
+-- ===== Vouchers' lookups =====
+
+-- Cost centre cost (an exact code): 0 code, 1 name; no row: no such centre.
+CREATE FUNCTION get_coast_search1(cost text DEFAULT NULL) RETURNS TABLE("CostID" text, "CostName" text)
+LANGUAGE sql STABLE AS $$ SELECT CostID, CostName FROM Cost_tb WHERE CostID = trim($1) $$;
+
+-- The cost centre document Doc's lines carry: 0 code, 1 name (English with lang 'en'); no row: none.
+CREATE FUNCTION getCostCenterInVocher(Doc text DEFAULT NULL, lang text DEFAULT NULL) RETURNS TABLE("CostID" text, "CostName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.CostID, CASE WHEN $2 = 'en' THEN coalesce(nullif(c.EnName, ''), c.CostName) ELSE c.CostName END
+    FROM AccEntrace e LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    WHERE e.Doc = $1 AND coalesce(e.CostID, '') <> '' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID LIMIT 1
+$$;
+
+-- The rate of currency Currency (its number or code) to the default currency: column 0; no row: none.
+CREATE FUNCTION getCurrencyEq(Currency text DEFAULT NULL) RETURNS TABLE("CurrenctEq" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT CurrenctEq FROM Currency_tb WHERE CurrencyID::text = trim($1) OR CurrencyCode = trim($1) ORDER BY CurrencyID LIMIT 1
+$$;
+
+-- The item's unit layout (UnitRdb, column 0).
+CREATE FUNCTION get_unist_rdb(ProductCode text DEFAULT NULL) RETURNS TABLE("UnitRdb" text)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(nullif(UnitRdb, ''), '1') FROM Product_tb WHERE ProductCode = $1 $$;
+
+-- The item's unit number index (0-based; the first unit when not given): 0 its name, 1..3 how many of
+-- units 1..3 one of it makes (its own column is 1). As getPrdUnits: one unit 1 is f2 of unit 2 (UnitVal23
+-- with three units, else UnitVal1) and UnitVal33 of unit 3. (prdCode: the item, from the one-argument call.)
+CREATE FUNCTION get_unit_value(ProductCode text DEFAULT NULL, index text DEFAULT NULL, UnitRdb text DEFAULT NULL,
+    prdCode text DEFAULT NULL)
+RETURNS TABLE("Unit" text, "Value1" numeric, "Value2" numeric, "Value3" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE i.n WHEN 1 THEN p.Unit2 WHEN 2 THEN p.Unit3 ELSE p.Unit1 END,
+           round(1 / f.c, 6), round(f.f2 / f.c, 6), round(f.f3 / f.c, 6)
+    FROM Product_tb p
+    CROSS JOIN LATERAL (SELECT coalesce(nullif(trim($2), '')::integer, 0) AS n) i
+    CROSS JOIN LATERAL (SELECT fx.f2, fx.f3, CASE i.n WHEN 1 THEN fx.f2 WHEN 2 THEN fx.f3 ELSE 1 END AS c
+        FROM (SELECT CASE WHEN p.UnitRdb = '3' THEN unit_factor(p.UnitVal23) ELSE unit_factor(p.UnitVal1) END AS f2,
+                     unit_factor(p.UnitVal33) AS f3) fx) f
+    WHERE p.ProductCode = coalesce($1, $4)
+$$;
+
+-- The item's size (column 0; no row when it has none).
+CREATE FUNCTION GetItemsSize(ProductCode text DEFAULT NULL) RETURNS TABLE("ItmeSize" text)
+LANGUAGE sql STABLE AS $$ SELECT ItmeSize FROM Product_tb WHERE ProductCode = $1 AND coalesce(ItmeSize, '') <> '' $$;
+
+-- The tax type and the item type a service line takes from item prdID: 0 tax type, 1 item type; no row
+-- when the item has no tax type.
+CREATE FUNCTION getTaxTypeInServiceVoucher(prdID text DEFAULT NULL) RETURNS TABLE("TaxType" text, "PrdTyp" text)
+LANGUAGE sql STABLE AS $$
+    SELECT TaxType, CASE ItemType WHEN '1' THEN 'سلعة' WHEN '2' THEN 'خدمة' ELSE ItemType END
+    FROM Product_tb WHERE ProductCode = $1 AND coalesce(TaxType, '') <> ''
+$$;
+
+-- The special price of item Prd for customer AccID on an active card without a project: column 0;
+-- no row: none.
+CREATE FUNCTION get_special_price(AccID text DEFAULT NULL, Prd text DEFAULT NULL) RETURNS TABLE("Price" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.Price FROM SpecialPrice_tb h JOIN SpecialPriceDet_tb d ON d.ID = h.ID
+    WHERE h.AccID = $1 AND d.PrdID = $2 AND coalesce(h.Active, true) AND coalesce(h.project, '') = '' AND d.Price IS NOT NULL
+    ORDER BY h.ID DESC, d.LineID LIMIT 1
+$$;
+
+-- The same for project Prj (none: the customer's card without a project): 0 price, 1 the card's
+-- reference price (Price1).
+CREATE FUNCTION get_special_price_withPrj(AccID text DEFAULT NULL, Prd text DEFAULT NULL, Prj text DEFAULT NULL)
+RETURNS TABLE("Price" numeric, "Price1" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.Price, d.Price1 FROM SpecialPrice_tb h JOIN SpecialPriceDet_tb d ON d.ID = h.ID
+    WHERE h.AccID = $1 AND d.PrdID = $2 AND coalesce(h.Active, true) AND coalesce(h.project, '') = coalesce($3, '')
+      AND d.Price IS NOT NULL
+    ORDER BY h.ID DESC, d.LineID LIMIT 1
+$$;
+
+-- The price item ProductCode had on the last delivery note of project Prj (none: of customer AccID):
+-- column 0; no row: never delivered.
+CREATE FUNCTION get_oter_price_in_dely(ProductCode text DEFAULT NULL, Prj text DEFAULT NULL, AccID text DEFAULT NULL)
+RETURNS TABLE("Price" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.Price FROM DelyDetail_tb d JOIN Dely_tb h ON h.ID = d.ID
+    WHERE d.PrdID = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' AND d.Price <> 0
+      AND CASE WHEN coalesce($2, '') <> '' THEN coalesce(d.Project, h.Project) = $2 ELSE h.AccID = $3 END
+    ORDER BY h.VoucherDate DESC, d.LineID DESC LIMIT 1
+$$;
+
+-- The print layouts chosen on account AccID's card, always one row (empty without the account):
+-- 0 statement, 1 sales, 2 purchases, 3..5 the same for FastReport.
+CREATE FUNCTION getAccIDRPT(AccID text DEFAULT NULL)
+RETURNS TABLE("StatementRpt" text, "SalesRpt" text, "PurshasRpt" text, "StatementRptFS" text, "SalesRptFS" text, "PurshasRptFS" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(a.StatementRpt, ''), coalesce(a.SalesRpt, ''), coalesce(a.PurshasRpt, ''), coalesce(a.StatementRptFS, ''),
+           coalesce(a.SalesRptFS, ''), coalesce(a.PurshasRptFS, '')
+    FROM (SELECT 1) one LEFT JOIN AccountTree_tb a ON a.AccID = $1
+$$;
+
+-- Account AccID's statement as printed after a note: 0 account name (English with lang 'en'), 1 debit,
+-- 2 credit, 3 running balance, 4 date, 5 document, 6 details, 7 other account, 8 due date, 9 date (the
+-- last two for the title's period).
+CREATE FUNCTION getAccStatementPrint(AccID text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("الحساب" text, "مدين" numeric, "دائن" numeric, "الرصيد" numeric, "التاريخ" text, "المستند" text,
+    "البيان" text, "الحساب المقابل" text, "DueDate" date, "AccDate" date)
+LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN $2 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END, e.Debit, e.Credit,
+           sum(e.Debit - e.Credit) OVER (ORDER BY e.AccDate, e.AccEntraceID), to_char(e.AccDate, 'YYYY/MM/DD'), e.Doc,
+           e.Deteles, coalesce(o.AccName, e.OtherAcc), e.DueDate, e.AccDate
+    FROM AccEntrace e
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN AccountTree_tb o ON o.AccID = e.OtherAccID
+    WHERE e.AccID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' AND (e.Debit <> 0 OR e.Credit <> 0)
+    ORDER BY e.AccDate, e.AccEntraceID
+$$;
+
+-- Cash journal Doc of book AccBook as printed: row 0 the debit and credit totals, then its lines as
+-- entered: 0 debit, 1 credit, 2 account name, 3 other account name, 4 details, 5 the line's document,
+-- 6 date, 7 cost centre, 8 its name, 9 project, 10 tax type, 11 item type, 12 origin, 13 tax number,
+-- 14 currency, 15 rate, 16 currency debit, 17 currency credit, 18 journal operation.
+CREATE FUNCTION get_cash_print(Doc text DEFAULT NULL, AccBook text DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric, "اسم الحساب" text, "الحساب المقابل" text, "البيان" text, "المستند" text,
+    "التاريخ" date, "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "نوع الضريبة" text, "نوع المادة" text,
+    "المنشأ" text, "الرقم الضريبي" text, "العملة" text, "سعر الصرف" numeric, "مدين بالعملة" numeric,
+    "دائن بالعملة" numeric, "JournalVocherOP" integer)
+LANGUAGE sql STABLE AS $$
+    WITH l AS (
+        SELECT e.* FROM Cash_tb h JOIN AccEntrace e ON e.chachID = h.ID
+        WHERE h.Doc = $1 AND h.BookNo::text = $2 AND coalesce(h.InRecycle, 'no') <> 'yes'
+          AND coalesce(e.cash, 'no') = 'no' AND coalesce(e.InRecycle, 'no') <> 'yes')
+    SELECT d, c, an, oa, de, dc, dt, ci, cn, pr, tt, pt, og, tn, cu, eq, dcu, ccu, op FROM (
+        SELECT 0 AS k, 0 AS o1, 0 AS o2, coalesce(sum(Debit), 0), coalesce(sum(Credit), 0), NULL::text, NULL::text, NULL::text,
+               NULL::text, NULL::date, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text,
+               NULL::text, NULL::numeric, NULL::numeric, NULL::numeric, NULL::integer
+        FROM l
+        UNION ALL
+        SELECT 1, coalesce(l.CashOrder, 0), l.AccEntraceID, l.Debit, l.Credit, a.AccName, coalesce(o.AccName, l.OtherAcc),
+               l.Deteles, l.Doc, l.AccDate, l.CostID, c.CostName, l.Project, l.TaxType,
+               CASE l.PrdTyp WHEN '1' THEN 'سلعة' WHEN '2' THEN 'خدمة' ELSE l.PrdTyp END,
+               coalesce(g.Origin, l.LoacalizationInEnt), l.TaxNo, l.CurrencyID, l.CurrenctEq, l.DebitCurrency,
+               l.CreditCurrency, l.JournalVocherOP
+        FROM l
+        LEFT JOIN AccountTree_tb a ON a.AccID = l.AccID
+        LEFT JOIN AccountTree_tb o ON o.AccID = l.OtherAccID
+        LEFT JOIN Cost_tb c ON c.CostID = l.CostID
+        LEFT JOIN ItemOrigin_tb g ON g.ID::text = l.LoacalizationInEnt) t(k, o1, o2, d, c, an, oa, de, dc, dt, ci, cn, pr, tt,
+            pt, og, tn, cu, eq, dcu, ccu, op)
+    ORDER BY t.k, t.o1, t.o2
+$$;
+
+-- The cash journal cash_ID's lines keep the journal-voucher operation currentJournalVocherOP and who
+-- edited them.
+CREATE FUNCTION updateJournalOPCash(cash_ID integer DEFAULT NULL, currentJournalVocherOP integer DEFAULT NULL,
+    userID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccEntrace SET JournalVocherOP = $2, EditDate = current_date, EditTime = localtime, EditUser = $3 WHERE chachID = $1
+$$;
+
+-- Account AccID's balance (its lines and those of the accounts under it), as update_all_balance
+-- computes it for every account.
+CREATE FUNCTION update_Special_acc_balance(AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    WITH RECURSIVE sub(acc) AS (SELECT $1 UNION SELECT a.AccID FROM sub s JOIN AccountTree_tb a ON a.AccRoot = s.acc)
+    UPDATE AccountTree_tb t SET Balance = (
+        SELECT coalesce(sum(coalesce(e.Debit, 0) - coalesce(e.Credit, 0)), 0) FROM AccEntrace e
+        WHERE e.AccID IN (SELECT acc FROM sub) AND coalesce(e.InRecycle, 'no') <> 'yes')
+    WHERE t.AccID = $1
+$$;
+
+-- Customer AccID's points (earned less spent): column 0; no row when the customer has none recorded.
+CREATE FUNCTION getCastPointInInv(AccID text DEFAULT NULL) RETURNS TABLE("Points" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT sum(coalesce(PointIn, 0) - coalesce(PointOut, 0)) FROM CastPoint_tb WHERE CastPoint_tb.AccID = $1 HAVING count(*) > 0
+$$;
+
+-- The cost of one unit Unit of item prd (average cost with AVG, else the last purchase price), as the
+-- branch's purchase invoice takes it: column 0.
+CREATE FUNCTION get_last_avgPriceInvPrunch(prd text DEFAULT NULL, Unit text DEFAULT NULL, "AVG" boolean DEFAULT NULL)
+RETURNS TABLE("Price" numeric)
+LANGUAGE sql STABLE AS $$ SELECT item_unit_cost($1, coalesce($3, false), $2, NULL) WHERE EXISTS (SELECT 1 FROM Product_tb WHERE ProductCode = $1) $$;
+
+-- ===== Invoices copied to a branch / the head office (frmSalesVoucher's branch invoicing) =====
+
+-- The purchase (sales) book PruchBookNo: 0 name, 1 first number.
+CREATE FUNCTION getPrushBookBrunchInv(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("BookName" text, "StartNo" text)
+LANGUAGE sql STABLE AS $$ SELECT BookName, StartNo FROM Book_tb WHERE Voucher = 'pruch' AND BookNo = $1 $$;
+CREATE FUNCTION getSaleBookBrunchInv(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("BookName" text, "StartNo" text)
+LANGUAGE sql STABLE AS $$ SELECT BookName, StartNo FROM Book_tb WHERE Voucher = 'sales' AND BookNo = $1 $$;
+
+-- The purchase (sales) invoice of id doc in book PruchBookNo, outside the recycle bin: 0 id, 1 book,
+-- 2 its position in the book; no row: none (a new one is issued).
+CREATE FUNCTION search_pruch_ID_brunch(doc integer DEFAULT NULL, PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("ID" integer, "BookNo" integer, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT ID, BookNo, p FROM (SELECT ID, BookNo, row_number() OVER (ORDER BY VoucherNo, ID) AS p FROM Pruch_tb
+        WHERE BookNo = $2 AND coalesce(InRecycle, 'no') <> 'yes') x WHERE x.ID = $1
+$$;
+CREATE FUNCTION search_Sales_ID_brunch(doc integer DEFAULT NULL, PruchBookNo integer DEFAULT NULL)
+RETURNS TABLE("ID" integer, "BookNo" integer, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT ID, BookNo, p FROM (SELECT ID, BookNo, row_number() OVER (ORDER BY VoucherNo, ID) AS p FROM Sales_tb
+        WHERE BookNo = $2 AND coalesce(InRecycle, 'no') <> 'yes') x WHERE x.ID = $1
+$$;
+
+-- Sales invoice SalesID is copied to the purchase invoice being issued now (the next purchase id).
+CREATE FUNCTION updatePrushDocInv(SalesID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Sales_tb SET PrushDocInv = (SELECT (coalesce(max(ID), 0) + 1)::text FROM Pruch_tb) WHERE ID::text = $1
+$$;
+
+-- Sales invoice SalesID is copied to the head office's sales invoice SalesDocInv.
+CREATE FUNCTION updateSalesDocInv(SalesID text DEFAULT NULL, SalesDocInv text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Sales_tb SET SalesDocInv = $2 WHERE ID::text = $1 $$;
+
+-- ===== Perpetual inventory and the checks before posting =====
+
+-- The items document Doc takes out of the stores (a sales return: brings back): 0 item, 1 quantity
+-- in its first unit, 2 store.
+CREATE FUNCTION get_qty_out_continue_jard(Doc text DEFAULT NULL) RETURNS TABLE("PrdID" text, "Qty" numeric, "Stor" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.PrdID, sum(e.QtyOut1 - e.QtyIn1), e.Stor FROM AccEntrace e
+    WHERE e.Doc = $1 AND coalesce(e.PrdID, '') <> '' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    GROUP BY e.PrdID, e.Stor HAVING sum(e.QtyOut1 - e.QtyIn1) <> 0
+$$;
+CREATE FUNCTION get_qty_out_continue_jard_S_Return(Doc text DEFAULT NULL) RETURNS TABLE("PrdID" text, "Qty" numeric, "Stor" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.PrdID, sum(e.QtyIn1 - e.QtyOut1), e.Stor FROM AccEntrace e
+    WHERE e.Doc = $1 AND coalesce(e.PrdID, '') <> '' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    GROUP BY e.PrdID, e.Stor HAVING sum(e.QtyIn1 - e.QtyOut1) <> 0
+$$;
+
+-- The cost of quantity Out of item prdID by the costing chosen (Select_coust 2: last purchase price,
+-- else average cost; in store Stor when given): column 0.
+CREATE FUNCTION get_pric_continue(Select_coust integer DEFAULT NULL, prdID text DEFAULT NULL, "Out" numeric DEFAULT NULL,
+    CostID text DEFAULT NULL, Stor text DEFAULT NULL) RETURNS TABLE("Cost" numeric)
+LANGUAGE sql STABLE AS $$ SELECT coalesce($3, 0) * item_unit_cost($2, coalesce($1, 1) <> 2, NULL, $5) $$;
+
+-- The items document Doc takes out of a store beyond what the store holds without it: 0 item,
+-- 1 quantity there, 2 store.
+CREATE FUNCTION chk_qty_to_sale(Doc text DEFAULT NULL) RETURNS TABLE("PrdID" text, "Balance" numeric, "Stor" text)
+LANGUAGE sql STABLE AS $$
+    SELECT d.PrdID, coalesce(b.bal, 0), d.Stor
+    FROM (SELECT PrdID, Stor, sum(QtyOut1 - QtyIn1) AS q FROM AccEntrace
+          WHERE Doc = $1 AND coalesce(PrdID, '') <> '' AND coalesce(InRecycle, 'no') <> 'yes' GROUP BY PrdID, Stor) d
+    LEFT JOIN LATERAL (SELECT sum(e.QtyIn1 - e.QtyOut1) AS bal FROM AccEntrace e
+          WHERE e.PrdID = d.PrdID AND e.Stor IS NOT DISTINCT FROM d.Stor AND e.Doc IS DISTINCT FROM $1
+            AND coalesce(e.InRecycle, 'no') <> 'yes') b ON true
+    JOIN Product_tb p ON p.ProductCode = d.PrdID
+    WHERE d.q > 0 AND d.q > coalesce(b.bal, 0)
+    ORDER BY d.PrdID
+$$;
+
+-- The items document Doc sells below their last purchase price: 0 item, 1 that price (per the line's unit).
+CREATE FUNCTION PriceOutWarning(Doc text DEFAULT NULL) RETURNS TABLE("PrdID" text, "LastPrice" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT DISTINCT ON (e.PrdID) e.PrdID, c.cost
+    FROM AccEntrace e CROSS JOIN LATERAL (SELECT item_unit_cost(e.PrdID, false, e.Unit, NULL) AS cost) c
+    WHERE e.Doc = $1 AND coalesce(e.PrdID, '') <> '' AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.QtyOut1 > 0
+      AND c.cost > 0 AND e.PriceOut1 < c.cost
+    ORDER BY e.PrdID, e.AccEntraceID
+$$;
+
+-- The items purchase invoice Doc buys dearer than their previous purchase: 0 item, 1 its name, 2 the
+-- previous purchase's date, 3 its document, 4 its price.
+CREATE FUNCTION ComparePrice("Doc " text DEFAULT NULL, Doc text DEFAULT NULL)
+RETURNS TABLE("PrdID" text, "ProductName" text, "AccDate" date, "Doc" text, "Price" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT DISTINCT ON (e.PrdID) e.PrdID, p.ProductName, prev.AccDate, prev.Doc, prev.PriceIn1
+    FROM AccEntrace e
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    CROSS JOIN LATERAL (SELECT x.AccDate, x.Doc, x.PriceIn1 FROM AccEntrace x
+        WHERE x.PrdID = e.PrdID AND x.PruchNo IS NOT NULL AND x.Doc IS DISTINCT FROM coalesce($1, $2) AND x.QtyIn1 > 0
+          AND x.PriceIn1 > 0 AND coalesce(x.InRecycle, 'no') <> 'yes'
+        ORDER BY x.AccDate DESC, x.AccEntraceID DESC LIMIT 1) prev
+    WHERE e.Doc = coalesce($1, $2) AND coalesce(e.PrdID, '') <> '' AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.QtyIn1 > 0
+      AND e.PriceIn1 > prev.PriceIn1
+    ORDER BY e.PrdID, e.AccEntraceID
+$$;
