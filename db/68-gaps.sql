@@ -27,6 +27,9 @@ CREATE TABLE CastPoint_tb (
     PointOut integer DEFAULT 0
 );
 
+-- The final account the net profit is closed into (frmAccSetting's profit account, set_porfit_acc).
+ALTER TABLE FinalAcc_tb ADD COLUMN IsProfit boolean NOT NULL DEFAULT false;
+
 -- ===== Attachments =====
 
 -- The content of the first attachment of document Doc of one kind that the server keeps
@@ -425,3 +428,61 @@ LANGUAGE sql STABLE AS $$
       AND e.PriceIn1 > prev.PriceIn1
     ORDER BY e.PrdID, e.AccEntraceID
 $$;
+
+-- ===== Accounts settings (frmAccSetting) =====
+
+-- Adds account setting AccID (the setting's number) when missing.
+CREATE FUNCTION add_acc_setting(AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO AccSetting_tb (ID) VALUES ($1) ON CONFLICT (ID) DO NOTHING $$;
+
+-- Setting ID takes account AccID (NULL: none); an account that has no card is refused.
+CREATE FUNCTION update_acc_setting(AccID text DEFAULT NULL, ID text DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF $1 IS NOT NULL AND NOT EXISTS (SELECT 1 FROM AccountTree_tb a WHERE a.AccID = $1) THEN
+        RAISE EXCEPTION 'no account %', $1;
+    END IF;
+    INSERT INTO AccSetting_tb (ID, AccID) VALUES ($2, $1) ON CONFLICT (ID) DO UPDATE SET AccID = EXCLUDED.AccID;
+END $$;
+
+-- The company row when the file has none, with banner colour color.
+CREATE FUNCTION add_co_name(color integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO CoName_tb (CoName, color) SELECT '', $1 WHERE NOT EXISTS (SELECT 1 FROM CoName_tb) $$;
+
+-- Adds final account number AccID (0 is the list's blank "none", never stored) when missing.
+CREATE FUNCTION add_acc_closing(AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO FinalAcc_tb (AccID, AccClosing, AccClosingEn) SELECT $1::integer, '', '' WHERE $1::integer > 0
+    ON CONFLICT (AccID) DO NOTHING
+$$;
+
+-- The final accounts as the settings grid edits them, numbers 1..20 (unnamed ones empty): 0 name,
+-- 1 English name, 2 number.
+CREATE FUNCTION get_acc_closingTable() RETURNS TABLE("AccClosing" text, "AccClosingEn" text, "AccID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(f.AccClosing, ''), coalesce(f.AccClosingEn, ''), g::text
+    FROM generate_series(1, 20) g LEFT JOIN FinalAcc_tb f ON f.AccID = g ORDER BY g
+$$;
+
+-- Final account number AccID takes the names AccClosing / AccClosingEn; a number never named stays
+-- unstored while its names are empty.
+CREATE FUNCTION update_acc_closing(AccID text DEFAULT NULL, AccClosing text DEFAULT NULL, AccClosingEn text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE FinalAcc_tb SET AccClosing = $2, AccClosingEn = $3 WHERE FinalAcc_tb.AccID::text = $1;
+    INSERT INTO FinalAcc_tb (AccID, AccClosing, AccClosingEn)
+    SELECT $1::integer, $2, $3 WHERE coalesce($2, '') <> '' AND $1 ~ '^\d+$' AND $1::integer > 0
+    ON CONFLICT (AccID) DO NOTHING;
+$$;
+
+-- The final account the profit is closed into, by name (column 0, one row; empty when none).
+CREATE FUNCTION get_porfit_acc() RETURNS TABLE("AccClosing" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce((SELECT AccClosing FROM FinalAcc_tb WHERE IsProfit ORDER BY AccID LIMIT 1), '')
+$$;
+
+CREATE FUNCTION set_porfit_acc_null() RETURNS void
+LANGUAGE sql AS $$ UPDATE FinalAcc_tb SET IsProfit = false WHERE IsProfit $$;
+
+-- The final account named AccClosing becomes the profit account.
+CREATE FUNCTION set_porfit_acc(AccClosing text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE FinalAcc_tb SET IsProfit = true WHERE FinalAcc_tb.AccClosing = $1 AND coalesce($1, '') <> '' $$;
