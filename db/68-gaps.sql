@@ -30,6 +30,15 @@ CREATE TABLE CastPoint_tb (
 -- The final account the net profit is closed into (frmAccSetting's profit account, set_porfit_acc).
 ALTER TABLE FinalAcc_tb ADD COLUMN IsProfit boolean NOT NULL DEFAULT false;
 
+-- Point-of-sale rights per user (UpdatePosPermession's parameters) and the shifts each user may open
+-- (UpdatePosUserWardia).
+CREATE TABLE PosPermession_tb (
+    UserName text PRIMARY KEY, PosMain boolean DEFAULT false, PrdSet boolean DEFAULT false, PosCard boolean DEFAULT false,
+    PosList boolean DEFAULT false, AllowRePrice boolean DEFAULT false, AllowDesc boolean DEFAULT false,
+    SuperUser boolean DEFAULT false, AllWardia boolean DEFAULT false, chkAll boolean DEFAULT false
+);
+CREATE TABLE PosUserWardia_tb (UserName text, WardiaNo text, PRIMARY KEY (UserName, WardiaNo));
+
 -- ===== Attachments =====
 
 -- The content of the first attachment of document Doc of one kind that the server keeps
@@ -438,6 +447,7 @@ LANGUAGE sql AS $$ INSERT INTO AccSetting_tb (ID) VALUES ($1) ON CONFLICT (ID) D
 -- Setting ID takes account AccID (NULL: none); an account that has no card is refused.
 CREATE FUNCTION update_acc_setting(AccID text DEFAULT NULL, ID text DEFAULT NULL) RETURNS void
 LANGUAGE plpgsql AS $$
+#variable_conflict use_column
 BEGIN
     IF $1 IS NOT NULL AND NOT EXISTS (SELECT 1 FROM AccountTree_tb a WHERE a.AccID = $1) THEN
         RAISE EXCEPTION 'no account %', $1;
@@ -460,8 +470,8 @@ $$;
 -- 1 English name, 2 number.
 CREATE FUNCTION get_acc_closingTable() RETURNS TABLE("AccClosing" text, "AccClosingEn" text, "AccID" text)
 LANGUAGE sql STABLE AS $$
-    SELECT coalesce(f.AccClosing, ''), coalesce(f.AccClosingEn, ''), g::text
-    FROM generate_series(1, 20) g LEFT JOIN FinalAcc_tb f ON f.AccID = g ORDER BY g
+    SELECT coalesce(f.AccClosing, ''), coalesce(f.AccClosingEn, ''), n.k::text
+    FROM generate_series(1, 20) n(k) LEFT JOIN FinalAcc_tb f ON f.AccID = n.k ORDER BY n.k
 $$;
 
 -- Final account number AccID takes the names AccClosing / AccClosingEn; a number never named stays
@@ -486,3 +496,158 @@ LANGUAGE sql AS $$ UPDATE FinalAcc_tb SET IsProfit = false WHERE IsProfit $$;
 -- The final account named AccClosing becomes the profit account.
 CREATE FUNCTION set_porfit_acc(AccClosing text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE FinalAcc_tb SET IsProfit = true WHERE FinalAcc_tb.AccClosing = $1 AND coalesce($1, '') <> '' $$;
+
+-- ===== Point of sale: rights, shifts, machines, cards =====
+
+-- User UserName's point-of-sale rights, always one row: 0 point of sale, 1 items settings, 2 cards,
+-- 3 invoice list, 4 changing a price, 5 discount, 6 supervisor, 7 every shift. A user never given rights
+-- has none, except the administrator (user 1), who has them all.
+CREATE FUNCTION getPosPermmession(UserName text DEFAULT NULL)
+RETURNS TABLE("PosMain" boolean, "PrdSet" boolean, "PosCard" boolean, "PosList" boolean, "AllowRePrice" boolean,
+    "AllowDesc" boolean, "SuperUser" boolean, "AllWardia" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(p.PosMain, d.a), coalesce(p.PrdSet, d.a), coalesce(p.PosCard, d.a), coalesce(p.PosList, d.a),
+           coalesce(p.AllowRePrice, d.a), coalesce(p.AllowDesc, d.a), coalesce(p.SuperUser, d.a), coalesce(p.AllWardia, d.a)
+    FROM (SELECT EXISTS (SELECT 1 FROM Users_tb u WHERE u.UserName = $1 AND u.ID = 1) AS a) d
+    LEFT JOIN PosPermession_tb p ON p.UserName = $1
+$$;
+
+-- The shifts user UserName may open (column 0).
+CREATE FUNCTION AutogetUserWardia(UserName text DEFAULT NULL) RETURNS TABLE("WardiaNo" text)
+LANGUAGE sql STABLE AS $$
+    SELECT w.WardiaNo FROM PosUserWardia_tb w JOIN PosWardia_tb s ON s.WardiaNo = w.WardiaNo WHERE w.UserName = $1 ORDER BY w.WardiaNo
+$$;
+
+-- A row when user UserName may open shift WardiaNo.
+CREATE FUNCTION getUserWardiaPermmession(WardiaNo text DEFAULT NULL, UserName text DEFAULT NULL) RETURNS TABLE("WardiaNo" text)
+LANGUAGE sql STABLE AS $$ SELECT WardiaNo FROM PosUserWardia_tb w WHERE w.WardiaNo = $1 AND w.UserName = $2 $$;
+
+-- The points of sale bound to machine MachineName (column 0 their id).
+CREATE FUNCTION GetPosNoByMashineName(MachineName text DEFAULT NULL) RETURNS TABLE("PosID" integer)
+LANGUAGE sql STABLE AS $$ SELECT PosID FROM PosCard_tb c WHERE c.MachineName = $1 ORDER BY PosID $$;
+
+-- A row when point of sale PosNo (its id or number) is bound to machine MachineName.
+CREATE FUNCTION chkPosNoByMashineName(MachineName text DEFAULT NULL, PosNo integer DEFAULT NULL) RETURNS TABLE("PosID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT PosID FROM PosCard_tb c WHERE (c.PosID = $2 OR c.PosNo = $2::text) AND c.MachineName = $1
+$$;
+
+-- The point-of-sale cards in the card's order: 0 id, 1 number, 2 remarks, 3 default price, 4 report,
+-- 5 printer, 6 price index, 7 tax percent, 8 tax name, 9 price includes tax, 10 origin, 11 merge rows,
+-- 12 product panel, 13 origin number, 14 largest discount, 15 goods or service, 16 tax type, 17 tax
+-- column, 18 quantity in barcode, 19 cash to cash, 20 machine, 21 only on its machine, 22 costing.
+CREATE FUNCTION getPosCard()
+RETURNS TABLE("PosID" integer, "PosNo" text, "Remarks" text, "DefultPrice" text, "PosReport" text, "PosPrinter" text,
+    "SelectedPriceIndex" integer, "TaxPercent" numeric, "TaxName" text, "PriceIncTax" boolean, "Origin" text,
+    "MerageRows" boolean, "PnlPrd" boolean, "Loacalization" text, "MaxDesc" numeric, "GoodService" text, "TaxType" text,
+    "TaxCol" boolean, "IsQtyinBarcode" boolean, "CashToCash" boolean, "MachineName" text, "PcEqualPosNo" boolean,
+    "selectCost" text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.PosID, c.PosNo, c.Remarks, c.DefultPrice, c.PosReport, c.PosPrinter, c.SelectedPriceIndex, c.TaxPercent, c.TaxName,
+           coalesce(c.PriceIncTax, false), o.Origin, coalesce(c.MerageRows, false), coalesce(c.PnlPrd, false), c.Loacalization,
+           c.MaxDesc, c.GoodService, c.TaxType, coalesce(c.TaxCol, false), coalesce(c.IsQtyinBarcode, false),
+           coalesce(c.CashToCash, false), c.MachineName, coalesce(c.PcEqualPosNo, false), c.selectCost
+    FROM PosCard_tb c LEFT JOIN ItemOrigin_tb o ON o.ID::text = c.Loacalization
+    ORDER BY c.PosID
+$$;
+
+-- Another card (not ID) already has number PosNo: a row; check_PosCard_to_update1: any card has it.
+CREATE FUNCTION check_PosCard_to_update(PosNo text DEFAULT NULL, ID integer DEFAULT NULL) RETURNS TABLE("PosID" integer)
+LANGUAGE sql STABLE AS $$ SELECT PosID FROM PosCard_tb c WHERE c.PosNo = $1 AND c.PosID IS DISTINCT FROM $2 $$;
+CREATE FUNCTION check_PosCard_to_update1(PosNo text DEFAULT NULL) RETURNS TABLE("PosID" integer)
+LANGUAGE sql STABLE AS $$ SELECT PosID FROM PosCard_tb c WHERE c.PosNo = $1 $$;
+
+-- A row when point of sale PosID has invoices or openings (it cannot be deleted then).
+CREATE FUNCTION ChkPosCardDelete(PosID text DEFAULT NULL) RETURNS TABLE("PosID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT v.PosID FROM PosVoucher_tb v WHERE v.PosID::text = $1
+    UNION SELECT l.PosID FROM PosLog_tb l WHERE l.PosID::text = $1
+$$;
+
+-- Deletes point of sale PosID's card, its accounts and its open state.
+CREATE FUNCTION DeletePosCardDelete(PosID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM PosAcc_tb WHERE PosID::text = $1;
+    DELETE FROM PosOpen_tb WHERE PosID::text = $1;
+    DELETE FROM PosCard_tb WHERE PosID::text = $1;
+$$;
+
+-- ===== Point of sale: an opening's invoices =====
+
+-- The executed invoices of opening LogNo, one row each: 0 number, 1 date, 2 time, 3 point of sale,
+-- 4 shift, 5 user, 6 state, 7 way of paying (0 cash, 1 card), 8 subtotal, 9 tax, 10 discount, 11 total,
+-- 12 paid, 13 change, 14 discount when paying, 15 in cash, 16 by card, 17 returned.
+CREATE FUNCTION PosSummery(LogNo text DEFAULT NULL)
+RETURNS TABLE("رقم الفاتورة" integer, "التاريخ" date, "الوقت" text, "نقطة البيع" text, "الوردية" text, "المستخدم" text,
+    "الحالة" text, "طريقة الدفع" text, "المجموع" numeric, "الضريبة" numeric, "الحسم" numeric, "الاجمالي" numeric,
+    "المدفوع" numeric, "الباقي" numeric, "حسم الدفع" numeric, "نقدا" numeric, "شبكة" numeric, "مرتجع" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT v.VoucherNo, v.PosDate, v.ActTime, v.PosNo, v.Wardia, v.CurrentUser, v.VocherStatus,
+           CASE WHEN coalesce(v.CashIndexNo, 0) = 1 THEN 'شبكة' ELSE 'نقدا' END,
+           s * v.SubTotal, s * v.TaxTotal, s * v.Descount, s * v.GenTotal, v.CashPay, v.CashReturn, v.CashRetDiff,
+           CASE WHEN coalesce(v.CashIndexNo, 0) = 0 THEN s * n END, CASE WHEN v.CashIndexNo = 1 THEN s * n END,
+           CASE WHEN v.IsSalesReturn THEN v.GenTotal END
+    FROM PosVoucher_tb v
+    CROSS JOIN LATERAL (SELECT CASE WHEN v.IsSalesReturn THEN -1 ELSE 1 END AS s,
+                               coalesce(v.GenTotal, 0) - coalesce(v.CashRetDiff, 0) AS n) x
+    WHERE v.LogNo::text = $1 AND v.VocherStatus = 'منفذة' AND NOT coalesce(v.IsHold, false)
+    ORDER BY v.VoucherNo
+$$;
+
+-- The journal entry of point of sale PosID's opening PosCardLog (shift Wardia when given) from its
+-- executed invoices: the sales (returns) account credited (debited) per item, the tax account with the
+-- lines' tax, the shift's cash account (else the card's cash account) and the card account with what was
+-- paid, the discount account with the rest. 0 debit, 1 credit, 2 account, 3 its name, 4 item, 5 its name,
+-- 6 unit, 7 quantity, 8 price, 9 value, 10 details, 11 origin, 12 tax type, 13 goods or service.
+-- (fromList: the entry is shown from the openings list; the same entry.)
+CREATE FUNCTION POSEntry(PosID text DEFAULT NULL, fromList boolean DEFAULT NULL, PosCardLog integer DEFAULT NULL,
+    Wardia text DEFAULT NULL)
+RETURNS TABLE("مدين" numeric, "دائن" numeric, "رقم الحساب" text, "اسم الحساب" text, "رمز المادة" text, "اسم المادة" text,
+    "الوحدة" text, "الكمية" numeric, "السعر" numeric, "القيمة" numeric, "البيان" text, "المنشأ" text, "نوع الضريبة" text,
+    "نوع المادة" text)
+LANGUAGE sql STABLE AS $$
+    WITH v AS (
+        SELECT * FROM PosVoucher_tb x WHERE x.PosID::text = $1 AND x.LogNo = $3 AND x.VocherStatus = 'منفذة'
+          AND NOT coalesce(x.IsHold, false) AND (coalesce($4, '') = '' OR x.Wardia = $4)),
+    l AS (SELECT d.*, v.IsSalesReturn AS ret FROM PosVoucherDetail_tb d JOIN v ON v.VoucherNo = d.VoucherNo),
+    acc AS (SELECT RowsID, AccID FROM PosAcc_tb WHERE PosID::text = $1),
+    card AS (SELECT c.*, o.Origin FROM PosCard_tb c LEFT JOIN ItemOrigin_tb o ON o.ID::text = c.Loacalization WHERE c.PosID::text = $1),
+    pay AS (SELECT sum(CASE WHEN coalesce(v.CashIndexNo, 0) = 0 THEN s * n ELSE 0 END) AS cash,
+                   sum(CASE WHEN v.CashIndexNo = 1 THEN s * n ELSE 0 END) AS cardpay
+            FROM v CROSS JOIN LATERAL (SELECT CASE WHEN v.IsSalesReturn THEN -1 ELSE 1 END AS s,
+                                              coalesce(v.GenTotal, 0) - coalesce(v.CashRetDiff, 0) AS n) k),
+    items AS (
+        SELECT l.ret, l.PrdID, l.Unit, sum(l.Qty) AS q, sum(l.Total) AS t, sum(coalesce(l.TaxAmt, 0)) AS tax
+        FROM l GROUP BY l.ret, l.PrdID, l.Unit),
+    lines AS (
+        SELECT 1 AS k, CASE WHEN i.ret THEN i.t ELSE 0 END AS dr, CASE WHEN i.ret THEN 0 ELSE i.t END AS cr,
+               (SELECT AccID FROM acc WHERE RowsID = CASE WHEN i.ret THEN 2 ELSE 1 END) AS a, i.PrdID, i.Unit, i.q,
+               round(i.t / nullif(i.q, 0), 4) AS price, i.t,
+               CASE WHEN i.ret THEN 'مرتجع مبيعات نقطة البيع' ELSE 'مبيعات نقطة البيع' END AS det
+        FROM items i
+        UNION ALL
+        SELECT 2, greatest(-t, 0), greatest(t, 0), (SELECT AccID FROM acc WHERE RowsID = 7), NULL, NULL, NULL, NULL, NULL,
+               'ضريبة مبيعات نقطة البيع'
+        FROM (SELECT sum(CASE WHEN ret THEN -tax ELSE tax END) AS t FROM items) x WHERE t <> 0
+        UNION ALL
+        SELECT 3, greatest(pay.cash, 0), greatest(-pay.cash, 0),
+               coalesce((SELECT nullif(w.CashAccID, '') FROM PosWardia_tb w WHERE w.WardiaNo = $4), (SELECT AccID FROM acc WHERE RowsID = 0)),
+               NULL, NULL, NULL, NULL, NULL, 'نقدية نقطة البيع'
+        FROM pay WHERE pay.cash <> 0
+        UNION ALL
+        SELECT 4, greatest(pay.cardpay, 0), greatest(-pay.cardpay, 0), (SELECT AccID FROM acc WHERE RowsID = 5),
+               NULL, NULL, NULL, NULL, NULL, 'مقبوضات الشبكة نقطة البيع'
+        FROM pay WHERE pay.cardpay <> 0
+        UNION ALL
+        SELECT 5, greatest(d, 0), greatest(-d, 0), (SELECT AccID FROM acc WHERE RowsID = 3), NULL, NULL, NULL, NULL, NULL,
+               'حسم نقطة البيع'
+        FROM (SELECT coalesce((SELECT sum(CASE WHEN ret THEN -(t + tax) ELSE t + tax END) FROM items), 0)
+                     - coalesce(pay.cash, 0) - coalesce(pay.cardpay, 0) AS d FROM pay) x
+        WHERE round(d, 4) <> 0)
+    SELECT ln.dr, ln.cr, ln.a, t.AccName, ln.PrdID, p.ProductName, ln.Unit, ln.q, ln.price, ln.t, ln.det,
+           (SELECT Origin FROM card), (SELECT TaxType FROM card), (SELECT GoodService FROM card)
+    FROM lines ln
+    LEFT JOIN AccountTree_tb t ON t.AccID = ln.a
+    LEFT JOIN Product_tb p ON p.ProductCode = ln.PrdID
+    ORDER BY ln.k, ln.PrdID
+$$;

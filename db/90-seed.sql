@@ -21,8 +21,9 @@ SELECT UpdateEmptyCmdSecre('admin');
 INSERT INTO Owner_tb (ID, CoNameArb, CoNameEn) VALUES (1, 'الشركة', 'Company');
 SELECT setval(pg_get_serial_sequence('owner_tb', 'id'), 1);
 
--- The company's financial year (the new-file wizard's update_co_name), read by every posting's date check: this year.
-INSERT INTO CoName_tb (CoName, StartDate, EndDate) VALUES ('الشركة', date_trunc('year', now())::date, (date_trunc('year', now()) + interval '1 year - 1 day')::date);
+-- The company's financial year (the new-file wizard's update_co_name), read by every posting's date check: this year;
+-- its banner colour black, as add_co_name starts it.
+INSERT INTO CoName_tb (CoName, StartDate, EndDate, color) VALUES ('الشركة', date_trunc('year', now())::date, (date_trunc('year', now()) + interval '1 year - 1 day')::date, -16777216);
 
 -- Administrator options and printing switches (Access reports, no FastReport templates).
 INSERT INTO AdminOption_tb DEFAULT VALUES;

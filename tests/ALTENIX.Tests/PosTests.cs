@@ -4,6 +4,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using ALTENIX.BL;
 using Xunit;
 
@@ -59,6 +60,19 @@ namespace ALTENIX.Tests
             Assert.Equal(10m, Convert.ToDecimal(lines.Rows[0][7]));
             // A paid invoice is no longer among the held or open ones.
             Assert.Equal(0, pos.getPosVocherHeader(id, "P" + id, true, false, "", "W" + id, log).Rows.Count);
+
+            // The opening's summary and its journal entry (frmPosSummery, frmPosAdminOptions): the sales account takes
+            // each item's value, the tax account the tax, the shift's cash account (none here: the card's) what was paid.
+            pos.UpdatePosAccID(id, "pos-cash", "", "0");
+            pos.UpdatePosAccID(id, "pos-sales", "", "1");
+            pos.UpdatePosAccID(id, "pos-tax", "", "7");
+            DataTable sum = pos.PosSummery(log);
+            Assert.Equal(14.95m, Convert.ToDecimal(sum.Rows[0][15]));
+            DataTable entry = pos.POSEntry(id, false, log, "W" + id);
+            Assert.Equal("0 10 pos-sales POS-1,0 3 pos-sales POS-2,0 1.95 pos-tax ,14.95 0 pos-cash ", string.Join(",", entry.Rows.Cast<DataRow>()
+                .Select(r => $"{Convert.ToDecimal(r[0]):0.##} {Convert.ToDecimal(r[1]):0.##} {r[2]} {r[4]}")));
+            // A point of sale with invoices cannot be deleted.
+            Assert.Equal(1, pos.ChkPosCardDelete(id).Rows.Count);
 
             // Closing the point of sale.
             pos.SetPosOpen_close(id, false, "0", "W" + id, "", log);
