@@ -39,6 +39,11 @@ CREATE TABLE PosPermession_tb (
 );
 CREATE TABLE PosUserWardia_tb (UserName text, WardiaNo text, PRIMARY KEY (UserName, WardiaNo));
 
+-- The lists' kept sort choice (UpdateSortSettingTB): per list, options 0..2, the one chosen true;
+-- the subcontractor contracts list's sort (updateContListOption).
+CREATE TABLE SortSetting_tb (Vocher text, ID integer, SortID boolean DEFAULT false, PRIMARY KEY (Vocher, ID));
+CREATE TABLE SupContListOption_tb (contSortBy text DEFAULT '0');
+
 -- ===== Attachments =====
 
 -- The content of the first attachment of document Doc of one kind that the server keeps
@@ -650,4 +655,80 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN AccountTree_tb t ON t.AccID = ln.a
     LEFT JOIN Product_tb p ON p.ProductCode = ln.PrdID
     ORDER BY ln.k, ln.PrdID
+$$;
+
+-- ===== Lists' kept options =====
+
+-- getSortSettingTB: list Vocher's sort choice, one row per option 0..2 in order (column 0 whether it is
+-- the one chosen; the first until a choice is kept). UpdateSortSettingTB keeps option ID's state.
+CREATE FUNCTION getSortSettingTB(Vocher text DEFAULT NULL) RETURNS TABLE("SortID" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(s.SortID, n.k = 0) FROM generate_series(0, 2) n(k)
+    LEFT JOIN SortSetting_tb s ON s.Vocher = $1 AND s.ID = n.k ORDER BY n.k
+$$;
+CREATE FUNCTION UpdateSortSettingTB(SortID boolean DEFAULT NULL, ID integer DEFAULT NULL, Vocher text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SortSetting_tb VALUES ($3, $2, coalesce($1, false)) ON CONFLICT (Vocher, ID) DO UPDATE SET SortID = EXCLUDED.SortID
+$$;
+
+-- The subcontractor contracts list's sort (column 0: '0' by date, '1' by number, '2' by contractor).
+CREATE FUNCTION getSupContExtractListOption() RETURNS TABLE("contSortBy" text)
+LANGUAGE sql STABLE AS $$ SELECT coalesce((SELECT contSortBy FROM SupContListOption_tb LIMIT 1), '0') $$;
+CREATE FUNCTION updateContListOption(contSortBy text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SupContListOption_tb;
+    INSERT INTO SupContListOption_tb VALUES (coalesce($1, '0'));
+$$;
+
+-- ===== Subcontractor contracts list (frmContList) =====
+
+-- The contracts passing the filters (NULL: any): dated date1..date2, on date, in month, number ContNo,
+-- contractor AccID, project txtPrj; SortingBy 0 by date, 1 by number, 2 by contractor's name.
+CREATE FUNCTION gaps_sub_contracts(date1 date, date2 date, "date" date, month integer, ContNo text, AccID text,
+    txtPrj text, SortingBy integer)
+RETURNS TABLE(ContID integer, ContNo integer, ContDate date, ContractorID text, ContractorName text, Prj text,
+    WorType text, ContStartDate date, ContEndDate date, Remarks text, ContActive text, ord bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContID, c.ContNo, c.ContDate, c.ContractorID, a.AccName, c.Prj, c.WorType, c.ContStartDate, c.ContEndDate,
+           c.Remarks, c.ContActive,
+           row_number() OVER (ORDER BY CASE coalesce($8, 0) WHEN 1 THEN NULL WHEN 2 THEN NULL ELSE c.ContDate END,
+                                       CASE WHEN $8 = 2 THEN a.AccName END, c.ContNo, c.ContID)
+    FROM SubContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE ($1 IS NULL OR c.ContDate >= $1) AND ($2 IS NULL OR c.ContDate <= $2) AND ($3 IS NULL OR c.ContDate = $3)
+      AND ($4 IS NULL OR extract(month FROM c.ContDate) = $4) AND ($5 IS NULL OR c.ContNo::text = $5)
+      AND ($6 IS NULL OR c.ContractorID = $6) AND ($7 IS NULL OR c.Prj = $7)
+$$;
+
+-- The contracts: 0 number, 1 date, 2 contractor, 3 its name, 4 project, 5 work, 6 start, 7 end, 8 remarks, 9 active.
+CREATE FUNCTION gettSubContractorList(date1 date DEFAULT NULL, date2 date DEFAULT NULL, "date" date DEFAULT NULL,
+    month integer DEFAULT NULL, ContNo text DEFAULT NULL, AccID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL)
+RETURNS TABLE("رقم العقد" integer, "تاريخ العقد" date, "رمز المقاول" text, "اسم المقاول" text, "المشروع" text,
+    "نوع العمل" text, "تاريخ البدء" date, "تاريخ الانتهاء" date, "ملاحظات" text, "الحالة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT ContNo, ContDate, ContractorID, ContractorName, Prj, WorType, ContStartDate, ContEndDate, Remarks, ContActive
+    FROM gaps_sub_contracts($1, $2, $3, $4, $5, $6, $7, $8) ORDER BY ord
+$$;
+
+-- Their lines: 0 contract number, 1 row, 2 work, 3 unit, 4 price, 5 remarks, 6 contractor's name, 7 project.
+CREATE FUNCTION gettSubContractorList1(date1 date DEFAULT NULL, date2 date DEFAULT NULL, "date" date DEFAULT NULL,
+    month integer DEFAULT NULL, ContNo text DEFAULT NULL, AccID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL)
+RETURNS TABLE("رقم العقد" integer, "م" integer, "نوع العمل" text, "الوحدة" text, "السعر" numeric, "ملاحظات" text,
+    "اسم المقاول" text, "المشروع" text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContNo, d.RowID, d.WorkType, d.Unit, d.price, d.Remarks, c.ContractorName, c.Prj
+    FROM gaps_sub_contracts($1, $2, $3, $4, $5, $6, $7, $8) c JOIN SubContractDet_tb d ON d.ContID = c.ContID
+    ORDER BY c.ord, d.RowID
+$$;
+
+-- ===== Clearing the supplier invoices (frmDeleteCont) =====
+
+-- Every supplier invoice goes, with its journal lines; their receipt notes are to invoice again.
+CREATE FUNCTION delete_SupInvo() RETURNS void
+LANGUAGE sql AS $$
+    UPDATE DelyIn_tb SET Invoiced = false WHERE Doc IN (SELECT Doc FROM SupVocherDely_tb);
+    DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM SupVocher_tb WHERE Doc IS NOT NULL);
+    DELETE FROM SupVocherDely_tb;
+    DELETE FROM SupVocher_tb;
 $$;

@@ -1,6 +1,6 @@
 // The accounts settings (frmAccSetting) through their own OK button: an account given to a setting, a final
 // account renamed in the grid and chosen as the profit account are saved and shown again when the form reopens;
-// an account that has no card is refused and the setting keeps its account.
+// an account that has no card is refused and its setting stays empty.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
