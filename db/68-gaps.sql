@@ -1,9 +1,11 @@
 -- Procedures the forms in the build reach that no other file defines: a document's attachment content
 -- and its cash-journal / opening-cheque number, undoing a cheque's collection, the document finder's
 -- salary-card and extract lookups, the documents of a book range to post or unpost (frmPostEnt), the
--- vouchers' lookups (prices, units, currencies, cost points, branch invoices), the accounts settings
--- (frmAccSetting), the point of sale's shifts, machines, permissions and cards. Same conventions as
--- 10-start.sql.
+-- vouchers' lookups (prices, units, cost centres, points, branch invoices, the checks before posting),
+-- the accounts settings (frmAccSetting), the point of sale's rights, shifts, machines, cards, summary and
+-- entry, the lists' kept sort, the subcontractor contracts list, clearing the supplier invoices. Same
+-- conventions as 10-start.sql. (A currency's rate, getCurrencyEq, is in db/61; an account's balance,
+-- update_Special_acc_balance, in db/65.)
 
 -- Cheques whose collection was undone (insertCanceledChic): the cheque document, by whom and when.
 CREATE TABLE CanceledChic_tb (
@@ -183,12 +185,6 @@ LANGUAGE sql STABLE AS $$
     ORDER BY e.AccEntraceID LIMIT 1
 $$;
 
--- The rate of currency Currency (its number or code) to the default currency: column 0; no row: none.
-CREATE FUNCTION getCurrencyEq(Currency text DEFAULT NULL) RETURNS TABLE("CurrenctEq" numeric)
-LANGUAGE sql STABLE AS $$
-    SELECT CurrenctEq FROM Currency_tb WHERE CurrencyID::text = trim($1) OR CurrencyCode = trim($1) ORDER BY CurrencyID LIMIT 1
-$$;
-
 -- The item's unit layout (UnitRdb, column 0).
 CREATE FUNCTION get_unist_rdb(ProductCode text DEFAULT NULL) RETURNS TABLE("UnitRdb" text)
 LANGUAGE sql STABLE AS $$ SELECT coalesce(nullif(UnitRdb, ''), '1') FROM Product_tb WHERE ProductCode = $1 $$;
@@ -320,17 +316,6 @@ CREATE FUNCTION updateJournalOPCash(cash_ID integer DEFAULT NULL, currentJournal
     userID integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     UPDATE AccEntrace SET JournalVocherOP = $2, EditDate = current_date, EditTime = localtime, EditUser = $3 WHERE chachID = $1
-$$;
-
--- Account AccID's balance (its lines and those of the accounts under it), as update_all_balance
--- computes it for every account.
-CREATE FUNCTION update_Special_acc_balance(AccID text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    WITH RECURSIVE sub(acc) AS (SELECT $1 UNION SELECT a.AccID FROM sub s JOIN AccountTree_tb a ON a.AccRoot = s.acc)
-    UPDATE AccountTree_tb t SET Balance = (
-        SELECT coalesce(sum(coalesce(e.Debit, 0) - coalesce(e.Credit, 0)), 0) FROM AccEntrace e
-        WHERE e.AccID IN (SELECT acc FROM sub) AND coalesce(e.InRecycle, 'no') <> 'yes')
-    WHERE t.AccID = $1
 $$;
 
 -- Customer AccID's points (earned less spent): column 0; no row when the customer has none recorded.
