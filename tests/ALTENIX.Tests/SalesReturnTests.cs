@@ -1,5 +1,6 @@
 // The sales return (frmSalesReturn), driven through its own buttons: a return made with two lines
-// is saved and posted, found again by moving back to it, edited and deleted.
+// is saved and posted with the cost centre typed for it, found again by moving back to it (its cost centre
+// with it), edited and deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -55,6 +56,7 @@ namespace ALTENIX.Tests
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sr1', 'زبون', 'فرعي'), ('sr2', 'صندوق', 'فرعي'), ('sr3', 'مردودات المبيعات', 'فرعي') ON CONFLICT DO NOTHING");
             Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('srp1', 'مادة 1', 'قطعة'), ('srp2', 'مادة 2', 'قطعة') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Cost_tb(CostID, CostName, Type) VALUES ('srcc', 'فرع الشمال', 'فرعي') ON CONFLICT DO NOTHING");
             new Gen().select_books("9", 5, "مرتجعات اختبار", 1);
             new Gen().loadCard();   // the cards the program caches at login
 
@@ -71,6 +73,10 @@ namespace ALTENIX.Tests
             Get<ComboBox>(ret, "cmbPayWay").SelectedIndex = 1;   // on account
             Line(grid, 0, "srp1", 2, 10);
             Line(grid, 1, "srp2", 1, 30);
+            // A cost centre typed by its code is kept when the box is left (an unknown one is cleared).
+            Get<TextBox>(ret, "txtCostCenterID").Text = "srcc";
+            ret.GetType().GetMethod("txtCostCenterID_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ret, new object[] { null, EventArgs.Empty });
+            Assert.Equal("srcc", Get<TextBox>(ret, "txtCostCenterID").Text);
             Click(ret, "btnSave");
             Assert.Equal("مرحل", Sql($"SELECT Post FROM Sreturn_tb WHERE Doc = '{doc}'"));
             Assert.Equal("srp1 2 10,srp2 1 30", Sql($"SELECT string_agg(PrdID || ' ' || QtyIn1::int || ' ' || PriceIn1::int, ',' ORDER BY PrdID) FROM AccEntrace WHERE Doc = '{doc}' AND PrdID IS NOT NULL"));
@@ -85,6 +91,8 @@ namespace ALTENIX.Tests
             Click(ret, "btnSave");
             Click(ret, "btnBack");
             Assert.Equal(doc, ret.txtDoc.Text);
+            Assert.Equal("srcc", Get<TextBox>(ret, "txtCostCenterID").Text);
+            Assert.Equal("فرع الشمال", Get<TextBox>(ret, "txtCostCenterName").Text);
             Assert.Equal("srp1", grid.Rows[0].Cells[1].Value);
             Assert.Equal("srp2", grid.Rows[1].Cells[1].Value);
 
