@@ -470,7 +470,7 @@ CREATE FUNCTION update_acc_closing(AccID text DEFAULT NULL, AccClosing text DEFA
 LANGUAGE sql AS $$
     UPDATE FinalAcc_tb SET AccClosing = $2, AccClosingEn = $3 WHERE FinalAcc_tb.AccID::text = $1;
     INSERT INTO FinalAcc_tb (AccID, AccClosing, AccClosingEn)
-    SELECT $1::integer, $2, $3 WHERE coalesce($2, '') <> '' AND $1 ~ '^\d+$' AND $1::integer > 0
+    SELECT $1::integer, $2, $3 WHERE coalesce($2, '') <> '' AND CASE WHEN $1 ~ '^\d+$' THEN $1::integer > 0 ELSE false END
     ON CONFLICT (AccID) DO NOTHING;
 $$;
 
