@@ -1,11 +1,15 @@
 // Point of sale: a point of sale opened on this machine, an invoice sold with two lines, paid in
-// cash and read back, through BL.POScls as frmPOSVoucher (and its opening dialog) call it. Needs
-// scripts/db-up.sh first.
+// cash and read back, through BL.POScls as frmPOSVoucher (and its opening dialog) call it; the opening
+// dialog (frmPosOpen) offering the point of sale bound to this machine and opening it for the administrator.
+// Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Stock;
 using Xunit;
 
 namespace ALTENIX.Tests
@@ -77,6 +81,34 @@ namespace ALTENIX.Tests
             // Closing the point of sale.
             pos.SetPosOpen_close(id, false, "0", "W" + id, "", log);
             Assert.Equal(0, pos.getOpenPosCardSetting().Rows.Count);
+        }
+
+        [Fact]
+        public void TheOpeningDialogOffersThisMachinesPointOfSaleAndOpensIt()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var pos = new POScls();
+            string id = pos.get_last_Pos_card_ID().Rows[0][0].ToString();
+            // A point of sale that only opens on this machine.
+            pos.Add_pos_card(id, "M" + id, "السعر 1", "", "", "", "1", "0", "", false, "1", false, false, "0", "", "", false, false, false,
+                Environment.MachineName, true, "");
+            pos.AddPosWardia("MW" + id, "");
+            var said = new System.Collections.Generic.List<string>();
+            var ok = new Timer { Interval = 100 };
+            ok.Tick += delegate { if (frmOK.frm != null && frmOK.frm.Visible) { said.Add(frmOK.frm.lblText.Text); frmOK.frm.Close(); } };
+            ok.Start();
+            try
+            {
+                var open = new frmPosOpen();
+                open.Show();
+                Application.DoEvents();
+                Assert.Equal(id, open.txtID.Text);
+                open.txtWardia.Text = "MW" + id;
+                open.btn1.PerformClick();
+                Application.DoEvents();
+                Assert.True(open.select == 1, string.Join("|", said));
+            }
+            finally { ok.Stop(); }
         }
     }
 }
