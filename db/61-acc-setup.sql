@@ -485,3 +485,182 @@ LANGUAGE sql STABLE AS $$
     SELECT Doc, VoucherNo FROM DebitNot_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
         AND coalesce(InRecycle, 'no') <> 'yes' AND Post = 'مرحل' ORDER BY VoucherNo
 $$;
+
+-- ===== Opening entry (frmOpenEntry; its header OpenEnt_tb and get_open_ent_no are in 64-final-accounts.sql) =====
+
+-- The opening entry's lines (the AccEntrace rows of Doc 'القيد الافتتاحي', one per debit or credit
+-- side saved), in the grid's columns as the form saves them: 0 row, 1 debit, 2 credit, 3 account,
+-- 4 its name (English with lang 'en'), 5 details, 6 document, 7-8 cost centre and its name, 9 project,
+-- 10-11 item and its name, 12 unit, 13-15 quantities, 16 price, 17 total, 18 shelf, 19 store,
+-- 20 currency, 21 its rate, 22-23 debit and credit in it; as text, the grid writes formatted amounts.
+CREATE FUNCTION get_open_entry(lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
+    "المستند" text, "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "رمز المادة" text, "اسم المادة" text,
+    "الوحدة" text, "الكمية" text, "الكمية 2" text, "الكمية 3" text, "السعر" text, "الاجمالي" text, "الرف" text,
+    "المستودع" text, "العملة" text, "سعر التعادل" text, "مدين بالعملة" text, "دائن بالعملة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, nullif(e.Debit, 0)::text, nullif(e.Credit, 0)::text,
+        e.AccID, CASE WHEN $1 = 'en' THEN coalesce(a.EnName, a.AccName) ELSE a.AccName END, e.Deteles, e.Doc,
+        e.CostID, c.CostName, e.Project, e.PrdID, p.ProductName, e.Unit, nullif(e.Qty1, 0)::text, nullif(e.Qty2, 0)::text,
+        nullif(e.Qty3, 0)::text, nullif(e.Price1, 0)::text, nullif(coalesce(e.Qty1, 0) * coalesce(e.Price1, 0), 0)::text,
+        e.Rak, e.Stor, e.CurrencyID, e.CurrenctEq::text, nullif(e.DebitCurrency, 0)::text, nullif(e.CreditCurrency, 0)::text
+    FROM AccEntrace e
+    LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    LEFT JOIN Cost_tb c ON c.CostID = e.CostID
+    LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    WHERE e.Doc = 'القيد الافتتاحي' AND coalesce(e.InRecycle, 'no') <> 'yes'
+    ORDER BY e.AccEntraceID
+$$;
+
+-- The header's state (posted or not) and date.
+CREATE FUNCTION post_open_ent(post text DEFAULT NULL, AccDate date DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $$ BEGIN UPDATE OpenEnt_tb SET Post = $1, AccDate = $2; END $$;   -- OpenEnt_tb: loaded later (64)
+
+-- The opening entry's grid options, one row, read by position: 0 cost centre, 1 project, 2 document,
+-- 3 item card, 4 store, 5 quantity, 6 unit, 7 default price, 8 shelf, 9 third quantity, 10 currency.
+CREATE TABLE OpenEntOption_tb (
+    CostHide text DEFAULT 'False', PrjHide text DEFAULT 'False', Doc text DEFAULT 'False', chkOrdCard boolean DEFAULT false,
+    chkStor boolean DEFAULT false, ChkQty boolean DEFAULT false, chkUnit boolean DEFAULT false, DefultPrice text DEFAULT '',
+    chkRak boolean DEFAULT false, ChkQty1 boolean DEFAULT false, chkCrn boolean DEFAULT false
+);
+INSERT INTO OpenEntOption_tb DEFAULT VALUES;
+
+CREATE FUNCTION get_open_ent_option() RETURNS SETOF OpenEntOption_tb
+LANGUAGE sql STABLE AS $$ SELECT * FROM OpenEntOption_tb LIMIT 1 $$;
+
+CREATE FUNCTION update_open_ent_option(chkUnit boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, CostHide text DEFAULT NULL,
+    PrjHide text DEFAULT NULL, Doc text DEFAULT NULL, chkOrdCard boolean DEFAULT NULL, chkStor boolean DEFAULT NULL,
+    ChkQty boolean DEFAULT NULL, chkRak boolean DEFAULT NULL, ChkQty1 boolean DEFAULT NULL, chkCrn boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE OpenEntOption_tb SET chkUnit = $1, DefultPrice = $2, CostHide = $3, PrjHide = $4, Doc = $5, chkOrdCard = $6,
+        chkStor = $7, ChkQty = $8, chkRak = $9, ChkQty1 = $10, chkCrn = $11
+$$;
+
+-- A currency (by its name or code) and its rate; no row for a currency not defined.
+CREATE FUNCTION getCurrencyEq(Currency text DEFAULT NULL) RETURNS TABLE("CurrenctEq" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT CurrenctEq FROM Currency_tb WHERE Arabic1CurrencyName = $1 OR CurrencyCode = $1 ORDER BY CurrencyID LIMIT 1
+$$;
+
+-- ===== Accounts table (frmAccountsList; its save is the bulk update of BL.Tree.UpdateData) =====
+
+-- The accounts with their balances, in the columns the grid and its save read: 0 code, 1 name,
+-- 2 English name, 3 type, 4 parent, 5 final account's name, 6 category, 7 nature, 8 remarks, 9 phone,
+-- 10 address, 11 tax number, 12 balance, 13 cheques not yet collected, 14 balance without them,
+-- 15 final account, 16 tree id, 17-18 debit / credit limits, 19 days due, 20 second remarks, 21 tick,
+-- 22 last matching date, 23 next final account. A balance is the account's journal lines and those of
+-- the accounts under it, within the line filters given (NULL or '' = none: period date1..date2, up to
+-- date, month, document, details, item prdID..prdID1, book, project, the ticked cost centres (CostID '1'),
+-- amounts, operations OpMin..OpMax, store, shelf; guarantee cheques ChecqueType left out of the cheques);
+-- a line filter other than the dates lists only the accounts having such lines. Account filters: code
+-- AccID (to OtherAccID), phone, remarks, final account Closing ('0': any), Tax: no tax number,
+-- NonRoutToFinal: no final account, Check / UnCheck: ticked / unticked, onlyDebit / onlyCredit.
+CREATE FUNCTION Acc_list(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, Doc text DEFAULT NULL,
+    deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL, prdID text DEFAULT NULL,
+    AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL, "date" date DEFAULT NULL,
+    Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL, deteles1 text DEFAULT NULL,
+    Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL, Stor text DEFAULT NULL, Rak text DEFAULT NULL,
+    ChecqueType text DEFAULT NULL, Tax boolean DEFAULT NULL, Closing text DEFAULT NULL, NonRoutToFinal boolean DEFAULT NULL,
+    Remarks text DEFAULT NULL, "Check" boolean DEFAULT NULL, UnCheck boolean DEFAULT NULL, Reject boolean DEFAULT NULL,
+    "Return" boolean DEFAULT NULL, Shekaya boolean DEFAULT NULL, onlyDebit boolean DEFAULT NULL,
+    onlyCredit boolean DEFAULT NULL, Remarks2 text DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "الاسم الانكليزي" text, "نوع الحساب" text, "الحساب الأب" text,
+    "الحساب الختامي" text, "التصنيف" text, "الطبيعة" text, "ملاحظات" text, "الهاتف" text, "العنوان" text,
+    "الرقم الضريبي" text, "الرصيد" numeric, "رصيد الشيكات" numeric, "الرصيد بعد الشيكات" numeric, "Closing" integer,
+    "TreeID" integer, "حد المدين" numeric, "حد الدائن" numeric, "أيام الاستحقاق" integer, "ملاحظات 2" text,
+    "تحديد" boolean, "تاريخ المطابقة" text, "NextFinal" integer)
+LANGUAGE plpgsql STABLE AS $$   -- plpgsql: FinalAcc_tb is loaded later (64-final-accounts.sql)
+#variable_conflict use_column
+BEGIN
+    RETURN QUERY WITH RECURSIVE under(top, AccID) AS (
+        SELECT AccID, AccID FROM AccountTree_tb
+        UNION ALL
+        SELECT u.top, a.AccID FROM under u JOIN AccountTree_tb a ON a.AccRoot = u.AccID AND a.AccID <> u.AccID
+    ), lines AS (
+        SELECT e.AccID, e.Debit - e.Credit AS bal,
+            CASE WHEN e.IsChecque = 'yes' AND coalesce(e.chequeState, '') <> 'حصّل'
+                      AND ($22 IS NULL OR e.ChecqueType IS DISTINCT FROM $22) THEN e.Debit - e.Credit ELSE 0 END AS chq
+        FROM AccEntrace e
+        WHERE coalesce(e.InRecycle, 'no') <> 'yes'
+          AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+          AND (coalesce($4, '') = '' OR e.Doc = $4)
+          AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+          AND (coalesce($16, '') = '' OR e.Deteles ILIKE '%' || $16 || '%')
+          AND (coalesce($8, '') = '' OR CASE WHEN coalesce($15, '') = '' THEN e.PrdID = $8 ELSE e.PrdID BETWEEN $8 AND $15 END)
+          AND (coalesce($9, '') = '' OR e.AccBook = $9)
+          AND (coalesce($10, '') = '' OR e.Project = $10)
+          AND (coalesce($11, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
+          AND (coalesce($13, '') = '' OR e.Debit = $13::numeric)
+          AND (coalesce($14, '') = '' OR e.Credit = $14::numeric)
+          AND (coalesce($19, '') = '' OR e.OP >= $19::numeric) AND (coalesce($18, '') = '' OR e.OP <= $18::numeric)
+          AND (coalesce($20, '') = '' OR e.Stor = $20)
+          AND (coalesce($21, '') = '' OR e.Rak = $21)
+    ), sums AS (
+        SELECT u.top, sum(l.bal) AS bal, sum(l.chq) AS chq, count(l.AccID) AS n
+        FROM under u LEFT JOIN lines l ON l.AccID = u.AccID GROUP BY u.top
+    )
+    SELECT a.AccID, a.AccName, a.EnName, a.Type, a.AccRoot, f.AccClosing, a.AccCat, a.Nature, a.Remarks, a.Tel, a.Adrees,
+        a.TaxNo, coalesce(s.bal, 0), coalesce(s.chq, 0), coalesce(s.bal, 0) - coalesce(s.chq, 0), a.Closing, a.TreeID,
+        a.DebitLimt, a.CreditLimt, a.DueDayValue, a.Remarks2, coalesce(a.AccEntCheck, false), a.MaxAccDate, a.NextFinal
+    FROM AccountTree_tb a
+    JOIN sums s ON s.top = a.AccID
+    LEFT JOIN FinalAcc_tb f ON f.AccID = a.Closing
+    WHERE (coalesce($1, '') = '' OR CASE WHEN coalesce($6, '') = '' THEN a.AccID = $1 ELSE a.AccID BETWEEN $1 AND $6 END)
+      AND (coalesce($17, '') = '' OR a.Tel ILIKE '%' || $17 || '%')
+      AND (coalesce($26, '') = '' OR a.Remarks ILIKE '%' || $26 || '%')
+      AND (coalesce($34, '') = '' OR a.Remarks2 ILIKE '%' || $34 || '%')
+      AND (coalesce($24, '') IN ('', '0', '-1') OR a.Closing = $24::integer)
+      AND (NOT coalesce($23, false) OR coalesce(a.TaxNo, '') = '')
+      AND (NOT coalesce($25, false) OR a.Closing IS NULL OR a.Closing NOT IN (SELECT AccID FROM FinalAcc_tb))
+      AND (NOT coalesce($27, false) OR coalesce(a.AccEntCheck, false))
+      AND (NOT coalesce($28, false) OR NOT coalesce(a.AccEntCheck, false))
+      AND (NOT coalesce($32, false) OR s.bal > 0)
+      AND (NOT coalesce($33, false) OR s.bal < 0)
+      AND (s.n > 0 OR coalesce($4, '') || coalesce($5, '') || coalesce($16, '') || coalesce($8, '') || coalesce($9, '')
+           || coalesce($10, '') || coalesce($13, '') || coalesce($14, '') || coalesce($19, '') || coalesce($18, '')
+           || coalesce($20, '') || coalesce($21, '') || coalesce($7, '') = '' AND coalesce($11, '0') <> '1')
+    ORDER BY a.AccID;
+END $$;
+
+-- The accounts having journal lines (a type change to a main account is refused for them).
+CREATE FUNCTION check_accID_chnge_type1() RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$ SELECT DISTINCT AccID FROM AccEntrace WHERE coalesce(InRecycle, 'no') <> 'yes' AND AccID IS NOT NULL $$;
+
+-- The accounts other accounts are under (a change to a detail account is refused for them).
+CREATE FUNCTION check_ParentChnge() RETURNS TABLE("AccRoot" text)
+LANGUAGE sql STABLE AS $$ SELECT DISTINCT AccRoot FROM AccountTree_tb WHERE coalesce(AccRoot, '') NOT IN ('', '0') $$;
+
+-- The accounts table's options (columns shown and filters), one row read by position 0..28, 29 the report.
+CREATE TABLE AccTableOption_tb (
+    chkName boolean DEFAULT true, chkType boolean DEFAULT true, chkRoot boolean DEFAULT false, chkFinal boolean DEFAULT true,
+    chkCat boolean DEFAULT false, chkNat boolean DEFAULT false, chkReamrks boolean DEFAULT false, chkTel boolean DEFAULT false,
+    chkAddress boolean DEFAULT false, chkTax boolean DEFAULT false, chkBalance boolean DEFAULT true,
+    chkchqBalance boolean DEFAULT false, chkAftrechqBalance boolean DEFAULT false, chkDaman boolean DEFAULT false,
+    chkTaxNo boolean DEFAULT false, chksel boolean DEFAULT true, DebitLimt boolean DEFAULT false, CrditLimt boolean DEFAULT false,
+    NonRoutToFinal boolean DEFAULT false, chkRows boolean DEFAULT false, UnchkRows boolean DEFAULT false,
+    chkReject boolean DEFAULT false, chkReturn boolean DEFAULT false, chkShekaya boolean DEFAULT false,
+    chkEnName boolean DEFAULT false, DebitOnly boolean DEFAULT false, CreditOnly boolean DEFAULT false,
+    dueCheck boolean DEFAULT false, Remarks2 boolean DEFAULT false, printReport text DEFAULT ''
+);
+INSERT INTO AccTableOption_tb DEFAULT VALUES;
+
+CREATE FUNCTION get_Acc_table_list_opt() RETURNS SETOF AccTableOption_tb
+LANGUAGE sql STABLE AS $$ SELECT * FROM AccTableOption_tb LIMIT 1 $$;
+
+CREATE FUNCTION update_acc_list_opt(chkName boolean DEFAULT NULL, chkType boolean DEFAULT NULL, chkRoot boolean DEFAULT NULL,
+    chkFinal boolean DEFAULT NULL, chkCat boolean DEFAULT NULL, chkNat boolean DEFAULT NULL, chkReamrks boolean DEFAULT NULL,
+    chkTel boolean DEFAULT NULL, chkAddress boolean DEFAULT NULL, chkTax boolean DEFAULT NULL, chkBalance boolean DEFAULT NULL,
+    chkchqBalance boolean DEFAULT NULL, chkAftrechqBalance boolean DEFAULT NULL, chkDaman boolean DEFAULT NULL,
+    chkTaxNo boolean DEFAULT NULL, chksel boolean DEFAULT NULL, DebitLimt boolean DEFAULT NULL, CrditLimt boolean DEFAULT NULL,
+    NonRoutToFinal boolean DEFAULT NULL, chkRows boolean DEFAULT NULL, UnchkRows boolean DEFAULT NULL,
+    chkReject boolean DEFAULT NULL, chkReturn boolean DEFAULT NULL, chkShekaya boolean DEFAULT NULL,
+    chkEnName boolean DEFAULT NULL, DebitOnly boolean DEFAULT NULL, CreditOnly boolean DEFAULT NULL,
+    dueCheck boolean DEFAULT NULL, Remarks2 boolean DEFAULT NULL, printReport text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE AccTableOption_tb SET chkName = $1, chkType = $2, chkRoot = $3, chkFinal = $4, chkCat = $5, chkNat = $6,
+        chkReamrks = $7, chkTel = $8, chkAddress = $9, chkTax = $10, chkBalance = $11, chkchqBalance = $12,
+        chkAftrechqBalance = $13, chkDaman = $14, chkTaxNo = $15, chksel = $16, DebitLimt = $17, CrditLimt = $18,
+        NonRoutToFinal = $19, chkRows = $20, UnchkRows = $21, chkReject = $22, chkReturn = $23, chkShekaya = $24,
+        chkEnName = $25, DebitOnly = $26, CreditOnly = $27, dueCheck = $28, Remarks2 = $29, printReport = $30
+$$;

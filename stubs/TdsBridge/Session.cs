@@ -1,5 +1,5 @@
 // Stand-in for SQL Server: a small TDS server that hands each request on to PostgreSQL.
-// This file: one client session (prelogin, login, SQL batch, RPC, transactions) and its PostgreSQL connection.
+// This file: one client session (prelogin, login, SQL batch, RPC, bulk load, transactions) and its PostgreSQL connection.
 using System.Data;
 using System.Net.Sockets;
 using System.Text;
@@ -15,6 +15,7 @@ class Session(TcpClient client)
     NpgsqlConnectionStringBuilder cs;
     int packetSize = 4096;
     readonly Dictionary<string, Proc> procs = new(StringComparer.OrdinalIgnoreCase);
+    string bulkTable;   // the table of the last INSERT BULK, which the bulk load that follows fills
 
     record Proc(string Name, bool Void, List<(string Name, string Type)> Args, bool Cursors = false);
 
@@ -34,6 +35,7 @@ class Session(TcpClient client)
                     case 0x10: if (!Login(data, w)) { w.Send(s, packetSize); return; } break;
                     case 0x01: Request(w, status, Done, () => Batch(data, w)); break;
                     case 0x03: Request(w, status, DoneProc, () => Rpc(data, w)); break;
+                    case 0x07: Request(w, status, Done, () => BulkLoad(data, w)); break;
                     case 0x0E: Request(w, status, Done, () => TransactionManager(data, w)); break;
                     case 0x06: w.Done(Done, 0x20, 0, 0); break;   // attention: nothing is running
                     default: w.Error(50000, 16, $"TDS request type {type} is not supported"); w.Done(Done, Err, 0, 0); break;
@@ -104,9 +106,40 @@ class Session(TcpClient client)
     {
         int headers = BitConverter.ToInt32(data, 0);
         var cmd = new NpgsqlCommand(null, pg);
-        var sql = TSql.Translate(Encoding.Unicode.GetString(data, headers, data.Length - headers), cmd, cs);
-        if (sql != null) { cmd.CommandText = sql; Results(cmd, w, Done); }
+        var text = Encoding.Unicode.GetString(data, headers, data.Length - headers);
+        if ((bulkTable = TSql.BulkTarget(text)) == null && TSql.Translate(text, cmd, cs) is string sql)
+        {
+            cmd.CommandText = sql;
+            Results(cmd, w, Done);
+        }
         w.Done(Done, 0, 0, 0);
+    }
+
+    // A bulk load (SqlBulkCopy, after its INSERT BULK): COLMETADATA, then a ROW token per row, each row
+    // inserted into the table by column order.
+    void BulkLoad(byte[] data, Tw w)
+    {
+        var r = new Rd(data);
+        if (bulkTable == null || r.U8() != 0x81) throw new SqlError(4804, "A bulk load must follow INSERT BULK.");
+        var cols = new TdsType.Ti[r.U16()];
+        for (int i = 0; i < cols.Length; i++)
+        {
+            r.I32();   // user type
+            r.U16();   // flags
+            cols[i] = TdsType.ReadType(r);
+            r.BStr();   // column name
+        }
+        using var cmd = new NpgsqlCommand($"INSERT INTO {bulkTable} VALUES ({string.Join(", ", cols.Select((_, i) => $"${i + 1}"))})", pg);
+        int rows = 0;
+        for (; r.More && r.Peek == 0xD1; rows++)
+        {
+            r.U8();
+            cmd.Parameters.Clear();
+            foreach (var c in cols) cmd.Parameters.Add(new NpgsqlParameter { Value = TdsType.ReadData(r, c) });
+            cmd.ExecuteNonQuery();
+        }
+        bulkTable = null;
+        w.Done(Done, Count, 0, rows);
     }
 
     void Rpc(byte[] data, Tw w)

@@ -3,6 +3,9 @@
 // RESTORE DATABASE and CREATE DATABASE are carried out with PostgreSQL's own tools (a backup file is a
 // pg_dump archive); SQL Server's catalog views, global temporary tables and OPENROWSET(BULK) are
 // rewritten into PostgreSQL queries; ALTER DATABASE options and file renames have nothing to do here.
+// SqlBulkCopy into a #temp table: the temp table becomes a PostgreSQL one (pg_temp), SqlBulkCopy's
+// first query gets the table's columns, INSERT BULK names the table the bulk load then fills
+// (Session), and UPDATE … FROM t INNER JOIN #temp ON … becomes PostgreSQL's UPDATE … FROM #temp WHERE ….
 // A database file's "physical name" is <data directory>/<database>.mdf (and _log.ldf): the folder
 // the program writes its temporary backups to.
 using System.Diagnostics;
@@ -22,6 +25,11 @@ static class TSql
     // SqlClient's GetSchema("Databases"): the master..sysdatabases branch of its IF.
     static readonly Regex Schema = new(@"^\s*IF\s+OBJECT_ID\s*\(\s*'master\.\.sysdatabases'\s*\)\s+IS\s+NULL\s.*?\sELSE\s+EXEC\s+sp_executesql\s+" + Lit + ".*$", I);
     static readonly Regex Bulk = new(@"OPENROWSET\s*\(\s*BULK\s+" + Lit + @"\s*,\s*SINGLE_BLOB\s*\)", I);
+    // SqlBulkCopy's first query: @@trancount, the table's columns (FMTONLY: no rows) and their collations.
+    static readonly Regex FmtOnly = new(@"^\s*select\s+@@trancount;\s*SET\s+FMTONLY\s+ON\s+select\s+\*\s+from\s+(\S+)\s+SET\s+FMTONLY\s+OFF\s+exec\s+\S+\.\.sp_tablecollations_\d+\s+N'(?:[^']|'')*'\s*$", I);
+    static readonly Regex InsertBulk = new(@"^\s*insert\s+bulk\s+(\S+)\s*\(", I);
+    static readonly Regex TempTable = new(@"(\bCREATE\s+TABLE\s+#\w+\s*\()((?:[^()]|\([^()]*\))*)\)", I);
+    static readonly Regex UpdateJoin = new(@"\bUPDATE\s+" + Name + @"\s+SET\s+(.+?)\s+FROM\s+" + Name + @"\s+INNER\s+JOIN\s+(#?\w+)\s+ON\s+(.+?)\s*(?=;|$)", I);
     static readonly Regex Alter = new(@"\bALTER\s+DATABASE\s+" + Name + @"\s+(SET\s+(SINGLE_USER|MULTI_USER|RESTRICTED_USER)(\s+WITH\s+ROLLBACK\s+IMMEDIATE)?|MODIFY\s+FILE\s*\([^)]*\))", I);
 
     // SQL Server names → PostgreSQL. Every client of the stand-in is on this machine (it listens on
@@ -31,6 +39,10 @@ static class TSql
         (new(@"IF\s+OBJECT_ID\s*\(\s*'tempdb\.\.##(\w+)'\s*\)\s+IS\s+NOT\s+NULL\s+DROP\s+TABLE\s+##\w+", I), "DROP TABLE IF EXISTS pg_temp.\"$1\""),
         (new(@"OBJECT_ID\s*\(\s*'tempdb\.\.##(\w+)'\s*\)", I), "to_regclass('pg_temp.\"$1\"')::oid::int8"),
         (new(@"##(\w+)", I), "pg_temp.\"$1\""),
+        (new(@"(?<![\w#])#(\w+)", I), "pg_temp.\"$1\""),
+        (new(@"@@trancount", I), "0"),   // no transaction count is kept
+        (new(@"\[dbo\]\.", I), ""),
+        (new(@"\[(\w+)\]", I), "$1"),
         (new(@"VARBINARY\s*\(\s*MAX\s*\)", I), "bytea"),
         (Bulk, "(SELECT @bulk_file AS \"BulkColumn\")"),
         (new(@"\bsys\.sysprocesses\b", I), $"(SELECT '{Environment.MachineName.Replace("'", "''")}'::text AS hostname, 'LPC'::text AS net_library, host(client_addr) AS net_address FROM pg_stat_activity WHERE backend_type = 'client backend') AS sysprocesses"),
@@ -58,9 +70,80 @@ static class TSql
         sql = Restore.Replace(sql, m => { acted = true; RestoreDb(cs, Unquote(m.Groups[1].Value), Path(m.Groups[2].Value)); return ""; });
         sql = Alter.Replace(sql, m => { acted = true; return ""; });
         if (acted && sql.Trim().Trim(';').Trim().Length == 0) return null;
+        if (FmtOnly.Match(sql) is { Success: true } fmt)
+            sql = $"SELECT @@trancount; SELECT * FROM {fmt.Groups[1].Value} LIMIT 0; " +
+                  "SELECT a.attnum::int AS colid, a.attname::text AS name, NULL::bytea AS tds_collation_100, " +
+                  "CASE WHEN a.atttypid IN ('text'::regtype, 'varchar'::regtype, 'bpchar'::regtype) THEN 'Arabic_CI_AS' END AS collation_name " +
+                  $"FROM pg_attribute a WHERE a.attrelid = '{fmt.Groups[1].Value}'::regclass AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum";
+        sql = TempTable.Replace(sql, m => m.Groups[1].Value + Regex.Replace(Regex.Replace(Regex.Replace(m.Groups[2].Value,
+            @"\s*\bCOLLATE\s+\w+", " ", I), @"\bn?varchar\s*\(\s*(\d+|max)\s*\)", "text", I), @"\bbit\b", "boolean", I) + ")");
+        sql = UpdateJoin.Replace(sql, m => Unquote(m.Groups[1].Value) != Unquote(m.Groups[3].Value) ? m.Value
+            : $"UPDATE {m.Groups[1].Value} SET {string.Join(", ", Split(m.Groups[2].Value).Select(a => Assign(a, Columns(cmd.Connection, m.Groups[1].Value))))} " +
+              $"FROM {m.Groups[4].Value} WHERE {m.Groups[5].Value}");
+        sql = Iif(sql);
         var bulk = Bulk.Match(sql);
         if (bulk.Success) cmd.Parameters.Add(new NpgsqlParameter("bulk_file", File.ReadAllBytes(Path(bulk.Groups[1].Value))));
         foreach (var (re, to) in Rewrites) sql = re.Replace(sql, to);
+        return sql;
+    }
+
+    // INSERT BULK's table (PostgreSQL's name for it), which the bulk load that follows fills; null for any other text.
+    public static string BulkTarget(string sql) =>
+        InsertBulk.Match(sql) is { Success: true } m ? Rewrites.Aggregate(m.Groups[1].Value, (t, x) => x.Item1.Replace(t, x.Item2)) : null;
+
+    // One "t.col = value" of SET: the column unqualified (PostgreSQL takes none), the value cast to the column's type,
+    // as SQL Server converts it on assignment.
+    static string Assign(string a, Dictionary<string, string> types)
+    {
+        var m = Regex.Match(a, @"^\s*(?:[\w\[\]]+\.)?\[?(\w+)\]?\s*=(.*)$", I);
+        if (!m.Success) return a;
+        var col = m.Groups[1].Value;
+        return types.TryGetValue(col.ToLowerInvariant(), out var type) ? $"{col} = ({m.Groups[2].Value.Trim()})::{type}" : a;
+    }
+
+    static Dictionary<string, string> Columns(NpgsqlConnection pg, string table)
+    {
+        using var c = new NpgsqlCommand("SELECT attname::text, format_type(atttypid, atttypmod) FROM pg_attribute " +
+                                        "WHERE attrelid = to_regclass($1) AND attnum > 0 AND NOT attisdropped", pg);
+        c.Parameters.Add(new NpgsqlParameter { Value = Unquote(table) });
+        using var rd = c.ExecuteReader();
+        var d = new Dictionary<string, string>();
+        while (rd.Read()) d[rd.GetString(0)] = rd.GetString(1);
+        return d;
+    }
+
+    // The parts of a list split at its commas outside parentheses and quotes.
+    static List<string> Split(string list)
+    {
+        var parts = new List<string>();
+        int depth = 0, from = 0;
+        bool quoted = false;
+        for (int i = 0; i < list.Length; i++)
+        {
+            char ch = list[i];
+            if (ch == '\'') quoted = !quoted;
+            else if (quoted) continue;
+            else if (ch == '(') depth++;
+            else if (ch == ')') depth--;
+            else if (ch == ',' && depth == 0) { parts.Add(list[from..i]); from = i + 1; }
+        }
+        parts.Add(list[from..]);
+        return parts;
+    }
+
+    // IIF(condition, then, else) → CASE WHEN condition THEN then ELSE else END.
+    static string Iif(string sql)
+    {
+        for (var m = Regex.Match(sql, @"\biif\s*\(", I); m.Success; m = Regex.Match(sql, @"\biif\s*\(", I))
+        {
+            int end = m.Index + m.Length, depth = 1;
+            for (bool quoted = false; depth > 0; end++)
+                if (sql[end] == '\'') quoted = !quoted;
+                else if (!quoted) depth += sql[end] == '(' ? 1 : sql[end] == ')' ? -1 : 0;
+            var args = Split(sql[(m.Index + m.Length)..(end - 1)]);
+            if (args.Count != 3) break;
+            sql = sql[..m.Index] + $"CASE WHEN {args[0]} THEN {args[1]} ELSE {args[2]} END" + sql[end..];
+        }
         return sql;
     }
 

@@ -13,59 +13,85 @@ static class TdsType
     static Encoding Ansi => Encoding.GetEncoding(1256);   // matches the collation announced at login
 
     // Reads TYPE_INFO and the value of one RPC parameter; NULL comes back as DBNull.
-    public static object ReadValue(Rd r)
+    public static object ReadValue(Rd r) => ReadData(r, ReadType(r));
+
+    // A column's or parameter's TYPE_INFO: the type, its length (or maximum length) and scale.
+    public readonly record struct Ti(byte T, int Len, byte Scale);
+
+    public static Ti ReadType(Rd r)
     {
         byte t = r.U8();
-        int n;
         switch (t)
         {
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:   // INTN BITN FLTN MONEYN DATETIMN GUID
+                return new(t, r.U8(), 0);
+            case 0x6A: case 0x6C:                                                   // DECIMALN NUMERICN: length, precision, scale
+            {
+                int len = r.U8();
                 r.U8();
+                return new(t, len, r.U8());
+            }
+            case 0x28: return new(t, 3, 0);                                         // DATEN
+            case 0x29: case 0x2A: return new(t, 0, r.U8());                        // TIMEN DATETIME2N
+            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:     // NVARCHAR NCHAR VARCHAR CHAR VARBINARY BINARY
+            {
+                int max = r.U16();
+                if (t != 0xA5 && t != 0xAD) r.Bytes(5);   // collation
+                return new(t, max, 0);
+            }
+            case 0x22: case 0x23: case 0x63:                                        // IMAGE TEXT NTEXT
+                r.I32();
+                if (t != 0x22) r.Bytes(5);
+                return new(t, 0, 0);
+            default:
+                throw new NotSupportedException($"parameter type 0x{t:X2} is not supported");
+        }
+    }
+
+    // Reads one value of the type (an RPC parameter's, or a column's in a bulk load row).
+    public static object ReadData(Rd r, Ti ti)
+    {
+        byte t = ti.T;
+        int n;
+        switch (t)
+        {
+            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                 n = r.U8();
                 return n == 0 ? DBNull.Value : Fixed(t, r.Bytes(n));
-            case 0x6A: case 0x6C:                                                   // DECIMALN NUMERICN
+            case 0x6A: case 0x6C:
             {
-                r.U8(); r.U8();
-                byte scale = r.U8();
                 n = r.U8();
                 if (n == 0) return DBNull.Value;
                 var b = new byte[17];
                 r.Bytes(n).CopyTo(b, 0);
                 if (BitConverter.ToInt32(b, 13) != 0) throw new OverflowException("decimal value too large");
-                return new decimal(BitConverter.ToInt32(b, 1), BitConverter.ToInt32(b, 5), BitConverter.ToInt32(b, 9), b[0] == 0, scale);
+                return new decimal(BitConverter.ToInt32(b, 1), BitConverter.ToInt32(b, 5), BitConverter.ToInt32(b, 9), b[0] == 0, ti.Scale);
             }
-            case 0x28:                                                              // DATEN
+            case 0x28:
                 n = r.U8();
                 return n == 0 ? DBNull.Value : DateTime.MinValue.AddDays(UInt(r.Bytes(3)));
-            case 0x29: case 0x2A:                                                   // TIMEN DATETIME2N
+            case 0x29: case 0x2A:
             {
-                int scale = r.U8();
                 n = r.U8();
                 if (n == 0) return DBNull.Value;
                 var b = r.Bytes(n);
                 int tl = t == 0x29 ? n : n - 3;
-                long ticks = UInt(b[..tl]) * (long)Math.Pow(10, 7 - scale);
+                long ticks = UInt(b[..tl]) * (long)Math.Pow(10, 7 - ti.Scale);
                 return t == 0x29 ? new TimeSpan(ticks) : new DateTime(UInt(b[tl..]) * TimeSpan.TicksPerDay + ticks);
             }
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:     // NVARCHAR NCHAR VARCHAR CHAR VARBINARY BINARY
+            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
             {
-                int max = r.U16();
                 bool text = t != 0xA5 && t != 0xAD;
-                if (text) r.Bytes(5);
-                byte[] v = max == 0xFFFF ? r.Plp() : (n = r.U16()) == 0xFFFF ? null : r.Bytes(n);
+                byte[] v = ti.Len == 0xFFFF ? r.Plp() : (n = r.U16()) == 0xFFFF ? null : r.Bytes(n);
                 return v == null ? DBNull.Value : !text ? v : t >= 0xE7 ? Encoding.Unicode.GetString(v) : Ansi.GetString(v);
             }
-            case 0x22: case 0x23: case 0x63:                                        // IMAGE TEXT NTEXT
+            default:                                                                // IMAGE TEXT NTEXT
             {
-                r.I32();
-                if (t != 0x22) r.Bytes(5);
                 n = r.I32();
                 if (n == -1) return DBNull.Value;
                 var v = r.Bytes(n);
                 return t == 0x22 ? v : t == 0x63 ? Encoding.Unicode.GetString(v) : Ansi.GetString(v);
             }
-            default:
-                throw new NotSupportedException($"parameter type 0x{t:X2} is not supported");
         }
     }
 
