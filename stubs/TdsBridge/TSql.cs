@@ -92,13 +92,15 @@ static class TSql
         InsertBulk.Match(sql) is { Success: true } m ? Rewrites.Aggregate(m.Groups[1].Value, (t, x) => x.Item1.Replace(t, x.Item2)) : null;
 
     // One "t.col = value" of SET: the column unqualified (PostgreSQL takes none), the value cast to the column's type,
-    // as SQL Server converts it on assignment.
+    // as SQL Server converts it on assignment (an empty text to an integer, float or bit column: 0).
     static string Assign(string a, Dictionary<string, string> types)
     {
         var m = Regex.Match(a, @"^\s*(?:[\w\[\]]+\.)?\[?(\w+)\]?\s*=(.*)$", I);
-        if (!m.Success) return a;
-        var col = m.Groups[1].Value;
-        return types.TryGetValue(col.ToLowerInvariant(), out var type) ? $"{col} = ({m.Groups[2].Value.Trim()})::{type}" : a;
+        if (!m.Success || !types.TryGetValue(m.Groups[1].Value.ToLowerInvariant(), out var type)) return a;
+        var v = m.Groups[2].Value.Trim();
+        if (type is "integer" or "bigint" or "smallint" or "real" or "double precision" or "boolean")
+            v = $"CASE WHEN ({v})::text = '' THEN '0' ELSE ({v})::text END";
+        return $"{m.Groups[1].Value} = ({v})::{type}";
     }
 
     static Dictionary<string, string> Columns(NpgsqlConnection pg, string table)
