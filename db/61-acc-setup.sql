@@ -664,3 +664,23 @@ LANGUAGE sql AS $$
         NonRoutToFinal = $19, chkRows = $20, UnchkRows = $21, chkReject = $22, chkReturn = $23, chkShekaya = $24,
         chkEnName = $25, DebitOnly = $26, CreditOnly = $27, dueCheck = $28, Remarks2 = $29, printReport = $30
 $$;
+
+-- The account types the grid's F12 steps through (column 0), and a type's place in that list
+-- (1-based, column 1).
+CREATE FUNCTION get_acc_type() RETURNS TABLE("Type" text)
+LANGUAGE sql STABLE AS $$ VALUES ('حساب تفصيلي'), ('حساب عام رئيسي') $$;
+
+CREATE FUNCTION searach_Type_by_ID(accID text DEFAULT NULL) RETURNS TABLE("Type" text, "Row" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT t."Type", t.n FROM (SELECT "Type", row_number() OVER () AS n FROM get_acc_type()) t WHERE t."Type" = $1
+$$;
+
+-- A final account's (by its name) place in the final accounts' list, the blank first (1-based, column 1).
+CREATE FUNCTION searach_Closing_by_ID(accID text DEFAULT NULL) RETURNS TABLE("AccClosing" text, "Row" bigint)
+LANGUAGE plpgsql STABLE AS $$   -- plpgsql: FinalAcc_tb is loaded later (64-final-accounts.sql)
+BEGIN
+    RETURN QUERY SELECT t.name, t.n
+        FROM (SELECT '' AS name, 1::bigint AS n
+              UNION ALL SELECT f.AccClosing, 1 + row_number() OVER (ORDER BY f.AccID) FROM FinalAcc_tb f) t
+        WHERE t.name = coalesce($1, '');
+END $$;
