@@ -684,3 +684,13 @@ BEGIN
               UNION ALL SELECT f.AccClosing, 1 + row_number() OVER (ORDER BY f.AccID) FROM FinalAcc_tb f) t
         WHERE t.name = coalesce($1, '');
 END $$;
+
+-- Deleting the ticked accounts of the table: an account (by its tree id) having journal lines is kept
+-- (a row when it has), the others are deleted.
+CREATE FUNCTION check_accID_delete(ID text DEFAULT NULL) RETURNS TABLE("AccID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.AccID FROM AccEntrace e JOIN AccountTree_tb a ON a.AccID = e.AccID WHERE a.TreeID::text = $1 LIMIT 1
+$$;
+
+CREATE FUNCTION delete_record(AccID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM AccountTree_tb WHERE AccID = $1 $$;
