@@ -39,10 +39,6 @@ static class TSql
         (new(@"IF\s+OBJECT_ID\s*\(\s*'tempdb\.\.##(\w+)'\s*\)\s+IS\s+NOT\s+NULL\s+DROP\s+TABLE\s+##\w+", I), "DROP TABLE IF EXISTS pg_temp.\"$1\""),
         (new(@"OBJECT_ID\s*\(\s*'tempdb\.\.##(\w+)'\s*\)", I), "to_regclass('pg_temp.\"$1\"')::oid::int8"),
         (new(@"##(\w+)", I), "pg_temp.\"$1\""),
-        (new(@"(?<![\w#])#(\w+)", I), "pg_temp.\"$1\""),
-        (new(@"@@trancount", I), "0"),   // no transaction count is kept
-        (new(@"\[dbo\]\.", I), ""),
-        (new(@"\[(\w+)\]", I), "$1"),
         (new(@"VARBINARY\s*\(\s*MAX\s*\)", I), "bytea"),
         (Bulk, "(SELECT @bulk_file AS \"BulkColumn\")"),
         (new(@"\bsys\.sysprocesses\b", I), $"(SELECT '{Environment.MachineName.Replace("'", "''")}'::text AS hostname, 'LPC'::text AS net_library, host(client_addr) AS net_address FROM pg_stat_activity WHERE backend_type = 'client backend') AS sysprocesses"),
@@ -51,6 +47,18 @@ static class TSql
         (new(@"\b(master\.\.sysdatabases|master\.sys\.databases|sys\.databases)\b", I), "(SELECT datname::text AS name, oid::int AS database_id, oid::int AS dbid, now()::timestamp AS create_date, now()::timestamp AS crdate FROM pg_database WHERE datallowconn AND NOT datistemplate AND datname <> 'postgres') AS databases"),
         (new(@"CONVERT\s*\(\s*INT\s*,\s*([\w.]+)\s*\)", I), "CAST($1 AS int)"),
     ];
+
+    // Outside the text's quoted literals: #temp tables, [bracketed] names, @@trancount.
+    static readonly (Regex, string)[] Names =
+    [
+        (new(@"(?<![\w#])#(\w+)", I), "pg_temp.\"$1\""),
+        (new(@"@@trancount", I), "0"),   // no transaction count is kept
+        (new(@"\[dbo\]\.", I), ""),
+        (new(@"\[(\w+)\]", I), "$1"),
+    ];
+
+    static string Unliteral(string sql) => string.Concat(Regex.Split(sql, @"('(?:[^']|'')*')")
+        .Select((part, i) => i % 2 == 1 ? part : Names.Aggregate(part, (t, x) => x.Item1.Replace(t, x.Item2))));
 
     static string Unquote(string name) => (name.StartsWith('[') ? name[1..^1].Replace("]]", "]") : name).ToLowerInvariant();
     static string Path(string lit) => lit.Replace("''", "'").Replace('\\', '/');
@@ -70,11 +78,11 @@ static class TSql
         sql = Restore.Replace(sql, m => { acted = true; RestoreDb(cs, Unquote(m.Groups[1].Value), Path(m.Groups[2].Value)); return ""; });
         sql = Alter.Replace(sql, m => { acted = true; return ""; });
         if (acted && sql.Trim().Trim(';').Trim().Length == 0) return null;
-        if (FmtOnly.Match(sql) is { Success: true } fmt)
-            sql = $"SELECT @@trancount; SELECT * FROM {fmt.Groups[1].Value} LIMIT 0; " +
+        if (FmtOnly.Match(sql) is { Success: true } fmt && Unliteral(fmt.Groups[1].Value) is var table)
+            sql = $"SELECT @@trancount; SELECT * FROM {table} LIMIT 0; " +
                   "SELECT a.attnum::int AS colid, a.attname::text AS name, NULL::bytea AS tds_collation_100, " +
                   "CASE WHEN a.atttypid IN ('text'::regtype, 'varchar'::regtype, 'bpchar'::regtype) THEN 'Arabic_CI_AS' END AS collation_name " +
-                  $"FROM pg_attribute a WHERE a.attrelid = '{fmt.Groups[1].Value}'::regclass AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum";
+                  $"FROM pg_attribute a WHERE a.attrelid = '{table}'::regclass AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum";
         sql = TempTable.Replace(sql, m => m.Groups[1].Value + Regex.Replace(Regex.Replace(Regex.Replace(m.Groups[2].Value,
             @"\s*\bCOLLATE\s+\w+", " ", I), @"\bn?varchar\s*\(\s*(\d+|max)\s*\)", "text", I), @"\bbit\b", "boolean", I) + ")");
         sql = UpdateJoin.Replace(sql, m => Unquote(m.Groups[1].Value) != Unquote(m.Groups[3].Value) ? m.Value
@@ -84,12 +92,12 @@ static class TSql
         var bulk = Bulk.Match(sql);
         if (bulk.Success) cmd.Parameters.Add(new NpgsqlParameter("bulk_file", File.ReadAllBytes(Path(bulk.Groups[1].Value))));
         foreach (var (re, to) in Rewrites) sql = re.Replace(sql, to);
-        return sql;
+        return Unliteral(sql);
     }
 
     // INSERT BULK's table (PostgreSQL's name for it), which the bulk load that follows fills; null for any other text.
     public static string BulkTarget(string sql) =>
-        InsertBulk.Match(sql) is { Success: true } m ? Rewrites.Aggregate(m.Groups[1].Value, (t, x) => x.Item1.Replace(t, x.Item2)) : null;
+        InsertBulk.Match(sql) is { Success: true } m ? Unliteral(m.Groups[1].Value) : null;
 
     // One "t.col = value" of SET: the column unqualified (PostgreSQL takes none), the value cast to the column's type,
     // as SQL Server converts it on assignment (an empty text to an integer, float or bit column: 0).
