@@ -46,6 +46,7 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('FP-P', 'باب', 'قطعة'), ('FP-M', 'خشب', 'قطعة') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Stor_tb(StorNo, StorName) VALUES ('1', '1'), ('2', '2') ON CONFLICT DO NOTHING");   // the stores the lines name
             new Gen().select_books("16", 1, "انتاج", 1);
             new Gen().loadCard();
 

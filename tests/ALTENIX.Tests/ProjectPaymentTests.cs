@@ -49,6 +49,7 @@ namespace ALTENIX.Tests
             new Gen().select_books("21", 7, "دفعات اختبار", 1);
             Sql("SELECT setPrjPaymentOption('7', 'دفعة مشروع')");
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) SELECT 'ppa' || n, 'حساب دفعات ' || n, 'حساب تفصيلي' FROM generate_series(1, 7) n ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'مشروع الدفعات' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'مشروع الدفعات')");   // the project card
             new Gen().loadCard();   // the cards the program caches at login
             long before = Convert.ToInt64(Sql("SELECT count(*) FROM PrjPayment_tb WHERE BookNo = 7"));
 

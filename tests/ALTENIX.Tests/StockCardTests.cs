@@ -79,6 +79,11 @@ namespace ALTENIX.Tests
             Assert.Equal(10m, setting.Rows[0][16]);
             Assert.Equal("3", setting.Rows[0][25]);
             Assert.True(System.Convert.ToBoolean(setting.Rows[0][26]));
+            // The switches go back to a new file's (serial numbers required would refuse other tests' documents).
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            new System.Data.SqlClient.SqlCommand("DELETE FROM StorSetting_tb; INSERT INTO StorSetting_tb DEFAULT VALUES", dal.sqlconnection).ExecuteNonQuery();
+            dal.close();
 
             // The final stock accounts: one row per item type, written back by ItemID 1..8.
             str.Update_Stock_acc_final("A1", "A2", "3");

@@ -46,6 +46,7 @@ namespace ALTENIX.Tests
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('si1', 'مورد مواد', 'فرعي'), ('si2', 'مخزون', 'فرعي') ON CONFLICT DO NOTHING");
             Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('SI-1', 'لوح', 'قطعة'), ('SI-2', 'مسمار', 'قطعة') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Stor_tb(StorNo, StorName) VALUES ('1', '1'), ('2', '2') ON CONFLICT DO NOTHING");   // the stores the lines name
             new Gen().select_books("13", 2, "أوامر إدخال اختبار", 1);
             new Gen().loadCard();
 
