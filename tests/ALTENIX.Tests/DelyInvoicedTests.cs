@@ -49,6 +49,7 @@ namespace ALTENIX.Tests
         {
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('dvc1', 'زبون تسليم', 'فرعي'), ('dvc2', 'صندوق', 'فرعي'), ('dvc3', 'مبيعات', 'فرعي'), ('dvc4', 'حسم', 'فرعي') ON CONFLICT DO NOTHING");
             Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('dvp1', 'مادة 1', 'قطعة'), ('dvp2', 'مادة 2', 'قطعة') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Stor_tb(StorNo, StorName) VALUES ('9', '9') ON CONFLICT DO NOTHING");   // the store the lines name
             Sql("DELETE FROM DelyDetail_tb WHERE Doc IN (SELECT Doc FROM Dely_tb WHERE AccID = 'dvc1'); DELETE FROM Dely_tb WHERE AccID = 'dvc1'");
             var dely = new DelyOrder();
             int id = Convert.ToInt32(dely.get_last_dely_ID().Rows[0][0]);
