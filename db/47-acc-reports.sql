@@ -370,7 +370,8 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- Each centre's debit, credit and balance over its own lines and those of the centres under it, in
--- the period and filters (Selected '0': the ticked centres only; Balnced: without the nil ones).
+-- the period and filters (Selected '0': the ticked centres only; SelectedCost: that centre and those
+-- under it; prjSelected '0': the ticked projects' lines only; Balnced: without the nil ones).
 CREATE FUNCTION Cost_balance1(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
     prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
@@ -391,13 +392,17 @@ LANGUAGE sql STABLE AS $$
          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
          AND (coalesce($1, '') = '' OR e.AccID = $1)
          AND (coalesce($10, '') = '' OR e.Project = $10)
+         AND (coalesce($26, '1') <> '0' OR e.Project IN (SELECT p.ProjectName FROM Project_gen_tb p WHERE p.Selcted))
     WHERE (coalesce($23, '1') <> '0' OR coalesce(c.selCost, false))
+      AND (coalesce($25, $30, '') = '' OR c.CostID IN (SELECT u.CostID FROM cost_and_under(coalesce($25, $30)) u))
     GROUP BY c.CostID, c.CostName, c.EnName
     HAVING NOT coalesce($27, $31, false) OR coalesce(sum(e.Debit), 0) <> coalesce(sum(e.Credit), 0)
     ORDER BY c.CostID
 $$;
 
--- The centres' balances of the current-balances list: 0 code, 1 name, 2 balance, 3 debit, 4 credit.
+-- The centres' balances of the current-balances list (centre SelectedCost and those under it when
+-- given; the ticked projects' lines when prjSelected is '0'): 0 code, 1 name, 2 balance, 3 the
+-- centre's type (the list totals the detail centres), 4 debit, 5 credit.
 CREATE FUNCTION Cost_table(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
     prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
@@ -406,10 +411,11 @@ CREATE FUNCTION Cost_table(AccID text DEFAULT NULL, date1 date DEFAULT NULL, dat
     Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
     StockBook text DEFAULT NULL, "SelectedCost " text DEFAULT NULL, prjSelected text DEFAULT NULL,
     SelectedCost text DEFAULT NULL)
-RETURNS TABLE("الرمز" text, "مركز الكلفة" text, "الرصيد" numeric, "مدين" numeric, "دائن" numeric)
+RETURNS TABLE("الرمز" text, "مركز الكلفة" text, "الرصيد" numeric, "النوع" text, "مدين" numeric, "دائن" numeric)
 LANGUAGE sql STABLE AS $$
-    SELECT b."الرمز", b."مركز الكلفة", b."الرصيد", b."مدين", b."دائن"
-    FROM Cost_balance1(AccID => $1, date1 => $2, date2 => $3, month => $7, Prj => $10, date => $12, Selected => $23) b
+    SELECT b."الرمز", b."مركز الكلفة", b."الرصيد", c.Type, b."مدين", b."دائن"
+    FROM Cost_balance1(AccID => $1, date1 => $2, date2 => $3, month => $7, Prj => $10, date => $12, Selected => $23,
+        SelectedCost => coalesce($25, $27), prjSelected => $26) b JOIN Cost_tb c ON c.CostID = b."الرمز"
 $$;
 
 -- ===== Aggregate trial balance (frmAccMizanAssembly, frmMizanAsseblyDetels) =====

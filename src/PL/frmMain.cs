@@ -129,6 +129,9 @@ namespace ALTENIX.PL
             أرصدوالعملاتToolStripMenuItem.Click += delegate { open(new Account.AccStatment.frmAccMultiCuurncyBalance()); };
             كشفحسابعدةعملاتToolStripMenuItem.Click += delegate { if (AccstatmentCrn != null) AccstatmentCrn.Close(); frmSearchOption.frm = null; AccstatmentCrn = new Account.AccStatment.frmAccStatementMultiCrn(); open(AccstatmentCrn); };
             أرصدةبندودالكلفةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmCostCurrentBalance.get_c_balance); };
+            استاذالمشاريعالتحليليToolStripMenuItem1.Click += delegate { open(Account.AccStatment.frmPrjStatment.get_prj); };
+            استاذالمشاريعالتجميعيToolStripMenuItem1.Click += delegate { open(Account.AccStatment.frmPrjStatmentAssembly.get_prj); };
+            نموذجاستردادالضريبةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmPrjTaxReturn.get_Tax); };
             سندالقيدToolStripMenuItem.Click += delegate { if (EntVoucher == null || EntVoucher.IsDisposed) EntVoucher = new Voucher.frmEntVoucher1(); open(EntVoucher); };
             إشعاراتالقبضToolStripMenuItem.Click += delegate { if (recNot == null || recNot.IsDisposed) recNot = new Voucher.frmRecNote(); open(recNot); };
             إشعاراتالصرفToolStripMenuItem.Click += delegate { if (paynot == null || paynot.IsDisposed) paynot = new Voucher.frmPayNot(); open(paynot); };

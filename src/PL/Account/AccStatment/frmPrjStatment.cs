@@ -1,11 +1,15 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace ALTENIX.PL.Account.AccStatment
 {
     /// <summary>
-    /// كشف حساب مشروع: the report's options that the BL reads through get_prj.
+    /// استاذ المشاريع التحليلي (analytical project ledger): the journal lines of the projects in the
+    /// search options' period, with the running balance (BL.Project.prj_statment_selected reads the
+    /// period, the day, the ticked centres and the switches here through get_prj).
     /// </summary>
-    public class frmPrjStatment : frmReportOptions
+    public class frmPrjStatment : frmSearchReport
     {
         public static frmPrjStatment frm;
 
@@ -18,16 +22,35 @@ namespace ALTENIX.PL.Account.AccStatment
             }
         }
 
-        public ALTENIX.PL.frmSearchOption search;
         public CheckBox chkRows, chkSelectAcc, chkWithOutLastBalance;
 
-        public frmPrjStatment() : base("كشف حساب مشروع")
+        public frmPrjStatment() : base("استاذ المشاريع التحليلي")
         {
-            if (frm == null) frm = this;
-            chkRows = option<CheckBox>("chkRows");
-            chkSelectAcc = option<CheckBox>("chkSelectAcc");
-            chkWithOutLastBalance = option<CheckBox>("chkWithOutLastBalance");
-            search = search_options();
+            frm = this;
+            Name = "frmPrjStatment";
+            chkWithOutLastBalance = option("بدون رصيد سابق");
+            chkRows = option("السطور المؤشرة فقط");
+            chkSelectAcc = option("المشاريع المحددة");
+            Button btnSelectPrj = new Button();
+            btnSelectPrj.Text = "تحديد المشاريع";
+            btnSelectPrj.AutoSize = true;
+            btnSelectPrj.Click += delegate
+            {
+                frmSelectedPrj f = new frmSelectedPrj();
+                f.ShowDialog();
+                if (f.select == 1) chkSelectAcc.Checked = true;
+            };
+            top.Controls.Add(btnSelectPrj);
+            FormClosed += delegate { if (frm == this) frm = null; };
+        }
+
+        protected override DataTable load_report()
+        {
+            return new BL.Project().prj_statment_selected(search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value,
+                search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text,
+                search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text,
+                search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text,
+                search.txtStor.Text, search.txtRak.Text, "", search.txtStockBook.Text, "");
         }
     }
 }

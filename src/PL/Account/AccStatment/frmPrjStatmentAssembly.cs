@@ -1,11 +1,14 @@
+using System.Data;
 using System.Windows.Forms;
 
 namespace ALTENIX.PL.Account.AccStatment
 {
     /// <summary>
-    /// كشف المشاريع التجميعي: the report's options that the BL reads through get_prj.
+    /// استاذ المشاريع التجميعي (aggregate project ledger): each project's debit, credit and balance in
+    /// the search options' period (BL.Project.prj_statment_selected_Assembly reads the period, the day,
+    /// the ticked centres and the switch here through get_prj).
     /// </summary>
-    public class frmPrjStatmentAssembly : frmReportOptions
+    public class frmPrjStatmentAssembly : frmSearchReport
     {
         public static frmPrjStatmentAssembly frm;
 
@@ -18,14 +21,33 @@ namespace ALTENIX.PL.Account.AccStatment
             }
         }
 
-        public ALTENIX.PL.frmSearchOption search;
         public CheckBox chkSelectAcc;
 
-        public frmPrjStatmentAssembly() : base("كشف المشاريع التجميعي")
+        public frmPrjStatmentAssembly() : base("استاذ المشاريع التجميعي")
         {
-            if (frm == null) frm = this;
-            chkSelectAcc = option<CheckBox>("chkSelectAcc");
-            search = search_options();
+            frm = this;
+            Name = "frmPrjStatmentAssembly";
+            chkSelectAcc = option("المشاريع المحددة");
+            Button btnSelectPrj = new Button();
+            btnSelectPrj.Text = "تحديد المشاريع";
+            btnSelectPrj.AutoSize = true;
+            btnSelectPrj.Click += delegate
+            {
+                frmSelectedPrj f = new frmSelectedPrj();
+                f.ShowDialog();
+                if (f.select == 1) chkSelectAcc.Checked = true;
+            };
+            top.Controls.Add(btnSelectPrj);
+            FormClosed += delegate { if (frm == this) frm = null; };
+        }
+
+        protected override DataTable load_report()
+        {
+            return new BL.Project().prj_statment_selected_Assembly(search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value,
+                search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text,
+                search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text,
+                search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text,
+                search.txtStor.Text, search.txtRak.Text, "", search.txtStockBook.Text, "");
         }
     }
 }

@@ -1,11 +1,14 @@
+using System.Data;
 using System.Windows.Forms;
 
 namespace ALTENIX.PL.Account.AccStatment
 {
     /// <summary>
-    /// الاقرار الضريبي للمشاريع: the report's options that the BL reads through get_Tax.
+    /// نموذج استرداد الضريبة للمشاريع (project tax-refund form): the tax the projects paid, line by line,
+    /// on the VAT return's tax account at its rate (BL.Tax.prjTaxReturn reads the period switch chkSp
+    /// here through get_Tax; the period and the project come from the search options).
     /// </summary>
-    public class frmPrjTaxReturn : frmReportOptions
+    public class frmPrjTaxReturn : frmSearchReport
     {
         public static frmPrjTaxReturn frm;
 
@@ -20,10 +23,20 @@ namespace ALTENIX.PL.Account.AccStatment
 
         public CheckBox chkSp;
 
-        public frmPrjTaxReturn() : base("الاقرار الضريبي للمشاريع")
+        public frmPrjTaxReturn() : base("نموذج استرداد الضريبة للمشاريع")
         {
-            if (frm == null) frm = this;
-            chkSp = option<CheckBox>("chkSp");
+            frm = this;
+            Name = "frmPrjTaxReturn";
+            chkSp = search.chkSp;
+            FormClosed += delegate { if (frm == this) frm = null; };
+        }
+
+        protected override DataTable load_report()
+        {
+            BL.Tax tax = new BL.Tax();
+            DataTable option = tax.get_Tax_option_in_tax_list();
+            return tax.prjTaxReturn(search.DtpSpFrom.Value, search.DtpSpTo.Value, option.Rows[0][0].ToString(),
+                option.Rows[0][2].ToString(), search.txtPrj.Text);
         }
     }
 }
