@@ -47,16 +47,16 @@ namespace ALTENIX.Tests
             return (DataTable)f.dataGridView1.DataSource;
         }
 
-        // A project with 100 debit on 5 Jan, 30 credit on 10 Feb and 50 debit on 1 Mar; another
-        // project's line that must not show.
+        // A project with 100 debit on 5 Jan, 30 credit on 10 Feb and 50 debit on 1 Mar. (The trial
+        // copy takes few project cards: the test's card is removed at its end.)
         static string ProjectJournal()
         {
             string prj = "مشروع التقارير " + new Random().Next(100000, 999999);
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('prr1', 'مصاريف المشروع', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO Project_gen_tb(ProjectName) VALUES (@p0), (@p0 || ' آخر')", prj);
+            Sql("INSERT INTO Project_gen_tb(ProjectName) VALUES (@p0)", prj);
             Sql("INSERT INTO AccEntrace (AccID, Debit, Credit, AccDate, Doc, Deteles, Project) VALUES "
                 + "('prr1', 100, 0, '2026-01-05', 'PrjT', 'مواد', @p0), ('prr1', 0, 30, '2026-02-10', 'PrjT', 'مرتجع', @p0), "
-                + "('prr1', 50, 0, '2026-03-01', 'PrjT', 'أجور', @p0), ('prr1', 70, 0, '2026-03-01', 'PrjT', 'آخر', @p0 || ' آخر')", prj);
+                + "('prr1', 50, 0, '2026-03-01', 'PrjT', 'أجور', @p0)", prj);
             return prj;
         }
 
@@ -64,6 +64,12 @@ namespace ALTENIX.Tests
         public void TheProjectLedgersListTheProjectsLinesAndTotals()
         {
             string prj = ProjectJournal();
+            try { Ledgers(prj); }
+            finally { Sql("DELETE FROM Project_gen_tb WHERE ProjectName = @p0", prj); }
+        }
+
+        static void Ledgers(string prj)
+        {
             var main = frmMain.get_main;
             main.استاذالمشاريعالتحليليToolStripMenuItem1.PerformClick();
             var analytic = frmPrjStatment.get_prj;
