@@ -326,8 +326,9 @@ $$;
 -- ===== Cost-centre statement and balances (frmCostStatment, frmCostBalance, frmCostCurrentBalance) =====
 
 -- The journal lines of centre CostRoot and the centres under it (every centre when empty) passing the
--- filters (the period, up to day date, month, document, details, account AccID, project), after the
--- balance brought forward when date1 is given and WB is '1', with the running balance.
+-- filters (the period, up to day date, month, document, details, account AccID, project, the ticked
+-- projects when prjSelected is '0'), after the balance brought forward when date1 is given and WB is
+-- '1', with the running balance.
 CREATE FUNCTION All_cost_statment_selected(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
     WB text DEFAULT NULL, "Check" text DEFAULT NULL, prdID text DEFAULT NULL, AccBook text DEFAULT NULL,
@@ -345,6 +346,7 @@ LANGUAGE sql STABLE AS $$
           AND (coalesce($24, '') = '' OR e.CostID IN (SELECT u.CostID FROM cost_and_under($24) u))
           AND (coalesce($1, '') = '' OR e.AccID = $1)
           AND (coalesce($12, '') = '' OR e.Project = $12)
+          AND (coalesce($25, '1') <> '0' OR e.Project IN (SELECT p.ProjectName FROM Project_gen_tb p WHERE p.Selcted))
           AND (coalesce($13, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
           AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
     ), opening AS (
