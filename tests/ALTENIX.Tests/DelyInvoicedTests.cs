@@ -16,7 +16,7 @@ namespace ALTENIX.Tests
 {
     public class DelyInvoicedTests : IDisposable
     {
-        // Confirmations answered yes, messages closed, the sales book dialog answered with book 6.
+        // Confirmations answered yes, messages closed, the sales book dialog answered with book 16.
         readonly Timer timer = new Timer { Interval = 100 };
         public DelyInvoicedTests()
         {
@@ -27,7 +27,7 @@ namespace ALTENIX.Tests
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
                     else if (f.Modal && f is frmSalesBook b)
                         foreach (DataGridViewRow r in b.dataGridView1.Rows)
-                            if (r.Cells[0].Value.ToString() == "6") { b.dataGridView1.CurrentCell = r.Cells[0]; b.btnOK.PerformClick(); break; }
+                            if (r.Cells[0].Value.ToString() == "16") { b.dataGridView1.CurrentCell = r.Cells[0]; b.btnOK.PerformClick(); break; }
             };
             timer.Start();
         }
@@ -77,10 +77,10 @@ namespace ALTENIX.Tests
         [Fact]
         public void ANoteIsInvoicedIntoAPostedSalesInvoice()
         {
-            new Sales().update_sales_book(6, "مبيعات التسليم", "1");
-            Sql("INSERT INTO SalesSetting_tb(SalesBookNo, Document, sales_auto_discount, SelectRdb) VALUES ('6', 'فت', '0', '1') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO AccSettingInVoucher_tb VALUES ('Sales', '6', 0, 'dvc2'), ('Sales', '6', 1, 'dvc3'), ('Sales', '6', 2, 'dvc4'), ('Sales', '6', 3, 'dvc4') ON CONFLICT DO NOTHING");
-            Sql("DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM Sales_tb WHERE BookNo = 6); DELETE FROM Sales_tb WHERE BookNo = 6");
+            new Sales().update_sales_book(16, "مبيعات التسليم", "1");
+            Sql("INSERT INTO SalesSetting_tb(SalesBookNo, Document, sales_auto_discount, SelectRdb) VALUES ('16', 'فت', '0', '1') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO AccSettingInVoucher_tb VALUES ('Sales', '16', 0, 'dvc2'), ('Sales', '16', 1, 'dvc3'), ('Sales', '16', 2, 'dvc4'), ('Sales', '16', 3, 'dvc4') ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM Sales_tb WHERE BookNo = 16); DELETE FROM Sales_tb WHERE BookNo = 16");
             string note = SaveNote(false);
 
             var f = Open(false);
@@ -93,8 +93,8 @@ namespace ALTENIX.Tests
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(customers, new object[] { new DataGridViewCellEventArgs(3, 0) });
             Click(f, "btnInvoice");
 
-            string inv = (string)Sql("SELECT Doc FROM Sales_tb WHERE BookNo = 6 AND AccID = 'dvc1'");
-            Assert.Equal("فت6/1", inv);
+            string inv = (string)Sql("SELECT Doc FROM Sales_tb WHERE BookNo = 16 AND AccID = 'dvc1'");
+            Assert.Equal("فت16/1", inv);
             Assert.Equal("مرحل", Sql($"SELECT Post FROM Sales_tb WHERE Doc = '{inv}'"));
             Assert.Equal("dvp1 2 10,dvp2 1 30", Sql($"SELECT string_agg(PrdID || ' ' || QtyOut1::int || ' ' || PriceOut1::int, ',' ORDER BY PrdID) FROM AccEntrace WHERE Doc = '{inv}' AND PrdID IS NOT NULL"));
             // The customer owes the lines' value and the sales account takes it.
