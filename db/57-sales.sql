@@ -591,3 +591,12 @@ LANGUAGE sql STABLE AS $$
       AND (SELECT coalesce(sum(e.Debit - e.Credit), 0) FROM AccEntrace e
            WHERE e.AccID = a.AccID AND coalesce(e.InRecycle, 'no') <> 'yes') + coalesce(sales_num($2), 0) > a.DebitLimt
 $$;
+
+-- ===== Book passwords, as the documents check them on opening a book (Gen.BookPasswordRequr) =====
+-- The password of book BookNo of document kind Vocher (no row: the book has none).
+CREATE FUNCTION ChkBookHasPassword(BookNo text DEFAULT NULL, Vocher text DEFAULT NULL) RETURNS TABLE("BookPassword" text)
+LANGUAGE sql STABLE AS $$ SELECT BookPassword FROM BookPassword_tb WHERE BookNo = $1 AND Vocher = $2 $$;
+-- The book's row when BookPassword is its password.
+CREATE FUNCTION ChkBookPassword(BookNo text DEFAULT NULL, BookPassword text DEFAULT NULL, Vocher text DEFAULT NULL)
+RETURNS TABLE("BookNo" text)
+LANGUAGE sql STABLE AS $$ SELECT BookNo FROM BookPassword_tb WHERE BookNo = $1 AND BookPassword = $2 AND Vocher = $3 $$;

@@ -327,6 +327,8 @@ namespace ALTENIX.BL
           db.open();
           DataTable dt = new DataTable();
           dt = db.SelectData("get_last_dely_deteles", param);
+          // A line added on the form is not invoiced (save reads the box as true or false; Mono gives an empty box no text).
+          dt.Columns[12].DefaultValue = false;
           db.close();
           return dt;
       }

@@ -1,0 +1,124 @@
+// The delivery note (delyInVoucher), the quotation (frmQutation) and the sales order (frmSalesOrder),
+// each opened from the main window's menu and driven through its own buttons: a document made with
+// two lines is saved, found again by moving back to it, edited and deleted.
+// Needs scripts/db-up.sh first and an X display.
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using Xunit;
+
+namespace ALTENIX.Tests
+{
+    public class SalesDocsTests : IDisposable
+    {
+        // The confirmations are answered yes and the messages closed, on the test thread's message loop;
+        // a dialog still open after 20 s (a save that failed leaves its progress dialog up) is closed.
+        readonly Timer timer = new Timer { Interval = 100 };
+        public SalesDocsTests()
+        {
+            int ticks = 0;
+            timer.Tick += delegate
+            {
+                ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && (f is frmOK || ticks > 200)) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        static void Line(DataGridView grid, int row, string item, decimal qty, decimal price)
+        {
+            grid.Rows[row].Cells[1].Value = item;
+            grid.Rows[row].Cells[3].Value = "قطعة";
+            grid.Rows[row].Cells[4].Value = qty;
+            grid.Rows[row].Cells[7].Value = price;
+            grid.Rows[row].Cells[8].Value = qty * price;
+        }
+
+        // Opens the document from its menu item, then saves, finds, edits and deletes one with two lines.
+        static void Drive(ToolStripMenuItem item, Func<Form> slot, string book, string table, string lines)
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sd1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('sdp1', 'مادة 1', 'قطعة'), ('sdp2', 'مادة 2', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books(book, 5, "دفتر اختبار", 1);
+            new Gen().loadCard();
+
+            frmMain.get_main.Show();   // its documents open inside it
+            item.PerformClick();
+            Form doc = slot();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(doc, "DGV_voucher");
+            TextBox txtDoc = Get<TextBox>(doc, "txtDoc"), txtAccID = Get<TextBox>(doc, "txtAccID");
+
+            Click(doc, "btnNew");
+            string first = txtDoc.Text;
+            txtAccID.Text = "sd1";
+            Line(grid, 0, "sdp1", 2, 10);
+            Line(grid, 1, "sdp2", 1, 30);
+            Click(doc, "btnSave");
+            Assert.Equal("sdp1 2 10,sdp2 1 30", Sql($"SELECT string_agg(PrdID || ' ' || Qty1::int || ' ' || Price::int, ',' ORDER BY PrdID) FROM {lines} WHERE Doc = '{first}'"));
+
+            // A second document saved, then back to the first.
+            Click(doc, "btnNew");
+            Assert.NotEqual(first, txtDoc.Text);
+            txtAccID.Text = "sd1";
+            Line(grid, 0, "sdp2", 1, 5);
+            Click(doc, "btnSave");
+            Click(doc, "btnBack");
+            Assert.Equal(first, txtDoc.Text);
+            Assert.Equal("sd1", txtAccID.Text);
+            Assert.Equal("sdp1", grid.Rows[0].Cells[1].Value.ToString());
+            Assert.Equal("sdp2", grid.Rows[1].Cells[1].Value.ToString());
+
+            // Edited: the first line's quantity becomes 5.
+            Click(doc, "btnEdit");
+            Line(grid, 0, "sdp1", 5, 10);
+            Click(doc, "btnSave");
+            Assert.Equal(5m, Convert.ToDecimal(Sql($"SELECT Qty1 FROM {lines} WHERE Doc = '{first}' AND PrdID = 'sdp1'")));
+
+            Click(doc, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM {table} WHERE Doc = '{first}'"));
+            doc.Close();
+            frmMain.get_main.Hide();
+        }
+
+        [Fact]
+        public void ADeliveryNoteWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            var main = frmMain.get_main;
+            Drive(main.سندتسليمToolStripMenuItem1, () => main.delly, "2", "Dely_tb", "DelyDetail_tb");
+        }
+
+        [Fact]
+        public void AQuotationWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            var main = frmMain.get_main;
+            Drive(main.عرضسعرToolStripMenuItem, () => main.Qutation, "18", "Qutation_tb", "QutationDetail_tb");
+        }
+
+        [Fact]
+        public void ASalesOrderWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            var main = frmMain.get_main;
+            Drive(main.طلبيةمبيعToolStripMenuItem, () => main.SalesOrder, "19", "SalesOrder_tb", "SalesOrderDetail_tb");
+        }
+    }
+}
