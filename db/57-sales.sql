@@ -600,3 +600,238 @@ LANGUAGE sql STABLE AS $$ SELECT BookPassword FROM BookPassword_tb WHERE BookNo 
 CREATE FUNCTION ChkBookPassword(BookNo text DEFAULT NULL, BookPassword text DEFAULT NULL, Vocher text DEFAULT NULL)
 RETURNS TABLE("BookNo" text)
 LANGUAGE sql STABLE AS $$ SELECT BookNo FROM BookPassword_tb WHERE BookNo = $1 AND BookPassword = $2 AND Vocher = $3 $$;
+
+-- ===== Quotation (Qutation_tb / QutationDetail_tb, db/42) and sales order (SalesOrder_tb / SalesOrderDetail_tb) =====
+-- Neither posts. A quotation's lines may reserve their goods until a date (RevGood, DateRevGood);
+-- a quotation taken into a sales order is marked executed.
+ALTER TABLE QutationDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
+ALTER TABLE SalesOrderDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
+ALTER TABLE Qutation_tb ADD COLUMN IsExecuted boolean DEFAULT false;
+-- Each book's settings (get_Qutation_option / get_SalesOrder_option; the form's defaults where none).
+CREATE TABLE QutationOption_tb (LIKE DelyOption_tb INCLUDING ALL, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean);
+CREATE TABLE SalesOrderOption_tb (LIKE DelyOption_tb INCLUDING ALL);
+
+-- The next id, and the next number of a book (1 for an empty book: the form then takes the book's first number).
+CREATE FUNCTION get_last_Qution_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Qutation_tb $$;
+CREATE FUNCTION get_Qutaion_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Qutation_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+CREATE FUNCTION get_last_SalesOrder_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM SalesOrder_tb $$;
+CREATE FUNCTION get_SalesOrder_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM SalesOrder_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+-- A new document's header (btnNew).
+CREATE FUNCTION add_Qutation_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Qutation_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
+$$;
+CREATE FUNCTION add_SalesOrder_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SalesOrder_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
+$$;
+
+-- The header as saved (datePeriod: the date the quotation's goods are reserved until).
+CREATE FUNCTION update_Qotation_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
+    Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    SalerID text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL,
+    chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL, datePeriod date DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Qutation_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Project = $4, BookNo = $6, DelyNamber = $7,
+        Stor = $8, AccID = $9, Descount = coalesce(sales_num($10), 0), Loacalization = $11, SalerID = $12,
+        chkTax1 = $13, chkTax2 = $14, chkTax3 = $15, chkTax4 = $16, chkTax5 = $17, datePeriod = $18,
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $9)
+    WHERE Doc = $5
+$$;
+CREATE FUNCTION update_SalesOrder_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
+    Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    SalerID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SalesOrder_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Project = $4, BookNo = $6, DelyNamber = $7,
+        Stor = $8, AccID = $9, Descount = coalesce(sales_num($10), 0), Loacalization = $11, SalerID = $12,
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $9)
+    WHERE Doc = $5
+$$;
+
+-- A line of document Doc (its id PruchID, its number PruchNo).
+CREATE FUNCTION add_Qutation_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL,
+    PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    RevGood boolean DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount text DEFAULT NULL, NetWTax text DEFAULT NULL,
+    DateRevGood date DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO QutationDetail_tb (PrdID, Unit, Stor, Qty1, Qty2, Qty3, Price, StockBook, Rak, AccDate, VoucherNo, ID, Doc,
+        Remarks, Loacalization, RevGood, TaxFaxtor, TaxAmount, NetWTax, DateRevGood)
+    VALUES ($1, $2, $3, coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), $8, $9, $10, $11, $12, $13, $14, coalesce($15, '1'), coalesce($16, false), $17,
+        sales_num($18), sales_num($19), $20)
+$$;
+CREATE FUNCTION add_SalesOrder_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL,
+    PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Loacalization text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SalesOrderDetail_tb (PrdID, Unit, Stor, Qty1, Qty2, Qty3, Price, StockBook, Rak, AccDate, VoucherNo, ID, Doc,
+        Remarks, Loacalization)
+    VALUES ($1, $2, $3, coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), $8, $9, $10, $11, $12, $13, $14, coalesce($15, '1'))
+$$;
+
+-- The documents of a book, as the forms read them: 0 number, 1 date, 2 remarks, 3 project, 4 Doc,
+-- 5 book, 6 id, 7 book name, 8 customer account, 9 its name, 10 discount, 11 delivery number,
+-- 12 store, 13 origin, 14-15 seller and name, 16 checked, 17 origin's name, 18 place in the book
+-- (1-based); the quotation also 19-23 its tax switches and 24 the date its goods are reserved until.
+-- The book dialogs read column 0 only.
+DROP FUNCTION get_last_Qutation_no(integer);
+CREATE FUNCTION get_last_Qutation_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint,
+    "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean, "datePeriod" date)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.Stor, coalesce(h.Loacalization, '1'), h.SalerID, r.AccName,
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName = 'Qutation' LIMIT 1), false),
+        o.Origin, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), coalesce(h.datePeriod, h.VoucherDate)
+    FROM Qutation_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN AccountTree_tb r ON r.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+DROP FUNCTION get_last_SalesOrder_no(integer);
+CREATE FUNCTION get_last_SalesOrder_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.Stor, coalesce(h.Loacalization, '1'), h.SalerID, r.AccName,
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName = 'SalesOrder' LIMIT 1), false),
+        o.Origin, row_number() OVER (ORDER BY h.VoucherNo, h.ID)
+    FROM SalesOrder_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN AccountTree_tb r ON r.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The lines of document Doc (the form sends its id) in the grid's columns: 0 row, 1 item, 2 its name,
+-- 3 unit, 4-6 quantities, 7 price, 8 value, then for the quotation 9 tax factor, 10 tax, 11 value
+-- with tax, 12 shelf, 13 remarks, and for the order 9 shelf, 10 remarks, 11 details, 12 invoiced.
+CREATE FUNCTION get_last_Qotation_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "معامل الضريبة" text, "الضريبة" text, "القيمة مع الضريبة" text,
+    "الرف" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.TaxFaxtor, l.TaxAmount::text, l.NetWTax::text, l.Rak, l.Remarks
+    FROM Qutation_tb h
+    JOIN QutationDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+CREATE FUNCTION get_last_SalesOrder_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, l.Deteles, coalesce(l.Invoiced, false)
+    FROM SalesOrder_tb h
+    JOIN SalesOrderDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+
+-- The lines dropped before they are written again; the recycle bin.
+CREATE FUNCTION delete_Qotation_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM QutationDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_Qotaion_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Qutation_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_Qotaion_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE QutationDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION delete_SalesOrder_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM SalesOrderDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_salesOrder_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE SalesOrder_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_salesOrder_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE SalesOrderDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- The reserved items of quotation Doc (0 their name) asked for in more than the stock holds;
+-- the reservation released; the quotation taken into a sales order.
+CREATE FUNCTION chk_qty_to_Rev(Doc text DEFAULT NULL) RETURNS TABLE("ProductName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(p.ProductName, l.PrdID) FROM QutationDetail_tb l LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE l.Doc = $1 AND coalesce(l.RevGood, false)
+    GROUP BY l.PrdID, p.ProductName
+    HAVING sum(l.Qty1) > (SELECT coalesce(sum(e.QtyIn1 - e.QtyOut1), 0) FROM AccEntrace e
+                          WHERE e.PrdID = l.PrdID AND coalesce(e.InRecycle, 'no') <> 'yes')
+$$;
+CREATE FUNCTION UnRevGoodQutation(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE QutationDetail_tb SET RevGood = false WHERE Doc = $1 $$;
+CREATE FUNCTION setQutationIsExecuted(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Qutation_tb SET IsExecuted = true WHERE Doc = $1 $$;
+
+-- Each book's settings, in the columns read_option reads (those of get_dely_option; the quotation
+-- then 13 tax factor, 14 tax, 15 value with tax).
+CREATE FUNCTION get_Qutation_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
+    RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
+        o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName, o.chkTaxFact, o.chkTax, o.chkNetWtax
+    FROM QutationOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
+    WHERE o.DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_Qutation_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    RefPrice text DEFAULT NULL, PrdID text DEFAULT NULL, chkGetPrj boolean DEFAULT NULL, chkGetStror boolean DEFAULT NULL,
+    chkGetSNo boolean DEFAULT NULL, ReportName text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL,
+    chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM QutationOption_tb WHERE DelyBookNo = $1;
+    INSERT INTO QutationOption_tb (DelyBookNo, Document, chkRak, chkRemarks, DefultPrice, chkQty, chkQty3, RefPrice, PrdID,
+        chkGetPrj, chkGetStror, chkGetSNo, ReportName, chkTaxFact, chkTax, chkNetWtax)
+    VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13, $14, $16, $15)
+$$;
+CREATE FUNCTION get_SalesOrder_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
+    RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
+        o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName
+    FROM SalesOrderOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
+    WHERE o.DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_SalesOrder_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    RefPrice text DEFAULT NULL, PrdID text DEFAULT NULL, chkGetPrj boolean DEFAULT NULL, chkGetStror boolean DEFAULT NULL,
+    chkGetSNo boolean DEFAULT NULL, ReportName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SalesOrderOption_tb WHERE DelyBookNo = $1;
+    INSERT INTO SalesOrderOption_tb (DelyBookNo, Document, chkRak, chkRemarks, DefultPrice, chkQty, chkQty3, RefPrice, PrdID,
+        chkGetPrj, chkGetStror, chkGetSNo, ReportName)
+    VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13)
+$$;

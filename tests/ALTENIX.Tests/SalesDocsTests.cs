@@ -15,8 +15,9 @@ namespace ALTENIX.Tests
 {
     public class SalesDocsTests : IDisposable
     {
-        // The confirmations are answered yes and the messages closed, on the test thread's message loop;
-        // a dialog still open after 20 s (a save that failed leaves its progress dialog up) is closed.
+        // The confirmations are answered yes (the quotation's "reserve its goods?" no) and the messages
+        // closed, on the test thread's message loop; a dialog still open after 20 s (a save that failed
+        // leaves its progress dialog up) is closed.
         readonly Timer timer = new Timer { Interval = 100 };
         public SalesDocsTests()
         {
@@ -25,7 +26,7 @@ namespace ALTENIX.Tests
             {
                 ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    if (f.Modal && f is frmTowBtn t) (t.lblText.Text.StartsWith("حجز") ? t.btnCancel : t.btnOK).PerformClick();
                     else if (f.Modal && (f is frmOK || ticks > 200)) f.BeginInvoke((MethodInvoker)f.Close);
             };
             timer.Start();
