@@ -494,15 +494,15 @@ $$;
 
 -- The book's settings in the columns read_option reads: 0 document name, 1 shelf, 2 remarks,
 -- 3 default price, 4-5 second and third quantities, 6 reference price, 7 item, 8 its name,
--- 9-11 keep the project, the store and the serial, 12 report.
+-- 9-11 keep the project, the store and the serial, 12 report; a book not set yet gives a row of blanks
+-- (the sheet import then takes the default document name).
 CREATE FUNCTION get_dely_option(DelyBookNo text DEFAULT NULL)
 RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
     RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text)
 LANGUAGE sql STABLE AS $$
     SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
         o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName
-    FROM DelyOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
-    WHERE o.DelyBookNo = $1
+    FROM (VALUES ($1)) k(b) LEFT JOIN DelyOption_tb o ON o.DelyBookNo = k.b LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
 $$;
 CREATE FUNCTION updat_dlly_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
     chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,

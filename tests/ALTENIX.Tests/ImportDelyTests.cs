@@ -66,5 +66,45 @@ namespace ALTENIX.Tests
             Assert.Equal("ibp1 3,ibp2 1", Sql("SELECT string_agg(PrdID || ' ' || Qty1::int, ',' ORDER BY PrdID) FROM DelyDetail_tb WHERE Doc = 'ت7/1'"));
             frm.Close();
         }
+
+        [Fact]
+        public void TheImportButtonChecksTheSheetAndImportsItIntoTheChosenBook()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ib1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('ibp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            new ALTENIX.BL.DelyOrder().create_dely_book(8, "استيراد اختبار", "1");
+            Sql("UPDATE Dely_tb SET InRecycle = 'yes' WHERE BookNo = 8");
+            // The book dialog is answered with book 8.
+            var pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (var b in Application.OpenForms.OfType<frmPickList>().Where(f => f.Modal && f.IsHandleCreated).ToList())
+                    b.BeginInvoke((MethodInvoker)delegate
+                    {
+                        b.dataGridView1.CurrentCell = b.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value?.ToString() == "8").Cells[0];
+                        b.btnOK.PerformClick();
+                    });
+            };
+            pick.Start();
+            try
+            {
+                var frm = new frmImportDelyFromBazar1();
+                frm.Show();
+                Application.DoEvents();
+                frm.btnBook.PerformClick();
+                // The sheet as btnEmport reads it from the workbook and shows it (ACE OLE DB, which Mono lacks).
+                var sheet = new DataTable();
+                for (int c = 0; c < 10; c++) sheet.Columns.Add("c" + c);
+                sheet.Rows.Add(DateTime.Today.ToString(), "ib1", "1", "ibp1", "", "4", "", "2", "", "n2");
+                Set(frm, "dt1", sheet.Copy()); Set(frm, "dt2", sheet); Set(frm, "select", 1);
+                frm.dataGridView2.Columns.Clear();
+                frm.dataGridView2.DataSource = sheet;
+                frm.btnInvoice.PerformClick();
+                Assert.Equal("ibp1 4", Sql("SELECT string_agg(l.PrdID || ' ' || l.Qty1::int, ',') FROM Dely_tb h JOIN DelyDetail_tb l ON l.Doc = h.Doc WHERE h.BookNo = 8 AND h.InRecycle = 'no'"));
+                frm.Close();
+            }
+            finally { pick.Stop(); }
+        }
     }
 }
