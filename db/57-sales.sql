@@ -835,3 +835,106 @@ LANGUAGE sql AS $$
         chkGetPrj, chkGetStror, chkGetSNo, ReportName)
     VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13)
 $$;
+
+-- ===== A quotation taken into a sales order or a sales invoice, a sales order into a delivery note =====
+-- The quotations (IsQoutation) or the sales orders to pick from: 0 book, 1 date, 2 Doc, 3 account,
+-- 4 its name, 5 id; narrowed by book, number, account and (chkDate) period; only those not carried
+-- out yet (a quotation marked executed, an order some delivery note was made from) unless Isexecuted.
+CREATE FUNCTION Search_Qutation_ToSalesOrder(DelyBookNo integer DEFAULT NULL, AccID text DEFAULT NULL, date1 date DEFAULT NULL,
+    date2 date DEFAULT NULL, chkDate boolean DEFAULT NULL, DelyNo integer DEFAULT NULL, IsQoutation boolean DEFAULT NULL,
+    Isexecuted boolean DEFAULT NULL)
+RETURNS TABLE("الدفتر" integer, "التاريخ" date, "المستند" text, "الحساب" text, "اسم الحساب" text, "المعرف" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT h.BookNo, h.VoucherDate, h.Doc, h.AccID, a.AccName, h.ID
+    FROM (SELECT q.BookNo, q.VoucherNo, q.VoucherDate, q.Doc, q.AccID, q.ID, q.InRecycle, coalesce(q.IsExecuted, false) AS done,
+              true AS isq FROM Qutation_tb q
+          UNION ALL
+          SELECT o.BookNo, o.VoucherNo, o.VoucherDate, o.Doc, o.AccID, o.ID, o.InRecycle,
+              EXISTS (SELECT 1 FROM Dely_tb d WHERE d.SalesOrderID = o.ID AND coalesce(d.InRecycle, 'no') <> 'yes'), false
+          FROM SalesOrder_tb o) h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    WHERE h.isq = coalesce($7, true) AND coalesce(h.InRecycle, 'no') <> 'yes'
+      AND ($1 IS NULL OR h.BookNo = $1) AND ($2 IS NULL OR h.AccID = $2) AND ($6 IS NULL OR h.VoucherNo = $6)
+      AND (NOT coalesce($5, false) OR h.VoucherDate BETWEEN $3 AND $4)
+      AND (coalesce($8, false) OR NOT h.done)
+    ORDER BY h.VoucherDate, h.ID
+$$;
+-- The header of quotation / sales order DelyID in the columns of get_last_Qutation_no.
+CREATE FUNCTION search_Qutation_no_byID(DelyID integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint,
+    "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean, "datePeriod" date)
+LANGUAGE sql STABLE AS $$
+    SELECT l.* FROM Qutation_tb h, get_last_Qutation_no(h.BookNo) l WHERE h.ID = $1 AND l."DelyID" = h.ID
+$$;
+CREATE FUNCTION Search_SalesOrder_no_byID(DelyID integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT l.* FROM SalesOrder_tb h, get_last_SalesOrder_no(h.BookNo) l WHERE h.ID = $1 AND l."DelyID" = h.ID
+$$;
+-- The quotation's lines (the form sends its id) as a sales order's lines (get_last_SalesOrder_deteles' columns),
+-- and as a delivery note's lines (get_last_dely_deteles' columns).
+CREATE FUNCTION Qotation_deteles_import(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, NULL::text, false
+    FROM Qutation_tb h
+    JOIN QutationDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+CREATE FUNCTION Search_Qotation_deteles_byID(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$ SELECT * FROM Qotation_deteles_import($1) $$;
+
+-- ===== Numbering of the delivery notes, quotations and sales orders (their lines in tables of their own) =====
+-- Renumbering a book from startBookNo on (in the documents' order), or moving its documents from number
+-- startBookNo up by one (a document inserted there): each header's number and Doc, and its lines' with it.
+CREATE FUNCTION renumber_line_documents(hdr text, lines text, book integer, startBookNo integer, shift boolean) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN EXECUTE format('SELECT Doc, VoucherNo FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes'''
+                            ' AND (NOT $2 OR VoucherNo >= $3) ORDER BY VoucherNo %2$s, ID %2$s', lower(hdr),
+                            CASE WHEN shift THEN 'DESC' ELSE '' END) USING book, shift, startBookNo LOOP
+        n := CASE WHEN shift THEN r.VoucherNo + 1 ELSE n + 1 END;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(lines)) USING n, nd, r.Doc;
+        EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(hdr)) USING n, nd, r.Doc;
+    END LOOP;
+END $$;
+CREATE FUNCTION sort_dell_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('Dely_tb', 'DelyDetail_tb', $1, $2, false) $$;
+CREATE FUNCTION Insert_Dely_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('Dely_tb', 'DelyDetail_tb', $1, $2, true) $$;
+CREATE FUNCTION chck_Qutation_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Qutation_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+CREATE FUNCTION sort_Qotation_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('Qutation_tb', 'QutationDetail_tb', $1, $2, false) $$;
+CREATE FUNCTION chck_SalesOrder_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM SalesOrder_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+CREATE FUNCTION sort_SalesOrder_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('SalesOrder_tb', 'SalesOrderDetail_tb', $1, $2, false) $$;
+
+-- A delivery note marked checked or not (the browse list and the finder read VocherChecked_tb, 'Dely').
+CREATE FUNCTION dely_out_checked(Doc text DEFAULT NULL, Checked boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM VocherChecked_tb c USING Dely_tb h WHERE h.Doc = $1 AND c.voucherID = h.ID::text AND c.VocherName = 'Dely';
+    INSERT INTO VocherChecked_tb (voucherID, VocherName, IsChecked) SELECT ID::text, 'Dely', coalesce($2, false) FROM Dely_tb WHERE Doc = $1;
+$$;
