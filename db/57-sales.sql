@@ -875,8 +875,8 @@ RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text,
 LANGUAGE sql STABLE AS $$
     SELECT l.* FROM SalesOrder_tb h, get_last_SalesOrder_no(h.BookNo) l WHERE h.ID = $1 AND l."DelyID" = h.ID
 $$;
--- The quotation's lines (the form sends its id) as a sales order's lines (get_last_SalesOrder_deteles' columns),
--- and as a delivery note's lines (get_last_dely_deteles' columns).
+-- The quotation's lines (the form sends its id) as a sales order's lines, and the sales order's lines
+-- (the delivery note sends the order's id) as a delivery note's (both in get_last_dely_deteles' columns).
 CREATE FUNCTION Qotation_deteles_import(Doc text DEFAULT NULL)
 RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
     "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
@@ -893,7 +893,16 @@ $$;
 CREATE FUNCTION Search_Qotation_deteles_byID(Doc text DEFAULT NULL)
 RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
     "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
-LANGUAGE sql STABLE AS $$ SELECT * FROM Qotation_deteles_import($1) $$;
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, NULL::text, false
+    FROM SalesOrder_tb h
+    JOIN SalesOrderDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
 
 -- ===== Numbering of the delivery notes, quotations and sales orders (their lines in tables of their own) =====
 -- Renumbering a book from startBookNo on (in the documents' order), or moving its documents from number

@@ -109,6 +109,45 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
+        public void ADeliveryNoteTakesTheCustomerAndLinesOfASalesOrder()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sd1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('sdp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO SalesOrder_tb(ID, VoucherNo, BookNo, Doc, AccID, VoucherDate) VALUES (9001, 1, 6, 'so9001', 'sd1', current_date) ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM SalesOrderDetail_tb WHERE Doc = 'so9001'; INSERT INTO SalesOrderDetail_tb(ID, Doc, PrdID, Unit, Qty1, Price) VALUES (9001, 'so9001', 'sdp1', 'قطعة', 3, 7)");
+            Sql("UPDATE Dely_tb SET InRecycle = 'yes' WHERE SalesOrderID = 9001");   // not delivered yet
+            new Gen().select_books("2", 5, "دفتر اختبار", 1);
+            // The order picker is answered with order 9001.
+            var pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (var b in Application.OpenForms.OfType<frmSearchQutaionSalesOrder>().Where(f => f.Modal && f.IsHandleCreated).ToList())
+                    b.BeginInvoke((MethodInvoker)delegate
+                    {
+                        b.dataGridView1.CurrentCell = b.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells[5].Value?.ToString() == "9001").Cells[0];
+                        b.btnOK.PerformClick();
+                    });
+            };
+            pick.Start();
+            var main = frmMain.get_main;
+            main.Show();
+            main.سندتسليمToolStripMenuItem1.PerformClick();
+            Form dely = main.delly;
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            try
+            {
+                Click(dely, "btnFromQutation");
+                Assert.Equal("sd1", Get<TextBox>(dely, "txtAccID").Text);
+                Click(dely, "btnSave");
+                string doc = Get<TextBox>(dely, "txtDoc").Text;
+                Assert.Equal(9001, Sql($"SELECT SalesOrderID FROM Dely_tb WHERE Doc = '{doc}'"));
+                Assert.Equal("sdp1 3", Sql($"SELECT string_agg(PrdID || ' ' || Qty1::int, ',') FROM DelyDetail_tb WHERE Doc = '{doc}'"));
+            }
+            finally { pick.Stop(); dely.Close(); main.Hide(); }
+        }
+
+        [Fact]
         public void AQuotationWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
         {
             var main = frmMain.get_main;
