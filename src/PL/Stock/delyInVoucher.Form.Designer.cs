@@ -786,6 +786,7 @@ namespace ALTENIX.PL.Stock
             this.txtPrdID.Leave += new System.EventHandler(this.txtPrdID_Leave);
             this.btnFullSecreen.Click += new System.EventHandler(this.btnFullSecreen_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnInsertService.Click += new System.EventHandler(this.btnInsertTax_Click);
             this.DGV_voucher.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
             this.DGV_voucher.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
             this.DGV_voucher.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
