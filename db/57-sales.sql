@@ -494,15 +494,15 @@ $$;
 
 -- The book's settings in the columns read_option reads: 0 document name, 1 shelf, 2 remarks,
 -- 3 default price, 4-5 second and third quantities, 6 reference price, 7 item, 8 its name,
--- 9-11 keep the project, the store and the serial, 12 report.
+-- 9-11 keep the project, the store and the serial, 12 report; a book not set yet gives a row of blanks
+-- (the sheet import then takes the default document name).
 CREATE FUNCTION get_dely_option(DelyBookNo text DEFAULT NULL)
 RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
     RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text)
 LANGUAGE sql STABLE AS $$
     SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
         o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName
-    FROM DelyOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
-    WHERE o.DelyBookNo = $1
+    FROM (VALUES ($1)) k(b) LEFT JOIN DelyOption_tb o ON o.DelyBookNo = k.b LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
 $$;
 CREATE FUNCTION updat_dlly_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
     chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
@@ -590,4 +590,360 @@ LANGUAGE sql STABLE AS $$
     WHERE a.AccID = $1 AND coalesce(a.DebitLimt, 0) > 0
       AND (SELECT coalesce(sum(e.Debit - e.Credit), 0) FROM AccEntrace e
            WHERE e.AccID = a.AccID AND coalesce(e.InRecycle, 'no') <> 'yes') + coalesce(sales_num($2), 0) > a.DebitLimt
+$$;
+
+-- ===== Book passwords, as the documents check them on opening a book (Gen.BookPasswordRequr) =====
+-- The password of book BookNo of document kind Vocher (no row: the book has none).
+CREATE FUNCTION ChkBookHasPassword(BookNo text DEFAULT NULL, Vocher text DEFAULT NULL) RETURNS TABLE("BookPassword" text)
+LANGUAGE sql STABLE AS $$ SELECT BookPassword FROM BookPassword_tb WHERE BookNo = $1 AND Vocher = $2 $$;
+-- The book's row when BookPassword is its password.
+CREATE FUNCTION ChkBookPassword(BookNo text DEFAULT NULL, BookPassword text DEFAULT NULL, Vocher text DEFAULT NULL)
+RETURNS TABLE("BookNo" text)
+LANGUAGE sql STABLE AS $$ SELECT BookNo FROM BookPassword_tb WHERE BookNo = $1 AND BookPassword = $2 AND Vocher = $3 $$;
+
+-- ===== Quotation (Qutation_tb / QutationDetail_tb, db/42) and sales order (SalesOrder_tb / SalesOrderDetail_tb) =====
+-- Neither posts. A quotation's lines may reserve their goods until a date (RevGood, DateRevGood);
+-- a quotation taken into a sales order is marked executed.
+ALTER TABLE QutationDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
+ALTER TABLE SalesOrderDetail_tb ADD COLUMN InRecycle text DEFAULT 'no';
+ALTER TABLE Qutation_tb ADD COLUMN IsExecuted boolean DEFAULT false;
+-- Each book's settings (get_Qutation_option / get_SalesOrder_option; the form's defaults where none).
+CREATE TABLE QutationOption_tb (LIKE DelyOption_tb INCLUDING ALL, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean);
+CREATE TABLE SalesOrderOption_tb (LIKE DelyOption_tb INCLUDING ALL);
+
+-- The next id, and the next number of a book (1 for an empty book: the form then takes the book's first number).
+CREATE FUNCTION get_last_Qution_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Qutation_tb $$;
+CREATE FUNCTION get_Qutaion_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Qutation_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+CREATE FUNCTION get_last_SalesOrder_ID() RETURNS TABLE("ID" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM SalesOrder_tb $$;
+CREATE FUNCTION get_SalesOrder_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
+LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM SalesOrder_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+
+-- A new document's header (btnNew).
+CREATE FUNCTION add_Qutation_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO Qutation_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
+$$;
+CREATE FUNCTION add_SalesOrder_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SalesOrder_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
+    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
+    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
+        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
+$$;
+
+-- The header as saved (datePeriod: the date the quotation's goods are reserved until).
+CREATE FUNCTION update_Qotation_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
+    Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    SalerID text DEFAULT NULL, chkTax1 boolean DEFAULT NULL, chkTax2 boolean DEFAULT NULL, chkTax3 boolean DEFAULT NULL,
+    chkTax4 boolean DEFAULT NULL, chkTax5 boolean DEFAULT NULL, datePeriod date DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE Qutation_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Project = $4, BookNo = $6, DelyNamber = $7,
+        Stor = $8, AccID = $9, Descount = coalesce(sales_num($10), 0), Loacalization = $11, SalerID = $12,
+        chkTax1 = $13, chkTax2 = $14, chkTax3 = $15, chkTax4 = $16, chkTax5 = $17, datePeriod = $18,
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $9)
+    WHERE Doc = $5
+$$;
+CREATE FUNCTION update_SalesOrder_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+    Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
+    Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    SalerID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    UPDATE SalesOrder_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = rtrim($3), Project = $4, BookNo = $6, DelyNamber = $7,
+        Stor = $8, AccID = $9, Descount = coalesce(sales_num($10), 0), Loacalization = $11, SalerID = $12,
+        AccName = (SELECT a.AccName FROM AccountTree_tb a WHERE a.AccID = $9)
+    WHERE Doc = $5
+$$;
+
+-- A line of document Doc (its id PruchID, its number PruchNo).
+CREATE FUNCTION add_Qutation_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL,
+    PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Loacalization text DEFAULT NULL,
+    RevGood boolean DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount text DEFAULT NULL, NetWTax text DEFAULT NULL,
+    DateRevGood date DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO QutationDetail_tb (PrdID, Unit, Stor, Qty1, Qty2, Qty3, Price, StockBook, Rak, AccDate, VoucherNo, ID, Doc,
+        Remarks, Loacalization, RevGood, TaxFaxtor, TaxAmount, NetWTax, DateRevGood)
+    VALUES ($1, $2, $3, coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), $8, $9, $10, $11, $12, $13, $14, coalesce($15, '1'), coalesce($16, false), $17,
+        sales_num($18), sales_num($19), $20)
+$$;
+CREATE FUNCTION add_SalesOrder_deteles(PrdID text DEFAULT NULL, Unit text DEFAULT NULL, Stor text DEFAULT NULL,
+    Qty11 text DEFAULT NULL, Qty22 text DEFAULT NULL, Qty33 text DEFAULT NULL, Price1 text DEFAULT NULL,
+    StockBook text DEFAULT NULL, Rak text DEFAULT NULL, AccDate date DEFAULT NULL, PruchNo integer DEFAULT NULL,
+    PruchID integer DEFAULT NULL, Doc text DEFAULT NULL, Remarks text DEFAULT NULL, Loacalization text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO SalesOrderDetail_tb (PrdID, Unit, Stor, Qty1, Qty2, Qty3, Price, StockBook, Rak, AccDate, VoucherNo, ID, Doc,
+        Remarks, Loacalization)
+    VALUES ($1, $2, $3, coalesce(sales_num($4), 0), coalesce(sales_num($5), 0), coalesce(sales_num($6), 0),
+        coalesce(sales_num($7), 0), $8, $9, $10, $11, $12, $13, $14, coalesce($15, '1'))
+$$;
+
+-- The documents of a book, as the forms read them: 0 number, 1 date, 2 remarks, 3 project, 4 Doc,
+-- 5 book, 6 id, 7 book name, 8 customer account, 9 its name, 10 discount, 11 delivery number,
+-- 12 store, 13 origin, 14-15 seller and name, 16 checked, 17 origin's name, 18 place in the book
+-- (1-based); the quotation also 19-23 its tax switches and 24 the date its goods are reserved until.
+-- The book dialogs read column 0 only.
+DROP FUNCTION get_last_Qutation_no(integer);
+CREATE FUNCTION get_last_Qutation_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint,
+    "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean, "datePeriod" date)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.Stor, coalesce(h.Loacalization, '1'), h.SalerID, r.AccName,
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName = 'Qutation' LIMIT 1), false),
+        o.Origin, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+        coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
+        coalesce(h.chkTax5, false), coalesce(h.datePeriod, h.VoucherDate)
+    FROM Qutation_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN AccountTree_tb r ON r.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+DROP FUNCTION get_last_SalesOrder_no(integer);
+CREATE FUNCTION get_last_SalesOrder_no(DelyBookNo integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
+        coalesce(h.Descount, 0)::text, h.DelyNamber, h.Stor, coalesce(h.Loacalization, '1'), h.SalerID, r.AccName,
+        coalesce((SELECT c.IsChecked FROM VocherChecked_tb c WHERE c.voucherID = h.ID::text AND c.VocherName = 'SalesOrder' LIMIT 1), false),
+        o.Origin, row_number() OVER (ORDER BY h.VoucherNo, h.ID)
+    FROM SalesOrder_tb h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    LEFT JOIN AccountTree_tb r ON r.AccID = h.SalerID
+    LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
+    WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
+    ORDER BY h.VoucherNo, h.ID
+$$;
+
+-- The lines of document Doc (the form sends its id) in the grid's columns: 0 row, 1 item, 2 its name,
+-- 3 unit, 4-6 quantities, 7 price, 8 value, then for the quotation 9 tax factor, 10 tax, 11 value
+-- with tax, 12 shelf, 13 remarks, and for the order 9 shelf, 10 remarks, 11 details, 12 invoiced.
+CREATE FUNCTION get_last_Qotation_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "معامل الضريبة" text, "الضريبة" text, "القيمة مع الضريبة" text,
+    "الرف" text, "ملاحظات" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.TaxFaxtor, l.TaxAmount::text, l.NetWTax::text, l.Rak, l.Remarks
+    FROM Qutation_tb h
+    JOIN QutationDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+CREATE FUNCTION get_last_SalesOrder_deteles(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, l.Deteles, coalesce(l.Invoiced, false)
+    FROM SalesOrder_tb h
+    JOIN SalesOrderDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+
+-- The lines dropped before they are written again; the recycle bin.
+CREATE FUNCTION delete_Qotation_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM QutationDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_Qotaion_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Qutation_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_Qotaion_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE QutationDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION delete_SalesOrder_for_update(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM SalesOrderDetail_tb WHERE Doc = $1 $$;
+CREATE FUNCTION sent_salesOrder_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE SalesOrder_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+CREATE FUNCTION sent_salesOrder_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE SalesOrderDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
+
+-- The reserved items of quotation Doc (0 their name) asked for in more than the stock holds;
+-- the reservation released; the quotation taken into a sales order.
+CREATE FUNCTION chk_qty_to_Rev(Doc text DEFAULT NULL) RETURNS TABLE("ProductName" text)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(p.ProductName, l.PrdID) FROM QutationDetail_tb l LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE l.Doc = $1 AND coalesce(l.RevGood, false)
+    GROUP BY l.PrdID, p.ProductName
+    HAVING sum(l.Qty1) > (SELECT coalesce(sum(e.QtyIn1 - e.QtyOut1), 0) FROM AccEntrace e
+                          WHERE e.PrdID = l.PrdID AND coalesce(e.InRecycle, 'no') <> 'yes')
+$$;
+CREATE FUNCTION UnRevGoodQutation(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE QutationDetail_tb SET RevGood = false WHERE Doc = $1 $$;
+CREATE FUNCTION setQutationIsExecuted(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE Qutation_tb SET IsExecuted = true WHERE Doc = $1 $$;
+
+-- Each book's settings, in the columns read_option reads (those of get_dely_option; the quotation
+-- then 13 tax factor, 14 tax, 15 value with tax).
+CREATE FUNCTION get_Qutation_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
+    RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text,
+    chkTaxFact boolean, chkTax boolean, chkNetWtax boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
+        o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName, o.chkTaxFact, o.chkTax, o.chkNetWtax
+    FROM QutationOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
+    WHERE o.DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_Qutation_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    RefPrice text DEFAULT NULL, PrdID text DEFAULT NULL, chkGetPrj boolean DEFAULT NULL, chkGetStror boolean DEFAULT NULL,
+    chkGetSNo boolean DEFAULT NULL, ReportName text DEFAULT NULL, chkTaxFact boolean DEFAULT NULL,
+    chkNetWtax boolean DEFAULT NULL, chkTax boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM QutationOption_tb WHERE DelyBookNo = $1;
+    INSERT INTO QutationOption_tb (DelyBookNo, Document, chkRak, chkRemarks, DefultPrice, chkQty, chkQty3, RefPrice, PrdID,
+        chkGetPrj, chkGetStror, chkGetSNo, ReportName, chkTaxFact, chkTax, chkNetWtax)
+    VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13, $14, $16, $15)
+$$;
+CREATE FUNCTION get_SalesOrder_option(DelyBookNo text DEFAULT NULL)
+RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, DefultPrice text, chkQty boolean, chkQty3 boolean,
+    RefPrice text, PrdID text, PrdName text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text)
+LANGUAGE sql STABLE AS $$
+    SELECT o.Document, o.chkRak, o.chkRemarks, o.DefultPrice, o.chkQty, o.chkQty3, o.RefPrice, o.PrdID, p.ProductName,
+        o.chkGetPrj, o.chkGetStror, o.chkGetSNo, o.ReportName
+    FROM SalesOrderOption_tb o LEFT JOIN Product_tb p ON p.ProductCode = o.PrdID
+    WHERE o.DelyBookNo = $1
+$$;
+CREATE FUNCTION updat_SalesOrder_option(DelyBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
+    chkRemarks boolean DEFAULT NULL, DefultPrice text DEFAULT NULL, chkQty3 boolean DEFAULT NULL, chkQty boolean DEFAULT NULL,
+    RefPrice text DEFAULT NULL, PrdID text DEFAULT NULL, chkGetPrj boolean DEFAULT NULL, chkGetStror boolean DEFAULT NULL,
+    chkGetSNo boolean DEFAULT NULL, ReportName text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SalesOrderOption_tb WHERE DelyBookNo = $1;
+    INSERT INTO SalesOrderOption_tb (DelyBookNo, Document, chkRak, chkRemarks, DefultPrice, chkQty, chkQty3, RefPrice, PrdID,
+        chkGetPrj, chkGetStror, chkGetSNo, ReportName)
+    VALUES ($1, $2, $3, $4, $5, $7, $6, $8, $9, $10, $11, $12, $13)
+$$;
+
+-- ===== A quotation taken into a sales order or a sales invoice, a sales order into a delivery note =====
+-- The quotations (IsQoutation) or the sales orders to pick from: 0 book, 1 date, 2 Doc, 3 account,
+-- 4 its name, 5 id; narrowed by book, number, account and (chkDate) period; only those not carried
+-- out yet (a quotation marked executed, an order some delivery note was made from) unless Isexecuted.
+CREATE FUNCTION Search_Qutation_ToSalesOrder(DelyBookNo integer DEFAULT NULL, AccID text DEFAULT NULL, date1 date DEFAULT NULL,
+    date2 date DEFAULT NULL, chkDate boolean DEFAULT NULL, DelyNo integer DEFAULT NULL, IsQoutation boolean DEFAULT NULL,
+    Isexecuted boolean DEFAULT NULL)
+RETURNS TABLE("الدفتر" integer, "التاريخ" date, "المستند" text, "الحساب" text, "اسم الحساب" text, "المعرف" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT h.BookNo, h.VoucherDate, h.Doc, h.AccID, a.AccName, h.ID
+    FROM (SELECT q.BookNo, q.VoucherNo, q.VoucherDate, q.Doc, q.AccID, q.ID, q.InRecycle, coalesce(q.IsExecuted, false) AS done,
+              true AS isq FROM Qutation_tb q
+          UNION ALL
+          SELECT o.BookNo, o.VoucherNo, o.VoucherDate, o.Doc, o.AccID, o.ID, o.InRecycle,
+              EXISTS (SELECT 1 FROM Dely_tb d WHERE d.SalesOrderID = o.ID AND coalesce(d.InRecycle, 'no') <> 'yes'), false
+          FROM SalesOrder_tb o) h
+    LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
+    WHERE h.isq = coalesce($7, true) AND coalesce(h.InRecycle, 'no') <> 'yes'
+      AND ($1 IS NULL OR h.BookNo = $1) AND ($2 IS NULL OR h.AccID = $2) AND ($6 IS NULL OR h.VoucherNo = $6)
+      AND (NOT coalesce($5, false) OR h.VoucherDate BETWEEN $3 AND $4)
+      AND (coalesce($8, false) OR NOT h.done)
+    ORDER BY h.VoucherDate, h.ID
+$$;
+-- The header of quotation / sales order DelyID in the columns of get_last_Qutation_no.
+CREATE FUNCTION search_Qutation_no_byID(DelyID integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint,
+    "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean, "datePeriod" date)
+LANGUAGE sql STABLE AS $$
+    SELECT l.* FROM Qutation_tb h, get_last_Qutation_no(h.BookNo) l WHERE h.ID = $1 AND l."DelyID" = h.ID
+$$;
+CREATE FUNCTION Search_SalesOrder_no_byID(DelyID integer DEFAULT NULL)
+RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer,
+    "DelyID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "DelyNamber" text, "Stor" text,
+    "Loacalization" text, "SalerID" text, "SalerName" text, "Checked" boolean, "Origin" text, "Position" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT l.* FROM SalesOrder_tb h, get_last_SalesOrder_no(h.BookNo) l WHERE h.ID = $1 AND l."DelyID" = h.ID
+$$;
+-- The quotation's lines (the form sends its id) as a sales order's lines, and the sales order's lines
+-- (the delivery note sends the order's id) as a delivery note's (both in get_last_dely_deteles' columns).
+CREATE FUNCTION Qotation_deteles_import(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, NULL::text, false
+    FROM Qutation_tb h
+    JOIN QutationDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+CREATE FUNCTION Search_Qotation_deteles_byID(Doc text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الرف" text, "ملاحظات" text, "التفاصيل" text, "مفوتر" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID, p.ProductName, l.Unit, l.Qty1::text,
+        nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text, (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text,
+        l.Rak, l.Remarks, NULL::text, false
+    FROM SalesOrder_tb h
+    JOIN SalesOrderDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+
+-- ===== Numbering of the delivery notes, quotations and sales orders (their lines in tables of their own) =====
+-- Renumbering a book from startBookNo on (in the documents' order), or moving its documents from number
+-- startBookNo up by one (a document inserted there): each header's number and Doc, and its lines' with it.
+CREATE FUNCTION renumber_line_documents(hdr text, lines text, book integer, startBookNo integer, shift boolean) RETURNS void
+LANGUAGE plpgsql AS $$
+DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+BEGIN
+    FOR r IN EXECUTE format('SELECT Doc, VoucherNo FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes'''
+                            ' AND (NOT $2 OR VoucherNo >= $3) ORDER BY VoucherNo %2$s, ID %2$s', lower(hdr),
+                            CASE WHEN shift THEN 'DESC' ELSE '' END) USING book, shift, startBookNo LOOP
+        n := CASE WHEN shift THEN r.VoucherNo + 1 ELSE n + 1 END;
+        nd := regexp_replace(r.Doc, '/[^/]*$', '/' || n);
+        EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(lines)) USING n, nd, r.Doc;
+        EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(hdr)) USING n, nd, r.Doc;
+    END LOOP;
+END $$;
+CREATE FUNCTION sort_dell_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('Dely_tb', 'DelyDetail_tb', $1, $2, false) $$;
+CREATE FUNCTION Insert_Dely_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('Dely_tb', 'DelyDetail_tb', $1, $2, true) $$;
+CREATE FUNCTION chck_Qutation_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Qutation_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+CREATE FUNCTION sort_Qotation_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('Qutation_tb', 'QutationDetail_tb', $1, $2, false) $$;
+CREATE FUNCTION chck_SalesOrder_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM SalesOrder_tb
+        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
+    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
+$$;
+CREATE FUNCTION sort_SalesOrder_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_line_documents('SalesOrder_tb', 'SalesOrderDetail_tb', $1, $2, false) $$;
+
+-- A delivery note marked checked or not (the browse list and the finder read VocherChecked_tb, 'Dely').
+CREATE FUNCTION dely_out_checked(Doc text DEFAULT NULL, Checked boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM VocherChecked_tb c USING Dely_tb h WHERE h.Doc = $1 AND c.voucherID = h.ID::text AND c.VocherName = 'Dely';
+    INSERT INTO VocherChecked_tb (voucherID, VocherName, IsChecked) SELECT ID::text, 'Dely', coalesce($2, false) FROM Dely_tb WHERE Doc = $1;
 $$;
