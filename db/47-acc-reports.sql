@@ -224,7 +224,10 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 CREATE FUNCTION Update_Acc_tree_selected(Selcted boolean DEFAULT NULL, AccID text DEFAULT NULL, List text DEFAULT NULL)
-RETURNS void LANGUAGE sql AS $$ UPDATE AccountTree_tb SET Selcted = $1 WHERE AccID = $2 $$;
+RETURNS void LANGUAGE sql AS $$
+    UPDATE AccountTree_tb a SET Selcted = CASE WHEN $3 = 'AccTable' THEN a.Selcted ELSE $1 END,
+        AccEntCheck = CASE WHEN $3 = 'AccTable' THEN $1 ELSE a.AccEntCheck END WHERE a.AccID = $2
+$$;
 
 -- The cost centres with their tick: 0 ticked, 1 code, 2 name.
 CREATE FUNCTION Cost_list_selected() RETURNS TABLE("تحديد" boolean, "الرمز" text, "مركز الكلفة" text)

@@ -211,7 +211,8 @@ $$;
 -- ===== Sales invoice: the book's settings =====
 -- Columns in updat_sales_setting's order without the book, the rounding unit (5) before the
 -- delivery-number switch (6): other forms read 3, 11, 12, 16, 18 and 19 as the journal lines'
--- descriptions and 5 as the rounding unit.
+-- descriptions and 5 as the rounding unit, and 44 and 45 as the book's first number and name
+-- (frmDelyInInvoiced), so the two side-tax switches come last (59, 60).
 CREATE FUNCTION get_sales_setting(SalesBookNo text DEFAULT NULL)
 RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, Detels text, DefultPrice text, sales_auto_discount text,
     chkDely boolean, chkQty boolean, chkQty3 boolean, chkDate boolean, CastPrj boolean, Detels1 text, Detels2 text,
@@ -219,18 +220,19 @@ RETURNS TABLE(Document text, chkRak boolean, chkRemarks boolean, Detels text, De
     SelectRdb text, CommType boolean, CommAmount text, Detels6 text, chkStor boolean, PayMethode boolean,
     ChkExpiryDate boolean, Footer text, chkIssuInv boolean, BrunchDB text, BrunchBook text, BrunchSup text,
     CenterBook text, BrunchCast text, AvgCost boolean, SaveStor boolean, SerialNo boolean, VeiwPayMoth boolean,
-    Detels7 text, chkEnglish boolean, CostID text, Prj text, OtherCrn boolean, TaxAccIDSide text, ChkAddTaxSide boolean,
-    chkTaxTypeSide boolean, chkPrdTypeSide boolean, chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean,
+    Detels7 text, chkEnglish boolean, CostID text, Prj text, OtherCrn boolean, TaxAccIDSide text, StartNo text,
+    BookName text, chkPrdTypeSide boolean, chkLocSide boolean, chkTaxNoSide boolean, chkCrnSide boolean,
     TaxPrcentSide numeric, ReportName1 text, chkPrintAddiRpt boolean, AddiRptPrinter text, chkSalesMan boolean,
-    ChkSaveCast boolean, chkCopon boolean, chkPartNum boolean, chkComQty boolean)
+    ChkSaveCast boolean, chkCopon boolean, chkPartNum boolean, chkComQty boolean, ChkAddTaxSide boolean, chkTaxTypeSide boolean)
 LANGUAGE sql STABLE AS $$
     SELECT Document, chkRak, chkRemarks, Detels, DefultPrice, sales_auto_discount, chkDely, chkQty, chkQty3, chkDate,
         CastPrj, Detels1, Detels2, chkTaxFact, chkTax, chkNetWtax, Detels3, ReportName, Detels4, Detels5, SelectRdb,
         CommType, CommAmount, Detels6, chkStor, PayMethode, ChkExpiryDate, Footer, chkIssuInv, BrunchDB, BrunchBook,
         BrunchSup, CenterBook, BrunchCast, AvgCost, SaveStor, SerialNo, VeiwPayMoth, Detels7, chkEnglish, CostID, Prj,
-        OtherCrn, TaxAccIDSide, ChkAddTaxSide, chkTaxTypeSide, chkPrdTypeSide, chkLocSide, chkTaxNoSide, chkCrnSide,
-        TaxPrcentSide, ReportName1, chkPrintAddiRpt, AddiRptPrinter, chkSalesMan, ChkSaveCast, chkCopon, chkPartNum, chkComQty
-    FROM SalesSetting_tb WHERE SalesBookNo = $1
+        OtherCrn, TaxAccIDSide, b.StartNo, b.BookName, chkPrdTypeSide, chkLocSide, chkTaxNoSide, chkCrnSide,
+        TaxPrcentSide, ReportName1, chkPrintAddiRpt, AddiRptPrinter, chkSalesMan, ChkSaveCast, chkCopon, chkPartNum, chkComQty,
+        ChkAddTaxSide, chkTaxTypeSide
+    FROM SalesSetting_tb LEFT JOIN Book_tb b ON b.Voucher = 'sales' AND b.BookNo::text = SalesBookNo WHERE SalesBookNo = $1
 $$;
 CREATE FUNCTION updat_sales_setting(SalesBookNo text DEFAULT NULL, Document text DEFAULT NULL, chkRak boolean DEFAULT NULL,
     chkRemarks boolean DEFAULT NULL, Detels text DEFAULT NULL, DefultPrice text DEFAULT NULL, chkDely boolean DEFAULT NULL,

@@ -827,11 +827,13 @@ LANGUAGE sql STABLE AS $$
     SELECT ProductCode, CASE WHEN $2 = 'en' THEN coalesce(EnName, ProductName) ELSE ProductName END FROM Product_tb
     WHERE POSGrpID = $1 ORDER BY ProductCode
 $$;
--- The accounts a point of sale's perpetual stock entries use (0 cost of goods, 1 stock, 2 details).
-CREATE FUNCTION getContnueJardSetPos(PosID integer DEFAULT NULL) RETURNS TABLE("CostAccID" text, "StockAccID" text, "Detales" text)
+-- The accounts a point of sale's perpetual stock entries use (frmPosCard's slots 10 and 11): row 0 the
+-- cost of goods, row 1 the stock; 0 account, 1 details, 2 the card's costing method.
+CREATE FUNCTION getContnueJardSetPos(PosID integer DEFAULT NULL) RETURNS TABLE("AccID" text, "Detales" text, "selectCost" text)
 LANGUAGE sql STABLE AS $$
-    SELECT (SELECT AccID FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 4), (SELECT AccID FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 5),
-           (SELECT Detales FROM PosAcc_tb WHERE PosID = $1 AND RowsID = 4)
+    SELECT a.AccID, a.Detales, c.selectCost FROM (VALUES (10), (11)) r(RowsID)
+    LEFT JOIN PosAcc_tb a ON a.PosID = $1 AND a.RowsID = r.RowsID LEFT JOIN PosCard_tb c ON c.PosID = $1
+    ORDER BY r.RowsID
 $$;
 
 -- ===== The MKR point of sale (MKRPOSCls): its users and the invoices it sells, browsed by their

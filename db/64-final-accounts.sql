@@ -449,7 +449,7 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM finals_open_ent($1) $$;
 -- 2 credit, 3 account, 4 name, 5 details, 6 document, 7-8 cost centre, 9 project, 10-19 item columns
 -- (empty), 20-23 currency.
 CREATE TYPE OpenEntGrid_t AS ("م" text, "مدين" text, "دائن" text, "رقم الحساب" text, "اسم الحساب" text, "البيان" text,
-    "المستند" text, "رمز مركز الكلفة" text, "اسم مركز الكلفة" text, "المشروع" text, "رمز المادة" text, "اسم المادة" text,
+    "المستند" text, "ر/مـ/ الكلفة" text, "مركز الكلفة" text, "المشروع" text, "رمز المادة" text, "اسم المادة" text,
     "الوحدة" text, "الكمية" text, "الكمية 2" text, "الكمية 3" text, "السعر" text, "الاجمالي" text, "الرف" text,
     "المستودع" text, "العملة" text, "سعر التعادل" text, "مدين بالعملة" text, "دائن بالعملة" text);
 

@@ -717,3 +717,101 @@ LANGUAGE sql AS $$
     DELETE FROM SupVocherDely_tb;
     DELETE FROM SupVocher_tb;
 $$;
+
+-- ===== The sales return's book (frmSalesReturn), the sales invoice's import of a quotation, an item's
+-- part number on a line =====
+
+-- The returns whose number is not the book's next in sequence: 0 number, 1 the number it should have
+-- (no row when the book runs on unbroken).
+CREATE FUNCTION chck_Sreturn_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT VoucherNo, n FROM (
+        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+        FROM Sreturn_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+    WHERE VoucherNo <> n
+$$;
+-- Renumbers the book in the returns' order, their lines and Docs with them; the form sends the first
+-- number less one (a book starting at 1 sends 0).
+CREATE FUNCTION sort_Sreturn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ SELECT renumber_documents('Sreturn_tb', 'SreturnNo', $1, coalesce($2, 0) + 1) $$;
+
+-- The quotation's lines (the form sends its id) in the sales invoice's grid columns (get_last_sales_deteles):
+-- the form puts the quotation's project into column 15 itself.
+CREATE FUNCTION Qotation_deteles_import_salesVoucher(Doc text DEFAULT NULL, lang text DEFAULT NULL)
+RETURNS TABLE("م" text, "رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية 1" text, "الكمية 2" text,
+    "الكمية 3" text, "السعر" text, "القيمة" text, "الخصم" text, "معامل الضريبة" text, "الضريبة" text,
+    "الصافي" text, "رقم سند التسليم" text, "تاريخ التسليم" text, "المشروع" text, "الرف" text, "ملاحظات" text,
+    "المستودع" text, "تاريخ الانتهاء" text, "الرقم التسلسلي" text, "السعر بالعملة" text, "القيمة بالعملة" text,
+    "رقم القطعة" text)
+LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY l.LineID))::text, l.PrdID,
+        CASE WHEN $2 = 'en' THEN coalesce(nullif(p.EnName, ''), p.ProductName) ELSE p.ProductName END,
+        l.Unit, l.Qty1::text, nullif(l.Qty2, 0)::text, nullif(l.Qty3, 0)::text, l.Price::text,
+        (coalesce(l.Qty1, 0) * coalesce(l.Price, 0))::text, l.RowDescount::text, l.TaxFaxtor, l.TaxAmount::text,
+        l.NetWTax::text, NULL, NULL, h.Project, l.Rak, l.Remarks, l.Stor, NULL, NULL, NULL, NULL, p.PartNamber
+    FROM Qutation_tb h
+    JOIN QutationDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE h.ID::text = $1
+    ORDER BY l.LineID
+$$;
+
+-- The item's part number (column 0), for a voucher line's part-number column.
+CREATE FUNCTION getPartNumInVocher(ProductCode text DEFAULT NULL) RETURNS TABLE("PartNamber" text)
+LANGUAGE sql STABLE AS $$ SELECT PartNamber FROM Product_tb WHERE ProductCode = $1 $$;
+
+-- ===== The columns a grid prints (PrintDGV.DirectPrint) =====
+-- Per form and language, each column (by header) and whether it prints; the grid's visible columns are
+-- put in the work table first (AddTableColPrintCheckedTemp), then the stored list follows them
+-- (updatTableColPrintCheckedDiff: new columns print, columns gone are dropped).
+CREATE TABLE TableColPrintChecked_tb (
+    FrmName text, Lang text, ColName text, ID integer, ColChecked boolean DEFAULT true, PRIMARY KEY (FrmName, Lang, ColName)
+);
+CREATE TABLE TableColPrintCheckedTemp_tb (FrmName text, ColName text, Lang text, ID integer);
+
+CREATE FUNCTION DeleteTableColPrintCheckedTemp() RETURNS void
+LANGUAGE sql AS $$ DELETE FROM TableColPrintCheckedTemp_tb $$;
+CREATE FUNCTION AddTableColPrintCheckedTemp(FrmName text DEFAULT NULL, ColName text DEFAULT NULL, Lang text DEFAULT NULL,
+    ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ INSERT INTO TableColPrintCheckedTemp_tb VALUES ($1, $2, coalesce($3, ''), $4) $$;
+-- The stored columns of the form after following the work table: 0 header, 1 printed.
+CREATE FUNCTION updatTableColPrintCheckedDiff(FrmName text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("ColName" text, "ColChecked" boolean)
+LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM TableColPrintChecked_tb c WHERE c.FrmName = $1 AND c.Lang = coalesce($2, '')
+        AND NOT EXISTS (SELECT 1 FROM TableColPrintCheckedTemp_tb t WHERE t.FrmName = c.FrmName AND t.Lang = c.Lang AND t.ColName = c.ColName);
+    INSERT INTO TableColPrintChecked_tb (FrmName, Lang, ColName, ID)
+    SELECT DISTINCT ON (t.ColName) t.FrmName, t.Lang, t.ColName, t.ID FROM TableColPrintCheckedTemp_tb t
+    WHERE t.FrmName = $1 AND t.Lang = coalesce($2, '') ORDER BY t.ColName, t.ID
+    ON CONFLICT ON CONSTRAINT tablecolprintchecked_tb_pkey DO UPDATE SET ID = EXCLUDED.ID;
+    RETURN QUERY SELECT c.ColName, c.ColChecked FROM TableColPrintChecked_tb c
+        WHERE c.FrmName = $1 AND c.Lang = coalesce($2, '') ORDER BY c.ID;
+END $$;
+-- The form's columns in grid order: 0 header, 1 printed.
+CREATE FUNCTION GetTableColPrintChecked(FrmName text DEFAULT NULL, Lang text DEFAULT NULL)
+RETURNS TABLE("ColName" text, "ColChecked" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ColName, c.ColChecked FROM TableColPrintChecked_tb c WHERE c.FrmName = $1 AND c.Lang = coalesce($2, '') ORDER BY c.ID
+$$;
+
+-- ===== A document's lines as they stood when it was read back for saving again =====
+-- (Gen.getCurrentJournalVocherOP and its cash-journal / opening-cheque siblings): a copy of its journal
+-- lines, by Doc, cash journal or opening-cheque batch; each read replaces the copy before.
+CREATE TABLE DocTemp_tb (Doc text, chachID integer, OpenChicID integer, Line jsonb, TempDate timestamp DEFAULT localtimestamp);
+
+CREATE FUNCTION IsertDocTemp(Doc text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM DocTemp_tb WHERE DocTemp_tb.Doc = $1;
+    INSERT INTO DocTemp_tb (Doc, Line) SELECT $1, to_jsonb(e) FROM AccEntrace e WHERE e.Doc = $1;
+$$;
+CREATE FUNCTION IsertDocTempCash(cash_ID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM DocTemp_tb WHERE chachID = $1;
+    INSERT INTO DocTemp_tb (chachID, Line) SELECT $1, to_jsonb(e) FROM AccEntrace e WHERE e.chachID = $1;
+$$;
+CREATE FUNCTION IsertDocTempOpenChic(OpenChicID integer DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM DocTemp_tb WHERE DocTemp_tb.OpenChicID = $1;
+    INSERT INTO DocTemp_tb (OpenChicID, Line) SELECT $1, to_jsonb(e) FROM AccEntrace e WHERE e.OpenChicID = $1;
+$$;

@@ -47,7 +47,7 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type, Closing) VALUES ('at1', 'صندوق', 'حساب تفصيلي', 1), " +
-                "('at2', 'بنك', 'حساب تفصيلي', 1) ON CONFLICT (AccID) DO UPDATE SET AccName = EXCLUDED.AccName");
+                "('at2', 'بنك', 'حساب تفصيلي', 1) ON CONFLICT (AccID) DO UPDATE SET AccName = EXCLUDED.AccName, AccEntCheck = false");
             Sql("DELETE FROM AccEntrace WHERE Doc = 'at-doc'");
             Sql("INSERT INTO AccEntrace (AccID, Debit, Credit, Doc, AccDate) VALUES ('at1', 250, 0, 'at-doc', current_date)");
             frmMain.get_main.IsCenterMode = true;   // this copy is the centre, not a synchronised branch
@@ -69,6 +69,10 @@ namespace ALTENIX.Tests
             Click(list, "btnSave");
             Assert.Equal("بنك الاستثمار", Sql("SELECT AccName FROM AccountTree_tb WHERE AccID = 'at2'"));
             Assert.Equal("صندوق", Sql("SELECT AccName FROM AccountTree_tb WHERE AccID = 'at1'"));
+
+            // Both ticked: the ticks are kept where the table reads them back (its column 21).
+            Click(list, "btnChekAll");
+            Assert.Equal(true, Sql("SELECT bool_and(AccEntCheck) FROM AccountTree_tb WHERE AccID IN ('at1', 'at2')"));
             list.Close();
         }
     }

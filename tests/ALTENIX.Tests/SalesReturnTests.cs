@@ -106,6 +106,16 @@ namespace ALTENIX.Tests
             Click(ret, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM Sreturn_tb WHERE Doc = '{doc}'"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
+
+            // With the recycle bin emptied (this return for good, other tests' deleted lines held aside), renumbering
+            // closes the gap it left: the book runs 1, 2, ... again, each return's lines with it.
+            Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'; DELETE FROM Sreturn_tb WHERE Doc = '{doc}'; UPDATE AccEntrace SET InRecycle = 'held' WHERE InRecycle = 'yes'");
+            foreach (var page in new[] { "tabPage3", "tabPage5" })   // the book's page of the settings
+                ((TabControl)Get<TabPage>(ret, page).Parent).SelectedTab = Get<TabPage>(ret, page);
+            try { Click(ret, "btnSort"); }
+            finally { Sql("UPDATE AccEntrace SET InRecycle = 'yes' WHERE InRecycle = 'held'"); }
+            Assert.Equal(true, Sql("SELECT min(VoucherNo) = 1 AND max(VoucherNo) = count(*) FROM Sreturn_tb WHERE BookNo = 5 AND InRecycle = 'no'"));
+            Assert.Equal(0L, Sql("SELECT count(*) FROM Sreturn_tb h JOIN AccEntrace e ON e.Doc = h.Doc WHERE h.BookNo = 5 AND e.SreturnNo <> h.VoucherNo"));
             ret.Close();
         }
     }

@@ -2606,8 +2606,8 @@ namespace ALTENIX.PL.Stock
                 txtSalesmanID.Text = r[41].ToString();
                 chkOtherCrn.Checked = Convert.ToBoolean(r[42].ToString());
                 txtTaxID.Text = r[43].ToString();
-                chkAddTax.Checked = Convert.ToBoolean(r[44].ToString());
-                chkTaxType.Checked = Convert.ToBoolean(r[45].ToString());
+                chkAddTax.Checked = Convert.ToBoolean(r[59].ToString());
+                chkTaxType.Checked = Convert.ToBoolean(r[60].ToString());
                 chkPrdType.Checked = Convert.ToBoolean(r[46].ToString());
                 chkLoc.Checked = Convert.ToBoolean(r[47].ToString());
                 chkTaxNo.Checked = Convert.ToBoolean(r[48].ToString());
