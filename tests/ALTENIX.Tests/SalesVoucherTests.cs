@@ -100,5 +100,41 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
             inv.Close();
         }
+
+        [Fact]
+        public void AnInvoiceTakesTheCustomerAndLinesOfAQuotation()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sv1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('svp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Qutation_tb(ID, VoucherNo, BookNo, Doc, AccID, VoucherDate, Project) VALUES (9002, 1, 6, 'qt9002', 'sv1', current_date, 'مشروع الاختبار') ON CONFLICT DO NOTHING");
+            Sql("UPDATE Qutation_tb SET IsExecuted = false WHERE ID = 9002; DELETE FROM QutationDetail_tb WHERE Doc = 'qt9002'; " +
+                "INSERT INTO QutationDetail_tb(ID, Doc, PrdID, Unit, Qty1, Price) VALUES (9002, 'qt9002', 'svp1', 'قطعة', 4, 6)");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();
+            // The quotation picker is answered with quotation 9002.
+            var pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (var b in Application.OpenForms.OfType<frmSearchQutaionSalesOrder>().Where(f => f.Modal && f.IsHandleCreated).ToList())
+                    b.BeginInvoke((MethodInvoker)delegate
+                    {
+                        b.dataGridView1.CurrentCell = b.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells[5].Value?.ToString() == "9002").Cells[0];
+                        b.btnOK.PerformClick();
+                    });
+            };
+            pick.Start();
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            try
+            {
+                Click(inv, "btnFromQutation");
+                Assert.Equal("sv1", inv.txtAccID.Text);
+                var line = Get<DataGridView>(inv, "DGV_voucher").Rows[0];
+                Assert.Equal("svp1 4 6.00 مشروع الاختبار", string.Join(" ", new[] { 1, 4, 7, 15 }.Select(i => line.Cells[i].FormattedValue)));
+            }
+            finally { pick.Stop(); inv.Close(); }
+        }
     }
 }
