@@ -161,11 +161,12 @@ BEGIN
     END LOOP;
 END $$;
 
--- Renumbering a book (the sort_X_no procedures): from startBookNo on, in the documents' order, each
+-- Renumbering a book (the sort_X_no procedures): the forms send the first number less one, so the
+-- documents are numbered from startBookNo + 1 on, in their order; each
 -- document's number, the number in its Doc and the number column (numcol) of its AccEntrace lines.
 CREATE FUNCTION renumber_documents(hdr text, numcol text, book integer, startBookNo integer) RETURNS void
 LANGUAGE plpgsql AS $$
-DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+DECLARE r record; n integer := coalesce(startBookNo, 0); nd text;
 BEGIN
     FOR r IN EXECUTE format('SELECT Doc FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes'''
                             ' ORDER BY VoucherNo, ID', lower(hdr)) USING book LOOP

@@ -907,11 +907,12 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- ===== Numbering of the delivery notes, quotations and sales orders (their lines in tables of their own) =====
--- Renumbering a book from startBookNo on (in the documents' order), or moving its documents from number
+-- Renumbering a book from startBookNo + 1 on (the forms send the first number less one; in the
+-- documents' order), or moving its documents from number
 -- startBookNo up by one (a document inserted there): each header's number and Doc, and its lines' with it.
 CREATE FUNCTION renumber_line_documents(hdr text, lines text, book integer, startBookNo integer, shift boolean) RETURNS void
 LANGUAGE plpgsql AS $$
-DECLARE r record; n integer := coalesce(startBookNo, 1) - 1; nd text;
+DECLARE r record; n integer := coalesce(startBookNo, 0); nd text;
 BEGIN
     FOR r IN EXECUTE format('SELECT Doc, VoucherNo FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes'''
                             ' AND (NOT $2 OR VoucherNo >= $3) ORDER BY VoucherNo %2$s, ID %2$s', lower(hdr),

@@ -733,7 +733,7 @@ $$;
 -- Renumbers the book in the returns' order, their lines and Docs with them; the form sends the first
 -- number less one (a book starting at 1 sends 0).
 CREATE FUNCTION sort_Sreturn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Sreturn_tb', 'SreturnNo', $1, coalesce($2, 0) + 1) $$;
+LANGUAGE sql AS $$ SELECT renumber_documents('Sreturn_tb', 'SreturnNo', $1, $2) $$;
 
 -- The quotation's lines (the form sends its id) in the sales invoice's grid columns (get_last_sales_deteles):
 -- the form puts the quotation's project into column 15 itself.
