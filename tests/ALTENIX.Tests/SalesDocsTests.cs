@@ -31,7 +31,8 @@ namespace ALTENIX.Tests
             };
             timer.Start();
         }
-        public void Dispose() { timer.Stop(); }
+        // The main window is hidden again even when a test fails, so later tests' forms don't open inside it.
+        public void Dispose() { timer.Stop(); frmMain.get_main.Hide(); }
 
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }

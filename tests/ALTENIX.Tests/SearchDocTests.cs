@@ -61,6 +61,7 @@ INSERT INTO AccEntrace(Doc, AccID, Debit, Credit, EntNo) VALUES ('قيد97/1', '
             if (frmMain.get_main.EntVoucher != null) { frmMain.get_main.EntVoucher.edit = 0; frmMain.get_main.EntVoucher.Close(); }
             frmMain.get_main.EntVoucher = null;
             frmAllEnt.get_all_ent.Close();
+            frmMain.get_main.Hide();   // later tests' forms don't open inside it
         }
 
         static void Sql(string text)
