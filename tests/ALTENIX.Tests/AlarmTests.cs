@@ -1,10 +1,15 @@
 // The post-dated cheque alarm: a pending cheque is listed once it falls due within the company's alarm
 // days, and putting its alarm off takes it out until then; a collected cheque whose collection is undone (as
-// frmChequeAlarm undoes it) is pending and listed again, and the undoing is recorded. Needs scripts/db-up.sh first.
+// frmChequeAlarm undoes it) is pending and listed again, and the undoing is recorded; at start the alarms
+// panel (frmAlarm) counts a cheque falling due and its link opens the cheque list with it.
+// Needs scripts/db-up.sh first (and an X display).
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALTENIX.PL;
 using ALTENIX.BL;
 using Xunit;
 
@@ -47,6 +52,67 @@ namespace ALTENIX.Tests
                 var cmd = new SqlCommand("SELECT count(*) FROM CanceledChic_tb WHERE Doc = @Doc", c);
                 cmd.Parameters.AddWithValue("@Doc", doc);
                 Assert.Equal(1L, Convert.ToInt64(cmd.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void StartUpPanelCountsADueChequeAndOpensItsList()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            string doc = "CHP-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var main = frmMain.get_main;
+            main.Show();
+            if (frmAlarm.frm != null) frmAlarm.frm.Hide();   // the panel shown at start put away
+            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            {
+                c.Open();
+                new SqlCommand("UPDATE Owner_tb SET ActiveChicqueAlarm = 'True', AlarmDay = '7'", c).ExecuteNonQuery();
+                var cmd = new SqlCommand("INSERT INTO AccEntrace (Doc, AccID, Debit, ChequeNO, ChequeDate, IsChecque, chequeState, InRecycle) " +
+                    "VALUES (@Doc, '1201', 300, '55120', @Due, 'yes', 'معلق', 'no')", c);
+                cmd.Parameters.AddWithValue("@Doc", doc);
+                cmd.Parameters.Add("@Due", SqlDbType.Date).Value = DateTime.Today.AddDays(3);
+                cmd.ExecuteNonQuery();
+            }
+            // Messages closed; a dialog still open after 20 s closed.
+            int ticks = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && (f is frmOK || ticks > 200)) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+            try
+            {
+                // As the main window's Load does.
+                typeof(frmMain).GetMethod("StartAlarm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                frmAlarm alarm = frmAlarm.frm;
+                Assert.True(alarm.Visible);
+                Assert.Same(main, alarm.MdiParent);
+                DataTable due = new Gen().checque_alarm("7");
+                Assert.Contains(due.Rows.Cast<DataRow>(), r => r["المستند"].ToString() == doc);
+                Assert.Equal(due.Rows.Count.ToString(), alarm.lblchecCount.Text);
+
+                // Its link opens the cheque list in the main window and puts the panel away.
+                typeof(frmAlarm).GetMethod("lblchc_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(alarm, new object[] { alarm, EventArgs.Empty });
+                Application.DoEvents();
+                var list = main.MdiChildren.OfType<ALTENIX.PL.Account.AccStatment.frmChequeAlarm>().Single();
+                Assert.False(alarm.Visible);
+                Assert.Contains(list.dataGridView2.Rows.Cast<DataGridViewRow>(), r => r.Cells["المستند"].Value?.ToString() == doc);
+                list.Close();
+            }
+            finally
+            {
+                timer.Stop();
+                using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+                {
+                    c.Open();
+                    new SqlCommand("UPDATE Owner_tb SET ActiveChicqueAlarm = 'False'", c).ExecuteNonQuery();
+                    var cmd = new SqlCommand("DELETE FROM AccEntrace WHERE Doc = @Doc", c);
+                    cmd.Parameters.AddWithValue("@Doc", doc);
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
     }

@@ -1,6 +1,9 @@
 // Attachments of a voucher: a file added through the add-attachment dialog is kept in the sharing
-// folder and listed again by the voucher's attachment list. Needs scripts/db-up.sh and an X display.
+// folder and listed again by the voucher's attachment list; the group print of attachments
+// (frmPrintAttachGroup, from its menu item) collecting the attachments of the vouchers of a range.
+// Needs scripts/db-up.sh and an X display.
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -61,5 +64,77 @@ namespace ALTENIX.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void GroupPrintCollectsTheAttachmentsOfTheVouchersInTheRange()
+        {
+            Settings.Default.User = "admin";
+            string folder = Path.Combine(Path.GetTempPath(), "altenix-share-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string old = Settings.Default.SharingFolder;
+            int book = new Random().Next(100000, 999999);
+            string doc = "GRP-" + book;
+            // Journal vouchers 1-3 of a book: 1 without attachments, 2 with two, 3 (past the range) with one.
+            Sql($"INSERT INTO Ent_tb(Doc, BookNo, VoucherNo) VALUES ('{doc}-1', {book}, 1), ('{doc}-2', {book}, 2), ('{doc}-3', {book}, 3)");
+            Sql($"INSERT INTO Attach_tb(Doc, AttachName, ID) SELECT d, f, (SELECT coalesce(max(ID), 0) FROM Attach_tb) + n FROM " +
+                $"(VALUES ('{doc}-2', '{doc}-2.jpg', 1), ('{doc}-2', '{doc}-2b.jpg', 2), ('{doc}-3', '{doc}-3.jpg', 3)) v(d, f, n)");
+            foreach (string f in new[] { "-2", "-2b", "-3" }) File.WriteAllText(Path.Combine(folder, doc + f + ".jpg"), "");
+            // The range dialog given the book and vouchers 1-2, the printer chosen, messages closed; a dialog still
+            // open after 20 s closed.
+            int ticks = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmSelectRangeToPrintGroup r && r.txtBookNo.Text == "")
+                    {
+                        r.txtBookNo.Text = book.ToString(); r.txtFrom.Text = "1"; r.txtTo.Text = "2";
+                        Get<Button>(r, "btnOk").PerformClick();
+                    }
+                    else if (f.Modal && f is frmSelectPrenter p) Get<Button>(p, "btnOK").PerformClick();
+                    else if (f.Modal && (f is frmOK || ticks > 200)) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            try
+            {
+                Settings.Default.SharingFolder = folder;
+                Sql("UPDATE FastReportRpt_tb SET IsUseFastReport = true");   // printed on this thread
+                timer.Start();
+                var main = frmMain.get_main;
+                main.Show();
+                main.طباعةجماعيةللمرفقاتToolStripMenuItem.PerformClick();
+                var print = main.MdiChildren.OfType<frmPrintAttachGroup>().Single();
+                Application.DoEvents();
+                for (int i = 0; i < 5; i++) Get<Button>(print, "btnDoc").PerformClick();
+                Assert.Equal("سند القيد", Get<Button>(print, "btnDoc").Text);
+                Get<Button>(print, "btnSelectRange").PerformClick();
+                Get<Button>(print, "btnOk").PerformClick();
+
+                // What went to the printer last: voucher 2's two pictures, the first in the sharing folder. (Under Mono
+                // the grid's last row, its new row, keeps no value.)
+                var collected = Get<System.Data.DataTable>(print, "dtAttach");
+                Assert.Equal(new[] { doc + "-2.jpg", doc + "-2b.jpg" }, collected.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(folder + @"\" + doc + "-2.jpg", Get<DataGridView>(print, "dataGridView2").Rows[0].Cells[0].Value);
+            }
+            finally
+            {
+                timer.Stop();
+                Sql("UPDATE FastReportRpt_tb SET IsUseFastReport = false");
+                Sql($"DELETE FROM Attach_tb WHERE Doc LIKE '{doc}-%'");
+                Sql($"DELETE FROM Ent_tb WHERE Doc LIKE '{doc}-%'");
+                Settings.Default.SharingFolder = old;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
     }
 }

@@ -1,11 +1,13 @@
 // Point of sale: a point of sale opened on this machine, an invoice sold with two lines, paid in
 // cash and read back, through BL.POScls as frmPOSVoucher (and its opening dialog) call it; the opening
-// dialog (frmPosOpen) offering the point of sale bound to this machine and opening it for the administrator.
+// dialog (frmPosOpen) offering the point of sale bound to this machine and opening it for the administrator;
+// a point of sale's card (frmPosCard, from its menu item) saved, browsed back to, edited and deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ALTENIX.BL;
 using ALTENIX.PL;
@@ -109,6 +111,58 @@ namespace ALTENIX.Tests
                 Assert.True(open.select == 1, string.Join("|", said));
             }
             finally { ok.Stop(); }
+        }
+
+        [Fact]
+        public void APosCardIsSavedBrowsedBackEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            // Confirmations answered yes, messages closed; a dialog still open after 20 s closed.
+            int ticks = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
+                    else if (f.Modal && (f is frmOK || ticks > 200)) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            timer.Start();
+            try
+            {
+                var main = frmMain.get_main;
+                main.Show();
+                main.فواتيرالمبيعاتToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "بطاقات نقاط البيع").PerformClick();
+                var card = main.MdiChildren.OfType<frmPosCard>().Single();
+                Application.DoEvents();
+                Func<string, Control> c = name => (Control)typeof(frmPosCard).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(card);
+                Action<string> click = name => { ((Button)c(name)).PerformClick(); Application.DoEvents(); };
+
+                click("btnNew");
+                string id = c("txtCardID").Text, no = "C" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                c("txtID").Text = no;
+                c("txtRemarks").Text = "الصالة";
+                c("txtCashID").Text = "pc-cash";
+                click("btnSave");
+                Assert.Equal("الصالة pc-cash", Sql($"SELECT c.Remarks || ' ' || a.AccID FROM PosCard_tb c JOIN PosAcc_tb a ON a.PosID = c.PosID AND a.RowsID = 0 WHERE c.PosNo = '{no}'"));
+
+                // Back to the first card and on to the last, the new one.
+                click("btnfirstest");
+                click("btnLastest");
+                Assert.Equal(no, c("txtID").Text);
+                Assert.Equal("الصالة", c("txtRemarks").Text);
+                Assert.Equal("pc-cash", c("txtCashID").Text);
+
+                click("btnEdit");
+                c("txtRemarks").Text = "المدخل";
+                click("btnSave");
+                Assert.Equal("المدخل", Sql($"SELECT Remarks FROM PosCard_tb WHERE PosID = {id} AND PosNo = '{no}'"));
+
+                click("btnDelete");
+                Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT count(*) FROM PosCard_tb WHERE PosID = {id}")));
+                card.Close();
+            }
+            finally { timer.Stop(); }
         }
     }
 }

@@ -1,5 +1,6 @@
 // The sales invoice (frmSalesVoucher), driven through its own buttons: an invoice made with two lines
-// is saved and posted, found again by moving back to it, edited and deleted.
+// is saved and posted, found again by moving back to it, edited and deleted; the customer points
+// settings (frmPointSettings, from its menu item) saved and read back.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -99,6 +100,39 @@ namespace ALTENIX.Tests
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM Sales_tb WHERE Doc = '{doc}'"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
             inv.Close();
+        }
+
+        [Fact]
+        public void PointSettingsAreSavedAndReadBack()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var main = frmMain.get_main;
+            main.Show();
+            Func<frmPointSettings> open = () =>
+            {
+                main.اعداداتنظامالنقاطToolStripMenuItem.PerformClick();
+                var f = main.MdiChildren.OfType<frmPointSettings>().Single();
+                Application.DoEvents();
+                return f;
+            };
+            try
+            {
+                var set = open();
+                Get<CheckBox>(set, "chkActive").Checked = true;
+                Get<TextBox>(set, "txtAmount").Text = "1500";
+                Get<TextBox>(set, "txtPoint").Text = "10";
+                Click(set, "btnSave");
+                Assert.Equal("true 1500 10", Sql("SELECT PointActive || ' ' || Amount::int || ' ' || Point::int FROM PointSystem_tb"));
+
+                // Read back as the company's format shows it, and saved again as shown.
+                set = open();
+                Assert.True(Get<CheckBox>(set, "chkActive").Checked);
+                Assert.Equal(1500m, decimal.Parse(Get<TextBox>(set, "txtAmount").Text, System.Globalization.NumberStyles.Number));
+                Get<CheckBox>(set, "chkActive").Checked = false;
+                Click(set, "btnSave");
+                Assert.Equal("false 1500 10", Sql("SELECT PointActive || ' ' || Amount::int || ' ' || Point::int FROM PointSystem_tb"));
+            }
+            finally { Sql("DELETE FROM PointSystem_tb"); }   // back to the scheme never set
         }
     }
 }
