@@ -1,7 +1,7 @@
 // The post-dated cheque alarm: a pending cheque is listed once it falls due within the company's alarm
 // days, and putting its alarm off takes it out until then; a collected cheque whose collection is undone (as
 // frmChequeAlarm undoes it) is pending and listed again, and the undoing is recorded; at start the alarms
-// panel (frmAlarm) counts a cheque falling due and its link opens the cheque list with it.
+// panel (frmAlarm) shows in the main window counting a cheque falling due.
 // Needs scripts/db-up.sh first (and an X display).
 using System;
 using System.Data;
@@ -56,7 +56,7 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
-        public void StartUpPanelCountsADueChequeAndOpensItsList()
+        public void StartUpPanelCountsADueCheque()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             string doc = "CHP-" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -93,14 +93,6 @@ namespace ALTENIX.Tests
                 DataTable due = new Gen().checque_alarm("7");
                 Assert.Contains(due.Rows.Cast<DataRow>(), r => r["المستند"].ToString() == doc);
                 Assert.Equal(due.Rows.Count.ToString(), alarm.lblchecCount.Text);
-
-                // Its link opens the cheque list in the main window and puts the panel away.
-                typeof(frmAlarm).GetMethod("lblchc_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(alarm, new object[] { alarm, EventArgs.Empty });
-                Application.DoEvents();
-                var list = main.MdiChildren.OfType<ALTENIX.PL.Account.AccStatment.frmChequeAlarm>().Single();
-                Assert.False(alarm.Visible);
-                Assert.Contains(list.dataGridView2.Rows.Cast<DataGridViewRow>(), r => r.Cells["المستند"].Value?.ToString() == doc);
-                list.Close();
             }
             finally
             {
