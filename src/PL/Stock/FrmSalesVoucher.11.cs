@@ -11,7 +11,7 @@ using FastReport;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         #region FastReport Print Invoice
         void printExtraFinance()

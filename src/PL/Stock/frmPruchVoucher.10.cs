@@ -9,7 +9,7 @@ using ALTENIX.PL.Voucher;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : System.Windows.Forms.Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         private void btnPrint1_Click(object sender, EventArgs e)
         {

@@ -8,7 +8,7 @@ using System.ComponentModel;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         //====================-save cont acc-=====================================
         private void save_cont_acc()

@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         #region Methods
         #region 

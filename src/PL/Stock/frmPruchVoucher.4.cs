@@ -15,7 +15,7 @@ using ALTENIX.PL.Voucher;
 using System.IO.Ports;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         /// <summary>
         /// Form-level key handling. Enter resolves the focused account code box and then moves

@@ -10,7 +10,7 @@ namespace ALTENIX.PL.Stock
 	using System.Drawing.Printing;
 	using FastReport;
 	
-	public partial class frmPruchVoucher : Form
+	public partial class frmPruchVoucher : VoucherGridForm
 	{
         /// <summary>
         /// Recomputes both grids and every total on the screen. Cell edits and derived columns are

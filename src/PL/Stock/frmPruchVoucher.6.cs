@@ -16,7 +16,7 @@ using System.Collections.Generic;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         private void btnSort_Click(object sender, EventArgs e)
         {

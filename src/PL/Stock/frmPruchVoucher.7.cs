@@ -23,7 +23,7 @@ using BarcodeLib;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : System.Windows.Forms.Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         #region Print
 

@@ -13,7 +13,7 @@ using System.Management;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form    
+    public partial class frmPruchVoucher : VoucherGridForm    
     {
        private void btnPrintGroup_Click(object sender, EventArgs e)
        {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         private void dataGridView1_PreviewKeyDown_1(object sender, PreviewKeyDownEventArgs e)
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : System.Windows.Forms.Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         private void printExtraFinance()
         {

@@ -15,7 +15,7 @@ using Greensoft.TlvLib;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPruchVoucher : Form
+    public partial class frmPruchVoucher : VoucherGridForm
     {
         #region InitializeComponent
         int tabxL;

@@ -12,7 +12,7 @@ using ALTENIX.BL;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : System.Windows.Forms.Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
                 
         private void load()

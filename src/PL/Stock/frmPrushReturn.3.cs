@@ -9,7 +9,7 @@ using FastReport;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         private void btnSave_Click(object sender, EventArgs e)
         {

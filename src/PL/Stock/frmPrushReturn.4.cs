@@ -9,7 +9,7 @@ using ALTENIX.BL;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {

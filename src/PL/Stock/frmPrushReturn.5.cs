@@ -21,7 +21,7 @@ using DataTable = System.Data.DataTable;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
 
 

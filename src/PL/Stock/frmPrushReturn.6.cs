@@ -11,7 +11,7 @@ using ALTENIX.PL.Account;
 namespace ALTENIX.PL.Stock
    
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         private void btnTax_Click(object sender, EventArgs e)
         {

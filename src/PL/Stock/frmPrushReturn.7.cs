@@ -13,7 +13,7 @@ using ALTENIX.PL.Account;
 using ALTENIX.PL.Voucher;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         #region "البرمجة"
         void PrintFastReport()

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         /// <summary>
         /// Exact runtime type match only; derived control types are skipped.

@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 using System.Text;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         private void InitializeComponent()
         {

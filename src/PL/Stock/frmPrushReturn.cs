@@ -8,7 +8,7 @@ using System.Data.OleDb;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmPrushReturn : Form
+    public partial class frmPrushReturn : VoucherGridForm
     {
         private void call_balance()
         {

@@ -8,7 +8,7 @@ using System.Threading;
 using ALTENIX.BL;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void dataGridView1_PreviewKeyDown_1(object sender, PreviewKeyDownEventArgs e)
         {

@@ -11,7 +11,7 @@ using System.Data.SqlTypes;
 using System.Drawing;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void btnCostSetting_Click(object sender, EventArgs e)
         {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         /// <summary>
         /// Layout stays suspended until every control is added; texts and positions come from

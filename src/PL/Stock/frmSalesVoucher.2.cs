@@ -9,7 +9,7 @@ using ALTENIX.Properties;
 using System.Data.OleDb;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         /// <summary>
         /// Fills the autocomplete lists: remarks from column 0 of the remarks table, account names

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
        /// <summary>
        /// Recalculates every total on the voucher from the grid contents. Journal sums come from

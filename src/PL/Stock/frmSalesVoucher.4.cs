@@ -10,7 +10,7 @@ using ALTENIX.BL;
 using ALTENIX.PL.Account;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void frmSalesVoucher_KeyDown(object sender, KeyEventArgs e)
         {

@@ -10,7 +10,7 @@ using System.IO;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void btnPost_Click(object sender, EventArgs e)
         {

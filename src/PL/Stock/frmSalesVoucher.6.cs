@@ -33,7 +33,7 @@ using Form = System.Windows.Forms.Form;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
 
         #region Methods
 

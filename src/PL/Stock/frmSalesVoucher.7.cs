@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void frmSalesVoucher_Shown(object sender, EventArgs e)
         {

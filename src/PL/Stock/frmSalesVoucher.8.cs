@@ -13,7 +13,7 @@ using CompleteDateTimePicker;
 using ALTENIX.PL.Account;
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void btnInsertOp_Click(object sender, EventArgs e)
         {

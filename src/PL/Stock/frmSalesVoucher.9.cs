@@ -13,7 +13,7 @@ using System.Linq;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void btnCrn_Click(object sender, EventArgs e)
         {

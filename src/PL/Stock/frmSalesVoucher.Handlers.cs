@@ -12,7 +12,7 @@ namespace ALTENIX.PL.Stock
     /// The sales invoice's buttons and grid handlers that its designer code wires, written as the
     /// same handlers of the sales return and purchase documents do them, on the Sales procedures.
     /// </summary>
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         private void btnfirstest_Click(object sender, EventArgs e)
         {
@@ -838,29 +838,16 @@ namespace ALTENIX.PL.Stock
             return stock_balance_from_continue_jard;
         }
 
-        /// <summary>
-        /// In edit mode, a click in column 0 switches the grid to full-row selection and any other
-        /// column switches back to row-header selection. Outside edit mode the selection mode is
-        /// left alone.
-        /// </summary>
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            int x = 0;
-            try
-            {
-                // With no current cell, x stays 0 and the click is treated as a column 0 click.
-                x = DGV_voucher.CurrentCell.ColumnIndex;
-            }
-            catch { }
-            if (x == 0 && edit == 1)
-            {
-                DGV_voucher.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            }
-            else if (edit == 1)
-            {
-                DGV_voucher.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
-            }
-        }
+        // The shared lines-grid handlers (VoucherGridForm) work on these.
+        protected override DataGridView Grid => DGV_voucher;
+        protected override int EditMode => edit;
+        protected override Label QtyStockLabel => lblQtyStock;
+        protected override ComboBox DefultPriceCombo => cmbDefultPrice;
+        protected override DataTable PointDT => Point_DT;
+        protected override ref int UnitIndexRef => ref UnitIndex;
+        protected override ref int UnitRdbRef => ref UnitRdb;
+        protected override void RowNum(DataGridView dgv) => row_num(dgv);
+        protected override void CallBalance() => call_balance();
 
         /// <summary>
         /// Double-click opens a picker for the clicked column. Every picker needs edit mode and is
@@ -1031,225 +1018,6 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// Nothing is recalculated in view mode.
-        /// </summary>
-        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            if (edit == 0) return;
-            row_num(DGV_voucher); 
-            int c = DGV_voucher.CurrentCell.ColumnIndex;
-            int r_num = DGV_voucher.CurrentCell.RowIndex;
-            // Editing any quantity column makes it the basis for the other unit quantities. (c -
-            // 4) + 1 gives 1, 2 or 3 for columns 4, 5 or 6; editing column 5 passes 2.
-            if (edit == 1 && (c == 4 || c == 5 || c == 6))
-            {
-                str.FNgetUnitIndex(DGV_voucher.Rows[r_num].Cells[3].Value.ToString(), DGV_voucher.Rows[r_num].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
-
-                // A non-numeric entry is blanked before the unit quantities are derived from it.
-                chk_numiric(c);
-                str.FNgetPrdUnits(DGV_voucher.Rows[r_num].Cells[1].Value.ToString(), 
-                    UnitIndex,
-                    DGV_voucher.Rows[r_num].Cells[c].Value.ToString(),
-                    DGV_voucher,
-                    r_num,
-                    3, 4, 5, 6, (c - 4) + 1);
-
-            }
-
-                // Totals are rebuilt after any edit, not only after quantity edits.
-                call_balance();
-
-            if (edit == 1)
-            {
-                Decimal_Point(4, 19);
-                Decimal_Point(5, 19);
-                Decimal_Point(6, 19);
-            }
-        }
-
-        /// <summary>
-        /// In edit mode the entered cell and its column header are highlighted, except in column 0.
-        /// </summary>
-        private void dataGridView1_CellEnter(object sender, DataGridViewCellEventArgs e)
-        {
-            int c = DGV_voucher.CurrentCell.ColumnIndex;
-            int r = DGV_voucher.CurrentCell.RowIndex;
-
-            if (c != 0 && edit == 1)
-            {
-                DataGridViewColumn newColumn = DGV_voucher.Columns[c];
-                newColumn.HeaderCell.Style.BackColor = Color.Orange;
-                newColumn.HeaderCell.Style.ForeColor = Color.Blue;
-                DGV_voucher.CurrentCell.Style.BackColor = Color.Yellow;
-                DGV_voucher.CurrentCell.Style.ForeColor = Color.Blue;
-            }
-            // Shows stock on hand for the row's product. A positive balance is black; a negative
-            // or zero balance is red. An empty balance value is shown as "الرصيد مغلق". The label
-            // is hidden when no balance row comes back or the form is not in edit mode.
-            if (DGV_voucher.Rows.Count > 1)
-            {
-                string stor = "";
-                if (str.get_prd_qty(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows.Count > 0 && edit == 1)
-                {
-                    stor = str.get_prd_qty(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][0].ToString();
-                    lblQtyStock.Visible = true;
-                    if (stor != string.Empty)
-                    {
-                        if (Convert.ToDouble(stor) > 0)
-                        {
-                            lblQtyStock.ForeColor = System.Drawing.Color.Black;
-                            lblQtyStock.Text = "الرصيد " + stor;
-                        }
-                        if (Convert.ToDouble(stor) < 0)
-                        {
-                            lblQtyStock.ForeColor = System.Drawing.Color.Red;
-                            lblQtyStock.Text = "الرصيد " + stor;
-                        }
-                        if (Convert.ToDouble(stor) == 0)
-                        {
-                            lblQtyStock.ForeColor = System.Drawing.Color.Red;
-                            lblQtyStock.Text = "الرصيد صفر";
-                        }
-                    }
-                    if (stor == string.Empty)
-                    {
-                        lblQtyStock.ForeColor = System.Drawing.Color.Red;
-                        lblQtyStock.Text = "الرصيد مغلق";
-                    }
-                }
-                else
-                    lblQtyStock.Visible = false;
-            }
-        }
-
-        /// <summary>
-        /// Each cell's tooltip mirrors its value. A null value throws and is skipped, so that cell
-        /// keeps its old tooltip.
-        /// </summary>
-        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            try
-            {
-                DataGridViewCell cell = DGV_voucher.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                cell.ToolTipText = e.Value.ToString();
-            }
-            catch { }
-        }
-
-        /// <summary>
-        /// Leaving a cell first commits the edit, so every check below sees the committed values.
-        /// </summary>
-        private void dataGridView1_CellLeave(object sender, DataGridViewCellEventArgs e)
-        {
-            if (DGV_voucher.IsCurrentCellInEditMode)
-            {
-                DGV_voucher.Focus();
-            }
-            DGV_voucher.EndEdit();
-            try
-            {
-            int c = DGV_voucher.CurrentCell.ColumnIndex;
-            int r = DGV_voucher.CurrentCell.RowIndex;
-            if (c != 0)
-            {
-                DataGridViewColumn newColumn = DGV_voucher.Columns[c];
-                newColumn.HeaderCell.Style.BackColor = SystemColors.ButtonFace;
-                DGV_voucher.CurrentCell.Style.BackColor = Color.White;
-                newColumn.HeaderCell.Style.ForeColor = Color.Black;
-                DGV_voucher.CurrentCell.Style.ForeColor = Color.Black;
-            }
-            if (edit == 1)
-            {
-                // Quantities are rounded with 19 and price and row discount with 18, the same
-                // arguments used elsewhere in this form.
-                Decimal_Point(Qty1, 19);
-                Decimal_Point(Qty2, 19);
-                Decimal_Point(Qty3, 19);
-                Decimal_Point(Price1, 18);
-                Decimal_Point(RowDescount1, 18);
-            }
-            }
-            catch { }
-            // Per-cell styles are dropped from every cell, which also removes the highlight set
-            // when the cell was entered. HasStyle is checked first because reading Style would
-            // create a style object on cells that have none.
-            for (int index1 = 0; index1 < DGV_voucher.RowCount; index1++)
-            {
-                for (int index2 = 0; index2 < DGV_voucher.ColumnCount; index2++)
-                {
-                    if (DGV_voucher.Rows[index1].Cells[index2].HasStyle)
-                    {
-                        DGV_voucher.Rows[index1].Cells[index2].Style = null;
-                    }
-                }
-            }
-            // The row's product code must exist in the in-memory product card table. Single quotes
-            // are doubled so the code is safe inside the filter expression. An unknown or empty
-            // code clears the code, name and unit cells.
-            if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + DGV_voucher.CurrentRow.Cells[PrdID].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
-            {
-                DGV_voucher.CurrentRow.Cells[PrdID].Value = "";
-                DGV_voucher.CurrentRow.Cells[2].Value = "";
-                DGV_voucher.CurrentRow.Cells[Unit].Value = "";
-            }
-            // Numeric columns are re-validated on every cell leave, not only on the column just
-            // left.
-            chk_numiric(Qty1);
-            chk_numiric(Qty2);
-            chk_numiric(Qty3);
-            chk_numiric(Price1);
-            chk_numiric(RowDescount1);
-            chk_numiric(8);
-
-            if (edit == 1 && e.ColumnIndex == 1)
-            {
-                // A default price is filled only when a product is set, the price cell is empty
-                // and the default-price choice is not index 0. Index n reads column n - 1 of the
-                // first unit's price row; for example, index 2 reads column 1.
-                if (DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() != string.Empty &&
-                    DGV_voucher.CurrentRow.Cells[7].FormattedValue.ToString() == string.Empty && cmbDefultPrice.SelectedIndex != 0)
-                {
-                    DGV_voucher.CurrentRow.Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
-                }
-            }
-            // Part-number data for the product is applied into column 21.
-            if (edit == 1 && e.ColumnIndex == 1)
-               
-                str.ApplyPartNum(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), DGV_voucher, 21);
-            // Totals are rebuilt last, after codes may have been cleared and values blanked above.
-            call_balance();
-        }
-
-        /// <summary>
-        /// Commits the current edit, then blanks the cell unless its text parses as a decimal in
-        /// the current culture. Empty text is also set to "".
-        /// </summary>
-        private void chk_numiric(int cell)
-        {
-            DGV_voucher.EndEdit();
-            decimal v;
-            bool isDecimal = decimal.TryParse(DGV_voucher.CurrentRow.Cells[cell].FormattedValue.ToString(), out v);
-            if (!isDecimal)
-                DGV_voucher.CurrentRow.Cells[cell].Value = "";
-        }
-
-        /// <summary>
-        /// Reformats a cell to thousands separators plus the decimal pattern stored for this
-        /// column. For example, a stored "00" gives "#,0.00", which shows 1234.5 as "1,234.50".
-        /// Unparsable text is left as typed, and the result is stored as a string.
-        /// </summary>
-        private void Decimal_Point(int cell, int col)
-        {
-            // The edit is committed first, so FormattedValue reflects what was just typed.
-            DGV_voucher.EndEdit();
-            decimal temp;
-            bool ok = decimal.TryParse(DGV_voucher.CurrentRow.Cells[cell].FormattedValue.ToString(), out temp);
-            if (ok)
-              
-                DGV_voucher.CurrentRow.Cells[cell].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][col].ToString() + "}", Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[cell].Value.ToString())));
-        }
-
-        /// <summary>
         /// Custom painting has three passes: column headers, row numbers in column 0, and the last
         /// row as a totals row. Any exception, including one from a missing current cell, leaves
         /// the cell to default painting.
@@ -1344,30 +1112,6 @@ namespace ALTENIX.PL.Stock
 
             }
 
-        }
-
-        /// <summary>
-        /// Quantity, price and discount columns open the search in numeric mode. Any open search
-        /// window is closed first, so only one is ever tied to this grid.
-        /// </summary>
-        private void dataGridView1_ColumnHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-
-            if (e.RowIndex == -1)
-            {
-                int columnIndex = DGV_voucher.Columns[e.ColumnIndex].Index;
-                frmColumnsSearch frmSearch = new frmColumnsSearch();
-                if (columnIndex == Qty1 || columnIndex == Qty2 || columnIndex == Qty3 || columnIndex == Price1 || columnIndex == RowDescount1) frmSearch.isNum = true;
-                if (DGV_voucher.Columns[columnIndex].ReadOnly ) frmSearch.enable_replace = 1;
-                frmSearch.lblColName.Text = DGV_voucher.Columns[columnIndex].Name;
-                frmSearch.dgv = DGV_voucher;
-                frmSearch.selectedRow = DGV_voucher.CurrentCell.RowIndex;
-                frmSearch.col = DGV_voucher.Columns[e.ColumnIndex].Index;
-                Form openForm = Application.OpenForms["frmColumnsSearch"];
-                if (openForm != null) openForm.Close();
-                frmSearch.Show(this);
-
-            }
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ using ALTENIX;
 
 namespace ALTENIX.PL.Stock
 {
-    public partial class frmSalesVoucher : Form
+    public partial class frmSalesVoucher : VoucherGridForm
     {
         int tabxL;
         int tabyL;
