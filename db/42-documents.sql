@@ -190,3 +190,60 @@ BEGIN
         EXECUTE format('UPDATE %I SET VoucherNo = $1, Doc = $2 WHERE Doc = $3', lower(hdr)) USING r.VoucherNo + 1, nd, r.Doc;
     END LOOP;
 END $$;
+
+-- The small procedures a numbered document repeats, made for header table hdr under the names the
+-- forms call them by (names, argument and result columns as SQL spells them; a name left NULL is not
+-- made). The document's lines are its own table lines, or else its AccEntrace rows marked by numcol.
+-- next_id(): the next id ("ID"); next_no(book_arg): the next number of a book ("No", 1 for an empty
+-- book: the form then takes the book's first number); new_header(...): a new document's header (the
+-- posting documents' arguments, or those of the documents with a lines table; with resave a header
+-- saved again under its Doc is rewritten); post(Doc, post) the header's posting state and
+-- post_lines(Doc, post, RowNumCont) that of its journal slot; recycle(Doc) / recycle_lines(Doc) the
+-- recycle bin; drop_lines(Doc) the lines dropped before they are written again; renumber(book,
+-- startBookNo) (renumber_documents); out_of_order(book) the book's numbers out of order (0 number, 1 id).
+CREATE FUNCTION document_functions(hdr text, numcol text DEFAULT NULL, lines text DEFAULT NULL, book_arg text DEFAULT NULL,
+    next_id text DEFAULT NULL, next_no text DEFAULT NULL, new_header text DEFAULT NULL, resave boolean DEFAULT false,
+    post text DEFAULT NULL, post_lines text DEFAULT NULL, recycle text DEFAULT NULL, recycle_lines text DEFAULT NULL,
+    drop_lines text DEFAULT NULL, renumber text DEFAULT NULL, out_of_order text DEFAULT NULL) RETURNS void
+LANGUAGE plpgsql AS $f$
+DECLARE
+    h text := (parse_ident(hdr))[1];
+    n text := (parse_ident(coalesce(numcol, '_')))[1];
+    lns text := CASE WHEN lines IS NULL THEN format('AccEntrace WHERE Doc = $1 AND %I IS NOT NULL', n)
+                     ELSE format('%I WHERE Doc = $1', (parse_ident(lines))[1]) END;
+    doc text := 'Doc text DEFAULT NULL';
+    f record;
+BEGIN
+    FOR f IN SELECT * FROM (VALUES
+        (next_id, '() RETURNS TABLE("ID" integer)', 'STABLE', format('SELECT coalesce(max(ID), 0) + 1 FROM %I', h)),
+        (next_no, format('(%I integer DEFAULT NULL) RETURNS TABLE("No" integer)', (parse_ident(coalesce(book_arg, '_')))[1]), 'STABLE',
+            format('SELECT coalesce(max(VoucherNo), 0) + 1 FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes''', h)),
+        (new_header, CASE WHEN lines IS NULL THEN
+            '(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL, Pruchpost text DEFAULT NULL,
+            Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, PruchID integer DEFAULT NULL,
+            BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void' ELSE
+            '(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL, StartNo text DEFAULT NULL,
+            Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, PruchID integer DEFAULT NULL,
+            BookName text DEFAULT NULL) RETURNS void' END, 'VOLATILE',
+            format('INSERT INTO %I (VoucherNo, VoucherDate, Remarks, %s, Doc, BookNo, InRecycle, ID, BookName%s)'
+                   ' VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, ''no''), $8, $9%s)', h,
+                   CASE WHEN lines IS NULL THEN 'Post' ELSE 'StartNo' END, CASE WHEN lines IS NULL THEN ', StartNo' ELSE '' END,
+                   CASE WHEN lines IS NULL THEN ', $10' ELSE '' END)
+            || CASE WHEN resave THEN ' ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate,'
+                   ' ID = EXCLUDED.ID, BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle'
+                   || CASE WHEN lines IS NULL THEN ', Post = EXCLUDED.Post' ELSE '' END ELSE '' END),
+        (post, format('(%s, post text DEFAULT NULL) RETURNS void', doc), 'VOLATILE', format('UPDATE %I SET Post = $2 WHERE Doc = $1', h)),
+        (post_lines, format('(%s, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void', doc), 'VOLATILE',
+            format('UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND %I IS NOT NULL AND RowNumCont::text = $3', n)),
+        (recycle, format('(%s) RETURNS void', doc), 'VOLATILE', format('UPDATE %I SET InRecycle = ''yes'' WHERE Doc = $1', h)),
+        (recycle_lines, format('(%s) RETURNS void', doc), 'VOLATILE', 'UPDATE ' || replace(lns, ' WHERE', ' SET InRecycle = ''yes'' WHERE')),
+        (drop_lines, format('(%s) RETURNS void', doc), 'VOLATILE', 'DELETE FROM ' || lns),
+        (renumber, '(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('SELECT renumber_documents(%L, %L, $1, $2)', hdr, numcol)),
+        (out_of_order, '(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)', 'STABLE',
+            format('SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM %I'
+                   ' WHERE BookNo::text = $1 AND coalesce(InRecycle, ''no'') <> ''yes'') s WHERE prev IS NOT NULL AND VoucherNo <> prev + 1', h))
+    ) v(name, sig, vol, body) WHERE name IS NOT NULL LOOP
+        EXECUTE format('CREATE FUNCTION %I%s LANGUAGE sql %s AS %L', (parse_ident(f.name))[1], f.sig, f.vol, f.body);
+    END LOOP;
+END $f$;

@@ -23,11 +23,11 @@ CREATE TABLE LoadingFactor_tb (ID serial PRIMARY KEY, LoadType text, AccID text)
 CREATE TABLE VocherPrinted_tb (Vocher text, ID integer, PRIMARY KEY (Vocher, ID));
 
 -- ===== Purchase invoice: header =====
--- The next id and the next number of a book (1 for an empty book: the form then takes the book's first number).
-CREATE FUNCTION get_last_pruch_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Pruch_tb $$;
-CREATE FUNCTION get_pruch_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Pruch_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- The next id and the next number of a book, the posting state of the header and of its journal lines
+-- of slot RowNumCont, the recycle bin, renumbering and the book's numbers out of order (db/42).
+SELECT document_functions('Pruch_tb', 'PruchNo', book_arg => 'PruchBookNo', next_id => 'get_last_pruch_ID',
+    next_no => 'get_pruch_no', post => 'post_pruch_no', post_lines => 'post_pruch_deteles',
+    recycle => 'sent_pruch_no_to_recycle', renumber => 'sort_pruch_no', out_of_order => 'chck_pruch_sort');
 
 -- A new invoice's header (btnNew).
 CREATE FUNCTION add_pruch_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -64,14 +64,6 @@ LANGUAGE sql AS $$
         CurrenctEq = update_pruch_no.CurrenctEq
     WHERE Doc = update_pruch_no.Doc
 $$;
-
--- Posting state of the header, of its journal lines of slot RowNumCont, and the recycle bin.
-CREATE FUNCTION post_pruch_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Pruch_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_pruch_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND PruchNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_pruch_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Pruch_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 
 -- The invoices of a book, as the form reads them: 0 number, 1 date,
 -- 2 remarks, 3 posting state, 4 Doc, 5 id, 6 store, 7 way of pay, 8 supplier account, 9 its name,
@@ -344,16 +336,6 @@ LANGUAGE sql AS $$ UPDATE AccEntrace SET CostID = nullif($1, '') WHERE Doc = $2 
 CREATE FUNCTION set_Vocher_printed(Vocher text DEFAULT NULL, ID integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ INSERT INTO VocherPrinted_tb VALUES ($1, $2) ON CONFLICT DO NOTHING $$;
 
--- Renumbering a book from startBookNo, and the book's numbers out of order (0 number, 1 id).
-CREATE FUNCTION sort_pruch_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Pruch_tb', 'PruchNo', $1, $2) $$;
-CREATE FUNCTION chck_pruch_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Pruch_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
-
 -- The purchases side of invoice Doc: its items' value debited to each item's own purchases account
 -- (AccIDPurchas on its card) or else to the book's purchases account SalesID, against OtherAccID.
 CREATE FUNCTION PostSpecPrdAccPurchas(Doc text DEFAULT NULL, SalesID text DEFAULT NULL, Deteles text DEFAULT NULL,
@@ -388,20 +370,12 @@ CREATE TABLE PreturnOption_tb (
     ChkSaveCast boolean, chkSaveStor boolean
 );
 
-CREATE FUNCTION get_last_Preturn_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Preturn_tb $$;
-CREATE FUNCTION get_Preturn_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Preturn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- As the purchase invoice's (db/42 document_functions), and the new return's header.
+SELECT document_functions('Preturn_tb', 'PreturnNo', book_arg => 'PruchBookNo', next_id => 'get_last_Preturn_ID',
+    next_no => 'get_Preturn_no', new_header => 'add_Preturn_no', resave => true, post => 'post_Preturn_no',
+    post_lines => 'post_Preturn_deteles', recycle => 'sent_Preturn_no_to_recycle', renumber => 'sort_Preturn_no',
+    out_of_order => 'chck_Preturn_sort');
 
-CREATE FUNCTION add_Preturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO Preturn_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
-$$;
 CREATE FUNCTION update_Preturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
     WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount numeric DEFAULT NULL,
@@ -416,12 +390,6 @@ LANGUAGE sql AS $$
         lblTaxAmount = $22, RDescount = $23, VoucherInfo = $24, Sno = $25, Loacalization = $26, TaxZeroAmt = $27
     WHERE h.Doc = $5
 $$;
-CREATE FUNCTION post_Preturn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Preturn_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_Preturn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND PreturnNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_Preturn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Preturn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 
 -- The returns of a book, in the purchase invoice's columns (get_last_pruch_no); the currency
 -- columns stay empty. The book dialogs read column 0 only.
@@ -533,23 +501,13 @@ LANGUAGE sql AS $$
         cmbDefultPrice = EXCLUDED.cmbDefultPrice, chkPartNum = EXCLUDED.chkPartNum, ChkSaveCast = EXCLUDED.ChkSaveCast,
         chkSaveStor = EXCLUDED.chkSaveStor
 $$;
-CREATE FUNCTION sort_Preturn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Preturn_tb', 'PreturnNo', $1, $2) $$;
-CREATE FUNCTION chck_Preturn_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Preturn_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 
 -- ===== Internal supply request (PrdRequest_tb; lines PrdRequestDetail_tb, ID = the request's id) =====
 CREATE TABLE PrdRequestOption_tb (
     PruchBookNo text PRIMARY KEY, Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean, cmbDefulPrice text
 );
-CREATE FUNCTION get_PrdRequestNo_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PrdRequest_tb $$;
-CREATE FUNCTION get_PrdRequestNo_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM PrdRequest_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+SELECT document_functions('PrdRequest_tb', book_arg => 'PruchBookNo', next_id => 'get_PrdRequestNo_ID',
+    next_no => 'get_PrdRequestNo_no', out_of_order => 'chck_PrdRequestNo');
 -- The requests of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 Doc, 4 book, 5 id,
 -- 6 place in the book, 7 source store, 8 target store, 9 book name, 10 first number, 11 posting
 -- state, 12 saved at, 13 printed.
@@ -593,12 +551,6 @@ BEGIN
         UPDATE PrdRequest_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
     END LOOP;
 END $$;
-CREATE FUNCTION chck_PrdRequestNo(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM PrdRequest_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 -- The lines of request Doc (its id), in the grid's columns: 0 row, 1 item, 2 its name, 3 unit,
 -- 4-6 quantities, 7 price, 8 value, 9 remarks, 10 note (what was done with it), 11 done.
 CREATE FUNCTION get_last_PrdRecuestDetales(Doc text DEFAULT NULL)
@@ -642,10 +594,9 @@ CREATE TABLE StorOutOption_tb (
     PruchBookNo text PRIMARY KEY, Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean, SelectRdb text,
     Report text, ChkExpiryDate boolean, CmbDefultPrice text, chkSn boolean
 );
-CREATE FUNCTION get_last_storOut_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM StorOut_tb $$;
-CREATE FUNCTION get_storOut_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM StorOut_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+SELECT document_functions('StorOut_tb', 'StockOutNo', book_arg => 'PruchBookNo', next_id => 'get_last_storOut_ID',
+    next_no => 'get_storOut_no', new_header => 'add_storOut_no', post => 'post_StorOut_no', post_lines => 'post_storOut_deteles',
+    recycle => 'sent_storOut_no_to_recycle', renumber => 'sort_storOut_no', out_of_order => 'chck_StorOut_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
 -- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
 -- 14 shelf, 15 book name, 16 voucher info, 17 cost centre, 18 its name, 19 project.
@@ -663,13 +614,6 @@ LANGUAGE sql STABLE AS $$
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
     ORDER BY h.VoucherNo, h.ID
 $$;
-CREATE FUNCTION add_storOut_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO StorOut_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-$$;
 CREATE FUNCTION update_StorOut_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, AccID text DEFAULT NULL,
     AccID1 text DEFAULT NULL, storOut text DEFAULT NULL, storIN text DEFAULT NULL, RakOut text DEFAULT NULL,
@@ -681,12 +625,6 @@ LANGUAGE sql AS $$
         Project = $16
     WHERE h.Doc = $5
 $$;
-CREATE FUNCTION post_StorOut_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE StorOut_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_storOut_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND StockOutNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_storOut_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE StorOut_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 -- The item lines of order Doc (its id): 0 row, 1 item, 2 its name, 3 unit, 4-6 quantities, 7 price,
 -- 8 value, 9 remarks, 10 expiry date, 11 serial number.
 CREATE FUNCTION get_last_storOut_deteles(Doc text DEFAULT NULL)
@@ -732,14 +670,6 @@ LANGUAGE sql AS $$
         OtherAccID = $9, CostID = nullif($10, ''), Project = nullif($11, '')
     WHERE Doc = $4 AND StockOutNo IS NOT NULL AND RowNumCont::text = $8
 $$;
-CREATE FUNCTION sort_storOut_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('StorOut_tb', 'StockOutNo', $1, $2) $$;
-CREATE FUNCTION chck_StorOut_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM StorOut_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 -- The book's options as the form reads them: 0 document name, 2 remarks column, 4 / 5 second and
 -- third quantity, 6 costing choice, 7 report, 8 expiry column, 9 default price, 10 serial column.
 CREATE FUNCTION get_StorOut_option(PruchBookNo text DEFAULT NULL)
@@ -765,10 +695,9 @@ CREATE TABLE StorInOption_tb (
     PruchBookNo text PRIMARY KEY, Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean,
     Report text, ChkExpiryDate boolean, CmbDefultPrice text, chkSn boolean
 );
-CREATE FUNCTION get_last_StorIn_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM StorIn_tb $$;
-CREATE FUNCTION get_storIn_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM StorIn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+SELECT document_functions('StorIn_tb', 'StockInNo', book_arg => 'PruchBookNo', next_id => 'get_last_StorIn_ID',
+    next_no => 'get_storIn_no', new_header => 'add_StorIn_no', post => 'post_StorIn_no', post_lines => 'post_StorIn_deteles',
+    recycle => 'sent_StorIn_no_to_recycle', renumber => 'sort_StorIn_no', out_of_order => 'chck_StorIn_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
 -- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
 -- 14 shelf, 15 book name, 16 voucher info, 17 cost centre, 18 its name, 19 project.
@@ -786,13 +715,6 @@ LANGUAGE sql STABLE AS $$
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
     ORDER BY h.VoucherNo, h.ID
 $$;
-CREATE FUNCTION add_StorIn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO StorIn_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-$$;
 CREATE FUNCTION update_storIn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, AccID text DEFAULT NULL,
     AccID1 text DEFAULT NULL, storOut text DEFAULT NULL, storIN text DEFAULT NULL, RakOut text DEFAULT NULL,
@@ -802,12 +724,6 @@ LANGUAGE sql AS $$
         AccID1 = $8, storOut = $9, storIN = $10, RakOut = $11, RakIN = $12, error = $13, VoucherInfo = $14
     WHERE h.Doc = $5
 $$;
-CREATE FUNCTION post_StorIn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE StorIn_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_StorIn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND StockInNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_StorIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE StorIn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 -- The item lines of order Doc (its id): 0 row, 1 item, 2 its name, 3 unit, 4-6 quantities, 7 price,
 -- 8 value, 9 remarks, 10 expiry date, 11 serial number.
 CREATE FUNCTION get_last_StorIn_deteles(Doc text DEFAULT NULL)
@@ -853,14 +769,6 @@ LANGUAGE sql AS $$
         OtherAccID = $9
     WHERE Doc = $4 AND StockInNo IS NOT NULL AND RowNumCont::text = $8
 $$;
-CREATE FUNCTION sort_StorIn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('StorIn_tb', 'StockInNo', $1, $2) $$;
-CREATE FUNCTION chck_StorIn_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM StorIn_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 -- The orders numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number), for frmPostEnt.
 CREATE FUNCTION get_Storin_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
 RETURNS TABLE(Doc text, "الرقم" integer)
@@ -901,10 +809,10 @@ CREATE TABLE STransferOption_tb (
     PruchBookNo text PRIMARY KEY, Document text, chkRemarks boolean, chkQty boolean, chkQty3 boolean, Report text,
     ChkExpiryDate boolean, CmbDefultPrice text, SaveStor boolean, chkSn boolean
 );
-CREATE FUNCTION get_last_STransfer_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM STransfer_tb $$;
-CREATE FUNCTION get_STransfer_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM STransfer_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+SELECT document_functions('STransfer_tb', 'STransferNo', book_arg => 'PruchBookNo', next_id => 'get_last_STransfer_ID',
+    next_no => 'get_STransfer_no', new_header => 'add_STransfer_no', post => 'post_STransfer_no',
+    post_lines => 'post_STransfer_deteles', recycle => 'sent_Strans_no_to_recycle', renumber => 'sort_Strans_no',
+    out_of_order => 'chck_Strans_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
 -- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 / 13 source and
 -- target stores, 14 / 15 their shelves, 16 voucher info, 17 printed, 18 / 19 source cost centre and
@@ -924,13 +832,6 @@ LANGUAGE sql STABLE AS $$
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
     ORDER BY h.VoucherNo, h.ID
 $$;
-CREATE FUNCTION add_STransfer_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO STransfer_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-$$;
 CREATE FUNCTION update_STransfer_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, AccID text DEFAULT NULL,
     AccID1 text DEFAULT NULL, storOut text DEFAULT NULL, storIN text DEFAULT NULL, RakOut text DEFAULT NULL,
@@ -942,12 +843,6 @@ LANGUAGE sql AS $$
         CostIDIn = $16
     WHERE h.Doc = $5
 $$;
-CREATE FUNCTION post_STransfer_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE STransfer_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_STransfer_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND STransferNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_Strans_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE STransfer_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 -- The lines of order Doc (its id), from the source side: 0 row, 1 item, 2 its name, 3 unit,
 -- 4-6 quantities, 7 price, 8 value, 9 remarks, 10 expiry date, 11 serial number.
 CREATE FUNCTION get_last_STransfer_deteles(Doc text DEFAULT NULL)
@@ -999,14 +894,6 @@ LANGUAGE sql AS $$
         OtherAccID = $9, CostID = nullif($10, '')
     WHERE Doc = $4 AND STransferNo IS NOT NULL AND RowNumCont::text = $8
 $$;
-CREATE FUNCTION sort_Strans_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('STransfer_tb', 'STransferNo', $1, $2) $$;
-CREATE FUNCTION chck_Strans_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM STransfer_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 -- The book's options as the form reads them: 0 document name, 2 remarks column, 4 / 5 second and
 -- third quantity, 6 report, 7 expiry column, 8 default price, 9 keep the stores, 10 serial column.
 CREATE FUNCTION get_Stransfer_option(PruchBookNo text DEFAULT NULL)
@@ -1033,10 +920,10 @@ CREATE TABLE PurchasOrderOption_tb (
     chkQty3 boolean, RefPrice text, PrdID text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text,
     TaxPersent text
 );
-CREATE FUNCTION get_last_PurchasOrder_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PurchasOrder_tb $$;
-CREATE FUNCTION get_PurchasOrder_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM PurchasOrder_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+SELECT document_functions('PurchasOrder_tb', lines => 'PurchasOrderDetail_tb', book_arg => 'DelyBookNo',
+    next_id => 'get_last_PurchasOrder_ID', next_no => 'get_PurchasOrder_no', new_header => 'add_PurchasOrder_no',
+    recycle => 'sent_PurchasOrder_no_to_recycle', drop_lines => 'delete_PurchasOrder_for_update',
+    out_of_order => 'chck_PurchasOrder_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 project, 4 Doc, 5 book,
 -- 6 id, 7 place in the book, 8 supplier account, 9 its name, 10 discount, 11 supplier's number, 12 store,
 -- 13 origin, 14 buyer, 15 his name, 16 invoiced, 17 origin's name, 18 book name, 19 tax, 20 taxed.
@@ -1053,13 +940,6 @@ LANGUAGE sql STABLE AS $$
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
     ORDER BY h.VoucherNo, h.ID
 $$;
-CREATE FUNCTION add_PurchasOrder_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO PurchasOrder_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
-$$;
 CREATE FUNCTION update_PurchasOrder_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
     Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount numeric DEFAULT NULL, Loacalization text DEFAULT NULL,
@@ -1069,10 +949,6 @@ LANGUAGE sql AS $$
         DelyNamber = $7, Stor = $8, AccID = $9, Descount = $10, Loacalization = $11, SalerID = $12, TaxAmount = $13, chkTax = $14
     WHERE h.Doc = $5
 $$;
-CREATE FUNCTION delete_PurchasOrder_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM PurchasOrderDetail_tb WHERE Doc = $1 $$;
-CREATE FUNCTION sent_PurchasOrder_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE PurchasOrder_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 CREATE FUNCTION sent_PurchasOrder_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ DELETE FROM PurchasOrderDetail_tb WHERE Doc = $1 $$;
 -- The lines of order Doc (its id): 0 row, 1 item, 2 its name, 3 unit, 4-6 quantities, 7 price,
@@ -1109,12 +985,6 @@ BEGIN
         UPDATE PurchasOrder_tb SET VoucherNo = n, Doc = nd WHERE Doc = r.Doc;
     END LOOP;
 END $$;
-CREATE FUNCTION chck_PurchasOrder_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM PurchasOrder_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 -- The book's options as the form reads them: 0 document name, 1 shelf column, 2 remarks column,
 -- 3 default price, 4 / 5 second and third quantity, 6 reference price, 7 item, 8 unused,
 -- 9-11 carry the project, store and supplier's number, 12 report, 13 tax percent.
