@@ -29,22 +29,13 @@ CREATE FUNCTION sales_num(t text) RETURNS numeric
 LANGUAGE sql IMMUTABLE AS $$ SELECT nullif(replace(trim(t), ',', ''), '')::numeric $$;
 
 -- ===== Sales invoice: header =====
--- The next id and the next number of a book (1 for an empty book: the form then takes the book's first number).
-CREATE FUNCTION get_last_sales_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Sales_tb $$;
-CREATE FUNCTION get_Sales_no(SalesBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Sales_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
-
--- A new invoice's header (btnNew).
-CREATE FUNCTION add_sales_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO Sales_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
-$$;
+-- The next id and the next number of a book, a new invoice's header (btnNew), the posting state of
+-- its journal lines of slot RowNumCont, the recycle bin, its lines dropped before they are written
+-- again, renumbering and the book's numbers out of order (db/42).
+SELECT document_functions('Sales_tb', 'SalesNo', book_arg => 'SalesBookNo', next_id => 'get_last_sales_ID',
+    next_no => 'get_Sales_no', new_header => 'add_sales_no', resave => true, post_lines => 'post_sales_deteles',
+    recycle => 'sent_sales_no_to_recycle', recycle_lines => 'sent_sales_deteles_to_recycle',
+    drop_lines => 'delete_sales_for_update', renumber => 'sort_sales_no', out_of_order => 'chck_sales_sort');
 
 -- The header as saved (error '1' while the lines are written, '0' once they all were).
 CREATE FUNCTION update_sales_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -72,18 +63,9 @@ LANGUAGE sql AS $$
     WHERE s.Doc = $5
 $$;
 
--- Posting state of the header, of its journal lines of slot RowNumCont, and the recycle bin.
+-- Posting state of the header.
 CREATE FUNCTION post_sales_no(Doc text DEFAULT NULL, post text DEFAULT NULL, DBName text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE Sales_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_sales_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND SalesNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_sales_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Sales_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION sent_sales_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET InRecycle = 'yes' WHERE Doc = $1 AND SalesNo IS NOT NULL $$;
--- The invoice's lines dropped before they are written again.
-CREATE FUNCTION delete_sales_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE Doc = $1 AND SalesNo IS NOT NULL $$;
 
 -- The invoices of a book, as the form reads them (get_last_pruch_no in frmSalesVoucher): 0 number,
 -- 1 date, 2 remarks, 3 posting state, 4 Doc, 5 book, 6 id, 7 book name, 8 customer account, 9 its
@@ -265,15 +247,7 @@ LANGUAGE sql AS $$
 $$;
 
 -- ===== What the sales invoice reads on the way =====
--- The book's numbers out of order (0 number, 1 id), renumbering from startBookNo, and a number inserted.
-CREATE FUNCTION chck_sales_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Sales_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
-CREATE FUNCTION sort_sales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Sales_tb', 'SalesNo', $1, $2) $$;
+-- A number inserted.
 CREATE FUNCTION Insert_sales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ SELECT shift_documents('Sales_tb', 'SalesNo', $1, $2) $$;
 
@@ -289,20 +263,11 @@ CREATE TABLE SreturnOption_tb (
     ChkSaveCast boolean, chkSaveStor boolean
 );
 
-CREATE FUNCTION get_last_Sreturn_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Sreturn_tb $$;
-CREATE FUNCTION get_Sreturn_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Sreturn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- As the sales invoice's (db/42 document_functions).
+SELECT document_functions('Sreturn_tb', 'SreturnNo', book_arg => 'PruchBookNo', next_id => 'get_last_Sreturn_ID',
+    next_no => 'get_Sreturn_no', new_header => 'add_Sreturn_no', resave => true, post => 'post_Sreturn_no',
+    post_lines => 'post_Sreturn_deteles', recycle => 'sent_Sreturn_no_to_recycle');
 
-CREATE FUNCTION add_Sreturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO Sreturn_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle, Post = EXCLUDED.Post
-$$;
 CREATE FUNCTION update_Sreturn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Pruchpost text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, stor text DEFAULT NULL,
     WayOfPay text DEFAULT NULL, error text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL,
@@ -323,12 +288,6 @@ LANGUAGE sql AS $$
             AND coalesce(e.InRecycle, 'no') <> 'yes'), 0) - coalesce(sales_num($11), 0) + coalesce(sales_num($12), 0)
     WHERE s.Doc = $5
 $$;
-CREATE FUNCTION post_Sreturn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Sreturn_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_Sreturn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND SreturnNo IS NOT NULL AND RowNumCont::text = $3 $$;
-CREATE FUNCTION sent_Sreturn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Sreturn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 
 -- The returns of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
 -- 5 book, 6 id, 7 book name, 8 customer account, 9 its name, 10 discount, 11 way of pay, 12 store,
@@ -456,20 +415,12 @@ CREATE TABLE DelyOption_tb (
     PrdID text, chkGetPrj boolean, chkGetStror boolean, chkGetSNo boolean, ReportName text
 );
 
-CREATE FUNCTION get_last_dely_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Dely_tb $$;
-CREATE FUNCTION get_Dely_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Dely_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- The next id and the next number of a book, a new note's header, its lines dropped before they are
+-- written again, the recycle bin, the book's numbers out of order (db/42).
+SELECT document_functions('Dely_tb', lines => 'DelyDetail_tb', book_arg => 'DelyBookNo', next_id => 'get_last_dely_ID',
+    next_no => 'get_Dely_no', new_header => 'add_dely_no', resave => true, drop_lines => 'delete_dely_for_update',
+    recycle => 'sent_dely_no_to_recycle', recycle_lines => 'sent_dely_deteles_to_recycle', out_of_order => 'chck_dely_sort');
 
-CREATE FUNCTION add_dely_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO Dely_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
-$$;
 CREATE FUNCTION update_dely_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Project text DEFAULT NULL, Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL,
     Stor text DEFAULT NULL, AccID text DEFAULT NULL, Descount text DEFAULT NULL, Loacalization text DEFAULT NULL,
@@ -561,20 +512,6 @@ LANGUAGE sql STABLE AS $$
     ORDER BY l.LineID
 $$;
 
--- The note's lines dropped before they are written again; the recycle bin; the book's numbers out of order.
-CREATE FUNCTION delete_dely_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM DelyDetail_tb WHERE Doc = $1 $$;
-CREATE FUNCTION sent_dely_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Dely_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION sent_dely_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE DelyDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION chck_dely_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Dely_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
-
 -- ===== What the delivery note, the quotation and the orders read on the way =====
 -- The project named Project, when there is one.
 CREATE FUNCTION get_project_withName(Project text DEFAULT NULL) RETURNS TABLE("ProjectName" text, "Owner" text)
@@ -613,35 +550,16 @@ ALTER TABLE Qutation_tb ADD COLUMN IsExecuted boolean DEFAULT false;
 CREATE TABLE QutationOption_tb (LIKE DelyOption_tb INCLUDING ALL, chkTaxFact boolean, chkTax boolean, chkNetWtax boolean);
 CREATE TABLE SalesOrderOption_tb (LIKE DelyOption_tb INCLUDING ALL);
 
--- The next id, and the next number of a book (1 for an empty book: the form then takes the book's first number).
-CREATE FUNCTION get_last_Qution_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Qutation_tb $$;
-CREATE FUNCTION get_Qutaion_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Qutation_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
-CREATE FUNCTION get_last_SalesOrder_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM SalesOrder_tb $$;
-CREATE FUNCTION get_SalesOrder_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM SalesOrder_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
-
--- A new document's header (btnNew).
-CREATE FUNCTION add_Qutation_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO Qutation_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
-$$;
-CREATE FUNCTION add_SalesOrder_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO SalesOrder_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
-$$;
+-- The next id and the next number of a book, a new document's header (btnNew), the lines dropped before
+-- they are written again, the recycle bin, the book's numbers out of order (db/42).
+SELECT document_functions('Qutation_tb', lines => 'QutationDetail_tb', book_arg => 'DelyBookNo',
+    next_id => 'get_last_Qution_ID', next_no => 'get_Qutaion_no', new_header => 'add_Qutation_no', resave => true,
+    drop_lines => 'delete_Qotation_for_update', recycle => 'sent_Qotaion_no_to_recycle',
+    recycle_lines => 'sent_Qotaion_deteles_to_recycle', out_of_order => 'chck_Qutation_sort');
+SELECT document_functions('SalesOrder_tb', lines => 'SalesOrderDetail_tb', book_arg => 'DelyBookNo',
+    next_id => 'get_last_SalesOrder_ID', next_no => 'get_SalesOrder_no', new_header => 'add_SalesOrder_no', resave => true,
+    drop_lines => 'delete_SalesOrder_for_update', recycle => 'sent_salesOrder_no_to_recycle',
+    recycle_lines => 'sent_salesOrder_deteles_to_recycle', out_of_order => 'chck_SalesOrder_sort');
 
 -- The header as saved (datePeriod: the date the quotation's goods are reserved until).
 CREATE FUNCTION update_Qotation_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -765,20 +683,6 @@ LANGUAGE sql STABLE AS $$
     WHERE h.ID::text = $1
     ORDER BY l.LineID
 $$;
-
--- The lines dropped before they are written again; the recycle bin.
-CREATE FUNCTION delete_Qotation_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM QutationDetail_tb WHERE Doc = $1 $$;
-CREATE FUNCTION sent_Qotaion_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Qutation_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION sent_Qotaion_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE QutationDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION delete_SalesOrder_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM SalesOrderDetail_tb WHERE Doc = $1 $$;
-CREATE FUNCTION sent_salesOrder_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE SalesOrder_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION sent_salesOrder_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE SalesOrderDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
 
 -- The reserved items of quotation Doc (0 their name) asked for in more than the stock holds;
 -- the reservation released; the quotation taken into a sales order.
@@ -927,20 +831,8 @@ CREATE FUNCTION sort_dell_no(book integer DEFAULT NULL, startBookNo integer DEFA
 LANGUAGE sql AS $$ SELECT renumber_line_documents('Dely_tb', 'DelyDetail_tb', $1, $2, false) $$;
 CREATE FUNCTION Insert_Dely_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ SELECT renumber_line_documents('Dely_tb', 'DelyDetail_tb', $1, $2, true) $$;
-CREATE FUNCTION chck_Qutation_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM Qutation_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 CREATE FUNCTION sort_Qotation_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ SELECT renumber_line_documents('Qutation_tb', 'QutationDetail_tb', $1, $2, false) $$;
-CREATE FUNCTION chck_SalesOrder_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM SalesOrder_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
-$$;
 CREATE FUNCTION sort_SalesOrder_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ SELECT renumber_line_documents('SalesOrder_tb', 'SalesOrderDetail_tb', $1, $2, false) $$;
 

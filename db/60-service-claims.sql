@@ -177,15 +177,11 @@ LANGUAGE sql AS $$
     WHERE Doc = $5
 $$;
 
-CREATE FUNCTION post_service_voucher_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE ServiceVoucher_tb SET Post = $2 WHERE Doc = $1 $$;
-
-CREATE FUNCTION sent_serviceVoucher_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE ServiceVoucher_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
--- Rewriting an invoice's lines: the old ones go first.
-CREATE FUNCTION delete_Service_voucher_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM ServiceVoucherDetail_tb WHERE Doc = $1 $$;
+-- The header's posting state, the recycle bin, the invoice's lines dropped before they are written
+-- again, renumbering the book (db/42).
+SELECT document_functions('ServiceVoucher_tb', 'ServiceVoucheNo', lines => 'ServiceVoucherDetail_tb',
+    post => 'post_service_voucher_no', recycle => 'sent_serviceVoucher_no_to_recycle',
+    drop_lines => 'delete_Service_voucher_for_update', renumber => 'sort_serviceVoucher_no');
 
 CREATE FUNCTION add_service_voucher_deteles(Item text DEFAULT NULL, Qty numeric DEFAULT NULL, Price numeric DEFAULT NULL,
     RowDescount numeric DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount numeric DEFAULT NULL, NetWTax numeric DEFAULT NULL,
@@ -243,9 +239,6 @@ LANGUAGE sql STABLE AS $$
         FROM ServiceVoucher_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
     WHERE VoucherNo <> n
 $$;
-
-CREATE FUNCTION sort_serviceVoucher_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('ServiceVoucher_tb', 'ServiceVoucheNo', $1, $2) $$;
 
 CREATE FUNCTION get_service_voucher_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
 RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
@@ -314,155 +307,85 @@ $$;
 -- ===== Foreign-currency invoices (frmCrnSales, frmCrnPurchase) =====
 -- Headers CrnSales_tb / CrnPurchase_tb (db/42-documents.sql); their lines are AccEntrace rows with
 -- CrnSalesNo / CrnPurchaseNo, each with its currency, the amounts in it and its rate (CurrenctEq).
+-- Both have the same procedures, made here for each (X: CrnSales, CrnPurchase), each below as
+-- format(its text, its name, the header table, the lines' number column).
+DO $do$
+DECLARE k text; t text; n text;
+BEGIN
+FOREACH k IN ARRAY ARRAY['crnsales', 'crnpurchase'] LOOP
+    t := k || '_tb'; n := k || 'no';
+    -- get_X_no: the book's next number; get_last_X_ID: the next voucher id.
+    EXECUTE format($f$CREATE FUNCTION %1$I(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
+        LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM %2$I WHERE BookNo = $1 $$ $f$, 'get_' || k || '_no', t);
+    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
+        LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM %2$I $$ $f$, 'get_last_' || k || '_id', t);
 
-CREATE FUNCTION get_CrnSales_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM CrnSales_tb WHERE BookNo = $1 $$;
+    -- add_X_no, updat_X_no, post_X_no, sent_X_to_recycle: the header.
+    EXECUTE format($f$CREATE FUNCTION %1$I(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+        RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
+        RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
+    LANGUAGE sql AS $$
+        INSERT INTO %2$I (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
+        VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
+    $$ $f$, 'add_' || k || '_no', t);
+    EXECUTE format($f$CREATE FUNCTION %1$I(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
+        RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
+        Sno text DEFAULT NULL) RETURNS void
+    LANGUAGE sql AS $$
+        UPDATE %2$I SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7, Sno = $8 WHERE Doc = $5
+    $$ $f$, 'updat_' || k || '_no', t);
+    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
+        LANGUAGE sql AS $$ UPDATE %2$I SET Post = $2 WHERE Doc = $1 $$ $f$, 'post_' || k || '_no', t);
+    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL) RETURNS void
+        LANGUAGE sql AS $$ UPDATE %2$I SET InRecycle = 'yes' WHERE Doc = $1 $$ $f$, 'sent_' || k || '_to_recycle', t);
 
--- The next voucher id.
-CREATE FUNCTION get_last_CrnSales_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM CrnSales_tb $$;
+    -- add_X_deteles: a line.
+    EXECUTE format($f$CREATE FUNCTION %1$I(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
+        Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
+        RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
+        Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
+        CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
+        CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
+    LANGUAGE sql AS $$
+        INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, %3$I, InRecycle, CostID, Project, OtherAccID,
+            OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
+        VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), nullif($11, ''), nullif($12, ''),
+            nullif($13, ''), $14, $15, nullif($16, ''), coalesce($17, 0), coalesce($18, 0), coalesce($19, 1), $20)
+    $$ $f$, 'add_' || k || '_deteles', t, n);
 
-CREATE FUNCTION add_CrnSales_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO CrnSales_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
-    VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
-$$;
+    -- get_last_X_deteles, the grid: 0 row, 1 account, 2 its name, 3 debit in the currency, 4 credit in the
+    -- currency, 5 currency, 6 rate, 7 local debit, 8 local credit, 9 details, 10 cost centre, 11 project; as text.
+    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL)
+    RETURNS TABLE("م" text, "رقم الحساب" text, "اسم الحساب" text, "مدين بالعملة" text, "دائن بالعملة" text, "العملة" text,
+        "سعر الصرف" text, "مدين" text, "دائن" text, "البيان" text, "مركز الكلفة" text, "المشروع" text)
+    LANGUAGE sql STABLE AS $$
+        SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.AccID, a.AccName, e.DebitCurrency::text,
+            e.CreditCurrency::text, e.CurrencyID, e.CurrenctEq::text, e.Debit::text, e.Credit::text, e.Deteles, e.CostID, e.Project
+        FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+        WHERE e.Doc = $1 AND e.%3$I IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
+        ORDER BY e.AccEntraceID
+    $$ $f$, 'get_last_' || k || '_deteles', t, n);
 
-CREATE FUNCTION updat_CrnSales_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
-    Sno text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    UPDATE CrnSales_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7, Sno = $8 WHERE Doc = $5
-$$;
-
-CREATE FUNCTION post_CrnSales_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE CrnSales_tb SET Post = $2 WHERE Doc = $1 $$;
-
-CREATE FUNCTION sent_CrnSales_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE CrnSales_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
-CREATE FUNCTION add_CrnSales_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
-    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
-    RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
-    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
-    CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
-    CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, CrnSalesNo, InRecycle, CostID, Project, OtherAccID,
-        OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
-    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), nullif($11, ''), nullif($12, ''),
-        nullif($13, ''), $14, $15, nullif($16, ''), coalesce($17, 0), coalesce($18, 0), coalesce($19, 1), $20)
-$$;
-
--- The grid: 0 row, 1 account, 2 its name, 3 debit in the currency, 4 credit in the currency, 5 currency,
--- 6 rate, 7 local debit, 8 local credit, 9 details, 10 cost centre, 11 project; as text.
-CREATE FUNCTION get_last_CrnSales_deteles(Doc text DEFAULT NULL)
-RETURNS TABLE("م" text, "رقم الحساب" text, "اسم الحساب" text, "مدين بالعملة" text, "دائن بالعملة" text, "العملة" text,
-    "سعر الصرف" text, "مدين" text, "دائن" text, "البيان" text, "مركز الكلفة" text, "المشروع" text)
-LANGUAGE sql STABLE AS $$
-    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.AccID, a.AccName, e.DebitCurrency::text,
-        e.CreditCurrency::text, e.CurrencyID, e.CurrenctEq::text, e.Debit::text, e.Credit::text, e.Deteles, e.CostID, e.Project
-    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
-    WHERE e.Doc = $1 AND e.CrnSalesNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
-    ORDER BY e.AccEntraceID
-$$;
-
-CREATE FUNCTION chck_CrnSales_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM CrnSales_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
-CREATE FUNCTION sort_CrnSales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('CrnSales_tb', 'CrnSalesNo', $1, $2) $$;
-
-CREATE FUNCTION get_CrnSales_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
-RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
-    SELECT Doc FROM CrnSales_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
-        AND Post <> 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
-$$;
-CREATE FUNCTION get_CrnSales_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
-RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
-    SELECT Doc FROM CrnSales_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
-        AND Post = 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
-$$;
-
-CREATE FUNCTION get_CrnPurchase_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM CrnPurchase_tb WHERE BookNo = $1 $$;
-
--- The next voucher id.
-CREATE FUNCTION get_last_CrnPurchase_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM CrnPurchase_tb $$;
-
-CREATE FUNCTION add_CrnPurchase_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO CrnPurchase_tb (ID, VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, BookName, StartNo)
-    VALUES ($8, $1, $2, $3, coalesce($4, 'غير مرحل'), $5, $6, coalesce($7, 'no'), $9, $10)
-$$;
-
-CREATE FUNCTION updat_CrnPurchase_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
-    Sno text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    UPDATE CrnPurchase_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7, Sno = $8 WHERE Doc = $5
-$$;
-
-CREATE FUNCTION post_CrnPurchase_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE CrnPurchase_tb SET Post = $2 WHERE Doc = $1 $$;
-
-CREATE FUNCTION sent_CrnPurchase_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE CrnPurchase_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
-CREATE FUNCTION add_CrnPurchase_deteles(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
-    Deteles text DEFAULT NULL, Doc text DEFAULT NULL, AccDate date DEFAULT NULL, post text DEFAULT NULL,
-    RecNotNo integer DEFAULT NULL, RecNotID integer DEFAULT NULL, InRecycle text DEFAULT NULL, CostID text DEFAULT NULL,
-    Prj text DEFAULT NULL, OtherAccID text DEFAULT NULL, OP numeric DEFAULT NULL, Sno text DEFAULT NULL,
-    CurrencyID text DEFAULT NULL, DebitCurrency numeric DEFAULT NULL, CreditCurrency numeric DEFAULT NULL,
-    CurrenctEq numeric DEFAULT NULL, AccBook text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO AccEntrace (AccID, Debit, Credit, Deteles, Doc, AccDate, post, CrnPurchaseNo, InRecycle, CostID, Project, OtherAccID,
-        OP, SNo, CurrencyID, DebitCurrency, CreditCurrency, CurrenctEq, AccBook)
-    VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), nullif($11, ''), nullif($12, ''),
-        nullif($13, ''), $14, $15, nullif($16, ''), coalesce($17, 0), coalesce($18, 0), coalesce($19, 1), $20)
-$$;
-
--- The grid: 0 row, 1 account, 2 its name, 3 debit in the currency, 4 credit in the currency, 5 currency,
--- 6 rate, 7 local debit, 8 local credit, 9 details, 10 cost centre, 11 project; as text.
-CREATE FUNCTION get_last_CrnPurchase_deteles(Doc text DEFAULT NULL)
-RETURNS TABLE("م" text, "رقم الحساب" text, "اسم الحساب" text, "مدين بالعملة" text, "دائن بالعملة" text, "العملة" text,
-    "سعر الصرف" text, "مدين" text, "دائن" text, "البيان" text, "مركز الكلفة" text, "المشروع" text)
-LANGUAGE sql STABLE AS $$
-    SELECT (row_number() OVER (ORDER BY e.AccEntraceID))::text, e.AccID, a.AccName, e.DebitCurrency::text,
-        e.CreditCurrency::text, e.CurrencyID, e.CurrenctEq::text, e.Debit::text, e.Credit::text, e.Deteles, e.CostID, e.Project
-    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
-    WHERE e.Doc = $1 AND e.CrnPurchaseNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
-    ORDER BY e.AccEntraceID
-$$;
-
-CREATE FUNCTION chck_CrnPurchase_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM CrnPurchase_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
-CREATE FUNCTION sort_CrnPurchase_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('CrnPurchase_tb', 'CrnPurchaseNo', $1, $2) $$;
-
-CREATE FUNCTION get_CrnPurchase_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
-RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
-    SELECT Doc FROM CrnPurchase_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
-        AND Post <> 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
-$$;
-CREATE FUNCTION get_CrnPurchase_Unpost(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
-RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
-    SELECT Doc FROM CrnPurchase_tb WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
-        AND Post = 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
-$$;
+    -- chck_X_sort: the book's numbers out of order (0 number, 1 the number it should have); sort_X_no:
+    -- renumbering; get_X_post / get_X_Unpost: the book's vouchers numbered no1 to no2 to post / to unpost.
+    EXECUTE format($f$CREATE FUNCTION %1$I(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
+    LANGUAGE sql STABLE AS $$
+        SELECT VoucherNo, n FROM (
+            SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
+            FROM %2$I h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
+        WHERE VoucherNo <> n
+    $$ $f$, 'chck_' || k || '_sort', t);
+    EXECUTE format($f$CREATE FUNCTION %1$I(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
+        LANGUAGE sql AS $$ SELECT renumber_documents(%2$L, %3$L, $1, $2) $$ $f$, 'sort_' || k || '_no', t, n);
+    EXECUTE format($f$CREATE FUNCTION %1$I(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+    RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+        SELECT Doc FROM %2$I WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+            AND Post <> 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+    $$ $f$, 'get_' || k || '_post', t);
+    EXECUTE format($f$CREATE FUNCTION %1$I(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
+    RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
+        SELECT Doc FROM %2$I WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
+            AND Post = 'مرحل' AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo
+    $$ $f$, 'get_' || k || '_unpost', t);
+END LOOP;
+END $do$;
