@@ -292,6 +292,89 @@ CREATE FUNCTION get_cast_info_to_print(AccID text DEFAULT NULL)
 RETURNS TABLE(Tel text, TaxNo text, Adrees text, Remarks text, Email text, AccName text, EnName text)
 LANGUAGE sql STABLE AS $$ SELECT Tel, TaxNo, Adrees, Remarks, Email, AccName, EnName FROM AccountTree_tb WHERE AccID = $1 $$;
 
+-- ===== What owner and subcontractor contracts and extracts share =====
+
+-- The procedures the two kinds of contract and of extract repeat, made for each under the names its
+-- forms call (names, and the finder's party column, as SQL spells them). con is the contracts' table,
+-- con_lines their lines, ext the extracts on them, ext_lines the extracts' lines, numcol the column
+-- that marks an extract's journal lines in AccEntrace.
+-- next_id() / next_no(): the next contract id / number;
+-- lines(ContID): a contract's lines: 0 line number (rewritten by the grid), 1 work, 2 unit, 3 price
+--   (as the grid's text), 4 remarks; drop_lines(ContID): they go before they are written again;
+--   add_line(ContID, ContNo, RowID, WorkType, Unit, price, Remarks): one of them;
+-- drop_contract(ContID): the contract and its lines; extracts(ContID): the extracts made on it (such a
+--   contract is neither edited nor deleted);
+-- find(AccName1..4, Prj1..4, ContNo): the contracts whose party's name holds every word AccName1..4 and
+--   whose project holds every word Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 party,
+--   3 project, 4 date; find_pos(Doc): the position (column 0, from 1) of the contract whose document is
+--   Doc (doc_prefix and its number);
+-- next_extract_id() / next_extract_no(): the next extract id / number; drop_extract_lines(extractID):
+--   its lines go before they are written again; drop_extract(extractID): the extract, its lines and its
+--   journal lines; post_extract(extractID, post): its posting state; later_extracts(SubContExtractNo,
+--   ContID): the contract's extracts numbered SubContExtractNo or later (only the last one is edited or
+--   deleted); extract_entry(extractID): its journal lines for printing: 0 account, 1 its name, 2 debit,
+--   3 credit, 4 details.
+CREATE FUNCTION contract_functions(con text, con_lines text, ext text, ext_lines text, numcol text, party text,
+    doc_prefix text, next_id text, next_no text, lines text, drop_lines text, add_line text, drop_contract text,
+    extracts text, find text, find_pos text, next_extract_id text, next_extract_no text, drop_extract_lines text,
+    drop_extract text, post_extract text, later_extracts text, extract_entry text) RETURNS void
+LANGUAGE plpgsql AS $f$
+DECLARE
+    c text := (parse_ident(con))[1];
+    cl text := (parse_ident(con_lines))[1];
+    x text := (parse_ident(ext))[1];
+    xl text := (parse_ident(ext_lines))[1];
+    f record;
+BEGIN
+    FOR f IN SELECT * FROM (VALUES
+        (next_id, '() RETURNS TABLE(ContID integer)', 'STABLE', format('SELECT coalesce(max(ContID), 0) + 1 FROM %I', c)),
+        (next_no, '() RETURNS TABLE(ContNo integer)', 'STABLE', format('SELECT coalesce(max(ContNo), 0) + 1 FROM %I', c)),
+        (lines, '(ContID integer DEFAULT NULL) RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)',
+            'STABLE', format('SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks'
+                             ' FROM %I WHERE ContID = $1 ORDER BY RowID', cl)),
+        (drop_lines, '(ContID integer DEFAULT NULL) RETURNS void', 'VOLATILE', format('DELETE FROM %I WHERE ContID = $1', cl)),
+        (add_line, '(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL, WorkType text DEFAULT NULL,
+            Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('INSERT INTO %I VALUES ($1, $2, $3, $4, $5, $6, $7)', cl)),
+        (drop_contract, '(ContID integer DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('DELETE FROM %I WHERE ContID = $1; DELETE FROM %I WHERE ContID = $1;', cl, c)),
+        (extracts, '(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)', 'STABLE',
+            format('SELECT extractID FROM %I WHERE ContID = $1', x)),
+        (find, format('(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
+            AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
+            ContNo text DEFAULT NULL) RETURNS TABLE("رقم" integer, "رقم العقد" integer, %I text, "المشروع" text, "التاريخ" date)',
+            (parse_ident(party))[1]), 'STABLE',
+            format('SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate'
+                ' FROM %I c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID'
+                ' WHERE coalesce(a.AccName, '''') ILIKE ''%%'' || coalesce($1, '''') || ''%%'' AND coalesce(a.AccName, '''') ILIKE ''%%'' || coalesce($2, '''') || ''%%'''
+                ' AND coalesce(a.AccName, '''') ILIKE ''%%'' || coalesce($3, '''') || ''%%'' AND coalesce(a.AccName, '''') ILIKE ''%%'' || coalesce($4, '''') || ''%%'''
+                ' AND coalesce(c.Prj, '''') ILIKE ''%%'' || coalesce($5, '''') || ''%%'' AND coalesce(c.Prj, '''') ILIKE ''%%'' || coalesce($6, '''') || ''%%'''
+                ' AND coalesce(c.Prj, '''') ILIKE ''%%'' || coalesce($7, '''') || ''%%'' AND coalesce(c.Prj, '''') ILIKE ''%%'' || coalesce($8, '''') || ''%%'''
+                ' AND ($9 IS NULL OR c.ContNo::text = $9)'
+                ' ORDER BY c.ContID', c)),
+        (find_pos, '(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)', 'STABLE',
+            format('SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM %I) p WHERE %L || p.ContNo = $1',
+                   c, doc_prefix)),
+        (next_extract_id, '() RETURNS TABLE(extractID integer)', 'STABLE', format('SELECT coalesce(max(extractID), 0) + 1 FROM %I', x)),
+        (next_extract_no, '() RETURNS TABLE(extractNo integer)', 'STABLE', format('SELECT coalesce(max(extractNo), 0) + 1 FROM %I', x)),
+        (drop_extract_lines, '(extractID integer DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('DELETE FROM %I WHERE extractID = $1', xl)),
+        (drop_extract, '(extractID integer DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM %1$I WHERE extractID = $1);'
+                   ' DELETE FROM %2$I WHERE extractID = $1; DELETE FROM %1$I WHERE extractID = $1;', x, xl)),
+        (post_extract, '(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('UPDATE %I SET Post = $2 WHERE extractID = $1', x)),
+        (later_extracts, '(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)', 'STABLE',
+            format('SELECT extractID FROM %I WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)', x)),
+        (extract_entry, '(extractID integer DEFAULT NULL) RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)',
+            'STABLE', format('SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles FROM AccEntrace e'
+                ' LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID'
+                ' WHERE e.%I = $1 AND coalesce(e.InRecycle, ''no'') <> ''yes'' ORDER BY e.AccEntraceID', (parse_ident(numcol))[1]))
+    ) v(name, sig, vol, body) LOOP
+        EXECUTE format('CREATE FUNCTION %I%s LANGUAGE sql %s AS %L', (parse_ident(f.name))[1], f.sig, f.vol, f.body);
+    END LOOP;
+END $f$;
+
 -- ===== Owner contracts =====
 
 -- The contracts in order: 0 id, 1 number, 2 owner account, 3 its name, 4 project, 5 work type,
@@ -315,20 +398,16 @@ LANGUAGE sql STABLE AS $$
     ORDER BY c.ContID
 $$;
 
-CREATE FUNCTION get_last_OwnerCotract_ID() RETURNS TABLE(ContID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContID), 0) + 1 FROM OwnerContract_tb $$;
-
-CREATE FUNCTION get_last_OwnerCotractNo_No() RETURNS TABLE(ContNo integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContNo), 0) + 1 FROM OwnerContract_tb $$;
-
--- A contract's lines: 0 line number (rewritten by the grid), 1 work, 2 unit, 3 price (as the grid's
--- text), 4 remarks.
-CREATE FUNCTION getOwnerCotractDeatles(ContID integer DEFAULT NULL)
-RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)
-LANGUAGE sql STABLE AS $$
-    SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks
-    FROM OwnerContractDet_tb WHERE ContID = $1 ORDER BY RowID
-$$;
+-- The next id and number, a contract's lines (reading, dropping, adding), deleting a contract, the
+-- extracts made on it, finding contracts; the same for the owner extracts (contract_functions above).
+SELECT contract_functions('OwnerContract_tb', 'OwnerContractDet_tb', 'OwnerExtract_tb', 'OwnerExtractDet_tb', 'OwnerExtractID',
+    party => 'المالك', doc_prefix => 'عقد مشروع', next_id => 'get_last_OwnerCotract_ID', next_no => 'get_last_OwnerCotractNo_No',
+    lines => 'getOwnerCotractDeatles', drop_lines => 'deleteOwnerCotractDeatlesUpdate', add_line => 'AddOwnerCotractDeatles',
+    drop_contract => 'DeleteOwenContractorNo', extracts => 'chkOwnerContractToDeleteOrEdit', find => 'SerchOwnerCotractNo',
+    find_pos => 'search_OwnerContractor', next_extract_id => 'get_last_OwnerExtract_ID',
+    next_extract_no => 'get_last_OwnerExtract_No', drop_extract_lines => 'deleteOwnerExtractDetalesUpdate',
+    drop_extract => 'DeleteOwnerExtractNo', post_extract => 'postOwnerExtractNo',
+    later_extracts => 'ChkOwnerExtractDeleteOrEdit', extract_entry => 'getOwnerExtractEntryToPrint');
 
 CREATE FUNCTION AddOwnerCotractNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
     HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
@@ -357,19 +436,6 @@ LANGUAGE sql AS $$
     WHERE ContID = $1
 $$;
 
-CREATE FUNCTION deleteOwnerCotractDeatlesUpdate(ContID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM OwnerContractDet_tb WHERE ContID = $1 $$;
-
-CREATE FUNCTION AddOwnerCotractDeatles(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL,
-    WorkType text DEFAULT NULL, Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ INSERT INTO OwnerContractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7) $$;
-
-CREATE FUNCTION DeleteOwenContractorNo(ContID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    DELETE FROM OwnerContractDet_tb WHERE ContID = $1;
-    DELETE FROM OwnerContract_tb WHERE ContID = $1;
-$$;
-
 CREATE FUNCTION getOwnerContractExtractSetting()
 RETURNS TABLE(TaxID text, TaxName text, Tax numeric, Orgin text, TaxType text, chkErasCon boolean, rtbDifCond text,
     chkEnglish boolean, rdbTaxOnIncoming boolean, chkErasPostInfo boolean)
@@ -381,10 +447,6 @@ $$;
 
 CREATE FUNCTION UpdateOwnerContractSetting(chkErasCon boolean DEFAULT NULL, rtbDifCond text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE OwnerContractSetting_tb SET chkErasCon = coalesce($1, false), rtbDifCond = $2 $$;
-
--- The extracts made on contract ContID (such a contract is neither edited nor deleted).
-CREATE FUNCTION chkOwnerContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
-LANGUAGE sql STABLE AS $$ SELECT extractID FROM OwnerExtract_tb WHERE ContID = $1 $$;
 
 -- ===== Subcontractor contracts =====
 
@@ -410,19 +472,14 @@ LANGUAGE sql STABLE AS $$
     ORDER BY c.ContID
 $$;
 
-CREATE FUNCTION get_last_SubContractor_ID() RETURNS TABLE(ContID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContID), 0) + 1 FROM SubContract_tb $$;
-
-CREATE FUNCTION get_last_SubContractor_No() RETURNS TABLE(ContNo integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ContNo), 0) + 1 FROM SubContract_tb $$;
-
--- A contract's lines: 0 line number, 1 work, 2 unit, 3 price (as the grid's text), 4 remarks.
-CREATE FUNCTION getSupContractorDetales(ContID integer DEFAULT NULL)
-RETURNS TABLE("م" text, "البند" text, "الوحدة" text, "السعر" text, "ملاحظات" text)
-LANGUAGE sql STABLE AS $$
-    SELECT (row_number() OVER (ORDER BY RowID))::text, WorkType, Unit, trim_scale(price)::text, Remarks
-    FROM SubContractDet_tb WHERE ContID = $1 ORDER BY RowID
-$$;
+-- As the owner contracts' (contract_functions), with the subcontractor extracts'.
+SELECT contract_functions('SubContract_tb', 'SubContractDet_tb', 'Extract_tb', 'ExtractDet_tb', 'ExtractID',
+    party => 'المقاول', doc_prefix => 'عقد', next_id => 'get_last_SubContractor_ID', next_no => 'get_last_SubContractor_No',
+    lines => 'getSupContractorDetales', drop_lines => 'deleteSupContractorDetalesUpdate', add_line => 'AddSupContractorDetales',
+    drop_contract => 'DeleteSubContractorNo', extracts => 'chkContractToDeleteOrEdit', find => 'SerchSubContractorCont',
+    find_pos => 'search_SubContractor', next_extract_id => 'get_last_Extract_ID', next_extract_no => 'get_last_Extract_No',
+    drop_extract_lines => 'deleteExtractDetalesUpdate', drop_extract => 'DeleteExtractNo', post_extract => 'postExtractN',
+    later_extracts => 'ChkExtractDeleteOrEdit', extract_entry => 'getExtractEntryToPrint');
 
 CREATE FUNCTION AddSubContractorNo(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, ContractorID text DEFAULT NULL,
     HajezID text DEFAULT NULL, txtPrj text DEFAULT NULL, txtWorType text DEFAULT NULL, txtRemarks text DEFAULT NULL,
@@ -455,23 +512,6 @@ LANGUAGE sql AS $$
         ContLabNo = $24, ContLicExpire = $25, ContActive = $26
     WHERE ContID = $1
 $$;
-
-CREATE FUNCTION deleteSupContractorDetalesUpdate(ContID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM SubContractDet_tb WHERE ContID = $1 $$;
-
-CREATE FUNCTION AddSupContractorDetales(ContID integer DEFAULT NULL, ContNo integer DEFAULT NULL, RowID integer DEFAULT NULL,
-    WorkType text DEFAULT NULL, Unit text DEFAULT NULL, price numeric DEFAULT NULL, Remarks text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ INSERT INTO SubContractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7) $$;
-
-CREATE FUNCTION DeleteSubContractorNo(ContID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    DELETE FROM SubContractDet_tb WHERE ContID = $1;
-    DELETE FROM SubContract_tb WHERE ContID = $1;
-$$;
-
--- The extracts made on contract ContID (such a contract is neither edited nor deleted).
-CREATE FUNCTION chkContractToDeleteOrEdit(ContID integer DEFAULT NULL) RETURNS TABLE(extractID integer)
-LANGUAGE sql STABLE AS $$ SELECT extractID FROM Extract_tb WHERE ContID = $1 $$;
 
 -- The subcontractor's latest contract: 0 retention account, 1 its name, 2 licence, 3 facility,
 -- 4 lab, 5 licence expiry, 6 activity.
@@ -609,11 +649,8 @@ LANGUAGE sql STABLE AS $$
     ORDER BY x.extractID
 $$;
 
-CREATE FUNCTION get_last_OwnerExtract_ID() RETURNS TABLE(extractID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractID), 0) + 1 FROM OwnerExtract_tb $$;
-
-CREATE FUNCTION get_last_OwnerExtract_No() RETURNS TABLE(extractNo integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractNo), 0) + 1 FROM OwnerExtract_tb $$;
+-- The next id and number, dropping an extract's lines, deleting, posting, the later extracts of a
+-- contract, the journal lines to print, finding contracts: made with the owner contracts' (contract_functions).
 
 -- The contract a new extract is made on: 0 id, 1 owner account, 2 its name, 3 retention account,
 -- 4 project, 5 by quantity, 6 amounts include tax, 7 retention %, 8 the contract's next extract
@@ -697,27 +734,6 @@ CREATE FUNCTION addOwnerExtractDetales(extractID integer DEFAULT NULL, extractNo
     TaxFactor text DEFAULT NULL, TaxValue numeric DEFAULT NULL, TotalIncTax numeric DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ INSERT INTO OwnerExtractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14) $$;
 
-CREATE FUNCTION deleteOwnerExtractDetalesUpdate(extractID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM OwnerExtractDet_tb WHERE extractID = $1 $$;
-
--- The extract, its lines and its journal lines.
-CREATE FUNCTION DeleteOwnerExtractNo(extractID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM OwnerExtract_tb WHERE extractID = $1);
-    DELETE FROM OwnerExtractDet_tb WHERE extractID = $1;
-    DELETE FROM OwnerExtract_tb WHERE extractID = $1;
-$$;
-
-CREATE FUNCTION postOwnerExtractNo(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE OwnerExtract_tb SET Post = $2 WHERE extractID = $1 $$;
-
--- The contract's extracts numbered SubContExtractNo or later (only the last one is edited or deleted).
-CREATE FUNCTION ChkOwnerExtractDeleteOrEdit(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL)
-RETURNS TABLE(extractID integer)
-LANGUAGE sql STABLE AS $$
-    SELECT extractID FROM OwnerExtract_tb WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)
-$$;
-
 -- The extract's journal lines: the owner is debited with what he owes (PrjDebit less the retention,
 -- plus the tax unless the amounts include it: ContractorCredit), the retention account with the
 -- retention, the income account (prjAccid) is credited with the extract's net and the tax account
@@ -746,45 +762,12 @@ LANGUAGE sql AS $$
     ORDER BY l.n
 $$;
 
--- An extract's journal lines for printing: 0 account, 1 its name, 2 debit, 3 credit, 4 details.
-CREATE FUNCTION getOwnerExtractEntryToPrint(extractID integer DEFAULT NULL)
-RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)
-LANGUAGE sql STABLE AS $$
-    SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles
-    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
-    WHERE e.OwnerExtractID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' ORDER BY e.AccEntraceID
-$$;
-
 CREATE FUNCTION UpdateOwnerExtractSetting(TaxID text DEFAULT NULL, TaxPercent numeric DEFAULT NULL, Orgin text DEFAULT NULL,
     TaxType text DEFAULT NULL, chkEnglish boolean DEFAULT NULL, TaxOnIncoming boolean DEFAULT NULL,
     ErasPostInfo boolean DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     UPDATE OwnerContractSetting_tb SET TaxID = $1, Tax = $2, Orgin = $3, TaxType = $4, chkEnglish = coalesce($5, false),
         rdbTaxOnIncoming = coalesce($6, true), chkErasPostInfo = coalesce($7, false)
-$$;
-
--- Owner contracts whose owner's name holds every word AccName1..4 and whose project holds every word
--- Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 owner, 3 project, 4 date.
-CREATE FUNCTION SerchOwnerCotractNo(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
-    AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
-    ContNo text DEFAULT NULL)
-RETURNS TABLE("رقم" integer, "رقم العقد" integer, "المالك" text, "المشروع" text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$
-    SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate
-    FROM OwnerContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
-    WHERE coalesce(a.AccName, '') ILIKE '%' || coalesce($1, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($2, '') || '%'
-      AND coalesce(a.AccName, '') ILIKE '%' || coalesce($3, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($4, '') || '%'
-      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($5, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($6, '') || '%'
-      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($7, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($8, '') || '%'
-      AND ($9 IS NULL OR c.ContNo::text = $9)
-    ORDER BY c.ContID
-$$;
-
--- The position (column 0, from 1) of the owner contract whose document is Doc ('عقد مشروع' and its number).
-CREATE FUNCTION search_OwnerContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)
-LANGUAGE sql STABLE AS $$
-    SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM OwnerContract_tb) p
-    WHERE 'عقد مشروع' || p.ContNo = $1
 $$;
 
 -- ===== Subcontractor extracts =====
@@ -816,11 +799,8 @@ LANGUAGE sql STABLE AS $$
     ORDER BY x.extractID
 $$;
 
-CREATE FUNCTION get_last_Extract_ID() RETURNS TABLE(extractID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractID), 0) + 1 FROM Extract_tb $$;
-
-CREATE FUNCTION get_last_Extract_No() RETURNS TABLE(extractNo integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(extractNo), 0) + 1 FROM Extract_tb $$;
+-- The next id and number, dropping an extract's lines, deleting, posting, the later extracts of a
+-- contract, the journal lines to print, finding contracts: made with the subcontractor contracts' (contract_functions).
 
 -- The contract a new extract is made on: 0 id, 1 subcontractor account, 2 its name, 3 retention
 -- account, 4 project, 5 by quantity, 6 amounts include tax, 7 retention %, 8 the contract's next
@@ -899,27 +879,6 @@ CREATE FUNCTION addExtractDetales(extractID integer DEFAULT NULL, extractNo inte
     Price numeric DEFAULT NULL, NetValue numeric DEFAULT NULL, RowID integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ INSERT INTO ExtractDet_tb VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10) $$;
 
-CREATE FUNCTION deleteExtractDetalesUpdate(extractID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM ExtractDet_tb WHERE extractID = $1 $$;
-
--- The extract, its lines and its journal lines.
-CREATE FUNCTION DeleteExtractNo(extractID integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    DELETE FROM AccEntrace WHERE Doc = (SELECT Doc FROM Extract_tb WHERE extractID = $1);
-    DELETE FROM ExtractDet_tb WHERE extractID = $1;
-    DELETE FROM Extract_tb WHERE extractID = $1;
-$$;
-
-CREATE FUNCTION postExtractN(extractID integer DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Extract_tb SET Post = $2 WHERE extractID = $1 $$;
-
--- The contract's extracts numbered SubContExtractNo or later (only the last one is edited or deleted).
-CREATE FUNCTION ChkExtractDeleteOrEdit(SubContExtractNo integer DEFAULT NULL, ContID integer DEFAULT NULL)
-RETURNS TABLE(extractID integer)
-LANGUAGE sql STABLE AS $$
-    SELECT extractID FROM Extract_tb WHERE ContID = $2 AND SubContExtractNo >= $1 AND NOT coalesce(IsFree, false)
-$$;
-
 -- The extract's journal lines: the project's account (slot 1 of the project) is debited with the
 -- work's net (PrjDebit) and the tax account with its tax; the subcontractor is credited with what he
 -- is owed (ContractorCredit) and the retention account with the retention; a discount (DescAmt, its
@@ -946,44 +905,10 @@ LANGUAGE sql AS $$
     ORDER BY l.n
 $$;
 
--- An extract's journal lines for printing: 0 account, 1 its name, 2 debit, 3 credit, 4 details.
-CREATE FUNCTION getExtractEntryToPrint(extractID integer DEFAULT NULL)
-RETURNS TABLE(AccID text, AccName text, Debit numeric, Credit numeric, Deteles text)
-LANGUAGE sql STABLE AS $$
-    SELECT e.AccID, a.AccName, e.Debit, e.Credit, e.Deteles
-    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
-    WHERE e.ExtractID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' ORDER BY e.AccEntraceID
-$$;
-
 CREATE FUNCTION UpdateExtractSetting(TaxID text DEFAULT NULL, TaxPercent numeric DEFAULT NULL, Orgin text DEFAULT NULL,
     TaxType text DEFAULT NULL, chkEnglish boolean DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     UPDATE SubContractSetting_tb SET TaxID = $1, Tax = $2, Orgin = $3, TaxType = $4, chkEnglish = coalesce($5, false)
-$$;
-
--- Subcontractor contracts whose subcontractor's name holds every word AccName1..4 and whose project
--- holds every word Prj1..4 (and numbered ContNo when given): 0 id, 1 number, 2 subcontractor,
--- 3 project, 4 date.
-CREATE FUNCTION SerchSubContractorCont(AccName1 text DEFAULT NULL, AccName2 text DEFAULT NULL, AccName3 text DEFAULT NULL,
-    AccName4 text DEFAULT NULL, Prj1 text DEFAULT NULL, Prj2 text DEFAULT NULL, Prj3 text DEFAULT NULL, Prj4 text DEFAULT NULL,
-    ContNo text DEFAULT NULL)
-RETURNS TABLE("رقم" integer, "رقم العقد" integer, "المقاول" text, "المشروع" text, "التاريخ" date)
-LANGUAGE sql STABLE AS $$
-    SELECT c.ContID, c.ContNo, a.AccName, c.Prj, c.ContDate
-    FROM SubContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
-    WHERE coalesce(a.AccName, '') ILIKE '%' || coalesce($1, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($2, '') || '%'
-      AND coalesce(a.AccName, '') ILIKE '%' || coalesce($3, '') || '%' AND coalesce(a.AccName, '') ILIKE '%' || coalesce($4, '') || '%'
-      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($5, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($6, '') || '%'
-      AND coalesce(c.Prj, '') ILIKE '%' || coalesce($7, '') || '%' AND coalesce(c.Prj, '') ILIKE '%' || coalesce($8, '') || '%'
-      AND ($9 IS NULL OR c.ContNo::text = $9)
-    ORDER BY c.ContID
-$$;
-
--- The position (column 0, from 1) of the subcontractor contract whose document is Doc ('عقد' and its number).
-CREATE FUNCTION search_SubContractor(Doc text DEFAULT NULL) RETURNS TABLE(pos bigint)
-LANGUAGE sql STABLE AS $$
-    SELECT p.pos FROM (SELECT ContNo, row_number() OVER (ORDER BY ContID) AS pos FROM SubContract_tb) p
-    WHERE 'عقد' || p.ContNo = $1
 $$;
 
 -- An account's name (its English name when lang is 'en').
@@ -1437,20 +1362,14 @@ LANGUAGE sql AS $$
 $$;
 -- ===== Material receipt note (goods in, frmDelyIn) =====
 -- The note (DelyIn_tb, db/42) and its lines (DelyInDetail_tb); the notes do not post.
-CREATE FUNCTION get_last_delyIn_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM DelyIn_tb $$;
-CREATE FUNCTION get_DelyIn_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM DelyIn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' $$;
+-- The next id and the next number of a book, a new note's header, its lines dropped before they are
+-- written again, the recycle bin, renumbering the book (the notes have no journal lines, so the number
+-- column named for them there is the purchases' one and meets none), the book's numbers out of order (db/42).
+SELECT document_functions('DelyIn_tb', 'PruchNo', lines => 'DelyInDetail_tb', book_arg => 'DelyBookNo',
+    next_id => 'get_last_delyIn_ID', next_no => 'get_DelyIn_no', new_header => 'add_delyIn_no', resave => true,
+    drop_lines => 'delete_delyIn_for_update', recycle => 'sent_delyIn_no_to_recycle',
+    recycle_lines => 'sent_delyIn_deteles_to_recycle', renumber => 'sort_delyIn_no', out_of_order => 'chck_delyIn_sort');
 
-CREATE FUNCTION add_delyIn_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    StartNo text DEFAULT NULL, Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PruchID integer DEFAULT NULL, BookName text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO DelyIn_tb (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9)
-    ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate, ID = EXCLUDED.ID,
-        BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle
-$$;
 -- The header as saved: error '1' while its lines are being written, '0' once they are.
 CREATE FUNCTION update_delyIn_no(DelyNo integer DEFAULT NULL, DelyDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     Doc text DEFAULT NULL, DelyBookNo integer DEFAULT NULL, DelyNamber text DEFAULT NULL, AccID text DEFAULT NULL,
@@ -1527,24 +1446,6 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN Cost_tb c ON c.CostID = l.CostID
     WHERE h.ID::text = $1
     ORDER BY l.LineID
-$$;
-
--- The note's lines dropped before they are written again; the recycle bin.
-CREATE FUNCTION delete_delyIn_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM DelyInDetail_tb WHERE Doc = $1 $$;
-CREATE FUNCTION sent_delyIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE DelyIn_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION sent_delyIn_deteles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE DelyInDetail_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
--- The book renumbered from startBookNo on (the notes have no journal lines, so the number column
--- named for them there is the purchases' one and meets none); the book's numbers out of order.
-CREATE FUNCTION sort_delyIn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('DelyIn_tb', 'PruchNo', $1, $2) $$;
-CREATE FUNCTION chck_delyIn_sort(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM DelyIn_tb
-        WHERE BookNo::text = $1 AND coalesce(InRecycle, 'no') <> 'yes') s
-    WHERE prev IS NOT NULL AND VoucherNo <> prev + 1
 $$;
 
 -- ===== Estimated project cost (frmprojectEstimatedCost, BL/projectEstimatedCost) =====
