@@ -209,9 +209,9 @@ LANGUAGE plpgsql AS $f$
 DECLARE
     h text := (parse_ident(hdr))[1];
     n text := (parse_ident(coalesce(numcol, '_')))[1];
-    lns text := CASE WHEN lines IS NULL THEN format('AccEntrace WHERE Doc = $1 AND %I IS NOT NULL', n)
-                     ELSE format('%I WHERE Doc = $1', (parse_ident(lines))[1]) END;
-    doc text := 'Doc text DEFAULT NULL';
+    -- the document's lines: those of table lt where Doc = $1, and lw
+    lt text := CASE WHEN lines IS NULL THEN 'accentrace' ELSE (parse_ident(lines))[1] END;
+    lw text := CASE WHEN lines IS NULL THEN format(' AND %I IS NOT NULL', n) ELSE '' END;
     f record;
 BEGIN
     FOR f IN SELECT * FROM (VALUES
@@ -225,19 +225,22 @@ BEGIN
             '(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL, StartNo text DEFAULT NULL,
             Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, PruchID integer DEFAULT NULL,
             BookName text DEFAULT NULL) RETURNS void' END, 'VOLATILE',
-            format('INSERT INTO %I (VoucherNo, VoucherDate, Remarks, %s, Doc, BookNo, InRecycle, ID, BookName%s)'
-                   ' VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, ''no''), $8, $9%s)', h,
-                   CASE WHEN lines IS NULL THEN 'Post' ELSE 'StartNo' END, CASE WHEN lines IS NULL THEN ', StartNo' ELSE '' END,
-                   CASE WHEN lines IS NULL THEN ', $10' ELSE '' END)
+            CASE WHEN lines IS NULL THEN
+                format('INSERT INTO %I (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)'
+                       ' VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, ''no''), $8, $9, $10)', h) ELSE
+                format('INSERT INTO %I (VoucherNo, VoucherDate, Remarks, StartNo, Doc, BookNo, InRecycle, ID, BookName)'
+                       ' VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, ''no''), $8, $9)', h) END
             || CASE WHEN resave THEN ' ON CONFLICT (Doc) DO UPDATE SET VoucherNo = EXCLUDED.VoucherNo, VoucherDate = EXCLUDED.VoucherDate,'
                    ' ID = EXCLUDED.ID, BookNo = EXCLUDED.BookNo, InRecycle = EXCLUDED.InRecycle'
                    || CASE WHEN lines IS NULL THEN ', Post = EXCLUDED.Post' ELSE '' END ELSE '' END),
-        (post, format('(%s, post text DEFAULT NULL) RETURNS void', doc), 'VOLATILE', format('UPDATE %I SET Post = $2 WHERE Doc = $1', h)),
-        (post_lines, format('(%s, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void', doc), 'VOLATILE',
+        (post, '(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('UPDATE %I SET Post = $2 WHERE Doc = $1', h)),
+        (post_lines, '(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void', 'VOLATILE',
             format('UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND %I IS NOT NULL AND RowNumCont::text = $3', n)),
-        (recycle, format('(%s) RETURNS void', doc), 'VOLATILE', format('UPDATE %I SET InRecycle = ''yes'' WHERE Doc = $1', h)),
-        (recycle_lines, format('(%s) RETURNS void', doc), 'VOLATILE', 'UPDATE ' || replace(lns, ' WHERE', ' SET InRecycle = ''yes'' WHERE')),
-        (drop_lines, format('(%s) RETURNS void', doc), 'VOLATILE', 'DELETE FROM ' || lns),
+        (recycle, '(Doc text DEFAULT NULL) RETURNS void', 'VOLATILE', format('UPDATE %I SET InRecycle = ''yes'' WHERE Doc = $1', h)),
+        (recycle_lines, '(Doc text DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('UPDATE %I SET InRecycle = ''yes'' WHERE Doc = $1', lt) || lw),
+        (drop_lines, '(Doc text DEFAULT NULL) RETURNS void', 'VOLATILE', format('DELETE FROM %I WHERE Doc = $1', lt) || lw),
         (renumber, '(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void', 'VOLATILE',
             format('SELECT renumber_documents(%L, %L, $1, $2)', hdr, numcol)),
         (out_of_order, '(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)', 'STABLE',
