@@ -117,15 +117,18 @@ namespace ALTENIX.Tests
         public void APosCardIsSavedBrowsedBackEditedAndDeleted()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
-            // Confirmations answered yes, messages closed; a dialog still open after 20 s closed.
+            // Confirmations answered yes, messages closed. The loading window closes itself once the
+            // cards are read; one still open after 10 s is closed and fails the test.
             int ticks = 0;
+            string stuck = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
-                    else if (f.Modal && (f is frmOK || ticks > 200)) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && ticks > 100) { stuck = f.Name; f.BeginInvoke((MethodInvoker)f.Close); }
             };
             timer.Start();
             try
@@ -161,6 +164,7 @@ namespace ALTENIX.Tests
                 click("btnDelete");
                 Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT count(*) FROM PosCard_tb WHERE PosID = {id}")));
                 card.Close();
+                Assert.Null(stuck);
             }
             finally { timer.Stop(); frmMain.get_main.Hide(); }   // later tests' forms don't open inside the main window
         }
