@@ -15,11 +15,24 @@ namespace ALTENIX.Tests
 {
     // As in the program, where Application.Run installs it: a background worker's completion comes back
     // to the thread of the form that started it (xunit's own context would send it to the thread pool,
-    // so a worker could close its "please wait" dialog before that dialog was shown).
+    // so a worker could close its "please wait" dialog before that dialog was shown). An exception left
+    // unhandled in a form's event fails the test that raised it: without a handler Mono would close
+    // every open form (Application.Exit) or wait on its error dialog.
     public class WinFormsContextAttribute : BeforeAfterTestAttribute
     {
-        public override void Before(System.Reflection.MethodInfo methodUnderTest) =>
+        static Exception unhandled;
+        static WinFormsContextAttribute() { System.Windows.Forms.Application.ThreadException += (s, e) => unhandled = unhandled ?? e.Exception; }
+
+        public override void Before(System.Reflection.MethodInfo methodUnderTest)
+        {
+            unhandled = null;
             System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+        }
+
+        public override void After(System.Reflection.MethodInfo methodUnderTest)
+        {
+            if (unhandled != null) throw new Exception("unhandled in a form's event", unhandled);
+        }
     }
 
     public class ByName : ITestCollectionOrderer, ITestCaseOrderer
