@@ -51,7 +51,7 @@ namespace ALTENIX.PL
             if (numbered && Einvoice.IsDocStartFromOne()) dataGridView1.Columns[2].Visible = false;
             if (setting == null) return;
             foreach (DataGridViewRow r in dataGridView1.Rows)
-                if (r.Cells[0].Value.ToString() == (string)Properties.Settings.Default[setting])
+                if (!r.IsNewRow && r.Cells[0].Value.ToString() == (string)Properties.Settings.Default[setting])
                 {
                     dataGridView1.CurrentCell = r.Cells[0];
                     break;

@@ -38,6 +38,18 @@ namespace ALTENIX.Tests
             Assert.Equal(new object[] { 3, "قبض الفرع", 1 }, chosen.ItemArray);
         }
     
+        [Fact]
+        public void TheDialogOpensWhenTheRememberedBookIsNoneOfItsRows()
+        {
+            // As on a new company, where the book dialog is the first thing a document form shows.
+            ALTENIX.Properties.Settings.Default.DelyBook = "";
+            var book = new ALTENIX.PL.Stock.frmDelyBook();
+            book.Show();
+            Application.DoEvents();
+            Assert.Equal("0", book.dataGridView1.CurrentRow.Cells[0].Value.ToString());
+            book.Close();
+        }
+
         static object Sql(string text)
         {
             var dal = new ALTENIX.DAL.DataAccessLayer();
