@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# The program's saved settings (Mono keeps them under XDG_DATA_HOME) belong to this checkout's run.
+export XDG_DATA_HOME=$PWD/.data/settings
 scripts/db-up.sh
 trap scripts/db-down.sh EXIT
 # The program's forms need an X display, even in tests (DataAccessLayer touches the main window).

@@ -17,9 +17,7 @@ namespace ALTENIX.Tests
     // to the thread of the form that started it (xunit's own context would send it to the thread pool,
     // so a worker could close its "please wait" dialog before that dialog was shown). An exception left
     // unhandled in a form's event fails the test that raised it: without a handler Mono would close
-    // every open form (Application.Exit) or wait on its error dialog. What a test leaves behind is
-    // finalized before the next test starts: libgdiplus can free a font twice when the finalizer thread
-    // deletes fonts while the test thread makes new ones.
+    // every open form (Application.Exit) or wait on its error dialog.
     public class WinFormsContextAttribute : BeforeAfterTestAttribute
     {
         static Exception unhandled;
@@ -33,8 +31,6 @@ namespace ALTENIX.Tests
 
         public override void After(System.Reflection.MethodInfo methodUnderTest)
         {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             if (unhandled != null) throw new Exception("unhandled in a form's event", unhandled);
         }
     }
