@@ -193,18 +193,24 @@ END $$;
 
 -- The small procedures a numbered document repeats, made for header table hdr under the names the
 -- forms call them by (names, argument and result columns as SQL spells them; a name left NULL is not
--- made). The document's lines are its own table lines, or else its AccEntrace rows marked by numcol.
+-- made; a name may carry its own arguments and result, "name(...) RETURNS ...", where the document's
+-- differ from the usual ones). The document's lines are its own table lines, or else its AccEntrace
+-- rows marked by numcol.
 -- next_id(): the next id ("ID"); next_no(book_arg): the next number of a book ("No", 1 for an empty
 -- book: the form then takes the book's first number); new_header(...): a new document's header (the
--- posting documents' arguments, or those of the documents with a lines table; with resave a header
--- saved again under its Doc is rewritten); post(Doc, post) the header's posting state and
--- post_lines(Doc, post, RowNumCont) that of its journal slot; recycle(Doc) / recycle_lines(Doc) the
--- recycle bin; drop_lines(Doc) the lines dropped before they are written again; renumber(book,
--- startBookNo) (renumber_documents); out_of_order(book) the book's numbers out of order (0 number, 1 id).
+-- posting documents' arguments, or those of the documents with a lines table, named after prefix:
+-- PruchNo, PruchDate...; with resave a header saved again under its Doc is rewritten); post(Doc, post)
+-- the header's posting state, post_lines(Doc, post, RowNumCont) that of its journal slot and
+-- post_all_lines(Doc, post) that of all its lines; recycle(Doc) / recycle_lines(Doc) the recycle bin;
+-- drop_lines(Doc) the lines dropped before they are written again; renumber(book, startBookNo)
+-- (renumber_documents); shift(book, startBookNo, startOP) (shift_documents); out_of_order(book) the
+-- book's numbers out of order (0 number, 1 id) and misnumbered(book) those not where the book's
+-- sequence puts them (0 number, 1 the number it should have).
 CREATE FUNCTION document_functions(hdr text, numcol text DEFAULT NULL, lines text DEFAULT NULL, book_arg text DEFAULT NULL,
     next_id text DEFAULT NULL, next_no text DEFAULT NULL, new_header text DEFAULT NULL, resave boolean DEFAULT false,
     post text DEFAULT NULL, post_lines text DEFAULT NULL, recycle text DEFAULT NULL, recycle_lines text DEFAULT NULL,
-    drop_lines text DEFAULT NULL, renumber text DEFAULT NULL, out_of_order text DEFAULT NULL) RETURNS void
+    drop_lines text DEFAULT NULL, renumber text DEFAULT NULL, out_of_order text DEFAULT NULL, prefix text DEFAULT 'Pruch',
+    post_all_lines text DEFAULT NULL, shift text DEFAULT NULL, misnumbered text DEFAULT NULL) RETURNS void
 LANGUAGE plpgsql AS $f$
 DECLARE
     h text := (parse_ident(hdr))[1];
@@ -218,13 +224,13 @@ BEGIN
         (next_id, '() RETURNS TABLE("ID" integer)', 'STABLE', format('SELECT coalesce(max(ID), 0) + 1 FROM %I', h)),
         (next_no, format('(%I integer DEFAULT NULL) RETURNS TABLE("No" integer)', (parse_ident(coalesce(book_arg, '_')))[1]), 'STABLE',
             format('SELECT coalesce(max(VoucherNo), 0) + 1 FROM %I WHERE BookNo = $1 AND coalesce(InRecycle, ''no'') <> ''yes''', h)),
-        (new_header, CASE WHEN lines IS NULL THEN
-            '(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL, Pruchpost text DEFAULT NULL,
-            Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, PruchID integer DEFAULT NULL,
+        (new_header, format(CASE WHEN lines IS NULL THEN
+            '(%1$sNo integer DEFAULT NULL, %1$sDate date DEFAULT NULL, Remarks text DEFAULT NULL, %1$spost text DEFAULT NULL,
+            Doc text DEFAULT NULL, %1$sBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, %1$sID integer DEFAULT NULL,
             BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void' ELSE
-            '(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL, StartNo text DEFAULT NULL,
-            Doc text DEFAULT NULL, PruchBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, PruchID integer DEFAULT NULL,
-            BookName text DEFAULT NULL) RETURNS void' END, 'VOLATILE',
+            '(%1$sNo integer DEFAULT NULL, %1$sDate date DEFAULT NULL, Remarks text DEFAULT NULL, StartNo text DEFAULT NULL,
+            Doc text DEFAULT NULL, %1$sBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL, %1$sID integer DEFAULT NULL,
+            BookName text DEFAULT NULL) RETURNS void' END, prefix), 'VOLATILE',
             CASE WHEN lines IS NULL THEN
                 format('INSERT INTO %I (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)'
                        ' VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, ''no''), $8, $9, $10)', h) ELSE
@@ -237,16 +243,25 @@ BEGIN
             format('UPDATE %I SET Post = $2 WHERE Doc = $1', h)),
         (post_lines, '(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void', 'VOLATILE',
             format('UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND %I IS NOT NULL AND RowNumCont::text = $3', n)),
+        (post_all_lines, '(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void', 'VOLATILE',
+            format('UPDATE %I SET post = $2 WHERE Doc = $1', lt) || lw),
         (recycle, '(Doc text DEFAULT NULL) RETURNS void', 'VOLATILE', format('UPDATE %I SET InRecycle = ''yes'' WHERE Doc = $1', h)),
         (recycle_lines, '(Doc text DEFAULT NULL) RETURNS void', 'VOLATILE',
             format('UPDATE %I SET InRecycle = ''yes'' WHERE Doc = $1', lt) || lw),
         (drop_lines, '(Doc text DEFAULT NULL) RETURNS void', 'VOLATILE', format('DELETE FROM %I WHERE Doc = $1', lt) || lw),
         (renumber, '(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void', 'VOLATILE',
             format('SELECT renumber_documents(%L, %L, $1, $2)', hdr, numcol)),
+        (shift, '(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void',
+            'VOLATILE', format('SELECT shift_documents(%L, %L, $1, $2)', hdr, numcol)),
         (out_of_order, '(book text DEFAULT NULL) RETURNS TABLE("No" integer, "ID" integer)', 'STABLE',
             format('SELECT VoucherNo, ID FROM (SELECT VoucherNo, ID, lag(VoucherNo) OVER (ORDER BY VoucherNo, ID) AS prev FROM %I'
-                   ' WHERE BookNo::text = $1 AND coalesce(InRecycle, ''no'') <> ''yes'') s WHERE prev IS NOT NULL AND VoucherNo <> prev + 1', h))
+                   ' WHERE BookNo::text = $1 AND coalesce(InRecycle, ''no'') <> ''yes'') s WHERE prev IS NOT NULL AND VoucherNo <> prev + 1', h)),
+        (misnumbered, '(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)', 'STABLE',
+            format('SELECT VoucherNo, n FROM (SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER'
+                   ' (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n FROM %I h WHERE h.BookNo::text = $1'
+                   ' AND coalesce(h.InRecycle, ''no'') <> ''yes'') s WHERE VoucherNo <> n', h))
     ) v(name, sig, vol, body) WHERE name IS NOT NULL LOOP
-        EXECUTE format('CREATE FUNCTION %I%s LANGUAGE sql %s AS %L', (parse_ident(f.name))[1], f.sig, f.vol, f.body);
+        EXECUTE format('CREATE FUNCTION %s LANGUAGE sql %s AS %L', CASE WHEN strpos(f.name, '(') > 0 THEN f.name
+            ELSE quote_ident((parse_ident(f.name))[1]) || f.sig END, f.vol, f.body);
     END LOOP;
 END $f$;

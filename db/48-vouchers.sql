@@ -77,9 +77,16 @@ LANGUAGE sql STABLE AS $$
     ORDER BY e.AccEntraceID
 $$;
 
--- Rewriting a voucher's lines: the old ones go first (save writes every grid row again).
-CREATE FUNCTION delete_ent_for_update(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ DELETE FROM AccEntrace WHERE Doc = $1 $$;
+-- As the purchase invoice's (db/42 document_functions); the voucher's lines are all the AccEntrace
+-- rows of its Doc. Rewriting a voucher's lines: the old ones go first (save writes every grid row
+-- again); posting state of the header and of its lines ('مرحل' posted, 'غير مرحل' not); deleting a
+-- voucher sends its header and lines to the recycle bin; a book's numbering: rows whose number is out
+-- of sequence, renumbering the book from startBookNo in the vouchers' order, their lines and keys with
+-- them, and a voucher inserted at number startBookNo (the book's vouchers from there move up by one).
+SELECT document_functions('Ent_tb', 'EntNo', lines => 'AccEntrace', drop_lines => 'delete_ent_for_update',
+    post => 'post_ent_no', post_all_lines => 'post_ent_deteles', recycle => 'sent_ent_no_to_recycle',
+    recycle_lines => 'sent_ent_detles_to_recycle', misnumbered => 'chck_ent_sort', renumber => 'sort_ent_no',
+    shift => 'Insert_Ent_no');
 
 -- The header as saved again (error '1' while its lines are being written, '0' once posted).
 CREATE FUNCTION update_ent_no(EntNo integer DEFAULT NULL, EntDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -90,18 +97,6 @@ LANGUAGE sql AS $$
     WHERE Doc = $5
 $$;
 
--- Posting state of the header and of its lines ('مرحل' posted, 'غير مرحل' not).
-CREATE FUNCTION post_ent_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Ent_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION post_ent_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 $$;
-
--- Deleting a voucher sends its header and lines to the recycle bin.
-CREATE FUNCTION sent_ent_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Ent_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION sent_ent_detles_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
 -- Each line's counter account: the other accounts of the voucher (the voucher's id is EntID).
 CREATE FUNCTION Add_other_acc_ent_voucher(doc text DEFAULT NULL, EntID integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
@@ -109,23 +104,6 @@ LANGUAGE sql AS $$
                                         WHERE o.Doc = e.Doc AND o.EntNo IS NOT NULL AND o.AccID <> e.AccID)
     WHERE e.Doc = (SELECT h.Doc FROM Ent_tb h WHERE h.ID = $2) AND e.EntNo IS NOT NULL
 $$;
-
--- A book's numbering: rows whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_ent_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM Ent_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
--- Renumbers a book from startBookNo in the vouchers' order, their lines and keys with them.
-CREATE FUNCTION sort_ent_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Ent_tb', 'EntNo', $1, $2) $$;
-
--- A voucher inserted at number startBookNo: the book's vouchers from there move up by one.
-CREATE FUNCTION Insert_Ent_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT shift_documents('Ent_tb', 'EntNo', $1, $2) $$;
 
 -- The book's settings (columns as get_ent_option's callers read them).
 CREATE FUNCTION get_ent_option(EntBookNo text DEFAULT NULL)
