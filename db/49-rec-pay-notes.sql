@@ -28,20 +28,16 @@ LANGUAGE sql AS $$
         chkShowDesc = $7, CashAccID = $8, chkPrintStatement = $9, chkEnglish = $10
 $$;
 
--- The number the next note of a book takes (1 for an empty book).
-CREATE FUNCTION get_RecNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(RecNotNo integer)
-LANGUAGE sql STABLE AS $$
-    SELECT coalesce(max(VoucherNo), 0) + 1 FROM RecNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
-$$;
-
--- The header of a new note.
-CREATE FUNCTION add_rec_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO RecNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-$$;
+-- As the purchase invoice's (db/42 document_functions): the id a new note takes (the last id + 1; Doc is
+-- not needed), the number the next note of a book takes (1 for an empty book), the header of a new note,
+-- its posting state ('مرحل' posted, 'غير مرحل' not), deleting a note (its header to the recycle bin),
+-- and a book's numbering: notes whose number is out of sequence, renumbering the book from startBookNo
+-- in the notes' order, their lines and keys with them.
+SELECT document_functions('RecNot_tb', 'RecNotNo', prefix => 'RecNot',
+    next_id => 'get_last_rec_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)',
+    next_no => 'get_RecNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(RecNotNo integer)',
+    new_header => 'add_rec_not_no', post => 'post_rec_not_no', recycle => 'sent_rec_not_no_to_recycle',
+    misnumbered => 'chck_rec_sort', renumber => 'sort_rec_not_no');
 
 -- The header as saved again.
 CREATE FUNCTION updat_rec_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -80,31 +76,6 @@ LANGUAGE sql STABLE AS $$
     WHERE e.Doc = $1 AND e.RecNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
     ORDER BY e.AccEntraceID
 $$;
-
--- The id a new note takes (as get_last_entID: the last id + 1; Doc is not needed).
-CREATE FUNCTION get_last_rec_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM RecNot_tb $$;
-
--- Posting state of a note's header ('مرحل' posted, 'غير مرحل' not).
-CREATE FUNCTION post_rec_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE RecNot_tb SET Post = $2 WHERE Doc = $1 $$;
-
--- Deleting a note sends its header to the recycle bin.
-CREATE FUNCTION sent_rec_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE RecNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
--- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_rec_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM RecNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
--- Renumbers a book from startBookNo in the notes' order, their lines and keys with them.
-CREATE FUNCTION sort_rec_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('RecNot_tb', 'RecNotNo', $1, $2) $$;
 
 -- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
 CREATE FUNCTION get_rec_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
@@ -146,11 +117,16 @@ LANGUAGE sql AS $$
         chkShowDesc = $7, CashAccID = $8, chkEnglish = $9
 $$;
 
--- The number the next note of a book takes (1 for an empty book).
-CREATE FUNCTION get_payNot_no(PayNotBookNo integer DEFAULT NULL) RETURNS TABLE(PayNotNo integer)
-LANGUAGE sql STABLE AS $$
-    SELECT coalesce(max(VoucherNo), 0) + 1 FROM PayNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
-$$;
+-- As the purchase invoice's (db/42 document_functions): the id a new note takes (the last id + 1; Doc is
+-- not needed), the number the next note of a book takes (1 for an empty book), the header of a new note,
+-- its posting state ('مرحل' posted, 'غير مرحل' not), deleting a note (its header to the recycle bin),
+-- and a book's numbering: notes whose number is out of sequence, renumbering the book from startBookNo
+-- in the notes' order, their lines and keys with them.
+SELECT document_functions('PayNot_tb', 'PayNotNo', prefix => 'PayNot',
+    next_id => 'get_last_pay_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)',
+    next_no => 'get_payNot_no(PayNotBookNo integer DEFAULT NULL) RETURNS TABLE(PayNotNo integer)',
+    new_header => 'add_pay_not_no', post => 'post_pay_not_no', recycle => 'sent_pay_not_no_to_recycle',
+    misnumbered => 'chck_pay_sort', renumber => 'sort_pay_not_no');
 
 -- A payment note's lines in the order saved (0 debit and 1 credit, 2 and 3 the discount pair): 0 credit,
 -- 1 account, 2 its name, 3 details, 4 debit, 5 cost centre, 6 its name, 7 project, 8 the amount as entered
@@ -168,15 +144,6 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN Cost_tb c ON c.CostID = e.CostID
     WHERE e.Doc = $1 AND e.PayNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
     ORDER BY e.AccEntraceID
-$$;
-
--- The header of a new note.
-CREATE FUNCTION add_pay_not_no(PayNotNo integer DEFAULT NULL, PayNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    PayNotpost text DEFAULT NULL, Doc text DEFAULT NULL, PayNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    PayNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO PayNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
 $$;
 
 -- The header as saved again.
@@ -201,31 +168,6 @@ LANGUAGE sql AS $$
     VALUES ($1, coalesce($2, 0), coalesce($3, 0), $4, $5, $6, $7, $8, coalesce($10, 'no'), $11, $12, $13, $14, $15, $16,
         coalesce($17, 0), coalesce($18, 0), $19, $20)
 $$;
-
--- The id a new note takes (as get_last_entID: the last id + 1; Doc is not needed).
-CREATE FUNCTION get_last_pay_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PayNot_tb $$;
-
--- Posting state of a note's header ('مرحل' posted, 'غير مرحل' not).
-CREATE FUNCTION post_pay_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE PayNot_tb SET Post = $2 WHERE Doc = $1 $$;
-
--- Deleting a note sends its header to the recycle bin.
-CREATE FUNCTION sent_pay_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE PayNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
--- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_pay_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM PayNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
--- Renumbers a book from startBookNo in the notes' order, their lines and keys with them.
-CREATE FUNCTION sort_pay_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('PayNot_tb', 'PayNotNo', $1, $2) $$;
 
 -- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
 CREATE FUNCTION get_pay_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
