@@ -117,11 +117,7 @@ LANGUAGE sql AS $$
         chkShowDesc = $7, CashAccID = $8, chkEnglish = $9
 $$;
 
--- As the purchase invoice's (db/42 document_functions): the id a new note takes (the last id + 1; Doc is
--- not needed), the number the next note of a book takes (1 for an empty book), the header of a new note,
--- its posting state ('مرحل' posted, 'غير مرحل' not), deleting a note (its header to the recycle bin),
--- and a book's numbering: notes whose number is out of sequence, renumbering the book from startBookNo
--- in the notes' order, their lines and keys with them.
+-- As the receipt note's.
 SELECT document_functions('PayNot_tb', 'PayNotNo', prefix => 'PayNot',
     next_id => 'get_last_pay_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)',
     next_no => 'get_payNot_no(PayNotBookNo integer DEFAULT NULL) RETURNS TABLE(PayNotNo integer)',

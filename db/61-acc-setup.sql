@@ -287,21 +287,14 @@ LANGUAGE sql STABLE AS $$
     WHERE o.RecNotBookNo = $1
 $$;
 
--- The number the next note of a book takes (1 for an empty book) and the id a new note takes.
-CREATE FUNCTION get_CreditNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(CreditNotNo integer)
-LANGUAGE sql STABLE AS $$
-    SELECT coalesce(max(VoucherNo), 0) + 1 FROM CreditNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
-$$;
-CREATE FUNCTION get_last_Credit_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM CreditNot_tb $$;
-
-CREATE FUNCTION add_Credit_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO CreditNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-$$;
+-- As the receipt note's (db/49, db/42 document_functions): the id a new note takes, the number the next
+-- note of a book takes (1 for an empty book), the header of a new note, its posting state, the recycle
+-- bin, and a book's numbering: notes whose number is out of sequence, and renumbering the book.
+SELECT document_functions('CreditNot_tb', 'CreditNotNo', prefix => 'RecNot',
+    next_id => 'get_last_Credit_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)',
+    next_no => 'get_CreditNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(CreditNotNo integer)',
+    new_header => 'add_Credit_not_no', post => 'post_Credit_not_no', recycle => 'sent_Credit_not_no_to_recycle',
+    misnumbered => 'chck_credit_sort', renumber => 'sort_Credit_not_no');
 
 CREATE FUNCTION updat_Credit_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
@@ -341,22 +334,6 @@ LANGUAGE sql STABLE AS $$
     WHERE e.Doc = $1 AND e.CreditNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
     ORDER BY e.AccEntraceID
 $$;
-
-CREATE FUNCTION post_Credit_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE CreditNot_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION sent_Credit_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE CreditNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
--- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_credit_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM CreditNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-CREATE FUNCTION sort_Credit_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('CreditNot_tb', 'CreditNotNo', $1, $2) $$;
 
 -- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
 CREATE FUNCTION get_credit_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
@@ -401,21 +378,12 @@ LANGUAGE sql STABLE AS $$
     WHERE o.RecNotBookNo = $1
 $$;
 
--- The number the next note of a book takes (1 for an empty book) and the id a new note takes.
-CREATE FUNCTION get_DebitNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(DebitNotNo integer)
-LANGUAGE sql STABLE AS $$
-    SELECT coalesce(max(VoucherNo), 0) + 1 FROM DebitNot_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
-$$;
-CREATE FUNCTION get_last_Debit_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM DebitNot_tb $$;
-
-CREATE FUNCTION add_Debit_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
-    RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
-    RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$
-    INSERT INTO DebitNot_tb (VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, InRecycle, ID, BookName, StartNo)
-    VALUES ($1, $2, rtrim($3), $4, $5, $6, coalesce($7, 'no'), $8, $9, $10)
-$$;
+-- As the credit note's.
+SELECT document_functions('DebitNot_tb', 'DebitNotNo', prefix => 'RecNot',
+    next_id => 'get_last_Debit_no_ID(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)',
+    next_no => 'get_DebitNot_no(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(DebitNotNo integer)',
+    new_header => 'add_Debit_not_no', post => 'post_Debit_not_no', recycle => 'sent_Debit_not_no_to_recycle',
+    misnumbered => 'chck_Debit_sort', renumber => 'sort_Debit_not_no');
 
 CREATE FUNCTION updat_Debit_not_no(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
     RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, error text DEFAULT NULL,
@@ -455,22 +423,6 @@ LANGUAGE sql STABLE AS $$
     WHERE e.Doc = $1 AND e.DebitNotNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
     ORDER BY e.AccEntraceID
 $$;
-
-CREATE FUNCTION post_Debit_not_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE DebitNot_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION sent_Debit_not_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE DebitNot_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
--- A book's numbering: notes whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_Debit_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM DebitNot_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-CREATE FUNCTION sort_Debit_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('DebitNot_tb', 'DebitNotNo', $1, $2) $$;
 
 -- The notes numbered no1 to no2 of a book still to post / to unpost (0 Doc, 1 number).
 CREATE FUNCTION get_Debit_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
