@@ -28,9 +28,13 @@ CREATE TABLE Beneficiary_tb (AccID text PRIMARY KEY, Beneficiary text);
 
 -- ===== Header =====
 
--- The next voucher id (column 0).
-CREATE FUNCTION get_last_cecqueOutID() RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM ChequeOut_tb $$;
+-- As the journal voucher's (db/48, db/42 document_functions): the next voucher id (column 0), the
+-- header's posting state and that of the voucher's lines, a book's numbering: rows whose number is out
+-- of sequence, renumbering the book from startBookNo in the vouchers' order, their lines and keys with
+-- them, and a voucher inserted at number startBookNo (the book's vouchers from there move up by one).
+SELECT document_functions('ChequeOut_tb', 'CecqueOutNo', next_id => 'get_last_cecqueOutID() RETURNS TABLE(ID integer)',
+    post => 'post_chequeOut_no', post_all_lines => 'post_checqueOut_deteles', misnumbered => 'chck_chkOut_sort',
+    renumber => 'sort_checqueOut_no', shift => 'Insert_chicOut_no');
 
 -- The book's next voucher number (column 0; 1 for an empty book, which then starts at its start number).
 CREATE FUNCTION get_checque_no1(CecqueOutBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
@@ -53,9 +57,6 @@ LANGUAGE sql AS $$
     UPDATE ChequeOut_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7
     WHERE Doc = $5
 $$;
-
-CREATE FUNCTION post_chequeOut_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE ChequeOut_tb SET Post = $2 WHERE Doc = $1 $$;
 
 -- Deleting a voucher sends its header to the recycle bin (its lines: sent_ent_detles_to_recycle and
 -- the lines of CecqueOutNo below).
@@ -87,9 +88,6 @@ CREATE FUNCTION delete_checqueOut_for_update(CecqueOutID text DEFAULT NULL) RETU
 LANGUAGE sql AS $$
     DELETE FROM AccEntrace WHERE CecqueOutNo IS NOT NULL AND Doc = (SELECT h.Doc FROM ChequeOut_tb h WHERE h.ID::text = $1)
 $$;
-
-CREATE FUNCTION post_checqueOut_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND CecqueOutNo IS NOT NULL $$;
 
 -- The grid: the voucher's account lines (not the bank's), in the columns the form indexes: 0 row,
 -- 1 amount, 2 account, 3 its name, 4 details, 5 cost centre, 6 its name, 7 project, 8 reference,
@@ -128,24 +126,7 @@ LANGUAGE sql STABLE AS $$
     GROUP BY e.AccID, e.ChequeNO, e.ChequeDate, e.ChecqueType
 $$;
 
--- ===== Book numbering, posting a range =====
-
--- Rows whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_chkOut_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM ChequeOut_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
--- Renumbers a book from startBookNo in the vouchers' order, their lines and keys with them.
-CREATE FUNCTION sort_checqueOut_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('ChequeOut_tb', 'CecqueOutNo', $1, $2) $$;
-
--- A voucher inserted at number startBookNo: the book's vouchers from there move up by one.
-CREATE FUNCTION Insert_chicOut_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT shift_documents('ChequeOut_tb', 'CecqueOutNo', $1, $2) $$;
+-- ===== Posting a range =====
 
 -- The vouchers of a book between two numbers that are not posted / posted (0 Doc).
 CREATE FUNCTION get_chiOut_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
@@ -208,8 +189,10 @@ $$;
 -- header by Doc: each line of the grid is a credit to the customer's account (its bank in CastBank,
 -- the voucher's bank as OtherAccID) and, as the form writes them, a debit to the bank (Isbank 'yes').
 
-CREATE FUNCTION get_last_cecqueINID() RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM ChequeIn_tb $$;
+-- As the cheque-out voucher's.
+SELECT document_functions('ChequeIn_tb', 'CecqueINNo', next_id => 'get_last_cecqueINID() RETURNS TABLE(ID integer)',
+    post => 'post_chequeIn_no', post_all_lines => 'post_checqueIn_deteles', misnumbered => 'chck_chkIn_sort',
+    renumber => 'sort_checqueIn_no', shift => 'Insert_chicIn_no');
 
 -- The book's next voucher number (1 for an empty book, which then starts at its start number).
 CREATE FUNCTION get_checque_no(CecqueINBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
@@ -230,9 +213,6 @@ LANGUAGE sql AS $$
     UPDATE ChequeIn_tb SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7
     WHERE Doc = $5
 $$;
-
-CREATE FUNCTION post_chequeIn_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE ChequeIn_tb SET Post = $2 WHERE Doc = $1 $$;
 
 CREATE FUNCTION sent_chicIn_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
@@ -260,9 +240,6 @@ CREATE FUNCTION delete_checqueIn_for_update(CecqueINID text DEFAULT NULL) RETURN
 LANGUAGE sql AS $$
     DELETE FROM AccEntrace WHERE CecqueINNo IS NOT NULL AND Doc = (SELECT h.Doc FROM ChequeIn_tb h WHERE h.ID::text = $1)
 $$;
-
-CREATE FUNCTION post_checqueIn_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND CecqueINNo IS NOT NULL $$;
 
 -- The grid: the customers' lines (not the bank's), in the columns the form indexes: 0 row, 1 amount,
 -- 2 account, 3 its name, 4 details, 5 the customer's bank, 6 cost centre, 7 its name, 8 project,
@@ -300,20 +277,6 @@ LANGUAGE sql STABLE AS $$
     WHERE h.ID::text = $1
     GROUP BY e.AccID, e.ChequeNO, e.ChequeDate, e.ChecqueType
 $$;
-
-CREATE FUNCTION chck_chkIn_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM ChequeIn_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
-CREATE FUNCTION sort_checqueIn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('ChequeIn_tb', 'CecqueINNo', $1, $2) $$;
-
-CREATE FUNCTION Insert_chicIn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT shift_documents('ChequeIn_tb', 'CecqueINNo', $1, $2) $$;
 
 CREATE FUNCTION get_chiIn_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
 RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
