@@ -35,7 +35,8 @@ LANGUAGE sql IMMUTABLE AS $$ SELECT nullif(replace(trim(t), ',', ''), '')::numer
 SELECT document_functions('Sales_tb', 'SalesNo', book_arg => 'SalesBookNo', next_id => 'get_last_sales_ID',
     next_no => 'get_Sales_no', new_header => 'add_sales_no', resave => true, post_lines => 'post_sales_deteles',
     recycle => 'sent_sales_no_to_recycle', recycle_lines => 'sent_sales_deteles_to_recycle',
-    drop_lines => 'delete_sales_for_update', renumber => 'sort_sales_no', out_of_order => 'chck_sales_sort');
+    drop_lines => 'delete_sales_for_update', renumber => 'sort_sales_no', out_of_order => 'chck_sales_sort',
+    shift => 'Insert_sales_no');
 
 -- The header as saved (error '1' while the lines are written, '0' once they all were).
 CREATE FUNCTION update_sales_no(PruchNo integer DEFAULT NULL, PruchDate date DEFAULT NULL, Remarks text DEFAULT NULL,
@@ -247,10 +248,6 @@ LANGUAGE sql AS $$
 $$;
 
 -- ===== What the sales invoice reads on the way =====
--- A number inserted.
-CREATE FUNCTION Insert_sales_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL, startOP integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT shift_documents('Sales_tb', 'SalesNo', $1, $2) $$;
-
 -- ===== Sales return =====
 -- The return (Sreturn_tb, db/42): its item lines bring the quantities back into the store (QtyIn1..3),
 -- its journal slots are RowNumCont 0-15 (add_Sreturn_acc, filled by update_Sreturn_acc).

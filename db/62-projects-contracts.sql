@@ -946,14 +946,12 @@ LANGUAGE sql STABLE AS $$
     ORDER BY h.VoucherNo, h.ID
 $$;
 
-CREATE FUNCTION get_last_PrjPayment_ID() RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM PrjPayment_tb $$;
-
--- The next number in book DelyBookNo (1 for an empty book: the form then takes the book's first number).
-CREATE FUNCTION get_PrjPayment_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE(PrjPaymentNo integer)
-LANGUAGE sql STABLE AS $$
-    SELECT coalesce(max(VoucherNo), 0) + 1 FROM PrjPayment_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes'
-$$;
+-- The next id, the next number in book DelyBookNo (1 for an empty book: the form then takes the book's
+-- first number), the posting state; a book's numbering: payments whose number is out of sequence (0
+-- number, 1 the number it should have) and renumbering (db/42 document_functions).
+SELECT document_functions('PrjPayment_tb', 'PrjPaymentNo', next_id => 'get_last_PrjPayment_ID() RETURNS TABLE(ID integer)',
+    next_no => 'get_PrjPayment_no(DelyBookNo integer DEFAULT NULL) RETURNS TABLE(PrjPaymentNo integer)',
+    post => 'post_PrjPayment_no', misnumbered => 'chck_prjpay_sort', renumber => 'sort_Prjpay_not_no');
 
 -- The header of a new payment.
 CREATE FUNCTION AddPrjPayment(PaymentNo integer DEFAULT NULL, PaymentDate date DEFAULT NULL, Doc text DEFAULT NULL,
@@ -1008,9 +1006,6 @@ LANGUAGE sql STABLE AS $$
     ORDER BY e.AccEntraceID
 $$;
 
-CREATE FUNCTION post_PrjPayment_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE PrjPayment_tb SET Post = $2 WHERE Doc = $1 $$;
-
 -- The payment and its journal lines.
 CREATE FUNCTION DeletePrjPayment(PaymentID text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
@@ -1025,18 +1020,6 @@ LANGUAGE sql STABLE AS $$
         coalesce(max(CASE WHEN CurentPrev ~ '^-?[0-9.,]+$' THEN replace(CurentPrev, ',', '')::numeric END), 0)
     FROM PrjPayment_tb WHERE Project = $1 AND coalesce(InRecycle, 'no') <> 'yes'
 $$;
-
--- A book's numbering: payments whose number is out of sequence (0 number, 1 the number it should have).
-CREATE FUNCTION chck_prjpay_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM PrjPayment_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-
-CREATE FUNCTION sort_Prjpay_not_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('PrjPayment_tb', 'PrjPaymentNo', $1, $2) $$;
 
 -- The book's settings: 0 tax account, 1 its name, 2 amounts include tax, 3 consultancy, 4 guarantee %,
 -- 5 consultant's %, 6 supervision %, 7 consultant's total %, 8 item origin, 9 tax type, 10 document

@@ -722,18 +722,10 @@ $$;
 -- part number on a line =====
 
 -- The returns whose number is not the book's next in sequence: 0 number, 1 the number it should have
--- (no row when the book runs on unbroken).
-CREATE FUNCTION chck_Sreturn_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM Sreturn_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
--- Renumbers the book in the returns' order, their lines and Docs with them; the form sends the first
--- number less one (a book starting at 1 sends 0).
-CREATE FUNCTION sort_Sreturn_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Sreturn_tb', 'SreturnNo', $1, $2) $$;
+-- (no row when the book runs on unbroken); renumbering the book in the returns' order, their lines and
+-- Docs with them; the form sends the first number less one (a book starting at 1 sends 0). As the
+-- sales invoice's (db/42 document_functions).
+SELECT document_functions('Sreturn_tb', 'SreturnNo', misnumbered => 'chck_Sreturn_sort', renumber => 'sort_Sreturn_no');
 
 -- The quotation's lines (the form sends its id) in the sales invoice's grid columns (get_last_sales_deteles):
 -- the form puts the quotation's project into column 15 itself.
