@@ -130,9 +130,11 @@ $$;
 -- ===== Production order =====
 
 -- The id a new order takes, and the next number in book PruchBookNo (1 when the book is empty: the
--- form then takes the book's first number).
-CREATE FUNCTION get_last_prodection_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM Prodection_tb $$;
+-- form then takes the book's first number). Posting state of the order (its lines follow through
+-- post_ent_deteles) and the recycle bin; a book's numbering: rows out of sequence (0 number, 1 the
+-- number it should have), and renumbering (db/42 document_functions).
+SELECT document_functions('Prodection_tb', 'ProdectionNo', next_id => 'get_last_prodection_ID', post => 'post_Prodection_no',
+    recycle => 'sent_Prodection_no_to_recycle', misnumbered => 'chck_prodection_sort', renumber => 'sort_Prodection_no');
 CREATE FUNCTION get_Prodection_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
 LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM Prodection_tb WHERE BookNo = $1 $$;
 
@@ -169,23 +171,6 @@ LANGUAGE sql AS $$
         AccID1 = $8, storOut = $9, storIN = $10, RakOut = $11, RakIN = $12, error = $13, VoucherInfo = $14, CostID = nullif($15, '')
     WHERE Doc = $5
 $$;
-
--- Posting state of the order (its lines follow through post_ent_deteles) and the recycle bin.
-CREATE FUNCTION post_Prodection_no(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Prodection_tb SET Post = $2 WHERE Doc = $1 $$;
-CREATE FUNCTION sent_Prodection_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Prodection_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-
--- A book's numbering: rows out of sequence (0 number, 1 the number it should have), and renumbering.
-CREATE FUNCTION chck_prodection_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM Prodection_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-CREATE FUNCTION sort_Prodection_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('Prodection_tb', 'ProdectionNo', $1, $2) $$;
 
 -- A line of the order: a material issued (add_Prodection_deteles, out of store Stor) or a product
 -- received (add_Prodection_deteles1, into store Stor), its quantities in units 1..3 and price per unit.
@@ -366,9 +351,11 @@ CREATE TABLE InventorySettlementOption_tb (
     AccID5 text, AccID6 text
 );
 
--- The id a new settlement takes, and the next number in book PruchBookNo (1 when the book is empty).
-CREATE FUNCTION get_last_InventorySettlement_ID() RETURNS TABLE("ID" integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM InventorySettlement_tb $$;
+-- The id a new settlement takes, and the next number in book PruchBookNo (1 when the book is empty);
+-- its posting state, the recycle bin and the book's numbering (db/42 document_functions).
+SELECT document_functions('InventorySettlement_tb', 'InventorySettlemenNo', next_id => 'get_last_InventorySettlement_ID',
+    post => 'post_InventorySettlement', recycle => 'sent_InventorySettlement_no_to_recycle',
+    misnumbered => 'chck_InventorySettlement_sort', renumber => 'sort_InventorySettlement_no');
 CREATE FUNCTION get_InventorySettlementNo_no(PruchBookNo integer DEFAULT NULL) RETURNS TABLE("No" integer)
 LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM InventorySettlement_tb WHERE BookNo = $1 $$;
 
@@ -416,25 +403,11 @@ LANGUAGE sql AS $$
     WHERE Doc = $5
 $$;
 
--- Posting state of the settlement, of its item lines (RowNumCont '0') or its journal lines ('1');
--- the recycle bin; the book's numbering.
-CREATE FUNCTION post_InventorySettlement(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE InventorySettlement_tb SET Post = $2 WHERE Doc = $1 $$;
+-- Posting state of the settlement's item lines (RowNumCont '0') or its journal lines ('1').
 CREATE FUNCTION post_InventorySettlement_deteles(Doc text DEFAULT NULL, post text DEFAULT NULL, RowNumCont text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$
     UPDATE AccEntrace SET post = $2 WHERE Doc = $1 AND (LoadType = 'Journal') = (coalesce($3, '0') = '1')
 $$;
-CREATE FUNCTION sent_InventorySettlement_no_to_recycle(Doc text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE InventorySettlement_tb SET InRecycle = 'yes' WHERE Doc = $1 $$;
-CREATE FUNCTION chck_InventorySettlement_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM InventorySettlement_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
-CREATE FUNCTION sort_InventorySettlement_no(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ SELECT renumber_documents('InventorySettlement_tb', 'InventorySettlemenNo', $1, $2) $$;
 
 -- A line of the settlement: the item's book quantity Qty11 at Price2 and the counted quantity Qty2
 -- at Price1; the surplus thQty comes into store Stor and the shortage ActQty leaves it, at Price1.
