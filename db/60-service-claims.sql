@@ -145,9 +145,6 @@ CREATE TABLE ServiceVoucherOption_tb (
     PayMethOpt boolean, chkPrdNes boolean
 );
 
-CREATE FUNCTION get_last_service_voucher_ID() RETURNS TABLE(ID integer)
-LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM ServiceVoucher_tb $$;
-
 -- The book's next invoice number (1 for an empty book, which then starts at its start number).
 CREATE FUNCTION get_service_voucher_no(SalesBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
 LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM ServiceVoucher_tb WHERE BookNo = $1 $$;
@@ -177,11 +174,12 @@ LANGUAGE sql AS $$
     WHERE Doc = $5
 $$;
 
--- The header's posting state, the recycle bin, the invoice's lines dropped before they are written
--- again, renumbering the book (db/42).
+-- The next invoice id, the header's posting state, the recycle bin, the invoice's lines dropped before
+-- they are written again, the book's numbers out of sequence and renumbering the book (db/42).
 SELECT document_functions('ServiceVoucher_tb', 'ServiceVoucheNo', lines => 'ServiceVoucherDetail_tb',
-    post => 'post_service_voucher_no', recycle => 'sent_serviceVoucher_no_to_recycle',
-    drop_lines => 'delete_Service_voucher_for_update', renumber => 'sort_serviceVoucher_no');
+    next_id => 'get_last_service_voucher_ID() RETURNS TABLE(ID integer)', post => 'post_service_voucher_no',
+    recycle => 'sent_serviceVoucher_no_to_recycle', drop_lines => 'delete_Service_voucher_for_update',
+    misnumbered => 'chck_Service_voucher_sort', renumber => 'sort_serviceVoucher_no');
 
 CREATE FUNCTION add_service_voucher_deteles(Item text DEFAULT NULL, Qty numeric DEFAULT NULL, Price numeric DEFAULT NULL,
     RowDescount numeric DEFAULT NULL, TaxFaxtor text DEFAULT NULL, TaxAmount numeric DEFAULT NULL, NetWTax numeric DEFAULT NULL,
@@ -231,14 +229,6 @@ $$;
 -- The sales line's counter account: the invoice's customer (one row when it has one).
 CREATE FUNCTION getOtherSerciceVoucherAccID(SalesID text DEFAULT NULL, Doc text DEFAULT NULL) RETURNS TABLE(AccID text)
 LANGUAGE sql STABLE AS $$ SELECT AccID FROM ServiceVoucher_tb WHERE ServiceVoucher_tb.Doc = $2 AND coalesce(AccID, '') <> '' $$;
-
-CREATE FUNCTION chck_Service_voucher_sort(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, n FROM (
-        SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-        FROM ServiceVoucher_tb h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-    WHERE VoucherNo <> n
-$$;
 
 CREATE FUNCTION get_service_voucher_to_post(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
 RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
@@ -314,13 +304,18 @@ DECLARE k text; t text; n text;
 BEGIN
 FOREACH k IN ARRAY ARRAY['crnsales', 'crnpurchase'] LOOP
     t := k || '_tb'; n := k || 'no';
-    -- get_X_no: the book's next number; get_last_X_ID: the next voucher id.
+    -- get_last_X_ID: the next voucher id; post_X_no, sent_X_to_recycle: the header's posting state and
+    -- the recycle bin; chck_X_sort: the book's numbers out of order (0 number, 1 the number it should
+    -- have); sort_X_no: renumbering (db/42 document_functions).
+    PERFORM document_functions(t, n, next_id => 'get_last_' || k || '_id(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)',
+        post => 'post_' || k || '_no', recycle => 'sent_' || k || '_to_recycle', misnumbered => 'chck_' || k || '_sort',
+        renumber => 'sort_' || k || '_no');
+
+    -- get_X_no: the book's next number.
     EXECUTE format($f$CREATE FUNCTION %1$I(RecNotBookNo integer DEFAULT NULL) RETURNS TABLE(VoucherNo integer)
         LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM %2$I WHERE BookNo = $1 $$ $f$, 'get_' || k || '_no', t);
-    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL) RETURNS TABLE(ID integer)
-        LANGUAGE sql STABLE AS $$ SELECT coalesce(max(ID), 0) + 1 FROM %2$I $$ $f$, 'get_last_' || k || '_id', t);
 
-    -- add_X_no, updat_X_no, post_X_no, sent_X_to_recycle: the header.
+    -- add_X_no, updat_X_no: the header.
     EXECUTE format($f$CREATE FUNCTION %1$I(RecNotNo integer DEFAULT NULL, RecNotDate date DEFAULT NULL, Remarks text DEFAULT NULL,
         RecNotpost text DEFAULT NULL, Doc text DEFAULT NULL, RecNotBookNo integer DEFAULT NULL, Inrecyle text DEFAULT NULL,
         RecNotID integer DEFAULT NULL, BookName text DEFAULT NULL, StartNo text DEFAULT NULL) RETURNS void
@@ -334,10 +329,6 @@ FOREACH k IN ARRAY ARRAY['crnsales', 'crnpurchase'] LOOP
     LANGUAGE sql AS $$
         UPDATE %2$I SET VoucherNo = $1, VoucherDate = $2, Remarks = $3, Post = $4, BookNo = $6, error = $7, Sno = $8 WHERE Doc = $5
     $$ $f$, 'updat_' || k || '_no', t);
-    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL, post text DEFAULT NULL) RETURNS void
-        LANGUAGE sql AS $$ UPDATE %2$I SET Post = $2 WHERE Doc = $1 $$ $f$, 'post_' || k || '_no', t);
-    EXECUTE format($f$CREATE FUNCTION %1$I(Doc text DEFAULT NULL) RETURNS void
-        LANGUAGE sql AS $$ UPDATE %2$I SET InRecycle = 'yes' WHERE Doc = $1 $$ $f$, 'sent_' || k || '_to_recycle', t);
 
     -- add_X_deteles: a line.
     EXECUTE format($f$CREATE FUNCTION %1$I(AccID text DEFAULT NULL, Debit numeric DEFAULT NULL, Credit numeric DEFAULT NULL,
@@ -366,17 +357,7 @@ FOREACH k IN ARRAY ARRAY['crnsales', 'crnpurchase'] LOOP
         ORDER BY e.AccEntraceID
     $$ $f$, 'get_last_' || k || '_deteles', t, n);
 
-    -- chck_X_sort: the book's numbers out of order (0 number, 1 the number it should have); sort_X_no:
-    -- renumbering; get_X_post / get_X_Unpost: the book's vouchers numbered no1 to no2 to post / to unpost.
-    EXECUTE format($f$CREATE FUNCTION %1$I(book text DEFAULT NULL) RETURNS TABLE("الرقم" integer, "الترتيب" integer)
-    LANGUAGE sql STABLE AS $$
-        SELECT VoucherNo, n FROM (
-            SELECT h.VoucherNo, (min(h.VoucherNo) OVER () + row_number() OVER (ORDER BY h.VoucherNo, h.ID) - 1)::integer AS n
-            FROM %2$I h WHERE h.BookNo::text = $1 AND coalesce(h.InRecycle, 'no') <> 'yes') s
-        WHERE VoucherNo <> n
-    $$ $f$, 'chck_' || k || '_sort', t);
-    EXECUTE format($f$CREATE FUNCTION %1$I(book integer DEFAULT NULL, startBookNo integer DEFAULT NULL) RETURNS void
-        LANGUAGE sql AS $$ SELECT renumber_documents(%2$L, %3$L, $1, $2) $$ $f$, 'sort_' || k || '_no', t, n);
+    -- get_X_post / get_X_Unpost: the book's vouchers numbered no1 to no2 to post / to unpost.
     EXECUTE format($f$CREATE FUNCTION %1$I(book text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL)
     RETURNS TABLE(Doc text) LANGUAGE sql STABLE AS $$
         SELECT Doc FROM %2$I WHERE BookNo::text = $1 AND VoucherNo BETWEEN $2::integer AND $3::integer
