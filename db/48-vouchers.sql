@@ -77,7 +77,7 @@ LANGUAGE sql STABLE AS $$
     ORDER BY e.AccEntraceID
 $$;
 
--- As the purchase invoice's (db/42 document_functions); the voucher's lines are all the AccEntrace
+-- Made by db/42 document_functions; the voucher's lines are all the AccEntrace
 -- rows of its Doc. Rewriting a voucher's lines: the old ones go first (save writes every grid row
 -- again); posting state of the header and of its lines ('مرحل' posted, 'غير مرحل' not); deleting a
 -- voucher sends its header and lines to the recycle bin; a book's numbering: rows whose number is out

@@ -28,7 +28,7 @@ LANGUAGE sql AS $$
         chkShowDesc = $7, CashAccID = $8, chkPrintStatement = $9, chkEnglish = $10
 $$;
 
--- As the purchase invoice's (db/42 document_functions): the id a new note takes (the last id + 1; Doc is
+-- Made by db/42 document_functions: the id a new note takes (the last id + 1; Doc is
 -- not needed), the number the next note of a book takes (1 for an empty book), the header of a new note,
 -- its posting state ('مرحل' posted, 'غير مرحل' not), deleting a note (its header to the recycle bin),
 -- and a book's numbering: notes whose number is out of sequence, renumbering the book from startBookNo
