@@ -84,6 +84,7 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql($"SELECT count(*) FROM OwnerExtract_tb WHERE extractID = {id}"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE OwnerExtractID = {id}"));
             ext.Close();
+            Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'البرج'");   // not left behind: past five projects the trial copy saves no project card
         }
     }
 }

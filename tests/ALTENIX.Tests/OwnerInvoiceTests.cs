@@ -81,6 +81,7 @@ namespace ALTENIX.Tests
             Click(inv, "btnDelete");
             Assert.Equal(0L, Sql($"SELECT count(*) FROM OwnerInv_tb WHERE SaleID = {id}"));
             inv.Close();
+            Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'المبنى'");   // not left behind: past five projects the trial copy saves no project card
         }
     }
 }

@@ -94,6 +94,7 @@ namespace ALTENIX.Tests
             Click(f, "btnDelete");
             Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT count(*) FROM projectEstimatedCost_tb WHERE No = {no}")));
             f.Close();
+            Sql($"DELETE FROM Project_gen_tb WHERE ProjectName = '{prj}'");   // not left behind: past five projects the trial copy saves no project card
         }
     }
 }

@@ -93,6 +93,7 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql($"SELECT count(*) FROM PrjPayment_tb WHERE Doc = '{doc}'"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}'"));
             pay.Close();
+            Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'مشروع الدفعات'");   // not left behind: past five projects the trial copy saves no project card
         }
     }
 }

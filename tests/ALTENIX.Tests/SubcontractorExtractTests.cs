@@ -85,6 +85,7 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql($"SELECT count(*) FROM Extract_tb WHERE extractID = {id}"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE ExtractID = {id}"));
             ext.Close();
+            Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");   // not left behind: past five projects the trial copy saves no project card
         }
     }
 }
