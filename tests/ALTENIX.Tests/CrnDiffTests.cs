@@ -27,7 +27,9 @@ namespace ALTENIX.Tests
             };
             timer.Start();
         }
-        public void Dispose() { timer.Stop(); }
+        // The entry the process opens in the main window is closed: left in the hidden main window, it would come up
+        // (maximized, and failing in Mono's MDI code) when a later test shows that window.
+        public void Dispose() { timer.Stop(); frmMain.get_main.EntVoucher?.Close(); }
 
         static object Sql(string text)
         {
