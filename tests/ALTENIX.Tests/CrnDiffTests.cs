@@ -29,7 +29,7 @@ namespace ALTENIX.Tests
         }
         // The entry the process opens in the main window is closed: left in the hidden main window, it would come up
         // (maximized, and failing in Mono's MDI code) when a later test shows that window.
-        public void Dispose() { timer.Stop(); frmMain.get_main.EntVoucher?.Close(); }
+        public void Dispose() { timer.Stop(); var ent = frmMain.get_main.EntVoucher; if (ent != null) { ent.edit = 0; ent.Close(); } }
 
         static object Sql(string text)
         {

@@ -34,7 +34,8 @@ namespace ALTENIX.Tests
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type, AccRoot) VALUES ('sp1', 'موظف الفرع', 'حساب تفصيلي', 'sp') ON CONFLICT DO NOTHING");
             new Gen().loadCard();   // the cards the program caches at login
         }
-        public void Dispose() { timer.Stop(); }
+        // The entry the payroll opens in the main window is closed, not left in the hidden window for a later test to show.
+        public void Dispose() { timer.Stop(); var ent = frmMain.get_main.EntVoucher; if (ent != null) { ent.edit = 0; ent.Close(); } }
 
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         static void Set(Form f, string name, object value) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
