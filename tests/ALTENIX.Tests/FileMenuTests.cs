@@ -124,7 +124,7 @@ namespace ALTENIX.Tests
         [Fact]
         public void NewFileWizardCreatesTheCompanyDatabaseFromAChartTemplate()
         {
-            string db = Properties.Settings.Default.DB;
+            string db = Properties.Settings.Default.DB, share = Properties.Settings.Default.SharingFolder;
             string name = "co" + Guid.NewGuid().ToString("N").Substring(0, 8);
             List<string> said = Answer();
             var wizard = new ALTENIX.PL.NewFile.frmParent();
@@ -146,6 +146,7 @@ namespace ALTENIX.Tests
             {
                 wizard.Close();
                 Properties.Settings.Default.DB = db;
+                Properties.Settings.Default.SharingFolder = share;   // the wizard sets the new company's folder
                 Properties.Settings.Default.Save();
             }
         }
