@@ -9,4 +9,19 @@ export XDG_DATA_HOME=$PWD/.data/settings
 scripts/db-up.sh
 trap scripts/db-down.sh EXIT
 # The program's forms need an X display, even in tests (DataAccessLayer touches the main window).
-if [ -n "${DISPLAY:-}" ]; then dotnet test tests/ALTENIX.Tests "$@"; else xvfb-run -a dotnet test tests/ALTENIX.Tests "$@"; fi
+run() { if [ -n "${DISPLAY:-}" ]; then dotnet test tests/ALTENIX.Tests "$@"; else xvfb-run -a dotnet test tests/ALTENIX.Tests "$@"; fi; }
+log=$(mktemp)
+rc=0; run "$@" 2>&1 | tee "$log" || rc=$?
+# Mono's own libraries (libgdiplus, its WinForms driver) now and then crash the test host outright;
+# only then the tests run once more, on a new database.
+if [ "$rc" != 0 ] && grep -q "Test host process crashed" "$log"; then
+  echo "test.sh: the test host crashed; the tests run again on a new database" >&2
+  psql -X -q -h 127.0.0.1 -p "${ALTENIX_PGPORT:-5433}" -U postgres -d postgres \
+    -c "DROP DATABASE \"${ALTENIX_DB:-altenix}\" WITH (FORCE)"
+  rm -rf "$XDG_DATA_HOME"
+  scripts/db-down.sh > /dev/null
+  scripts/db-up.sh
+  rc=0; run "$@" || rc=$?
+fi
+rm -f "$log"
+exit "$rc"
