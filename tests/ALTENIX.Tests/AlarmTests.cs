@@ -22,7 +22,7 @@ namespace ALTENIX.Tests
         {
             string doc = "CHI-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             // A cheque in (pending) due in 5 days, as the cheque documents write their cheque line.
-            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
             {
                 c.Open();
                 var cmd = new SqlCommand("INSERT INTO AccEntrace (Doc, AccID, Debit, ChequeNO, ChequeDate, IsChecque, chequeState, InRecycle) " +
@@ -46,7 +46,7 @@ namespace ALTENIX.Tests
             ALTENIX.Properties.Settings.Default.User = "admin";
             rec.cancel_cheq(doc, "معلق", "");
             Assert.True(listed("30"));
-            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
             {
                 c.Open();
                 var cmd = new SqlCommand("SELECT count(*) FROM CanceledChic_tb WHERE Doc = @Doc", c);
@@ -63,7 +63,7 @@ namespace ALTENIX.Tests
             var main = frmMain.get_main;
             main.Show();
             if (frmAlarm.frm != null) frmAlarm.frm.Hide();   // the panel shown at start put away
-            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
             {
                 c.Open();
                 new SqlCommand("UPDATE Owner_tb SET ActiveChicqueAlarm = 'True', AlarmDay = '7'", c).ExecuteNonQuery();
@@ -98,7 +98,7 @@ namespace ALTENIX.Tests
             {
                 timer.Stop();
                 main.Hide();   // later tests' forms don't open inside it
-                using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+                using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
                 {
                     c.Open();
                     new SqlCommand("UPDATE Owner_tb SET ActiveChicqueAlarm = 'False'", c).ExecuteNonQuery();

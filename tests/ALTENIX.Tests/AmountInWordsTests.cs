@@ -9,7 +9,7 @@ namespace ALTENIX.Tests
 {
     public class AmountInWordsTests
     {
-        const string ConnectionString = "Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;";
+        static readonly string ConnectionString = new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString;
 
         static void Sql(string text)
         {

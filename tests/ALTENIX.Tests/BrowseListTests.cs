@@ -13,7 +13,7 @@ namespace ALTENIX.Tests
     {
         static BrowseListTests()
         {
-            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
             {
                 c.Open();
                 new SqlCommand(@"

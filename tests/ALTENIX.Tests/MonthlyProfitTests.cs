@@ -19,7 +19,7 @@ namespace ALTENIX.Tests
         // into the balance sheet (1).
         internal static void Documents(string cc)
         {
-            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
             {
                 c.Open();
                 var cmd = new SqlCommand(

@@ -10,9 +10,11 @@ namespace ALTENIX.Tests
 {
     public class SqlServerStandInTests
     {
-        const string Host = "127.0.0.1";
-        const int Port = 1433;
-        static readonly string ConnectionString = $"Server={Host},{Port};Database=altenix;User Id=sa;Password=x;Connect Timeout=0;";
+        // The program's own setting: "host" or "host,port".
+        static readonly string[] Server = (ALTENIX.Properties.Settings.Default.server + ",1433").Split(',');
+        static readonly string Host = Server[0];
+        static readonly int Port = int.Parse(Server[1]);
+        static readonly string ConnectionString = new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString;
 
         static SqlConnection Open()
         {

@@ -20,7 +20,7 @@ namespace ALTENIX.Tests
         // of item code; the invoices' headers name the supplier and the customer.
         static void Documents(string code, string store1, string store2)
         {
-            using (var c = new SqlConnection("Server=127.0.0.1,1433;Database=altenix;User Id=sa;Password=x;Connect Timeout=0;"))
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
             {
                 c.Open();
                 var cmd = new SqlCommand(
