@@ -423,6 +423,58 @@ LANGUAGE sql STABLE AS $$
         SelectedCost => coalesce($25, $27), prjSelected => $26) b JOIN Cost_tb c ON c.CostID = b."الرمز"
 $$;
 
+-- The cost-centres table (frmCoastList): every centre (centre SelectedCost and those under it when
+-- given; only the ticked centres when CostID is '1') with 0 code, 1 name, 2 English name, 3 type,
+-- 4 parent, 5 debit, 6 credit, 7 balance of its journal lines and those of the centres under it that
+-- pass the filters given (NULL or '' = none: period date1..date2, up to date, month, account AccID
+-- (to OtherAccID), document, details, item prdID (to prdID1), book, stock book, project, amounts,
+-- operations OpMin..OpMax, store, shelf, the account's phone; the ticked accounts when Selected is
+-- '0', the ticked projects when prjSelected is '0'; guarantee cheques ChecqueType left out).
+CREATE FUNCTION cost_list(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
+    Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
+    prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
+    date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL, prdID1 text DEFAULT NULL,
+    deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
+    Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
+    StockBook text DEFAULT NULL, "SelectedCost " text DEFAULT NULL, prjSelected text DEFAULT NULL,
+    SelectedCost text DEFAULT NULL)
+RETURNS TABLE("الرمز" text, "مركز الكلفة" text, "الاسم الانكليزي" text, "النوع" text, "المركز الأب" text,
+    "مدين" numeric, "دائن" numeric, "الرصيد" numeric)
+LANGUAGE sql STABLE AS $$
+    WITH lines AS (
+        SELECT e.CostID, coalesce(e.Debit, 0) AS debit, coalesce(e.Credit, 0) AS credit
+        FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+        WHERE coalesce(e.InRecycle, 'no') <> 'yes' AND coalesce(e.CostID, '') <> ''
+          AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+          AND (coalesce($1, '') = '' OR CASE WHEN coalesce($6, '') = '' THEN e.AccID = $1 ELSE e.AccID BETWEEN $1 AND $6 END)
+          AND (coalesce($4, '') = '' OR e.Doc = $4)
+          AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+          AND (coalesce($16, '') = '' OR e.Deteles ILIKE '%' || $16 || '%')
+          AND (coalesce($8, '') = '' OR CASE WHEN coalesce($15, '') = '' THEN e.PrdID = $8 ELSE e.PrdID BETWEEN $8 AND $15 END)
+          AND (coalesce($9, '') = '' OR e.AccBook = $9)
+          AND (coalesce($24, '') = '' OR e.StockBook = $24)
+          AND (coalesce($10, '') = '' OR e.Project = $10)
+          AND (coalesce($13, '') = '' OR e.Debit = $13::numeric)
+          AND (coalesce($14, '') = '' OR e.Credit = $14::numeric)
+          AND (coalesce($19, '') = '' OR e.OP >= $19::numeric) AND (coalesce($18, '') = '' OR e.OP <= $18::numeric)
+          AND (coalesce($20, '') = '' OR e.Stor = $20)
+          AND (coalesce($21, '') = '' OR e.Rak = $21)
+          AND (coalesce($17, '') = '' OR a.Tel = $17)
+          AND ($22 IS NULL OR e.ChecqueType IS DISTINCT FROM $22)
+          AND (coalesce($23, '1') <> '0' OR coalesce(a.Selcted, false))
+          AND (coalesce($26, '1') <> '0' OR e.Project IN (SELECT p.ProjectName FROM Project_gen_tb p WHERE p.Selcted))
+    )
+    SELECT c.CostID, c.CostName, c.EnName, c.Type, c.CostRoot, coalesce(sum(l.debit), 0), coalesce(sum(l.credit), 0),
+        coalesce(sum(l.debit), 0) - coalesce(sum(l.credit), 0)
+    FROM Cost_tb c
+    LEFT JOIN lines l ON l.CostID IN (SELECT u.CostID FROM cost_and_under(c.CostID) u)
+    WHERE (coalesce($11, '0') <> '1' OR coalesce(c.selCost, false))
+      AND (coalesce($25, $27, '') = '' OR c.CostID IN (SELECT u.CostID FROM cost_and_under(coalesce($25, $27)) u))
+    GROUP BY c.CostID, c.CostName, c.EnName, c.Type, c.CostRoot
+    ORDER BY c.CostID
+$$;
+
 -- ===== Aggregate trial balance (frmAccMizanAssembly, frmMizanAsseblyDetels) =====
 
 -- The detail accounts that belong to no aggregate account (group): 0 code, 1 name.
