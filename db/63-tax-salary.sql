@@ -357,7 +357,8 @@ LANGUAGE sql STABLE AS $$
     ORDER BY l.AccDate, l.LineID
 $$;
 
--- The VAT paid: the payments on the tax authority's account (its debit lines), same filters and rows.
+-- The VAT paid: the payments on the tax authority's account (its debit lines), same filters and rows
+-- (a payment has no taxable amount: the amount is the tax paid).
 CREATE FUNCTION Tax_returnPaied(date1 date DEFAULT NULL, date2 date DEFAULT NULL, month text DEFAULT NULL, TaxType text DEFAULT NULL,
     "Date" date DEFAULT NULL, Loc text DEFAULT NULL, TaxID text DEFAULT NULL, Persent numeric DEFAULT NULL, AccID text DEFAULT NULL,
     rdb1 boolean DEFAULT NULL, rdb2 boolean DEFAULT NULL, rdb3 boolean DEFAULT NULL, rdb4 boolean DEFAULT NULL, rdb5 boolean DEFAULT NULL,
@@ -368,7 +369,7 @@ CREATE FUNCTION Tax_returnPaied(date1 date DEFAULT NULL, date2 date DEFAULT NULL
 RETURNS TABLE("التاريخ" date, "المستند" text, "رمز الحساب" text, "اسم الحساب" text, "الرقم الضريبي" text,
     "الضريبة" numeric, "المبلغ الخاضع" numeric, "المبلغ مع الضريبة" numeric, "نوع الضريبة" text, "البيان" text)
 LANGUAGE sql STABLE AS $$
-    SELECT l.AccDate, l.Doc, l.party, a.AccName, coalesce(nullif(l.TaxNo, ''), a.TaxNo), l.amt, l.net, l.amt + coalesce(l.net, 0),
+    SELECT l.AccDate, l.Doc, l.party, a.AccName, coalesce(nullif(l.TaxNo, ''), a.TaxNo), l.amt, NULL::numeric, l.amt,
         l.TaxType, l.Deteles
     FROM tax_lines($1, $2, $3, $4, $5, $6, (SELECT t.TaxburdenID FROM TaxOption_tb t LIMIT 1), $8, $9, $10, $11,
         $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23, $25, $26, $27, $28, $29, $30, $31) l

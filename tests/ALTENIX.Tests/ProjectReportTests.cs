@@ -1,7 +1,8 @@
 // The project and cost-centre reports opened from their main-window menu items over journal lines
 // put on a project or a centre: the analytical and aggregate project ledgers (frmPrjStatment,
 // frmPrjStatmentAssembly), the project tax-refund form (frmPrjTaxReturn), the cost-centre statement
-// (frmCostStatment) and the centres' current balances (frmCostCurrentBalance).
+// (frmCostStatment), the centres' current balances (frmCostCurrentBalance) and the cost-centres table
+// (frmCoastList).
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
@@ -138,6 +139,24 @@ namespace ALTENIX.Tests
             DataTable dt = Run(statement, "");
             Assert.Equal(new[] { "صرف:100", "رد:70" }, dt.Rows.Cast<DataRow>().Select(r => r["البيان"] + ":" + Convert.ToDecimal(r["الرصيد"]).ToString("0")));
             statement.Close();
+        }
+
+        [Fact]
+        public void TheCostCentresTableSumsEachCentreWithThoseUnderIt()
+        {
+            string root = CostJournal();
+            var main = frmMain.get_main;
+            main.جدولمراكزالكلفةToolStripMenuItem.PerformClick();
+            var table = ALTENIX.PL.Account.frmCoastList.get_c_balance;
+            Assert.Contains(table, main.MdiChildren);
+            table.txtCostID.Text = root;
+            DataTable dt = Run(table, "");
+            Assert.Equal(new[] { root + ":100:30:70", root + "1:100:30:70" }, dt.Rows.Cast<DataRow>().Select(r => r["الرمز"] + ":"
+                + Convert.ToDecimal(r["مدين"]).ToString("0") + ":" + Convert.ToDecimal(r["دائن"]).ToString("0") + ":" + Convert.ToDecimal(r["الرصيد"]).ToString("0")));
+            // The totals count the detail centre only.
+            Label totals = (Label)typeof(frmSearchReport).GetField("lblAcc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(table);
+            Assert.EndsWith("مجموع المدين 100.00    مجموع الدائن 30.00    الرصيد 70.00", totals.Text);
+            table.Close();
         }
 
         [Fact]

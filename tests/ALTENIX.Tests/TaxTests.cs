@@ -1,4 +1,4 @@
-// The tax menu: a document book's tax setup (frmTaxSetUP), the VAT return and the input / output
+// The tax menu: a document book's tax setup (frmTaxSetUP), the VAT return and the input / output / paid
 // tax reports on the documents entered, the tax-number table, and filing the due return from the
 // reminder (frmTaxAlarm). Needs scripts/db-up.sh first and an X display.
 using System;
@@ -36,7 +36,8 @@ namespace ALTENIX.Tests
         }
         public void Dispose() { timer.Stop(); }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static T Get<T>(Form f, string name) => (T)(f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+            ?? typeof(frmSearchReport).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)).GetValue(f);
 
         static object Sql(string text)
         {
@@ -45,6 +46,24 @@ namespace ALTENIX.Tests
             try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
             finally { dal.close(); }
         }
+
+        // Runs the report window from the period from..to (the search options' dates) through its show
+        // button's handler (the main window is not shown in the tests) and returns its rows.
+        static DataTable Run(frmSearchReport f, DateTime from, DateTime to)
+        {
+            Application.DoEvents();
+            f.search.chkSp.Checked = true;
+            f.search.DtpSpFrom.Value = from;
+            f.search.DtpSpTo.Value = to;
+            typeof(frmSearchReport).GetMethod("btnReload_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            return (DataTable)f.dataGridView1.DataSource;
+        }
+
+        // The window's Load, as showing it runs it once the main window is shown (not in the tests).
+        static void Loaded(Form f) => typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { EventArgs.Empty });
+
+        // The line of totals above a report's grid.
+        static string Totals(frmSearchReport f) => Get<Label>(f, "lblAcc").Text;
 
         // A sale of 100 + 15 tax to tx2 and a purchase of 200 + 30 tax from tx3 on day d, as their
         // journal lines post them (the tax on account tx1).
@@ -86,24 +105,46 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
-        public void TheVatReturnAndTheTaxReportsMatchTheDocumentsOfThePeriod()
+        public void TheVatReturnKeepsItsOptionsAndNetsTheTaxOfThePeriodHoldingTheDay()
         {
             Documents("2025-03-05", "m3");
-            Documents("2025-04-02", "m4");   // the next month: outside the return
-            var tax = new Tax();
-            var list = frmTaxList.get_Tax;
-            list.rdb1.Checked = true;        // monthly, the month of the day given
-            list.chkDate.Checked = true;
-            list.chkSp.Checked = false;
-            DataTable r = tax.Tax_list(DateTime.Now, DateTime.Now, "", "", new DateTime(2025, 3, 20), "tx1", "15", "", "", "", "",
-                "", "", "", "", "", "", "", "", "", "", "", "", "", false);
-            Assert.Equal("100.00 15,200.00 30,-15", string.Join(",", r.Rows.Cast<DataRow>().Select(x => (x[2] + " " + x[3]).Trim())));
+            Documents("2025-04-02", "m4");   // the next quarter: outside the return
+            var main = frmMain.get_main;
+            main.الاقرارالضريبيToolStripMenuItem.PerformClick();
+            var list = main.tax;
+            Loaded(list);
+            Assert.Equal("tx1|15|True", list.txtTaxID.Text + "|" + list.txtPersent.Text + "|" + list.rdb1.Checked);
+            list.rdb2.Checked = true;        // quarterly, kept with the options
+            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list.btnSaveOption, new object[] { EventArgs.Empty });
+            Assert.True(Convert.ToBoolean(new Tax().get_Tax_option_in_tax_list().Rows[0][5]));
 
+            list.search.chkSp.Checked = false;
+            list.search.chkDate.Checked = true;   // the quarter holding the day
+            list.search.dtpDate.Value = new DateTime(2025, 2, 20);
+            typeof(frmSearchReport).GetMethod("btnReload_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { list, EventArgs.Empty });
+            DataTable r = (DataTable)list.dataGridView1.DataSource;
+            Assert.Equal("100.00 15,200.00 30,-15", string.Join(",", r.Rows.Cast<DataRow>().Select(x => (x[2] + " " + x[3]).Trim())));
+            list.Close();
+        }
+
+        [Fact]
+        public void TheInputAndOutputTaxWindowsListTheTaxLinesWithTheirTotals()
+        {
+            Documents("2025-03-05", "m3");
+            var main = frmMain.get_main;
+            main.الضريبةعلىالمدخلاتToolStripMenuItem.PerformClick();
             var taxIn = frmTaxIn.get_Tax;
-            taxIn.chkSp.Checked = true;
-            DataTable i = tax.TaxIn_Report(new DateTime(2025, 3, 1), new DateTime(2025, 4, 30), "", "", DateTime.Now, "tx1", "15", "", "", "",
-                "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false);
-            Assert.Equal("Pm3 tx3 30 200.00,Pm4 tx3 30 200.00", string.Join(",", i.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]} {x[6]}")));
+            Assert.Contains(taxIn, main.MdiChildren);
+            DataTable i = Run(taxIn, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
+            Assert.Equal("Pm3 tx3 30 200.00", string.Join(",", i.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]} {x[6]}")));
+            Assert.Contains("مجموع المبلغ الخاضع 200.00    مجموع الضريبة 30.00    المجموع مع الضريبة 230.00", Totals(taxIn));
+
+            main.الضريبةعلىالمخرجاتToolStripMenuItem.PerformClick();
+            var taxOut = frmTaxOutReport.get_Tax;
+            DataTable o = Run(taxOut, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
+            Assert.Equal("Sm3 tx2 15 100.00", string.Join(",", o.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]} {x[6]}")));
+            taxIn.Close();
+            taxOut.Close();
         }
 
         [Fact]
@@ -116,6 +157,19 @@ namespace ALTENIX.Tests
             DataTable due = tax.Tax_alarm();
             Assert.Equal(1, due.Rows.Count);
             Documents(due.Rows[0][0].ToString(), "due");
+
+            // Viewing the return from the reminder shows the due period's return at once.
+            var view = new frmTaxAlarm();
+            view.Show();
+            Application.DoEvents();
+            view.btn1.PerformClick();
+            Application.DoEvents();
+            var list = frmMain.get_main.tax;
+            Assert.True(list.fromTaxAlarm);
+            Loaded(list);
+            DataTable r = (DataTable)list.dataGridView1.DataSource;
+            Assert.Equal(-15m, Convert.ToDecimal(r.Rows[r.Rows.Count - 1][3]));
+            list.Close();
 
             var alarm = new frmTaxAlarm();
             alarm.Show();
@@ -151,16 +205,15 @@ namespace ALTENIX.Tests
         public void TheVatPaidListsThePaymentsToTheTaxAuthority()
         {
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('tx4', 'هيئة الزكاة والضريبة', 'حساب تفصيلي'), ('tx5', 'بنك', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            var tax = new Tax();
-            tax.Update_tax_option_in_tax_list("tx1", "15", false, true, false, false, false, "tx4", false);
+            new Tax().Update_tax_option_in_tax_list("tx1", "15", false, true, false, false, false, "tx4", false);
             Sql("DELETE FROM AccEntrace WHERE Doc = 'Ppaid'");
             Sql("INSERT INTO AccEntrace (AccID, Debit, Credit, Doc, AccDate) VALUES ('tx4', 45, 0, 'Ppaid', '2025-05-20'), ('tx5', 0, 45, 'Ppaid', '2025-05-20')");
+            frmMain.get_main.الضريبةالمدفوعةToolStripMenuItem.PerformClick();
             var paid = frmTaxInPaied.get_Tax;
-            paid.chkSp.Checked = true;
-            DataTable r = tax.Tax_returnPaied(new DateTime(2025, 5, 1), new DateTime(2025, 5, 31), "", "", DateTime.Now, "tx1", "15", "", "", "",
-                "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", false);
-            Assert.Equal("Ppaid tx5 45", string.Join(",", r.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]}")));
-            tax.Update_tax_option_in_tax_list("tx1", "15", false, true, false, false, false, "", false);
+            DataTable r = Run(paid, new DateTime(2025, 5, 1), new DateTime(2025, 5, 31));
+            // A payment has no taxable amount: the amount with the tax is the tax paid.
+            Assert.Equal("Ppaid tx5 45  45", string.Join(",", r.Rows.Cast<DataRow>().Select(x => $"{x[1]} {x[2]} {x[5]} {x[6]} {x[7]}")));
+            paid.Close();
         }
 
         [Fact]

@@ -34,6 +34,7 @@ namespace ALTENIX.PL.Account.AccStatment
             chkSp = search.chkSp;
             chkDate = search.chkDate;
             top.AutoSize = true;
+            ClientSize = new Size(1250, 600);
             print_button();
             rdb1 = period("شهري");
             rdb2 = period("ربع سنوي");
@@ -106,6 +107,7 @@ namespace ALTENIX.PL.Account.AccStatment
             l.Width = 130;
             l.Margin = new Padding(6, 8, 0, 0);
             c.Width = 150;
+            c.Margin = new Padding(3, 4, 30, 4);
             options.Controls.Add(l);
             options.Controls.Add(c);
             options.SetFlowBreak(c, options.Controls.Count % 4 == 0);
