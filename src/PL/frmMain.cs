@@ -83,6 +83,7 @@ namespace ALTENIX.PL
             File.DropDownItems.Insert(0, new ToolStripMenuItem("ملف محاسبي جديد", null, delegate { new NewFile.frmParent().ShowDialog(); }));
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             CoponMenu();
+            BorrowMenu();
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
