@@ -526,10 +526,12 @@ LANGUAGE sql AS $$ UPDATE DayStateShortCut_tb SET StateShortCut = $2 WHERE ID = 
 
 -- ===== Employees and salary settings =====
 
--- The employees whose account or name holds the text given: 0 account, 1 name, 2 salary, 3 salary type.
-CREATE FUNCTION get_em_list(AccID text DEFAULT NULL) RETURNS TABLE("رمز الموظف" text, "اسم الموظف" text, "الراتب" numeric, "نوع الراتب" text)
+-- The employees whose account or name holds the text given: 0 account, 1 name, 2 salary, 3 salary type,
+-- 4 start of work, 5 allowances (the employees table reads them back).
+CREATE FUNCTION get_em_list(AccID text DEFAULT NULL) RETURNS TABLE("رمز الموظف" text, "اسم الموظف" text, "الراتب" numeric,
+    "نوع الراتب" text, "تاريخ التعيين" date, "البدلات" numeric)
 LANGUAGE sql STABLE AS $$
-    SELECT e.AccID, a.AccName, e.Salary, e.salaryType FROM Emp_tb e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
+    SELECT e.AccID, a.AccName, e.Salary, e.salaryType, e.DateOfWork, e.Badalat FROM Emp_tb e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID
     WHERE coalesce($1, '') = '' OR e.AccID LIKE $1 || '%' OR a.AccName ILIKE '%' || $1 || '%'
     ORDER BY e.AccID
 $$;

@@ -2,7 +2,8 @@ namespace ALTENIX.PL
 {
     /// <summary>
     /// The tax and salary menus: the VAT return (through the tax slot, which the tax reminder also
-    /// fills), the input / output / paid tax reports, the tax-number table; the attendance cards
+    /// fills), the input / output / paid tax reports, the tax-number table, the tax periods and the
+    /// reminder's settings; the employees table, the salary settings; the attendance cards
     /// (salaryEntrace slot), their browse options, the payroll entry, the salary payment table and
     /// its vouchers. The VAT return reminder shows at start when one is due.
     /// </summary>
@@ -24,6 +25,9 @@ namespace ALTENIX.PL
             الضريبةعلىالمخرجاتToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmTaxOutReport.get_Tax); };
             الضريبةالمدفوعةToolStripMenuItem.Click += delegate { open(Account.AccStatment.frmTaxInPaied.get_Tax); };
             جدولالأرقامالضريبيةToolStripMenuItem.Click += delegate { open(new frmTaxNoTable()); };
+            اعدادالفتراتالضريبيةToolStripMenuItem.Click += delegate { open(new frmTaxPeriodSetup()); };
+            جدولادخالالموطفينToolStripMenuItem.Click += delegate { open(new Salary.frmEmpTable()); };
+            اعداداتمحاسبةالرواتبToolStripMenuItem.Click += delegate { open(new Salary.frmSalarySetting()); };
             بطاقاتالدوامToolStripMenuItem.Click += delegate
             {
                 if (salaryEntrace == null || salaryEntrace.IsDisposed) salaryEntrace = new Salary.frmSalaryEntrace();
