@@ -1049,6 +1049,13 @@ namespace ALTENIX.PL.Stock
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.tabControl2);
+            this.tabPage1.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.DGV_voucher, this.panel3, this.txtEntNo, this.label1, this.dtpDate, this.label2, this.txtDoc, this.label4,
+            this.btnBook, this.txtBook, this.btnSrcStor, this.label14, this.btnTrgStor, this.label16, this.txtRemarks, this.label3,
+            this.btnfirstest, this.btnBack, this.txtPosition, this.btnNext, this.btnLastest, this.btnReload, this.btnBookPass,
+            this.button1, this.toolStrip2, this.btnAddNewRow, this.btnInertRow, this.btnDelRow, this.btnDuplicate, this.btnMoveUp,
+            this.btnMoveDown, this.btnDuplicateAll, this.btnDeleteAll, this.btnAddGroup, this.btnPrintGroup, this.btnSort,
+            this.btnChkSort, this.btnGetPrd});
             resources.ApplyResources(this.tabPage1, "tabPage1");
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -1056,8 +1063,6 @@ namespace ALTENIX.PL.Stock
             // tabControl2
             // 
             this.tabControl2.BackColor = System.Drawing.SystemColors.Control;
-            this.tabControl2.Controls.Add(this.DGV_voucher);
-            this.tabControl2.Controls.Add(this.panel3);
             resources.ApplyResources(this.tabControl2, "tabControl2");
             this.tabControl2.Name = "tabControl2";
             // 
@@ -1075,6 +1080,20 @@ namespace ALTENIX.PL.Stock
             this.DGV_voucher.Name = "DGV_voucher";
             this.DGV_voucher.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.DGV_voucher.ContextMenuStrip = this.contextMenuStrip2;
+            this.DGV_voucher.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.dataGridView1_PreviewKeyDown);
+            this.DGV_voucher.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+            this.DGV_voucher.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_RowLeave);
+            this.DGV_voucher.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridView1_UserDeletingRow);
+            this.DGV_voucher.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellLeave);
+            this.DGV_voucher.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridView1_DataBindingComplete);
+            this.DGV_voucher.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
+            this.DGV_voucher.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
+            this.DGV_voucher.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEnter);
+            this.DGV_voucher.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
+            this.DGV_voucher.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseClick);
+            this.DGV_voucher.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
+            this.DGV_voucher.ColumnHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_ColumnHeaderMouseDoubleClick);
+            this.DGV_voucher.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
             // 
             // contextMenuStrip2
             // 
@@ -1578,6 +1597,8 @@ namespace ALTENIX.PL.Stock
             // tabPage3
             // 
             this.tabPage3.Controls.Add(this.label10);
+            this.tabPage3.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.cmbDefultPrice, this.label12, this.chkRemarks, this.ChkQty, this.ChkQty1, this.txtDocName, this.label20});
             resources.ApplyResources(this.tabPage3, "tabPage3");
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
