@@ -1,6 +1,7 @@
-// The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, the
-// payroll journal entry (frmInsertSalaryEntry) made from the month's cards, and the salary payment
-// table (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary).
+// The salary menu: the employees table (frmEmpTable), the salary settings (frmSalarySetting), an
+// attendance card (frmSalaryEntrace) driven through its own buttons, the payroll journal entry
+// (frmInsertSalaryEntry) made from the month's cards, and the salary payment table
+// (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary).
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -88,6 +89,58 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql($"SELECT count(*) FROM SalaryDetales_tb WHERE SalaryID = {first}"));
             Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
             card.Close();
+        }
+
+        [Fact]
+        public void AnEmployeeTypedInTheEmployeesTableIsKeptWithItsSalary()
+        {
+            Sql("DELETE FROM Emp_tb WHERE AccID = 'sl1'");
+            var table = new frmEmpTable();
+            table.Show();
+            Application.DoEvents();
+            var grid = table.dataGridView1;
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].FormattedValue.ToString() == "").Index;
+            grid.CurrentCell = grid[0, row];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = "sl1";
+            grid.EndEdit();
+            Assert.Equal("موظف أول", grid[1, row].Value);
+            grid[2, row].Value = 2500m; grid[3, row].Value = "يومي"; grid[5, row].Value = 50m;
+            table.btnSave.PerformClick();
+            Assert.Equal("2500 يومي 50", Sql("SELECT Salary::int || ' ' || salaryType || ' ' || Badalat::int FROM Emp_tb WHERE AccID = 'sl1'"));
+            var back = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].FormattedValue.ToString() == "sl1");
+            Assert.Equal(2500m, Convert.ToDecimal(back.Cells[2].Value));
+            Assert.True(back.Cells[0].ReadOnly);
+            table.Close();
+        }
+
+        [Fact]
+        public void TheSalarySettingsAreSavedAndReadBack()
+        {
+            var set = new frmSalarySetting();
+            set.Show();
+            Application.DoEvents();
+            set.txtDayCount.Text = "26";
+            set.cmbHoliday.SelectedIndex = 6;
+            set.chkRoundAmt.Checked = true;
+            set.txtAccID.Text = "sl9";
+            set.dgvDescount[1, 0].Value = "تأخير"; set.dgvDescount[2, 0].Value = 2m;
+            set.btnSave.PerformClick();
+            set.Close();
+
+            var again = new frmSalarySetting();
+            again.Show();
+            Application.DoEvents();
+            Assert.Equal("26", again.txtDayCount.Text);
+            Assert.Equal(6, again.cmbHoliday.SelectedIndex);
+            Assert.True(again.chkRoundAmt.Checked);
+            Assert.Equal("الرواتب والأجور", again.txtAccName.Text);
+            Assert.Equal("تأخير", again.dgvDescount[1, 0].Value);
+            // Put back for the payroll's test: 30 days, Friday, the first deduction type empty.
+            again.txtDayCount.Text = "30"; again.cmbHoliday.SelectedIndex = 5; again.chkRoundAmt.Checked = false;
+            again.dgvDescount[1, 0].Value = ""; again.dgvDescount[2, 0].Value = DBNull.Value;
+            again.btnSave.PerformClick();
+            again.Close();
         }
 
         [Fact]

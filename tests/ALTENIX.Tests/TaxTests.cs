@@ -1,6 +1,7 @@
 // The tax menu: a document book's tax setup (frmTaxSetUP), the VAT return and the input / output
-// tax reports on the documents entered, the tax-number table, and filing the due return from the
-// reminder (frmTaxAlarm). Needs scripts/db-up.sh first and an X display.
+// tax reports on the documents entered, the tax-number table, the tax periods (frmTaxPeriodSetup),
+// and filing the due return from the reminder (frmTaxAlarm). Needs scripts/db-up.sh first and an X
+// display.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -126,6 +127,36 @@ namespace ALTENIX.Tests
             Assert.Equal(15m, Convert.ToDecimal(Sql($"SELECT TaxReturnValue FROM TaxReturnPresent_tb WHERE tax1Period = '{due.Rows[0][0]}{due.Rows[0][1]}'")));
             Assert.Equal(0, tax.Tax_alarm().Rows.Count);
             tax.set_tax_alarm_setting("10", "30", false);
+        }
+
+        [Fact]
+        public void TheTaxPeriodsSetAreKeptAndTheReminderTakesTheDueOneOfTheirKind()
+        {
+            Sql("DELETE FROM TaxReturnPresent_tb");
+            var setup = new frmTaxPeriodSetup();
+            setup.Show();
+            Application.DoEvents();
+            var grid = setup.dataGridView1;
+            DateTime end = Convert.ToDateTime(grid[2, 12].Value).AddDays(-1);   // the first quarter a day shorter
+            grid[2, 12].Value = end;
+            setup.rdbKind[1].Checked = true;
+            setup.txtDayBefor.Text = "0"; setup.txtDayAfter.Text = "400";
+            setup.chkAlarmActive.Checked = true;
+            setup.btnSave.PerformClick();
+            setup.Close();
+            Assert.Equal(end, Convert.ToDateTime(Sql("SELECT DateTo FROM TaxPeriod_tb WHERE Kind = 2 AND PeriodNo = 1")));
+            DataTable due = new Tax().Tax_alarm();
+            Assert.Equal("2", due.Rows[0][2].ToString());
+
+            var again = new frmTaxPeriodSetup();
+            again.Show();
+            Application.DoEvents();
+            Assert.Equal(end, Convert.ToDateTime(again.dataGridView1[2, 12].Value));
+            Assert.True(again.rdbKind[1].Checked && again.chkAlarmActive.Checked);
+            Assert.Equal("400", again.txtDayAfter.Text);
+            again.Close();
+            Sql("DELETE FROM TaxPeriod_tb; UPDATE TaxPeriodKind_tb SET Selected = 1");
+            new Tax().set_tax_alarm_setting("10", "30", false);
         }
 
         [Fact]
