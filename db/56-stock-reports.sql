@@ -35,7 +35,8 @@ CREATE TABLE CastListSalesReport_tb (ID serial PRIMARY KEY, AccName text, AccID 
 
 -- Every item line of the journal, with the kind of document it belongs to (S sales, SR sales return,
 -- P purchase, PR purchase return, I stock in, O stock out, T transfer, M production, J inventory
--- settlement, B opening stock or other) and the customer or supplier of its invoice.
+-- settlement, B opening stock or other), the customer or supplier of its invoice and the cost of a unit 1
+-- that came in (a purchase's landed cost, its price raised by its share of the additional costs).
 CREATE VIEW StockLine_v AS
     SELECT e.AccEntraceID, e.PrdID, e.Unit, e.Stor, e.Rak, e.AccDate, e.Doc, coalesce(e.Remarks, e.Deteles) AS Remarks,
            e.OP, e.StockBook, e.Project, e.CostID, coalesce(e.SNo, e.OP::text) AS SNo, e.SerialNumber, e.PrdExpiryDate,
@@ -46,7 +47,7 @@ CREATE VIEW StockLine_v AS
                 WHEN e.PreturnNo IS NOT NULL THEN 'PR' WHEN e.StockInNo IS NOT NULL THEN 'I' WHEN e.StockOutNo IS NOT NULL THEN 'O'
                 WHEN e.STransferNo IS NOT NULL THEN 'T' WHEN e.ProdectionNo IS NOT NULL THEN 'M'
                 WHEN e.InventorySettlemenNo IS NOT NULL THEN 'J' ELSE 'B' END AS Kind,
-           h.AccID AS PartyID
+           h.AccID AS PartyID, coalesce(e.PriceCostSide, e.PriceIn1, 0) AS CostIn1
     FROM AccEntrace e
     LEFT JOIN (SELECT Doc, AccID FROM Sales_tb UNION ALL SELECT Doc, AccID FROM Sreturn_tb
                UNION ALL SELECT Doc, AccID FROM Pruch_tb UNION ALL SELECT Doc, AccID FROM Preturn_tb) h ON h.Doc = e.Doc
@@ -88,15 +89,15 @@ LANGUAGE sql STABLE AS $$
     WHERE p.ProductCode = $1
 $$;
 
--- The cost of one unit 1 of an item up to a date: the last purchase price (sel 2) or the average
--- price of what came in bought or as opening stock (otherwise).
+-- The cost of one unit 1 of an item up to a date: the last purchase cost (sel 2) or the average
+-- cost of what came in bought or as opening stock (otherwise).
 CREATE FUNCTION stockrep_cost(prd text, upto date, sel integer) RETURNS numeric
 LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN $3 = 2 THEN
-        (SELECT l.PriceIn1 FROM StockLine_v l WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I')
+        (SELECT l.CostIn1 FROM StockLine_v l WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I')
             AND ($2 IS NULL OR l.AccDate <= $2) ORDER BY l.AccDate DESC, l.AccEntraceID DESC LIMIT 1)
     ELSE
-        (SELECT round(sum(l.QtyIn1 * l.PriceIn1) / nullif(sum(l.QtyIn1), 0), 4) FROM StockLine_v l
+        (SELECT round(sum(l.QtyIn1 * l.CostIn1) / nullif(sum(l.QtyIn1), 0), 4) FROM StockLine_v l
          WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I') AND ($2 IS NULL OR l.AccDate <= $2))
     END
 $$;
@@ -448,9 +449,10 @@ BEGIN
         ' UNION ALL SELECT NULL, ''المجموع'', sum(l.QtyIn1 - l.QtyOut1)%1$s FROM %2$s) r ORDER BY 1 NULLS LAST', cols, src));
 END $$;
 
--- Sales (net of returns) of each item (rows: 0 code, 1 name, 2 unit) to each customer of the list
--- (a column each, named after the customer), in quantity of unit 1 (isQty) or value; with percent,
--- each customer's share of the item's sales to them all, as text "n%". The last row holds the totals.
+-- Sales (net of returns) of each item (rows: 0 code, 1 name, 2 its sales to them all) to each customer
+-- of the list (a column each, named after the customer), in quantity of unit 1 (isQty) or value; with
+-- percent, each customer's share of the item's sales to them all (the form adds the "%"). The last row
+-- holds the totals.
 CREATE FUNCTION stockrep_cast_sales(src text, isQty boolean, percent boolean) RETURNS refcursor
 LANGUAGE plpgsql AS $$
 DECLARE
@@ -460,14 +462,14 @@ DECLARE
 BEGIN
     FOR c IN SELECT AccID, coalesce(nullif(AccName, ''), AccID) AS name FROM CastListSalesReport_tb WHERE coalesce(AccID, '') <> '' ORDER BY ID LOOP
         cols := cols || CASE WHEN percent
-            THEN format(', coalesce(round(100 * sum(%1$s) FILTER (WHERE l.PartyID = %2$L) / nullif(sum(%1$s), 0), 2)::text || ''%%'', '''') AS %3$I', x, c.AccID, c.name)
+            THEN format(', round(100 * sum(%1$s) FILTER (WHERE l.PartyID = %2$L) / nullif(sum(%1$s), 0), 2)::text AS %3$I', x, c.AccID, c.name)
             ELSE format(', sum(%s) FILTER (WHERE l.PartyID = %L) AS %I', x, c.AccID, c.name) END;
     END LOOP;
     src := format('(SELECT * FROM %s WHERE l.Kind IN (''S'', ''SR'') AND l.PartyID IN (SELECT AccID FROM CastListSalesReport_tb)) l', src);
     RETURN stockrep_open(CASE WHEN percent THEN 'SpecCastSalesListPercent' ELSE 'SpecCastSalesList' END, format(
-        'SELECT * FROM (SELECT l.PrdID AS "رمز المادة", p.ProductName AS "اسم المادة", p.Unit1 AS "الوحدة"%1$s FROM %2$s'
-        ' LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID GROUP BY l.PrdID, p.ProductName, p.Unit1'
-        ' UNION ALL SELECT NULL, ''المجموع'', NULL%1$s FROM %2$s) r ORDER BY 1 NULLS LAST', cols, src));
+        'SELECT * FROM (SELECT l.PrdID AS "رمز المادة", p.ProductName AS "اسم المادة", sum(%3$s) AS "الاجمالي"%1$s FROM %2$s'
+        ' LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID GROUP BY l.PrdID, p.ProductName'
+        ' UNION ALL SELECT NULL, ''المجموع'', sum(%3$s)%1$s FROM %2$s) r ORDER BY 1 NULLS LAST', cols, src, x));
 END $$;
 
 CREATE FUNCTION SpecCastSalesList(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, Doc text DEFAULT NULL,
@@ -621,7 +623,7 @@ $$;
 
 -- The items still in stock per expiry date, store and shelf, soonest first, whose expiry date falls
 -- between date1 and date2 (when sent): 0 code, 1 name, 2 store, 3 shelf, 4 expiry date, 5..7 quantity
--- in units 1..3. The lines keep the expiry date as text (yyyy-mm-dd or dd/mm/yyyy).
+-- in units 1..3. The lines keep the expiry date as text (expiry_day, db/46).
 CREATE FUNCTION ExpiryDate_list(Stor text DEFAULT NULL, Rak text DEFAULT NULL, prdID text DEFAULT NULL,
     Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL, Tab1Name3 text DEFAULT NULL,
     Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL, Tab2Sel boolean DEFAULT NULL,
@@ -631,9 +633,7 @@ RETURNS TABLE("رمز المادة" text, "اسم المادة" text, "المس�
 LANGUAGE sql STABLE AS $$
     SELECT l.PrdID, p.ProductName, l.Stor, l.Rak, x.day, sum(l.QtyIn1 - l.QtyOut1), sum(l.QtyIn2 - l.QtyOut2), sum(l.QtyIn3 - l.QtyOut3)
     FROM StockLine_v l
-    CROSS JOIN LATERAL (SELECT CASE
-        WHEN l.PrdExpiryDate ~ '^\d{4}-\d{1,2}-\d{1,2}' THEN to_date(split_part(l.PrdExpiryDate, ' ', 1), 'YYYY-MM-DD')
-        WHEN l.PrdExpiryDate ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(split_part(l.PrdExpiryDate, ' ', 1), 'DD/MM/YYYY') END AS day) x
+    CROSS JOIN LATERAL (SELECT expiry_day(l.PrdExpiryDate) AS day) x
     LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
     WHERE x.day IS NOT NULL AND (coalesce($1, '') = '' OR l.Stor = $1) AND (coalesce($2, '') = '' OR l.Rak = $2)
       AND (coalesce($3, '') = '' OR l.PrdID = $3) AND ($14 IS NULL OR x.day >= $14) AND ($15 IS NULL OR x.day <= $15)

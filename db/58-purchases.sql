@@ -206,13 +206,14 @@ LANGUAGE sql AS $$
         coalesce(nullif(replace($17, ',', ''), '')::numeric, 0), coalesce(nullif(replace($18, ',', ''), '')::numeric, 0),
         nullif(replace($19, ',', ''), '')::numeric, true, (SELECT Post FROM Pruch_tb WHERE Pruch_tb.Doc = $5), 'no')
 $$;
--- The additional costs spread over the item lines as their cost (PriceCostSide): by value, or by
--- quantity when DescEffectValue is false; the invoice's discount lowers the cost when DescEffect.
+-- The additional costs (the debit side of their balanced entry) spread over the item lines as their
+-- cost (PriceCostSide): by value, or by quantity when DescEffectValue is false; the invoice's discount
+-- lowers the cost when DescEffect.
 CREATE FUNCTION UpdateCostSedeEntry(Doc text DEFAULT NULL, DescEffect boolean DEFAULT NULL, DescEffectValue boolean DEFAULT NULL) RETURNS void
 LANGUAGE plpgsql AS $$
 DECLARE side numeric; total numeric; qty numeric; des numeric := 0;
 BEGIN
-    SELECT coalesce(sum(Debit - Credit), 0) INTO side FROM AccEntrace e WHERE e.Doc = $1 AND e.IsPurchaseSide;
+    SELECT coalesce(sum(Debit), 0) INTO side FROM AccEntrace e WHERE e.Doc = $1 AND e.IsPurchaseSide;
     IF coalesce($2, false) THEN
         SELECT coalesce(h.Descount, 0) INTO des FROM Pruch_tb h WHERE h.Doc = $1;
     END IF;

@@ -284,11 +284,12 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- An item's cost per unit Unit: its average cost (avg) or its last purchase price (last) from the
--- movements that brought it in (in store Stor when one is given), else from its card.
+-- movements that brought it in (a purchase at its landed cost; in store Stor when one is given), else
+-- from its card.
 CREATE FUNCTION item_unit_cost(prd text, avg boolean, Unit text, Stor text) RETURNS numeric
 LANGUAGE sql STABLE AS $$
     WITH ins AS (
-        SELECT e.QtyIn1, e.PriceIn1, e.AccEntraceID FROM AccEntrace e
+        SELECT e.QtyIn1, coalesce(e.PriceCostSide, e.PriceIn1) AS PriceIn1, e.AccEntraceID FROM AccEntrace e
         WHERE e.PrdID = $1 AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.QtyIn1 > 0 AND e.PriceIn1 > 0
           AND (coalesce($4, '') = '' OR e.Stor = $4)),
     u1 AS (

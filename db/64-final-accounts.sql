@@ -43,7 +43,7 @@ CREATE TABLE PrevSheet_tb (Row serial PRIMARY KEY, ID integer, FinalAccID text, 
 CREATE FUNCTION finals_layer_cost(prd text, upto date, qty numeric, newest boolean) RETURNS numeric
 LANGUAGE sql STABLE AS $$
     WITH l AS (
-        SELECT l.QtyIn1 AS q, l.PriceIn1 AS p,
+        SELECT l.QtyIn1 AS q, l.CostIn1 AS p,
                CASE WHEN $4 THEN sum(l.QtyIn1) OVER (ORDER BY l.AccDate DESC, l.AccEntraceID DESC)
                     ELSE sum(l.QtyIn1) OVER (ORDER BY l.AccDate, l.AccEntraceID) END AS cum
         FROM StockLine_v l
