@@ -3,7 +3,8 @@ namespace ALTENIX.PL
     /// <summary>
     /// Stock › reports: each menu item opens its report. The item movement report and the
     /// warehouse history are kept in the prdActoin and WareHouseHestory slots, where the other
-    /// reports open them for the row picked in their grids; the new fiscal year wizard.
+    /// reports open them for the row picked in their grids; a sales invoice's settlements, the
+    /// invoice picked first; the new fiscal year wizard.
     /// </summary>
     public partial class frmMain
     {
@@ -27,8 +28,30 @@ namespace ALTENIX.PL
             جدولالموادوالصلاحياتToolStripMenuItem.Click += delegate { open(StockStatment.frmExpiryDateList.get_statment); };
             أرباحالموادToolStripMenuItem.Click += delegate { open(StockStatment.frmItemProfit.get_statment); };
             أرباحالفواتيرToolStripMenuItem.Click += delegate { open(StockStatment.frmSalesInvProfit.get_statment); };
-            تسديداتالفواتيرToolStripMenuItem.Click += delegate { open(new Voucher.frmGetDocSalesPaid()); };
+            تسديداتالفواتيرToolStripMenuItem.Click += delegate { SalesInvoicePaid(); };
             سنةماليةجديدةToolStripMenuItem.Click += delegate { new NewYear.frmParent().ShowDialog(); };
+        }
+
+        /// <summary>
+        /// The settlements of one sales invoice: its customer from the account search, then the
+        /// invoice from that customer's sales invoices (frmSearchSalesInvToConnect, as the receipt
+        /// note links one), shown by frmGetDocSalesPaid.
+        /// </summary>
+        void SalesInvoicePaid()
+        {
+            Account.frmAccNameSearch acc = Account.frmAccNameSearch.get_AccNameSearch;
+            acc.mode = 1;
+            acc.ShowDialog();
+            if (acc.select != 1) return;
+            Voucher.frmSearchSalesInvToConnect inv = new Voucher.frmSearchSalesInvToConnect();
+            inv.AccID = acc.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+            inv.lblTitle.Text = "فواتير المبيع الخاصة بالحساب " + acc.dataGridView1.CurrentRow.Cells[1].FormattedValue;
+            inv.ShowDialog();
+            if (!inv.select || inv.dataGridView1.CurrentRow == null) return;
+            Voucher.frmGetDocSalesPaid paid = new Voucher.frmGetDocSalesPaid();
+            paid.Doc = inv.dataGridView1.CurrentRow.Cells["المستند"].FormattedValue.ToString();
+            paid.lblTitle.Text = "تسديدات فاتورة المبيع رقم " + inv.dataGridView1.CurrentRow.Cells["الرقم"].FormattedValue + " - " + inv.lblTitle.Text;
+            open(paid);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ALTENIX.PL
     /// (chkSp: from DtpSpFrom to DtpSpTo; chkDate: up to dtpDate; txtMonth), operation numbers,
     /// accounts, items, project, stores, books, detail text and the selected cost centres
     /// (dataGridView3: id, name). The BL reads the controls straight from here. Enter runs the
-    /// report through btn.
+    /// report through btn. Every group shows at first (the report's fold button folds them).
     /// </summary>
     public class frmSearchOption : Form
     {
@@ -50,6 +50,8 @@ namespace ALTENIX.PL
             txtAccName = text(grpAcc, "اسم الحساب", 1);
             txtAccID1 = text(grpAcc, "الى حساب", 2);
             txtAccName1 = text(grpAcc, "اسم الحساب", 3);
+            picker(txtAccID, txtAccName, false);
+            picker(txtAccID1, txtAccName1, false);
             txtDebit = text(grpAcc, "مدين", 4);
             txtCredit = text(grpAcc, "دائن", 5);
             txtAccBook = text(grpAcc, "الدفتر", 6);
@@ -63,6 +65,8 @@ namespace ALTENIX.PL
             txtPrdName = text(grpStock, "اسم المادة", 1);
             txtPrdID1 = text(grpStock, "الى مادة", 2);
             txtPrdName1 = text(grpStock, "اسم المادة", 3);
+            picker(txtPrdID, txtPrdName, true);
+            picker(txtPrdID1, txtPrdName1, true);
             txtStor = text(grpStock, "المستودع", 4);
             txtRak = text(grpStock, "الرف", 5);
             txtStockBook = text(grpStock, "الدفتر", 6);
@@ -85,7 +89,6 @@ namespace ALTENIX.PL
             KeyDown += new KeyEventHandler(frmSearchOption_KeyDown);
             Name = "frmSearchOption";
             RightToLeft = RightToLeft.Yes;
-            eclops_all();
         }
 
         GroupBox group(string caption)
@@ -132,6 +135,39 @@ namespace ALTENIX.PL
             g.Controls.Add(t);
             g.Height = Math.Max(g.Height, 50 + row * 28);
             return t;
+        }
+
+        /// <summary>
+        /// A "..." button beside an item or account code: the program's item or account search
+        /// (frmPrdSearch, frmAccNameSearch) puts the chosen code and name in the two boxes.
+        /// </summary>
+        void picker(TextBox id, TextBox name, bool item)
+        {
+            Button b = new Button();
+            b.Text = "...";
+            b.SetBounds(id.Left, id.Top, 28, id.Height);
+            id.Left += 32;
+            id.Width -= 32;
+            id.Parent.Controls.Add(b);
+            b.Click += delegate
+            {
+                DataGridView grid;
+                if (item)
+                {
+                    frmPrdSearch.get_PrdSearch.ShowDialog();
+                    if (frmPrdSearch.get_PrdSearch.select != 1) return;
+                    grid = frmPrdSearch.get_PrdSearch.dataGridView1;
+                }
+                else
+                {
+                    Account.frmAccNameSearch.get_AccNameSearch.mode = 0;
+                    Account.frmAccNameSearch.get_AccNameSearch.ShowDialog();
+                    if (Account.frmAccNameSearch.get_AccNameSearch.select != 1) return;
+                    grid = Account.frmAccNameSearch.get_AccNameSearch.dataGridView1;
+                }
+                id.Text = grid.CurrentRow.Cells[0].FormattedValue.ToString();
+                name.Text = grid.CurrentRow.Cells[1].FormattedValue.ToString();
+            };
         }
 
         /// <summary>
