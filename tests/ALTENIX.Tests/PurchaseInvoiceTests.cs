@@ -1,5 +1,6 @@
 // The purchase invoice (frmPruchVoucher), driven through its own buttons: an invoice made with two
-// item lines is saved, found again by moving back to it, edited and deleted.
+// item lines is saved, found again by moving back to it, edited and deleted; additional costs raise
+// its items' cost.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -97,6 +98,38 @@ namespace ALTENIX.Tests
             Click(inv, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM Pruch_tb WHERE Doc = '{doc}'"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
+            inv.Close();
+        }
+
+        // Additional costs of 26, freight paid in cash as their balanced entry, raise the cost of 10 at 5
+        // and 5 at 20 by each line's share of the value (150).
+        [Fact]
+        public void AdditionalCostsRaiseTheItemsCostByTheirShareOfValue()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pv1', 'مورد', 'فرعي'), ('pvc', 'صندوق', 'فرعي'), ('pvp', 'مشتريات', 'فرعي'), ('pvd', 'خصم مكتسب', 'فرعي'), ('pvf', 'شحن', 'حساب تفصيلي'), ('pvk', 'صندوق الشحن', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            string[] accounts = { "pvc", "pvp", "pvd", "pvd" };
+            for (int i = 0; i < 4; i++) new records().update_acc_setting_in_voucher("prush", "3", accounts[i], i.ToString());
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('PV-1', 'برغي', 'قطعة'), ('PV-2', 'صامولة', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("4", 3, "مشتريات اختبار", 1);
+            new Gen().loadCard();
+
+            var inv = new frmPruchVoucher();
+            inv.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(inv, "DGV_voucher");
+            var side = Get<DataGridView>(inv, "dataGridView1");
+
+            Click(inv, "btnNew");
+            string doc = inv.txtDoc.Text;
+            inv.txtAccID.Text = "pv1";
+            Line(grid, 0, "PV-1", "10", "5");
+            Line(grid, 1, "PV-2", "5", "20");
+            side.Rows[0].Cells[1].Value = "26"; side.Rows[0].Cells[3].Value = "pvf";
+            side.Rows[1].Cells[2].Value = "26"; side.Rows[1].Cells[3].Value = "pvk";
+            Click(inv, "btnSave");
+            Assert.Equal("PV-1 5.8667,PV-2 23.4667", Sql($"SELECT string_agg(PrdID || ' ' || round(PriceCostSide, 4), ',' ORDER BY PrdID) FROM AccEntrace WHERE Doc = '{doc}' AND PrdID IS NOT NULL"));
+            Click(inv, "btnDelete");
             inv.Close();
         }
     }

@@ -1,6 +1,7 @@
 // The stock reports: an item bought and sold is followed line by line with its running balance and
 // cost (the item movement report, through BL.StockStatment as frmPrdAcion runs it), and its balance
-// is shown per warehouse (the warehouse balances report, as frmMultyStorBalance runs it). The
+// is shown per warehouse (the warehouse balances report, as frmMultyStorBalance runs it); sales of
+// selected customers with each item's total and the customers' percentages. The
 // documents' item lines are written as the purchase and sales invoices post them. Needs
 // scripts/db-up.sh first.
 using System;
@@ -64,6 +65,42 @@ namespace ALTENIX.Tests
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(30m, dt.Rows[0][6]);
             Assert.Equal(7m, Convert.ToDecimal(dt.Rows[1][12]));  // last purchase price
+        }
+
+        // Sales of selected customers (frmSpecCastSalesList) and their percentages: column 2 is each
+        // item's sales to the customers of the list, in quantity or value, beside each customer's.
+        [Fact]
+        public void SalesOfSelectedCustomersTotalEachItemBesideEachCustomer()
+        {
+            string code = "SR-" + Guid.NewGuid().ToString("N").Substring(0, 8), c1 = code + "x", c2 = code + "y";
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
+            {
+                c.Open();
+                var cmd = new SqlCommand(
+                    "INSERT INTO Sales_tb (Doc, ID, VoucherNo, VoucherDate, AccID) VALUES ('S1-' || @code, 1, 1, @d, @c1), ('S2-' || @code, 2, 2, @d, @c2);" +
+                    "INSERT INTO AccEntrace (PrdID, QtyOut1, PriceOut1, AccDate, Doc, SalesNo, InRecycle) VALUES " +
+                    "(@code, 10, 8, @d, 'S1-' || @code, 1, 'no'), (@code, 5, 8, @d, 'S2-' || @code, 2, 'no');", c);
+                cmd.Parameters.AddWithValue("@code", code);
+                cmd.Parameters.AddWithValue("@c1", c1);
+                cmd.Parameters.AddWithValue("@c2", c2);
+                cmd.Parameters.Add("@d", SqlDbType.Date).Value = Day;
+                cmd.ExecuteNonQuery();
+            }
+            var str = new StockStatment();
+            str.EraseListInSalesReport(true, "0", false, "", "");
+            str.AddCastListSalesReport(c1);
+            str.AddCastListSalesReport(c2);
+
+            DataTable dt = str.SpecCastSalesList("0", "", Day, Day, "", "", "", "", code, "", "", Day, "", "", "", "", "", "", "", "", "", "",
+                true, "", "", "", "", "", false, false, false, false, false, false);
+            Assert.Equal(code, dt.Rows[0][0]);
+            Assert.Equal(15m, Convert.ToDecimal(dt.Rows[0][2]));     // 10 + 5
+            Assert.Equal(10m, Convert.ToDecimal(dt.Rows[0][c1]));
+
+            dt = str.SpecCastSalesListPercent("0", "", Day, Day, "", "", "", "", code, "", "", Day, "", "", "", "", "", "", "", "", "", "",
+                false, "", "", "", "", "", false, false, false, false, false, false);
+            Assert.Equal(120m, Convert.ToDecimal(dt.Rows[0][2]));    // 80 + 40
+            Assert.Equal(66.67m, Convert.ToDecimal(dt.Rows[0][c1]));
         }
 
         [Fact]
