@@ -99,24 +99,17 @@ BEGIN
     ORDER BY d.Expire_date, n.Name;
 END $$;
 
--- The day of an expiry date a line keeps as text: yyyy-mm-dd, or the date as the program writes it in
--- its culture (month first in the invariant culture it runs in under Mono: 12/14/2026 15:44:32; a first
--- number above 12 is a day: 14/12/2026); other text gives none.
-CREATE FUNCTION expiry_day(t text) RETURNS date
-LANGUAGE sql IMMUTABLE AS $$
-    SELECT CASE WHEN $1 ~ '^\d{4}-\d{1,2}-\d{1,2}' THEN to_date(split_part($1, ' ', 1), 'YYYY-MM-DD')
-                WHEN $1 ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN
-                    to_date(split_part($1, ' ', 1), CASE WHEN split_part($1, '/', 1)::integer > 12 THEN 'DD/MM/YYYY' ELSE 'MM/DD/YYYY' END) END
-$$;
-
 -- Items still in stock (more in than out on the journal) per expiry date and store, whose expiry date
--- falls within alarmDay days from today (or has passed), soonest first.
+-- falls within alarmDay days from today (or has passed), soonest first. The lines keep the expiry
+-- date as text: yyyy-mm-dd or dd/mm/yyyy.
 CREATE FUNCTION ExpiryDate_list_alarm(alarmDay text DEFAULT NULL)
 RETURNS TABLE("رمز المادة" text, "اسم المادة" text, "المستودع" text, "تاريخ الانتهاء" date, "الكمية" numeric)
 LANGUAGE sql STABLE AS $$
     SELECT e.PrdID, p.ProductName, e.Stor, x.day, sum(e.QtyIn1 - e.QtyOut1)
     FROM AccEntrace e
-    CROSS JOIN LATERAL (SELECT expiry_day(e.PrdExpiryDate) AS day) x
+    CROSS JOIN LATERAL (SELECT CASE
+        WHEN e.PrdExpiryDate ~ '^\d{4}-\d{1,2}-\d{1,2}' THEN to_date(split_part(e.PrdExpiryDate, ' ', 1), 'YYYY-MM-DD')
+        WHEN e.PrdExpiryDate ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(split_part(e.PrdExpiryDate, ' ', 1), 'DD/MM/YYYY') END AS day) x
     LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
     WHERE x.day IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
       AND x.day <= current_date + coalesce(nullif(trim($1), '')::integer, 0)

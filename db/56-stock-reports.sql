@@ -623,7 +623,7 @@ $$;
 
 -- The items still in stock per expiry date, store and shelf, soonest first, whose expiry date falls
 -- between date1 and date2 (when sent): 0 code, 1 name, 2 store, 3 shelf, 4 expiry date, 5..7 quantity
--- in units 1..3. The lines keep the expiry date as text (expiry_day, db/46).
+-- in units 1..3. The lines keep the expiry date as text (yyyy-mm-dd or dd/mm/yyyy).
 CREATE FUNCTION ExpiryDate_list(Stor text DEFAULT NULL, Rak text DEFAULT NULL, prdID text DEFAULT NULL,
     Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL, Tab1Name3 text DEFAULT NULL,
     Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL, Tab2Sel boolean DEFAULT NULL,
@@ -633,7 +633,9 @@ RETURNS TABLE("رمز المادة" text, "اسم المادة" text, "المس�
 LANGUAGE sql STABLE AS $$
     SELECT l.PrdID, p.ProductName, l.Stor, l.Rak, x.day, sum(l.QtyIn1 - l.QtyOut1), sum(l.QtyIn2 - l.QtyOut2), sum(l.QtyIn3 - l.QtyOut3)
     FROM StockLine_v l
-    CROSS JOIN LATERAL (SELECT expiry_day(l.PrdExpiryDate) AS day) x
+    CROSS JOIN LATERAL (SELECT CASE
+        WHEN l.PrdExpiryDate ~ '^\d{4}-\d{1,2}-\d{1,2}' THEN to_date(split_part(l.PrdExpiryDate, ' ', 1), 'YYYY-MM-DD')
+        WHEN l.PrdExpiryDate ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(split_part(l.PrdExpiryDate, ' ', 1), 'DD/MM/YYYY') END AS day) x
     LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
     WHERE x.day IS NOT NULL AND (coalesce($1, '') = '' OR l.Stor = $1) AND (coalesce($2, '') = '' OR l.Rak = $2)
       AND (coalesce($3, '') = '' OR l.PrdID = $3) AND ($14 IS NULL OR x.day >= $14) AND ($15 IS NULL OR x.day <= $15)

@@ -15,7 +15,8 @@ LANGUAGE sql AS $$
     UPDATE AccEntrace e SET PrdExpiryDate = (
         SELECT min(b.day)::text FROM (
             SELECT x.day, sum(x.q) AS q FROM (
-                SELECT expiry_day(l.PrdExpiryDate) AS day,
+                SELECT CASE WHEN l.PrdExpiryDate ~ '^\d{4}-\d{1,2}-\d{1,2}' THEN to_date(split_part(l.PrdExpiryDate, ' ', 1), 'YYYY-MM-DD')
+                            WHEN l.PrdExpiryDate ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(split_part(l.PrdExpiryDate, ' ', 1), 'DD/MM/YYYY') END AS day,
                        l.QtyIn1 - l.QtyOut1 AS q
                 FROM AccEntrace l
                 WHERE l.PrdID = e.PrdID AND coalesce(l.InRecycle, 'no') <> 'yes' AND coalesce(l.PrdExpiryDate, '') <> ''
