@@ -59,6 +59,8 @@ namespace ALTENIX.PL.Salary
             dataGridView1.Columns.RemoveAt(3);
             dataGridView1.Columns.Insert(3, type);
             dataGridView1.Columns[1].ReadOnly = true;
+            // Unsorted, so the employees read stay above the blank lines.
+            foreach (DataGridViewColumn c in dataGridView1.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
             for (int i = 0; i < employees; i++) dataGridView1.Rows[i].Cells[0].ReadOnly = true;
         }
 

@@ -32,7 +32,7 @@ namespace ALTENIX.PL.Salary
             RightToLeft = RightToLeft.Yes;
             RightToLeftLayout = true;
             Font = new Font("Times New Roman", 11.25f, FontStyle.Bold);
-            ClientSize = new Size(960, 620);
+            ClientSize = new Size(960, 540);
             cmbHoliday.Items.AddRange(new object[] { "الأحد", "الاثنين", "الثلاثاء", "الأربعاء", "الخميس", "الجمعة", "السبت" });
             row("عدد أشهر السنة", txtMonthCount, null);
             row("عدد أيام الشهر", txtDayCount, null);
