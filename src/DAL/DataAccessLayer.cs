@@ -129,7 +129,28 @@ namespace ALTENIX.DAL
 
     public class DataAccessLayer1
     {
-        OleDb.OleDbConnection conn = new OleDb.OleDbConnection();       //access conncation
+        OleDb.OleDbConnection conn = NewConnection("");       //access conncation
+
+        /// <summary>
+        /// A new OLE DB connection. Mono has no OLE DB: its connection throws from its constructor
+        /// and again from its finalizer, which would end the process a while later. It is built on
+        /// an uninitialised object, so when the constructor fails the finalizer of that half-made
+        /// connection is suppressed and the constructor's own exception goes on to the caller.
+        /// </summary>
+        internal static OleDb.OleDbConnection NewConnection(string connectionString)
+        {
+            var cn = (OleDb.OleDbConnection)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(OleDb.OleDbConnection));
+            try
+            {
+                typeof(OleDb.OleDbConnection).GetConstructor(new[] { typeof(string) }).Invoke(cn, new object[] { connectionString });
+            }
+            catch (System.Reflection.TargetInvocationException ex)
+            {
+                System.GC.SuppressFinalize(cn);
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+            return cn;
+        }
 
         //==========POPUP WINDOW================================
         ALTENIX.PL.frmOK ok = new ALTENIX.PL.frmOK();

@@ -122,7 +122,7 @@ namespace ALTENIX.PL
         internal static DataTable ReadExcel(string file)
         {
             string format = Path.GetExtension(file).ToLower() == ".xls" ? "Excel 8.0" : "Excel 12.0 Xml";
-            using (OleDbConnection cn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + file + ";Extended Properties='" + format + ";HDR=YES;'"))
+            using (OleDbConnection cn = ALTENIX.DAL.DataAccessLayer1.NewConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + file + ";Extended Properties='" + format + ";HDR=YES;'"))
             {
                 cn.Open();
                 string sheet = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null).Rows[0][2].ToString().Replace("'", "");

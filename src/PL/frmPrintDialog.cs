@@ -58,7 +58,7 @@ namespace ALTENIX.PL
             select = 0;
             try
             {
-                using (OleDbConnection cn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + Properties.Settings.Default.reportDir + ";Persist Security Info=True"))
+                using (OleDbConnection cn = ALTENIX.DAL.DataAccessLayer1.NewConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + Properties.Settings.Default.reportDir + ";Persist Security Info=True"))
                 {
                     DataTable reports = new DataTable();
                     new OleDbDataAdapter("SELECT Name FROM MSysObjects WHERE Type = -32764 ORDER BY Name", cn).Fill(reports);

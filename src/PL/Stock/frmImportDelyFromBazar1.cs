@@ -131,7 +131,7 @@ namespace ALTENIX.PL.Stock
 
                 if (openfile1.ShowDialog() == DialogResult.OK)
                 {
-                    OleDbConnection cn1 = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + openfile1.FileName + ";Extended Properties='Excel 12.0 xml;HDR=YES;'");
+                    OleDbConnection cn1 = ALTENIX.DAL.DataAccessLayer1.NewConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + openfile1.FileName + ";Extended Properties='Excel 12.0 xml;HDR=YES;'");
                     cn1.Open();
                     DataTable book1 = cn1.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, null);
                     foreach (DataRow drsheet in book1.Rows)
