@@ -1510,9 +1510,9 @@ namespace ALTENIX.PL.Account
                         {
                         }
 
-            // Creates the COM object by class ID and casts it to the Access Application interface.
+            // Creates the Access Application, as the other report callers do.
             // A separate instance is made and a database opened for every checked account.
-            Microsoft.Office.Interop.Access.Application db = (Microsoft.Office.Interop.Access.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9")));
+            Microsoft.Office.Interop.Access.Application db = new Microsoft.Office.Interop.Access.Application();
 
             db.OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false);
 

@@ -2114,7 +2114,7 @@ namespace ALTENIX.PL.Stock
 
 
             Microsoft.Office.Interop.Access.Application acApp =
- (Microsoft.Office.Interop.Access.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9")));
+ new Microsoft.Office.Interop.Access.Application();
             ALTENIX.BL.Gen gen = new Gen();
             report_path = gen.get_report().Rows[32][1].ToString();
             ALTENIX.DAL.DataAccessLayer1 conn = new ALTENIX.DAL.DataAccessLayer1();

@@ -678,7 +678,7 @@ namespace ALTENIX.PL.Voucher
             frmLoading1.get_loading.lblMax.Text = (DGV_voucher.Rows.Count - 1).ToString();
             frmLoading1.get_loading.Update();
 
-            Microsoft.Office.Interop.Access.Application accApp = (Microsoft.Office.Interop.Access.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9")));
+            Microsoft.Office.Interop.Access.Application accApp = new Microsoft.Office.Interop.Access.Application();
 
             Gen reportGen = new Gen();
 
