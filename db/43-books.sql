@@ -421,12 +421,14 @@ LANGUAGE sql STABLE AS $$
 $$;
 -- The purchase invoices of a book (get_last_pruch_no): db/58-purchases.sql.
 -- The receipt notes of a book, as the note's form reads them: 0 number, 1 date, 2 remarks,
--- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial.
+-- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial, 10 the note's place
+-- in the book counted from 1 (the batch print finds its first note by RecNotNo and starts there).
 CREATE FUNCTION get_last_rec_not_no(RecNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
-    StartNo text, ID integer, Sno text)
+RETURNS TABLE("RecNotNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
+    StartNo text, ID integer, Sno text, "Position" bigint)
 LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno FROM RecNot_tb
+    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno,
+        row_number() OVER (ORDER BY VoucherNo, ID) FROM RecNot_tb
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
 CREATE FUNCTION get_last_Sales_no(SalesBookNo integer DEFAULT NULL, lang text DEFAULT NULL)

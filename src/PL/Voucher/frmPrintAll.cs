@@ -96,30 +96,16 @@ namespace ALTENIX.PL.Voucher
 
         #region LoadPrinter
         /// <summary>
-        /// Lists printers through WMI Win32_Printer and preselects the one marked Default. If none
-        /// is marked, nothing is selected.
+        /// Lists the installed printers and preselects the default one (as the printer dialog
+        /// frmSelectPrenter does; Mono has no WMI). If there is none, nothing is selected.
         /// </summary>
         private void LoadPrinters()
         {
             Cursor.Current = Cursors.WaitCursor;
             cboLocalPrinters.Items.Clear();
-            System.Management.ObjectQuery oquery = new System.Management.ObjectQuery("SELECT * FROM Win32_Printer");
-            System.Management.ManagementObjectSearcher mosearcher = new System.Management.ManagementObjectSearcher(oquery);
-            System.Management.ManagementObjectCollection moc = mosearcher.Get();
-            
-          if (moc != null && moc.Count > 0)
-          {
-            foreach (System.Management.ManagementObject mo in moc)
-            {
-                String[] str = mo["PortName"].ToString().Split('.'); 
-                cboLocalPrinters.Items.Add(mo["Name"].ToString());
-                if ((bool)mo["Default"])
-                {
-                    cboLocalPrinters.SelectedItem = mo["Name"].ToString();
-                }
-            }
-          }
-          
+            foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+                cboLocalPrinters.Items.Add(printer);
+            cboLocalPrinters.SelectedItem = new System.Drawing.Printing.PrinterSettings().PrinterName;
         }
         #endregion 
 
@@ -272,8 +258,10 @@ namespace ALTENIX.PL.Voucher
         private void btnOk_Click(object sender, EventArgs e)
         {
             // The default printer is changed before the range is validated, so it changes even
-            // when the range is rejected.
-            SetDefaultPrinter(cboLocalPrinters.Text);
+            // when the range is rejected. Only another printer than the default needs the change
+            // (Winspool, which Mono lacks).
+            if (cboLocalPrinters.Text != new System.Drawing.Printing.PrinterSettings().PrinterName)
+                SetDefaultPrinter(cboLocalPrinters.Text);
             chk_numiric1(txtFrom);
             chk_numiric1(txtTo);
             if (txtFrom.Text == string.Empty || txtTo.Text == string.Empty)
