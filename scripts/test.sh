@@ -8,6 +8,7 @@ export MONO_IOMAP=all
 export XDG_DATA_HOME=$PWD/.data/settings
 scripts/db-up.sh
 trap scripts/db-down.sh EXIT
+scripts/printer-up.sh
 # The program's forms need an X display, even in tests (DataAccessLayer touches the main window).
 run() { if [ -n "${DISPLAY:-}" ]; then dotnet test tests/ALTENIX.Tests "$@"; else xvfb-run -a dotnet test tests/ALTENIX.Tests "$@"; fi; }
 log=$(mktemp)
