@@ -1,0 +1,176 @@
+// Printing under Mono, each path run as the program runs it and followed by the finalizers (a forced
+// collection), which is where Mono's OLE DB connection used to end the process: a receipt note printed
+// through its Access report (the Access stand-in, then the code's own message, as Mono has no OLE DB), a
+// journal voucher (Access made as the other callers make it, not by COM class id), a batch print from the
+// receipt notes (its dialog lists the installed printers), a grid print of the stock balance report (a
+// PDF from the PDF printer) and an Excel sheet read (refused).
+// Needs scripts/db-up.sh and scripts/printer-up.sh first and an X display.
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.StockStatment;
+using ALTENIX.PL.Voucher;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace ALTENIX.Tests
+{
+    public class PrintTests : IDisposable
+    {
+        const string NoReport = "تعذر فتح ملف التقارير";
+        // The dialogs answered on the test thread's message loop: confirmations yes, printer chosen, messages
+        // noted and closed, the batch range and the grid print options as the user gives them.
+        readonly Timer timer = new Timer { Interval = 100 };
+        readonly List<string> messages = new List<string>();
+        List<string> printers;
+        string chosen;
+        public PrintTests()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    if (f is frmOK ok && ok.Tag == null)
+                    {
+                        messages.Add(ok.lblText.Text);
+                        ok.Tag = "noted";
+                        f.BeginInvoke((MethodInvoker)delegate { f.Close(); f.Tag = null; });
+                    }
+                    else if (f is frmTowBtn yes) yes.btnOK.PerformClick();
+                    else if (f is frmSelectPrenter) Get<Button>(f, "btnOK").PerformClick();
+                    else if (f is frmPrintAll all)
+                    {
+                        printers = Get<ComboBox>(all, "cboLocalPrinters").Items.Cast<string>().ToList();
+                        chosen = Get<ComboBox>(all, "cboLocalPrinters").SelectedItem as string;
+                        all.txtFrom.Text = "1"; all.txtTo.Text = "2";
+                        Get<Button>(all, "btnOk").PerformClick();
+                    }
+                    else if (f is PrintOptions) f.Controls.OfType<Button>().Single(b => b.Text == "طباعة").PerformClick();
+            };
+            timer.Start();
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("UPDATE FastReportRpt_tb SET IsUseFastReport = false");   // the Access reports
+        }
+        public void Dispose() { timer.Stop(); }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        static void Finalizers() { GC.Collect(); GC.WaitForPendingFinalizers(); }
+
+        // A single print runs on the message loop after the button returns (its worker invokes it).
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        static frmRecNote ReceiptNotes()
+        {
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('prn1', 'عميل', 'فرعي'), ('prn2', 'صندوق', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("5", 17, "قبض طباعة", 1);
+            new Gen().loadCard();
+            var acc = new RecNotVoucher();
+            foreach (var n in new[] { 1, 2 })
+                if (Sql($"SELECT 1 FROM RecNot_tb WHERE Doc = 'RN/17/{n}'") == null)
+                {
+                    acc.add_rec_not_no(n, DateTime.Today, "", "مرحل", "RN/17/" + n, 17, "no", 1700 + n, "قبض طباعة", "1");
+                    acc.add_rec_not_deteles("prn1", 0, 10, "قبض", "RN/17/" + n, DateTime.Today, "مرحل", n, 1700 + n, "no", "", "", "prn2", "0", "", "", "1", "0", "0", "17");
+                    acc.add_rec_not_deteles("prn2", 10, 0, "قبض", "RN/17/" + n, DateTime.Today, "مرحل", n, 1700 + n, "no", "", "", "prn1", "0", "", "", "1", "0", "0", "17");
+                }
+            var rec = new frmRecNote();
+            rec.Show();
+            Application.DoEvents();
+            Assert.Equal("RN/17/2", rec.txtDoc.Text);
+            Get<Button>(rec, "btnSelectReport").Text = "سند قبض";   // a report chosen, so the Print table is filled
+            return rec;
+        }
+
+        [Fact]
+        public void AReceiptNotePrintEndsInTheCodesMessageAndTheProgramRunsOn()
+        {
+            var rec = ReceiptNotes();
+            Get<Button>(rec, "btnPrint").PerformClick();
+            Until(() => messages.Count > 0);
+            Finalizers();
+            Assert.Contains(NoReport, messages);
+            rec.Close();
+        }
+
+        [Fact]
+        public void AJournalVoucherPrintReachesTheAccessStandIn()
+        {
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pent1', 'صندوق', 'فرعي'), ('pent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("1", 14, "قيود طباعة", 1);
+            new Gen().loadCard();
+            var ent = new frmEntVoucher1();
+            ent.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ent, "DGV_voucher");
+            Get<Button>(ent, "btnNew").PerformClick();
+            grid.Rows[0].Cells[1].Value = 10m; grid.Rows[0].Cells[3].Value = "pent1";
+            grid.Rows[1].Cells[2].Value = 10m; grid.Rows[1].Cells[3].Value = "pent2";
+            Get<Button>(ent, "btnSave").PerformClick();
+            Application.DoEvents();
+            Get<Button>(ent, "btnSelectReport").Text = "سند قيد";
+            Get<Button>(ent, "btnPrint").PerformClick();
+            Finalizers();
+            Assert.Contains(NoReport, messages);
+            ent.Close();
+        }
+
+        [Fact]
+        public void BatchPrintListsTheInstalledPrintersAndPrintsTheRange()
+        {
+            var rec = ReceiptNotes();
+            Get<Button>(rec, "btnPrintGroup").PerformClick();
+            Finalizers();
+            Assert.Equal(PrinterSettings.InstalledPrinters.Cast<string>(), printers);
+            Assert.Contains("PDF", printers);
+            Assert.Equal(new PrinterSettings().PrinterName, chosen);
+            Assert.Equal(1, frmPrintAll.get_printAll.select);
+            Assert.Equal(2, messages.Count(m => m == NoReport));   // notes 1 and 2
+            rec.Close();
+        }
+
+        [Fact]
+        public void AGridPrintOfTheStockBalanceWritesAPdf()
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            var report = frmInventoryBalance.get_statment;
+            report.Show();
+            var rows = new System.Data.DataTable();
+            rows.Columns.Add("المادة"); rows.Columns.Add("الكمية");
+            rows.Rows.Add("مادة 1", "5"); rows.Rows.Add("مادة 2", "7");
+            report.dataGridView1.DataSource = rows;
+            Application.DoEvents();
+            Get<Button>(report, "btnPrint").PerformClick();
+            // cups-pdf writes the job into the printing user's ~/PDF.
+            for (int i = 0; i < 300 && !(Directory.Exists(dir) && new DirectoryInfo(dir).GetFiles("*.pdf").Any(p => p.LastWriteTime >= before)); i++)
+                Thread.Sleep(100);
+            Assert.Contains(new DirectoryInfo(dir).GetFiles("*.pdf"), p => p.LastWriteTime >= before && p.Length > 0);
+            report.Close();
+        }
+
+        [Fact]
+        public void ReadingAnExcelSheetIsRefusedAndTheProgramRunsOn()
+        {
+            Assert.Throws<NotImplementedException>(() => frmImportFromExel.ReadExcel("sheet.xlsx"));
+            Finalizers();
+        }
+    }
+}
