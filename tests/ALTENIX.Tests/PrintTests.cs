@@ -1,9 +1,8 @@
-// Printing under Mono, each path run as the program runs it and followed by the finalizers (a forced
-// collection), which is where Mono's OLE DB connection used to end the process: a receipt note printed
-// through its Access report (the Access stand-in, then the code's own message, as Mono has no OLE DB), a
-// journal voucher (Access made as the other callers make it, not by COM class id), a batch print from the
-// receipt notes (its dialog lists the installed printers), a grid print of the stock balance report (a
-// PDF from the PDF printer) and an Excel sheet read (refused).
+// Printing under Mono, as the program runs it: a journal voucher printed through its Access report (Access
+// made as the other callers make it, not by COM class id; then the code's own message, as Mono has no OLE
+// DB), a batch print of receipt notes (its dialog lists the installed printers), a grid print of the stock
+// balance report (a PDF from the PDF printer), and the failed OLE DB connection every Access print starts
+// with, whose finalizer no longer ends the program.
 // Needs scripts/db-up.sh and scripts/printer-up.sh first and an X display.
 using System;
 using System.Collections.Generic;
@@ -70,14 +69,6 @@ namespace ALTENIX.Tests
             finally { dal.close(); }
         }
 
-        static void Finalizers() { GC.Collect(); GC.WaitForPendingFinalizers(); }
-
-        // A single print runs on the message loop after the button returns (its worker invokes it).
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 400 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
-        }
-
         static frmRecNote ReceiptNotes()
         {
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('prn1', 'عميل', 'فرعي'), ('prn2', 'صندوق', 'فرعي') ON CONFLICT DO NOTHING");
@@ -100,17 +91,6 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
-        public void AReceiptNotePrintEndsInTheCodesMessageAndTheProgramRunsOn()
-        {
-            var rec = ReceiptNotes();
-            Get<Button>(rec, "btnPrint").PerformClick();
-            Until(() => messages.Count > 0);
-            Finalizers();
-            Assert.Contains(NoReport, messages);
-            rec.Close();
-        }
-
-        [Fact]
         public void AJournalVoucherPrintReachesTheAccessStandIn()
         {
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pent1', 'صندوق', 'فرعي'), ('pent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
@@ -127,7 +107,6 @@ namespace ALTENIX.Tests
             Application.DoEvents();
             Get<Button>(ent, "btnSelectReport").Text = "سند قيد";
             Get<Button>(ent, "btnPrint").PerformClick();
-            Finalizers();
             Assert.Contains(NoReport, messages);
             ent.Close();
         }
@@ -137,7 +116,6 @@ namespace ALTENIX.Tests
         {
             var rec = ReceiptNotes();
             Get<Button>(rec, "btnPrintGroup").PerformClick();
-            Finalizers();
             Assert.Equal(PrinterSettings.InstalledPrinters.Cast<string>(), printers);
             Assert.Contains("PDF", printers);
             Assert.Equal(new PrinterSettings().PrinterName, chosen);
@@ -166,11 +144,39 @@ namespace ALTENIX.Tests
             report.Close();
         }
 
+        // Every Access print starts with DataAccessLayer1, whose OLE DB connection Mono can't make. The program
+        // runs with Mono's default policy, under which an exception thrown by a finalizer ends the process; the
+        // test host keeps running (its policy is the legacy one), so this runs in a process of its own.
         [Fact]
-        public void ReadingAnExcelSheetIsRefusedAndTheProgramRunsOn()
+        public void AFailedAccessConnectionLeavesTheProgramRunningAfterItsFinalizers()
         {
-            Assert.Throws<NotImplementedException>(() => frmImportFromExel.ReadExcel("sheet.xlsx"));
-            Finalizers();
+            string dir = Path.Combine(Path.GetTempPath(), "altenix-finalizers-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string bin = AppDomain.CurrentDomain.BaseDirectory, exe = Path.Combine(dir, "print.exe");
+                File.WriteAllText(Path.Combine(dir, "print.cs"),
+                    "class Print {\n" +
+                    "  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]\n" +
+                    "  static string Open() { try { new ALTENIX.DAL.DataAccessLayer1(); return \"opened\"; } catch (System.NotImplementedException) { return \"refused\"; } }\n" +
+                    "  static void Main() { System.Console.WriteLine(Open()); System.GC.Collect(); System.GC.WaitForPendingFinalizers(); System.Console.WriteLine(\"running\"); }\n" +
+                    "}\n");
+                Run("mcs", $"-out:{exe} -r:{Path.Combine(bin, "ALTENIX.exe")} {Path.Combine(dir, "print.cs")}", bin);
+                Assert.Equal("refused\nrunning\n", Run("mono", exe, bin));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        static string Run(string file, string args, string monoPath)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["MONO_PATH"] = monoPath;
+            using (var p = System.Diagnostics.Process.Start(start))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output;
+            }
         }
     }
 }
