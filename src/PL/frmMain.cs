@@ -148,7 +148,7 @@ namespace ALTENIX.PL
             عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
             المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
             الدفعاتToolStripMenuItem.Click += delegate { if (prjPayment == null || prjPayment.IsDisposed) prjPayment = new Voucher.frmPrjPayment(); open(prjPayment); };
-            ProjectDocsMenu();
+            ProjectDocsMenu(); ContractingMenu(); AccountsMenu();
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
             الاشعاراتالمدينةToolStripMenuItem.Click += delegate { if (DebitNot == null || DebitNot.IsDisposed) DebitNot = new Voucher.frmDebitNote(); open(DebitNot); };
