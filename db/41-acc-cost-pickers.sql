@@ -323,6 +323,16 @@ $$;
 CREATE FUNCTION check_name1(CostID text DEFAULT NULL, TreeID text DEFAULT NULL) RETURNS TABLE("CostName" text)
 LANGUAGE sql STABLE AS $$ SELECT CostName FROM Cost_tb WHERE CostName = trim($1) AND TreeID <> $2::integer $$;
 
+-- Deleting a centre from its card: a row for each centre under ID and for its journal lines (such a
+-- centre stays); delete_coast removes centre CostID.
+CREATE FUNCTION check_costID_delete(ID text DEFAULT NULL) RETURNS TABLE("CostID" text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.CostID FROM Cost_tb c WHERE c.CostRoot = $1
+    UNION ALL (SELECT e.CostID FROM AccEntrace e WHERE e.CostID = $1 LIMIT 1)
+$$;
+CREATE FUNCTION delete_coast(CostID text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ DELETE FROM Cost_tb WHERE CostID = $1 $$;
+
 -- The journal lines of centre CostID and the centres under it, by date: 0 debit, 1 credit, 2 running
 -- balance, 3 account, 4 other account, 5 details, 6 date, 7 document.
 CREATE FUNCTION All_cost_statment_gen(CostID text DEFAULT NULL, ID text DEFAULT NULL)

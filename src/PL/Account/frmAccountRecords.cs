@@ -8,7 +8,9 @@ namespace ALTENIX.PL.Account
     /// The account card (frmCard): one account of the chart at a time, in code order
     /// (records.Search_acc_record). Opened with mode 1 at position, or on account ID (goToEdit 1: the
     /// new account of the add wizard, ready to edit). Edit unlocks the fields, Save writes them back
-    /// through records.Update_record, the account's other fields unchanged.
+    /// through records.Update_record, the account's other fields unchanged. New opens the add wizard
+    /// (AddNewAcc.frmParent, from the account records) and shows the account it adds; Delete removes
+    /// an account that has no accounts under it and no journal lines.
     /// </summary>
     public class frmAccountRecords : frmCard
     {
@@ -64,6 +66,58 @@ namespace ALTENIX.PL.Account
             txtBankNo.Text = r["BankNo"].ToString();
             txtRemarks.Text = r["Remarks"].ToString();
             txtBalance.Text = r["Balance"].ToString();
+        }
+
+        /// <summary>
+        /// As the account search's New: the new account goes under the account on screen when it is a
+        /// general one, else under its parent, with its final account, category, nature and group. The
+        /// wizard, opened from the account records, leaves the new account's code (txtID), select and
+        /// GotoEdit to the card.
+        /// </summary>
+        protected override void add_record()
+        {
+            AddNewAcc.frmParent frm = new AddNewAcc.frmParent();
+            frm.FromAccRecord = 1;
+            DataTable setting = dt.Rows.Count > 0 ? acc.get_record_setting(txtID.Text) : new DataTable();
+            if (setting.Rows.Count > 0)
+            {
+                if (setting.Rows[0][9].ToString() == "حساب تفصيلي")
+                {
+                    frm.ID = setting.Rows[0][4].ToString();
+                    frm.name = setting.Rows[0][5].ToString();
+                }
+                if (setting.Rows[0][9].ToString() == "حساب عام رئيسي")
+                {
+                    frm.ID = txtID.Text;
+                    frm.name = txtAccName.Text;
+                }
+                frm.final = setting.Rows[0][3].ToString();
+                frm.cat = setting.Rows[0][2].ToString();
+                frm.nature = setting.Rows[0][1].ToString();
+                frm.AccGroup = setting.Rows[0][10].ToString();
+            }
+            frm.ShowDialog();
+            if (frm.select != 1) return;
+            // The wizard has reloaded the cached cards.
+            ID = frm.txtID;
+            dt = read_list();
+            go(start_position());
+            if (frm.GotoEdit == 1) set_edit(true);
+        }
+
+        /// <summary>
+        /// An account with accounts under it (check_Parent) or with journal lines (check_accID_delete, by
+        /// its tree id) stays, as in the accounts table's delete.
+        /// </summary>
+        protected override bool delete_record(DataRow r)
+        {
+            if (acc.check_Parent(r["AccID"].ToString()).Rows.Count > 0 || acc.check_accID_delete(r["TreeID"].ToString()).Rows.Count > 0)
+            {
+                message("لا يمكن حذف الحساب لوجود حسابات فرعية أو حركات عليه\nThe account has sub-accounts or entries and can't be deleted");
+                return false;
+            }
+            acc.delete_record(r["AccID"].ToString());
+            return true;
         }
 
         protected override bool save_record(DataRow r)

@@ -8,16 +8,17 @@ namespace ALTENIX.PL.Account
     /// <summary>
     /// Base of the cards that show one row of a list at a time (the account card, the cost-centre
     /// card): labelled fields in two columns, first / back / next / last or a number typed in
-    /// txtPosition (shown from 1; position is 0-based), Edit to unlock the editable fields and Save.
-    /// Opened with mode 1 the card starts at position, otherwise at the first row. A card names its
-    /// list (read_list), shows a row (show_record) and saves the row on screen (save_record).
+    /// txtPosition (shown from 1; position is 0-based), Edit to unlock the editable fields and Save,
+    /// New (the card's add wizard) and Delete. Opened with mode 1 the card starts at position, otherwise
+    /// at the first row. A card names its list (read_list), shows a row (show_record), saves the row on
+    /// screen (save_record), adds one (add_record) and deletes the row on screen (delete_record).
     /// </summary>
     public class frmCard : Form
     {
         public int mode = 0;
         public int position = 0;
         public TextBox txtPosition;
-        protected Button btnfirstest, btnBack, btnNext, btnLastest, btnEdit, btnSave, btnExit;
+        protected Button btnfirstest, btnBack, btnNext, btnLastest, btnNew, btnDelete, btnEdit, btnSave, btnExit;
         protected TextBox[] editable = new TextBox[0];
         protected DataTable dt = new DataTable();
         readonly int buttonsY;
@@ -35,10 +36,12 @@ namespace ALTENIX.PL.Account
             Controls.Add(txtPosition);
             btnNext = button("التالي", 414, delegate { go(position + 1); });
             btnLastest = button("الأخير", 352, delegate { go(dt.Rows.Count - 1); });
-            btnEdit = button("تعديل", 175, delegate { if (dt.Rows.Count > 0) set_edit(true); });
-            btnSave = button("حفظ", 95, btnSave_Click);
-            btnExit = button("خروج", 15, delegate { Close(); });
-            btnEdit.Width = btnSave.Width = btnExit.Width = 74;
+            btnNew = button("جديد", 282, delegate { if (!read_only()) add_record(); });
+            btnDelete = button("حذف", 214, btnDelete_Click);
+            btnEdit = button("تعديل", 146, delegate { if (dt.Rows.Count > 0) set_edit(true); });
+            btnSave = button("حفظ", 78, btnSave_Click);
+            btnExit = button("خروج", 10, delegate { Close(); });
+            btnNew.Width = btnDelete.Width = btnEdit.Width = btnSave.Width = btnExit.Width = 64;
 
             ClientSize = new Size(680, buttonsY + 42);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -91,6 +94,12 @@ namespace ALTENIX.PL.Account
         /// <summary>Checks and writes the row on screen; false when a message stopped it.</summary>
         protected virtual bool save_record(DataRow r) { return false; }
 
+        /// <summary>Adds a card through the card's wizard, then shows it (reload).</summary>
+        protected virtual void add_record() { }
+
+        /// <summary>Deletes the row on screen; false when a message stopped it.</summary>
+        protected virtual bool delete_record(DataRow r) { return false; }
+
         protected void set_edit(bool on)
         {
             foreach (TextBox t in editable) t.ReadOnly = !on;
@@ -101,7 +110,7 @@ namespace ALTENIX.PL.Account
         /// <summary>
         /// Shows the row at pos (kept within the list), locked, and its number in txtPosition.
         /// </summary>
-        void go(int pos)
+        protected void go(int pos)
         {
             set_edit(false);
             if (dt.Rows.Count == 0) return;
@@ -118,21 +127,45 @@ namespace ALTENIX.PL.Account
             if (e.KeyCode == Keys.Enter && int.TryParse(txtPosition.Text, out n)) go(n - 1);
         }
 
+        /// <summary>
+        /// A read-only user (column 4 of the user's row) saves, adds and deletes nothing.
+        /// </summary>
+        bool read_only()
+        {
+            if (!Convert.ToBoolean(new BL.Gen().chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()))
+                return false;
+            message("خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator");
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the list again and shows the row at pos; the main window's cached cards are reloaded,
+        /// as after any change to them.
+        /// </summary>
+        protected void reload(int pos)
+        {
+            dt = read_list();
+            go(pos);
+            new BL.Gen().call_Load_card();
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (dt.Rows.Count == 0) return;
-            BL.Gen gen = new BL.Gen();
-            // A read-only user (column 4 of the user's row) saves nothing.
-            if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()))
-            {
-                message("خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator");
-                return;
-            }
+            if (dt.Rows.Count == 0 || read_only()) return;
             if (!save_record(dt.Rows[position])) return;
-            dt = read_list();
-            go(position);
-            // The main window's cached cards are reloaded, as after any change to them.
-            gen.call_Load_card();
+            reload(position);
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dt.Rows.Count == 0 || read_only()) return;
+            frmTowBtn.get_TowBtn.lblText.Text = "هل تريد فعلاً حذف البطاقة الحالية ؟\nDelete this card, Yes?";
+            frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.GradientInactiveCaption;
+            frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Red;
+            frmTowBtn.get_TowBtn.ShowDialog();
+            if (frmTowBtn.get_TowBtn.select != 1) return;
+            if (!delete_record(dt.Rows[position])) return;
+            reload(position);
         }
 
         protected void message(string text)

@@ -7,7 +7,8 @@ namespace ALTENIX.PL.Account
     /// <summary>
     /// The cost-centre card (frmCard): one centre at a time, in code order (Coast.get_coast: 0 code,
     /// 1 name, 2 parent, 3 type, 4 English name, 5 tree id, 6 balance). Edit unlocks the names, Save
-    /// writes them through Coast.update_cost1.
+    /// writes them through Coast.update_cost1. New opens the add wizard (AddNewCost.frmParent) and
+    /// shows the centre it adds; Delete removes a centre check_costID_delete finds nothing against.
     /// </summary>
     public class frmCostEdit : frmCard
     {
@@ -35,6 +36,46 @@ namespace ALTENIX.PL.Account
             txtType.Text = r[3].ToString();
             txtEnName.Text = r[4].ToString();
             txtBalance.Text = r[6].ToString();
+        }
+
+        /// <summary>
+        /// As the cost-centre search's New: the new centre goes under the centre on screen when it is a
+        /// general one, else under its parent (get_cost_setting: 2 parent, 4 its name).
+        /// </summary>
+        protected override void add_record()
+        {
+            AddNewCost.frmParent frm = new AddNewCost.frmParent();
+            if (dt.Rows.Count > 0)
+            {
+                if (txtType.Text == "حساب عام رئيسي")
+                {
+                    frm.ID = txtID.Text;
+                    frm.Costname = txtCostName.Text;
+                }
+                if (txtType.Text == "حساب تفصيلي")
+                {
+                    frm.ID = cst.get_cost_setting(txtID.Text).Rows[0][2].ToString();
+                    frm.Costname = cst.get_cost_setting(txtID.Text).Rows[0][4].ToString();
+                }
+            }
+            frm.ShowDialog();
+            if (frm.select != 1) return;
+            // The wizard has reloaded the cached cards.
+            dt = read_list();
+            for (int i = 0; i < dt.Rows.Count; i++)
+                if (dt.Rows[i][1].ToString() == frm.search) position = i;
+            go(position);
+        }
+
+        protected override bool delete_record(DataRow r)
+        {
+            if (cst.check_costID_delete(r[0].ToString()).Rows.Count > 0)
+            {
+                message("لا يمكن حذف المركز لوجود مراكز فرعية أو حركات عليه\nThe cost centre has sub-centres or entries and can't be deleted");
+                return false;
+            }
+            cst.delete_coast(r[0].ToString());
+            return true;
         }
 
         protected override bool save_record(DataRow r)
