@@ -707,6 +707,76 @@ LANGUAGE sql STABLE AS $$
     ORDER BY c.ord, d.RowID
 $$;
 
+-- ===== Owner contracts, owner extracts and subcontractor extracts lists (browse lists) =====
+
+-- The owner contracts passing the filters (NULL: any), as the subcontractor contracts': dated
+-- date1..date2, on date, in month, number ContNo, owner AccID, project txtPrj; SortingBy 0 by date,
+-- 1 by number, 2 by owner's name. Columns: number, date, owner, its name, project, work, project start
+-- and end, remarks, active, document (the finder's 'عقد مشروع' and number).
+CREATE FUNCTION getOwnerContractorList(date1 date DEFAULT NULL, date2 date DEFAULT NULL, "date" date DEFAULT NULL,
+    month integer DEFAULT NULL, ContNo text DEFAULT NULL, AccID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL)
+RETURNS TABLE("رقم العقد" integer, "التاريخ" date, "رمز المالك" text, "اسم المالك" text, "المشروع" text,
+    "نوع العمل" text, "بدء المشروع" date, "انتهاء المشروع" date, "ملاحظات" text, "الحالة" text, "المستند" text)
+LANGUAGE sql STABLE AS $$
+    SELECT c.ContNo, c.ContDate, c.ContractorID, a.AccName, c.Prj, c.WorType, c.PrjStartDate, c.PrjEndDate, c.Remarks,
+           c.ContActive, 'عقد مشروع' || c.ContNo
+    FROM OwnerContract_tb c LEFT JOIN AccountTree_tb a ON a.AccID = c.ContractorID
+    WHERE ($1 IS NULL OR c.ContDate >= $1) AND ($2 IS NULL OR c.ContDate <= $2) AND ($3 IS NULL OR c.ContDate = $3)
+      AND ($4 IS NULL OR extract(month FROM c.ContDate) = $4) AND ($5 IS NULL OR c.ContNo::text = $5)
+      AND ($6 IS NULL OR c.ContractorID = $6) AND ($7 IS NULL OR c.Prj = $7)
+    ORDER BY CASE coalesce($8, 0) WHEN 0 THEN c.ContDate END, CASE WHEN $8 = 2 THEN a.AccName END, c.ContNo, c.ContID
+$$;
+
+-- The extracts of the owner (owner true) or of the subcontractors passing the filters (NULL: any):
+-- dated date1..date2, on date, in month, on contract number ContNo, of party AccID, project txtPrj,
+-- numbered extractNo, the contract's extract number SubContExtractNo, cost centre CostID; posted ones
+-- with Post, the others with UnPost; SortingBy 0 by date, 1 by number, 2 by party's name.
+CREATE FUNCTION gaps_extracts(owner boolean, date1 date, date2 date, "date" date, month integer, ContNo text, AccID text,
+    txtPrj text, SortingBy integer, extractNo text, SubContExtractNo text, CostID text, Post boolean, UnPost boolean)
+RETURNS TABLE(extractNo integer, extractDate date, ContNo integer, SubContExtractNo integer, ContractorID text,
+    AccName text, Prj text, CostName text, StartDate date, EndDate date, Total numeric, HajezTotal numeric,
+    TaxTotal numeric, Net numeric, Post text, Doc text)
+LANGUAGE sql STABLE AS $$
+    SELECT x.extractNo, x.extractDate, x.ContNo, x.SubContExtractNo, x.ContractorID, a.AccName, x.Prj, k.CostName,
+           x.StartDate, x.EndDate, x.Total, x.HajezTotal, x.TaxTotal, x.Net, x.Post, x.Doc
+    FROM (SELECT e.extractID, e.extractNo, e.extractDate, c.ContNo, e.SubContExtractNo, e.ContractorID, e.Prj, e.CostID,
+                 e.StartDate, e.EndDate, e.Total, e.HajezTotal, e.TaxTotal, e.Net, e.Post, e.Doc
+          FROM Extract_tb e LEFT JOIN SubContract_tb c ON c.ContID = e.ContID WHERE NOT $1
+          UNION ALL
+          SELECT e.extractID, e.extractNo, e.extractDate, c.ContNo, e.SubContExtractNo, e.ContractorID, e.Prj, e.CostID,
+                 e.StartDate, e.EndDate, e.Total, e.HajezTotal, e.TaxTotal, e.Net, e.Post, e.Doc
+          FROM OwnerExtract_tb e LEFT JOIN OwnerContract_tb c ON c.ContID = e.ContID WHERE $1) x
+    LEFT JOIN AccountTree_tb a ON a.AccID = x.ContractorID LEFT JOIN Cost_tb k ON k.CostID = x.CostID
+    WHERE ($2 IS NULL OR x.extractDate >= $2) AND ($3 IS NULL OR x.extractDate <= $3) AND ($4 IS NULL OR x.extractDate = $4)
+      AND ($5 IS NULL OR extract(month FROM x.extractDate) = $5) AND ($6 IS NULL OR x.ContNo::text = $6)
+      AND ($7 IS NULL OR x.ContractorID = $7) AND ($8 IS NULL OR x.Prj = $8) AND ($10 IS NULL OR x.extractNo::text = $10)
+      AND ($11 IS NULL OR x.SubContExtractNo::text = $11) AND ($12 IS NULL OR x.CostID = $12)
+      AND CASE WHEN x.Post = 'مرحل' THEN coalesce($13, false) ELSE coalesce($14, false) END
+    ORDER BY CASE coalesce($9, 0) WHEN 0 THEN x.extractDate END, CASE WHEN $9 = 2 THEN a.AccName END, x.extractNo, x.extractID
+$$;
+
+-- The subcontractor extracts / the owner extracts (gaps_extracts): 0 number, 1 date, 2 contract, 3 the
+-- contract's extract number, 4 party, 5 its name, 6 project, 7 cost centre, 8 from, 9 to, 10 total,
+-- 11 retention, 12 tax, 13 net, 14 posted, 15 document.
+CREATE FUNCTION getLastExtractList(date1 date DEFAULT NULL, date2 date DEFAULT NULL, "date" date DEFAULT NULL,
+    month integer DEFAULT NULL, ContNo text DEFAULT NULL, AccID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, extractNo text DEFAULT NULL, SubContExtractNo text DEFAULT NULL,
+    CostID text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL)
+RETURNS TABLE("رقم المستخلص" integer, "التاريخ" date, "رقم العقد" integer, "مستخلص العقد" integer, "رمز المقاول" text,
+    "اسم المقاول" text, "المشروع" text, "مركز الكلفة" text, "من تاريخ" date, "لغاية تاريخ" date, "الاجمالي" numeric,
+    "المحجوز" numeric, "الضريبة" numeric, "الصافي" numeric, "الترحيل" text, "المستند" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM gaps_extracts(false, $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13) $$;
+
+CREATE FUNCTION getLastOwnerExtractList(date1 date DEFAULT NULL, date2 date DEFAULT NULL, "date" date DEFAULT NULL,
+    month integer DEFAULT NULL, ContNo text DEFAULT NULL, AccID text DEFAULT NULL, txtPrj text DEFAULT NULL,
+    SortingBy integer DEFAULT NULL, extractNo text DEFAULT NULL, SubContExtractNo text DEFAULT NULL,
+    CostID text DEFAULT NULL, Post boolean DEFAULT NULL, UnPost boolean DEFAULT NULL)
+RETURNS TABLE("رقم المستخلص" integer, "التاريخ" date, "رقم العقد" integer, "مستخلص العقد" integer, "رمز المالك" text,
+    "اسم المالك" text, "المشروع" text, "مركز الكلفة" text, "من تاريخ" date, "لغاية تاريخ" date, "الاجمالي" numeric,
+    "المحجوز" numeric, "الضريبة" numeric, "الصافي" numeric, "الترحيل" text, "المستند" text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM gaps_extracts(true, $1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13) $$;
+
 -- ===== Clearing the supplier invoices (frmDeleteCont) =====
 
 -- Every supplier invoice goes, with its journal lines; their receipt notes are to invoice again.

@@ -197,8 +197,15 @@ namespace ALTENIX.PL.AllDocument
             lblTitle.Text = dataGridView1.Rows.Count == 0 ? Text + " - لا يوجد سجلات للبحث المحدد" : Text;
         }
 
+        /// <summary>
+        /// A list with a search options dialog of its own asks it before Search fills the list; false
+        /// (the dialog cancelled) leaves the list as it is.
+        /// </summary>
+        protected virtual bool ask_options() { return true; }
+
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            if (!ask_options()) return;
             Cursor.Current = Cursors.WaitCursor;
             load_list();
         }

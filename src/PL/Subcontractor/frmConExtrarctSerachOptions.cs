@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ALTENIX.PL.Subcontractor
 {
     /// <summary>
-    /// Search options of the subcontractor contracts list (frmContList): a period or a date or a
+    /// Search options of the subcontractor contracts list (frmContList) and the owner contracts list: a period or a date or a
     /// month, a contract number, the subcontractor's account and a project. select is true only
     /// after OK; the list reads the controls.
     /// </summary>
@@ -19,7 +19,12 @@ namespace ALTENIX.PL.Subcontractor
         ALTENIX.BL.records rec = new ALTENIX.BL.records();
         int y = 12;
 
-        public frmConExtrarctSerachOptions()
+        public frmConExtrarctSerachOptions() : this("المقاول") { }
+
+        /// <summary>
+        /// party: the caption of the contract's party (the owner contracts list passes the owner).
+        /// </summary>
+        public frmConExtrarctSerachOptions(string party)
         {
             chkPeriod = check("خلال الفترة");
             DtpSpFrom = date(330); DtpSpTo = date(180);
@@ -31,7 +36,7 @@ namespace ALTENIX.PL.Subcontractor
             next();
             txtContNo = field("رقم العقد", 330, 100);
             next();
-            txtContractID = field("المقاول", 330, 120);
+            txtContractID = field(party, 330, 120);
             txtContractName = new TextBox { Location = new Point(40, y), Size = new Size(200, 24), ReadOnly = true };
             Controls.Add(txtContractName);
             button("...", 8, 30, delegate { search_contractor(); });
