@@ -63,11 +63,11 @@ namespace ALTENIX.Tests
             Assert.Equal(DBNull.Value, Sql("SELECT AccID FROM AccSetting_tb WHERE ID = '2'"));
             Assert.Equal("Fourth final", Sql("SELECT AccClosingEn FROM FinalAcc_tb WHERE AccID = 4"));
 
-            // Opened again, the grid shows the names saved and the profit account reads back by name. (Under Mono the
-            // period pickers refuse the stored dates' text, so the form's own read of the accounts is cut short.)
+            // Opened again, the account, the grid's names and the profit account read back.
             var again = new frmAccSetting();
             again.Show();
             Application.DoEvents();
+            Assert.Equal("as1", Get<TextBox>(again, "txtAccID").Text);
             var grid2 = Get<DataGridView>(again, "dataGridView1");
             Get<TabControl>(again, "tabControl1").SelectedTab = (TabPage)grid2.Parent.Parent;
             Application.DoEvents();

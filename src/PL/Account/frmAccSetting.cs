@@ -341,14 +341,15 @@ namespace ALTENIX.PL.Account
 
         /// <summary>
         /// Columns 0, 1 and 2 of the first company row are the file name and the period start and
-        /// end. Setting the pickers through Text parses the stored strings; this is called from
-        /// inside the try block in frmAccSetting_Load.
+        /// end. The pickers take the stored dates as values (Mono's DateTimePicker.Text parses only
+        /// its own display format, and the throw skipped get_acc and saved today as the period); this
+        /// is called from inside the try block in frmAccSetting_Load.
         /// </summary>
         void get_file_info()
         {
             this.txtFileName.Text = co.get_co_name().Rows[0][0].ToString();
-            this.DtpSpFrom.Text = co.get_co_name().Rows[0][1].ToString();
-            this.DtpSpTo.Text = co.get_co_name().Rows[0][2].ToString();
+            if (co.get_co_name().Rows[0][1] != DBNull.Value) this.DtpSpFrom.Value = Convert.ToDateTime(co.get_co_name().Rows[0][1]);
+            if (co.get_co_name().Rows[0][2] != DBNull.Value) this.DtpSpTo.Value = Convert.ToDateTime(co.get_co_name().Rows[0][2]);
         }
 
         void updat_file_info()
