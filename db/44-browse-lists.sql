@@ -361,9 +361,18 @@ CREATE FUNCTION search_checqueOut_doc(doc text DEFAULT NULL) RETURNS SETOF doc_f
 CREATE FUNCTION search_Prodection_doc(doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('prodection_tb', $1) $$;
 CREATE FUNCTION search_PrdRequestNo_doc(Doc text DEFAULT NULL) RETURNS SETOF doc_find_row LANGUAGE sql STABLE AS $$ SELECT * FROM doc_find('prdrequest_tb', $1) $$;
 
--- Cash journal: 0 its position in its book, 1 the book.
+-- Cash journal of document doc, or of the line whose own document is doc (the cash journal list and
+-- the statements show the lines' documents): 0 its position in its book, 1 the book.
 CREATE FUNCTION search_cash_doc(doc text DEFAULT NULL) RETURNS TABLE("Position" bigint, "BookNo" integer)
-LANGUAGE sql STABLE AS $$ SELECT "Position", "BookNo" FROM doc_find('cash_tb', $1) $$;
+LANGUAGE sql STABLE AS $$
+    SELECT "Position", "BookNo" FROM doc_find('cash_tb', $1)
+    UNION ALL
+    SELECT p.pos, p.BookNo
+    FROM (SELECT ID, BookNo, row_number() OVER (PARTITION BY BookNo ORDER BY VoucherNo) AS pos
+          FROM Cash_tb WHERE coalesce(InRecycle, 'no') <> 'yes') p
+    WHERE p.ID = (SELECT a.chachID FROM AccEntrace a WHERE a.Doc = $1 AND a.chachID IS NOT NULL LIMIT 1)
+    LIMIT 1
+$$;
 
 -- Opening cheques: 0 the position.
 CREATE FUNCTION search_openChic_doc(doc text DEFAULT NULL) RETURNS TABLE("Position" bigint)
