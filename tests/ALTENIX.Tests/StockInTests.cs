@@ -1,4 +1,4 @@
-// The stock-in order (frmStorIn), driven through its own buttons: an order bringing two items into a
+// The stock-in order (frmStorIn) from its menu item, driven through its own buttons: an order bringing two items into a
 // store against an account is saved, found again by moving back to it, edited and deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
@@ -50,8 +50,11 @@ namespace ALTENIX.Tests
             new Gen().select_books("13", 2, "أوامر إدخال اختبار", 1);
             new Gen().loadCard();
 
-            var ord = new frmStorIn();
-            ord.Show();
+            // Opened from its menu item, into the main window's stock-in slot.
+            frmMain.get_main.Show();
+            frmMain.get_main.أمرادخالToolStripMenuItem.PerformClick();
+            var ord = frmMain.get_main.storIn;
+            Assert.Contains(ord, frmMain.get_main.MdiChildren);
             for (int i = 0; i < 5; i++) Application.DoEvents();
             var grid = Get<DataGridView>(ord, "DGV_voucher");
 
@@ -86,6 +89,7 @@ namespace ALTENIX.Tests
             Click(ord, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM StorIn_tb WHERE Doc = '{doc}'"));
             ord.Close();
+            frmMain.get_main.Hide();   // later tests' forms don't open inside it
         }
     }
 }
