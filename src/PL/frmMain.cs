@@ -83,6 +83,7 @@ namespace ALTENIX.PL
             File.DropDownItems.Insert(0, new ToolStripMenuItem("ملف محاسبي جديد", null, delegate { new NewFile.frmParent().ShowDialog(); }));
             موادالكوبوناتToolStripMenuItem.Click += delegate { open(new CoponFolder.frmPrdCopon()); };
             CoponMenu();
+            BorrowMenu();
             اعداداتنظامالنقاطToolStripMenuItem.Click += delegate { open(new Stock.frmPointSettings()); };
             عرضجميعالمرفقاتToolStripMenuItem.Click += delegate { open(new frmGetAttach()); };
             StockRecordMenu(); StorSettingMenu(); AssemblyKitMenu(); OpenStockMenu();
@@ -148,7 +149,7 @@ namespace ALTENIX.PL
             عقودمقاوليالباطنToolStripMenuItem.Click += delegate { if (SubcontractorCont == null || SubcontractorCont.IsDisposed) SubcontractorCont = new Subcontractor.frmSubcontractorCont(); open(SubcontractorCont); };
             المستخلصاتToolStripMenuItem.Click += delegate { if (ExtractNo == null || ExtractNo.IsDisposed) ExtractNo = new Subcontractor.frmExtractNo(); open(ExtractNo); };
             الدفعاتToolStripMenuItem.Click += delegate { if (prjPayment == null || prjPayment.IsDisposed) prjPayment = new Voucher.frmPrjPayment(); open(prjPayment); };
-            ProjectDocsMenu();
+            ProjectDocsMenu(); ContractingMenu(); AccountsMenu();
             يوميةالصندوقToolStripMenuItem.Click += delegate { if (cash == null || cash.IsDisposed) cash = new Voucher.chash(); open(cash); };
             شيكاتالبدايةToolStripMenuItem.Click += delegate { if (openChic == null || openChic.IsDisposed) openChic = new Voucher.frmOpenChic(); open(openChic); };
             الاشعاراتالمدينةToolStripMenuItem.Click += delegate { if (DebitNot == null || DebitNot.IsDisposed) DebitNot = new Voucher.frmDebitNote(); open(DebitNot); };
