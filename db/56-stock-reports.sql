@@ -659,3 +659,46 @@ LANGUAGE sql STABLE AS $$
     WHERE (coalesce($1, '') = '' OR s.Doc = $1) AND coalesce(s.InRecycle, 'no') <> 'yes'
     ORDER BY s.Doc, e.AccDate, e.AccEntraceID
 $$;
+
+-- ===== Delivery notes' stock count =====
+
+-- Per item, what the delivery notes gave out (frmDelyyOutJard): 0 code, 1 name, 2 unit, 3 quantity, 4
+-- of it invoiced, 5 not invoiced yet, 6 value, 7 the notes it is on; of the notes of book BookNo, from
+-- date1 to date2, of month, numbered no1 to no2, of customer Accid, note Doc, own number (DelyNamber)
+-- Sno1 to Sno2, whose lines' value comes to Amount, of project Prj and seller SalerID; lines of item Prd
+-- and of the categories (as the delivery notes' list), whose remarks or the note's hold deteles.
+CREATE FUNCTION DellyOutJard(BookNo text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, deteles text DEFAULT NULL,
+    month text DEFAULT NULL, no1 text DEFAULT NULL, no2 text DEFAULT NULL, Accid text DEFAULT NULL, Doc text DEFAULT NULL,
+    Sno1 text DEFAULT NULL, Sno2 text DEFAULT NULL, Amount numeric DEFAULT NULL, Prj text DEFAULT NULL, Prd text DEFAULT NULL,
+    SalerID text DEFAULT NULL, Tab1Name1 text DEFAULT NULL, Tab1Name2 text DEFAULT NULL, Tab1Name3 text DEFAULT NULL,
+    Tab1Name4 text DEFAULT NULL, Tab1Name5 text DEFAULT NULL, Tab1Sel boolean DEFAULT NULL, Tab2Sel boolean DEFAULT NULL,
+    Tab3Sel boolean DEFAULT NULL, Tab4Sel boolean DEFAULT NULL, Tab5Sel boolean DEFAULT NULL)
+RETURNS TABLE("رمز المادة" text, "اسم المادة" text, "الوحدة" text, "الكمية" numeric, "المفوتر" numeric, "غير المفوتر" numeric,
+    "القيمة" numeric, "عدد السندات" bigint)
+LANGUAGE plpgsql STABLE AS $f$
+BEGIN
+    RETURN QUERY
+    WITH h AS (
+        SELECT d.Doc FROM Dely_tb d
+        WHERE coalesce(d.InRecycle, 'no') <> 'yes'
+          AND doc_list_match(d.BookNo, d.VoucherNo, d.VoucherDate, NULL, $1, $2, $3, $5, $6, $7, false, true, false)
+          AND ($8 IS NULL OR d.AccID = $8) AND ($9 IS NULL OR d.Doc = $9)
+          AND ($10 IS NULL OR lpad(d.DelyNamber, 20, '0') >= lpad($10, 20, '0'))
+          AND ($11 IS NULL OR lpad(d.DelyNamber, 20, '0') <= lpad($11, 20, '0'))
+          AND ($12 IS NULL OR (SELECT sum(coalesce(x.Qty1, 0) * coalesce(x.Price, 0)) FROM DelyDetail_tb x
+                               WHERE x.Doc = d.Doc AND coalesce(x.InRecycle, 'no') <> 'yes') = $12)
+          AND ($13 IS NULL OR d.Project = $13) AND ($15 IS NULL OR d.SalerID = $15)
+          AND ($4 IS NULL OR d.Remarks ILIKE '%' || $4 || '%'
+               OR EXISTS (SELECT 1 FROM DelyDetail_tb x WHERE x.Doc = d.Doc AND (x.Remarks ILIKE '%' || $4 || '%' OR x.Deteles ILIKE '%' || $4 || '%'))))
+    SELECT l.PrdID, p.ProductName, coalesce(p.Unit1, min(l.Unit)), sum(coalesce(l.Qty1, 0)),
+        coalesce(sum(l.Qty1) FILTER (WHERE coalesce(l.Invoiced, false)), 0),
+        coalesce(sum(l.Qty1) FILTER (WHERE NOT coalesce(l.Invoiced, false)), 0),
+        sum(coalesce(l.Qty1, 0) * coalesce(l.Price, 0)), count(DISTINCT l.Doc)
+    FROM h JOIN DelyDetail_tb l ON l.Doc = h.Doc AND coalesce(l.InRecycle, 'no') <> 'yes'
+    LEFT JOIN Product_tb p ON p.ProductCode = l.PrdID
+    WHERE ($14 IS NULL OR l.PrdID = $14)
+      AND (p.ProductCode IS NULL OR (prd_key_match(1, p.Key1, $16, $21) AND prd_key_match(2, p.Key2, $17, $22)
+           AND prd_key_match(3, p.Key3, $18, $23) AND prd_key_match(4, p.Key4, $19, $24) AND prd_key_match(5, p.Key5, $20, $25)))
+    GROUP BY l.PrdID, p.ProductName, p.Unit1
+    ORDER BY l.PrdID;
+END $f$;

@@ -64,9 +64,21 @@ LANGUAGE sql AS $$
     WHERE s.Doc = $5
 $$;
 
--- Posting state of the header.
+-- Posting state of the header. With the customer points on (PointSystem_tb), a posted invoice earns
+-- its customer a point for each Amount of its total and spends the points it took off (PointDesc):
+-- its row of CastPoint_tb (db/68), which unposting or freezing drops.
 CREATE FUNCTION post_sales_no(Doc text DEFAULT NULL, post text DEFAULT NULL, DBName text DEFAULT NULL) RETURNS void
-LANGUAGE sql AS $$ UPDATE Sales_tb SET Post = $2 WHERE Doc = $1 $$;
+LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE Sales_tb s SET Post = $2 WHERE s.Doc = $1;
+    DELETE FROM CastPoint_tb c WHERE c.Doc = $1;
+    IF $2 = 'مرحل' THEN
+        INSERT INTO CastPoint_tb (AccID, PointDate, Doc, PointIn, SalesID, DB, PointOut)
+        SELECT s.AccID, s.VoucherDate, s.Doc, floor(coalesce(s.GenTotal, 0) / p.Amount), s.ID, $3, coalesce(sales_num(s.PointDesc), 0)
+        FROM Sales_tb s, PointSystem_tb p
+        WHERE s.Doc = $1 AND p.PointActive AND p.Amount > 0 AND coalesce(s.AccID, '') <> '';
+    END IF;
+END $$;
 
 -- The invoices of a book, as the form reads them (get_last_pruch_no in frmSalesVoucher): 0 number,
 -- 1 date, 2 remarks, 3 posting state, 4 Doc, 5 book, 6 id, 7 book name, 8 customer account, 9 its

@@ -324,6 +324,23 @@ LANGUAGE sql STABLE AS $$
     SELECT sum(coalesce(PointIn, 0) - coalesce(PointOut, 0)) FROM CastPoint_tb WHERE CastPoint_tb.AccID = $1 HAVING count(*) > 0
 $$;
 
+-- The customers' points movement (frmPointHistory): each posted sales invoice's points earned and spent
+-- (CastPoint_tb) with its customer's balance after it, of customer AccID, from Date1 to Date2, of month
+-- (NULL: all); Lang is not read (the BL sends the month in it).
+CREATE FUNCTION getPointAct(AccID text DEFAULT NULL, Date1 date DEFAULT NULL, Date2 date DEFAULT NULL, month integer DEFAULT NULL,
+    Lang text DEFAULT NULL)
+RETURNS TABLE("التاريخ" date, "المستند" text, "رمز العميل" text, "اسم العميل" text, "النقاط المكتسبة" integer,
+    "النقاط المستخدمة" integer, "الرصيد" bigint)
+LANGUAGE sql STABLE AS $$
+    SELECT c.PointDate, c.Doc, c.AccID, a.AccName, c.PointIn, c.PointOut, c.bal
+    FROM (SELECT c.*, sum(coalesce(c.PointIn, 0) - coalesce(c.PointOut, 0)) OVER (PARTITION BY c.AccID ORDER BY c.PointDate, c.ID) AS bal
+          FROM CastPoint_tb c) c
+    LEFT JOIN AccountTree_tb a ON a.AccID = c.AccID
+    WHERE (coalesce($1, '') = '' OR c.AccID = $1) AND ($2 IS NULL OR c.PointDate >= $2) AND ($3 IS NULL OR c.PointDate <= $3)
+      AND ($4 IS NULL OR extract(month FROM c.PointDate) = $4)
+    ORDER BY c.AccID, c.PointDate, c.ID
+$$;
+
 -- The cost of one unit Unit of item prd (average cost with AVG, else the last purchase price), as the
 -- branch's purchase invoice takes it: column 0.
 CREATE FUNCTION get_last_avgPriceInvPrunch(prd text DEFAULT NULL, Unit text DEFAULT NULL, "AVG" boolean DEFAULT NULL)

@@ -4,7 +4,7 @@ namespace ALTENIX.PL
     /// Stock › reports: each menu item opens its report. The item movement report and the
     /// warehouse history are kept in the prdActoin and WareHouseHestory slots, where the other
     /// reports open them for the row picked in their grids; a sales invoice's settlements, the
-    /// invoice picked first; the new fiscal year wizard.
+    /// invoice picked first; the customers' points movement; the new fiscal year wizard.
     /// </summary>
     public partial class frmMain
     {
@@ -29,6 +29,7 @@ namespace ALTENIX.PL
             أرباحالموادToolStripMenuItem.Click += delegate { open(StockStatment.frmItemProfit.get_statment); };
             أرباحالفواتيرToolStripMenuItem.Click += delegate { open(StockStatment.frmSalesInvProfit.get_statment); };
             تسديداتالفواتيرToolStripMenuItem.Click += delegate { SalesInvoicePaid(); };
+            حركةالنقاطToolStripMenuItem.Click += delegate { open(StockStatment.frmPointHistory.get_all_dely); };
             سنةماليةجديدةToolStripMenuItem.Click += delegate { new NewYear.frmParent().ShowDialog(); };
         }
 

@@ -145,25 +145,48 @@ namespace ALTENIX.Tests
             table.Close();
         }
 
+        // Two cards in June and one in July: the browse window from its menu item lists June's lines with
+        // their hours; with the absences switch only the absence; a day with no card lists nothing.
         [Fact]
-        public void TheAttendanceBrowseListsTheAbsencesOfThePeriod()
+        public void TheAttendanceBrowseListsTheLinesOfThePeriodWithTheirHours()
         {
             var sal = new ALTENIX.BL.Salary();
-            int year = DateTime.Now.Year;
+            int year = 2031;
             Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
-            string card = sal.get_last_Salary_ID().Rows[0][0].ToString();
-            sal.Add_Salary_no(card);
-            sal.Add_Salary_deteles(card, "sl1", "", "", "", "", $"{year}-06-02", "غياب", "", "", "", "");
-            sal.Add_Salary_deteles(card, "sl2", "8", "", "", "", $"{year}-06-02", "", "", "", "", "");
-            sal.Add_Salary_deteles(card, "sl2", "", "", "", "", $"{year}-07-01", "غياب", "", "", "", "");   // after the period
+            string card1 = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card1);
+            sal.Add_Salary_deteles(card1, "sl1", "", "", "", "", $"{year}-06-02", "غياب", "", "", "", "");
+            sal.Add_Salary_deteles(card1, "sl2", "8", "", "2", "", $"{year}-06-02", "", "", "", "", "30");
+            string card2 = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card2);
+            sal.Add_Salary_deteles(card2, "sl2", "6", "1", "", "", $"{year}-06-03", "", "", "", "", "");
+            sal.Add_Salary_deteles(card2, "sl2", "", "", "", "", $"{year}-07-01", "غياب", "", "", "", "");   // after the period
 
-            var options = frmGetAllAttendece.get_all_dely;
-            options.chkDate.Checked = true;
-            options.chkDay.Checked = false;
-            var rows = sal.get_all_last_Salary_deteles("", new DateTime(year, 6, 1), new DateTime(year, 6, 30), "", "", DateTime.Now, "", "",
-                true, false, false, false, false);
-            Assert.Equal("sl1 موظف أول غياب", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[2]} {r[3]} {r[8]}")));
-            sal.Delete_Salary(card);
+            frmMain.get_main.استعراضبطاقاتالدوامToolStripMenuItem.PerformClick();
+            var browse = frmGetAllAttendece.get_all_dely;
+            Assert.Contains(browse, frmMain.get_main.MdiChildren);
+            var reload = typeof(ALTENIX.PL.Account.AccStatment.frmSearchReport).GetMethod("btnReload_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            browse.chkDate.Checked = true;
+            browse.search.DtpSpFrom.Value = new DateTime(year, 6, 1);
+            browse.search.DtpSpTo.Value = new DateTime(year, 6, 30);
+            reload.Invoke(browse, new object[] { browse, EventArgs.Empty });
+            var rows = (System.Data.DataTable)browse.dataGridView1.DataSource;
+            Assert.Equal($"{card1} sl1 غياب,{card1} sl2 8,{card2} sl2 6", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[0]} {r[2]} {r[8]}{r[4]:0.##}")));
+            Assert.Contains("الصباحي 14    المسائي 1    الاضافي 2    ساعات الخصم 0    مبلغ الاضافي 30.00", Get<Label>(browse, "lblAcc").Text);
+
+            browse.chkA.Checked = true;
+            reload.Invoke(browse, new object[] { browse, EventArgs.Empty });
+            rows = (System.Data.DataTable)browse.dataGridView1.DataSource;
+            Assert.Equal("sl1", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[2])));
+
+            browse.chkA.Checked = browse.chkDate.Checked = false;
+            browse.chkDay.Checked = true;
+            browse.search.dtpDate.Value = new DateTime(year, 6, 4);
+            reload.Invoke(browse, new object[] { browse, EventArgs.Empty });
+            Assert.Equal(0, ((System.Data.DataTable)browse.dataGridView1.DataSource).Rows.Count);
+            browse.Close();
+            sal.Delete_Salary(card1);
+            sal.Delete_Salary(card2);
         }
 
         [Fact]

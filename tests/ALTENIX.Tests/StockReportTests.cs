@@ -2,12 +2,18 @@
 // cost (the item movement report, through BL.StockStatment as frmPrdAcion runs it), and its balance
 // is shown per warehouse (the warehouse balances report, as frmMultyStorBalance runs it); sales of
 // selected customers with each item's total and the customers' percentages. The
-// documents' item lines are written as the purchase and sales invoices post them. Needs
-// scripts/db-up.sh first.
+// documents' item lines are written as the purchase and sales invoices post them. The delivery notes'
+// stock count and the customers' points movement run through their windows from their menu items.
+// Needs scripts/db-up.sh first.
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Account.AccStatment;
 using ALTENIX.PL.StockStatment;
 using Xunit;
 
@@ -119,6 +125,81 @@ namespace ALTENIX.Tests
             Assert.Equal(6m, dt.Rows[0][code + "b مستودع"]);
             Assert.Equal("المجموع", dt.Rows[1][1]);
             Assert.Equal(20m, Convert.ToDecimal(dt.Rows[1][3]) + Convert.ToDecimal(dt.Rows[1][4]));
+        }
+
+        static void Sql(string text)
+        {
+            using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
+            {
+                c.Open();
+                new SqlCommand(text, c).ExecuteNonQuery();
+            }
+        }
+
+        // Runs a report window over the period from..to through its show button's handler and returns
+        // its rows; its line of totals in totals.
+        static DataTable Run(frmSearchReport f, DateTime from, DateTime to, out string totals)
+        {
+            f.search.chkSp.Checked = true;
+            f.search.DtpSpFrom.Value = from;
+            f.search.DtpSpTo.Value = to;
+            typeof(frmSearchReport).GetMethod("btnReload_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            totals = ((Label)typeof(frmSearchReport).GetField("lblAcc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text;
+            return (DataTable)f.dataGridView1.DataSource;
+        }
+
+        // Two delivery notes of one customer in the period (the second's line of item a invoiced) and one
+        // after it: each item's quantity, invoiced or not, and value; the note's own number narrows them.
+        [Fact]
+        public void TheDeliveryNotesStockCountSumsEachItemInvoicedOrNot()
+        {
+            string code = "DJ" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Sql($"INSERT INTO Product_tb (ProductCode, ProductName, Unit1) VALUES ('{code}a', 'مادة أ', 'قطعة'), ('{code}b', 'مادة ب', 'علبة');" +
+                $"INSERT INTO Dely_tb (ID, VoucherNo, VoucherDate, BookNo, Doc, AccID, DelyNamber) VALUES (1, 1, '2026-05-03', 1, '{code}1', '{code}', '7'), " +
+                $"(2, 2, '2026-05-20', 1, '{code}2', '{code}', '12'), (3, 3, '2026-06-02', 1, '{code}3', '{code}', '13');" +
+                $"INSERT INTO DelyDetail_tb (Doc, PrdID, Qty1, Price, Invoiced) VALUES ('{code}1', '{code}a', 5, 10, false), ('{code}1', '{code}b', 2, 3, false), " +
+                $"('{code}2', '{code}a', 3, 10, true), ('{code}3', '{code}a', 9, 10, false)");
+            frmMain.get_main.جردسنداتالتسليمToolStripMenuItem.PerformClick();
+            var count = frmDelyyOutJard.get_all_dely;
+            Assert.Contains(count, frmMain.get_main.MdiChildren);
+            count.search.txtAccID.Text = code;
+            DataTable dt = Run(count, new DateTime(2026, 5, 1), new DateTime(2026, 5, 31), out string totals);
+            Assert.Equal($"{code}a 8 3 5 80 2,{code}b 2 0 2 6 1", string.Join(",", dt.Rows.Cast<DataRow>().Select(r =>
+                $"{r[0]} {r[3]:0.##} {r[4]:0.##} {r[5]:0.##} {r[6]:0.##} {r[7]}")));
+            Assert.Contains("الكمية 10    المفوتر 3    غير المفوتر 7    القيمة 86.00", totals);
+
+            count.txtSno1.Text = "8";   // own numbers from 8: the second note (12) only
+            dt = Run(count, new DateTime(2026, 5, 1), new DateTime(2026, 5, 31), out totals);
+            Assert.Equal($"{code}a 3", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r[0]} {r[3]:0.##}")));
+            count.Close();
+        }
+
+        // With the points on (a point for every 10), two posted invoices of one customer: 12 points earned
+        // on 125, then 4 earned and 5 spent; unposting the first drops its points.
+        [Fact]
+        public void ThePointsMovementListsEachPostedInvoicesPointsAndTheBalance()
+        {
+            string code = "PT" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var sales = new Sales();
+            sales.UpdatePointSystenOpt(true, "10", "0.5");
+            Sql($"INSERT INTO AccountTree_tb (AccID, AccName, Type) VALUES ('{code}', 'عميل النقاط', 'حساب تفصيلي');" +
+                $"INSERT INTO Sales_tb (ID, VoucherNo, VoucherDate, BookNo, Doc, AccID, GenTotal, PointDesc) VALUES " +
+                $"(1, 1, '2026-04-02', 1, '{code}1', '{code}', 125, '0'), (2, 2, '2026-04-09', 1, '{code}2', '{code}', 40, '5')");
+            sales.post_sales_no(code + "1", "مرحل");
+            sales.post_sales_no(code + "2", "مرحل");
+            frmMain.get_main.حركةالنقاطToolStripMenuItem.PerformClick();
+            var points = frmPointHistory.get_all_dely;
+            Assert.Contains(points, frmMain.get_main.MdiChildren);
+            points.search.txtAccID.Text = code;
+            DataTable dt = Run(points, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30), out string totals);
+            Assert.Equal($"{code}1 12 0 12,{code}2 4 5 11", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r[1]} {r[4]} {r[5]} {r[6]}")));
+            Assert.Contains("النقاط المكتسبة 16    النقاط المستخدمة 5    الصافي 11", totals);
+
+            sales.post_sales_no(code + "1", "غير مرحل");
+            dt = Run(points, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30), out totals);
+            Assert.Equal($"{code}2 4 5 -1", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => $"{r[1]} {r[4]} {r[5]} {r[6]}")));
+            sales.UpdatePointSystenOpt(false, "0", "0");
+            points.Close();
         }
     }
 }

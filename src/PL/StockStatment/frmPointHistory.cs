@@ -1,11 +1,16 @@
+using System.Data;
 using System.Windows.Forms;
+using ALTENIX.PL.Account.AccStatment;
 
 namespace ALTENIX.PL.StockStatment
 {
     /// <summary>
-    /// سجل نقاط العملاء: the report's options that the BL reads through get_all_dely.
+    /// حركة نقاط العملاء: the points each posted sales invoice earned and spent, with the customer's
+    /// balance after it (BL.Sales.getPointAct), of the search options' customer and month and the
+    /// period when chkDate is ticked (the BL reads it here through get_all_dely); with the totals. A
+    /// double-click on a row opens its invoice.
     /// </summary>
-    public class frmPointHistory : frmReportOptions
+    public class frmPointHistory : frmSearchReport
     {
         public static frmPointHistory frm;
 
@@ -20,10 +25,24 @@ namespace ALTENIX.PL.StockStatment
 
         public CheckBox chkDate;
 
-        public frmPointHistory() : base("سجل نقاط العملاء")
+        public frmPointHistory() : base("حركة نقاط العملاء")
         {
-            if (frm == null) frm = this;
-            chkDate = option<CheckBox>("chkDate");
+            frm = this;
+            Name = "frmPointHistory";
+            chkDate = search.chkSp;
+            print_button();
+            open_documents();
+        }
+
+        protected override DataTable load_report()
+        {
+            return new BL.Sales().getPointAct(search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtMonth.Text);
+        }
+
+        protected override string totals(DataTable dt)
+        {
+            double earned = sum(dt, "النقاط المكتسبة"), spent = sum(dt, "النقاط المستخدمة");
+            return "    النقاط المكتسبة " + earned + "    النقاط المستخدمة " + spent + "    الصافي " + (earned - spent);
         }
     }
 }

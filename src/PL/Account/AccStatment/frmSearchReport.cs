@@ -8,8 +8,8 @@ namespace ALTENIX.PL.Account.AccStatment
     /// <summary>
     /// The shape the account and cost-centre report windows share: the report grid in the first tab,
     /// the search options (frmSearchOption) in the second, a bar with the show button and the report's
-    /// own switches, and a line with the debit and credit totals. Each report fills the grid through
-    /// its BL method in load_report.
+    /// own switches, and a line with the totals (the debit and credit unless the report sums its own
+    /// columns). Each report fills the grid through its BL method in load_report.
     /// </summary>
     public class frmSearchReport : Form
     {
@@ -86,6 +86,22 @@ namespace ALTENIX.PL.Account.AccStatment
         }
 
         /// <summary>
+        /// An input of the report in the bar above the grid: its caption and its box.
+        /// </summary>
+        protected TextBox input(string caption)
+        {
+            Label l = new Label();
+            l.Text = caption;
+            l.AutoSize = true;
+            l.Margin = new Padding(6, 8, 0, 0);
+            TextBox t = new TextBox();
+            t.Width = 90;
+            top.Controls.Add(l);
+            top.Controls.Add(t);
+            return t;
+        }
+
+        /// <summary>
         /// True when the form was opened for one account or centre and shows it at once.
         /// </summary>
         protected virtual bool open_at_once() { return false; }
@@ -99,14 +115,49 @@ namespace ALTENIX.PL.Account.AccStatment
             DataTable dt = load_report();
             dataGridView1.DataSource = dt;
             if (dataGridView1.Columns.Contains("ID")) dataGridView1.Columns["ID"].Visible = false;
-            double debit = 0, credit = 0;
+            lblAcc.Text = caption + "    عدد السطور " + dt.Rows.Count + totals(dt);
+        }
+
+        /// <summary>
+        /// The totals on the line above the grid: the debit and the credit.
+        /// </summary>
+        protected virtual string totals(DataTable dt)
+        {
+            return "    مجموع المدين " + sum(dt, "مدين").ToString("#,0.00") + "    مجموع الدائن " + sum(dt, "دائن").ToString("#,0.00");
+        }
+
+        protected static double sum(DataTable dt, string column)
+        {
+            double total = 0;
             foreach (DataRow r in dt.Rows)
+                if (dt.Columns.Contains(column) && r[column] != DBNull.Value) total += Convert.ToDouble(r[column]);
+            return total;
+        }
+
+        /// <summary>
+        /// A print button in the bar: the grid with the line above it as its title (PrintDGV).
+        /// </summary>
+        protected void print_button()
+        {
+            Button btnPrint = new Button();
+            btnPrint.Text = "طباعة";
+            btnPrint.Size = new Size(90, 28);
+            btnPrint.Click += delegate { if (dataGridView1.Rows.Count > 0) BL.PrintDGV.Print_DataGridView(dataGridView1, lblAcc.Text, Name); };
+            top.Controls.Add(btnPrint);
+        }
+
+        /// <summary>
+        /// Where the rows are documents: a double-click on a row opens its document (the column
+        /// "المستند") through searchDoc.
+        /// </summary>
+        protected void open_documents()
+        {
+            dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dataGridView1.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e)
             {
-                if (dt.Columns.Contains("مدين") && r["مدين"] != DBNull.Value) debit += Convert.ToDouble(r["مدين"]);
-                if (dt.Columns.Contains("دائن") && r["دائن"] != DBNull.Value) credit += Convert.ToDouble(r["دائن"]);
-            }
-            lblAcc.Text = caption + "    عدد السطور " + dt.Rows.Count + "    مجموع المدين " + debit.ToString("#,0.00")
-                + "    مجموع الدائن " + credit.ToString("#,0.00");
+                if (e.RowIndex < 0 || !dataGridView1.Columns.Contains("المستند")) return;
+                new searchDoc().search_doc(dataGridView1.Rows[e.RowIndex].Cells["المستند"].Value.ToString(), this);
+            };
         }
     }
 }
