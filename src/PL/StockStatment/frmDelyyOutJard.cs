@@ -31,6 +31,7 @@ namespace ALTENIX.PL.StockStatment
         {
             frm = this;
             Name = "frmDelyyOutJard";
+            ClientSize = new System.Drawing.Size(1200, 560);
             top.AutoSize = true;
             chkDate = search.chkSp;
             print_button();
