@@ -7,4 +7,4 @@ scripts/db-up.sh
 dotnet build src/ALTENIX.csproj -v:q -nologo
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
-if [ -n "${DISPLAY:-}" ]; then exec mono ALTENIX.exe; else exec xvfb-run -a -s "-screen 0 1280x800x24" mono ALTENIX.exe; fi
+if [ -n "${DISPLAY:-}" ]; then exec mono ALTENIX.exe; else exec xvfb-run -a -s "-screen 0 1920x1080x24" mono ALTENIX.exe; fi
