@@ -27,12 +27,13 @@ CREATE TABLE DocEntry_tb (
     Doc_Name_ID text
 );
 
--- Branch / head-office synchronisation settings (one row): 0 head-office mode, 1 head office's
--- licence number, 2..5 automatic sync of the branch's records to the head office / reading them at
--- the head office and their minutes, 6 head office's database, 7..8 branch records limited to one licence.
+-- Branch / head-office synchronisation settings (one row): 0 head-office mode (a company never set up
+-- as a branch is the head office), 1 head office's licence number, 2..5 automatic sync of the branch's
+-- records to the head office / reading them at the head office and their minutes, 6 head office's
+-- database, 7..8 branch records limited to one licence. The main window reads it at each login.
 CREATE TABLE AltenixSyncSetup (
     ID integer PRIMARY KEY DEFAULT 1 CHECK (ID = 1),
-    SyncType boolean NOT NULL DEFAULT false,
+    SyncType boolean NOT NULL DEFAULT true,
     MainLicNo text NOT NULL DEFAULT '',
     chkBrunchToCenter boolean NOT NULL DEFAULT false,
     txtBrunchTime text NOT NULL DEFAULT '',
