@@ -99,13 +99,13 @@ CREATE TABLE PayNotOption_tb (
     CashAccID text, chkEnglish boolean
 );
 
+-- The book's settings (one row, empty for a new book).
 CREATE FUNCTION get_pay_not_option(PayNotBookNo text DEFAULT NULL)
 RETURNS TABLE(Document text, Cost boolean, Prj boolean, chkGetDeteles boolean, ReportName text, chkShowDesc boolean,
     CashAccID text, CashName text, chkEnglish boolean)
 LANGUAGE sql STABLE AS $$
     SELECT o.Document, o.Cost, o.Prj, o.chkGetDeteles, o.ReportName, o.chkShowDesc, o.CashAccID, a.AccName, o.chkEnglish
-    FROM PayNotOption_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.CashAccID
-    WHERE o.PayNotBookNo = $1
+    FROM (SELECT 1) one LEFT JOIN PayNotOption_tb o ON o.PayNotBookNo = $1 LEFT JOIN AccountTree_tb a ON a.AccID = o.CashAccID
 $$;
 
 CREATE FUNCTION updat_pay_not_option(PayNotBookNo text DEFAULT NULL, Document text DEFAULT NULL, Cost boolean DEFAULT NULL,

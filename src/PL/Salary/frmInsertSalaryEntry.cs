@@ -79,8 +79,8 @@ namespace ALTENIX.PL.Salary
                 BookNo = entBk.dataGridView1.CurrentRow.Cells[0].Value.ToString();
                 StartNo = entBk.dataGridView1.CurrentRow.Cells[2].Value.ToString();
                 txtBookNo.Text = BookNo;
-                // Rows[0] throws when the book has no entry option row. An empty prefix falls back
-                // to the default document prefix.
+                // A book not set yet gives an empty row of options. An empty prefix falls back to
+                // the default document prefix.
                 DocName = set.get_ent_option(txtBookNo.Text).Rows[0][0].ToString();
                 BookName = entBk.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                 txtBookNo.Text = BookNo;
