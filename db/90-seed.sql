@@ -32,3 +32,17 @@ INSERT INTO FastReportRpt_tb DEFAULT VALUES;
 -- Rows read without a check by every grid print (get_print_option) and the category pickers (get_key_name).
 INSERT INTO PrintOption_tb DEFAULT VALUES;
 INSERT INTO KeyName_tb DEFAULT VALUES;
+
+-- The lists a new company starts with, in their plainest form: item origins and tax types (the
+-- vouchers give a new line the first of each), and the currencies, each named in full for amounts in
+-- words: the general currency (the default, rate 1) and one foreign currency at its rate to it.
+INSERT INTO ItemOrigin_tb VALUES (1, 'محلي'), (2, 'مستورد');
+INSERT INTO TaxType_tb VALUES (1, 'خاضع للضريبة', false), (2, 'خاضع بنسبة صفرية', true);
+INSERT INTO Currency_tb (CurrencyCode, IsCurrencyNameFeminine, EnglishCurrencyName, EnglishPluralCurrencyName,
+    EnglishCurrencyPartName, EnglishPluralCurrencyPartName, Arabic1CurrencyName, Arabic2CurrencyName,
+    Arabic310CurrencyName, Arabic1199CurrencyName, Arabic1CurrencyPartName, Arabic2CurrencyPartName,
+    Arabic310CurrencyPartName, Arabic1199CurrencyPartName, PartPrecision, IsCurrencyPartNameFeminine, CurrenctEq, IsDefault)
+VALUES ('SAR', false, 'Riyal', 'Riyals', 'Halala', 'Halalas', 'ريال', 'ريالان', 'ريالات', 'ريالاً',
+        'هللة', 'هللتان', 'هللات', 'هللة', 2, true, 1, true),
+       ('USD', false, 'Dollar', 'Dollars', 'Cent', 'Cents', 'دولار', 'دولاران', 'دولارات', 'دولاراً',
+        'سنت', 'سنتان', 'سنتات', 'سنتاً', 2, false, 3.75, false);
