@@ -173,6 +173,9 @@ namespace ALTENIX.PL
         private void frmGetAttachVoucher_Load(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            // Lets the form's KeyDown see Escape, Return and Delete before the list does, so Escape
+            // closes the window also when a folder check below leaves it empty.
+            KeyPreview = true;
 
             //--------------------check folder-------------
             if (Properties.Settings.Default.ActiveNetShare == false)
@@ -236,8 +239,6 @@ namespace ALTENIX.PL
 
                     this.BringToFront();
                     this.Focus();
-                    // Lets the form's KeyDown see Escape, Return and Delete before the list does.
-                    KeyPreview = true;
 
                 }
         }

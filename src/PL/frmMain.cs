@@ -196,7 +196,33 @@ namespace ALTENIX.PL
             DataTable admin = gen.chech_admin_user(Settings.Default.User);
             Admin.Visible = admin.Rows.Count > 0 && admin.Rows[0][2].ToString() == "1";
             new AltenixSync.AltenixSyncCls().readAutoSyncOption();
+            SharingFolderDefault();
             gen.call_Load_card();
+        }
+
+        /// <summary>
+        /// A company without an attachments folder gets one on this machine, in the user's data folder
+        /// (ALTENIX/[database]SharingFolder, named as the new-file wizard names its folder), kept in the
+        /// company row; this machine's setting takes the company's folder when it names none. That
+        /// folder is made when missing.
+        /// </summary>
+        void SharingFolderDefault()
+        {
+            string own = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                "ALTENIX", Settings.Default.DB + "SharingFolder");
+            string folder = gen.get_owner().Rows[0][13].ToString();
+            if (folder == string.Empty)
+            {
+                folder = own;
+                gen.update_sharing_folder(folder);
+            }
+            if (Settings.Default.SharingFolder == string.Empty)
+            {
+                Settings.Default.SharingFolder = folder;
+                Settings.Default.Save();
+            }
+            if (folder == own || Settings.Default.SharingFolder == own)
+                System.IO.Directory.CreateDirectory(own);
         }
 
         /// <summary>
