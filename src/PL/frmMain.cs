@@ -157,7 +157,7 @@ namespace ALTENIX.PL
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
-            Admin.DropDownItems.Add("المستخدمون الحاليون", null, delegate { open(frmCurrentUser.get_User); });
+            Admin.DropDownItems.Add("المستخدمون الحاليون", null, delegate { ShowCurrentUsers(); });
             Admin.DropDownItems.Add("قوالب فاست ريبورت", null, delegate { open(new frmFastReport()); });
             Admin.DropDownItems.Add("ما الجديد في البرنامج", null, delegate { open(new frmALTENIXEvelution()); });
             menuStrip1.Items.Add(Admin);
@@ -223,6 +223,21 @@ namespace ALTENIX.PL
             }
             if (folder == own || Settings.Default.SharingFolder == own)
                 System.IO.Directory.CreateDirectory(own);
+        }
+
+        /// <summary>
+        /// The current users panel: one item per user signed in to this database (get_current_user),
+        /// the user and the machine, and their count.
+        /// </summary>
+        void ShowCurrentUsers()
+        {
+            frmCurrentUser users = frmCurrentUser.get_User;
+            DataTable dt = gen.get_current_user(Settings.Default.DB);
+            users.listView1.Items.Clear();
+            foreach (DataRow r in dt.Rows)
+                users.listView1.Items.Add(r[0] + " - " + r[1], 0);
+            users.lblUserCount.Text = dt.Rows.Count.ToString();
+            open(users);
         }
 
         /// <summary>
