@@ -200,6 +200,10 @@ namespace ALTENIX.PL.AddNewAcc
                     if (Properties.Settings.Default.language == "ar") AccType = frm2.get_wizard.cmbAccType.Text;
 
                     acc.add_new_acc(frm2.get_wizard.txtID.Text, frm2.get_wizard.txtAccName.Text, AccType, AccID, frm2.get_wizard.txtAccName.Text);
+                    // Saved: the code and the name are no longer checked as the focus leaves them while the
+                    // wizard closes (under Mono each check's message moved the focus to the other box, whose
+                    // check found the account just saved, without end).
+                    frm2.get_wizard.txtID.CausesValidation = frm2.get_wizard.txtAccName.CausesValidation = false;
                     // An empty final is stored as "0".
                     if (final == string.Empty) final = "0";
                     acc.Update_add_record(AccType, final, cat, nature, frm2.get_wizard.txtID.Text, AccGroup);
