@@ -1,11 +1,16 @@
 // The account search (frmAccNameSearch) as it looks an account up while the user types: the
 // program's records.Search_acc_name_table with the search options of its third tab, through the
-// SQL Server stand-in and PostgreSQL. Needs scripts/db-up.sh first.
+// SQL Server stand-in and PostgreSQL; its New adds an account through the new-account wizard in a
+// company never set up as a branch. Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
+using ALTENIX.PL.Account;
 using ALTENIX.Properties;
 using Xunit;
 
@@ -37,6 +42,62 @@ namespace ALTENIX.Tests
             // The phone is searched only when ticked.
             Assert.False(found(acc.Search_acc_name_table("962-5", false, true, false, false, false, false)));
             Assert.True(found(acc.Search_acc_name_table("962-5", false, true, true, false, false, false)));
+        }
+
+        static object Sql(string text)
+        {
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            try { return new SqlCommand(text, dal.sqlconnection).ExecuteScalar(); }
+            finally { dal.close(); }
+        }
+
+        [Fact]
+        public void NewInThePickerAddsAnAccountInACompanyNeverSetUpAsABranch()
+        {
+            Settings.Default.User = "admin";
+            string parent = "as" + new Random().Next(100000, 999999), name = "حساب جديد " + parent;
+            Sql($"INSERT INTO AccountTree_tb (AccID, AccName, Type) VALUES ('{parent}', 'حسابات الاختبار', 'حساب عام رئيسي')");
+            Sql("UPDATE AltenixSyncSetup SET SyncType = DEFAULT");
+            frmMain.get_main.IsCenterMode = false;
+            frmMain.get_main.Call_LoginDB();   // as at login
+            // The wizard given the parent, then the new account's name; the messages closed.
+            var said = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmOK ok) { said.Add(ok.lblText.Text); ok.BeginInvoke((MethodInvoker)ok.Close); }
+                    else if (f.Modal && f is ALTENIX.PL.AddNewAcc.frmParent w && w.Visible)
+                    {
+                        var next = (Button)typeof(ALTENIX.PL.AddNewAcc.frmParent).GetField("btnNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+                        if (w.top == 0 && ALTENIX.PL.AddNewAcc.frm1.get_wizard.txtAcc.Text != parent)
+                        {
+                            ALTENIX.PL.AddNewAcc.frm1.get_wizard.txtAcc.Text = parent;
+                            next.PerformClick();
+                        }
+                        else if (w.top == 2 && ALTENIX.PL.AddNewAcc.frm2.get_wizard.txtAccName.Text == "")
+                        {
+                            ALTENIX.PL.AddNewAcc.frm2.get_wizard.txtAccName.Text = name;
+                            next.PerformClick();
+                        }
+                    }
+            };
+            var picker = new frmAccNameSearch();
+            try
+            {
+                timer.Start();
+                picker.Show();
+                Application.DoEvents();
+                picker.btnNew.PerformClick();
+                Assert.Equal(parent + "001", Sql($"SELECT AccID FROM AccountTree_tb WHERE AccName = '{name}' AND AccRoot = '{parent}'"));
+                Assert.Empty(said);
+            }
+            finally
+            {
+                timer.Stop();
+                picker.Close();
+            }
         }
     }
 }

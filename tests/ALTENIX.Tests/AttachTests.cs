@@ -1,5 +1,6 @@
 // Attachments of a voucher: a file added through the add-attachment dialog is kept in the sharing
-// folder and listed again by the voucher's attachment list; the group print of attachments
+// folder and listed again by the voucher's attachment list; a company without a sharing folder gets one
+// at login, where attachments are added and listed; the group print of attachments
 // (frmPrintAttachGroup, from its menu item) collecting the attachments of the vouchers of a range.
 // Needs scripts/db-up.sh and an X display.
 using System;
@@ -62,6 +63,49 @@ namespace ALTENIX.Tests
                 ok.Stop();
                 Settings.Default.SharingFolder = old;
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ACompanyWithoutASharingFolderGetsOneAtLogin()
+        {
+            string old = Settings.Default.SharingFolder;
+            object oldRow = Sql("SELECT SharingFolder FROM Owner_tb ORDER BY ID LIMIT 1");
+            string doc = "ENT-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var ok = new Timer { Interval = 100 };
+            var said = new System.Collections.Generic.List<string>();
+            ok.Tick += (s, e) => { if (frmOK.frm != null && frmOK.frm.Visible) { said.Add(frmOK.frm.lblText.Text); frmOK.frm.Close(); } };
+            try
+            {
+                Settings.Default.User = "admin";
+                Settings.Default.SharingFolder = "";
+                Sql("UPDATE Owner_tb SET SharingFolder = ''");
+                frmMain.get_main.Call_LoginDB();
+                string folder = Settings.Default.SharingFolder;
+                Assert.True(Directory.Exists(folder), folder);
+                Assert.Equal(folder, Sql("SELECT SharingFolder FROM Owner_tb ORDER BY ID LIMIT 1"));
+
+                string file = Path.Combine(Path.GetTempPath(), doc + ".txt");
+                File.WriteAllText(file, "");
+                var add = new frmAddAttachToVoucher { Doc = doc, Voucher = "Ent", VoucherID = "8" };
+                typeof(frmAddAttachToVoucher).GetField("result", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(add, new[] { file });
+                ok.Start();
+                add.Show();
+                add.call_Add_attach();
+                add.Close();
+                File.Delete(file);
+                // The list checks the sharing folder as it opens, then lists the file kept there.
+                var list = new frmGetAttachVoucher { doc = doc };
+                list.Show();
+                string stored = list.listView1.Items.Cast<ListViewItem>().Single().Text;
+                list.Close();
+                Assert.True(File.Exists(folder + @"\" + stored), string.Join("|", said));
+            }
+            finally
+            {
+                ok.Stop();
+                Settings.Default.SharingFolder = old;
+                Sql($"UPDATE Owner_tb SET SharingFolder = '{oldRow}'");
             }
         }
 

@@ -1,7 +1,9 @@
 // The main window's menu follows the logged-in user's row of get_menu_permmesions: a user without a
-// row gets the empty one (nothing allowed), the seeded administrator gets everything.
+// row gets the empty one (nothing allowed), the seeded administrator gets everything; the current users
+// panel (administrator's menu) lists who is signed in.
 // Needs scripts/db-up.sh first and an X display.
 using System;
+using System.Linq;
 using ALTENIX.PL;
 using ALTENIX.Properties;
 using Xunit;
@@ -28,6 +30,28 @@ namespace ALTENIX.Tests
                 frmMain.get_main.Call_LoginDB();
                 Assert.True(frmMain.get_main.سندالقيدToolStripMenuItem.Enabled);
                 Assert.True(frmMain.get_main.Acc.Enabled);
+            }
+            finally
+            {
+                Settings.Default.User = user;
+            }
+        }
+
+        [Fact]
+        public void TheCurrentUsersPanelListsTheUsersSignedInToThisDatabase()
+        {
+            string user = Settings.Default.User;
+            try
+            {
+                Settings.Default.User = "admin";
+                frmMain.get_main.Call_LoginDB();   // signs admin in on this machine
+                var admin = (System.Windows.Forms.ToolStripMenuItem)typeof(frmMain)
+                    .GetField("Admin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frmMain.get_main);
+                admin.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "المستخدمون الحاليون").PerformClick();
+                var panel = frmCurrentUser.get_User;
+                Assert.Contains("admin - " + Environment.MachineName, panel.listView1.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text));
+                Assert.Equal(panel.listView1.Items.Count.ToString(), panel.lblUserCount.Text);
+                panel.Close();
             }
             finally
             {

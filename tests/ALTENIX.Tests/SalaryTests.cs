@@ -1,6 +1,7 @@
 // The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, the
 // payroll journal entry (frmInsertSalaryEntry) made from the month's cards, and the salary payment
-// table (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary).
+// table (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary);
+// both take a book never opened in its own voucher.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -181,6 +182,49 @@ namespace ALTENIX.Tests
             Click(exe, "btnGenerateEntry");
             Assert.Equal("sp1 900 0,sp8 0 900", Sql("SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace " +
                 "WHERE Doc = (SELECT max(Doc) FROM AccEntrace WHERE AccID = 'sp1' AND Doc LIKE 'SP/9/%')"));
+        }
+
+        [Fact]
+        public void ABookNeverOpenedInItsVoucherIsPickedForThePayrollEntryAndTheSalaryVouchers()
+        {
+            int book = new Random().Next(200, 256);
+            new entvoucher().update_ent_book(book, "قيود رواتب جديد", "1");
+            new PayNotVoucher().update_pay_book(book, "صرف رواتب جديد", "1");
+            Sql($"DELETE FROM EntOption_tb WHERE EntBookNo = '{book}'; DELETE FROM PayNotOption_tb WHERE PayNotBookNo = '{book}'");
+            // The book dialogs given the new book.
+            var pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    DataGridView g = f is frmEntBook b ? b.dataGridView1 : f is PL.Voucher.frmPayNotBook p ? p.dataGridView1 : null;
+                    if (!f.Modal || g == null || g.Rows.Count == 0) continue;
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == book.ToString()).Cells[0];
+                    Get<Button>(f, "btnOK").PerformClick();
+                }
+            };
+            pick.Start();
+            var entry = new frmInsertSalaryEntry();
+            var exe = new frmExeSalary();
+            try
+            {
+                entry.Show();
+                Application.DoEvents();
+                entry.txtBookNo.PerformClick();
+                Assert.Equal(book.ToString(), entry.txtBookNo.Text);
+                Assert.Equal("س/ق", Get<string>(entry, "DocName"));
+                exe.Show();
+                Application.DoEvents();
+                exe.txtBookNo.PerformClick();
+                Assert.Equal(book.ToString(), exe.txtBookNo.Text);
+                Assert.Equal("س/صرف", Get<string>(exe, "DocName"));
+            }
+            finally
+            {
+                pick.Stop();
+                entry.Close();
+                exe.Close();
+            }
         }
     }
 }

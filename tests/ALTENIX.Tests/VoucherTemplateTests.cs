@@ -1,5 +1,6 @@
 // Journal-voucher templates (frmVocherGenRec): a template made with the form's own buttons is saved
-// and shown again by a new window; a second template of the same name is refused.
+// and shown again by a new window; a second template of the same name is refused; a template applied
+// in the journal voucher (its template button) on a new database's item origins and tax types.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -67,6 +68,50 @@ namespace ALTENIX.Tests
             Click(rec, "btnSave");
             Assert.Equal(1L, Sql($"SELECT count(*) FROM VoucherGenRec_tb WHERE FormName = '{name}'"));
             rec.Close();
+        }
+
+        [Fact]
+        public void ATemplateIsAppliedToTheJournalVoucher()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('vg3', 'إيجار', 'حساب تفصيلي'), ('vg4', 'صندوق', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            string name = "قالب " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Sql($"INSERT INTO VoucherGenRec_tb(ID, FormName, DebitAccID, CreditAccID) SELECT coalesce(max(ID), 0) + 1, '{name}', 'vg3', 'vg4' FROM VoucherGenRec_tb");
+            new ALTENIX.BL.Gen().select_books("1", 4, "قيود اختبار", 1);
+            // The template picked by name and 75 entered as its amount.
+            var pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmVoucherGenFormName n && n.dataGridView1.Rows.Count > 0)
+                    {
+                        n.dataGridView1.CurrentCell = n.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == name).Cells[0];
+                        n.btnOK.PerformClick();
+                    }
+                    else if (f.Modal && f is frmVocherGenAplycs a && a.Visible && Get<TextBox>(a, "txtAmount").Text == "")
+                    {
+                        Get<TextBox>(a, "txtAmount").Text = "75";
+                        Get<Button>(a, "btnFinish").PerformClick();
+                    }
+            };
+            var ent = new frmEntVoucher1();
+            try
+            {
+                ent.Show();
+                Application.DoEvents();
+                Click(ent, "btnNew");
+                pick.Start();
+                Click(ent, "btnGenVocher");
+                var grid = Get<DataGridView>(ent, "DGV_voucher");
+                Assert.Equal("75 vg3,75 vg4", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Where(r => (r.Cells[3].Value ?? "").ToString() != "")
+                    .Select(r => (int)Convert.ToDecimal((r.Cells[1].Value ?? "").ToString() + r.Cells[2].Value) + " " + r.Cells[3].Value)));
+            }
+            finally
+            {
+                pick.Stop();
+                ent.edit = 0;
+                ent.Close();
+            }
         }
     }
 }
