@@ -44,5 +44,5 @@ INSERT INTO Currency_tb (CurrencyCode, IsCurrencyNameFeminine, EnglishCurrencyNa
     Arabic310CurrencyPartName, Arabic1199CurrencyPartName, PartPrecision, IsCurrencyPartNameFeminine, CurrenctEq, IsDefault)
 VALUES ('SAR', false, 'Riyal', 'Riyals', 'Halala', 'Halalas', 'ريال', 'ريالان', 'ريالات', 'ريالاً',
         'هللة', 'هللتان', 'هللات', 'هللة', 2, true, 1, true),
-       ('USD', false, 'Dollar', 'Dollars', 'Cent', 'Cents', 'دولار', 'دولاران', 'دولارات', 'دولاراً',
-        'سنت', 'سنتان', 'سنتات', 'سنتاً', 2, false, 3.75, false);
+       ('USD', false, 'US Dollar', 'US Dollars', 'Cent', 'Cents', 'دولار أمريكي', 'دولاران أمريكيان', 'دولارات أمريكية',
+        'دولاراً أمريكياً', 'سنت', 'سنتان', 'سنتات', 'سنتاً', 2, false, 3.75, false);
