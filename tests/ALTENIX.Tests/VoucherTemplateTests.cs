@@ -78,6 +78,7 @@ namespace ALTENIX.Tests
             string name = "قالب " + Guid.NewGuid().ToString("N").Substring(0, 6);
             Sql($"INSERT INTO VoucherGenRec_tb(ID, FormName, DebitAccID, CreditAccID) SELECT coalesce(max(ID), 0) + 1, '{name}', 'vg3', 'vg4' FROM VoucherGenRec_tb");
             new ALTENIX.BL.Gen().select_books("1", 4, "قيود اختبار", 1);
+            new ALTENIX.BL.Gen().loadCard();   // the cards the program caches at login
             // The template picked by name and 75 entered as its amount.
             var pick = new Timer { Interval = 100 };
             pick.Tick += delegate
