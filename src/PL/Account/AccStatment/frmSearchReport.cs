@@ -86,6 +86,22 @@ namespace ALTENIX.PL.Account.AccStatment
         }
 
         /// <summary>
+        /// An input of the report in the bar above the grid: its caption and its box.
+        /// </summary>
+        protected TextBox input(string caption)
+        {
+            Label l = new Label();
+            l.Text = caption;
+            l.AutoSize = true;
+            l.Margin = new Padding(6, 8, 0, 0);
+            TextBox t = new TextBox();
+            t.Width = 90;
+            top.Controls.Add(l);
+            top.Controls.Add(t);
+            return t;
+        }
+
+        /// <summary>
         /// True when the form was opened for one account or centre and shows it at once.
         /// </summary>
         protected virtual bool open_at_once() { return false; }
