@@ -14,6 +14,7 @@ namespace ALTENIX
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.AddMessageFilter(new GridClickFocus());
             frmStratUp start = new frmStratUp();
             // The licensee's lines (log.txt) come with a licence; without them get_Active stops
             // there and Finish_call stays false, the licence labels already set.
