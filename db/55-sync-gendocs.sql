@@ -27,12 +27,13 @@ CREATE TABLE DocEntry_tb (
     Doc_Name_ID text
 );
 
--- Branch / head-office synchronisation settings (one row): 0 head-office mode, 1 head office's
+-- Branch / head-office synchronisation settings (one row): 0 head-office mode (a copy that is no
+-- branch is its own head office, the only mode that may change the cards), 1 head office's
 -- licence number, 2..5 automatic sync of the branch's records to the head office / reading them at
 -- the head office and their minutes, 6 head office's database, 7..8 branch records limited to one licence.
 CREATE TABLE AltenixSyncSetup (
     ID integer PRIMARY KEY DEFAULT 1 CHECK (ID = 1),
-    SyncType boolean NOT NULL DEFAULT false,
+    SyncType boolean NOT NULL DEFAULT true,
     MainLicNo text NOT NULL DEFAULT '',
     chkBrunchToCenter boolean NOT NULL DEFAULT false,
     txtBrunchTime text NOT NULL DEFAULT '',

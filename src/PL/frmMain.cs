@@ -185,8 +185,9 @@ namespace ALTENIX.PL
         partial void ShowAlarm();
 
         /// <summary>
-        /// Sets up the window for the logged-in user and database: title, menu rights and the
-        /// cached cards. Called again after a new login.
+        /// Sets up the window for the logged-in user and database: title, menu rights, the
+        /// synchronisation mode (a branch may not change the cards) and the cached cards. Called
+        /// again after a new login.
         /// </summary>
         public void Call_LoginDB()
         {
@@ -195,6 +196,7 @@ namespace ALTENIX.PL
             menu_permissions();
             DataTable admin = gen.chech_admin_user(Settings.Default.User);
             Admin.Visible = admin.Rows.Count > 0 && admin.Rows[0][2].ToString() == "1";
+            new AltenixSync.AltenixSyncCls().readAutoSyncOption();
             gen.call_Load_card();
         }
 
