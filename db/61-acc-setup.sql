@@ -499,7 +499,8 @@ $$;
 -- The accounts with their balances, in the columns the grid and its save read: 0 code, 1 name,
 -- 2 English name, 3 type, 4 parent, 5 final account's name, 6 category, 7 nature, 8 remarks, 9 phone,
 -- 10 address, 11 tax number, 12 balance, 13 cheques not yet collected, 14 balance without them,
--- 15 final account, 16 tree id, 17-18 debit / credit limits, 19 days due, 20 second remarks, 21 tick,
+-- 15 final account, 16 tree id, 17-18 debit / credit limits, 19 days due (as text: the grid blanks a
+-- cell that is no whole number, and its save stores a blank as none), 20 second remarks, 21 tick,
 -- 22 last matching date, 23 next final account. A balance is the account's journal lines and those of
 -- the accounts under it, within the line filters given (NULL or '' = none: period date1..date2, up to
 -- date, month, document, details, item prdID..prdID1, book, project, the ticked cost centres (CostID '1'),
@@ -519,7 +520,7 @@ CREATE FUNCTION Acc_list(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2
 RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "الاسم الانكليزي" text, "نوع الحساب" text, "الحساب الأب" text,
     "الحساب الختامي" text, "التصنيف" text, "الطبيعة" text, "ملاحظات" text, "الهاتف" text, "العنوان" text,
     "الرقم الضريبي" text, "الرصيد" numeric, "رصيد الشيكات" numeric, "الرصيد بعد الشيكات" numeric, "Closing" integer,
-    "TreeID" integer, "حد المدين" numeric, "حد الدائن" numeric, "أيام الاستحقاق" integer, "ملاحظات 2" text,
+    "TreeID" integer, "حد المدين" numeric, "حد الدائن" numeric, "أيام الاستحقاق" text, "ملاحظات 2" text,
     "تحديد" boolean, "تاريخ المطابقة" text, "NextFinal" integer)
 LANGUAGE plpgsql STABLE AS $$   -- plpgsql: FinalAcc_tb is loaded later (64-final-accounts.sql)
 #variable_conflict use_column
@@ -554,7 +555,7 @@ BEGIN
     )
     SELECT a.AccID, a.AccName, a.EnName, a.Type, a.AccRoot, f.AccClosing, a.AccCat, a.Nature, a.Remarks, a.Tel, a.Adrees,
         a.TaxNo, coalesce(s.bal, 0), coalesce(s.chq, 0), coalesce(s.bal, 0) - coalesce(s.chq, 0), a.Closing, a.TreeID,
-        a.DebitLimt, a.CreditLimt, a.DueDayValue, a.Remarks2, coalesce(a.AccEntCheck, false), a.MaxAccDate, a.NextFinal
+        a.DebitLimt, a.CreditLimt, a.DueDayValue::text, a.Remarks2, coalesce(a.AccEntCheck, false), a.MaxAccDate, a.NextFinal
     FROM AccountTree_tb a
     JOIN sums s ON s.top = a.AccID
     LEFT JOIN FinalAcc_tb f ON f.AccID = a.Closing
