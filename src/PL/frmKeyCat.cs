@@ -34,6 +34,7 @@ namespace ALTENIX.PL
         public frmKeyCat() : base("التصنيفات", false, true)
         {
             frm = this;
+            emptyRows = 10;
             lblTable = new Label();
             lblTable.AutoSize = true;
             lblTable.Text = "جدول ";

@@ -19,6 +19,9 @@ namespace ALTENIX.PL
         public Button btnOK, btnCancel, btnSave;
         protected FlowLayoutPanel pnlTop, pnlBottom;
         protected bool editable, searchable;
+        // Lists the user adds rows to: that many empty rows follow the list when it is edited, as
+        // the documents give empty lines (Mono's grid loses what is typed on its own new row).
+        protected int emptyRows;
 
         public frmPickList(string caption, bool search, bool editable)
         {
@@ -104,9 +107,17 @@ namespace ALTENIX.PL
             // Fill may decide whether this opening edits the list.
             dataGridView1.ReadOnly = !editable;
             dataGridView1.AllowUserToAddRows = dataGridView1.AllowUserToDeleteRows = editable;
+            AddEmptyRows();
             dataGridView1.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             btnSave.Visible = editable;
             if (searchable) ActiveControl = txtSearch;
+        }
+
+        void AddEmptyRows()
+        {
+            if (!editable || emptyRows == 0 || !(dataGridView1.DataSource is System.Data.DataTable)) return;
+            for (int i = 0; i < emptyRows; i++) ((System.Data.DataTable)dataGridView1.DataSource).Rows.Add();
+            dataGridView1.AllowUserToAddRows = false;
         }
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
@@ -135,6 +146,7 @@ namespace ALTENIX.PL
             dataGridView1.EndEdit();
             Save();
             Fill();
+            AddEmptyRows();
         }
 
         private void frmPickList_KeyDown(object sender, KeyEventArgs e)

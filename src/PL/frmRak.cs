@@ -25,6 +25,7 @@ namespace ALTENIX.PL
         public frmRak() : base("الرفوف", false, true)
         {
             if (frm == null) frm = this;
+            emptyRows = 10;
         }
 
         protected override void Fill()

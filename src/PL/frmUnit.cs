@@ -13,7 +13,7 @@ namespace ALTENIX.PL
     {
         Stor str = new Stor();
 
-        public frmUnit() : base("الوحدات", false, true) { }
+        public frmUnit() : base("الوحدات", false, true) { emptyRows = 10; }
 
         protected override void Fill()
         {

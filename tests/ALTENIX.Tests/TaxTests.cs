@@ -135,7 +135,7 @@ namespace ALTENIX.Tests
             var table = new frmTaxNoTable();
             table.Show();
             Application.DoEvents();
-            var row = table.dataGridView1.Rows.Cast<DataGridViewRow>().First(x => x.Cells[2].Value?.ToString() == "900");
+            var row = table.dataGridView1.Rows.Cast<DataGridViewRow>().First(x => ((DataRowView)x.DataBoundItem)["ID"].ToString() == "900");
             row.Cells[1].Value = "300000000000003";
             table.btnSave.PerformClick();
             table.Close();
