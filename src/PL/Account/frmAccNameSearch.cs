@@ -310,10 +310,12 @@ namespace ALTENIX.PL.Account
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                 frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
                 // Briefly making the main window topmost raises it above other windows without
-                // leaving it pinned on top.
+                // leaving it pinned on top; this search is raised above it again (under Mono it
+                // stayed hidden behind the main window once the new card was added).
                 frmMain.get_main.TopMost = true;
                 frmMain.get_main.BringToFront();
                 frmMain.get_main.TopMost = false;
+                BringToFront();
                 frmTowBtn.get_TowBtn.ShowDialog();
                 if (frmTowBtn.get_TowBtn.select == 1)
                 {
