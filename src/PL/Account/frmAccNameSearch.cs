@@ -310,13 +310,13 @@ namespace ALTENIX.PL.Account
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                 frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
                 // Briefly making the main window topmost raises it above other windows without
-                // leaving it pinned on top; this search is raised above it again (under Mono it
-                // stayed hidden behind the main window once the new card was added).
+                // leaving it pinned on top. This search is raised above it again once the question
+                // and the new card are done (under Mono it stayed hidden behind the main window).
                 frmMain.get_main.TopMost = true;
                 frmMain.get_main.BringToFront();
                 frmMain.get_main.TopMost = false;
-                BringToFront();
                 frmTowBtn.get_TowBtn.ShowDialog();
+                BringToFront();
                 if (frmTowBtn.get_TowBtn.select == 1)
                 {
                     // Adding cards is refused unless the main window is in center mode. The same
@@ -333,6 +333,7 @@ namespace ALTENIX.PL.Account
                     NewAccName = txtSearch.Text;
                     IsAddNewAcc = true;
                     add_new();
+                    BringToFront();
                     // If the add dialog produced no matching row, the picker closes instead of
                     // showing an empty list.
                     if (dataGridView1.Rows.Count == 0)
