@@ -88,6 +88,17 @@ namespace ALTENIX.PL
             eclops_all();
         }
 
+        /// <summary>
+        /// Never smaller than 1 x 1. Under Mono an embedded form laid out to nothing is unmapped, and
+        /// when it grows again its showing lays it out again before it counts as mapped, round and
+        /// round until the stack overflows: closing a maximised window over the accounts table
+        /// shrank that table for a moment and the program stopped.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, Math.Max(width, 1), Math.Max(height, 1), specified);
+        }
+
         GroupBox group(string caption)
         {
             GroupBox g = new GroupBox();
