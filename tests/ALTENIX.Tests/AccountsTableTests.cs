@@ -1,6 +1,7 @@
 // The accounts table (frmAccountsList), driven through its own buttons: two accounts are listed,
 // one is renamed in the grid and the table saved (BL.Tree.UpdateData: a bulk copy into a #temp
-// table, then the join update). Needs scripts/db-up.sh first and an X display.
+// table, then the join update); leaving a cell blanks days due that are no whole number. Needs
+// scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
 using System.Linq;
@@ -65,6 +66,11 @@ namespace ALTENIX.Tests
             Assert.Equal(250m, Convert.ToDecimal(grid.Rows[0].Cells[12].Value));
 
             Click(list, "btnEdit1");
+            // Leaving a cell checks the row's days due (none here) and blanks them: the column must
+            // take a blank (it threw, and Mono closed the program).
+            grid.CurrentCell = grid[1, 0];
+            grid.CurrentCell = grid[1, 1];
+            Assert.Equal("", grid.Rows[0].Cells[19].FormattedValue);
             grid.Rows[1].Cells[1].Value = " بنك الاستثمار ";
             Click(list, "btnSave");
             Assert.Equal("بنك الاستثمار", Sql("SELECT AccName FROM AccountTree_tb WHERE AccID = 'at2'"));
