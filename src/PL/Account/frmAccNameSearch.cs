@@ -310,13 +310,11 @@ namespace ALTENIX.PL.Account
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                 frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
                 // Briefly making the main window topmost raises it above other windows without
-                // leaving it pinned on top. This search is raised above it again once the question
-                // and the new card are done (under Mono it stayed hidden behind the main window).
+                // leaving it pinned on top. This search is raised above it again once shown.
                 frmMain.get_main.TopMost = true;
                 frmMain.get_main.BringToFront();
                 frmMain.get_main.TopMost = false;
                 frmTowBtn.get_TowBtn.ShowDialog();
-                BringToFront();
                 if (frmTowBtn.get_TowBtn.select == 1)
                 {
                     // Adding cards is refused unless the main window is in center mode. The same
@@ -333,7 +331,6 @@ namespace ALTENIX.PL.Account
                     NewAccName = txtSearch.Text;
                     IsAddNewAcc = true;
                     add_new();
-                    BringToFront();
                     // If the add dialog produced no matching row, the picker closes instead of
                     // showing an empty list.
                     if (dataGridView1.Rows.Count == 0)
@@ -817,6 +814,10 @@ namespace ALTENIX.PL.Account
 
         private void frmAccNameSearch_Shown(object sender, EventArgs e)
         {
+            // Raised once it is on the screen: under Mono, raising it while it loads does nothing,
+            // and the not-found path in Load raises the main window, which then covered this
+            // search (it waited unseen behind the main window and the menus stayed locked).
+            BringToFront();
             // Setting Checked raises CheckedChanged only when the value changes. If another filter
             // radio was still checked from an earlier use of this shared instance, this clears
             // MainAccID and reloads all accounts. If rdbAllAcc was already checked, a MainAccID
