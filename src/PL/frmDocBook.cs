@@ -10,7 +10,8 @@ namespace ALTENIX.PL
     /// document type, 0 number, 1 name, 2 first document number (books without numbering, as the
     /// claims, have only the first two). The 256 books are created empty the first time. The list
     /// opens on the book kept in the given setting, and the current book is kept there again on
-    /// closing. Edit lets names and first numbers be changed and Save writes them. OK accepts only
+    /// closing. Edit lets names and first numbers be changed and Save writes them, the current row
+    /// kept; OK after Edit writes them too. OK accepts only
     /// a book with a name and a first number, remembers it as the chosen book of its kind
     /// (select_books), sets select to 1 and closes; the caller reads Cells[0], [1] and [2].
     /// Each book names its procedures (get, create, update) and its kind.
@@ -20,6 +21,7 @@ namespace ALTENIX.PL
         readonly string kind, setting;
         readonly Func<DataTable> get;
         readonly Action<int, string, string> create, update;
+        int saved = -1;
         EinvoiceCls Einvoice = new EinvoiceCls();
 
         public frmDocBook(string caption, string kind, string setting, Func<DataTable> get,
@@ -49,6 +51,12 @@ namespace ALTENIX.PL
             dataGridView1.DataSource = get();
             foreach (DataGridViewColumn c in dataGridView1.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
             if (numbered && Einvoice.IsDocStartFromOne()) dataGridView1.Columns[2].Visible = false;
+            if (saved >= 0)
+            {
+                dataGridView1.CurrentCell = dataGridView1.Rows[saved].Cells[0];
+                saved = -1;
+                return;
+            }
             if (setting == null) return;
             foreach (DataGridViewRow r in dataGridView1.Rows)
                 if (!r.IsNewRow && r.Cells[0].Value.ToString() == (string)Properties.Settings.Default[setting])
@@ -75,16 +83,20 @@ namespace ALTENIX.PL
             {
                 string start = numbered ? r.Cells[2].FormattedValue.ToString().Trim() : "";
                 if (numbered && r.Cells[1].FormattedValue.ToString().Trim() != string.Empty && start == string.Empty)
-                    start = "1";
+                    r.Cells[2].Value = start = "1";
                 update(Convert.ToInt32(r.Cells[0].Value), r.Cells[1].FormattedValue.ToString().Trim(), start);
             }
             btnSave.Visible = false;
             dataGridView1.ReadOnly = true;
+            if (dataGridView1.CurrentRow != null) saved = dataGridView1.CurrentRow.Index;
         }
 
         protected override void Pick()
         {
             if (dataGridView1.CurrentRow == null) return;
+            // Names typed after Edit are written before the book is chosen.
+            if (btnSave.Visible) Save();
+            saved = -1;
             DataGridViewRow r = dataGridView1.CurrentRow;
             if (r.Cells[1].FormattedValue.ToString() == string.Empty || numbered && r.Cells[2].FormattedValue.ToString() == string.Empty)
             {

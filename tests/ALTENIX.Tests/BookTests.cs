@@ -2,6 +2,7 @@
 // book dialog is read back, and choosing it makes it the receipt notes' current book (get_books); the
 // batch delete (frmDeleteGroup) removes a range of one book's documents with their journal lines.
 // Needs scripts/db-up.sh first and an X display.
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
@@ -38,6 +39,28 @@ namespace ALTENIX.Tests
             Assert.Equal(new object[] { 3, "قبض الفرع", 1 }, chosen.ItemArray);
         }
     
+        [Fact]
+        public void ANameTypedAfterEditIsKeptWhenOKChoosesItsBook()
+        {
+            new StorOut().update_StorOut_book(4, "", "");
+            var book = new ALTENIX.PL.Stock.frmStorOutBook();
+            book.Show();
+            book.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "تعديل").PerformClick();
+            // Book 4's name and first number typed into their cells, then OK without Save.
+            foreach (var typed in new[] { new { cell = 1, text = "Out4" }, new { cell = 2, text = "7" } })
+            {
+                book.dataGridView1.CurrentCell = book.dataGridView1.Rows[4].Cells[typed.cell];
+                book.dataGridView1.BeginEdit(true);
+                book.dataGridView1.EditingControl.Text = typed.text;
+            }
+            book.btnOK.PerformClick();
+
+            Assert.Equal(1, book.select);
+            DataRow kept = new StorOut().get_StorOut_book().Rows[4];
+            Assert.Equal(new object[] { "Out4", "7" }, new[] { kept[1], kept[2] });
+            Assert.Equal(new object[] { 4, "Out4", 7 }, new Gen().get_books("14").Rows[0].ItemArray);
+        }
+
         [Fact]
         public void TheDialogOpensWhenTheRememberedBookIsNoneOfItsRows()
         {
