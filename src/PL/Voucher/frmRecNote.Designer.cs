@@ -842,6 +842,12 @@ namespace ALTENIX.PL.Voucher
                 chkEnglish.Checked = Convert.ToBoolean(dt.Rows[0][9].ToString());
             }
             catch { }
+            // As the payment note: a book without options gets the default document name.
+            if (string.IsNullOrEmpty(txtDocName.Text.Trim()))
+            {
+                if (ALTENIX.Properties.Settings.Default.language == "ar") txtDocName.Text = "س/قبض";
+                if (ALTENIX.Properties.Settings.Default.language == "en") txtDocName.Text = "Rec/Voucher";
+            }
         }
 
         /// <summary>
