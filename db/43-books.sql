@@ -341,17 +341,25 @@ LANGUAGE sql STABLE AS $$
     FROM ChequeIn_tb WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
 -- The cheque-out vouchers of a book, as the voucher's form reads them: 0 number, 1 date, 2 remarks,
--- 3 posting state, 4 Doc, 5 book, 6 id (the book dialogs read column 0 only).
+-- 3 posting state, 4 Doc, 5 book, 6 id, 7 book name, 8 the voucher's place in the book counted from 1
+-- (the batch print finds its first voucher by CecqueOutNo; the book dialogs read column 0 only).
 CREATE FUNCTION get_last_ChecueOutNo_no(CecqueOutBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer)
+RETURNS TABLE("CecqueOutNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
+    BookName text, "Position" bigint)
 LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, ID FROM ChequeOut_tb
+    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, ID, BookName, row_number() OVER (ORDER BY VoucherNo, ID)
+    FROM ChequeOut_tb
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
+-- The credit (and below the debit) notes of a book: 0 number, 1 id, 2 Doc, 3 date, as the note's form
+-- reads them, 4 remarks, 5 posting state, 6 book, 7 book name, 8 first number, 9 serial, 10 the note's
+-- place in the book counted from 1 (the batch print finds its first note by RecNotNo).
 CREATE FUNCTION get_last_Credit_not_no(RecNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+RETURNS TABLE("RecNotNo" integer, ID integer, Doc text, "التاريخ" date, "البيان" text, "الحالة" text, BookNo integer,
+    BookName text, StartNo text, Sno text, "Position" bigint)
 LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID, Doc, VoucherDate FROM CreditNot_tb
+    SELECT VoucherNo, ID, Doc, VoucherDate, Remarks, Post, BookNo, BookName, StartNo, Sno,
+        row_number() OVER (ORDER BY VoucherNo, ID) FROM CreditNot_tb
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
 -- The book's vouchers (0 number, 1 id, 2 Doc, 3 date, as doc_numbers) with 4 remarks, 5 posting state,
@@ -371,9 +379,11 @@ LANGUAGE sql STABLE AS $$
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
 CREATE FUNCTION get_last_Debit_not_no(RecNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
+RETURNS TABLE("RecNotNo" integer, ID integer, Doc text, "التاريخ" date, "البيان" text, "الحالة" text, BookNo integer,
+    BookName text, StartNo text, Sno text, "Position" bigint)
 LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, ID, Doc, VoucherDate FROM DebitNot_tb
+    SELECT VoucherNo, ID, Doc, VoucherDate, Remarks, Post, BookNo, BookName, StartNo, Sno,
+        row_number() OVER (ORDER BY VoucherNo, ID) FROM DebitNot_tb
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
 CREATE FUNCTION get_last_InventorySettlement(PruchBookNo integer DEFAULT NULL)
@@ -400,21 +410,24 @@ CREATE FUNCTION get_last_dely_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("الرقم" integer, ID integer, Doc text, "التاريخ" date)
 LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Dely_tb', $1) $$;
 -- The journal vouchers of a book, as the voucher's form reads them: 0 number, 1 date, 2 remarks,
--- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial.
+-- 3 posting state, 4 Doc, 5 book, 6 book name, 7 first number, 8 id, 9 serial, 10 the voucher's place
+-- in the book counted from 1 (the batch print finds its first voucher by EntNo and starts there).
 CREATE FUNCTION get_last_ent_no(EntBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
-    StartNo text, ID integer, Sno text)
+RETURNS TABLE("EntNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
+    StartNo text, ID integer, Sno text, "Position" bigint)
 LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno FROM Ent_tb
+    SELECT VoucherNo, VoucherDate, Remarks, Post, Doc, BookNo, BookName, StartNo, ID, Sno,
+        row_number() OVER (ORDER BY VoucherNo, ID) FROM Ent_tb
     WHERE BookNo = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherNo, ID
 $$;
--- The payment notes of a book, as the note's form reads them (the columns of get_last_ent_no, then
--- 10 the save's error mark and 11 the journal operation number of its lines).
+-- The payment notes of a book, as the note's form reads them (the columns of get_last_ent_no, 0 named
+-- PayNotNo, with 10 the note's place in the book, then 11 the journal operation number of its lines).
 CREATE FUNCTION get_last_pay_not_no(PayNotBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
-    StartNo text, ID integer, Sno text, error text, "OP" numeric)
+RETURNS TABLE("PayNotNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, BookName text,
+    StartNo text, ID integer, Sno text, "Position" bigint, "OP" numeric)
 LANGUAGE sql STABLE AS $$
-    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.BookName, h.StartNo, h.ID, h.Sno, h.error,
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.BookName, h.StartNo, h.ID, h.Sno,
+        row_number() OVER (ORDER BY h.VoucherNo, h.ID),
         (SELECT max(e.OP) FROM AccEntrace e WHERE e.Doc = h.Doc AND e.PayNotNo IS NOT NULL)
     FROM PayNot_tb h
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' ORDER BY h.VoucherNo, h.ID
@@ -437,21 +450,23 @@ LANGUAGE sql STABLE AS $$ SELECT * FROM doc_numbers('Sales_tb', $1) $$;
 -- The service invoices of a book, as the invoice's form reads them: 0 number, 1 date, 2 remarks,
 -- 3 posting state, 4 Doc, 5 book, 6 id, 7 book name, 8 customer, 9 its name, 10 discount, 11 way of
 -- payment, 12 start number, 13 last balance, 14-18 the taxes applied, 19-23 their amounts, 24 the tax
--- total, 25 printed, 26 the rounding discount, 27 info, 28 own number, 29 origin, 30 its id, 31 error,
+-- total, 25 printed, 26 the rounding discount, 27 info, 28 own number, 29 origin, 30 its id, 31 the
+-- invoice's place in the book counted from 1 (the batch print finds its first invoice by SalesNo),
 -- 32 paid in cash, 33 cash discount, 34 store (the book dialogs read column 0 only).
 CREATE FUNCTION get_last_service_voucher_no(SalesBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
+RETURNS TABLE("SalesNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
     BookName text, AccID text, AccName text, Descount numeric, WayOfPay text, StartNo text, LastBalnce text,
     chkTax1 boolean, chkTax2 boolean, chkTax3 boolean, chkTax4 boolean, chkTax5 boolean, lblTax1Value1 text,
     lblTax1Value2 text, lblTax1Value3 text, lblTax1Value4 text, lblTax1Value5 text, lblTaxAmount text, printed boolean,
-    RDescount numeric, VoucherInfo text, Sno text, Origin text, Loacalization text, error text, cashPay numeric,
+    RDescount numeric, VoucherInfo text, Sno text, Origin text, Loacalization text, "Position" bigint, cashPay numeric,
     CashDes numeric, Stor text)
 LANGUAGE sql STABLE AS $$
     SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.BookName, h.AccID, a.AccName,
         h.Descount, h.WayOfPay, h.StartNo, h.LastBalnce, coalesce(h.chkTax1, false), coalesce(h.chkTax2, false),
         coalesce(h.chkTax3, false), coalesce(h.chkTax4, false), coalesce(h.chkTax5, false), h.lblTax1Value1,
         h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5, h.lblTaxAmount, false, h.RDescount,
-        h.VoucherInfo, h.Sno, o.Origin, h.Loacalization, h.error, h.cashPay, h.CashDes, h.Stor
+        h.VoucherInfo, h.Sno, o.Origin, h.Loacalization, row_number() OVER (ORDER BY h.VoucherNo, h.ID), h.cashPay,
+        h.CashDes, h.Stor
     FROM ServiceVoucher_tb h
     LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
     LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization

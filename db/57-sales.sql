@@ -293,7 +293,7 @@ $$;
 -- dialogs read column 0 only.
 DROP FUNCTION get_last_Sreturn_no(integer, text);
 CREATE FUNCTION get_last_Sreturn_no(PruchBookNo integer DEFAULT NULL, lang text DEFAULT NULL)
-RETURNS TABLE("SreturnNo" integer, "SreturnDate" date, "Remarks" text, "Sreturnpost" text, "Doc" text, "BookNo" integer,
+RETURNS TABLE("PruchNo" integer, "SreturnDate" date, "Remarks" text, "Sreturnpost" text, "Doc" text, "BookNo" integer,
     "SreturnID" integer, "BookName" text, "AccID" text, "AccName" text, "Descount" text, "WayOfPay" text, "Stor" text,
     "Printed" boolean, "chkTax1" boolean, "chkTax2" boolean, "chkTax3" boolean, "chkTax4" boolean, "chkTax5" boolean,
     "Tax1" text, "Tax2" text, "Tax3" text, "Tax4" text, "Tax5" text, "TaxAmount" text, "RDescount" text,

@@ -599,17 +599,19 @@ SELECT document_functions('StorOut_tb', 'StockOutNo', book_arg => 'PruchBookNo',
     next_no => 'get_storOut_no', new_header => 'add_storOut_no', post => 'post_StorOut_no', post_lines => 'post_storOut_deteles',
     recycle => 'sent_storOut_no_to_recycle', renumber => 'sort_storOut_no', out_of_order => 'chck_StorOut_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
--- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
--- 14 shelf, 15 book name, 16 voucher info, 17 cost centre, 18 its name, 19 project.
+-- 5 book, 6 id, 7 first number, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
+-- 14 shelf, 15 book name, 16 voucher info, 17 cost centre, 18 its name, 19 project, 20 place in the
+-- book (the batch print finds its first order by PruchNo and starts there).
 CREATE FUNCTION get_last_StorOutNo(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Pruchpost" text, "Doc" text, "BookNo" integer,
-    "ID" integer, "Position" bigint, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storOut" text,
-    "Printed" boolean, "RakOut" text, "BookName" text, "VoucherInfo" text, "CostID" text, "CostName" text, "Project" text)
+    "ID" integer, "StartNo" text, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storOut" text,
+    "Printed" boolean, "RakOut" text, "BookName" text, "VoucherInfo" text, "CostID" text, "CostName" text, "Project" text,
+    "Position" bigint)
 LANGUAGE sql STABLE AS $$
-    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.StartNo,
         h.AccID, h.AccID1, a.AccName, a1.AccName, h.storOut,
         EXISTS (SELECT 1 FROM VocherPrinted_tb p WHERE p.Vocher IN ('StorOut', 'storOut') AND p.ID = h.ID),
-        h.RakOut, h.BookName, h.VoucherInfo, h.CostID, c.CostName, h.Project
+        h.RakOut, h.BookName, h.VoucherInfo, h.CostID, c.CostName, h.Project, row_number() OVER (ORDER BY h.VoucherNo, h.ID)
     FROM StorOut_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID LEFT JOIN AccountTree_tb a1 ON a1.AccID = h.AccID1
     LEFT JOIN Cost_tb c ON c.CostID = h.CostID
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
@@ -700,17 +702,19 @@ SELECT document_functions('StorIn_tb', 'StockInNo', book_arg => 'PruchBookNo', n
     next_no => 'get_storIn_no', new_header => 'add_StorIn_no', post => 'post_StorIn_no', post_lines => 'post_StorIn_deteles',
     recycle => 'sent_StorIn_no_to_recycle', renumber => 'sort_StorIn_no', out_of_order => 'chck_StorIn_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
--- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
--- 14 shelf, 15 book name, 16 voucher info, 17 cost centre, 18 its name, 19 project.
+-- 5 book, 6 id, 7 first number, 8 / 9 the two accounts, 10 / 11 their names, 12 store, 13 printed,
+-- 14 shelf, 15 book name, 16 voucher info, 17 place in the book (the batch print finds its first order
+-- by PruchNo and starts there), 18 cost centre, 19 its name, 20 project.
 CREATE FUNCTION get_last_StorInNo(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Pruchpost" text, "Doc" text, "BookNo" integer,
-    "ID" integer, "Position" bigint, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storIN" text,
-    "Printed" boolean, "RakIN" text, "BookName" text, "VoucherInfo" text, "CostID" text, "CostName" text, "Project" text)
+    "ID" integer, "StartNo" text, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storIN" text,
+    "Printed" boolean, "RakIN" text, "BookName" text, "VoucherInfo" text, "Position" bigint, "CostID" text, "CostName" text,
+    "Project" text)
 LANGUAGE sql STABLE AS $$
-    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.StartNo,
         h.AccID, h.AccID1, a.AccName, a1.AccName, h.storIN,
         EXISTS (SELECT 1 FROM VocherPrinted_tb p WHERE p.Vocher IN ('StorIn', 'storIn') AND p.ID = h.ID),
-        h.RakIN, h.BookName, h.VoucherInfo, h.CostID, c.CostName, h.Project
+        h.RakIN, h.BookName, h.VoucherInfo, row_number() OVER (ORDER BY h.VoucherNo, h.ID), h.CostID, c.CostName, h.Project
     FROM StorIn_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID LEFT JOIN AccountTree_tb a1 ON a1.AccID = h.AccID1
     LEFT JOIN Cost_tb c ON c.CostID = h.CostID
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
@@ -815,19 +819,20 @@ SELECT document_functions('STransfer_tb', 'STransferNo', book_arg => 'PruchBookN
     post_lines => 'post_STransfer_deteles', recycle => 'sent_Strans_no_to_recycle', renumber => 'sort_Strans_no',
     out_of_order => 'chck_Strans_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 posting state, 4 Doc,
--- 5 book, 6 id, 7 place in the book, 8 / 9 the two accounts, 10 / 11 their names, 12 / 13 source and
--- target stores, 14 / 15 their shelves, 16 voucher info, 17 printed, 18 / 19 source cost centre and
--- name, 20 / 21 target cost centre and name.
+-- 5 book, 6 id, 7 printed, 8 / 9 the two accounts, 10 / 11 their names, 12 / 13 source and
+-- target stores, 14 / 15 their shelves, 16 voucher info, 17 place in the book (the batch print finds
+-- its first order by PruchNo and starts there), 18 / 19 source cost centre and name, 20 / 21 target
+-- cost centre and name.
 CREATE FUNCTION get_last_STransferNo(PruchBookNo integer DEFAULT NULL)
 RETURNS TABLE("PruchNo" integer, "PruchDate" date, "Remarks" text, "Pruchpost" text, "Doc" text, "BookNo" integer,
-    "ID" integer, "Position" bigint, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storOut" text,
-    "storIN" text, "RakOut" text, "RakIN" text, "VoucherInfo" text, "Printed" boolean, "CostIDOut" text, "CostNameOut" text,
+    "ID" integer, "Printed" boolean, "AccID" text, "AccID1" text, "AccName" text, "AccName1" text, "storOut" text,
+    "storIN" text, "RakOut" text, "RakIN" text, "VoucherInfo" text, "Position" bigint, "CostIDOut" text, "CostNameOut" text,
     "CostIDIn" text, "CostNameIn" text)
 LANGUAGE sql STABLE AS $$
-    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
-        h.AccID, h.AccID1, a.AccName, a1.AccName, h.storOut, h.storIN, h.RakOut, h.RakIN, h.VoucherInfo,
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID,
         EXISTS (SELECT 1 FROM VocherPrinted_tb p WHERE p.Vocher IN ('STransfer', 'Stransfer') AND p.ID = h.ID),
-        h.CostIDOut, co.CostName, h.CostIDIn, ci.CostName
+        h.AccID, h.AccID1, a.AccName, a1.AccName, h.storOut, h.storIN, h.RakOut, h.RakIN, h.VoucherInfo,
+        row_number() OVER (ORDER BY h.VoucherNo, h.ID), h.CostIDOut, co.CostName, h.CostIDIn, ci.CostName
     FROM STransfer_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID LEFT JOIN AccountTree_tb a1 ON a1.AccID = h.AccID1
     LEFT JOIN Cost_tb co ON co.CostID = h.CostIDOut LEFT JOIN Cost_tb ci ON ci.CostID = h.CostIDIn
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
@@ -926,16 +931,17 @@ SELECT document_functions('PurchasOrder_tb', lines => 'PurchasOrderDetail_tb', b
     recycle => 'sent_PurchasOrder_no_to_recycle', drop_lines => 'delete_PurchasOrder_for_update',
     out_of_order => 'chck_PurchasOrder_sort');
 -- The orders of a book, as the form reads them: 0 number, 1 date, 2 remarks, 3 project, 4 Doc, 5 book,
--- 6 id, 7 place in the book, 8 supplier account, 9 its name, 10 discount, 11 supplier's number, 12 store,
--- 13 origin, 14 buyer, 15 his name, 16 invoiced, 17 origin's name, 18 book name, 19 tax, 20 taxed.
+-- 6 id, 7 book name, 8 supplier account, 9 its name, 10 discount, 11 supplier's number, 12 store,
+-- 13 origin, 14 buyer, 15 his name, 16 invoiced, 17 origin's name, 18 place in the book (the batch print
+-- finds its first order by DelyNo and starts there), 19 tax, 20 taxed.
 CREATE FUNCTION get_last_PurchasOrder_no(DelyBookNo integer DEFAULT NULL)
 RETURNS TABLE("DelyNo" integer, "DelyDate" date, "Remarks" text, "Project" text, "Doc" text, "BookNo" integer, "ID" integer,
-    "Position" bigint, "AccID" text, "AccName" text, "Descount" numeric, "DelyNamber" text, "Stor" text, "Loacalization" text,
-    "SalerID" text, "SalerName" text, "Invoiced" boolean, "Origin" text, "BookName" text, "TaxAmount" numeric, "chkTax" boolean)
+    "BookName" text, "AccID" text, "AccName" text, "Descount" numeric, "DelyNamber" text, "Stor" text, "Loacalization" text,
+    "SalerID" text, "SalerName" text, "Invoiced" boolean, "Origin" text, "Position" bigint, "TaxAmount" numeric, "chkTax" boolean)
 LANGUAGE sql STABLE AS $$
-    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, row_number() OVER (ORDER BY h.VoucherNo, h.ID),
+    SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Project, h.Doc, h.BookNo, h.ID, h.BookName,
         h.AccID, a.AccName, h.Descount, h.DelyNamber, h.Stor, h.Loacalization, h.SalerID, s.AccName, coalesce(h.Invoiced, false),
-        coalesce(o.Origin, h.Loacalization), h.BookName, h.TaxAmount, coalesce(h.chkTax, false)
+        coalesce(o.Origin, h.Loacalization), row_number() OVER (ORDER BY h.VoucherNo, h.ID), h.TaxAmount, coalesce(h.chkTax, false)
     FROM PurchasOrder_tb h LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID LEFT JOIN AccountTree_tb s ON s.AccID = h.SalerID
     LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'

@@ -363,19 +363,21 @@ LANGUAGE sql STABLE AS $$ SELECT coalesce(max(VoucherNo), 0) + 1 FROM InventoryS
 -- db/43 gives the settlements of a book as the book dialogs read them (the number first); the
 -- settlement's own form reads the whole header, in the columns of its get_last_pruch_no: 0 number,
 -- 1 date, 2 remarks, 3 posting state, 4 Doc, 5 book, 6 id, 7 save mark, 8 store, 9 document info,
--- 10..14 taxes 1..5 applied, 15..19 their amounts, 20 tax total, 21 origin, 22 its name, 23..24 the
--- tax on margin and its total.
+-- 10..14 taxes 1..5 applied, 15..19 their amounts, 20 tax total, 21 origin, 22 its name, 23 the
+-- tax on margin, 24 the settlement's place in the book counted from 1 (the batch print finds its first
+-- settlement by PruchNo and starts there).
 DROP FUNCTION get_last_InventorySettlement(integer);
 CREATE FUNCTION get_last_InventorySettlement(PruchBookNo integer DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
+RETURNS TABLE("PruchNo" integer, "التاريخ" date, "البيان" text, "الحالة" text, Doc text, BookNo integer, ID integer,
     error text, Stor text, VoucherInfo text, chkTax1 boolean, chkTax2 boolean, chkTax3 boolean, chkTax4 boolean,
     chkTax5 boolean, lblTax1Value1 text, lblTax1Value2 text, lblTax1Value3 text, lblTax1Value4 text, lblTax1Value5 text,
-    lblTaxAmount text, Loacalization text, Origin text, TaxMetgaenPersent numeric, TaxMetgaenPersentTotal numeric)
+    lblTaxAmount text, Loacalization text, Origin text, TaxMetgaenPersent numeric, "Position" bigint)
 LANGUAGE sql STABLE AS $$
     SELECT h.VoucherNo, h.VoucherDate, h.Remarks, h.Post, h.Doc, h.BookNo, h.ID, h.error, h.Stor, h.VoucherInfo,
            coalesce(h.chkTax1, false), coalesce(h.chkTax2, false), coalesce(h.chkTax3, false), coalesce(h.chkTax4, false),
            coalesce(h.chkTax5, false), h.lblTax1Value1, h.lblTax1Value2, h.lblTax1Value3, h.lblTax1Value4, h.lblTax1Value5,
-           h.lblTaxAmount, h.Loacalization, o.Origin, coalesce(h.TaxMetgaenPersent, 0), coalesce(h.TaxMetgaenPersentTotal, 0)
+           h.lblTaxAmount, h.Loacalization, o.Origin, coalesce(h.TaxMetgaenPersent, 0),
+           row_number() OVER (ORDER BY h.VoucherNo, h.ID)
     FROM InventorySettlement_tb h LEFT JOIN ItemOrigin_tb o ON o.ID::text = h.Loacalization
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes' ORDER BY h.VoucherNo, h.ID
 $$;

@@ -1257,13 +1257,14 @@ CREATE FUNCTION update_tax_in_sup_voucher(SupVocherNo integer DEFAULT NULL, lblT
 LANGUAGE sql AS $$ UPDATE SupVocher_tb SET TaxAmount = $2 WHERE SupVocherNo = $1 $$;
 
 -- The supplier invoices as the form reads them: 0 number, 1 Doc, 2 state, 3 date, 4 remarks,
--- 5 supplier, 6 its name, 7 discount, 8 tax, 9 voucher info, 10 serial.
+-- 5 supplier, 6 its name, 7 discount, 8 tax, 9 voucher info, 10 serial, 11 the invoice's place counted
+-- from 1 (the batch print finds its first invoice by SupVocherNo and starts there).
 CREATE FUNCTION get_last_sup_vocher_no()
-RETURNS TABLE("الرقم" integer, Doc text, "الحالة" text, "التاريخ" date, "البيان" text, AccID text, AccName text,
-    Descount numeric, TaxAmount text, VoucherInfo text, Sno text)
+RETURNS TABLE("SupVocherNo" integer, Doc text, "الحالة" text, "التاريخ" date, "البيان" text, AccID text, AccName text,
+    Descount numeric, TaxAmount text, VoucherInfo text, Sno text, "Position" bigint)
 LANGUAGE sql STABLE AS $$
     SELECT v.SupVocherNo, v.Doc, v.Post, v.VoucherDate, v.Remarks, v.AccID, a.AccName, v.Descount, v.TaxAmount,
-        v.VoucherInfo, v.Sno
+        v.VoucherInfo, v.Sno, row_number() OVER (ORDER BY v.SupVocherNo)
     FROM SupVocher_tb v LEFT JOIN AccountTree_tb a ON a.AccID = v.AccID ORDER BY v.SupVocherNo
 $$;
 

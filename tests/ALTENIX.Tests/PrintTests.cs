@@ -1,8 +1,9 @@
 // Printing under Mono, as the program runs it: a journal voucher printed through its Access report (Access
 // made as the other callers make it, not by COM class id; then the code's own message, as Mono has no OLE
-// DB), a batch print of receipt notes (its dialog lists the installed printers), a grid print of the stock
-// balance report (a PDF from the PDF printer), and the failed OLE DB connection every Access print starts
-// with, whose finalizer no longer ends the program.
+// DB), a batch print of receipt notes (its dialog lists the installed printers) and of journal vouchers
+// (from the first of the range, found by its number), a grid print of the stock balance report (a PDF from
+// the PDF printer), and the failed OLE DB connection every Access print starts with, whose finalizer no
+// longer ends the program.
 // Needs scripts/db-up.sh and scripts/printer-up.sh first and an X display.
 using System;
 using System.Collections.Generic;
@@ -122,6 +123,32 @@ namespace ALTENIX.Tests
             Assert.Equal(1, frmPrintAll.get_printAll.select);
             Assert.Equal(2, messages.Count(m => m == NoReport));   // notes 1 and 2
             rec.Close();
+        }
+
+        [Fact]
+        public void BatchPrintOfJournalVouchersStartsAtTheFirstOfTheRange()
+        {
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pent1', 'صندوق', 'فرعي'), ('pent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("1", 15, "قيود جماعية", 1);
+            new Gen().loadCard();
+            var ent = new frmEntVoucher1();
+            ent.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ent, "DGV_voucher");
+            while (Convert.ToInt32(Sql("SELECT count(*) FROM Ent_tb WHERE BookNo = 15")) < 2)
+            {
+                Get<Button>(ent, "btnNew").PerformClick();
+                grid.Rows[0].Cells[1].Value = 10m; grid.Rows[0].Cells[3].Value = "pent1";
+                grid.Rows[1].Cells[2].Value = 10m; grid.Rows[1].Cells[3].Value = "pent2";
+                Get<Button>(ent, "btnSave").PerformClick();
+                Application.DoEvents();
+            }
+            Get<Button>(ent, "btnSelectReport").Text = "سند قيد";
+            Get<Button>(ent, "btnPrintGroup").PerformClick();
+            Assert.Equal(1, frmPrintAll.get_printAll.select);
+            Assert.Equal(2, messages.Count(m => m == NoReport));   // vouchers 1 and 2
+            Assert.Equal("2", Get<TextBox>(ent, "txtEntNo").Text);
+            ent.Close();
         }
 
         [Fact]

@@ -411,7 +411,7 @@ namespace ALTENIX.PL.Stock
         #region passing_Data
         public void get_last_pruch_no()
         {
-            // position must be a valid row index of dt. Columns 5, 7 and 15 are not read here.
+            // position must be a valid row index of dt. Columns 5, 7, 15 and 17 are not read here.
             txtLastIntID.Text = dt.Rows[position][6].ToString();
             txtEntNo.Text = dt.Rows[position][0].ToString();
             dtpDate.Text = dt.Rows[position][1].ToString();
@@ -426,10 +426,10 @@ namespace ALTENIX.PL.Stock
             btnRakImport.Text = dt.Rows[position][14].ToString();
             txtVoucherInfo.Text = dt.Rows[position][16].ToString();
 
-            txtCostCenterID.Text = dt.Rows[position][17].ToString();
-            txtCostCenterName.Text = dt.Rows[position][18].ToString();
+            txtCostCenterID.Text = dt.Rows[position][18].ToString();
+            txtCostCenterName.Text = dt.Rows[position][19].ToString();
 
-            txtPrj.Text = dt.Rows[position][19].ToString();
+            txtPrj.Text = dt.Rows[position][20].ToString();
             
             
             // The first status text gets light blue and every other value yellow. The next check
