@@ -496,9 +496,19 @@ LANGUAGE sql STABLE AS $$
         FROM AccEntrace e
         WHERE coalesce(e.InRecycle, 'no') <> 'yes'
           AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
           AND (coalesce($4, '') = '' OR e.Doc = $4)
           AND (coalesce($5, '') = '' OR e.Deteles ILIKE '%' || $5 || '%')
+          AND (coalesce($16, '') = '' OR e.Deteles ILIKE '%' || $16 || '%')
+          AND (coalesce($8, '') = '' OR CASE WHEN coalesce($15, '') = '' THEN e.PrdID = $8 ELSE e.PrdID BETWEEN $8 AND $15 END)
+          AND (coalesce($9, '') = '' OR e.AccBook = $9)
+          AND (coalesce($22, '') = '' OR e.StockBook = $22)
           AND (coalesce($10, '') = '' OR e.Project = $10)
+          AND (coalesce($13, '') = '' OR e.Debit = $13::numeric)
+          AND (coalesce($14, '') = '' OR e.Credit = $14::numeric)
+          AND (coalesce($19, '') = '' OR e.OP >= $19::numeric) AND (coalesce($18, '') = '' OR e.OP <= $18::numeric)
+          AND (coalesce($20, '') = '' OR e.Stor = $20)
+          AND (coalesce($21, '') = '' OR e.Rak = $21)
           AND (coalesce($11, '0') <> '1' OR e.CostID IN (SELECT c.CostID FROM Cost_tb c WHERE c.selCost))
     )
     SELECT a.AccID, CASE WHEN $24 = 'en' THEN coalesce(nullif(a.EnName, ''), a.AccName) ELSE a.AccName END,
@@ -510,6 +520,7 @@ LANGUAGE sql STABLE AS $$
     WHERE a.Type = 'حساب تفصيلي'
       AND (coalesce($1, '') = '' OR CASE WHEN coalesce($6, '') = '' THEN a.AccID IN (SELECT u.AccID FROM acc_and_under($1) u)
                                         ELSE a.AccID BETWEEN $1 AND $6 END)
+      AND (coalesce($17, '') = '' OR a.Tel ILIKE '%' || $17 || '%')
       AND NOT coalesce($23 = ANY (string_to_array(a.userBlocked, ',')), false)
     GROUP BY a.AccID, a.AccName, a.EnName HAVING sum(amt) <> 0 ORDER BY a.AccID
 $$;

@@ -1,5 +1,6 @@
 // The monthly account movements from their menu item (Accounts › balances): the report's reload sums an
-// account's debit movements by month, or its credit movements. Needs scripts/db-up.sh first and an X display.
+// account's debit movements by month, or its credit movements, or one month's alone. Needs scripts/db-up.sh
+// first and an X display.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -52,6 +53,13 @@ INSERT INTO AccEntrace(Doc, AccID, Debit, Credit, AccDate) VALUES ('MM-1', 'mm1'
                 ((RadioButton)f.GetType().GetField("rdbCredit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Checked = true;
                 r = Reload(f);
                 Assert.Equal(20m, Convert.ToDecimal(r["2"]));
+
+                // The month the options give: that month's movements alone.
+                ((RadioButton)f.GetType().GetField("rdbDebit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Checked = true;
+                f.search.txtMonth.Text = "3";
+                r = Reload(f);
+                Assert.Equal(",,30,30", string.Join(",", new[] { "1", "2", "3", "المجموع" }.Select(c => r[c] == DBNull.Value ? "" : Convert.ToDecimal(r[c]).ToString("0"))));
+                f.search.txtMonth.Text = "";
                 f.Close();
             }
             finally
