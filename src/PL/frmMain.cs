@@ -158,7 +158,7 @@ namespace ALTENIX.PL
             Admin.DropDownItems.Add("صلاحيات المستخدمين", null, delegate { open(new frmMenuPermissions()); });
             Admin.DropDownItems.Add("خيارات المدير", null, delegate { open(new frmAdminOption()); });
             Admin.DropDownItems.Add("صيانة قاعدة البيانات", null, delegate { open(new frmDBMaintenance()); });
-            Admin.DropDownItems.Add("المستخدمون الحاليون", null, delegate { open(frmCurrentUser.get_User); });
+            Admin.DropDownItems.Add("المستخدمون الحاليون", null, delegate { ShowCurrentUsers(); });
             Admin.DropDownItems.Add("قوالب فاست ريبورت", null, delegate { open(new frmFastReport()); });
             Admin.DropDownItems.Add("ما الجديد في البرنامج", null, delegate { open(new frmALTENIXEvelution()); });
             menuStrip1.Items.Add(Admin);
@@ -186,8 +186,8 @@ namespace ALTENIX.PL
         partial void ShowAlarm();
 
         /// <summary>
-        /// Sets up the window for the logged-in user and database: title, menu rights and the
-        /// cached cards. Called again after a new login.
+        /// Sets up the window for the logged-in user and database: title, menu rights, the branch /
+        /// head-office sync settings and the cached cards. Called again after a new login.
         /// </summary>
         public void Call_LoginDB()
         {
@@ -196,7 +196,49 @@ namespace ALTENIX.PL
             menu_permissions();
             DataTable admin = gen.chech_admin_user(Settings.Default.User);
             Admin.Visible = admin.Rows.Count > 0 && admin.Rows[0][2].ToString() == "1";
+            new AltenixSync.AltenixSyncCls().readAutoSyncOption();
+            SharingFolderDefault();
             gen.call_Load_card();
+        }
+
+        /// <summary>
+        /// A company without an attachments folder gets one on this machine, in the user's data folder
+        /// (ALTENIX/[database]SharingFolder, named as the new-file wizard names its folder), kept in the
+        /// company row; this machine's setting takes the company's folder when it names none. That
+        /// folder is made when missing.
+        /// </summary>
+        void SharingFolderDefault()
+        {
+            string own = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                "ALTENIX", Settings.Default.DB + "SharingFolder");
+            string folder = gen.get_owner().Rows[0][13].ToString();
+            if (folder == string.Empty)
+            {
+                folder = own;
+                gen.update_sharing_folder(folder);
+            }
+            if (Settings.Default.SharingFolder == string.Empty)
+            {
+                Settings.Default.SharingFolder = folder;
+                Settings.Default.Save();
+            }
+            if (folder == own || Settings.Default.SharingFolder == own)
+                System.IO.Directory.CreateDirectory(own);
+        }
+
+        /// <summary>
+        /// The current users panel: one item per user signed in to this database (get_current_user),
+        /// the user and the machine, and their count.
+        /// </summary>
+        void ShowCurrentUsers()
+        {
+            frmCurrentUser users = frmCurrentUser.get_User;
+            DataTable dt = gen.get_current_user(Settings.Default.DB);
+            users.listView1.Items.Clear();
+            foreach (DataRow r in dt.Rows)
+                users.listView1.Items.Add(r[0] + " - " + r[1], 0);
+            users.lblUserCount.Text = dt.Rows.Count.ToString();
+            open(users);
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
-// The salary menu: an attendance card (frmSalaryEntrace) driven through its own buttons, the
-// payroll journal entry (frmInsertSalaryEntry) made from the month's cards, and the salary payment
-// table (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary).
+// The salary menu: the employees table (frmEmpTable), the salary settings (frmSalarySetting), an
+// attendance card (frmSalaryEntrace) driven through its own buttons, the payroll journal entry
+// (frmInsertSalaryEntry) made from the month's cards, and the salary payment table
+// (frmSalarPaySetting) filled with what the employees are owed and paid by vouchers (frmExeSalary);
+// both take a book never opened in its own voucher.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -91,6 +93,58 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
+        public void AnEmployeeTypedInTheEmployeesTableIsKeptWithItsSalary()
+        {
+            Sql("DELETE FROM Emp_tb WHERE AccID = 'sl1'");
+            var table = new frmEmpTable();
+            table.Show();
+            Application.DoEvents();
+            var grid = table.dataGridView1;
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].FormattedValue.ToString() == "").Index;
+            grid.CurrentCell = grid[0, row];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = "sl1";
+            grid.EndEdit();
+            Assert.Equal("موظف أول", grid[1, row].Value);
+            grid[2, row].Value = 2500m; grid[3, row].Value = "يومي"; grid[5, row].Value = 50m;
+            table.btnSave.PerformClick();
+            Assert.Equal("2500 يومي 50", Sql("SELECT Salary::int || ' ' || salaryType || ' ' || Badalat::int FROM Emp_tb WHERE AccID = 'sl1'"));
+            var back = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].FormattedValue.ToString() == "sl1");
+            Assert.Equal(2500m, Convert.ToDecimal(back.Cells[2].Value));
+            Assert.True(back.Cells[0].ReadOnly);
+            table.Close();
+        }
+
+        [Fact]
+        public void TheSalarySettingsAreSavedAndReadBack()
+        {
+            var set = new frmSalarySetting();
+            set.Show();
+            Application.DoEvents();
+            set.txtDayCount.Text = "26";
+            set.cmbHoliday.SelectedIndex = 6;
+            set.chkRoundAmt.Checked = true;
+            set.txtAccID.Text = "sl9";
+            set.dgvDescount[1, 0].Value = "تأخير"; set.dgvDescount[2, 0].Value = 2m;
+            set.btnSave.PerformClick();
+            set.Close();
+
+            var again = new frmSalarySetting();
+            again.Show();
+            Application.DoEvents();
+            Assert.Equal("26", again.txtDayCount.Text);
+            Assert.Equal(6, again.cmbHoliday.SelectedIndex);
+            Assert.True(again.chkRoundAmt.Checked);
+            Assert.Equal("الرواتب والأجور", again.txtAccName.Text);
+            Assert.Equal("تأخير", again.dgvDescount[1, 0].Value);
+            // Put back for the payroll's test: 30 days, Friday, the first deduction type empty.
+            again.txtDayCount.Text = "30"; again.cmbHoliday.SelectedIndex = 5; again.chkRoundAmt.Checked = false;
+            again.dgvDescount[1, 0].Value = ""; again.dgvDescount[2, 0].Value = DBNull.Value;
+            again.btnSave.PerformClick();
+            again.Close();
+        }
+
+        [Fact]
         public void ThePayrollEntryCreditsEachEmployeeTheMonthsNetSalary()
         {
             var sal = new ALTENIX.BL.Salary();
@@ -145,25 +199,48 @@ namespace ALTENIX.Tests
             table.Close();
         }
 
+        // Two cards in June and one in July: the browse window from its menu item lists June's lines with
+        // their hours; with the absences switch only the absence; a day with no card lists nothing.
         [Fact]
-        public void TheAttendanceBrowseListsTheAbsencesOfThePeriod()
+        public void TheAttendanceBrowseListsTheLinesOfThePeriodWithTheirHours()
         {
             var sal = new ALTENIX.BL.Salary();
-            int year = DateTime.Now.Year;
+            int year = 2031;
             Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
-            string card = sal.get_last_Salary_ID().Rows[0][0].ToString();
-            sal.Add_Salary_no(card);
-            sal.Add_Salary_deteles(card, "sl1", "", "", "", "", $"{year}-06-02", "غياب", "", "", "", "");
-            sal.Add_Salary_deteles(card, "sl2", "8", "", "", "", $"{year}-06-02", "", "", "", "", "");
-            sal.Add_Salary_deteles(card, "sl2", "", "", "", "", $"{year}-07-01", "غياب", "", "", "", "");   // after the period
+            string card1 = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card1);
+            sal.Add_Salary_deteles(card1, "sl1", "", "", "", "", $"{year}-06-02", "غياب", "", "", "", "");
+            sal.Add_Salary_deteles(card1, "sl2", "8", "", "2", "", $"{year}-06-02", "", "", "", "", "30");
+            string card2 = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card2);
+            sal.Add_Salary_deteles(card2, "sl2", "6", "1", "", "", $"{year}-06-03", "", "", "", "", "");
+            sal.Add_Salary_deteles(card2, "sl2", "", "", "", "", $"{year}-07-01", "غياب", "", "", "", "");   // after the period
 
-            var options = frmGetAllAttendece.get_all_dely;
-            options.chkDate.Checked = true;
-            options.chkDay.Checked = false;
-            var rows = sal.get_all_last_Salary_deteles("", new DateTime(year, 6, 1), new DateTime(year, 6, 30), "", "", DateTime.Now, "", "",
-                true, false, false, false, false);
-            Assert.Equal("sl1 موظف أول غياب", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[2]} {r[3]} {r[8]}")));
-            sal.Delete_Salary(card);
+            frmMain.get_main.استعراضبطاقاتالدوامToolStripMenuItem.PerformClick();
+            var browse = frmGetAllAttendece.get_all_dely;
+            Assert.Contains(browse, frmMain.get_main.MdiChildren);
+            var reload = typeof(ALTENIX.PL.Account.AccStatment.frmSearchReport).GetMethod("btnReload_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            browse.chkDate.Checked = true;
+            browse.search.DtpSpFrom.Value = new DateTime(year, 6, 1);
+            browse.search.DtpSpTo.Value = new DateTime(year, 6, 30);
+            reload.Invoke(browse, new object[] { browse, EventArgs.Empty });
+            var rows = (System.Data.DataTable)browse.dataGridView1.DataSource;
+            Assert.Equal($"{card1} sl1 غياب,{card1} sl2 8,{card2} sl2 6", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => $"{r[0]} {r[2]} {r[8]}{r[4]:0.##}")));
+            Assert.Contains("الصباحي 14    المسائي 1    الاضافي 2    ساعات الخصم 0    مبلغ الاضافي 30.00", Get<Label>(browse, "lblAcc").Text);
+
+            browse.chkA.Checked = true;
+            reload.Invoke(browse, new object[] { browse, EventArgs.Empty });
+            rows = (System.Data.DataTable)browse.dataGridView1.DataSource;
+            Assert.Equal("sl1", string.Join(",", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[2])));
+
+            browse.chkA.Checked = browse.chkDate.Checked = false;
+            browse.chkDay.Checked = true;
+            browse.search.dtpDate.Value = new DateTime(year, 6, 4);
+            reload.Invoke(browse, new object[] { browse, EventArgs.Empty });
+            Assert.Equal(0, ((System.Data.DataTable)browse.dataGridView1.DataSource).Rows.Count);
+            browse.Close();
+            sal.Delete_Salary(card1);
+            sal.Delete_Salary(card2);
         }
 
         [Fact]
@@ -181,6 +258,49 @@ namespace ALTENIX.Tests
             Click(exe, "btnGenerateEntry");
             Assert.Equal("sp1 900 0,sp8 0 900", Sql("SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace " +
                 "WHERE Doc = (SELECT max(Doc) FROM AccEntrace WHERE AccID = 'sp1' AND Doc LIKE 'SP/9/%')"));
+        }
+
+        [Fact]
+        public void ABookNeverOpenedInItsVoucherIsPickedForThePayrollEntryAndTheSalaryVouchers()
+        {
+            int book = new Random().Next(200, 256);
+            new entvoucher().update_ent_book(book, "قيود رواتب جديد", "1");
+            new PayNotVoucher().update_pay_book(book, "صرف رواتب جديد", "1");
+            Sql($"DELETE FROM EntOption_tb WHERE EntBookNo = '{book}'; DELETE FROM PayNotOption_tb WHERE PayNotBookNo = '{book}'");
+            // The book dialogs given the new book.
+            var pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    DataGridView g = f is frmEntBook b ? b.dataGridView1 : f is PL.Voucher.frmPayNotBook p ? p.dataGridView1 : null;
+                    if (!f.Modal || g == null || g.Rows.Count == 0) continue;
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == book.ToString()).Cells[0];
+                    Get<Button>(f, "btnOK").PerformClick();
+                }
+            };
+            pick.Start();
+            var entry = new frmInsertSalaryEntry();
+            var exe = new frmExeSalary();
+            try
+            {
+                entry.Show();
+                Application.DoEvents();
+                entry.txtBookNo.PerformClick();
+                Assert.Equal(book.ToString(), entry.txtBookNo.Text);
+                Assert.Equal("س/ق", Get<string>(entry, "DocName"));
+                exe.Show();
+                Application.DoEvents();
+                exe.txtBookNo.PerformClick();
+                Assert.Equal(book.ToString(), exe.txtBookNo.Text);
+                Assert.Equal("س/صرف", Get<string>(exe, "DocName"));
+            }
+            finally
+            {
+                pick.Stop();
+                entry.Close();
+                exe.Close();
+            }
         }
     }
 }
