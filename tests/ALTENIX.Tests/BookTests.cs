@@ -42,7 +42,7 @@ namespace ALTENIX.Tests
         [Fact]
         public void ANameTypedAfterEditIsKeptWhenOKChoosesItsBook()
         {
-            new StorOut().update_StorOut_book(4, "", "");
+            if (new StorOut().get_StorOut_book().Rows.Count > 0) new StorOut().update_StorOut_book(4, "", "");
             var book = new ALTENIX.PL.Stock.frmStorOutBook();
             book.Show();
             book.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "تعديل").PerformClick();
