@@ -633,6 +633,9 @@ LANGUAGE sql AS $$
 $$;
 CREATE FUNCTION AddPosWardia(WardiaNo text DEFAULT NULL, CashAccID text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ INSERT INTO PosWardia_tb VALUES ($1, $2) ON CONFLICT (WardiaNo) DO UPDATE SET CashAccID = $2 $$;
+-- The shifts' list is saved whole: emptied, then each shift added again.
+CREATE FUNCTION deleteWardiaTbUpdate() RETURNS void
+LANGUAGE sql AS $$ DELETE FROM PosWardia_tb $$;
 
 -- The shifts: 0 number, 1 cash account, 2 its name.
 CREATE FUNCTION getPosCardWardia(lang text DEFAULT NULL)
@@ -666,16 +669,16 @@ LANGUAGE sql STABLE AS $$
     UNION ALL SELECT '', '', '', 0 WHERE NOT EXISTS (SELECT 1 FROM PosAcc_tb WHERE PosID = $1)
 $$;
 
--- A card's settings as the opening reads them: 0 report, 1 printer, 2 remarks, 3 id, 4 price includes
+-- A card's settings as the opening reads them: 0 report, 1 printer, 2 the default price's index, 3 id, 4 price includes
 -- tax, 5 merge rows, 6 tax percent, 7 product panel, 8 number, 9 default price, 10 largest discount,
 -- 11 tax column, 12 default price, 13 quantity in barcode, 14 only on its own machine (PosID is the
 -- point of sale's number or id).
 CREATE FUNCTION getPosCardSetting(PosID text DEFAULT NULL)
-RETURNS TABLE(PosReport text, PosPrinter text, Remarks text, "PosID" integer, PriceIncTax boolean, MerageRows boolean,
+RETURNS TABLE(PosReport text, PosPrinter text, SelectedPriceIndex integer, "PosID" integer, PriceIncTax boolean, MerageRows boolean,
     TaxPercent numeric, PnlPrd boolean, PosNo text, DefultPrice text, MaxDesc numeric, TaxCol boolean, DefultPrice1 text,
     IsQtyinBarcode boolean, PcEqualPosNo boolean)
 LANGUAGE sql STABLE AS $$
-    SELECT c.PosReport, c.PosPrinter, c.Remarks, c.PosID, c.PriceIncTax, c.MerageRows, c.TaxPercent, c.PnlPrd, c.PosNo,
+    SELECT c.PosReport, c.PosPrinter, c.SelectedPriceIndex, c.PosID, c.PriceIncTax, c.MerageRows, c.TaxPercent, c.PnlPrd, c.PosNo,
            c.DefultPrice, c.MaxDesc, c.TaxCol, c.DefultPrice, c.IsQtyinBarcode, c.PcEqualPosNo
     FROM PosCard_tb c WHERE c.PosNo = $1 OR c.PosID::text = $1 ORDER BY c.PosID LIMIT 1
 $$;
@@ -683,11 +686,11 @@ $$;
 -- The point of sale open on this machine for this user: 0..8 as getPosCardSetting, 9 shift, 10
 -- largest discount, 11 its opening (LogNo), 12 tax column, 13 default price, 14 quantity in barcode.
 CREATE FUNCTION getOpenPosCardSetting(CurrentPc text DEFAULT NULL, CurrentUser text DEFAULT NULL)
-RETURNS TABLE(PosReport text, PosPrinter text, Remarks text, "PosID" integer, PriceIncTax boolean, MerageRows boolean,
+RETURNS TABLE(PosReport text, PosPrinter text, SelectedPriceIndex integer, "PosID" integer, PriceIncTax boolean, MerageRows boolean,
     TaxPercent numeric, PnlPrd boolean, PosNo text, Wardia text, MaxDesc numeric, LogNo text, TaxCol boolean,
     DefultPrice text, IsQtyinBarcode boolean)
 LANGUAGE sql STABLE AS $$
-    SELECT c.PosReport, c.PosPrinter, c.Remarks, c.PosID, c.PriceIncTax, c.MerageRows, c.TaxPercent, c.PnlPrd, c.PosNo,
+    SELECT c.PosReport, c.PosPrinter, c.SelectedPriceIndex, c.PosID, c.PriceIncTax, c.MerageRows, c.TaxPercent, c.PnlPrd, c.PosNo,
            o.Wardia, c.MaxDesc, o.PosCardLog, c.TaxCol, c.DefultPrice, c.IsQtyinBarcode
     FROM PosOpen_tb o JOIN PosCard_tb c ON c.PosID = o.PosID
     WHERE o.Isopend AND o.CurrentPc = $1 AND o.CurrentUser = $2
@@ -729,9 +732,11 @@ $$;
 CREATE FUNCTION UpdatePosLogClosed(PosID integer DEFAULT NULL, Isopen boolean DEFAULT NULL, EntryDoc text DEFAULT NULL,
     IsPosted boolean DEFAULT NULL, EndTime text DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE PosLog_tb SET Isopen = $2, EntryDoc = nullif($3, ''), IsPosted = $4, EndTime = $5 WHERE LogNo = $6 $$;
--- A row when the opening LogNo of point of sale PosNo is closed or its entry posted.
-CREATE FUNCTION checkIfPosClosed_Poasted(PosNo text DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS TABLE("LogNo" integer)
-LANGUAGE sql STABLE AS $$ SELECT LogNo FROM PosLog_tb WHERE PosNo = $1 AND LogNo = $2 AND (NOT coalesce(Isopen, false) OR IsPosted) $$;
+-- One row: whether the opening LogNo of point of sale PosNo is still open, neither closed nor its entry posted.
+CREATE FUNCTION checkIfPosClosed_Poasted(PosNo text DEFAULT NULL, LogNo integer DEFAULT NULL) RETURNS TABLE("IsOpen" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT EXISTS (SELECT 1 FROM PosLog_tb WHERE PosNo = $1 AND LogNo = $2 AND coalesce(Isopen, false) AND NOT coalesce(IsPosted, false))
+$$;
 
 -- Invoices: the next number, a new (open) invoice, and the invoice as paid, held or returned.
 CREATE FUNCTION get_PosVocherNo() RETURNS TABLE("VoucherNo" integer)

@@ -133,6 +133,8 @@ namespace ALTENIX.PL
         private void btnSave_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
+            // A row just typed into the new row is added to the list's table only once its edit ends.
+            if (dataGridView1.DataSource != null) BindingContext[dataGridView1.DataSource].EndCurrentEdit();
             Save();
             Fill();
         }
