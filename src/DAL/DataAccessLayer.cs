@@ -129,7 +129,7 @@ namespace ALTENIX.DAL
 
     public class DataAccessLayer1
     {
-        OleDb.OleDbConnection conn = new OleDb.OleDbConnection();       //access conncation
+        OleDb.OleDbConnection conn;       //access conncation
 
         //==========POPUP WINDOW================================
         ALTENIX.PL.frmOK ok = new ALTENIX.PL.frmOK();
@@ -138,12 +138,18 @@ namespace ALTENIX.DAL
         //======================GENERICTOR FUCTION
         public DataAccessLayer1()
         {
+            // Mono has no OleDb: its connection cannot even be made. The report database (Print.mdb, read by
+            // the Access reports, whose stand-in prints nothing) is then out of reach, and opening it,
+            // writing to it and closing it do nothing.
+            try { conn = new OleDb.OleDbConnection(); }
+            catch (System.NotImplementedException) { return; }
             conn.ConnectionString = ("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ALTENIX.Properties.Settings.Default.reportDir + ";Persist Security Info=True");
         }
 
         //==========================USED TO OPEN CONNECTION
         public void open()
         {
+            if (conn == null) return;
             if (conn.State != ConnectionState.Open)
                 conn.Open();
         }
@@ -151,7 +157,7 @@ namespace ALTENIX.DAL
         //==========================USED TO CLOSE CONNECTION
         public void close()
         {
-            if (conn.State == ConnectionState.Open)
+            if (conn != null && conn.State == ConnectionState.Open)
                 conn.Close();
         }
 
@@ -166,6 +172,7 @@ namespace ALTENIX.DAL
             querry = querry.Replace("aaa", "('");
             querry = querry.Replace("bbb", "')");
  
+            if (conn == null) return;
             OleDb.OleDbCommand cmd = new OleDb.OleDbCommand(querry, conn);
             cmd.ExecuteNonQuery();
         }

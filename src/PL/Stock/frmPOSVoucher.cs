@@ -871,7 +871,8 @@ namespace ALTENIX.PL.Stock
         {
             Cursor.Current = Cursors.WaitCursor;
             string rep = "";
-            Microsoft.Office.Interop.Access.Application appAccess = (Microsoft.Office.Interop.Access.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9")));
+            // Access by its class (the CLSID 73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9): Mono aborts on COM activation by CLSID.
+            Microsoft.Office.Interop.Access.Application appAccess = new Microsoft.Office.Interop.Access.Application();
             ALTENIX.BL.Gen gen = new ALTENIX.BL.Gen();
             rep = PosReport;
 
