@@ -105,7 +105,8 @@ LANGUAGE sql AS $$
     WHERE e.Doc = (SELECT h.Doc FROM Ent_tb h WHERE h.ID = $2) AND e.EntNo IS NOT NULL
 $$;
 
--- The book's settings (columns as get_ent_option's callers read them).
+-- The book's settings (columns as get_ent_option's callers read them); one row, empty while the book
+-- has none (the entries made from other forms read its document name, column 0, from it).
 CREATE FUNCTION get_ent_option(EntBookNo text DEFAULT NULL)
 RETURNS TABLE(Document text, CostHide text, PrjHide text, Doc text, chkOrdCard boolean, chkStor boolean, ChkQty boolean,
     chkUnit boolean, DefultPrice text, chkRak boolean, ChkQty1 boolean, TaxID text, TaxName text, Tax text,
@@ -115,8 +116,7 @@ LANGUAGE sql STABLE AS $$
     SELECT o.Document, o.CostHide, o.PrjHide, o.Doc, o.chkOrdCard, o.chkStor, o.ChkQty, o.chkUnit, o.DefultPrice, o.chkRak,
         o.ChkQty1, o.TaxID, a.AccName, o.Tax, o.chkTaxType, o.chkPrdType, o.chkLoc, o.chkTaxNo, o.chkDes, o.ReportName,
         o.chkAddTax, o.chkDate, o.chkCrn, o.ChkSerialNo
-    FROM EntOption_tb o LEFT JOIN AccountTree_tb a ON a.AccID = o.TaxID
-    WHERE o.EntBookNo = $1
+    FROM (SELECT 1) one LEFT JOIN EntOption_tb o ON o.EntBookNo = $1 LEFT JOIN AccountTree_tb a ON a.AccID = o.TaxID
 $$;
 
 CREATE FUNCTION update_ent_option(EntBookNo text DEFAULT NULL, Document text DEFAULT NULL, CostHide text DEFAULT NULL,

@@ -136,6 +136,9 @@ namespace ALTENIX.PL
             // A row just typed into the new row is added to the list's table only once its edit ends.
             if (dataGridView1.DataSource != null) BindingContext[dataGridView1.DataSource].EndCurrentEdit();
             Save();
+            // Mono's grid shows a list bound again under its new row as that new row alone: after saving,
+            // the list shows without one (it is back when the list opens again).
+            dataGridView1.AllowUserToAddRows = false;
             Fill();
         }
 
