@@ -129,7 +129,7 @@ namespace ALTENIX.PL
 
             private void InitializeComponent()
             {
-                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPOSItemPriceing));
+                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ALTENIX.PL.Stock.frmPOSItemPriceing));
                 this.txtPrdSearch = new TextBox();
                 this.btn2 = new Button();
                 this.txtPrdID = new Label();
