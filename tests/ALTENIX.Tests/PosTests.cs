@@ -1,7 +1,9 @@
 // Point of sale: a point of sale opened on this machine, an invoice sold with two lines, paid in
 // cash and read back, through BL.POScls as frmPOSVoucher (and its opening dialog) call it; the opening
 // dialog (frmPosOpen) offering the point of sale bound to this machine and opening it for the administrator;
-// a point of sale's card (frmPosCard, from its menu item) saved, browsed back to, edited and deleted.
+// a point of sale's card (frmPosCard, from its menu item) saved, browsed back to, edited and deleted; the
+// sale screen (frmPOSVoucher, from its menu item) opening a shift, selling a typed item code and quantity for
+// cash and closing the shift.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
@@ -167,6 +169,72 @@ namespace ALTENIX.Tests
                 Assert.Null(stuck);
             }
             finally { timer.Stop(); frmMain.get_main.Hide(); }   // later tests' forms don't open inside the main window
+        }
+
+        [Fact]
+        public void ThePosScreenOpensAShiftSellsForCashAndClosesIt()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, Unit1Price) VALUES ('POS-3', 'حليب', 'علبة', '4') ON CONFLICT DO NOTHING");
+            var pos = new POScls();
+            string id = pos.get_last_Pos_card_ID().Rows[0][0].ToString();
+            // The first price (index 1) of the card's price list.
+            pos.Add_pos_card(id, "S" + id, "السعر 1", "", "", "", "1", "0", "", false, "1", false, false, "0", "", "", false, false, false, "", false, "");
+            pos.AddPosWardia("SW" + id, "");
+            Sql("UPDATE PosOpen_tb SET Isopend = false");   // no point of sale left open here: the screen asks for one
+
+            // The opening dialog, the payment, the supervisor's options and their questions are answered as a
+            // cashier would; any other message fails the test.
+            var said = new System.Collections.Generic.List<string>();
+            var answered = new System.Collections.Generic.HashSet<Form>();
+            Action<Form, Action> answer = (f, a) => { if (answered.Add(f)) f.BeginInvoke((MethodInvoker)delegate { a(); }); };
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    if (f is frmPosOpen o) answer(o, () => { o.txtID.Text = "S" + id; o.txtWardia.Text = "SW" + id; o.txtCashBalance.Text = "100"; o.btn1.PerformClick(); });
+                    else if (f is frmPosCashPay p) answer(p, () => { p.txtPaid.Text = "10"; ((Button)p.AcceptButton).PerformClick(); });
+                    else if (f is frmPosAdminOptions a) answer(a, () => a.btnClosePos.PerformClick());
+                    else if (f is frmTowBtn t) answer(t, () => t.btnOK.PerformClick());
+                    else if (f is frmOK k) answer(k, () => { said.Add(k.lblText.Text); k.Close(); });
+            };
+            timer.Start();
+            var main = frmMain.get_main;
+            try
+            {
+                main.Show();
+                main.فواتيرالمبيعاتToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "نقطة البيع").PerformClick();
+                var screen = main.POSVoucher;
+                Func<string, object> c = name => typeof(frmPOSVoucher).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(screen);
+                Action<Func<bool>> pump = until => { for (int i = 0; i < 300 && !until(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } };
+                pump(() => ((Label)c("lblPosNo")).Text == "S" + id);
+                Assert.Equal("S" + id, ((Label)c("lblPosNo")).Text);
+                string log = screen.LogNo;
+                Assert.Equal("True", Sql($"SELECT Isopen FROM PosLog_tb WHERE LogNo = {log}").ToString());
+
+                // A new invoice: quantity 2 of the typed item code, entered with Return.
+                ((Button)c("btnNew")).PerformClick();
+                ((TextBox)c("txtQty")).Text = "2";
+                ((TextBox)c("txtPrd")).Text = "POS-3";
+                typeof(frmPOSVoucher).GetMethod("frmPOSVoucher_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, new KeyEventArgs(Keys.Return) });
+                var line = screen.DGV_voucher.Rows[0];
+                Assert.Equal("حليب 2.00 4.00 8.00", string.Join(" ", new[] { 1, 2, 3, 4 }.Select(i => line.Cells[i].FormattedValue)));
+
+                // Paid in cash: 10 handed over for 8.
+                ((Button)c("btnExecutPos")).PerformClick();
+                pump(() => answered.Any(f => f is frmPosCashPay) && !screen.edit);
+                Assert.Equal("منفذة 8 10 نقدا", Sql($"SELECT VocherStatus || ' ' || GenTotal::int || ' ' || CashPay::int || ' ' || WayOfPay FROM PosVoucher_tb WHERE VoucherNo = {screen.txtVocherNo.Text}"));
+                Assert.Equal("POS-3 2 8", Sql($"SELECT string_agg(PrdID || ' ' || Qty::int || ' ' || Total::int, ',') FROM PosVoucherDetail_tb WHERE VoucherNo = {screen.txtVocherNo.Text}"));
+
+                // The supervisor closes the shift.
+                ((Button)c("btnAdminOptions")).PerformClick();
+                pump(() => screen.PosClosed);
+                Assert.Equal("False", Sql($"SELECT Isopen FROM PosLog_tb WHERE LogNo = {log}").ToString());
+                Assert.Equal(0, pos.getOpenPosCardSetting().Rows.Count);
+                Assert.Empty(said);
+                ((Button)c("btnClose")).PerformClick();
+            }
+            finally { timer.Stop(); main.Hide(); }
         }
     }
 }

@@ -1047,7 +1047,7 @@ namespace ALTENIX.PL.Stock
 
                 // Marks the header as executed with cash as the payment type. This must follow the
                 // line inserts so the header and lines agree.
-                pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+                pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                 "منفذة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                      false, DateTime.Now.ToShortTimeString(), cashPay, CashRet, CashIndex.ToString(),
                     WardiaNo, CreditAcc, false, descValue, LogNo);
@@ -1131,9 +1131,9 @@ namespace ALTENIX.PL.Stock
             // A fresh voucher number is saved straight away as a held header. The invoice
             // therefore exists even if the screen closes before checkout.
             txtVocherNo.Text = pos.get_PosVocherNo().Rows[0][0].ToString();
-            pos.addPosNo(PosNo, PosID, txtVocherNo.Text);
+            pos.addPosNo(PosID, PosNo, txtVocherNo.Text);
 
-            pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+            pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                  "معلقة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                  true,
                  DateTime.Now.ToShortTimeString(), "", "", "0", WardiaNo, CreditAcc, false, "0", LogNo);
@@ -1222,7 +1222,7 @@ namespace ALTENIX.PL.Stock
                     DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString(), false, LogNo);
                 }
 
-                pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+                pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                 "منفذة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "آجلة",
                      false, DateTime.Now.ToShortTimeString(), "0", "0", "0", WardiaNo, CreditAcc, false, "0", LogNo);
 
@@ -1286,7 +1286,7 @@ namespace ALTENIX.PL.Stock
                     DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString(), true, LogNo);
                 }
 
-                pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+                pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                 "منفذة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                      false, DateTime.Now.ToShortTimeString(), cashPay, CashRet, CashIndex.ToString(),
                     WardiaNo, CreditAcc, true, descValue, LogNo);
@@ -1527,7 +1527,7 @@ namespace ALTENIX.PL.Stock
                 if (ALTENIX.Properties.Settings.Default.language == "en") btnHoldedVocher.Text = "Hanged Invoices " + HoldedDT.Rows.Count.ToString();
             }
 
-            pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+            pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                "معلقة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                true,
                DateTime.Now.ToShortTimeString(), "", "", "0", WardiaNo, CreditAcc, false, "0", LogNo);
