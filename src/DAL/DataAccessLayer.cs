@@ -138,11 +138,12 @@ namespace ALTENIX.DAL
         //======================GENERICTOR FUCTION
         public DataAccessLayer1()
         {
-            // Mono has no OleDb: its connection cannot even be made. The report database (Print.mdb, read by
-            // the Access reports, whose stand-in prints nothing) is then out of reach, and opening it,
-            // writing to it and closing it do nothing.
-            try { conn = new OleDb.OleDbConnection(); }
-            catch (System.NotImplementedException) { return; }
+            // Mono has no OleDb: its connection throws when made, and again when the collector finalizes
+            // what was made, which ends the program. There the report database (Print.mdb, read by the
+            // Access reports, whose stand-in prints nothing) is out of reach, and opening it, writing to it
+            // and closing it do nothing.
+            if (System.Type.GetType("Mono.Runtime") != null) return;
+            conn = new OleDb.OleDbConnection();
             conn.ConnectionString = ("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ALTENIX.Properties.Settings.Default.reportDir + ";Persist Security Info=True");
         }
 
