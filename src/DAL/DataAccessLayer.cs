@@ -129,7 +129,28 @@ namespace ALTENIX.DAL
 
     public class DataAccessLayer1
     {
-        OleDb.OleDbConnection conn;       //access conncation
+        OleDb.OleDbConnection conn = NewConnection("");       //access conncation
+
+        /// <summary>
+        /// A new OLE DB connection. Mono has no OLE DB: its connection throws from its constructor
+        /// and again from its finalizer, which would end the process a while later. It is built on
+        /// an uninitialised object, so when the constructor fails the finalizer of that half-made
+        /// connection is suppressed and the constructor's own exception goes on to the caller.
+        /// </summary>
+        internal static OleDb.OleDbConnection NewConnection(string connectionString)
+        {
+            var cn = (OleDb.OleDbConnection)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(OleDb.OleDbConnection));
+            try
+            {
+                typeof(OleDb.OleDbConnection).GetConstructor(new[] { typeof(string) }).Invoke(cn, new object[] { connectionString });
+            }
+            catch (System.Reflection.TargetInvocationException ex)
+            {
+                System.GC.SuppressFinalize(cn);
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+            return cn;
+        }
 
         //==========POPUP WINDOW================================
         ALTENIX.PL.frmOK ok = new ALTENIX.PL.frmOK();
@@ -138,19 +159,12 @@ namespace ALTENIX.DAL
         //======================GENERICTOR FUCTION
         public DataAccessLayer1()
         {
-            // Mono has no OleDb: its connection throws when made, and again when the collector finalizes
-            // what was made, which ends the program. There the report database (Print.mdb, read by the
-            // Access reports, whose stand-in prints nothing) is out of reach, and opening it, writing to it
-            // and closing it do nothing.
-            if (System.Type.GetType("Mono.Runtime") != null) return;
-            conn = new OleDb.OleDbConnection();
             conn.ConnectionString = ("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ALTENIX.Properties.Settings.Default.reportDir + ";Persist Security Info=True");
         }
 
         //==========================USED TO OPEN CONNECTION
         public void open()
         {
-            if (conn == null) return;
             if (conn.State != ConnectionState.Open)
                 conn.Open();
         }
@@ -158,7 +172,7 @@ namespace ALTENIX.DAL
         //==========================USED TO CLOSE CONNECTION
         public void close()
         {
-            if (conn != null && conn.State == ConnectionState.Open)
+            if (conn.State == ConnectionState.Open)
                 conn.Close();
         }
 
@@ -173,7 +187,6 @@ namespace ALTENIX.DAL
             querry = querry.Replace("aaa", "('");
             querry = querry.Replace("bbb", "')");
  
-            if (conn == null) return;
             OleDb.OleDbCommand cmd = new OleDb.OleDbCommand(querry, conn);
             cmd.ExecuteNonQuery();
         }

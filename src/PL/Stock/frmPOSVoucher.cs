@@ -838,15 +838,16 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// Printing runs on a separate thread so the screen stays responsive. Exceptions inside
-        /// print1 occur on that thread and do not reach this catch.
+        /// Printing runs on a separate thread so the screen stays responsive. A print that fails
+        /// there is dropped as one that fails to start (an exception left on that thread would end
+        /// the program: where the report database cannot be opened, as under Mono).
         /// </summary>
         public void print()
         {
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                System.Threading.Thread thr = new System.Threading.Thread(print1);
+                System.Threading.Thread thr = new System.Threading.Thread(delegate () { try { print1(); } catch { } });
                 thr.Start();
             }
             catch
@@ -871,7 +872,6 @@ namespace ALTENIX.PL.Stock
         {
             Cursor.Current = Cursors.WaitCursor;
             string rep = "";
-            // Access by its class (the CLSID 73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9): Mono aborts on COM activation by CLSID.
             Microsoft.Office.Interop.Access.Application appAccess = new Microsoft.Office.Interop.Access.Application();
             ALTENIX.BL.Gen gen = new ALTENIX.BL.Gen();
             rep = PosReport;
