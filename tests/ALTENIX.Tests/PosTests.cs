@@ -176,6 +176,7 @@ namespace ALTENIX.Tests
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, Unit1Price) VALUES ('POS-3', 'حليب', 'علبة', '4') ON CONFLICT DO NOTHING");
+            new Gen().loadCard();   // the cards the program caches at login
             var pos = new POScls();
             string id = pos.get_last_Pos_card_ID().Rows[0][0].ToString();
             // The first price (index 1) of the card's price list.
