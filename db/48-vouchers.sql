@@ -105,8 +105,7 @@ LANGUAGE sql AS $$
     WHERE e.Doc = (SELECT h.Doc FROM Ent_tb h WHERE h.ID = $2) AND e.EntNo IS NOT NULL
 $$;
 
--- The book's settings (columns as get_ent_option's callers read them); one row, empty while the book
--- has none (the entries made from other forms read its document name, column 0, from it).
+-- The book's settings (columns as get_ent_option's callers read them; one row, empty for a new book).
 CREATE FUNCTION get_ent_option(EntBookNo text DEFAULT NULL)
 RETURNS TABLE(Document text, CostHide text, PrjHide text, Doc text, chkOrdCard boolean, chkStor boolean, ChkQty boolean,
     chkUnit boolean, DefultPrice text, chkRak boolean, ChkQty1 boolean, TaxID text, TaxName text, Tax text,
