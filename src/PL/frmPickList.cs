@@ -144,7 +144,12 @@ namespace ALTENIX.PL
         private void btnSave_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
+            // A row just typed into the new row is added to the list's table only once its edit ends.
+            if (dataGridView1.DataSource != null) BindingContext[dataGridView1.DataSource].EndCurrentEdit();
             Save();
+            // Mono's grid shows a list bound again under its new row as that new row alone: after saving,
+            // the list shows without one (it is back when the list opens again).
+            dataGridView1.AllowUserToAddRows = false;
             Fill();
             AddEmptyRows();
         }
