@@ -75,6 +75,9 @@ namespace ALTENIX.PL
         public frmMain()
         {
             InitializeComponent();
+            // Maximized, and as large as the screen also where no window manager maximizes it (a bare X display).
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             if (frm == null) frm = this;
             الخروجمنالبرنامجToolStripMenuItem.Click += delegate { Close(); };
             النسخالاحتياطيToolStripMenuItem.Click += delegate { new frmBackUP().ShowDialog(); };
