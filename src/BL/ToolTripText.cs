@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ALTENIX.BL
 {
     /// <summary>
-    /// Gives the standard buttons of a form (by their names) their Arabic tool tips.
+    /// Gives the standard buttons of a form (by their names) their Arabic tool tips, and their captions where they show neither image nor text.
     /// </summary>
     public class ToolTripText
     {
@@ -37,7 +37,16 @@ namespace ALTENIX.BL
             {
                 string text;
                 if (texts.TryGetValue(c.Name, out text))
+                {
                     tip.SetToolTip(c, text);
+                    // A button whose image its form's layout does not hold shows nothing: it takes its name as its caption.
+                    ButtonBase b = c as ButtonBase;
+                    if (b != null && b.Image == null && b.BackgroundImage == null && b.Text == string.Empty)
+                    {
+                        b.Text = text;
+                        b.Font = Control.DefaultFont;
+                    }
+                }
                 apply(c);
             }
         }
