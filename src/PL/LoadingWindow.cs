@@ -21,7 +21,14 @@ namespace ALTENIX.PL
         public new DialogResult ShowDialog()
         {
             lock (gate) { if (closeWaiting == System.Threading.Thread.CurrentThread) closeWaiting = null; }
-            return base.ShowDialog();
+            // Without a window manager Mono knows no active window: the main window's document is the one that waits.
+            Form active = ActiveForm ?? System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Form>(Application.OpenForms), f => f.IsMdiContainer);
+            if (active != null && active.ActiveMdiChild != null) active = active.ActiveMdiChild;
+            DialogResult result = base.ShowDialog();
+            // Under Mono the window that waited gets no keyboard focus back: its shortcut keys
+            // (F6 for a new document after a save) went nowhere until it was clicked.
+            if (active != null && !active.IsDisposed && !active.ContainsFocus) active.Focus();
+            return result;
         }
 
         public new void Close()
