@@ -137,7 +137,7 @@ namespace ALTENIX.PL.Stock
             this.label32.Location = new System.Drawing.Point(8, 8);
             this.label32.Size = new System.Drawing.Size(110, 24);
             this.label32.Name = "label32";
-            this.label32.Text = "";
+            this.label32.Text = "المندوب";
             this.Controls.Add(this.label32);
             this.txtSalerName.Location = new System.Drawing.Point(124, 8);
             this.txtSalerName.Size = new System.Drawing.Size(150, 24);
@@ -184,7 +184,7 @@ namespace ALTENIX.PL.Stock
             this.txtAccID.Size = new System.Drawing.Size(150, 24);
             this.txtAccID.Name = "txtAccID";
             this.Controls.Add(this.txtAccID);
-            this.txtGenTotal.Location = new System.Drawing.Point(320, 38);
+            this.txtGenTotal.Location = new System.Drawing.Point(552, 38);
             this.txtGenTotal.Size = new System.Drawing.Size(110, 24);
             this.txtGenTotal.Name = "txtGenTotal";
             this.txtGenTotal.Text = "";
@@ -192,12 +192,12 @@ namespace ALTENIX.PL.Stock
             this.label15.Location = new System.Drawing.Point(436, 38);
             this.label15.Size = new System.Drawing.Size(110, 24);
             this.label15.Name = "label15";
-            this.label15.Text = "";
+            this.label15.Text = "الإجمالي";
             this.Controls.Add(this.label15);
-            this.label16.Location = new System.Drawing.Point(552, 38);
+            this.label16.Location = new System.Drawing.Point(320, 38);
             this.label16.Size = new System.Drawing.Size(110, 24);
             this.label16.Name = "label16";
-            this.label16.Text = "";
+            this.label16.Text = "المورد";
             this.Controls.Add(this.label16);
             this.txtBookName.Location = new System.Drawing.Point(668, 38);
             this.txtBookName.Size = new System.Drawing.Size(150, 24);
@@ -210,7 +210,7 @@ namespace ALTENIX.PL.Stock
             this.label13.Location = new System.Drawing.Point(980, 38);
             this.label13.Size = new System.Drawing.Size(110, 24);
             this.label13.Name = "label13";
-            this.label13.Text = "";
+            this.label13.Text = "التاريخ";
             this.Controls.Add(this.label13);
             this.label7.Location = new System.Drawing.Point(1096, 38);
             this.label7.Size = new System.Drawing.Size(110, 24);
@@ -233,7 +233,7 @@ namespace ALTENIX.PL.Stock
             this.label4.Location = new System.Drawing.Point(436, 68);
             this.label4.Size = new System.Drawing.Size(110, 24);
             this.label4.Name = "label4";
-            this.label4.Text = "";
+            this.label4.Text = "المستند";
             this.Controls.Add(this.label4);
             this.txtBook.Location = new System.Drawing.Point(552, 68);
             this.txtBook.Size = new System.Drawing.Size(150, 24);
@@ -260,7 +260,7 @@ namespace ALTENIX.PL.Stock
             this.label1.Location = new System.Drawing.Point(8, 98);
             this.label1.Size = new System.Drawing.Size(110, 24);
             this.label1.Name = "label1";
-            this.label1.Text = "";
+            this.label1.Text = "البيان";
             this.Controls.Add(this.label1);
             this.txtRemarks.Location = new System.Drawing.Point(124, 98);
             this.txtRemarks.Size = new System.Drawing.Size(150, 24);
@@ -273,7 +273,7 @@ namespace ALTENIX.PL.Stock
             this.label21.Location = new System.Drawing.Point(436, 98);
             this.label21.Size = new System.Drawing.Size(110, 24);
             this.label21.Name = "label21";
-            this.label21.Text = "";
+            this.label21.Text = "رقم الأمر";
             this.Controls.Add(this.label21);
             this.label5.Location = new System.Drawing.Point(552, 98);
             this.label5.Size = new System.Drawing.Size(110, 24);
@@ -284,7 +284,7 @@ namespace ALTENIX.PL.Stock
             this.cmbDefultPrice.Size = new System.Drawing.Size(150, 24);
             this.cmbDefultPrice.Name = "cmbDefultPrice";
             this.Controls.Add(this.cmbDefultPrice);
-            this.label12.Location = new System.Drawing.Point(824, 98);
+            this.label12.Location = new System.Drawing.Point(980, 720);
             this.label12.Size = new System.Drawing.Size(110, 24);
             this.label12.Name = "label12";
             this.label12.Text = "";
@@ -292,7 +292,7 @@ namespace ALTENIX.PL.Stock
             this.label10.Location = new System.Drawing.Point(940, 98);
             this.label10.Size = new System.Drawing.Size(110, 24);
             this.label10.Name = "label10";
-            this.label10.Text = "";
+            this.label10.Text = "المستودع";
             this.Controls.Add(this.label10);
             this.label20.Location = new System.Drawing.Point(1056, 98);
             this.label20.Size = new System.Drawing.Size(110, 24);
@@ -561,7 +561,7 @@ namespace ALTENIX.PL.Stock
             this.btnFastReprt.Name = "btnFastReprt";
             this.btnFastReprt.Text = "فاست ريبورت";
             this.Controls.Add(this.btnFastReprt);
-            this.btnStor.Location = new System.Drawing.Point(980, 720);
+            this.btnStor.Location = new System.Drawing.Point(824, 98);
             this.btnStor.Size = new System.Drawing.Size(104, 28);
             this.btnStor.Name = "btnStor";
             this.btnStor.Text = "";
@@ -746,6 +746,7 @@ namespace ALTENIX.PL.Stock
             this.DGV_voucher.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.dataGridView1_PreviewKeyDown);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1270, 760);
+            this.AutoScroll = true;
             this.KeyPreview = true;
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Name = "frmPurchesOrder";
