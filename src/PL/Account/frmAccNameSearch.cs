@@ -310,7 +310,7 @@ namespace ALTENIX.PL.Account
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                 frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
                 // Briefly making the main window topmost raises it above other windows without
-                // leaving it pinned on top.
+                // leaving it pinned on top. This search is raised above it again once shown.
                 frmMain.get_main.TopMost = true;
                 frmMain.get_main.BringToFront();
                 frmMain.get_main.TopMost = false;
@@ -814,6 +814,10 @@ namespace ALTENIX.PL.Account
 
         private void frmAccNameSearch_Shown(object sender, EventArgs e)
         {
+            // Raised once it is on the screen: under Mono, raising it while it loads does nothing,
+            // and the not-found path in Load raises the main window, which then covered this
+            // search (it waited unseen behind the main window and the menus stayed locked).
+            BringToFront();
             // Setting Checked raises CheckedChanged only when the value changes. If another filter
             // radio was still checked from an earlier use of this shared instance, this clears
             // MainAccID and reloads all accounts. If rdbAllAcc was already checked, a MainAccID

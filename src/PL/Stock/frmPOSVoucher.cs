@@ -838,15 +838,16 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// Printing runs on a separate thread so the screen stays responsive. Exceptions inside
-        /// print1 occur on that thread and do not reach this catch.
+        /// Printing runs on a separate thread so the screen stays responsive. A print that fails
+        /// there is dropped as one that fails to start (an exception left on that thread would end
+        /// the program: where the report database cannot be opened, as under Mono).
         /// </summary>
         public void print()
         {
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                System.Threading.Thread thr = new System.Threading.Thread(print1);
+                System.Threading.Thread thr = new System.Threading.Thread(delegate () { try { print1(); } catch { } });
                 thr.Start();
             }
             catch
@@ -1046,7 +1047,7 @@ namespace ALTENIX.PL.Stock
 
                 // Marks the header as executed with cash as the payment type. This must follow the
                 // line inserts so the header and lines agree.
-                pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+                pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                 "منفذة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                      false, DateTime.Now.ToShortTimeString(), cashPay, CashRet, CashIndex.ToString(),
                     WardiaNo, CreditAcc, false, descValue, LogNo);
@@ -1130,9 +1131,9 @@ namespace ALTENIX.PL.Stock
             // A fresh voucher number is saved straight away as a held header. The invoice
             // therefore exists even if the screen closes before checkout.
             txtVocherNo.Text = pos.get_PosVocherNo().Rows[0][0].ToString();
-            pos.addPosNo(PosNo, PosID, txtVocherNo.Text);
+            pos.addPosNo(PosID, PosNo, txtVocherNo.Text);
 
-            pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+            pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                  "معلقة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                  true,
                  DateTime.Now.ToShortTimeString(), "", "", "0", WardiaNo, CreditAcc, false, "0", LogNo);
@@ -1221,7 +1222,7 @@ namespace ALTENIX.PL.Stock
                     DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString(), false, LogNo);
                 }
 
-                pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+                pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                 "منفذة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "آجلة",
                      false, DateTime.Now.ToShortTimeString(), "0", "0", "0", WardiaNo, CreditAcc, false, "0", LogNo);
 
@@ -1285,7 +1286,7 @@ namespace ALTENIX.PL.Stock
                     DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString(), true, LogNo);
                 }
 
-                pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+                pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                 "منفذة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                      false, DateTime.Now.ToShortTimeString(), cashPay, CashRet, CashIndex.ToString(),
                     WardiaNo, CreditAcc, true, descValue, LogNo);
@@ -1526,7 +1527,7 @@ namespace ALTENIX.PL.Stock
                 if (ALTENIX.Properties.Settings.Default.language == "en") btnHoldedVocher.Text = "Hanged Invoices " + HoldedDT.Rows.Count.ToString();
             }
 
-            pos.UpdatePosNo(PosNo, PosID, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
+            pos.UpdatePosNo(PosID, PosNo, txtVocherNo.Text, dtpDate.Value, txtRemarks.Text,
                "معلقة", lbSubTotal.Text, lblQtyTotal.Text, lblTax.Text, lblGenTotal.Text, lblDescount.Text, "نقدا",
                true,
                DateTime.Now.ToShortTimeString(), "", "", "0", WardiaNo, CreditAcc, false, "0", LogNo);
