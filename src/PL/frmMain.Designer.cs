@@ -454,7 +454,7 @@ namespace ALTENIX.PL
             this.يوميةالصندوقToolStripMenuItem.Name = "يوميةالصندوقToolStripMenuItem";
             this.يوميةالصندوقToolStripMenuItem.Text = "يوميةالصندوق";
             this.toolStripMenuItem83.Name = "toolStripMenuItem83";
-            this.toolStripMenuItem83.Text = "CashList";
+            this.toolStripMenuItem83.Text = "استعراض يومية الصندوق";
             this.الاشعاراتToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.إشعاراتالقبضToolStripMenuItem,
             this.جدولإشعاراتالقبضToolStripMenuItem,
@@ -532,13 +532,13 @@ namespace ALTENIX.PL
             this.الفواتيرالمستحقةToolStripMenuItem,
             this.جدولالفواتيرالمستحقةToolStripMenuItem});
             this.toolStripMenuItem9.Name = "toolStripMenuItem9";
-            this.toolStripMenuItem9.Text = "RepAsmMain";
+            this.toolStripMenuItem9.Text = "التقارير الاجمالية المالية";
             this.toolStripMenuItem14.Name = "toolStripMenuItem14";
-            this.toolStripMenuItem14.Text = "AccBalance";
+            this.toolStripMenuItem14.Text = "أرصدة الحسابات";
             this.ميزانالمراجعةToolStripMenuItem.Name = "ميزانالمراجعةToolStripMenuItem";
             this.ميزانالمراجعةToolStripMenuItem.Text = "ميزانالمراجعة";
             this.toolStripMenuItem86.Name = "toolStripMenuItem86";
-            this.toolStripMenuItem86.Text = "MizanAsm";
+            this.toolStripMenuItem86.Text = "ميزان المراجعة التجميعي";
             this.أعمارالأرصدةToolStripMenuItem.Name = "أعمارالأرصدةToolStripMenuItem";
             this.أعمارالأرصدةToolStripMenuItem.Text = "أعمارالأرصدة";
             this.الفواتيرالمستحقةToolStripMenuItem.Name = "الفواتيرالمستحقةToolStripMenuItem";
@@ -707,11 +707,11 @@ namespace ALTENIX.PL
             this.toolStripMenuItem107,
             this.toolStripMenuItem108});
             this.toolStripMenuItem106.Name = "toolStripMenuItem106";
-            this.toolStripMenuItem106.Text = "PurchasOrderMain";
+            this.toolStripMenuItem106.Text = "طلبيات الشراء";
             this.toolStripMenuItem107.Name = "toolStripMenuItem107";
-            this.toolStripMenuItem107.Text = "PurchasOrder";
+            this.toolStripMenuItem107.Text = "طلبية شراء";
             this.toolStripMenuItem108.Name = "toolStripMenuItem108";
-            this.toolStripMenuItem108.Text = "AllPurchasOrder";
+            this.toolStripMenuItem108.Text = "استعراض طلبيات الشراء";
             this.أوامرالخزونToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.أمرمناقلةموادToolStripMenuItem,
             this.أمرادخالToolStripMenuItem,
@@ -745,7 +745,7 @@ namespace ALTENIX.PL
             this.toolStripMenuItem17.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.تسويةالمخزونToolStripMenuItem});
             this.toolStripMenuItem17.Name = "toolStripMenuItem17";
-            this.toolStripMenuItem17.Text = "StockAdjaMain";
+            this.toolStripMenuItem17.Text = "التسويات الجردية";
             this.تسويةالمخزونToolStripMenuItem.Name = "تسويةالمخزونToolStripMenuItem";
             this.تسويةالمخزونToolStripMenuItem.Text = "تسويةالمخزون";
             this.toolStripSeparator13.Name = "toolStripSeparator13";
@@ -801,7 +801,7 @@ namespace ALTENIX.PL
             this.toolStripMenuItem27,
             this.جدولالموادوالصلاحياتToolStripMenuItem});
             this.toolStripMenuItem26.Name = "toolStripMenuItem26";
-            this.toolStripMenuItem26.Text = "StockRepAsmMain";
+            this.toolStripMenuItem26.Text = "تقارير المخزون";
             this.toolStripMenuItem27.Name = "toolStripMenuItem27";
             this.toolStripMenuItem27.Text = "StockMizan";
             this.جدولالموادوالصلاحياتToolStripMenuItem.Name = "جدولالموادوالصلاحياتToolStripMenuItem";
@@ -844,7 +844,7 @@ namespace ALTENIX.PL
             this.الغاءToolStripMenuItem,
             this.اعداداتنظامالكوبوناتToolStripMenuItem});
             this.CoponMain.Name = "CoponMain";
-            this.CoponMain.Text = "CoponMain";
+            this.CoponMain.Text = "الكوبونات";
             this.صرفالكوبوناتToolStripMenuItem.Name = "صرفالكوبوناتToolStripMenuItem";
             this.صرفالكوبوناتToolStripMenuItem.Text = "صرفالكوبونات";
             this.تقريرحركةالكوبوناتToolStripMenuItem.Name = "تقريرحركةالكوبوناتToolStripMenuItem";
