@@ -52,6 +52,8 @@ namespace ALTENIX.PL.Stock
         public frmSreturnBook()
         {
             InitializeComponent();
+            // Its edit, save and search buttons show images no layout of this build holds: they take their captions.
+            new ALTENIX.BL.ToolTripText() { frm = this, tip = toolTip1 }.Apply_toolTip();
             // A form built directly with new becomes the shared instance only when none exists
             // yet.
             if (frm == null) frm = this;
