@@ -423,6 +423,7 @@ namespace ALTENIX.PL.Stock
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.dtpDate.Location = new System.Drawing.Point(726, 6);
             this.dtpDate.Size = new System.Drawing.Size(150, 24);
+            this.dtpDate.DateFormat = "dd/MM/yyyy";
             this.label7.Location = new System.Drawing.Point(618, 6);
             this.label7.Size = new System.Drawing.Size(100, 24);
             this.label7.Text = "الدفتر";
