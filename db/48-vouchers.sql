@@ -256,7 +256,7 @@ LANGUAGE sql STABLE AS $$
     SELECT h.ID, h.VoucherNo, h.Doc, h.VoucherDate, h.Remarks, h.BookNo, b.BookName, b.StartNo, h.Post, h.Sno,
         h.AccID, a.AccName, 'دفتر :' || h.BookNo || coalesce(' - ' || b.BookName, '')
     FROM Cash_tb h
-    LEFT JOIN Book_tb b ON b.Voucher = '24' AND b.BookNo = h.BookNo
+    LEFT JOIN Book_tb b ON b.Voucher = 'cash' AND b.BookNo = h.BookNo
     LEFT JOIN AccountTree_tb a ON a.AccID = h.AccID
     WHERE h.BookNo = $1 AND coalesce(h.InRecycle, 'no') <> 'yes'
     ORDER BY h.VoucherNo, h.ID

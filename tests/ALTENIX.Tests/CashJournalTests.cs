@@ -1,5 +1,5 @@
 // The cash journal (chash), driven through its own buttons: a journal with two lines against the cash
-// account is saved, found again by moving back to it, edited; the book's last journal is deleted.
+// account is saved, found again by moving back to it (with its book's name), edited; the book's last journal is deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -46,6 +46,7 @@ namespace ALTENIX.Tests
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ent1', 'صندوق', 'فرعي'), ('ent2', 'بنك', 'فرعي'), ('ent3', 'مصاريف', 'فرعي') ON CONFLICT DO NOTHING");
             new Gen().select_books("24", 6, "صندوق اختبار", 1);
+            new cach().update_Cash_book_serial(6, "صندوق اختبار");   // named in the cash book dialog
             new Gen().loadCard();   // the cards the program caches at login
 
             var cash = new chash();
@@ -71,6 +72,7 @@ namespace ALTENIX.Tests
             Click(cash, "btnBack");
             Assert.Equal(first, id.Text);
             Assert.Equal("ent2", grid.Rows[0].Cells[3].Value);
+            Assert.Equal("دفتر :6 - صندوق اختبار", cash.txtBook.Text);
 
             Click(cash, "btnEdit");
             grid.Rows[0].Cells[1].Value = "70";
