@@ -585,7 +585,8 @@ LANGUAGE sql AS $$ UPDATE SalarySetting_tb SET AccID = nullif($1, ''), CostID = 
 -- 13 day rate, 14 hour rate, 15 basic earned, 16 overtime amount, 17 absence deduction, 18 hours
 -- deduction, 19 deductions (17 + 18), 20 gross (15 + 16 + allowances), 21 start of work,
 -- 22 hours due in the month, 23 net salary (20 - 19). A monthly salary is earned whole, less the
--- absences and deduction hours; a daily one by the days worked, an hourly one by the hours.
+-- absences and deduction hours; a daily one by the days worked, an hourly one by the hours. An
+-- employee with a salary and no attendance lines in the month is listed with none.
 -- WithOutOverTime leaves the overtime out.
 CREATE FUNCTION Day_salary_count(mont integer DEFAULT NULL, AccID text DEFAULT NULL, d text DEFAULT NULL, d1 text DEFAULT NULL,
     WithOutOverTime boolean DEFAULT NULL)
@@ -610,13 +611,14 @@ LANGUAGE sql STABLE AS $$
         GROUP BY x.AccID
     ), r AS (
         SELECT e.AccID, a.AccName, coalesce(e.Salary, 0) AS sal, coalesce(e.salaryType, 'شهري') AS st, coalesce(e.Badalat, 0) AS bd,
-            l.days, l.hrs, CASE WHEN coalesce($5, false) THEN 0 ELSE l.oth END AS oth,
-            CASE WHEN coalesce($5, false) THEN 0 ELSE l.otamt END AS otamt, l.absn, l.paid, l.lv, l.hol, l.dh, e.DateOfWork,
+            coalesce(l.days, 0) AS days, coalesce(l.hrs, 0) AS hrs, CASE WHEN coalesce($5, false) THEN 0 ELSE coalesce(l.oth, 0) END AS oth,
+            CASE WHEN coalesce($5, false) THEN 0 ELSE coalesce(l.otamt, 0) END AS otamt, coalesce(l.absn, 0) AS absn,
+            coalesce(l.paid, 0) AS paid, coalesce(l.lv, 0) AS lv, coalesce(l.hol, 0) AS hol, coalesce(l.dh, 0) AS dh, e.DateOfWork,
             CASE coalesce(e.salaryType, 'شهري') WHEN 'ساعة' THEN coalesce(e.Salary, 0) * s.hd WHEN 'يومي' THEN coalesce(e.Salary, 0)
                 ELSE coalesce(e.Salary, 0) / s.dc END AS dayrate,
             s.dc, s.hd, s.ot
-        FROM Emp_tb e JOIN l ON l.AccID = e.AccID LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID, s
-        WHERE coalesce($2, '') = '' OR e.AccID = $2
+        FROM Emp_tb e LEFT JOIN l ON l.AccID = e.AccID LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID, s
+        WHERE (coalesce($2, '') = '' OR e.AccID = $2) AND (l.AccID IS NOT NULL OR coalesce(e.Salary, 0) <> 0)
     ), c AS (
         SELECT r.*, round(r.dayrate / r.hd, 4) AS hourrate,
             CASE r.st WHEN 'ساعة' THEN r.sal * r.hrs WHEN 'يومي' THEN r.sal * (r.days + r.paid + r.lv + r.hol) ELSE r.sal END AS basic,

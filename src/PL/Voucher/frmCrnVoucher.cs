@@ -71,6 +71,7 @@ namespace ALTENIX.PL.Voucher
             bottom.Controls.Add(lblBalance);
             Controls.Add(dataGridView1); Controls.Add(top); Controls.Add(bottom);
             dataGridView1.CellEndEdit += delegate { call_balance(); };
+            dataGridView1.CellDoubleClick += delegate (object s, DataGridViewCellEventArgs e) { if (e.ColumnIndex == 5 && e.RowIndex >= 0 && en == 1) pickCurrency(e.RowIndex); };
             Shown += delegate { if (mode == 0 && !chooseBook()) { Close(); return; } load(); };
             FormClosing += delegate (object s, FormClosingEventArgs e) { if (en == 1) { e.Cancel = !ask("هل تريد فعلا الانسحاب دون حفظ التعديلات ؟"); } };
         }
@@ -168,6 +169,18 @@ namespace ALTENIX.PL.Voucher
             btnSave.Enabled = on;
             btnNew.Enabled = btnEdit.Enabled = btnDelete.Enabled = btnBack.Enabled = btnNext.Enabled = btnBook.Enabled = !on;
             if (!on) { btnEdit.Enabled = btnDelete.Enabled = dt.Rows.Count > 0; btnBack.Enabled = position > 0; btnNext.Enabled = position < dt.Rows.Count - 1; }
+        }
+
+        /// <summary>The line's currency and its rate from the currency picker, as in the journal voucher's currency column.</summary>
+        void pickCurrency(int row)
+        {
+            frmCurrencyList crnList = new frmCurrencyList();
+            crnList.ShowDialog();
+            if (crnList.select != 1 || crnList.dataGridView1.CurrentRow == null) return;
+            dataGridView1.EndEdit();
+            dataGridView1.Rows[row].Cells[5].Value = crnList.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+            dataGridView1.Rows[row].Cells[6].Value = crnList.dataGridView1.CurrentRow.Cells[2].FormattedValue.ToString();
+            call_balance();
         }
 
         static double num(object v)
