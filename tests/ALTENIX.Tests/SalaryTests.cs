@@ -152,6 +152,8 @@ namespace ALTENIX.Tests
             Sql("DELETE FROM SalaryDetales_tb WHERE AccID IN ('sl1', 'sl2')");
             sal.UpdateEmpTable("sl1", "3000", "", "شهري", "200");
             sal.UpdateEmpTable("sl2", "100", "", "يومي", "");
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sl3', 'موظف ثالث', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            sal.UpdateEmpTable("sl3", "600", "", "شهري", "");   // no card in the month: paid the whole salary
             string card = sal.get_last_Salary_ID().Rows[0][0].ToString();
             sal.Add_Salary_no(card);
             sal.Add_Salary_deteles(card, "sl1", "8", "", "", "", $"{year}-05-04", "", "", "", "", "");
@@ -171,7 +173,7 @@ namespace ALTENIX.Tests
             Get<Button>(f, "txtBookNo").Text = "4";
             Click(f, "btnGenerateEntry");
             string doc = Get<string>(f, "Doc");
-            Assert.Equal("sl1 0 3100,sl2 0 200,sl9 3300 0",
+            Assert.Equal("sl1 0 3100,sl2 0 200,sl3 0 600,sl9 3900 0",
                 Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
             sal.Delete_Salary(card);
         }

@@ -264,6 +264,8 @@ namespace ALTENIX.PL.Stock
             go_to_code(code);
             btnEdit.Enabled = btnDelete.Enabled = btnDuplicatVocher.Enabled = dt.Rows.Count > 0;
             select = 1;
+            // The cards the documents and the point of sale read (their tax rows too) take the item, as after a new account.
+            gen.call_Load_card();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
