@@ -120,6 +120,7 @@ namespace ALTENIX.PL.Voucher
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.Location = new System.Drawing.Point(179, 12);
             this.dtpDate.Size = new System.Drawing.Size(120, 22);
+            this.dtpDate.DateFormat = "dd/MM/yyyy";
             this.tabPage1.Controls.Add(this.dtpDate);
             this.lblH3 = new System.Windows.Forms.Label();
             this.lblH3.Text = "المستند";
@@ -364,6 +365,9 @@ namespace ALTENIX.PL.Voucher
             this.btnBookPass.Size = new System.Drawing.Size(150, 22);
             this.btnBookPass.Text = "كلمة سر الدفتر";
             this.tabPage2.Controls.Add(this.btnBookPass);
+            this.tabPage2.Controls.Add(new System.Windows.Forms.Label { Text = "اسم المستند", AutoSize = true, Location = new System.Drawing.Point(890, 15) });
+            this.tabPage2.Controls.Add(new System.Windows.Forms.Label { Text = "الصندوق", AutoSize = true, Location = new System.Drawing.Point(890, 47) });
+            this.tabPage2.Controls.Add(new System.Windows.Forms.Label { Text = "نموذج الطباعة", AutoSize = true, Location = new System.Drawing.Point(890, 79) });
             this.txtDeteles.Size = new System.Drawing.Size(420, 22);
             this.tabPage1.Text = "الإشعار";
             this.tabPage1.AutoScroll = true;
