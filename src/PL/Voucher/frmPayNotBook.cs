@@ -40,6 +40,9 @@ namespace ALTENIX.PL.Voucher
         public frmPayNotBook()
         {
             InitializeComponent();
+            // Its edit, save and search buttons show images no layout of this build holds: they take their captions.
+            new ALTENIX.BL.ToolTripText() { frm = this, tip = toolTip1 }.Apply_toolTip();
+            btnSearch.Width = 38;
             // The first instance built becomes the shared one, whether it came from get_PayNotBook
             // or from a direct new.
             if (frm == null) frm = this;
