@@ -152,6 +152,7 @@ namespace ALTENIX.PL.Voucher
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.Location = new System.Drawing.Point(280, 12);
             this.dtpDate.Size = new System.Drawing.Size(130, 24);
+            this.dtpDate.DateFormat = "dd/MM/yyyy";
             this.tabPage1.Controls.Add(this.dtpDate);
             this.lblH4.Name = "lblH4";
             this.lblH4.Location = new System.Drawing.Point(214, 15);
