@@ -298,7 +298,7 @@ namespace ALTENIX.PL
             this.فتحمعلوماتOPenDataToolStripMenuItem.Text = "فتحمعلوماتOPenData";
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
-            this.toolStripMenuItem2.Text = "OPen Data";
+            this.toolStripMenuItem2.Text = "تسجيل الدخول";
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.النسخالاحتياطيToolStripMenuItem.Name = "النسخالاحتياطيToolStripMenuItem";
             this.النسخالاحتياطيToolStripMenuItem.Text = "النسخالاحتياطي";
@@ -326,7 +326,7 @@ namespace ALTENIX.PL
             this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.بطاقاتمركزالكلفةToolStripMenuItem1});
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Text = "contImport";
+            this.toolStripMenuItem1.Text = "المقاولات";
             this.بطاقاتمركزالكلفةToolStripMenuItem1.Name = "بطاقاتمركزالكلفةToolStripMenuItem1";
             this.بطاقاتمركزالكلفةToolStripMenuItem1.Text = "بطاقاتمركزالكلفة";
             this.الجلبمنقاعدةبياناتأخرىToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -345,11 +345,11 @@ namespace ALTENIX.PL
             this.جلببطاقاتالحساباتToolStripMenuItem.Name = "جلببطاقاتالحساباتToolStripMenuItem";
             this.جلببطاقاتالحساباتToolStripMenuItem.Text = "جلببطاقاتالحسابات";
             this.toolStripMenuItem101.Name = "toolStripMenuItem101";
-            this.toolStripMenuItem101.Text = "GetEntDB";
+            this.toolStripMenuItem101.Text = "جلب سندات القيد";
             this.toolStripMenuItem102.Name = "toolStripMenuItem102";
-            this.toolStripMenuItem102.Text = "GetRecDB";
+            this.toolStripMenuItem102.Text = "جلب إشعارات القبض";
             this.toolStripMenuItem103.Name = "toolStripMenuItem103";
-            this.toolStripMenuItem103.Text = "GetPayDB";
+            this.toolStripMenuItem103.Text = "جلب إشعارات الصرف";
             this.بياناتالمخزونToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.جلببطاقاتالموادToolStripMenuItem,
             this.وحداتالقياسToolStripMenuItem,
@@ -364,16 +364,16 @@ namespace ALTENIX.PL
             this.جلبمشاريعالعملاءToolStripMenuItem1.Name = "جلبمشاريعالعملاءToolStripMenuItem1";
             this.جلبمشاريعالعملاءToolStripMenuItem1.Text = "جلبمشاريعالعملاء";
             this.toolStripMenuItem100.Name = "toolStripMenuItem100";
-            this.toolStripMenuItem100.Text = "GetSalesDb";
+            this.toolStripMenuItem100.Text = "جلب فواتير المبيع";
             this.toolStripMenuItem97.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem98,
             this.toolStripMenuItem99});
             this.toolStripMenuItem97.Name = "toolStripMenuItem97";
-            this.toolStripMenuItem97.Text = "GetContDb";
+            this.toolStripMenuItem97.Text = "بيانات المقاولات";
             this.toolStripMenuItem98.Name = "toolStripMenuItem98";
-            this.toolStripMenuItem98.Text = "GetPrjCardDB";
+            this.toolStripMenuItem98.Text = "جلب بطاقات المشاريع";
             this.toolStripMenuItem99.Name = "toolStripMenuItem99";
-            this.toolStripMenuItem99.Text = "fetCostCardDB";
+            this.toolStripMenuItem99.Text = "جلب بطاقات مراكز الكلفة";
             this.تفريغالمعلوماتDataDeleteToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.تفريغالمحاسبةالماليةToolStripMenuItem,
             this.تفريغالمخزونToolStripMenuItem,
@@ -385,7 +385,7 @@ namespace ALTENIX.PL
             this.تفريغالمخزونToolStripMenuItem.Name = "تفريغالمخزونToolStripMenuItem";
             this.تفريغالمخزونToolStripMenuItem.Text = "تفريغالمخزون";
             this.toolStripMenuItem78.Name = "toolStripMenuItem78";
-            this.toolStripMenuItem78.Text = "ContDelete";
+            this.toolStripMenuItem78.Text = "تفريغ محاسبة المقاولات";
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.الخروجمنالبرنامجToolStripMenuItem.Name = "الخروجمنالبرنامجToolStripMenuItem";
             this.الخروجمنالبرنامجToolStripMenuItem.Text = "الخروجمنالبرنامج";
@@ -480,7 +480,7 @@ namespace ALTENIX.PL
             this.الاشعاراتالمدينةToolStripMenuItem.Name = "الاشعاراتالمدينةToolStripMenuItem";
             this.الاشعاراتالمدينةToolStripMenuItem.Text = "الاشعاراتالمدينة";
             this.toolStripMenuItem111.Name = "toolStripMenuItem111";
-            this.toolStripMenuItem111.Text = "AllDebitNot";
+            this.toolStripMenuItem111.Text = "استعراض الاشعارات المدينة";
             this.الاشعاراتالدائنةToolStripMenuItem.Name = "الاشعاراتالدائنةToolStripMenuItem";
             this.الاشعاراتالدائنةToolStripMenuItem.Text = "الاشعاراتالدائنة";
             this.استعراضالاشعاراتالدائنةToolStripMenuItem.Name = "استعراضالاشعاراتالدائنةToolStripMenuItem";
@@ -693,7 +693,7 @@ namespace ALTENIX.PL
             this.عرضسعرToolStripMenuItem.Name = "عرضسعرToolStripMenuItem";
             this.عرضسعرToolStripMenuItem.Text = "عرضسعر";
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Text = "AllQotation";
+            this.toolStripMenuItem3.Text = "استعراض عروض الأسعار";
             this.طلبياتالمبيعToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.طلبيةمبيعToolStripMenuItem,
             this.toolStripMenuItem104});
@@ -702,7 +702,7 @@ namespace ALTENIX.PL
             this.طلبيةمبيعToolStripMenuItem.Name = "طلبيةمبيعToolStripMenuItem";
             this.طلبيةمبيعToolStripMenuItem.Text = "طلبيةمبيع";
             this.toolStripMenuItem104.Name = "toolStripMenuItem104";
-            this.toolStripMenuItem104.Text = "AllSalesOrder";
+            this.toolStripMenuItem104.Text = "استعراض طلبيات المبيع";
             this.toolStripMenuItem106.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem107,
             this.toolStripMenuItem108});
@@ -778,7 +778,7 @@ namespace ALTENIX.PL
             this.أرصدةمسنودعمحددToolStripMenuItem.Name = "أرصدةمسنودعمحددToolStripMenuItem";
             this.أرصدةمسنودعمحددToolStripMenuItem.Text = "أرصدةمسنودعمحدد";
             this.toolStripMenuItem115.Name = "toolStripMenuItem115";
-            this.toolStripMenuItem115.Text = "WareHoseHistory";
+            this.toolStripMenuItem115.Text = "حركة المستودعات";
             this.تقاريرالمبيعاتToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.مبيعاتالموادالشهريةToolStripMenuItem,
             this.مبيعاتالموادالماليةالشهريةToolStripMenuItem});
@@ -794,16 +794,16 @@ namespace ALTENIX.PL
             this.تقاريرالمشترياتToolStripMenuItem.Name = "تقاريرالمشترياتToolStripMenuItem";
             this.تقاريرالمشترياتToolStripMenuItem.Text = "تقاريرالمشتريات";
             this.toolStripMenuItem95.Name = "toolStripMenuItem95";
-            this.toolStripMenuItem95.Text = "PurchasRptMoney";
+            this.toolStripMenuItem95.Text = "مشتريات المواد المالية الشهرية";
             this.toolStripMenuItem96.Name = "toolStripMenuItem96";
-            this.toolStripMenuItem96.Text = "PurchasRptQty";
+            this.toolStripMenuItem96.Text = "مشتريات المواد الكمّية الشهرية";
             this.toolStripMenuItem26.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem27,
             this.جدولالموادوالصلاحياتToolStripMenuItem});
             this.toolStripMenuItem26.Name = "toolStripMenuItem26";
             this.toolStripMenuItem26.Text = "تقارير المخزون";
             this.toolStripMenuItem27.Name = "toolStripMenuItem27";
-            this.toolStripMenuItem27.Text = "StockMizan";
+            this.toolStripMenuItem27.Text = "ميزان المخزون (جرد المواد)";
             this.جدولالموادوالصلاحياتToolStripMenuItem.Name = "جدولالموادوالصلاحياتToolStripMenuItem";
             this.جدولالموادوالصلاحياتToolStripMenuItem.Text = "جدولالموادوالصلاحيات";
             this.تقاريرالأرباحToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -927,7 +927,7 @@ namespace ALTENIX.PL
             this.فواتيرالموردينToolStripMenuItem1.Name = "فواتيرالموردينToolStripMenuItem1";
             this.فواتيرالموردينToolStripMenuItem1.Text = "فواتيرالموردين";
             this.toolStripMenuItem105.Name = "toolStripMenuItem105";
-            this.toolStripMenuItem105.Text = "OwnerInv";
+            this.toolStripMenuItem105.Text = "فاتورة ضريبية";
             this.توزيعالمصاريفعلىالمشاريعToolStripMenuItem.Name = "توزيعالمصاريفعلىالمشاريعToolStripMenuItem";
             this.توزيعالمصاريفعلىالمشاريعToolStripMenuItem.Text = "توزيعالمصاريفعلىالمشاريع";
             this.نموذجاستردادالضريبةToolStripMenuItem.Name = "نموذجاستردادالضريبةToolStripMenuItem";
@@ -944,15 +944,15 @@ namespace ALTENIX.PL
             this.الدفعاتToolStripMenuItem.Name = "الدفعاتToolStripMenuItem";
             this.الدفعاتToolStripMenuItem.Text = "الدفعات";
             this.toolStripMenuItem110.Name = "toolStripMenuItem110";
-            this.toolStripMenuItem110.Text = "AllPrjPay";
+            this.toolStripMenuItem110.Text = "استعراض دفعات المشاريع";
             this.toolStripMenuItem130.Name = "toolStripMenuItem130";
-            this.toolStripMenuItem130.Text = "OwnerContract";
+            this.toolStripMenuItem130.Text = "عقود المالكين";
             this.toolStripMenuItem131.Name = "toolStripMenuItem131";
-            this.toolStripMenuItem131.Text = "OwnerContractList";
+            this.toolStripMenuItem131.Text = "استعراض عقود المالكين";
             this.toolStripMenuItem132.Name = "toolStripMenuItem132";
-            this.toolStripMenuItem132.Text = "OwnerExtract";
+            this.toolStripMenuItem132.Text = "مستخلصات المالك";
             this.toolStripMenuItem133.Name = "toolStripMenuItem133";
-            this.toolStripMenuItem133.Text = "OwnerExtractList";
+            this.toolStripMenuItem133.Text = "استعراض مستخلصات المالكين";
             this.مقاوليالباطنToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.عقودمقاوليالباطنToolStripMenuItem,
             this.استعراضالعقودToolStripMenuItem,
@@ -1047,7 +1047,7 @@ namespace ALTENIX.PL
             this.طباعةجماعيةللمرفقاتToolStripMenuItem.Name = "طباعةجماعيةللمرفقاتToolStripMenuItem";
             this.طباعةجماعيةللمرفقاتToolStripMenuItem.Text = "طباعةجماعيةللمرفقات";
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Text = "ChicAlarm";
+            this.toolStripMenuItem5.Text = "الشيكات المؤجلة";
             this.menuStrip1.SuspendLayout();
             this.statusPanel.SuspendLayout();
             this.SuspendLayout();
