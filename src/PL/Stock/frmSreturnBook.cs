@@ -54,6 +54,7 @@ namespace ALTENIX.PL.Stock
             InitializeComponent();
             // Its edit, save and search buttons show images no layout of this build holds: they take their captions.
             new ALTENIX.BL.ToolTripText() { frm = this, tip = toolTip1 }.Apply_toolTip();
+            btnSearch.Width = 38; // wide enough for its caption (it showed "بح")
             // A form built directly with new becomes the shared instance only when none exists
             // yet.
             if (frm == null) frm = this;
