@@ -104,6 +104,7 @@ namespace ALTENIX.PL
             جدولإشعاراتالقبضToolStripMenuItem.Click += delegate { open(AllDocument.frmAllRecNot.get_all_rec); };
             جدولإشعاراتالصرفToolStripMenuItem.Click += delegate { open(AllDocument.frmAllPayNot.get_all_pay); };
             toolStripMenuItem111.Click += delegate { open(AllDocument.frmAllDebitNot.get_all_rec); };
+            toolStripMenuItem110.Click += delegate { open(AllDocument.frmAllPrjPayment.get_all_sales); };
             استعراضالاشعاراتالدائنةToolStripMenuItem.Click += delegate { open(AllDocument.frmAllCreditNot.get_all_rec); };
             جدولسنداتالتحريرToolStripMenuItem.Click += delegate { open(AllDocument.frmAllChicOut.get_all_rec); };
             جدولفواتيرالمبيعToolStripMenuItem.Click += delegate { open(AllDocument.frmAllSalesInvo.get_all_sales); };

@@ -1,7 +1,7 @@
 // The project payment (frmPrjPayment), driven through its own buttons: a new payment gets the next
 // number of its book and its document key, an empty project gives the code's own message, and a
 // payment of a project's completion is saved and posted with balanced journal lines, found again
-// by moving back to it, edited and deleted.
+// by moving back to it, listed by its menu item's list, edited and deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -88,6 +88,15 @@ namespace ALTENIX.Tests
             decimal debit2 = Convert.ToDecimal(Sql($"SELECT sum(Debit) FROM AccEntrace WHERE Doc = '{doc}'"));
             Assert.Equal(2 * debit, debit2, 1);   // twice the completion, to the cent's rounding
             Assert.Equal(debit2, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}'")));
+
+            // The list its menu item opens shows it, once بحث is pressed.
+            frmMain.get_main.Show();
+            frmMain.get_main.toolStripMenuItem110.PerformClick();
+            var list = frmMain.get_main.MdiChildren.OfType<PL.AllDocument.frmAllPrjPayment>().Single();
+            list.btnSearch.PerformClick();
+            Assert.Contains(doc, list.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["المستند"].Value.ToString()));
+            list.Close();
+            frmMain.get_main.Hide();   // later tests' forms don't open inside it
 
             Click(pay, "btnDelete");
             Assert.Equal(0L, Sql($"SELECT count(*) FROM PrjPayment_tb WHERE Doc = '{doc}'"));
