@@ -443,11 +443,12 @@ LANGUAGE sql STABLE AS $$ SELECT coalesce((SELECT a.AccID FROM AccountTree_tb a 
 CREATE FUNCTION check_Parent(root text DEFAULT NULL) RETURNS TABLE("AccID" text)
 LANGUAGE sql STABLE AS $$ SELECT a.AccID FROM AccountTree_tb a WHERE coalesce(a.AccRoot, '0') = $1 $$;
 
--- The highest code directly under root (the next new code follows it), column 0; one row, empty
--- when root has none.
+-- The highest code directly under root by its value ("0001" is below "2"; the next new code follows
+-- it), column 0; one row, empty when root has none.
 CREATE FUNCTION check_Parent1(root text DEFAULT NULL) RETURNS TABLE("AccID" text)
 LANGUAGE sql STABLE AS $$
-    SELECT (SELECT a.AccID FROM AccountTree_tb a WHERE coalesce(a.AccRoot, '0') = $1 ORDER BY length(a.AccID) DESC, a.AccID DESC LIMIT 1)
+    SELECT (SELECT a.AccID FROM AccountTree_tb a WHERE coalesce(a.AccRoot, '0') = $1
+            ORDER BY length(ltrim(a.AccID, '0')) DESC, ltrim(a.AccID, '0') DESC LIMIT 1)
 $$;
 
 -- The accounts directly under ID: 0 code, 1 name (English name when en).
