@@ -53,6 +53,16 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
+        public void TheWizardsNextCodeFollowsTheHighestCodeUnderTheParentByItsValue()
+        {
+            // Under the parent, 00k1 (longer) and k2 (higher): the wizard adds one to k2.
+            string k = new Random().Next(100000, 999999).ToString(), parent = "nc" + k;
+            Sql($"INSERT INTO AccountTree_tb (AccID, AccName, Type, AccRoot) VALUES ('00{k}1', 'أ', 'حساب تفصيلي', '{parent}'), ('{k}2', 'ب', 'حساب تفصيلي', '{parent}')");
+            try { Assert.Equal(k + "2", new records().check_Parent1(parent).Rows[0][0].ToString()); }
+            finally { Sql($"DELETE FROM AccountTree_tb WHERE AccRoot = '{parent}'"); }
+        }
+
+        [Fact]
         public void NewInThePickerAddsAnAccountInACompanyNeverSetUpAsABranch()
         {
             Settings.Default.User = "admin";
