@@ -891,7 +891,7 @@ namespace ALTENIX.PL
                 if (e.RowIndex < 0 && e.ColumnIndex == i)
                 {
                     Font f = new Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
-                    string a = dataGridView1.Columns[i].HeaderText;
+                    string a = i != -1 ? dataGridView1.Columns[i].HeaderText : "";
                     // W holds the left edge and X the right edge of the cell, so X - W below is
                     // the cell width. For example, a cell at x 100 that is 110 wide gives W 100, X
                     // 210 and a width of 110.
