@@ -45,5 +45,19 @@ namespace ALTENIX.Tests
             setup.LoadSettings();
             Assert.Equal("3301", s.dataGridView1.Rows[1].Cells["LicNo"].Value.ToString());
         }
+
+        [Fact]
+        public void SyncWindowOpensAgainAfterItIsClosed()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                var setup = frmAltenixSyncSetup.getAltenixSyncSetup;
+                setup.MdiParent = frmMain.get_main;
+                setup.Show();
+                Assert.False(frmSyncSet1.getSyncSet1.IsDisposed);
+                setup.Save();
+                setup.Close();
+            }
+        }
     }
 }

@@ -14,13 +14,13 @@ namespace ALTENIX.PL.AltenixSync
         public static frmSyncSet1 frm;
         /// <summary>
         /// There is one shared instance at a time. Closing it clears the field, so the next access
-        /// builds a new form.
+        /// builds a new form; a page closed inside another window is only disposed, and is replaced too.
         /// </summary>
         public static frmSyncSet1 getSyncSet1
         {
             get
             {
-                if (frm == null)
+                if (frm == null || frm.IsDisposed)
                 {
                     frm = new frmSyncSet1();
                     frm.FormClosed += frm_closed;

@@ -25,7 +25,7 @@ namespace ALTENIX.PL.AltenixSync
          {
              get
              {
-                 if (frm == null)
+                 if (frm == null || frm.IsDisposed)
                  {
 
                      frm = new frmSyncSet2();
