@@ -63,6 +63,7 @@ namespace ALTENIX.Tests
             frmMain.get_main.Call_LoginDB();   // as at login
             // The wizard given the parent, then the new account's name; the messages closed.
             var said = new System.Collections.Generic.List<string>();
+            var moved = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
@@ -78,8 +79,24 @@ namespace ALTENIX.Tests
                         }
                         else if (w.top == 2 && ALTENIX.PL.AddNewAcc.frm2.get_wizard.txtAccName.Text == "")
                         {
-                            ALTENIX.PL.AddNewAcc.frm2.get_wizard.txtAccName.Text = name;
-                            next.PerformClick();
+                            var page = ALTENIX.PL.AddNewAcc.frm2.get_wizard;
+                            page.txtAccName.Text = name;
+                            // Return moves on from the name to the type, and from the last field back to the code (the
+                            // code and name checks are left out: they would come back after the account is added, see CardTests;
+                            // leaving the code clears this test's code, which is not a number).
+                            page.txtID.CausesValidation = page.txtAccName.CausesValidation = false;
+                            string code = page.txtID.Text;
+                            try
+                            {
+                                foreach (Control from in new Control[] { page.txtAccName, page.ChkGotoEdit })
+                                {
+                                    page.ActiveControl = from;
+                                    typeof(ALTENIX.PL.AddNewAcc.frm2).GetMethod("frm2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                                        .Invoke(page, new object[] { page, new KeyEventArgs(Keys.Return) });
+                                    moved.Add(page.ActiveControl?.Name);
+                                }
+                            }
+                            finally { page.txtID.Text = code; next.PerformClick(); }
                         }
                     }
             };
@@ -92,6 +109,7 @@ namespace ALTENIX.Tests
                 picker.btnNew.PerformClick();
                 Assert.Equal(parent + "001", Sql($"SELECT AccID FROM AccountTree_tb WHERE AccName = '{name}' AND AccRoot = '{parent}'"));
                 Assert.Empty(said);
+                Assert.Equal(new[] { "cmbAccType", "txtID" }, moved);
             }
             finally
             {

@@ -142,14 +142,14 @@ namespace ALTENIX.PL.AddNewAcc
         }
 
         /// <summary>
-        /// Return moves focus to the next control in tab order. Suppressing the key stops the
-        /// focused control from handling it too.
+        /// Return moves focus to the next field in tab order, from the last back to the first.
+        /// Suppressing the key stops the focused control from handling it too.
         /// </summary>
         private void frm2_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.SelectNextControl(this.ActiveControl, true, true, true, true);
                 e.SuppressKeyPress = true;
             }
         }
