@@ -53,6 +53,8 @@ namespace ALTENIX.Tests
             note.Show();
             for (int i = 0; i < 5; i++) Application.DoEvents();
             var grid = Get<DataGridView>(note, "DGV_voucher");
+            // Save waits for New or Edit: pressed on no note its worker died and left the wait window up.
+            Assert.False(Get<Button>(note, "btnSave").Enabled);
             Click(note, "btnNew");
             string doc = Get<TextBox>(note, "txtDoc").Text;
             Get<TextBox>(note, "txtAccID").Text = "di1";

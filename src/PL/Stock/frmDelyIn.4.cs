@@ -669,6 +669,8 @@ namespace ALTENIX.PL.Stock
                 }
 
             }
+            // Emptying the lines (another book, an empty note) leaves the current row with no line behind it.
+            if (DGV_voucher.CurrentRow == null || DGV_voucher.CurrentRow.DataBoundItem == null) return;
             #region checkItems
             // Codes are checked against the lists cached on the main form. A code that is not
             // found is cleared together with its name cell. Single quotes are doubled for the

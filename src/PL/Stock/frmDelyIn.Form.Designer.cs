@@ -634,6 +634,7 @@ namespace ALTENIX.PL.Stock
             this.btnEdit.Location = new System.Drawing.Point(970, 2);
             this.btnEdit.Size = new System.Drawing.Size(100, 24);
             this.panel4.Controls.Add(this.btnEdit);
+            this.btnSave.Enabled = false;
             this.btnSave.Location = new System.Drawing.Point(866, 2);
             this.btnSave.Size = new System.Drawing.Size(100, 24);
             this.panel4.Controls.Add(this.btnSave);
