@@ -56,6 +56,8 @@ namespace ALTENIX.Tests
             var pay = new frmPrjPayment();
             pay.Show();
             Application.DoEvents();
+            // Save waits for New or Edit: on no payment its empty journal grid threw and closed every window.
+            Assert.False(Get<Button>(pay, "btnSave").Enabled);
 
             Click(pay, "btnNew");
             Assert.Equal(before + 1, Convert.ToInt64(Sql("SELECT count(*) FROM PrjPayment_tb WHERE BookNo = 7")));

@@ -269,6 +269,7 @@ namespace ALTENIX.PL.Voucher
             this.btnEdit.Size = new System.Drawing.Size(90, 30);
             this.btnEdit.Text = "تعديل";
             this.Controls.Add(this.btnEdit);
+            this.btnSave.Enabled = false;
             this.btnSave.Location = new System.Drawing.Point(704, 10);
             this.btnSave.Size = new System.Drawing.Size(90, 30);
             this.btnSave.Text = "حفظ";
