@@ -1,6 +1,6 @@
 // The main window's menu follows the logged-in user's row of get_menu_permmesions: a user without a
 // row gets the empty one (nothing allowed), the seeded administrator gets everything; the current users
-// panel (administrator's menu) lists who is signed in.
+// panel (administrator's menu) lists who is signed in; its what's-new window opens and paints its list.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Linq;
@@ -57,6 +57,21 @@ namespace ALTENIX.Tests
             {
                 Settings.Default.User = user;
             }
+        }
+
+        [Fact]
+        public void WhatsNewOpensFromTheAdministratorsMenuAndPaintsItsList()
+        {
+            var admin = (System.Windows.Forms.ToolStripMenuItem)typeof(frmMain)
+                .GetField("Admin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frmMain.get_main);
+            frmMain.get_main.Show();
+            admin.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "ما الجديد في البرنامج").PerformClick();
+            var news = System.Windows.Forms.Application.OpenForms.OfType<frmALTENIXEvelution>().Single();
+            var list = (System.Windows.Forms.DataGridView)news.Controls.Find("dataGridView1", true).Single();
+            using (var bmp = new System.Drawing.Bitmap(list.Width, list.Height))
+                list.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, list.Width, list.Height));   // its headers, the top-left corner among them
+            Assert.True(list.RowCount > 1);
+            news.Close();
         }
     }
 }
