@@ -72,6 +72,7 @@ namespace ALTENIX.Tests
                 list.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, list.Width, list.Height));   // its headers, the top-left corner among them
             Assert.True(list.RowCount > 1);
             news.Close();
+            frmMain.get_main.Hide();   // later tests' forms don't open inside it
         }
     }
 }
