@@ -192,8 +192,8 @@ namespace ALTENIX.PL.Stock
                 }
 
             }
-            // check_error runs after the lines are stored. A missing account or value therefore
-            // blocks only posting, not storing, and save_cont_acc still writes the entries.
+            // This form has no check_error: an empty cash or sales box (الحسابات) writes its lines
+            // with no account, and they balance, so nothing below stops posting them.
             call_balance();
             save_cont_acc();
             // Closing here ends the modal wait in call_save. Every early return below comes after
