@@ -15,6 +15,7 @@ namespace ALTENIX
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.AddMessageFilter(new GridClickFocus());
+            Application.AddMessageFilter(new GridRowDelete());
             frmStratUp start = new frmStratUp();
             // The licensee's lines (log.txt) come with a licence; without them get_Active stops
             // there and Finish_call stays false, the licence labels already set.

@@ -1,5 +1,5 @@
 // The journal voucher (frmEntVoucher1), driven through its own buttons: a voucher made with two lines
-// is saved and posted, found again by moving back to it, edited and deleted.
+// is saved and posted, found again by moving back to it, edited and deleted; a line deleted (F4) is not saved.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -82,6 +82,29 @@ namespace ALTENIX.Tests
             Click(ent, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM Ent_tb WHERE Doc = '{doc}'"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
+            ent.Close();
+        }
+
+        [Fact]
+        public void ALineDeletedWithItsButtonIsNotSaved()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ent1', 'صندوق', 'فرعي'), ('ent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("1", 4, "قيود اختبار", 1);
+            new Gen().loadCard();
+            var ent = new frmEntVoucher1();
+            ent.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ent, "DGV_voucher");
+            Click(ent, "btnNew");
+            string doc = ent.txtDoc.Text;
+            grid.Rows[0].Cells[1].Value = 100m; grid.Rows[0].Cells[3].Value = "ent1";
+            grid.Rows[1].Cells[2].Value = 100m; grid.Rows[1].Cells[3].Value = "ent2";
+            grid.Rows[2].Cells[1].Value = 50m; grid.Rows[2].Cells[3].Value = "ent2";
+            grid.ClearSelection(); grid.Rows[2].Selected = true;
+            Click(ent, "btnDelRow");   // F4
+            Click(ent, "btnSave");
+            Assert.Equal("ent1 100 0,ent2 0 100", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
             ent.Close();
         }
     }

@@ -21,7 +21,13 @@ namespace ALTENIX.Tests
     public class WinFormsContextAttribute : BeforeAfterTestAttribute
     {
         static Exception unhandled;
-        static WinFormsContextAttribute() { System.Windows.Forms.Application.ThreadException += (s, e) => unhandled = unhandled ?? e.Exception; }
+        // The program's message filter that lets a line removed from a bound grid delete its DataRow
+        // (Program.Main installs it too).
+        static WinFormsContextAttribute()
+        {
+            System.Windows.Forms.Application.ThreadException += (s, e) => unhandled = unhandled ?? e.Exception;
+            System.Windows.Forms.Application.AddMessageFilter(new ALTENIX.PL.GridRowDelete());
+        }
 
         public override void Before(System.Reflection.MethodInfo methodUnderTest)
         {
