@@ -49,9 +49,14 @@ namespace ALTENIX.PL
             DataRowView v = cm.Count == rows + 1 && row.Index >= 0 && row.Index < cm.Count ? cm.List[row.Index] as DataRowView : null;
             if (v == null || v.Row.RowState == DataRowState.Deleted || v.Row.RowState == DataRowState.Detached) return;
             // The row goes back in its place first: the delete's ListChanged takes the grid row at
-            // that index away again.
+            // that index away again. The current cell leaves it before, so that no cell event of the
+            // form runs while the grid holds one row more than the table.
+            DataGridViewCell cur = g.CurrentCell;
             g.Rows.Insert(row.Index, row);
+            cm.Position = row.Index;
+            g.CurrentCell = null;
             v.Delete();
+            if (cur != null && cur.RowIndex >= 0) g.CurrentCell = cur;
         }
     }
 }
