@@ -106,6 +106,7 @@ namespace ALTENIX.Tests
             Click(ent, "btnSave");
             Assert.Equal("ent1 100 0,ent2 0 100", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}'"));
             ent.Close();
+            Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number freed: past 51 the trial copy refuses later tests' saves
         }
     }
 }

@@ -165,7 +165,7 @@ namespace ALTENIX.Tests
             Application.DoEvents();
             Get<Button>(report, "btnPrint").PerformClick();
             // cups-pdf writes the job into the printing user's ~/PDF.
-            for (int i = 0; i < 900 && !(Directory.Exists(dir) && new DirectoryInfo(dir).GetFiles("*.pdf").Any(p => p.LastWriteTime >= before)); i++)
+            for (int i = 0; i < 900 && !(Directory.Exists(dir) && new DirectoryInfo(dir).GetFiles("*.pdf").Any(p => p.LastWriteTime >= before && p.Length > 0)); i++)
                 Thread.Sleep(100);
             Assert.Contains(new DirectoryInfo(dir).GetFiles("*.pdf"), p => p.LastWriteTime >= before && p.Length > 0);
             report.Close();
