@@ -4,6 +4,9 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# When libgdiplus crashes the test host, Mono's crash handler would attach gdb (where installed) for a native
+# backtrace and can hang there instead of exiting, so the crash rerun below never came.
+export MONO_DEBUG=no-gdb-backtrace
 # The program's saved settings (Mono keeps them under XDG_DATA_HOME) belong to this checkout's run.
 export XDG_DATA_HOME=$PWD/.data/settings
 scripts/db-up.sh
