@@ -40,20 +40,26 @@ namespace ALTENIX.Tests
             finally { dal.close(); }
         }
 
-        [Fact]
-        public void AVoucherWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        // A new voucher in book 4, its two accounts on the cards, its lines grid.
+        static frmEntVoucher1 NewVoucher(out DataGridView grid)
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ent1', 'صندوق', 'فرعي'), ('ent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
             new Gen().select_books("1", 4, "قيود اختبار", 1);
             new Gen().loadCard();   // the cards the program caches at login
-
             var ent = new frmEntVoucher1();
             ent.Show();
             Application.DoEvents();
-            var grid = Get<DataGridView>(ent, "DGV_voucher");
-
+            grid = Get<DataGridView>(ent, "DGV_voucher");
             Click(ent, "btnNew");
+            return ent;
+        }
+
+        [Fact]
+        public void AVoucherWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
+        {
+            DataGridView grid;
+            var ent = NewVoucher(out grid);
             string doc = ent.txtDoc.Text;
             grid.Rows[0].Cells[1].Value = 100m; grid.Rows[0].Cells[3].Value = "ent1"; grid.Rows[0].Cells[5].Value = "قبض";
             grid.Rows[1].Cells[2].Value = 100m; grid.Rows[1].Cells[3].Value = "ent2";
@@ -88,15 +94,8 @@ namespace ALTENIX.Tests
         [Fact]
         public void ALineDeletedWithItsButtonIsNotSaved()
         {
-            ALTENIX.Properties.Settings.Default.User = "admin";
-            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ent1', 'صندوق', 'فرعي'), ('ent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
-            new Gen().select_books("1", 4, "قيود اختبار", 1);
-            new Gen().loadCard();
-            var ent = new frmEntVoucher1();
-            ent.Show();
-            Application.DoEvents();
-            var grid = Get<DataGridView>(ent, "DGV_voucher");
-            Click(ent, "btnNew");
+            DataGridView grid;
+            var ent = NewVoucher(out grid);
             string doc = ent.txtDoc.Text;
             grid.Rows[0].Cells[1].Value = 100m; grid.Rows[0].Cells[3].Value = "ent1";
             grid.Rows[1].Cells[2].Value = 100m; grid.Rows[1].Cells[3].Value = "ent2";
