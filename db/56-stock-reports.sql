@@ -90,15 +90,16 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- The cost of one unit 1 of an item up to a date: the last purchase cost (sel 2) or the average
--- cost of what came in bought or as opening stock (otherwise).
+-- cost of what came in bought, produced (at the order's cost, as the production analysis) or as
+-- opening stock (otherwise).
 CREATE FUNCTION stockrep_cost(prd text, upto date, sel integer) RETURNS numeric
 LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN $3 = 2 THEN
-        (SELECT l.CostIn1 FROM StockLine_v l WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I')
+        (SELECT l.CostIn1 FROM StockLine_v l WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I', 'M')
             AND ($2 IS NULL OR l.AccDate <= $2) ORDER BY l.AccDate DESC, l.AccEntraceID DESC LIMIT 1)
     ELSE
         (SELECT round(sum(l.QtyIn1 * l.CostIn1) / nullif(sum(l.QtyIn1), 0), 4) FROM StockLine_v l
-         WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I') AND ($2 IS NULL OR l.AccDate <= $2))
+         WHERE l.PrdID = $1 AND l.QtyIn1 > 0 AND l.PriceIn1 > 0 AND l.Kind IN ('P', 'B', 'I', 'M') AND ($2 IS NULL OR l.AccDate <= $2))
     END
 $$;
 
@@ -534,9 +535,9 @@ $$;
 -- ===== Stock balance, profit, expiry =====
 
 -- Each item's movement in the period and its balance, valued at its cost (Select_coust: 1 average, 2
--- last purchase price) at the period's end: 0 code, 1 name, 2 unit, 3 quantity in, 4 value in, 5
--- quantity out, 6 cost of what went out, 7 balance, 8 unit cost, 9 balance value; the last row holds
--- the totals.
+-- last purchase price) at the period's end: 0 code, 1 name, 2 unit, 3 quantity in, 4 value in (each
+-- line at its cost, a transfer's at the item's), 5 quantity out, 6 cost of what went out, 7 balance, 8
+-- unit cost, 9 balance value; the last row holds the totals.
 CREATE FUNCTION Inventory_Balance(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL, Doc text DEFAULT NULL,
     deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL, Stor text DEFAULT NULL, Rak text DEFAULT NULL,
     prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL, date date DEFAULT NULL,
@@ -549,8 +550,8 @@ RETURNS TABLE("رمز المادة" text, "اسم المادة" text, "الوح�
     "كمية الخروج" numeric, "قيمة الخروج" numeric, "الرصيد" numeric, "التكلفة" numeric, "قيمة الرصيد" numeric)
 LANGUAGE sql STABLE AS $$
     WITH t AS (
-        SELECT l.PrdID, sum(l.QtyIn1) AS qin, sum(l.QtyIn1 * l.PriceIn1) AS vin, sum(l.QtyOut1) AS qout,
-               stockrep_cost(l.PrdID, coalesce($3, $14), $22) AS cost
+        SELECT l.PrdID, sum(l.QtyIn1) AS qin, sum(l.QtyIn1 * CASE WHEN l.Kind = 'T' THEN stockrep_cost(l.PrdID, coalesce($3, $14), $22) ELSE l.CostIn1 END) AS vin,
+               sum(l.QtyOut1) AS qout, stockrep_cost(l.PrdID, coalesce($3, $14), $22) AS cost
         FROM stockrep_lines($2, $3, $14, $8, $9, $10, $17, $1, $6, $4, $7, $34, $21, $20, $12, $5) l
         WHERE stockrep_keys_ok(l.PrdID, $23, $24, $25, $26, $27, $28, $29, $30, $31, $32)
         GROUP BY l.PrdID)

@@ -127,6 +127,29 @@ namespace ALTENIX.Tests
             Assert.Equal(20m, Convert.ToDecimal(dt.Rows[1][3]) + Convert.ToDecimal(dt.Rows[1][4]));
         }
 
+        // The stock balance (frmInventoryBalance): 10 of item a bought at 3, 3.5 with its additional costs;
+        // a production order issues 4 of a and makes 2 of b at 9 each; a transfer moves 3 of a between
+        // stores. b is valued at its production cost, a's transfer comes in at a's cost, so each item's
+        // value in less out is its balance value, and the total is the sum of the lines.
+        [Fact]
+        public void TheStockBalanceValuesProducedItemsAndTransfersAtCost()
+        {
+            string a = "IB" + Guid.NewGuid().ToString("N").Substring(0, 6), b = a + "b";
+            a += "a";
+            Sql($"INSERT INTO Product_tb (ProductCode, ProductName, Unit1) VALUES ('{a}', 'خشب', 'قطعة'), ('{b}', 'كرسي', 'قطعة');" +
+                "INSERT INTO AccEntrace (PrdID, Stor, QtyIn1, PriceIn1, PriceCostSide, QtyOut1, PriceOut1, AccDate, Doc, PruchNo, ProdectionNo, STransferNo, IsTransfer, InRecycle) VALUES " +
+                $"('{a}', '1', 10, 3, 3.5, 0, 0, '2026-03-01', 'P-{a}', 1, NULL, NULL, false, 'no'), ('{a}', '1', 0, 0, NULL, 4, 3.5, '2026-03-02', 'M-{a}', NULL, 1, NULL, false, 'no'), " +
+                $"('{b}', '1', 2, 9, NULL, 0, 0, '2026-03-02', 'M-{a}', NULL, 1, NULL, false, 'no'), ('{a}', '1', 0, 0, NULL, 3, 0, '2026-03-03', 'T-{a}', NULL, NULL, 1, false, 'no'), " +
+                $"('{a}', '2', 3, 0, NULL, 0, 0, '2026-03-03', 'T-{a}', NULL, NULL, 1, true, 'no')");
+            frmInventoryBalance.get_statment.search.chkSp.Checked = false;
+            frmInventoryBalance.get_statment.search.chkDate.Checked = false;
+            DataTable dt = new StockStatment().Inventory_Balance("1", "", Day, Day, "", "", "", "", a, "", "", Day, "", "", b, "", "", "", "",
+                "", "", "", "", "", "", "", false, false, false, false, false, true, "", false);
+
+            Assert.Equal($"{a} 13 45.5 7 24.5 6 3.5 21,{b} 2 18 0 0 2 9 18, 15 63.5 7 24.5 8  39", string.Join(",", dt.Rows.Cast<DataRow>().Select(r =>
+                $"{r[0]} {r[3]:0.##} {r[4]:0.##} {r[5]:0.##} {r[6]:0.##} {r[7]:0.##} {r[8]:0.##} {r[9]:0.##}")));
+        }
+
         static void Sql(string text)
         {
             using (var c = new SqlConnection(new ALTENIX.DAL.DataAccessLayer().sqlconnection.ConnectionString))
