@@ -37,18 +37,18 @@ namespace ALTENIX.PL.Stock
             FlowLayoutPanel dates = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             dates.Controls.AddRange(new Control[] { dtpDate = new DateTimePicker(), dtpDate1 = new DateTimePicker(), dtpDate2 = new DateTimePicker() });
             Controls.Add(dates);
-            txtAccID = option<TextBox>("txtAccID");
+            option<Label>("رمز الحساب"); txtAccID = option<TextBox>("txtAccID");
             chkDate = option<CheckBox>("chkDate");
             chkSp = option<CheckBox>("chkSp");
-            txtDelyNo = option<TextBox>("txtDelyNo");
-            txtSno = option<TextBox>("txtSno");
-            txtBook = option<TextBox>("txtBook");
-            txtMonth = option<TextBox>("txtMonth");
+            option<Label>("رقم السند"); txtDelyNo = option<TextBox>("txtDelyNo");
+            option<Label>("الرقم الخاص"); txtSno = option<TextBox>("txtSno");
+            option<Label>("رقم الدفتر"); txtBook = option<TextBox>("txtBook");
+            option<Label>("الشهر"); txtMonth = option<TextBox>("txtMonth");
             chkShowInv = option<CheckBox>("chkShowInv");
             foreach (TextBox t in new[] { txtAccID, txtDelyNo, txtSno, txtBook, txtMonth }) t.Text = "";
             chkDate.Text = "بتاريخ"; chkSp.Text = "من - الى"; chkShowInv.Text = "المفوترة";
-            option<Button>("btnSearch").Click += btnSearch_Click;
-            option<Button>("btnInvoice").Click += btnInvoice_Click;
+            Button b = option<Button>("btnSearch"); b.Text = "اعادة تحميل"; b.AutoSize = true; b.Click += btnSearch_Click;
+            b = option<Button>("btnInvoice"); b.Text = "مباشرة الفوترة"; b.AutoSize = true; b.Click += btnInvoice_Click;
             dataGridView1.Dock = DockStyle.Fill;
             dataGridView1.AllowUserToAddRows = false;
             Controls.Add(dataGridView1);
@@ -60,6 +60,8 @@ namespace ALTENIX.PL.Stock
         {
             dataGridView1.DataSource = sup.get_sup_dely_to_invoice(txtAccID.Text, dtpDate.Value, dtpDate1.Value,
                 dtpDate2.Value, txtDelyNo.Text, txtSno.Text, txtBook.Text, txtMonth.Text);
+            string[] heads = { "المستند", "الترحيل", "تاريخ السند", "رمز الحساب", "اسم الحساب", "الرقم الخاص", "القيمة" };
+            foreach (DataGridViewColumn c in dataGridView1.Columns) c.HeaderText = heads[c.Index];
         }
 
         /// <summary>
