@@ -180,11 +180,25 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 
--- The sales invoices of an account, to link a receipt to (frmSearchSalesInvToConnect): 0 number,
--- 1 date, 2 Doc, 3 book, 4 remarks, 5 total.
-CREATE FUNCTION get_sales_inv_to_connect(AccID text DEFAULT NULL)
-RETURNS TABLE("الرقم" integer, "التاريخ" date, "المستند" text, "الدفتر" text, "البيان" text, "المبلغ" numeric)
+-- A sales invoice (Sales_tb.ID) linked to a receipt note (RecNot_tb.ID when IsfromRec) by the
+-- invoice picker; the invoice settlements read it.
+CREATE TABLE SalesInvLinked_tb (SalesID integer, RecIDLinked text, IsfromRec boolean, PRIMARY KEY (SalesID, RecIDLinked, IsfromRec));
+
+-- Every sales invoice of an account (closed or not), to link a receipt to (frmSearchSalesInvToConnect):
+-- 0 linked to the receipt VoucherID, 1 number, 2 date, 3 Doc, 4 book, 5 remarks, 6 total, 7 ID.
+CREATE FUNCTION getSalesInvToConnect(AccID text DEFAULT NULL, VoucherID text DEFAULT NULL, IsfromRec boolean DEFAULT NULL,
+    IsClosed boolean DEFAULT NULL)
+RETURNS TABLE("اختيار" boolean, "الرقم" integer, "التاريخ" date, "المستند" text, "الدفتر" text, "البيان" text, "المبلغ" numeric, ID integer)
 LANGUAGE sql STABLE AS $$
-    SELECT VoucherNo, VoucherDate, Doc, BookName, Remarks, GenTotal FROM Sales_tb
-    WHERE AccID = $1 AND coalesce(InRecycle, 'no') <> 'yes' ORDER BY VoucherDate, VoucherNo
+    SELECT EXISTS (SELECT 1 FROM SalesInvLinked_tb l WHERE l.SalesID = s.ID AND l.RecIDLinked = $2 AND l.IsfromRec = $3),
+        s.VoucherNo, s.VoucherDate, s.Doc, s.BookName, s.Remarks, s.GenTotal, s.ID FROM Sales_tb s
+    WHERE s.AccID = $1 AND coalesce(s.InRecycle, 'no') <> 'yes' ORDER BY s.VoucherDate, s.VoucherNo
+$$;
+
+-- A tick (selToPay) links sales invoice SalesID to the receipt RecIDLinked, no tick unlinks it.
+CREATE FUNCTION setSalesInvLinked(selToPay boolean DEFAULT NULL, RecIDLinked text DEFAULT NULL, SalesID integer DEFAULT NULL,
+    IsfromRec boolean DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    DELETE FROM SalesInvLinked_tb WHERE SalesID = $3 AND RecIDLinked = $2 AND IsfromRec = $4;
+    INSERT INTO SalesInvLinked_tb SELECT $3, $2, $4 WHERE $1
 $$;

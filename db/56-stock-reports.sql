@@ -647,15 +647,16 @@ $$;
 
 -- ===== Invoice settlements =====
 
--- The receipts that paid the customer of sales invoice Doc (every sales invoice when Doc is empty)
--- from the invoice's date on: 0 invoice, 1 receipt, 2 its date, 3 amount paid, 4 details.
+-- The receipts linked to sales invoice Doc (every sales invoice when Doc is empty; SalesInvLinked_tb,
+-- db/49): 0 invoice, 1 receipt, 2 its date, 3 amount paid by the customer, 4 details.
 CREATE FUNCTION getSalesPaidDoc(Doc text DEFAULT NULL)
 RETURNS TABLE("الفاتورة" text, "المستند" text, "التاريخ" date, "المبلغ" numeric, "البيان" text)
 LANGUAGE sql STABLE AS $$
     SELECT s.Doc, e.Doc, e.AccDate, e.Credit - e.Debit, e.Deteles
     FROM Sales_tb s
-    JOIN AccEntrace e ON e.AccID = s.AccID AND e.RecNotNo IS NOT NULL AND e.AccDate >= s.VoucherDate
-                     AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.Credit > e.Debit
+    JOIN SalesInvLinked_tb l ON l.SalesID = s.ID AND l.IsfromRec
+    JOIN RecNot_tb r ON r.ID::text = l.RecIDLinked
+    JOIN AccEntrace e ON e.Doc = r.Doc AND e.AccID = s.AccID AND coalesce(e.InRecycle, 'no') <> 'yes' AND e.Credit > e.Debit
     WHERE (coalesce($1, '') = '' OR s.Doc = $1) AND coalesce(s.InRecycle, 'no') <> 'yes'
     ORDER BY s.Doc, e.AccDate, e.AccEntraceID
 $$;

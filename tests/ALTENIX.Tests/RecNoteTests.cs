@@ -1,5 +1,6 @@
 // The receipt note (frmRecNote): notes of a book with their lines, shown by the form on opening (the
-// last one) and found again by moving back to the first through its own button.
+// last one) and found again by moving back to the first through its own button; a note linked to a sales
+// invoice through its invoice button is that invoice's settlement (getSalesPaidDoc) and no other's.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -108,6 +109,44 @@ namespace ALTENIX.Tests
             Click(rec, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM RecNot_tb WHERE Doc = '{doc}'"));
             rec.Close();
+        }
+
+        [Fact]
+        public void ANoteLinkedToAnInvoiceByItsButtonIsThatInvoicesSettlementOnly()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('rl1', 'عميل', 'حساب تفصيلي'), ('rl2', 'صندوق', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Sales_tb(ID, VoucherNo, VoucherDate, BookNo, Doc, AccID, GenTotal) VALUES (3601, 1, now(), 36, 'RL36/1', 'rl1', 100), (3602, 2, now(), 36, 'RL36/2', 'rl1', 70) ON CONFLICT DO NOTHING");
+            new Gen().select_books("5", 11, "قبض ربط", 1);
+            new Gen().loadCard();
+            var rec = new frmRecNote();
+            rec.Show();
+            Application.DoEvents();
+            Get<TextBox>(rec, "txtDocName").Text = "RL";
+            Click(rec, "btnNew");
+            string doc = rec.txtDoc.Text;
+            rec.txtAccID.Text = "rl1"; rec.txtAccID1.Text = "rl2";
+
+            // The invoice picker: invoice 1 ticked, then OK.
+            timer.Tick += delegate
+            {
+                if (Application.OpenForms.OfType<frmSearchSalesInvToConnect>().FirstOrDefault(f => f.Modal && f.Visible) is frmSearchSalesInvToConnect p)
+                {
+                    p.dataGridView1.CurrentCell = p.dataGridView1[0, 0];
+                    p.dataGridView1[0, 0].Value = true;
+                    Get<Button>(p, "btnOK").PerformClick();
+                }
+            };
+            Click(rec, "btnLinkToInv");
+            Assert.Equal(100m, Convert.ToDecimal(rec.txtAmount.Text));
+            rec.txtAmount.Text = "50";
+            Click(rec, "btnSave");
+            rec.Close();
+
+            var paid = new DocumentBrows().getSalesPaidDoc("RL36/1");
+            Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number freed
+            Assert.Equal(doc + " 50", paid.Rows.Cast<System.Data.DataRow>().Select(r => r[1] + " " + Convert.ToDecimal(r[3]).ToString("0")).Single());
+            Assert.Equal(0, new DocumentBrows().getSalesPaidDoc("RL36/2").Rows.Count);
         }
     }
 }

@@ -1,9 +1,7 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using ALTENIX.DAL;
+using ALTENIX.BL;
 
 namespace ALTENIX.PL.Voucher
 {
@@ -36,16 +34,19 @@ namespace ALTENIX.PL.Voucher
             Controls.Add(lblTitle);
             Controls.Add(dataGridView1);
             Controls.Add(btnOK);
+            // The account's invoices (getSalesInvToConnect: 0 linked to RecID, ..., 6 total, 7 ID); from a
+            // receipt, a tick in column 0 links the invoice to it and no tick unlinks it.
             Load += delegate
             {
-                DataAccessLayer layer = new DataAccessLayer();
-                SqlParameter[] param = { new SqlParameter("@AccID", SqlDbType.NVarChar, 50) };
-                param[0].Value = AccID;
-                layer.open();
-                DataTable table = layer.SelectData("get_sales_inv_to_connect", param);
-                layer.close();
-                dataGridView1.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "اختيار" });
-                dataGridView1.DataSource = table;
+                dataGridView1.DataSource = new DocumentBrows().getSalesInvToConnect(AccID, RecID, IsfromRec, false);
+                dataGridView1.Columns[7].Visible = false;
+            };
+            dataGridView1.CurrentCellDirtyStateChanged += delegate { dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            dataGridView1.CellValueChanged += (s, e) =>
+            {
+                if (IsfromRec && e.ColumnIndex == 0 && e.RowIndex >= 0)
+                    new DocumentBrows().setSalesInvLinked(Convert.ToBoolean(dataGridView1[0, e.RowIndex].Value), RecID,
+                        dataGridView1[7, e.RowIndex].Value.ToString(), IsfromRec);
             };
         }
     }
