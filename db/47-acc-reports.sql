@@ -212,7 +212,7 @@ LANGUAGE sql STABLE AS $$
     FROM AccEntrace WHERE coalesce(InRecycle, 'no') <> 'yes'
 $$;
 
--- ===== Selections (frmSelectedAcc, frmSelectedCost, frmSelectedPrj, frmAccGroup) =====
+-- ===== Selections (frmSelectedAcc, frmSelectedCost, frmSelectedPrj) =====
 
 -- The accounts (those under AccID when given) with their tick: 0 ticked, 1 code, 2 name, 3 group.
 CREATE FUNCTION acc_list_selected(AccID text DEFAULT NULL)
@@ -475,18 +475,50 @@ LANGUAGE sql STABLE AS $$
     ORDER BY c.CostID
 $$;
 
--- ===== Aggregate trial balance (frmAccMizanAssembly, frmMizanAsseblyDetels) =====
+-- ===== Aggregate accounts table (frmAccAsmTable) =====
 
--- The detail accounts that belong to no aggregate account (group): 0 code, 1 name.
-CREATE FUNCTION chk_acc_asm_empty() RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text)
-LANGUAGE sql STABLE AS $$
-    SELECT AccID, AccName FROM AccountTree_tb WHERE Type = 'حساب تفصيلي' AND coalesce(AccGroup, '') = '' ORDER BY AccID
+-- The aggregate accounts (groups) by number; an account names its group in AccountTree_tb.AccGroup.
+CREATE TABLE AccGroup_tb (ID integer PRIMARY KEY, AccGroup text);
+
+-- 0 number, 1 name.
+CREATE FUNCTION get_Acc_group() RETURNS TABLE("الرقم" integer, "الحساب التجميعي" text)
+LANGUAGE sql STABLE AS $$ SELECT ID, AccGroup FROM AccGroup_tb ORDER BY ID $$;
+
+-- A group's name under its number (a new number adds it).
+CREATE FUNCTION Update_Acc_group(ID integer DEFAULT NULL, AccGroup text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$
+    INSERT INTO AccGroup_tb VALUES ($1, nullif(trim($2), '')) ON CONFLICT (ID) DO UPDATE SET AccGroup = EXCLUDED.AccGroup
 $$;
 
--- The groups in the order frmAccGroup lists them (1: the first group named on the accounts).
+-- The detail accounts (AccID and those under it; chkNonAsm: those without a group; Closing: those of
+-- that final account, '' or '0' any) with their group: 0 code, 1 name, 2 group.
+CREATE FUNCTION Acc_group_edit(AccID text DEFAULT NULL, chkNonAsm boolean DEFAULT NULL, Closing text DEFAULT NULL)
+RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "الحساب التجميعي" text)
+LANGUAGE sql STABLE AS $$
+    SELECT a.AccID, a.AccName, a.AccGroup FROM AccountTree_tb a
+    WHERE a.Type = 'حساب تفصيلي'
+      AND (coalesce($1, '') = '' OR a.AccID IN (SELECT u.AccID FROM acc_and_under($1) u))
+      AND (NOT coalesce($2, false) OR coalesce(a.AccGroup, '') = '')
+      AND (coalesce($3, '') IN ('', '0') OR a.Closing = $3::integer)
+    ORDER BY a.AccID
+$$;
+
+CREATE FUNCTION Update_Acc_group_edit(AccID text DEFAULT NULL, AccGroup text DEFAULT NULL) RETURNS void
+LANGUAGE sql AS $$ UPDATE AccountTree_tb SET AccGroup = nullif(trim($2), '') WHERE AccID = $1 $$;
+
+-- ===== Aggregate trial balance (frmAccMizanAssembly, frmMizanAsseblyDetels) =====
+
+-- The groups of the aggregate accounts table in the order frmAccGroup lists them (1: the first named).
 CREATE FUNCTION acc_groups() RETURNS TABLE(n bigint, grp text)
 LANGUAGE sql STABLE AS $$
-    SELECT row_number() OVER (ORDER BY g COLLATE "C"), g FROM (SELECT DISTINCT AccGroup AS g FROM AccountTree_tb WHERE coalesce(AccGroup, '') <> '') t
+    SELECT row_number() OVER (ORDER BY min(ID)), AccGroup FROM AccGroup_tb WHERE coalesce(AccGroup, '') <> '' GROUP BY AccGroup
+$$;
+
+-- The detail accounts that belong to no aggregate account (group) of the table: 0 code, 1 name.
+CREATE FUNCTION chk_acc_asm_empty() RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text)
+LANGUAGE sql STABLE AS $$
+    SELECT AccID, AccName FROM AccountTree_tb
+    WHERE Type = 'حساب تفصيلي' AND coalesce(AccGroup, '') NOT IN (SELECT grp FROM acc_groups()) ORDER BY AccID
 $$;
 
 -- The trial balance (acc_balance, same filters) summed by aggregate account: 0 number, 1 aggregate

@@ -146,6 +146,7 @@ namespace ALTENIX.PL
             توزيعالمصاريفعلىالمشاريعToolStripMenuItem.Click += delegate { open(new Account.frmInsertPrjOutlay()); };
             جدولمراكزالكلفةToolStripMenuItem.Click += delegate { open(Account.frmCoastList.get_c_balance); };
             جدولادخالالحساباتToolStripMenuItem.Click += delegate { open(Account.frmAccountsList.get_c_balance); };
+            جدولادخالالحساباتالتجميعيةToolStripMenuItem.Click += delegate { open(new Account.frmAccAsmTable()); };
             القيدالافتتاحيToolStripMenuItem.Click += delegate { if (openEnt == null || openEnt.IsDisposed) openEnt = new Voucher.frmOpenEntry(); open(openEnt); };
             toolStripMenuItem105.Click += delegate { open(new Stock.frmOwnerInv()); };
             toolStripMenuItem130.Click += delegate { if (OwnerContract == null || OwnerContract.IsDisposed) OwnerContract = new OwnerExtract.frmOwnerContract(); open(OwnerContract); };

@@ -34,6 +34,9 @@ namespace ALTENIX.PL.Account.AccStatment
             StartPosition = FormStartPosition.CenterScreen;
             Text = "تفاصيل ميزان المراجعة التجميعي";
             Load += delegate { dataGridView1.DataSource = new BL.AccStatment().Mizan_assembly_deteles(AccGroup); };
+            // Escape closes it, as it does the report (a dialog has no title bar to close it by without a window manager).
+            KeyPreview = true;
+            KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
         }
     }
 }
