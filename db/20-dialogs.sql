@@ -177,12 +177,12 @@ LANGUAGE sql STABLE AS $$
           FROM AccountTree_tb WHERE AccID = $1) b
 $$;
 
--- Accounts whose code, name or barcode is name (else contains it): 0 code, 1 name (English name when Lang is 'en').
+-- Accounts whose code, name or barcode is name (else contains it), none for an empty name: 0 code, 1 name (English name when Lang is 'en').
 CREATE FUNCTION Search_acc_name(name text DEFAULT NULL, Lang text DEFAULT NULL) RETURNS TABLE("الرمز" text, "اسم الحساب" text)
 LANGUAGE sql STABLE AS $$
     SELECT AccID, CASE WHEN $2 = 'en' THEN coalesce(nullif(EnName, ''), AccName) ELSE AccName END
     FROM AccountTree_tb
-    WHERE CASE WHEN EXISTS (SELECT 1 FROM AccountTree_tb WHERE $1 IN (AccID, AccName, EnName, AccBarcode)) THEN $1 IN (AccID, AccName, EnName, AccBarcode)
+    WHERE $1 <> '' AND CASE WHEN EXISTS (SELECT 1 FROM AccountTree_tb WHERE $1 IN (AccID, AccName, EnName, AccBarcode)) THEN $1 IN (AccID, AccName, EnName, AccBarcode)
                ELSE AccID ILIKE '%' || $1 || '%' OR AccName ILIKE '%' || $1 || '%' OR EnName ILIKE '%' || $1 || '%' END
     ORDER BY AccID
 $$;

@@ -15,13 +15,26 @@ namespace ALTENIX.Tests
     public class SubcontractorContractTests : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 100 };
+        readonly System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+        string newContractor, pick;   // a new subcontractor's name, and the account to pick when asked
         public SubcontractorContractTests()
         {
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
-                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f is frmOK ok) { said.Add(ok.lblText.Text); f.BeginInvoke((MethodInvoker)f.Close); }
+                    else if (f.Modal && f is ALTENIX.PL.Account.frmAccNameSearch s && s.Visible && pick != null)
+                    {
+                        s.txtSearch.Text = pick;
+                        Get<Button>(s, "btnOk").PerformClick();
+                    }
+                    else if (f.Modal && f is frmAddNewContract a && !a.IsDone && newContractor != null)
+                    {
+                        Get<TextBox>(a, "txtContractorName").Text = newContractor;
+                        a.txtPrj.Text = "مشروع العقود";
+                        Get<Button>(a, "btnOk").PerformClick();
+                    }
                     else if (f.Modal && f is frmAddNewContract n && !n.IsDone)
                     {
                         // The new-contract dialog: an existing subcontractor on the project.
@@ -84,6 +97,26 @@ namespace ALTENIX.Tests
 
             Click(cont, "btnDelete");
             Assert.Equal(0L, Sql($"SELECT count(*) FROM SubContract_tb WHERE ContID = {id}"));
+            cont.Close();
+        }
+
+        [Fact]
+        public void ANewSubcontractorWithNoMainAccountSetAsksForOneAndGetsAnAccountUnderIt()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            pick = "sm" + new Random().Next(100000, 999999);
+            newContractor = "مقاول " + pick;
+            Sql($"INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('{pick}', 'مقاولو الباطن', 'حساب عام رئيسي')");
+            new ALTENIX.BL.Gen().loadCard();   // the accounts the picker lists, cached at login
+
+            var cont = new frmSubcontractorCont();
+            cont.Show();
+            Application.DoEvents();
+            cont.txtMainSubAccID.Text = "";
+            Get<CheckBox>(cont, "chkCreateHajezAcc").Checked = false;
+            Click(cont, "btnNew");
+            Assert.Contains(said, m => m.StartsWith("حساب مقاولي الباطن الرئيسي غير صالح"));
+            Assert.Equal(pick, Sql($"SELECT a.AccRoot FROM SubContract_tb c JOIN AccountTree_tb a ON a.AccID = c.ContractorID WHERE c.ContID = {cont.txtContID.Text}"));
             cont.Close();
         }
     }
