@@ -224,9 +224,9 @@ namespace ALTENIX.PL.Voucher
 			contextMenuStrip2.SuspendLayout();
 			base.SuspendLayout();
 			lblTitle.BorderStyle = BorderStyle.FixedSingle;
-			lblTitle.Location = new Point(3, 62);
+			lblTitle.Location = new Point(3, 52);
 			lblTitle.Name = "lblTitle";
-			lblTitle.Size = new Size(841, 21);
+			lblTitle.Size = new Size(841, 31);
 			lblTitle.TabIndex = 250;
 			lblTitle.TextAlign = ContentAlignment.MiddleCenter;
 			btnCancel.BackgroundImage = Resources.yes3;
@@ -260,6 +260,7 @@ namespace ALTENIX.PL.Voucher
 			dataGridView1.DefaultCellStyle = dataGridViewCellStyle2;
 			dataGridView1.EditMode = DataGridViewEditMode.EditOnEnter;
 			dataGridView1.Location = new Point(3, 86);
+			dataGridView1.RowTemplate.Height = 34;
 			dataGridView1.Name = "dataGridView1";
 			dataGridView1.ReadOnly = true;
 			dataGridView1.RightToLeft = RightToLeft.Yes;
