@@ -105,7 +105,6 @@ namespace ALTENIX.PL.Account
             this.dgvGroups.Dock = System.Windows.Forms.DockStyle.Right;
             this.dgvGroups.Name = "dgvGroups";
             this.dgvGroups.Size = new System.Drawing.Size(320, 400);
-            this.dgvGroups.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseUp);
             // 
             // dgvAcc
             // 
@@ -116,7 +115,6 @@ namespace ALTENIX.PL.Account
             this.dgvAcc.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvAcc.Name = "dgvAcc";
             this.dgvAcc.Size = new System.Drawing.Size(580, 400);
-            this.dgvAcc.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseUp);
             // 
             // pnlButtons
             // 

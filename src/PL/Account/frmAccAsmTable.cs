@@ -74,13 +74,6 @@ namespace ALTENIX.PL.Account
             load_accounts();
         }
 
-        // Under Mono a click on one grid while a cell of the other was being edited left the keyboard
-        // focus with neither: what was typed next went nowhere.
-        private void dgv_MouseUp(object sender, MouseEventArgs e)
-        {
-            if (!((Control)sender).ContainsFocus) ((Control)sender).Focus();
-        }
-
         private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
