@@ -521,9 +521,9 @@ LANGUAGE sql STABLE AS $$
     WHERE Type = 'حساب تفصيلي' AND coalesce(AccGroup, '') NOT IN (SELECT grp FROM acc_groups()) ORDER BY AccID
 $$;
 
--- The trial balance (acc_balance, same filters) summed by aggregate account: 0 number, 1 aggregate
--- account, 2/3 brought forward, 4/5 movement, 6/7 balance, 8 the group; AccGroup (a number from
--- frmAccGroup, empty or 0: every group) keeps one.
+-- The trial balance (acc_balance, same filters) summed by aggregate account: 0 aggregate account,
+-- 1/2 brought forward, 3/4 movement, 5/6 balance, 7 the guarantee cheques' balance, 8 the group;
+-- AccGroup (a number from frmAccGroup, empty or 0: every group) keeps one.
 CREATE FUNCTION acc_Mizan_Accembly(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
     prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
@@ -531,12 +531,13 @@ CREATE FUNCTION acc_Mizan_Accembly(AccID text DEFAULT NULL, date1 date DEFAULT N
     deteles1 text DEFAULT NULL, Tel text DEFAULT NULL, OpMax text DEFAULT NULL, OpMin text DEFAULT NULL,
     Stor text DEFAULT NULL, Rak text DEFAULT NULL, ChecqueType text DEFAULT NULL, Selected text DEFAULT NULL,
     StockBook text DEFAULT NULL, UserName text DEFAULT NULL, AccGroup text DEFAULT NULL)
-RETURNS TABLE("الرقم" bigint, "الحساب التجميعي" text, "مدين سابق" numeric, "دائن سابق" numeric,
-    "حركة مدينة" numeric, "حركة دائنة" numeric, "رصيد مدين" numeric, "رصيد دائن" numeric, "المجموعة" text)
+RETURNS TABLE("الحساب التجميعي" text, "مدين سابق" numeric, "دائن سابق" numeric, "حركة مدينة" numeric,
+    "حركة دائنة" numeric, "رصيد مدين" numeric, "رصيد دائن" numeric, "رصيد شيكات الضمان" numeric, "المجموعة" text)
 LANGUAGE sql STABLE AS $$
-    SELECT g.n, g.grp, sum(b."مدين سابق"), sum(b."دائن سابق"), sum(b."حركة مدينة"), sum(b."حركة دائنة"),
+    SELECT g.grp, sum(b."مدين سابق"), sum(b."دائن سابق"), sum(b."حركة مدينة"), sum(b."حركة دائنة"),
            CASE WHEN sum(b."رصيد مدين" - b."رصيد دائن") > 0 THEN sum(b."رصيد مدين" - b."رصيد دائن") ELSE 0 END,
-           CASE WHEN sum(b."رصيد مدين" - b."رصيد دائن") < 0 THEN -sum(b."رصيد مدين" - b."رصيد دائن") ELSE 0 END, g.grp
+           CASE WHEN sum(b."رصيد مدين" - b."رصيد دائن") < 0 THEN -sum(b."رصيد مدين" - b."رصيد دائن") ELSE 0 END,
+           sum(b."رصيد شيكات الضمان"), g.grp
     FROM acc_balance(AccID => $1, date1 => $2, date2 => $3, Doc => $4, deteles => $5, OtherAccID => $6, month => $7,
         prdID => $8, AccBook => $9, Prj => $10, CostID => $11, date => $12, Debit => $13, Credit => $14, prdID1 => $15,
         deteles1 => $16, Tel => $17, OpMax => $18, OpMin => $19, Stor => $20, Rak => $21, ChecqueType => $22,
