@@ -614,7 +614,9 @@ $$;
 -- The lines of account AccID and the accounts under it with their items, in the filters given
 -- (period, up to day date, month, document, details, item prdID to prdID1, book, project, store,
 -- operations): 0 account, 1 date, 2 document, 3 details, 4 item, 5 debit, 6 credit, 7 running
--- balance, 8 quantity, 9 price.
+-- balance, 8 quantity, 9 price. The items are the item lines of the account's documents (sales,
+-- purchases, their returns, stock orders), which name the account in AccID1 and carry no amount;
+-- each follows its document's journal lines (same OP, saved after them).
 CREATE FUNCTION AccStatement_prd(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     Doc text DEFAULT NULL, deteles text DEFAULT NULL, month text DEFAULT NULL, prdID text DEFAULT NULL,
     AccBook text DEFAULT NULL, date date DEFAULT NULL, Debit text DEFAULT NULL, Credit text DEFAULT NULL,
@@ -626,9 +628,10 @@ LANGUAGE sql STABLE AS $$
     SELECT a.AccName, e.AccDate, e.Doc, e.Deteles, coalesce(p.ProductName, e.PrdID), e.Debit, e.Credit,
            sum(coalesce(e.Debit, 0) - coalesce(e.Credit, 0)) OVER (ORDER BY e.AccDate, e.OP, e.AccEntraceID),
            nullif(e.Qty1, 0), nullif(e.Price1, 0)
-    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
+    FROM AccEntrace e LEFT JOIN AccountTree_tb a ON a.AccID = coalesce(e.AccID, e.AccID1) LEFT JOIN Product_tb p ON p.ProductCode = e.PrdID
     WHERE coalesce(e.InRecycle, 'no') <> 'yes'
-      AND e.AccID IN (SELECT u.AccID FROM acc_and_under(coalesce($1, '')) u)
+      AND (e.AccID IN (SELECT u.AccID FROM acc_and_under(coalesce($1, '')) u) AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
+           OR e.PrdID IS NOT NULL AND e.AccID1 IN (SELECT u.AccID FROM acc_and_under(coalesce($1, '')) u))
       AND ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($9 IS NULL OR e.AccDate <= $9)
       AND (coalesce($6, '') = '' OR extract(month FROM e.AccDate) = $6::integer)
       AND (coalesce($4, '') = '' OR e.Doc = $4)
@@ -642,7 +645,6 @@ LANGUAGE sql STABLE AS $$
       AND (coalesce($10, '') = '' OR e.Debit = $10::numeric)
       AND (coalesce($11, '') = '' OR e.Credit = $11::numeric)
       AND (coalesce($15, '') = '' OR e.OP >= $15::numeric) AND (coalesce($14, '') = '' OR e.OP <= $14::numeric)
-      AND (coalesce(e.Debit, 0) <> 0 OR coalesce(e.Credit, 0) <> 0)
     ORDER BY e.AccDate, e.OP, e.AccEntraceID
 $$;
 

@@ -1,13 +1,17 @@
 // The account reports over journal lines put in the tables: the account statement (frmAccStatmentGen
 // with its search options, through BL.AccStatment.All_Acc_statment_selected) and the trial balance
 // (BL.AccStatment.acc_balance with frmAccBalance's options) and the current balances (acc_table with
-// frmCurrentBalance's), the currency balances (AccMultiCrnBalance) and the multi-currency
-// statement (frmAccStatementMultiCrn), through the SQL Server stand-in and PostgreSQL. Needs scripts/db-up.sh first.
+// frmCurrentBalance's), the currency balances (AccMultiCrnBalance), the multi-currency
+// statement (frmAccStatementMultiCrn) and the analytical statement (frmAccStatement_prd, from its menu
+// item), through the SQL Server stand-in and PostgreSQL. Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ALTENIX.BL;
+using ALTENIX.PL;
 using ALTENIX.PL.Account.AccStatment;
 using ALTENIX.Properties;
 using Xunit;
@@ -66,6 +70,55 @@ namespace ALTENIX.Tests
                 false, false, false, false, false, false, false, false);
             Assert.Equal(new[] { -30m, 20m }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["الرصيد"])));
             f.Close();
+        }
+
+        [Fact]
+        public void AnalyticalStatementShowsTheItemsOfTheAccountsInvoices()
+        {
+            string root = Journal(), acc = root + "1";
+            // A sales invoice on 5 Mar to the cash account of Journal(), as the sales invoice saves it: the
+            // account's debit of 70, then its item lines naming the account in AccID1 (2 x 30 and 1 x 40).
+            using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
+                ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
+            {
+                con.Open();
+                new SqlCommand("INSERT INTO AccEntrace (AccID, Debit, Credit, AccDate, Doc, Deteles) VALUES ('" + acc + "', 70, 0, '2026-03-05', 'SalT', 'فاتورة اختبار'); "
+                    + "INSERT INTO AccEntrace (AccID1, PrdID, Qty1, Price1, Stor, AccDate, Doc) VALUES ('" + acc + "', '" + root + "p1', 2, 30, '1', '2026-03-05', 'SalT'), "
+                    + "('" + acc + "', '" + root + "p2', 1, 40, '1', '2026-03-05', 'SalT')", con).ExecuteNonQuery();
+            }
+            Settings.Default.User = "admin";
+            var main = frmMain.get_main;
+            try
+            {
+                main.Show();
+                main.كشفحسابتحليليToolStripMenuItem.PerformClick();
+                var f = frmAccStatement_prd.get_prd_act;
+                Application.DoEvents();
+                f.search.chkSp.Checked = f.search.chkDate.Checked = false;
+                f.search.txtAccID.Text = acc;
+                Func<string[]> rows = () =>
+                {
+                    typeof(frmAccStatement_prd).GetMethod("btnRload_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                    var dt = (DataTable)f.dataGridView1.DataSource;
+                    return dt.Rows.Cast<DataRow>().Take(dt.Rows.Count - 1).Select(r => r["المستند"] + ":" + r["المادة"] + ":" + r["الكمية"].ToString().Split('.')[0]
+                        + ":" + r["السعر"].ToString().Split('.')[0] + ":" + Convert.ToDecimal(r["الرصيد"]).ToString("0")).ToArray();
+                };
+                Assert.Equal(new[] { "EntT::::100", "EntT::::70", "EntT::::120", "SalT::::190", "SalT:" + root + "p1:2:30:190", "SalT:" + root + "p2:1:40:190" }, rows());
+                // An item filter keeps that item's lines alone.
+                f.search.txtPrdID.Text = root + "p2";
+                Assert.Equal(new[] { "SalT:" + root + "p2:1:40:0" }, rows());
+                f.Close();
+            }
+            finally
+            {
+                main.Hide();   // later tests' forms don't open inside it
+                using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
+                    ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
+                {
+                    con.Open();
+                    new SqlCommand("DELETE FROM AccEntrace WHERE Doc = 'SalT' AND AccID1 = '" + acc + "'", con).ExecuteNonQuery();
+                }
+            }
         }
 
         [Fact]
