@@ -556,11 +556,11 @@ LANGUAGE sql STABLE AS $$
         WHERE stockrep_keys_ok(l.PrdID, $23, $24, $25, $26, $27, $28, $29, $30, $31, $32)
         GROUP BY l.PrdID)
     SELECT * FROM (
-        SELECT t.PrdID, p.ProductName, p.Unit1, t.qin, t.vin, t.qout, round(t.qout * t.cost, 4), t.qin - t.qout, t.cost,
+        SELECT t.PrdID, p.ProductName, p.Unit1, t.qin, round(t.vin, 4), t.qout, round(t.qout * t.cost, 4), t.qin - t.qout, t.cost,
                round((t.qin - t.qout) * t.cost, 4)
         FROM t LEFT JOIN Product_tb p ON p.ProductCode = t.PrdID
         UNION ALL
-        SELECT NULL, 'المجموع', NULL, sum(qin), sum(vin), sum(qout), round(sum(qout * cost), 4), sum(qin - qout), NULL,
+        SELECT NULL, 'المجموع', NULL, sum(qin), round(sum(vin), 4), sum(qout), round(sum(qout * cost), 4), sum(qin - qout), NULL,
                round(sum((qin - qout) * cost), 4) FROM t) r
     ORDER BY 1 NULLS LAST
 $$;

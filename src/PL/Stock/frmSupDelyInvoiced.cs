@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALTENIX.BL;
@@ -33,9 +34,12 @@ namespace ALTENIX.PL.Stock
         public frmSupDelyInvoiced() : base("فوترة سندات الاستلام")
         {
             if (frm == null) frm = this;
-            // The dates sit on a row of their own (a picker takes no name for its text).
+            // The dates sit on a row of their own, each after its caption as the delivery notes' invoicing window labels them.
             FlowLayoutPanel dates = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-            dates.Controls.AddRange(new Control[] { dtpDate = new DateTimePicker(), dtpDate1 = new DateTimePicker(), dtpDate2 = new DateTimePicker() });
+            dates.Controls.AddRange(new Control[] {
+                new Label { Text = "يوم محدد", AutoSize = true, BackColor = Color.FromArgb(0xff, 0xff, 0xc0), TextAlign = ContentAlignment.MiddleCenter }, dtpDate = new DateTimePicker(),
+                new Label { Text = "من", AutoSize = true, BackColor = SystemColors.ButtonFace }, dtpDate1 = new DateTimePicker(),
+                new Label { Text = "الى", AutoSize = true, BackColor = SystemColors.ButtonFace }, dtpDate2 = new DateTimePicker() });
             Controls.Add(dates);
             option<Label>("رمز الحساب"); txtAccID = option<TextBox>("txtAccID");
             chkDate = option<CheckBox>("chkDate");
