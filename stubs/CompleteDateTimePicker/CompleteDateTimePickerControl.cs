@@ -1,7 +1,8 @@
 // Stand-in for CompleteDateTimePicker: a small working replacement written from the callers' usage.
-// A DateTimePicker that shows DateFormat and TimeFormat. MinDate, MaxDate and Value are kept inside
-// the range a DateTimePicker supports; a Value before that range (the designer code's DateTime(0),
-// an empty date) shows today, as the forms' own empty-date check does.
+// A DateTimePicker that shows DateFormat and TimeFormat; DateFormat is "MM/dd/yyyy" until a form sets
+// it, as in the real control, so a form that sets none still shows its date. MinDate, MaxDate and Value
+// are kept inside the range a DateTimePicker supports; a Value before that range (the designer code's
+// DateTime(0), an empty date) shows today, as the forms' own empty-date check does.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,12 +11,13 @@ namespace CompleteDateTimePicker
 {
     public class CompleteDateTimePickerControl : DateTimePicker
     {
-        private string dateFormat = "";
+        private string dateFormat = "MM/dd/yyyy";
         private string timeFormat = "";
 
         public CompleteDateTimePickerControl()
         {
             Format = DateTimePickerFormat.Custom;
+            CustomFormat = dateFormat;
         }
 
         public string DateFormat

@@ -1,5 +1,6 @@
 // The stock transfer order (frmStockTransfer), driven through its own buttons: an order moving two items
-// from one store to another is saved, found again by moving back to it, edited and deleted.
+// from one store to another is saved (its date box showing today), found again by moving back to it,
+// edited and deleted.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -57,6 +58,8 @@ namespace ALTENIX.Tests
 
             Click(ord, "btnNew");
             string doc = Get<TextBox>(ord, "txtDoc").Text;
+            var date = Get<DateTimePicker>(ord, "dtpDate");
+            Assert.Equal(DateTime.Today.ToString("MM/dd/yyyy"), date.Text);   // its designer sets no DateFormat
             Get<TextBox>(ord, "txtAccID").Text = "st1"; Get<TextBox>(ord, "txtAccID1").Text = "st2";
             Get<Button>(ord, "btnStorExport").Text = "1"; Get<Button>(ord, "btnStorImport").Text = "2";
             grid.Rows[0].Cells[1].Value = "ST-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "3";
@@ -73,6 +76,7 @@ namespace ALTENIX.Tests
             Click(ord, "btnSave");
             Click(ord, "btnBack");
             Assert.Equal(doc, Get<TextBox>(ord, "txtDoc").Text);
+            Assert.Equal(DateTime.Today.ToString("MM/dd/yyyy"), date.Text);
             Assert.Equal("2", Get<Button>(ord, "btnStorImport").Text);
             Assert.Equal("ST-1", grid.Rows[0].Cells[1].Value.ToString());
             Assert.Equal("ST-2", grid.Rows[1].Cells[1].Value.ToString());
