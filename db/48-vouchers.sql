@@ -66,7 +66,7 @@ LANGUAGE sql STABLE AS $$
         e.Price1::text, ((coalesce(e.Qty1, 0) + coalesce(e.Qty2, 0) + coalesce(e.Qty3, 0)) * coalesce(e.Price1, 0))::text,
         e.Rak, e.Stor, e.TaxType, CASE e.PrdTyp WHEN '1' THEN 'سلعة' WHEN '2' THEN 'خدمة' ELSE e.PrdTyp END,
         coalesce(o.Origin, e.LoacalizationInEnt), e.TaxNo, e.RowDescount::text, e.AccDate::text, e.CurrencyID,
-        e.CurrenctEq::text, e.DebitCurrency::text, e.CreditCurrency::text, e.SerialNumber
+        e.CurrenctEq::text, nullif(e.DebitCurrency, 0)::text, nullif(e.CreditCurrency, 0)::text, e.SerialNumber
     FROM Ent_tb h
     JOIN AccEntrace e ON e.Doc = h.Doc AND e.EntNo IS NOT NULL AND coalesce(e.InRecycle, 'no') <> 'yes'
     LEFT JOIN AccountTree_tb a ON a.AccID = e.AccID

@@ -1,5 +1,6 @@
 // The journal voucher (frmEntVoucher1), driven through its own buttons: a voucher made with two lines
-// is saved and posted, found again by moving back to it, edited and deleted; a line deleted (F4) is not saved.
+// is saved and posted, found again by moving back to it, edited and deleted; one in dollars keeps its
+// totals after saving; a line deleted (F4) is not saved.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -89,6 +90,25 @@ namespace ALTENIX.Tests
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM Ent_tb WHERE Doc = '{doc}'"));
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
             ent.Close();
+        }
+
+        // A line in dollars reads back with its other dollar side blank, so the reload after saving keeps
+        // each line's local amount (a "0" there turned the debit line into a credit of 0).
+        [Fact]
+        public void AVoucherInDollarsKeepsItsTotalsAfterSaving()
+        {
+            DataGridView grid;
+            var ent = NewVoucher(out grid);
+            string doc = ent.txtDoc.Text;
+            grid.Rows[0].Cells[1].Value = 375m; grid.Rows[0].Cells[3].Value = "ent1";
+            grid.Rows[1].Cells[2].Value = 375m; grid.Rows[1].Cells[3].Value = "ent2";
+            for (int r = 0; r < 2; r++) { grid.Rows[r].Cells[26].Value = "USD"; grid.Rows[r].Cells[27].Value = "3.75"; }
+            grid.Rows[0].Cells[28].Value = "100"; grid.Rows[1].Cells[29].Value = "100";
+            Click(ent, "btnSave");
+            Assert.Equal(375m, Convert.ToDecimal(Get<TextBox>(ent, "txtDebitTotal").Text));
+            Assert.Equal(375m, Convert.ToDecimal(Get<TextBox>(ent, "txtCreditTotal").Text));
+            ent.Close();
+            Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number freed, as below
         }
 
         [Fact]
