@@ -72,20 +72,28 @@ namespace ALTENIX.Tests
             f.Close();
         }
 
+        // One statement with its values as @p0, @p1, ...
+        static void Exec(string sql, params object[] values)
+        {
+            using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
+                ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
+            using (var cmd = new SqlCommand(sql, con))
+            {
+                con.Open();
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         [Fact]
         public void AnalyticalStatementShowsTheItemsOfTheAccountsInvoices()
         {
             string root = Journal(), acc = root + "1";
             // A sales invoice on 5 Mar to the cash account of Journal(), as the sales invoice saves it: the
             // account's debit of 70, then its item lines naming the account in AccID1 (2 x 30 and 1 x 40).
-            using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
-                ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
-            {
-                con.Open();
-                new SqlCommand("INSERT INTO AccEntrace (AccID, Debit, Credit, AccDate, Doc, Deteles) VALUES ('" + acc + "', 70, 0, '2026-03-05', 'SalT', 'فاتورة اختبار'); "
-                    + "INSERT INTO AccEntrace (AccID1, PrdID, Qty1, Price1, Stor, AccDate, Doc) VALUES ('" + acc + "', '" + root + "p1', 2, 30, '1', '2026-03-05', 'SalT'), "
-                    + "('" + acc + "', '" + root + "p2', 1, 40, '1', '2026-03-05', 'SalT')", con).ExecuteNonQuery();
-            }
+            Exec("INSERT INTO AccEntrace (AccID, Debit, Credit, AccDate, Doc, Deteles) VALUES (@p0, 70, 0, '2026-03-05', 'SalT', 'فاتورة اختبار'); "
+                + "INSERT INTO AccEntrace (AccID1, PrdID, Qty1, Price1, Stor, AccDate, Doc) VALUES (@p0, @p1, 2, 30, '1', '2026-03-05', 'SalT'), "
+                + "(@p0, @p2, 1, 40, '1', '2026-03-05', 'SalT')", acc, root + "p1", root + "p2");
             Settings.Default.User = "admin";
             var main = frmMain.get_main;
             try
@@ -112,12 +120,7 @@ namespace ALTENIX.Tests
             finally
             {
                 main.Hide();   // later tests' forms don't open inside it
-                using (var con = new SqlConnection("Server=" + Settings.Default.server + ";Database=" + Settings.Default.DB +
-                    ";User Id=" + Settings.Default.DbUser + ";Password=" + Settings.Default.DbPassword))
-                {
-                    con.Open();
-                    new SqlCommand("DELETE FROM AccEntrace WHERE Doc = 'SalT' AND AccID1 = '" + acc + "'", con).ExecuteNonQuery();
-                }
+                Exec("DELETE FROM AccEntrace WHERE Doc = 'SalT' AND AccID1 = @p0", acc);
             }
         }
 
