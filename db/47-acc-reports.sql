@@ -104,8 +104,8 @@ $$;
 
 -- One row per account (the detail accounts; the main accounts too, with their sub-accounts' sums,
 -- when Type): 0 code, 1 name, 2/3 debit/credit brought forward (before date1), 4/5 debit/credit
--- movement in the period and filters, 6/7 debit/credit balance, 8 the balance of the guarantee
--- cheques (ChecqueType), 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to
+-- movement in the period and filters, 6/7 debit/credit balance (2-7 without the lines of cheque type
+-- ChecqueType when given), 8 the balance of those guarantee cheques, 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to
 -- OtherAccID (AccID and those under it when alone), Selected '0': only the ticked accounts; Balanced:
 -- only accounts with a movement; Balanced1: without the accounts whose balance is nil; Balanced2: only
 -- those. The user's hidden accounts are left out.
@@ -124,12 +124,15 @@ RETURNS TABLE("رمز الحساب" text, "اسم الحساب" text, "مدين 
 LANGUAGE sql STABLE AS $$
     WITH lines AS (
         SELECT e.AccID,
-               CASE WHEN $2 IS NOT NULL AND e.AccDate < $2 THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS prev,
+               CASE WHEN $2 IS NOT NULL AND e.AccDate < $2 AND NOT coalesce(e.ChecqueType = $22, false)
+                    THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS prev,
                CASE WHEN ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
                          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+                         AND NOT coalesce(e.ChecqueType = $22, false)
                     THEN coalesce(e.Debit, 0) ELSE 0 END AS dr,
                CASE WHEN ($2 IS NULL OR e.AccDate >= $2) AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
                          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
+                         AND NOT coalesce(e.ChecqueType = $22, false)
                     THEN coalesce(e.Credit, 0) ELSE 0 END AS cr,
                CASE WHEN e.ChecqueType = $22 THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS chq
         FROM AccEntrace e

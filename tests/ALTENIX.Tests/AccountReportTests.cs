@@ -148,13 +148,20 @@ namespace ALTENIX.Tests
         public void CurrentBalancesKeepOnlyTheDebitBalancesWhenAsked()
         {
             string root = Journal();
+            // A guarantee cheque of 30 out of the cash account.
+            Exec("INSERT INTO AccEntrace (AccID, Debit, Credit, AccDate, Doc, ChecqueType) VALUES (@p0, 0, 30, CAST('2026-03-02' AS date), 'EntT', 'شيك ضمان')", root + "1");
             var current = frmCurrentBalance.get_c_balance;
             current.search.chkSp.Checked = current.search.chkDate.Checked = current.search.chkSelectedCost.Checked = false;
+            // Code = balance / guarantee cheques / balance after the cheques.
             Func<bool, string[]> balances = onlyDebit => new AccStatment().acc_table(root, DateTime.Today, DateTime.Today, "", "", "", "", "", "",
                 "", DateTime.Today, "", "", "", "", "", "", "", "", "", "", false, onlyDebit, false, "", false, false, false, "")
-                .Rows.Cast<DataRow>().Select(r => r[0] + "=" + Convert.ToDecimal(r[2]).ToString("0")).ToArray();
-            Assert.Equal(new[] { root + "1=120", root + "2=-120" }, balances(false));
-            Assert.Equal(new[] { root + "1=120" }, balances(true));
+                .Rows.Cast<DataRow>().Select(r => r[0] + "=" + string.Join("/", Enumerable.Range(2, 3).Select(c => Convert.ToDecimal(r[c]).ToString("0")))).ToArray();
+            Assert.Equal(new[] { root + "1=90/0/90", root + "2=-120/0/-120" }, balances(false));
+            Assert.Equal(new[] { root + "1=90/0/90" }, balances(true));
+            // Guarantee cheques ticked: the balance leaves the cheque out, its column holds it.
+            current.chkDaman.Checked = true;
+            try { Assert.Equal(new[] { root + "1=120/-30/90", root + "2=-120/0/-120" }, balances(false)); }
+            finally { current.chkDaman.Checked = false; }
         }
     
 
