@@ -79,8 +79,8 @@ namespace ALTENIX.Tests
             Assert.Equal(new[] { g2 + ":0:170" }, groups(pick.ToString()));
             Assert.DoesNotContain(new AccStatment().chk_acc_asm_empty().Rows.Cast<DataRow>(), r => r[0].ToString().StartsWith(root));
 
-            // From the menu, with the guarantee cheques: 0 the group, 1-6 brought forward, movement and
-            // balance, 7 the cheques, as the window's headers, totals row and print read them.
+            // From the menu, with the guarantee cheques left out: 0 the group, 1-6 brought forward, movement
+            // and balance without the cheque, 7 the cheque, as the window's headers, totals row and print read them.
             string details = null;
             var guard = new Timer { Interval = 200 };
             guard.Tick += delegate
@@ -104,9 +104,9 @@ namespace ALTENIX.Tests
                 DataGridView grid = mizan.dataGridView1;
                 Assert.Equal(new[] { "الحساب التجميعي", "مدين سابق", "دائن سابق", "حركة مدينة", "حركة دائنة", "رصيد مدين", "رصيد دائن", "رصيد شيكات الضمان" },
                     grid.Columns.Cast<DataGridViewColumn>().Take(8).Select(c => c.HeaderText));
-                Assert.Equal(new[] { g1 + ":0:0:170:0:170:0:20", g2 + ":0:0:0:170:0:170:0" }, grid.Rows.Cast<DataGridViewRow>().Take(grid.Rows.Count - 1)
+                Assert.Equal(new[] { g1 + ":0:0:150:0:150:0:20", g2 + ":0:0:0:170:0:170:0" }, grid.Rows.Cast<DataGridViewRow>().Take(grid.Rows.Count - 1)
                     .Select(r => r.Cells[0].Value + string.Concat(Enumerable.Range(1, 7).Select(c => ":" + Convert.ToDecimal(r.Cells[c].Value).ToString("0")))));
-                Assert.Equal(new[] { 0m, 0m, 170m, 170m, 170m, 170m, 20m }, Enumerable.Range(1, 7)
+                Assert.Equal(new[] { 0m, 0m, 150m, 170m, 150m, 170m, 20m }, Enumerable.Range(1, 7)
                     .Select(i => Convert.ToDecimal(typeof(frmAccMizanAssembly).GetField("amt" + i, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mizan))));
                 grid.CurrentCell = grid[0, 0];
                 typeof(frmAccMizanAssembly).GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mizan, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
