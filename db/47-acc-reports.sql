@@ -105,7 +105,7 @@ $$;
 -- One row per account (the detail accounts; the main accounts too, with their sub-accounts' sums,
 -- when Type): 0 code, 1 name, 2/3 debit/credit brought forward (before date1), 4/5 debit/credit
 -- movement in the period and filters, 6/7 debit/credit balance (2-7 without the lines of cheque type
--- ChecqueType when given), 8 the balance of those guarantee cheques, 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to
+-- ChecqueType when given), 8 the balance of those guarantee cheques (their lines within the period and before it), 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to
 -- OtherAccID (AccID and those under it when alone), Selected '0': only the ticked accounts; Balanced:
 -- only accounts with a movement; Balanced1: without the accounts whose balance is nil; Balanced2: only
 -- those. The user's hidden accounts are left out.
@@ -134,7 +134,9 @@ LANGUAGE sql STABLE AS $$
                          AND (coalesce($7, '') = '' OR extract(month FROM e.AccDate) = $7::integer)
                          AND NOT coalesce(e.ChecqueType = $22, false)
                     THEN coalesce(e.Credit, 0) ELSE 0 END AS cr,
-               CASE WHEN e.ChecqueType = $22 THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS chq
+               CASE WHEN e.ChecqueType = $22 AND ($3 IS NULL OR e.AccDate <= $3) AND ($12 IS NULL OR e.AccDate <= $12)
+                         AND (coalesce($7, '') = '' OR e.AccDate < $2 OR extract(month FROM e.AccDate) = $7::integer)
+                    THEN coalesce(e.Debit, 0) - coalesce(e.Credit, 0) ELSE 0 END AS chq
         FROM AccEntrace e
         WHERE coalesce(e.InRecycle, 'no') <> 'yes'
           AND (coalesce($4, '') = '' OR e.Doc = $4)
