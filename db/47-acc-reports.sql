@@ -105,10 +105,11 @@ $$;
 -- One row per account (the detail accounts; the main accounts too, with their sub-accounts' sums,
 -- when Type): 0 code, 1 name, 2/3 debit/credit brought forward (before date1), 4/5 debit/credit
 -- movement in the period and filters, 6/7 debit/credit balance (2-7 without the lines of cheque type
--- ChecqueType when given), 8 the balance of those guarantee cheques (their lines within the period and before it), 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to
--- OtherAccID (AccID and those under it when alone), Selected '0': only the ticked accounts; Balanced:
--- only accounts with a movement; Balanced1: without the accounts whose balance is nil; Balanced2: only
--- those. The user's hidden accounts are left out.
+-- ChecqueType when given), 8 the balance of those guarantee cheques (their lines within the period and
+-- before it), 9 the account's type ('حساب تفصيلي' for a detail account). Accounts AccID to OtherAccID
+-- (AccID and those under it when alone), Selected '0': only the ticked accounts; Balanced: only accounts
+-- with a movement; Balanced1: without the accounts whose balance is nil; Balanced2: only those. The
+-- user's hidden accounts are left out.
 CREATE FUNCTION acc_balance(AccID text DEFAULT NULL, date1 date DEFAULT NULL, date2 date DEFAULT NULL,
     Doc text DEFAULT NULL, deteles text DEFAULT NULL, OtherAccID text DEFAULT NULL, month text DEFAULT NULL,
     prdID text DEFAULT NULL, AccBook text DEFAULT NULL, Prj text DEFAULT NULL, CostID text DEFAULT NULL,
