@@ -1,6 +1,6 @@
 // Stand-in for the Microsoft Office Access interop: not the real thing. It only lets the calling
-// code run: opening and closing the report database, opening, printing and maximising a report do
-// nothing.
+// code run: opening and closing the report database, opening, printing and maximising a report and
+// quitting do nothing.
 namespace Microsoft.Office.Interop.Access
 {
     public enum AcView { acViewPreview }
@@ -11,6 +11,8 @@ namespace Microsoft.Office.Interop.Access
 
     public enum AcPrintQuality { acHigh }
 
+    public enum AcQuitOption { acQuitSaveNone }
+
     public class _Application
     {
         public bool Visible { get; set; }
@@ -19,6 +21,8 @@ namespace Microsoft.Office.Interop.Access
         public void OpenCurrentDatabase(string filepath, bool Exclusive = false, string bstrPassword = "") { }
 
         public void CloseCurrentDatabase() { }
+
+        public void Quit(AcQuitOption Option) { }
     }
 
     public class Application : _Application { }
