@@ -97,6 +97,7 @@ namespace ALTENIX.BL
             sqlpr[7].Value = CashBook;
 
             DAL.ExecuteCommand("add_cach_no", sqlpr);
+            DAL.close();
         }
 
 
@@ -285,6 +286,7 @@ namespace ALTENIX.BL
             sqlpr[0] = new SqlParameter("@Date", SqlDbType.Date);
             sqlpr[0].Value = date;
             DAL.ExecuteCommand("add_cash_date", sqlpr);
+            DAL.close();
         }
         /// <summary>
         /// Stores a voucher number for later reads. delete_cash_number clears it.
@@ -297,6 +299,7 @@ namespace ALTENIX.BL
             sqlpr[0] = new SqlParameter("@cashNo", SqlDbType.Int);
             sqlpr[0].Value = cashNo;
             DAL.ExecuteCommand("add_cash_number", sqlpr);
+            DAL.close();
         }
         /// <summary>
         /// Changes the number of one voucher. Both values must be integer text.
@@ -311,6 +314,7 @@ namespace ALTENIX.BL
             sqlpr[1] = new SqlParameter("@CashNaumber", SqlDbType.Int);
             sqlpr[1].Value = CashNaumber;
             DAL.ExecuteCommand("update_cash_number", sqlpr);
+            DAL.close();
         }
         
         public DataTable get_cash_date()
@@ -336,12 +340,14 @@ namespace ALTENIX.BL
             DAL.DataAccessLayer DAL = new ALTENIX.DAL.DataAccessLayer();
             DAL.open();
             DAL.ExecuteCommand("delete_cash_date", null);
+            DAL.close();
         }
         public void delete_cash_number()
         {
             DAL.DataAccessLayer DAL = new ALTENIX.DAL.DataAccessLayer();
             DAL.open();
             DAL.ExecuteCommand("delete_cash_number", null);
+            DAL.close();
         }
         public DataTable get_last_cash_no(String CashBook)
         {
@@ -383,6 +389,7 @@ namespace ALTENIX.BL
             sqlpr[0] = new SqlParameter("@cashID", SqlDbType.Int);
             sqlpr[0].Value = cashID;
             DAL.ExecuteCommand("delete_cash_for_update", sqlpr);
+            DAL.close();
         }
 
         /// <summary>
@@ -397,6 +404,7 @@ namespace ALTENIX.BL
             sqlpr[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             sqlpr[0].Value = Doc;
             DAL.ExecuteCommand("sent_ent_detles_to_recycle", sqlpr);
+            DAL.close();
         }
 
         public void sent_cash_to_recycle(String Doc)
@@ -407,6 +415,7 @@ namespace ALTENIX.BL
             sqlpr[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             sqlpr[0].Value = Doc;
             DAL.ExecuteCommand("sent_cash_to_recycle", sqlpr);
+            DAL.close();
         }
 
         /// <summary>
@@ -423,6 +432,7 @@ namespace ALTENIX.BL
             sqlpr[1] = new SqlParameter("@post", SqlDbType.NVarChar, 50);
             sqlpr[1].Value = post;
             DAL.ExecuteCommand("post_cash_no", sqlpr);
+            DAL.close();
         }
         public void post_cash_deteles(String cashID, String post)
         {
@@ -434,6 +444,7 @@ namespace ALTENIX.BL
             sqlpr[1] = new SqlParameter("@post", SqlDbType.NVarChar, 50);
             sqlpr[1].Value = post;
             DAL.ExecuteCommand("post_cash_deteles", sqlpr);
+            DAL.close();
         }
 
 
