@@ -354,8 +354,8 @@ namespace ALTENIX.BL
             System.Data.SqlClient.SqlParameter[] ParmArr = new System.Data.SqlClient.SqlParameter[2];
 
             ParmArr[0] = new System.Data.SqlClient.SqlParameter("@date", System.Data.SqlDbType.Date);
-            // This variant also follows frm3's option, not the final-account wizard's.
-            if (ALTENIX.PL.NewYear.frm3.get_wizard.rdbSelectedDuty.Checked)
+            // This variant follows the final-account wizard's option, not frm3's.
+            if (ALTENIX.PL.Account.AccStatment.frmFinalAcc.get_wizard.rdbSelectedDuty.Checked)
                 ParmArr[0].Value = date;
             else
                 ParmArr[0].Value = co.get_co_name().Rows[0][2].ToString();
@@ -908,8 +908,7 @@ namespace ALTENIX.BL
         public void close_inentory_cost_OpenEnt(string Select_coust, DateTime date, bool ManualPrice)
         {
             // update_costingOpenEnt decides its date by the opening-entry import form's option and
-            // always sends a null @CostRoot. The close below decides its own date by the
-            // final-account wizard.
+            // always sends a null @CostRoot. The close below follows the same option.
             update_costingOpenEnt(date, Select_coust);
 
             ALTENIX.DAL.DataAccessLayer obj = new ALTENIX.DAL.DataAccessLayer();
@@ -919,8 +918,8 @@ namespace ALTENIX.BL
             ParmArr[0] = new System.Data.SqlClient.SqlParameter("@Select_coust", System.Data.SqlDbType.NVarChar, 50);
             ParmArr[0].Value = Select_coust;
             ParmArr[1] = new System.Data.SqlClient.SqlParameter("@date", System.Data.SqlDbType.Date);
-            // The final-account wizard decides this date, not the import form.
-            if (ALTENIX.PL.Account.AccStatment.frmFinalAcc.get_wizard.rdbSelectedDuty.Checked)
+            // The import form decides this date.
+            if (ALTENIX.PL.Voucher.frmImportopenEnt.get_wizard.rdbSelectedDuty.Checked)
                 ParmArr[1].Value = date;
             else
                 ParmArr[1].Value = co.get_co_name().Rows[0][2].ToString();
@@ -943,9 +942,8 @@ namespace ALTENIX.BL
         public void close_inentory_cost_new_year(string Select_coust, DateTime date, bool ManualPrice)
         {
             // The costing step receives an empty cost root, so update_costing gets a null
-            // @CostRoot. Its date follows the final-account wizard, while the close below follows
-            // frm3.
-            update_costingFinal(date, Select_coust, "");
+            // @CostRoot. Its date follows frm3, as does the close below.
+            update_costingNewyear(date, Select_coust, "");
             ALTENIX.DAL.DataAccessLayer obj = new ALTENIX.DAL.DataAccessLayer();
             obj.open();
             System.Data.SqlClient.SqlParameter[] ParmArr = new System.Data.SqlClient.SqlParameter[4];
@@ -1367,9 +1365,10 @@ namespace ALTENIX.BL
         //***********************************************
         public System.Data.DataTable manual_inv_Cousting_OpenEnt(DateTime date, string Select_coust, string CostCenter)
         {
-            // update_costingNewyear takes its date from frm3's option, while this query takes its
-            // date from the opening-entry import form's option.
-            update_costingNewyear(date, Select_coust, CostCenter);
+            // The costing step and this query both take their date from the opening-entry import
+            // form's option. The costing step gets a null @CostRoot, as the only caller passes no
+            // CostCenter.
+            update_costingOpenEnt(date, Select_coust);
             ALTENIX.DAL.DataAccessLayer obj = new ALTENIX.DAL.DataAccessLayer();
             System.Data.SqlClient.SqlParameter[] ParmArr = new System.Data.SqlClient.SqlParameter[3];
 
@@ -1553,6 +1552,7 @@ namespace ALTENIX.BL
             ParmArr[3] = new System.Data.SqlClient.SqlParameter("@Accid1", System.Data.SqlDbType.NVarChar, 50);
             ParmArr[3].Value = Accid1;
             obj.ExecuteCommand("Update_Stock_Cost_manual", ParmArr);
+            obj.close();
 
         }
 
