@@ -190,6 +190,7 @@ namespace ALTENIX.BL
             sp[9] = new SqlParameter("@StartNo", SqlDbType.NVarChar, 50);
             sp[9].Value = StartNo;
             da.ExecuteCommand("add_checqueOutNo_no", sp);
+            da.close();
         }
 
         /// <summary>
@@ -290,6 +291,7 @@ namespace ALTENIX.BL
             sp[0] = new SqlParameter("@CecqueOutID", SqlDbType.NVarChar, 50);
             sp[0].Value = CecqueOutID;
             da.ExecuteCommand("delete_checqueOut_for_update", sp);
+            da.close();
         }
 
         public void update_chic_Out_book(int EntBookNo, string EntBookName, string StartNo)
@@ -332,6 +334,7 @@ namespace ALTENIX.BL
             sp[6] = new SqlParameter("@error", SqlDbType.NVarChar, 50);
             sp[6].Value = error;
             da.ExecuteCommand("update_chequeOut_no", sp);
+            da.close();
         }
 
         public DataTable get_last_checquOut_deteles(string CecqueOutID)
@@ -379,6 +382,7 @@ namespace ALTENIX.BL
             sp[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             sp[0].Value = Doc;
             da.ExecuteCommand("[sent_chicOut_no_to_recycle]", sp);
+            da.close();
         }
 
         public void sent_ent_detles_to_recycle(string Doc)
@@ -389,6 +393,7 @@ namespace ALTENIX.BL
             sp[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             sp[0].Value = Doc;
             da.ExecuteCommand("sent_ent_detles_to_recycle", sp);
+            da.close();
         }
 
         /// <summary>
