@@ -189,6 +189,7 @@ namespace ALTENIX.BL
             param[9].Value = StartNo;
        
             DAL.ExecuteCommand("add_checqueINNo_no", param);
+            DAL.close();
 
         }
 
@@ -310,6 +311,7 @@ namespace ALTENIX.BL
             param[0].Value = CecqueINID;
            
             DAL.ExecuteCommand("delete_checqueIn_for_update", param);
+            DAL.close();
 
         }
 
@@ -341,6 +343,7 @@ namespace ALTENIX.BL
            
            
             DAL.ExecuteCommand("update_chequeIn_no", param);
+            DAL.close();
         
         }
 
@@ -510,6 +513,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             DAL.ExecuteCommand("sent_ent_detles_to_recycle", param);
+            DAL.close();
           
         }
 
@@ -525,6 +529,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             DAL.ExecuteCommand("sent_chicIn_no_to_recycle", param);
+            DAL.close();
 
         }
 
