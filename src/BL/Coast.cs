@@ -270,6 +270,7 @@ namespace ALTENIX.BL
 			parm[3].Value = Type;
 
 			obj_dal.ExecuteCommand("add_new_coast", parm);
+			obj_dal.close();
 
 
 		}
@@ -607,6 +608,7 @@ namespace ALTENIX.BL
 			parm[0] = new SqlParameter("@CostID", SqlDbType.NVarChar, 50);
 			parm[0].Value = CoastID;
 			obj_dal.ExecuteCommand("delete_coast", parm);
+			obj_dal.close();
 
 		}
 
