@@ -22,9 +22,9 @@ namespace ALTENIX.BL
 			// Close the workbook, no saving changes are needed
 			wb.Close(false, Type.Missing, Type.Missing);
 
-			// Every "xls" in the path is removed, so book.xls becomes "book." beside
+			// The trailing "xls" of the path is removed, so book.xls becomes "book." beside
 			// book.xls.xlsx.
-			string rpl = file.Replace("xls", "");
+			string rpl = file.EndsWith("xls", StringComparison.Ordinal) ? file.Substring(0, file.Length - 3) : file;
 			System.IO.File.Move(file, rpl);
 		}
 	}
