@@ -96,6 +96,7 @@ namespace ALTENIX.BL
                 prm[8].Value = DBNull.Value;
 
             con.ExecuteCommand("updat_Credit_not_no", prm);
+            con.close();
         }
 
         /// <summary>
@@ -111,6 +112,7 @@ namespace ALTENIX.BL
             param[0].Value = Doc;
 
             con.ExecuteCommand("delete_ent_for_update", param);
+            con.close();
 
         }
 
@@ -280,6 +282,7 @@ namespace ALTENIX.BL
             prm[9] = new SqlParameter("@StartNo", SqlDbType.NVarChar, 50);
             prm[9].Value = StartNo;
             con.ExecuteCommand("add_Credit_not_no", prm);
+            con.close();
         }
 
         /// <summary>
@@ -377,6 +380,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             con.ExecuteCommand("sent_ent_detles_to_recycle", param);
+            con.close();
         }
 
         /// <summary>
@@ -390,6 +394,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             con.ExecuteCommand("sent_Credit_not_no_to_recycle", param);
+            con.close();
         }
         /// <summary>
         /// The book and both range bounds no1 and no2 are sent as text. How they are compared is
