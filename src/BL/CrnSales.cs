@@ -93,6 +93,7 @@ namespace ALTENIX.BL
             param[7].Value = Sno;
 
             d1.ExecuteCommand("updat_CrnSales_no", param);
+            d1.close();
         }
         /// <summary>
         /// Renumbers the notes of a book from startBookNo. The book is an int here but a string in
@@ -126,6 +127,7 @@ namespace ALTENIX.BL
             param[0].Value = Doc;
 
             d1.ExecuteCommand("sent_CrnSales_to_recycle", param);
+            d1.close();
 
         }
         public void sent_ent_detles_to_recycle(string Doc)
@@ -137,6 +139,7 @@ namespace ALTENIX.BL
             param[0].Value = Doc;
 
             d1.ExecuteCommand("sent_ent_detles_to_recycle", param);
+            d1.close();
 
         }
         /// <summary>
@@ -292,6 +295,7 @@ namespace ALTENIX.BL
             param[9].Value = StartNo;
 
             d1.ExecuteCommand("add_CrnSales_no", param);
+            d1.close();
 
         }
         /// <summary>
@@ -329,6 +333,7 @@ namespace ALTENIX.BL
 
 
             d1.ExecuteCommand("delete_ent_for_update", param);
+            d1.close();
 
 
 
