@@ -76,6 +76,7 @@ namespace ALTENIX.BL
             p[9] = new SqlParameter("@StartNo", SqlDbType.NVarChar, 50);
             p[9].Value = StartNo;
             DAL.ExecuteCommand("add_Debit_not_no", p);
+            DAL.close();
         }
         //عرض اخر سند قيد بواسطة الرقم
         public DataTable get_last_Debit_not_no(int RecNotBookNo)
@@ -230,6 +231,7 @@ namespace ALTENIX.BL
             else
                 p[8].Value = System.DBNull.Value;
             DAL.ExecuteCommand("updat_Debit_not_no", p);
+            DAL.close();
         }
         //حذف تفاصيل العملية بواسطة الرقم
         public void delete_ent_for_update(string Doc)
@@ -240,6 +242,7 @@ namespace ALTENIX.BL
             p[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             p[0].Value = Doc;
             DAL.ExecuteCommand("delete_ent_for_update", p);
+            DAL.close();
         }
         //اضافة تفاصيل العملية في اليوميه
         public void add_Debit_not_deteles(string AccID, Double Debit, Double Credit, string Deteles, string Doc, DateTime AccDate, string post, int RecNotNo, int RecNotID, string InRecycle, string CostID, string Prj, string OtherAccID, string OP, string Sno, string TaxType, string LoacalizationInEnt, string TaxNo, string AccBook)
@@ -357,6 +360,7 @@ namespace ALTENIX.BL
             p[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             p[0].Value = Doc;
             DAL.ExecuteCommand("sent_ent_detles_to_recycle", p);
+            DAL.close();
         }
 
         //سند القيد
@@ -368,6 +372,7 @@ namespace ALTENIX.BL
             p[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             p[0].Value = Doc;
             DAL.ExecuteCommand("sent_Debit_not_no_to_recycle", p);
+            DAL.close();
         }
         #endregion
     }
