@@ -305,6 +305,7 @@ namespace ALTENIX.BL
           param[12] = new SqlParameter("@number", SqlDbType.NVarChar, 50);
           param[12].Value = number;
           db.ExecuteCommand("updat_dely_fromBazar", param);
+          db.close();
       
       }
       public void delete_dely_for_update(string Doc)
@@ -317,6 +318,7 @@ namespace ALTENIX.BL
           param[0].Value = Doc;
          
           db.ExecuteCommand("delete_dely_for_update", param);
+          db.close();
       }
       public DataTable get_last_dely_deteles(string Doc)
       {
@@ -428,6 +430,7 @@ namespace ALTENIX.BL
           param[5] = new SqlParameter("@InRecycle", SqlDbType.NVarChar, 50);
           param[5].Value = InRecycle;
           db.ExecuteCommand("add_dely_deteles_to_acc_entrace", param);
+          db.close();
       }
       /// <summary>
       /// The recycle-bin moves all key on Doc, so every part of one delivery is moved under the
@@ -442,6 +445,7 @@ namespace ALTENIX.BL
           param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
           param[0].Value = Doc;
           db.ExecuteCommand("sent_ent_detles_to_recycle", param);      
+          db.close();
       }
       public void sent_dely_no_to_recycle(string Doc)
       {
@@ -452,6 +456,7 @@ namespace ALTENIX.BL
           param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
           param[0].Value = Doc;
           db.ExecuteCommand("sent_dely_no_to_recycle", param);
+          db.close();
       }
       public void sent_dely_deteles_to_recycle(string Doc)
       {
@@ -462,6 +467,7 @@ namespace ALTENIX.BL
           param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
           param[0].Value = Doc;
           db.ExecuteCommand("sent_dely_deteles_to_recycle", param);
+          db.close();
       }
       public void add_attach_to_dely(string Doc, byte[] Attach)
       {
@@ -476,6 +482,7 @@ namespace ALTENIX.BL
           param[1] = new SqlParameter("@Attach", SqlDbType.Image);
           param[1].Value = Attach;
           db.ExecuteCommand("add_attach_to_dely", param);
+          db.close();
       }
       public DataTable get_dely_attach(string Doc)
       {
@@ -517,6 +524,7 @@ namespace ALTENIX.BL
           param[1] = new SqlParameter("@Checked", SqlDbType.Bit);
           param[1].Value = Checked;
           db.ExecuteCommand("dely_out_checked", param);
+          db.close();
       }
       public DataTable GetPrjAndOuner(string AccID)
       {
@@ -574,6 +582,7 @@ namespace ALTENIX.BL
           param[2] = new SqlParameter("@IsEdit", SqlDbType.Bit);
           param[2].Value = IsEdit;
           db.ExecuteCommand("SalesOrderQtyDel", param);
+          db.close();
       }
       /// <summary>
       /// startOP is optional: empty becomes NULL, otherwise it must be whole-number text for the
