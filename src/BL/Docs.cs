@@ -27,6 +27,7 @@ namespace ALTENIX.BL
             parms[1] = new SqlParameter("@TYPE", SqlDbType.NVarChar, 50);
             parms[1].Value = TYPE;
             DAL.ExecuteCommand("add_doc", parms);
+            DAL.close();
         }
         //----------------------------------
         public DataTable chech_doc_to_update(string DocName, string DocID)
@@ -130,6 +131,7 @@ namespace ALTENIX.BL
             parms[2] = new SqlParameter("@DocID", SqlDbType.NVarChar, 50);
             parms[2].Value = DocID;
             DAL.ExecuteCommand("uodate_doc", parms);
+            DAL.close();
         }
         //------------------------------------
         public void Update_Doc_option(bool ActiveAlarm,string AlarmDay)
@@ -184,6 +186,7 @@ namespace ALTENIX.BL
             parms[0] = new SqlParameter("@DocID", SqlDbType.NVarChar, 50);
             parms[0].Value = DocID;
             DAL.ExecuteCommand("delete_doc", parms);
+            DAL.close();
         }
         //------------------------------------------
         public void add_doc_type(string Doc_type,string Doc_typeID)
@@ -251,6 +254,7 @@ namespace ALTENIX.BL
             // The procedure name has a leading underscore that the method name lacks. Calls are
             // bound by this exact string.
             DAL.ExecuteCommand("_add_name", parms);
+            DAL.close();
         }
         //-------------------------------------
         public void update_name(string Name, DateTime DateBirth, string Nat, string Job, string Name_ID)
@@ -276,6 +280,7 @@ namespace ALTENIX.BL
             parms[4].Value = Name_ID;
 
             DAL.ExecuteCommand("update_name", parms);
+            DAL.close();
         }
         //----------------------------------
         public DataTable Search_EmpRecord()
@@ -383,6 +388,7 @@ namespace ALTENIX.BL
             parms[0] = new SqlParameter("@Name_ID", SqlDbType.NVarChar, 50);
             parms[0].Value = Name_ID;
             DAL.ExecuteCommand("delete_name", parms);
+            DAL.close();
         }
         //-------------------------------------
         public void add_doc_entry(string name_ID, string Doc_no, DateTime IsuueDate,
@@ -411,6 +417,7 @@ namespace ALTENIX.BL
             else
                 parms[5].Value = DBNull.Value;
             DAL.ExecuteCommand("add_doc_entry", parms);
+            DAL.close();
 
 
         }
@@ -451,6 +458,7 @@ namespace ALTENIX.BL
             // supply current values for fields it does not mean to change.
             parms[6].Value = Doc_ID;
             DAL.ExecuteCommand("update_doc_Entry", parms);
+            DAL.close();
         }
         //------------------------------------
         public DataTable search_doc_entry_by_name(string DocName)
@@ -477,6 +485,7 @@ namespace ALTENIX.BL
             parms[0] = new SqlParameter("@Doc_ID", SqlDbType.NVarChar, 50);
             parms[0].Value = Doc_ID;
             DAL.ExecuteCommand("delete_doc_entry", parms);
+            DAL.close();
         }
         //----------------------------------
         public void add_gen_doc(string Gen_doc_name, string description)
@@ -491,6 +500,7 @@ namespace ALTENIX.BL
             parms[1].Value = description;
 
             DAL.ExecuteCommand("add_gen_doc", parms);
+            DAL.close();
 
 
         }
@@ -558,6 +568,7 @@ namespace ALTENIX.BL
             parms[2] = new SqlParameter("@gen_docID", SqlDbType.NVarChar, 50);
             parms[2].Value = gen_docID;
             DAL.ExecuteCommand("update_gen_doc", parms);
+            DAL.close();
         }
         //------------------------------
         public DataTable search_gen_doc_by_name(string DocName)
@@ -585,6 +596,7 @@ namespace ALTENIX.BL
             parms[0] = new SqlParameter("@gen_docID", SqlDbType.NVarChar, 50);
             parms[0].Value = gen_docID;
             DAL.ExecuteCommand("delete_gen_doc",parms);
+            DAL.close();
         }
         //-------------------------------
         public void add_gen_doc_entry(string name_ID, string Doc_no, DateTime IsuueDate,
@@ -608,6 +620,7 @@ namespace ALTENIX.BL
             // for the same argument.
             parms[5].Value = Doc_Name_ID;
             DAL.ExecuteCommand("add_gen_doc_entry", parms);
+            DAL.close();
 
 
         }
@@ -645,6 +658,7 @@ namespace ALTENIX.BL
             // strings included.
             parms[6].Value = Doc_ID;
             DAL.ExecuteCommand("update_gen_doc_Entry", parms);
+            DAL.close();
         }
         //----------------------------------
         public DataTable search_gen_doc_entry_by_name(string Name)
@@ -679,6 +693,7 @@ namespace ALTENIX.BL
             parms[1].Value = year;
 
             DAL.ExecuteCommand("renew_emp_doc", parms);
+            DAL.close();
         }
         //----------------
         public void renew_gen_doc(string Doc_ID, string year)
