@@ -68,6 +68,7 @@ namespace ALTENIX.BL
             // fails the integer conversion.
             params1[2].Value = ID;
             obj.ExecuteCommand("Add_Equivalent", params1);
+            obj.close();
         }
 
         public void update_Equivalent(string Name, string Remarks, string ID)
@@ -86,6 +87,7 @@ namespace ALTENIX.BL
             params1[2] = new SqlParameter("@ID", SqlDbType.Int);
             params1[2].Value = ID;
             obj.ExecuteCommand("update_Equivalent", params1);
+            obj.close();
         }
 
 
@@ -103,6 +105,7 @@ namespace ALTENIX.BL
             params1[0].Value = ID;
           
             obj.ExecuteCommand("delete_Equivalent_deteles_update", params1);
+            obj.close();
         }
 
         /// <summary>
@@ -156,6 +159,7 @@ namespace ALTENIX.BL
             params1[0].Value = ID;
 
             obj.ExecuteCommand("DeleteEqe", params1);
+            obj.close();
         }
 
     }
