@@ -42,6 +42,7 @@ namespace ALTENIX.BL
             // the procedure executes.
             _param[2].Value = Balance;
             _dbManager.ExecuteCommand("close_final", _param);
+            _dbManager.close();
         } 
 
         /// <summary>
@@ -61,6 +62,7 @@ namespace ALTENIX.BL
             _param[3] = new SqlParameter("@IsprevBalance", SqlDbType.NVarChar, 50);
             _param[3].Value = IsprevBalance;
             _dbManager.ExecuteCommand("close_finalCompare", _param);
+            _dbManager.close();
         }
 
         /// <summary>
@@ -96,6 +98,7 @@ namespace ALTENIX.BL
             DataAccessLayer _dbManager = new DataAccessLayer();
             _dbManager.open();
             _dbManager.ExecuteCommand("delete_acc_final_tb",null);
+            _dbManager.close();
         }
 
         /// <summary>
@@ -278,6 +281,7 @@ namespace ALTENIX.BL
             DataAccessLayer _dbManager = new DataAccessLayer();
             _dbManager.open();
             _dbManager.ExecuteCommand("CloseBalanceFinalCompare", null);
+            _dbManager.close();
         }
 
         // Dispaly Monthly Profit & Lost Statement
