@@ -175,8 +175,8 @@ namespace ALTENIX.BL
         public void update_Special_acc_balance(string AccID)
         {
                 // process1 makes a repeated call on this instance return at once while a
-                // recalculation is marked as running. It is cleared only after the procedure has
-                // returned and the connection is closed.
+                // recalculation is marked as running. It is cleared after the procedure has
+                // returned and the connection is closed, or when an exception is caught.
                 if (process1) return;
                 process1 = true;
                 // Any exception from opening the connection or running the procedure is discarded,
@@ -196,7 +196,7 @@ namespace ALTENIX.BL
                 }
                 catch
                 {
-                    
+                    process1 = false;
                 }
       }
 
