@@ -382,6 +382,7 @@ namespace ALTENIX.BL
             parameter[3].Value = StartNo;
 
             cs.ExecuteCommand("select_books", parameter);
+            cs.close();
         }
         public void add_co_name(int Color)
         {
@@ -391,6 +392,7 @@ namespace ALTENIX.BL
             parameter[0] = new SqlParameter("@color", SqlDbType.Int);
             parameter[0].Value = Color;
             cs.ExecuteCommand("add_co_name",parameter);
+            cs.close();
         }
         public void delete_co_name()
         {
@@ -430,6 +432,7 @@ namespace ALTENIX.BL
             parameter[3].Value = color;
             
             cs.ExecuteCommand("update_co_name", parameter);
+            cs.close();
         }
         public DataTable get_co_name()
         {
@@ -687,6 +690,7 @@ namespace ALTENIX.BL
             DataAccessLayer cs = new DataAccessLayer();
             cs.open();
             cs.ExecuteCommand("delete_cash_date", null);
+            cs.close();
         }
 
         public void updat_all_selected_book_voucher( string VBook)
