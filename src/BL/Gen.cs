@@ -142,6 +142,7 @@ namespace ALTENIX.BL
         /// </summary>
         public void col_sum(System.Windows.Forms.DataGridView dgv)
         {
+            if (gridToolTip != null) gridToolTip.Close();
             gridToolTip = new PopupControl.Popup(gridCustomToolTip = new PL.GridToolTip());
             gridToolTip.AutoClose = false;
             gridToolTip.FocusOnOpen = false;
