@@ -127,6 +127,7 @@ namespace ALTENIX.BL
             sqlParameter[2] = new System.Data.SqlClient.SqlParameter("@RowNumCont", System.Data.SqlDbType.NVarChar, 50);
             sqlParameter[2].Value = RowNumCont;
             DAL.ExecuteCommand("post_InventorySettlement_deteles", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
@@ -142,6 +143,7 @@ namespace ALTENIX.BL
             sqlParameter[0] = new System.Data.SqlClient.SqlParameter("@Doc", System.Data.SqlDbType.NVarChar, 50);
             sqlParameter[0].Value = Doc;
             DAL.ExecuteCommand("sent_ent_detles_to_recycle", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
@@ -155,6 +157,7 @@ namespace ALTENIX.BL
             sqlParameter[0] = new System.Data.SqlClient.SqlParameter("@Doc", System.Data.SqlDbType.NVarChar, 50);
             sqlParameter[0].Value = Doc;
             DAL.ExecuteCommand("sent_InventorySettlement_no_to_recycle", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
@@ -204,6 +207,7 @@ namespace ALTENIX.BL
             sqlParameter[0] = new System.Data.SqlClient.SqlParameter("@Doc", System.Data.SqlDbType.NVarChar, 50);
             sqlParameter[0].Value = Doc;
             DAL.ExecuteCommand("delete_ent_for_update", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
@@ -261,6 +265,7 @@ namespace ALTENIX.BL
             sqlParameter[6] = new System.Data.SqlClient.SqlParameter("@StockBook", System.Data.SqlDbType.NVarChar, 50);
             sqlParameter[6].Value = StockBook;
             DAL.ExecuteCommand("add_InventorySettlement_acc", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
@@ -296,6 +301,7 @@ namespace ALTENIX.BL
             sqlParameter[9].Value = StartNo;
 
             DAL.ExecuteCommand("add_InventorySettlement_no", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
@@ -369,6 +375,7 @@ namespace ALTENIX.BL
                 sqlParameter[22].Value = System.DBNull.Value;
 
             DAL.ExecuteCommand("update_InventorySettlement_no", sqlParameter);
+            DAL.close();
         }
 
         /// <summary>
