@@ -810,6 +810,7 @@ namespace ALTENIX.BL
 
 
             ClsData.ExecuteCommand("PostGoodsAccPOS", p);
+            ClsData.close();
         }
 
         /// <summary>
@@ -859,6 +860,7 @@ namespace ALTENIX.BL
             p[10].Value = ReturnAccID;
 
             ClsData.ExecuteCommand("PostAccAltenixPos", p);
+            ClsData.close();
         }
 
         /// <summary>
@@ -1413,6 +1415,7 @@ namespace ALTENIX.BL
             p[8].Value = PosVocherNo;
 
             ClsData.ExecuteCommand("postConenueJardPOS", p);
+            ClsData.close();
         }
 
         /// <summary>
