@@ -306,6 +306,8 @@ class OpenStock    {
 
         S.ExecuteCommand("delete_ent_for_update", parameters);
 
+        S.close();
+
     }
 
 
@@ -338,6 +340,8 @@ class OpenStock    {
 
         S.ExecuteCommand("post_ent_deteles", parameters);
 
+        S.close();
+
 
 
     }
@@ -366,6 +370,8 @@ class OpenStock    {
         parameters[0].Value = post;
 
         S.ExecuteCommand("post_open_Stock", parameters);
+
+        S.close();
 
     }
 
