@@ -276,10 +276,12 @@ namespace ALTENIX.BL
             param[12] = new System.Data.SqlClient.SqlParameter("@OtherAccID", System.Data.SqlDbType.NVarChar, 50);
             param[12].Value = OtherAccID;
             // OP is a string bound to a Money parameter, so its text must convert to a number when
-            // the command runs. Unlike DebitCurrency and CreditCurrency, an empty OP gets no
-            // default.
+            // the command runs. Like CostID and Prj, an empty OP is sent as DBNull.
             param[13] = new System.Data.SqlClient.SqlParameter("@OP", System.Data.SqlDbType.Money);
-            param[13].Value = OP;
+            if (OP != string.Empty)
+                param[13].Value = OP;
+            else
+                param[13].Value = DBNull.Value;
             param[14] = new System.Data.SqlClient.SqlParameter("@Sno", System.Data.SqlDbType.NVarChar, 50);
             param[14].Value = Sno;
 
