@@ -140,6 +140,7 @@ namespace ALTENIX.BL
             pr[1] = new System.Data.SqlClient.SqlParameter("@post", System.Data.SqlDbType.NVarChar, 50); pr[1].Value = post;
             pr[2] = new System.Data.SqlClient.SqlParameter("@RowNumCont", System.Data.SqlDbType.NVarChar, 50); pr[2].Value = RowNumCont;
             d.ExecuteCommand("post_Preturn_deteles", pr);
+            d.close();
         }
         /// <summary>/// اخر ضيافة فاتورة مشتريات/// </summary>
         public DataTable get_last_Preturn_ID()
@@ -162,6 +163,7 @@ namespace ALTENIX.BL
             // Only Doc identifies what is moved, so every row carrying that Doc value is in scope
             // for the procedure.
             d.ExecuteCommand("sent_ent_detles_to_recycle", pr);
+            d.close();
         }
         /// <summary>/// نقل الفاتورة الى السلة/// </summary>
         public void sent_Preturn_no_to_recycle(string Doc)
@@ -171,6 +173,7 @@ namespace ALTENIX.BL
             pr[0] = new System.Data.SqlClient.SqlParameter("@Doc", System.Data.SqlDbType.NVarChar, 50); pr[0].Value = Doc;
 
             d.ExecuteCommand("sent_Preturn_no_to_recycle", pr);
+            d.close();
         }
         /// <summary>/// تحديث شجرة الحسابات/// </summary>
         public void update_Preturn_acc(string AccID, string Debit, string Credit, string Doc, DateTime AccDate, string Deteles, string PruchID,string RowNumCont,string OtherAccID)
@@ -199,6 +202,7 @@ namespace ALTENIX.BL
      
 
             d.ExecuteCommand("update_Preturn_acc", pr);
+            d.close();
         }
         /// <summary>/// تحديث فاتورة مشتريات/// </summary>
         public void update_Preturn_no(string PruchNo, DateTime PruchDate, string Remarks, string Pruchpost,
@@ -268,6 +272,7 @@ namespace ALTENIX.BL
             else pr[26].Value = DBNull.Value;
 
             d.ExecuteCommand("update_Preturn_no", pr);
+            d.close();
         }
         /// <summary>/// حذف قيد فاتورة مشتريات/// </summary>
         public void delete_ent_for_update(string Doc)
@@ -278,6 +283,7 @@ namespace ALTENIX.BL
 
             // The ledger rows of one invoice are selected by Doc alone.
             d.ExecuteCommand("delete_ent_for_update", pr);
+            d.close();
         }
 
         /// <summary>
@@ -316,6 +322,7 @@ namespace ALTENIX.BL
             pr[9] = new System.Data.SqlClient.SqlParameter("@StartNo", System.Data.SqlDbType.NVarChar, 50); pr[9].Value = StartNo;      
 
             d.ExecuteCommand("add_Preturn_no", pr);
+            d.close();
         }
         /// <summary>/// اضافة للقيود/// </summary>
         public void add_Preturn_acc(string Doc, DateTime AccDate, string PruchNo, string PruchID,string RowNumCont,string OP,string StockBook,string TaxNo,string SNo)
@@ -335,6 +342,7 @@ namespace ALTENIX.BL
             pr[8] = new System.Data.SqlClient.SqlParameter("@SNo", System.Data.SqlDbType.NVarChar, 50); pr[8].Value = SNo;
 
             d.ExecuteCommand("add_Preturn_acc", pr);
+            d.close();
         }
         /// <summary>/// اضافة الى عمليات فاتورة المشتريات/// </summary>
         public void add_Preturn_deteles(string PrdID, string Unit, string Stor, string Qty11, string Qty22, string Qty33, string Price1,
