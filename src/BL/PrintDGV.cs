@@ -221,6 +221,7 @@ namespace ALTENIX.BL
              updatTableColPrintCheckedDiff(FrmName);
              
              dt = GetTableColPrintChecked(FrmName);
+             SelectedColumns = new List<string>();
 
              for (int i = 0; i < dt.Rows.Count; i++)
              {
@@ -265,6 +266,8 @@ namespace ALTENIX.BL
             }
             catch (Exception ex)
             {
+                printDoc.BeginPrint -= new System.Drawing.Printing.PrintEventHandler(PrintDoc_BeginPrint);
+                printDoc.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(PrintDoc_PrintPage);
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -984,12 +987,12 @@ namespace ALTENIX.BL
                         }
 
                        // Cell types are matched by exact type Name, so a column class derived from
-                       // one of these matches none and only its border is drawn. Text, link, check
-                       // box and combo cells call Value.ToString(), so they need a non-null Value.
+                       // one of these matches none and only its border is drawn. Check box and
+                       // combo cells call Value.ToString(), so they need a non-null Value.
                        if (((Type)ColumnTypes[h]).Name == "DataGridViewTextBoxColumn" ||
                             ((Type)ColumnTypes[h]).Name == "DataGridViewLinkColumn"
                         )
-                            e.Graphics.DrawString(Cel.Value.ToString(), Properties.Settings.Default.RptFont, new SolidBrush(Cel.InheritedStyle.ForeColor), new RectangleF(Convert.ToInt32(ColumnLefts[h]), TopMargin, Convert.ToInt32(ColumnWidths[h]), CellHeight + 10), StrFormat);
+                            e.Graphics.DrawString(Convert.ToString(Cel.Value), Properties.Settings.Default.RptFont, new SolidBrush(Cel.InheritedStyle.ForeColor), new RectangleF(Convert.ToInt32(ColumnLefts[h]), TopMargin, Convert.ToInt32(ColumnWidths[h]), CellHeight + 10), StrFormat);
 
                         else if (((Type)ColumnTypes[h]).Name == "DataGridViewButtonColumn")
                         {
@@ -1067,7 +1070,7 @@ namespace ALTENIX.BL
                         if (((Type)ColumnTypes[h]).Name == "DataGridViewTextBoxColumn" ||
                              ((Type)ColumnTypes[h]).Name == "DataGridViewLinkColumn"
                          )
-                            e.Graphics.DrawString(Cel.Value.ToString(), Properties.Settings.Default.RptFont, new SolidBrush(Cel.InheritedStyle.ForeColor), new RectangleF(Convert.ToInt32(ColumnLefts[h]), TopMargin, Convert.ToInt32(ColumnWidths[h]), CellHeight + 10), StrFormat);
+                            e.Graphics.DrawString(Convert.ToString(Cel.Value), Properties.Settings.Default.RptFont, new SolidBrush(Cel.InheritedStyle.ForeColor), new RectangleF(Convert.ToInt32(ColumnLefts[h]), TopMargin, Convert.ToInt32(ColumnWidths[h]), CellHeight + 10), StrFormat);
 
                         else if (((Type)ColumnTypes[h]).Name == "DataGridViewButtonColumn")
                         {
