@@ -439,6 +439,7 @@ namespace ALTENIX.BL
             paramArr[0].Value = Doc;
 
             OBJdatabaseOBJ.ExecuteCommand("delete_ent_for_update", paramArr);
+            OBJdatabaseOBJ.close();
         }
         //**************************************************************
         // ترحيل الفاتوره
@@ -476,6 +477,7 @@ namespace ALTENIX.BL
             paramArr[1] = new SqlParameter("@post", SqlDbType.NVarChar, 50);
             paramArr[1].Value = post;
             OBJdatabaseOBJ.ExecuteCommand("post_ent_deteles", paramArr);
+            OBJdatabaseOBJ.close();
         }
 
 
@@ -494,6 +496,7 @@ namespace ALTENIX.BL
             paramArr[0].Value = PaymentID;
 
             OBJdatabaseOBJ.ExecuteCommand("DeletePrjPayment", paramArr);
+            OBJdatabaseOBJ.close();
         }
 
         //**************************************************************
