@@ -84,6 +84,7 @@ namespace ALTENIX.BL
             prdparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             prdparam[0].Value = Doc;
             DAC.ExecuteCommand("sent_ent_detles_to_recycle", prdparam);
+            DAC.close();
         }
 
 
@@ -101,6 +102,7 @@ namespace ALTENIX.BL
             prdparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             prdparam[0].Value = Doc;
             DAC.ExecuteCommand("sent_Prodection_no_to_recycle", prdparam);
+            DAC.close();
         }
 
 
@@ -355,6 +357,7 @@ namespace ALTENIX.BL
             prdparam[9].Value = StartNo;
 
             DAC.ExecuteCommand("add_Prodection_no", prdparam);
+            DAC.close();
         }
 
 
@@ -642,6 +645,7 @@ namespace ALTENIX.BL
             prdparam[0].Value = Doc;
 
             DAC.ExecuteCommand("delete_ent_for_update", prdparam);
+            DAC.close();
         }
 
 
@@ -716,6 +720,7 @@ namespace ALTENIX.BL
             prdparam[14].Value =CostID;
 
             DAC.ExecuteCommand("update_Prodection_no", prdparam);
+            DAC.close();
 
         }
 
