@@ -794,6 +794,7 @@ namespace ALTENIX.BL
             parm[0].Value = prd;
             
             conn.ExecuteCommand("delete_prd", parm);
+            conn.close();
         }
 
         public void Update_Unit_in_table(string PRDID, string UNIT)
@@ -809,6 +810,7 @@ namespace ALTENIX.BL
             
 
             conn.ExecuteCommand("Update_Unit_in_table", parm);
+            conn.close();
         }
 
         /// <summary>
@@ -1620,6 +1622,7 @@ namespace ALTENIX.BL
          
            
             conn.ExecuteCommand("updatePrushDocInv", parm);
+            conn.close();
         }
 
 
@@ -1636,6 +1639,7 @@ namespace ALTENIX.BL
 
 
             conn.ExecuteCommand("updateSalesDocInv", parm);
+            conn.close();
         }
 
 
@@ -1666,6 +1670,7 @@ namespace ALTENIX.BL
 
 
             conn.ExecuteCommand("postSpecPrdAccID", parm);
+            conn.close();
         }
 
 
