@@ -192,6 +192,7 @@ namespace ALTENIX.BL
             sqlparam[7] = new SqlParameter("@TaxNo", SqlDbType.NVarChar, 50); sqlparam[7].Value = TaxNo;
             sqlparam[8] = new SqlParameter("@SNo", SqlDbType.NVarChar, 50); sqlparam[8].Value = SNo;
             dal.ExecuteCommand("add_Pruch_acc", sqlparam);
+            dal.close();
 
         }
         public void update_Pruch_acc(string AccID, string Debit, string Credit, string Doc, DateTime AccDate, string Deteles,
@@ -220,6 +221,7 @@ namespace ALTENIX.BL
             sqlparam[7] = new SqlParameter("@RowNumCont", SqlDbType.NVarChar, 50); sqlparam[7].Value = RowNumCont;
             sqlparam[8] = new SqlParameter("@OtherAccID", SqlDbType.NVarChar, 50); sqlparam[8].Value = OtherAccID;
             dal.ExecuteCommand("update_Pruch_acc", sqlparam);
+            dal.close();
         }
         /// <summary>
         /// Debit and Credit are strings sent as Money. Only the rate has a fallback when empty, so
@@ -275,6 +277,7 @@ namespace ALTENIX.BL
             sqlparam[10] = new SqlParameter("@AccID", SqlDbType.NVarChar, 50); sqlparam[10].Value = AccID;
 
             dal.ExecuteCommand("add_pruch_no", sqlparam);
+            dal.close();
 
         }
         /// <summary>
@@ -304,6 +307,7 @@ namespace ALTENIX.BL
 
 
             dal.ExecuteCommand("add_accID_to_pruch_no", sqlparam);
+            dal.close();
         }
 
         /// <summary>
@@ -459,6 +463,7 @@ namespace ALTENIX.BL
             SqlParameter[] sqlparam = new SqlParameter[1];
             sqlparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50); sqlparam[0].Value = Doc;
             dal.ExecuteCommand("delete_pruch_for_update", sqlparam);
+            dal.close();
         }
 
         /// <summary>
@@ -556,6 +561,7 @@ namespace ALTENIX.BL
                 sqlparam[31].Value = 1;
 
             dal.ExecuteCommand("update_pruch_no", sqlparam);
+            dal.close();
 
         }
 
@@ -617,6 +623,7 @@ namespace ALTENIX.BL
             SqlParameter[] sqlparam = new SqlParameter[1];
             sqlparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50); sqlparam[0].Value = Doc;
             dal.ExecuteCommand("delete_ent_for_update", sqlparam);
+            dal.close();
         }
         public DataTable get_last_pruch_acc_deteles(string Doc)
         {
@@ -658,6 +665,7 @@ namespace ALTENIX.BL
             sqlparam[1] = new SqlParameter("@post", SqlDbType.NVarChar, 50); sqlparam[1].Value = post;
             sqlparam[2] = new SqlParameter("@RowNumCont", SqlDbType.NVarChar, 50); sqlparam[2].Value = RowNumCont;
             dal.ExecuteCommand("post_pruch_deteles", sqlparam);
+            dal.close();
         }
 
 
@@ -669,6 +677,7 @@ namespace ALTENIX.BL
             sqlparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50); sqlparam[0].Value = Doc;
             sqlparam[1] = new SqlParameter("@post", SqlDbType.NVarChar, 50); sqlparam[1].Value = post;
             dal.ExecuteCommand("post_pruch_acc_deteles", sqlparam);
+            dal.close();
         }
         public DataTable get_Pruch_way_of_pay()
         {
@@ -700,6 +709,7 @@ namespace ALTENIX.BL
             sqlparam[5] = new SqlParameter("@InRecycle", SqlDbType.NVarChar, 50); sqlparam[5].Value = InRecycle;
 
             dal.ExecuteCommand("add_pruch_deteles_to_acc_entrace", sqlparam);
+            dal.close();
 
         }
         /// <summary>
@@ -713,6 +723,7 @@ namespace ALTENIX.BL
             SqlParameter[] sqlparam = new SqlParameter[1];
             sqlparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50); sqlparam[0].Value = Doc;
             dal.ExecuteCommand("sent_ent_detles_to_recycle", sqlparam);
+            dal.close();
         }
         public void sent_pruch_no_to_recycle(string Doc)
         {
@@ -721,6 +732,7 @@ namespace ALTENIX.BL
             SqlParameter[] sqlparam = new SqlParameter[1];
             sqlparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50); sqlparam[0].Value = Doc;
             dal.ExecuteCommand("sent_pruch_no_to_recycle", sqlparam);
+            dal.close();
         }
 
         public void sent_sales_deteles_to_recycle(string Doc)
@@ -730,6 +742,7 @@ namespace ALTENIX.BL
             SqlParameter[] sqlparam = new SqlParameter[1];
             sqlparam[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50); sqlparam[0].Value = Doc;
             dal.ExecuteCommand("sent_sales_deteles_to_recycle", sqlparam);
+            dal.close();
         }
         public void post_ent_deteles(string Doc, string post)
         {
@@ -754,6 +767,7 @@ namespace ALTENIX.BL
             sqlparam[1] = new SqlParameter("@Attach", SqlDbType.Image);
             sqlparam[1].Value = Attach;
             dal.ExecuteCommand("add_attach_to_pruch", sqlparam);
+            dal.close();
 
 
         }
