@@ -282,6 +282,7 @@ namespace ALTENIX.BL
             arrPrm[0] = new SqlParameter("@Doc", SqlDbType.NVarChar,50);
             arrPrm[0].Value = Doc;
             dal.ExecuteCommand("delete_Qotation_for_update", arrPrm);
+            dal.close();
             
         }
         
@@ -482,6 +483,7 @@ namespace ALTENIX.BL
             arrPrm[0] = new SqlParameter("@Doc", SqlDbType.NVarChar,50);
             arrPrm[0].Value = Doc;
             dal.ExecuteCommand("sent_Qotaion_no_to_recycle", arrPrm);
+            dal.close();
 
         }
         public void sent_Qotaion_deteles_to_recycle(string Doc)
@@ -492,6 +494,7 @@ namespace ALTENIX.BL
             arrPrm[0] = new SqlParameter("@Doc", SqlDbType.NVarChar,50);
             arrPrm[0].Value = Doc;
             dal.ExecuteCommand("sent_Qotaion_deteles_to_recycle", arrPrm);
+            dal.close();
 
         }
         /// <summary>
