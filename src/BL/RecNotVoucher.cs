@@ -114,6 +114,7 @@ namespace ALTENIX.BL
             param[1] = new SqlParameter("@Attach", SqlDbType.Image);
             param[1].Value = Attach;
             openConn.ExecuteCommand("add_attach_to_recNot", param);
+            openConn.close();
         }
 
         public DataTable get_RecNot_no(int RecNotBookNo)
@@ -190,6 +191,7 @@ namespace ALTENIX.BL
             param[9] = new SqlParameter("@StartNo", SqlDbType.NVarChar, 50);
             param[9].Value = StartNo;
             openConn.ExecuteCommand("add_rec_not_no", param);
+            openConn.close();
         }
         /// <summary>
         /// Sets the post value on the voucher header only. Entry lines get the same value through
@@ -406,6 +408,7 @@ namespace ALTENIX.BL
             param[7] = new SqlParameter("@Sno", SqlDbType.NVarChar, 50);
             param[7].Value = Sno;
             openConn.ExecuteCommand("updat_rec_not_no", param);
+            openConn.close();
         }
         public void delete_ent_for_update(string Doc)
         {
@@ -415,6 +418,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             openConn.ExecuteCommand("delete_ent_for_update", param);
+            openConn.close();
         }
 
         /// <summary>
@@ -439,6 +443,7 @@ namespace ALTENIX.BL
             param[5] = new SqlParameter("@InRecycle", SqlDbType.NVarChar, 50);
             param[5].Value = InRecycle;
             openConn.ExecuteCommand("add_rec_not_deteles_to_acc_entrace", param);
+            openConn.close();
         }
 
         /// <summary>
@@ -453,6 +458,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             openConn.ExecuteCommand("sent_ent_detles_to_recycle", param);
+            openConn.close();
         }
         /// <summary>
         /// Moves the voucher header of Doc to the recycle area, separately from its entry lines.
@@ -465,6 +471,7 @@ namespace ALTENIX.BL
             param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[0].Value = Doc;
             openConn.ExecuteCommand("sent_rec_not_no_to_recycle", param);
+            openConn.close();
         }
 
         /// <summary>
