@@ -14,7 +14,7 @@ namespace ALTENIX.BL
        
 
         [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int SetProcessWorkingSetSize(IntPtr process, int minimumWorkingSetSize, int maximumWorkingSetSize);
+        private static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minimumWorkingSetSize, IntPtr maximumWorkingSetSize);
 
         public void FlushMemory()
         {
@@ -34,8 +34,8 @@ namespace ALTENIX.BL
                 {
                     // Passing -1 for both sizes asks Windows to trim the working set as far as it
                     // can. Pages fault back in as they are touched.
-                    SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
-                    SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                    SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
+                    SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
                 }
 
             }
