@@ -67,6 +67,7 @@ namespace ALTENIX.BL
             _parameters[0].Value = Doc;
 
             OB.ExecuteCommand("sent_ent_detles_to_recycle", _parameters);
+            OB.close();
 
         }
 
@@ -84,6 +85,7 @@ namespace ALTENIX.BL
             _parameters[0].Value = Doc;
 
             OB.ExecuteCommand("sent_Strans_no_to_recycle", _parameters);
+            OB.close();
 
 
         }
@@ -200,6 +202,7 @@ namespace ALTENIX.BL
             _parameters[0].Value = Doc;
 
             OB.ExecuteCommand("delete_ent_for_update", _parameters);
+            OB.close();
         }
 
         /// <summary>
@@ -356,6 +359,7 @@ namespace ALTENIX.BL
 
 
             OB.ExecuteCommand("add_STransfer_no", _parameters);
+            OB.close();
 
 
         }
@@ -417,6 +421,7 @@ namespace ALTENIX.BL
             _parameters[2].Value = RowNumCont;
 
             OB.ExecuteCommand("post_STransfer_deteles", _parameters);
+            OB.close();
 
 
         }
@@ -456,6 +461,7 @@ namespace ALTENIX.BL
             _parameters[6].Value = StockBook;
 
             OB.ExecuteCommand("add_STransfer_acc", _parameters);
+            OB.close();
         }
 
         /// <summary>
@@ -594,6 +600,7 @@ namespace ALTENIX.BL
                 _parameters[9].Value = DBNull.Value;
 
             OB.ExecuteCommand("update_Stransfer_acc", _parameters);
+            OB.close();
 
 
         }
