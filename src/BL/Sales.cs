@@ -1474,7 +1474,7 @@ namespace ALTENIX.BL
                 para[3].Value = DBNull.Value;
 
             para[4] = new SqlParameter("@Lang", SqlDbType.NVarChar,50);
-            para[4].Value = month;
+            para[4].Value = Properties.Settings.Default.language;
 
             DB.open();
 
