@@ -293,6 +293,7 @@ namespace ALTENIX.BL
             d[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             d[0].Value = Doc;
             c.ExecuteCommand("delete_ent_for_update", d);
+            c.close();
         }
 
         /// <summary>
@@ -307,6 +308,7 @@ namespace ALTENIX.BL
             d[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             d[0].Value = Doc;
             c.ExecuteCommand("delete_Service_voucher_for_update", d);
+            c.close();
         }
 
         
@@ -531,6 +533,7 @@ namespace ALTENIX.BL
              d[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
              d[0].Value = Doc;
              c.ExecuteCommand("sent_ent_detles_to_recycle", d);
+             c.close();
          }
          
          public void sent_serviceVoucher_no_to_recycle(String Doc)
@@ -541,6 +544,7 @@ namespace ALTENIX.BL
              d[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
              d[0].Value = Doc;
              c.ExecuteCommand("sent_serviceVoucher_no_to_recycle", d);
+             c.close();
          }
 
 
@@ -579,6 +583,7 @@ namespace ALTENIX.BL
              d[3] = new SqlParameter("@OtherAccID", SqlDbType.NVarChar, 50);
              d[3].Value = OtherAccID;
              c.ExecuteCommand("PostSpecPrdAccServiceVocher", d);
+             c.close();
          }
 
          /// <summary>
