@@ -57,6 +57,7 @@ namespace ALTENIX.BL
             paramArr[5] = new SqlParameter("@project", SqlDbType.NVarChar,100);
             paramArr[5].Value = project;
             clsDA.ExecuteCommand("Add_SpecialPrice", paramArr);
+            clsDA.close();
         }
         /// <summary>
         /// This takes the same six parameters, with the same NULL rules, as Add_SpecialPrice. Keep
@@ -80,6 +81,7 @@ namespace ALTENIX.BL
             paramArr[5] = new SqlParameter("@project", SqlDbType.NVarChar, 100);
             paramArr[5].Value = project;
             clsDA.ExecuteCommand("update_SpecialPrice", paramArr);
+            clsDA.close();
         }
         /// <summary>
         /// Only the ID is sent. Which rows are affected is decided inside the procedure.
@@ -92,6 +94,7 @@ namespace ALTENIX.BL
             paramArr[0] = new SqlParameter("@ID", SqlDbType.Int);
             paramArr[0].Value = ID;
             clsDA.ExecuteCommand("delete_SpecialPrice_deteles_update", paramArr);
+            clsDA.close();
         }
         public void delete_s_Price(string ID)
         {
@@ -101,6 +104,7 @@ namespace ALTENIX.BL
             paramArr[0] = new SqlParameter("@ID", SqlDbType.Int);
             paramArr[0].Value = ID;
             clsDA.ExecuteCommand("delete_s_Price", paramArr);
+            clsDA.close();
         }
         public void add_SpecialPrice_deteles(string ID, string prd, string Price,string Price1, string Price2, string Price3)
         {
