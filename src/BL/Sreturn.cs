@@ -267,6 +267,7 @@ namespace ALTENIX.BL
             Sparam[2].Value = RowNumCont;
 
             L.ExecuteCommand("post_Sreturn_deteles", Sparam);
+            L.close();
 
 
         }
@@ -352,6 +353,7 @@ namespace ALTENIX.BL
             Sparam[9].Value = StartNo;
 
             L.ExecuteCommand("add_Sreturn_no", Sparam);
+            L.close();
 
 
         }
@@ -404,6 +406,7 @@ namespace ALTENIX.BL
             Sparam[8].Value = OtherAccID;
 
             L.ExecuteCommand("update_Sreturn_acc", Sparam);
+            L.close();
 
 
         }
@@ -533,6 +536,7 @@ namespace ALTENIX.BL
 
 
             L.ExecuteCommand("update_Sreturn_no", Sparam);
+            L.close();
 
 
         }
@@ -552,6 +556,7 @@ namespace ALTENIX.BL
             Sparam[0].Value = Doc;
 
             L.ExecuteCommand("delete_ent_for_update", Sparam);
+            L.close();
 
 
         }
@@ -586,6 +591,7 @@ namespace ALTENIX.BL
             Sparam[7].Value = TaxNo;
             Sparam[8].Value = SNo;
             L.ExecuteCommand("add_Sreturn_acc", Sparam);
+            L.close();
 
 
         }
@@ -777,6 +783,7 @@ namespace ALTENIX.BL
 
             Sparam[0].Value = Doc;
             L.ExecuteCommand("sent_Sreturn_no_to_recycle", Sparam);
+            L.close();
         }
         /// <summary>
         /// Moves the entry details of a document into the recycle bin.
@@ -796,6 +803,7 @@ namespace ALTENIX.BL
 
             Sparam[0].Value = Doc;
             L.ExecuteCommand("sent_ent_detles_to_recycle", Sparam);
+            L.close();
         }
 
         /// <summary>
