@@ -36,6 +36,7 @@ namespace ALTENIX.BL
             p[0].Value = Doc;
 
             DL.ExecuteCommand("delete_ent_for_update", p);
+            DL.close();
         }
 
        /// <summary>
@@ -174,6 +175,7 @@ namespace ALTENIX.BL
              p[9].Value = StartNo;
             
              DL.ExecuteCommand("add_StorIn_no", p);
+             DL.close();
            
 
          }
@@ -225,6 +227,7 @@ namespace ALTENIX.BL
              p[2] = new SqlParameter("@RowNumCont", SqlDbType.NVarChar, 50);
              p[2].Value = RowNumCont;
              DL.ExecuteCommand("post_StorIn_deteles", p);
+             DL.close();
             
          }
 
@@ -272,6 +275,7 @@ namespace ALTENIX.BL
              p[13] = new SqlParameter("@VoucherInfo", SqlDbType.NVarChar, 100);
              p[13].Value = VoucherInfo;
              DL.ExecuteCommand("update_storIn_no", p);
+             DL.close();
 
          }
 
@@ -298,6 +302,7 @@ namespace ALTENIX.BL
              p[6].Value = StockBook;
 
              DL.ExecuteCommand("add_StorIn_acc", p);
+             DL.close();
 
          }
 
@@ -402,6 +407,7 @@ namespace ALTENIX.BL
              p[8].Value = OtherAccID;
 
              DL.ExecuteCommand("update_StorIn_acc", p);
+             DL.close();
 
          }
 
@@ -498,6 +504,7 @@ namespace ALTENIX.BL
              p[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
              p[0].Value = Doc;
              DL.ExecuteCommand("sent_StorIn_no_to_recycle", p);
+             DL.close();
          }
 
 
@@ -509,6 +516,7 @@ namespace ALTENIX.BL
              p[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
              p[0].Value = Doc;
              DL.ExecuteCommand("sent_ent_detles_to_recycle", p);
+             DL.close();
          }
 
 
