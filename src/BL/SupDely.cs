@@ -172,6 +172,7 @@ namespace ALTENIX.BL
             sqlPar[1].Value = lblTaxAmount;
 
             DAL.ExecuteCommand("update_tax_in_sup_voucher", sqlPar);
+            DAL.close();
             
         }
 
@@ -192,6 +193,7 @@ namespace ALTENIX.BL
             sqlPar[1].Value = Doc;
 
             DAL.ExecuteCommand("update_dely_in_invoiced", sqlPar);
+            DAL.close();
 
         }
 
@@ -216,6 +218,7 @@ namespace ALTENIX.BL
             sqlPar[2].Value = Unsel;
 
             DAL.ExecuteCommand("update_sup_dely_select", sqlPar);
+            DAL.close();
 
         }
 
@@ -477,6 +480,7 @@ namespace ALTENIX.BL
             sqlPar[0] = new System.Data.SqlClient.SqlParameter("@Doc", System.Data.SqlDbType.NVarChar, 50);
             sqlPar[0].Value = Doc;
             DAL.ExecuteCommand("delete_ent_for_update", sqlPar);
+            DAL.close();
         }
 
         /// <summary>
@@ -494,6 +498,7 @@ namespace ALTENIX.BL
             sqlPar[0] = new System.Data.SqlClient.SqlParameter("@SupVocherNo", System.Data.SqlDbType.NVarChar, 50);
             sqlPar[0].Value = SupVocherNo;
             DAL.ExecuteCommand("cance_sup_vocher_Post", sqlPar);
+            DAL.close();
         }
 
         /// <summary>
@@ -513,6 +518,7 @@ namespace ALTENIX.BL
             sqlPar[1].Value = post;
 
             DAL.ExecuteCommand("post_ent_deteles", sqlPar);
+            DAL.close();
         }
 
         /// <summary>
@@ -528,6 +534,7 @@ namespace ALTENIX.BL
             sqlPar[0] = new System.Data.SqlClient.SqlParameter("@SupVocherNo", System.Data.SqlDbType.NVarChar, 50);
             sqlPar[0].Value = SupVocherNo;
             DAL.ExecuteCommand("delete_sup_vocher", sqlPar);
+            DAL.close();
         }
     }
 }
