@@ -1540,6 +1540,7 @@ namespace ALTENIX.BL
             arrPrm[11] = new SqlParameter("@SubTotal", SqlDbType.Bit);
             arrPrm[11].Value = SubTotal;
             objDLayer.ExecuteCommand("Update_tax", arrPrm);
+            objDLayer.close();
         }
         /// <summary>
         /// Reads the title data for the tax return dates. It takes five flags and has no rdb5, so
