@@ -672,6 +672,7 @@ namespace ALTENIX.BL
             parameter[5].Value = InRecycle;
 
             dal.ExecuteCommand("add_ent_deteles_to_acc_entrace", parameter);
+            dal.close();
         }
 
         public void delete_ent_for_update(string Doc)
