@@ -1625,6 +1625,7 @@ namespace ALTENIX.BL
 
            
             da.ExecuteCommand("add_remarks", Param);
+            da.close();
         }
         /// <summary>
         /// Same 50-character limit as add_remarks, sent to the procedure with the 1 suffix.
@@ -1642,6 +1643,7 @@ namespace ALTENIX.BL
 
 
             da.ExecuteCommand("add_remarks1", Param);
+            da.close();
         }
 
         /// <summary>
