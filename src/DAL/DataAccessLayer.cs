@@ -77,12 +77,15 @@ namespace ALTENIX.DAL
                 
                 SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
                 da.Fill(dt);
-                ALTENIX.PL.frmMain.get_main.AllowFeatureCall = true;
             }
             catch
             {                
             }
-            close();//closing the connection
+            finally
+            {
+                ALTENIX.PL.frmMain.get_main.AllowFeatureCall = true;
+                close();//closing the connection
+            }
             return dt;
         }
 
@@ -118,11 +121,14 @@ namespace ALTENIX.DAL
                     }
                 }
                 Command.ExecuteNonQuery(); 
-                ALTENIX.PL.frmMain.get_main.AllowFeatureCall = true;
-                close();//closing the connection
             }
             catch
             {
+            }
+            finally
+            {
+                ALTENIX.PL.frmMain.get_main.AllowFeatureCall = true;
+                close();//closing the connection
             }
         }
     }
