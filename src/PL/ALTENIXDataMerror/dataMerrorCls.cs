@@ -82,6 +82,14 @@ namespace ALTENIX.PL.ALTENIXDataMerror
         void BackUp_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             ALTENIXCloudFolder.frmCloudLoading.get_frmLoading.Close();
+            if (e.Error != null)
+            {
+                frmOK.get_Ok.lblText.Text = e.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+                return;
+            }
             UploadBackUp();
         }
 
@@ -215,6 +223,7 @@ namespace ALTENIX.PL.ALTENIXDataMerror
             }
             catch
             {
+                throw;
             }
         }
 
