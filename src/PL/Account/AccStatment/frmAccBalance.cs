@@ -398,8 +398,22 @@ namespace ALTENIX.PL.Account.AccStatment
 
         public void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            updat_selected_cost();
-            load_table();
+            try
+            {
+                updat_selected_cost();
+                load_table();
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }));
+            }
         }
         void updat_selected_cost()
         {
@@ -878,6 +892,7 @@ namespace ALTENIX.PL.Account.AccStatment
             {
 
                 app.CloseCurrentDatabase();
+                app.Quit(Access.AcQuitOption.acQuitSaveNone);
                 app = null;
 
                 return;
@@ -934,6 +949,7 @@ namespace ALTENIX.PL.Account.AccStatment
 
                 }
                 app.CloseCurrentDatabase();
+                app.Quit(Access.AcQuitOption.acQuitSaveNone);
                 app = null;
             }
             else
