@@ -312,9 +312,19 @@ namespace ALTENIX.PL.Account.AccStatment
             BackgroundWorker worker = null;
             worker = new BackgroundWorker();
             worker.DoWork += worker_DoWork;
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error == null) return;
+                frmLoading.get_frmLoading.Close();
+                frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            };
             worker.RunWorkerAsync();
-            // This blocks until load_table closes the dialog from inside its Invoke, so code after
-            // call_load_table runs only once the grid is filled.
+            // This blocks until load_table closes the dialog from inside its Invoke, or until
+            // RunWorkerCompleted closes it when the work fails, so code after call_load_table runs
+            // only once the loading is over.
             frmLoading.get_frmLoading.ShowDialog();
 
         }
