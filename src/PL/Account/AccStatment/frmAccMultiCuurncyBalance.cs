@@ -125,6 +125,17 @@ namespace ALTENIX.PL.Account.AccStatment
             System.ComponentModel.BackgroundWorker worker = null;
             worker = new System.ComponentModel.BackgroundWorker();
             worker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             worker.RunWorkerAsync();
             // ShowDialog blocks here until load_table closes the loading form. The worker's Invoke
             // is processed by the modal loop of this dialog on the UI thread, so the grid is bound
@@ -192,7 +203,7 @@ namespace ALTENIX.PL.Account.AccStatment
         private void load_table()
         {
             dt = null;
-            dt = acc.AccMultiCrnBalance(search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDebit.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text, search.chkSp.Checked, chkWithOutLastBalance.Checked, search.chkSelectedCost.Checked, search.chkDate.Checked, btnCrn.Text, this.MultiCrn);
+            dt = acc.AccMultiCrnBalance(search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text, search.chkSp.Checked, chkWithOutLastBalance.Checked, search.chkSelectedCost.Checked, search.chkDate.Checked, btnCrn.Text, this.MultiCrn);
 
             // This empty row becomes the totals row and must stay last. total() sums every row
             // except the last, writes into the last one, and CellPainting draws amt1 to amt3 over
