@@ -254,6 +254,15 @@ namespace ALTENIX.PL.Account.AccStatment {
 
             //what to do in the background thread
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error == null) return;
+                frmLoading.get_frmLoading.Close();
+                frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            };
             // The worker starts before the modal dialog opens, so the load runs while ShowDialog
             // waits.
             worker.RunWorkerAsync();
