@@ -227,8 +227,22 @@ System.Reflection.BindingFlags.Instance).SetValue(dataGridView1, true, null);
         {
             // The selected cost list is written row by row before the report table is loaded, on
             // the same worker thread.
-            updat_selected_cost();
-         load_table();
+            try
+            {
+                updat_selected_cost();
+                load_table();
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }));
+            }
         }
         private void updat_selected_cost()
         {
@@ -597,6 +611,7 @@ System.Reflection.BindingFlags.Instance).SetValue(dataGridView1, true, null);
             catch
             {
                 myapp.CloseCurrentDatabase();
+                myapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 myapp = null;
                 return;
             }
@@ -631,6 +646,7 @@ System.Reflection.BindingFlags.Instance).SetValue(dataGridView1, true, null);
                 {
                 }
                 myapp.CloseCurrentDatabase();
+                myapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 myapp = null;
             }
             else
