@@ -283,6 +283,15 @@ namespace ALTENIX.PL.Account.AccStatment
             System.ComponentModel.BackgroundWorker worker = null;
             worker = new System.ComponentModel.BackgroundWorker();
             worker.DoWork += worker_DoWork;
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error == null) return;
+                frmLoading.get_frmLoading.Close();
+                frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            };
             worker.RunWorkerAsync();
             // The worker is started before the modal loading form is shown. ShowDialog keeps
             // pumping messages, so the worker's Invoke can run, and it returns only when
