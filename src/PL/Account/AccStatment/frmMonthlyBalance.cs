@@ -182,8 +182,17 @@ namespace ALTENIX.PL.Account.AccStatment
             System.ComponentModel.BackgroundWorker oBgW = null;
             oBgW = new BackgroundWorker();
             oBgW.DoWork += new DoWorkEventHandler(worker_DoWork);
+            oBgW.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error == null) return;
+                frmLoading.get_frmLoading.Close();
+                ok.lblText.Text = ev.Error.Message;
+                ok.lblText.ForeColor = Color.Red;
+                ok.lblText.BackColor = Color.FromKnownColor(KnownColor.GradientInactiveCaption);
+                ok.ShowDialog();
+            };
             // The worker starts before the modal loading dialog opens, because ShowDialog blocks
-            // here until the worker's Invoke block closes it.
+            // here until the worker's Invoke block, or the completed handler on an error, closes it.
             oBgW.RunWorkerAsync();
             frmLoading.get_frmLoading.ShowDialog();
         }
