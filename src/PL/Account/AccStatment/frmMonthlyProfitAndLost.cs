@@ -315,6 +315,7 @@ namespace ALTENIX.PL.Account.AccStatment
                 this.Invoke((MethodInvoker)delegate
                 {
                     dataGridView1.DataSource = null;
+                    dataGridView1.Visible = true;
                 });
                 DataTable tb_temp = new DataTable();
                 int coulmcount = 0;
