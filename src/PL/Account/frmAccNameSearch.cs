@@ -102,7 +102,11 @@ namespace ALTENIX.PL.Account
                     lblCount.BackColor = SystemColors.ButtonFace;
                     // The full list is only shown with no main account set. Otherwise the empty
                     // search still goes through the main-account filter.
-                    if (MainAccID == string.Empty) dataGridView1.DataSource = acc.get_acc_name();
+                    if (MainAccID == string.Empty)
+                    {
+                        if (Properties.Settings.Default.language == "en") dataGridView1.DataSource = acc.get_acc_name_EN();
+                        else dataGridView1.DataSource = acc.get_acc_name();
+                    }
                     else dataGridView1.DataSource = acc.Search_acc_name_table_main_acc(txtSearch.Text, rdbID.Checked, rdbName.Checked, chkPhon.Checked, rdbNameandID.Checked, chkBankNo.Checked, chkTaxNo.Checked, MainAccID);
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {
@@ -394,7 +398,8 @@ namespace ALTENIX.PL.Account
                 // The row at Count - 2 is the last real statement row, because btnReload appends
                 // one blank row at the end. Its column 2 holds the running balance, so that
                 // balance is the closing total.
-                sum = Convert.ToDouble(dataGridView2.Rows[dataGridView2.Rows.Count - 2].Cells[2].Value.ToString());
+                if (dataGridView2.Rows.Count > 1)
+                    sum = Convert.ToDouble(dataGridView2.Rows[dataGridView2.Rows.Count - 2].Cells[2].Value.ToString());
                 amt3 = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18] + "}", Convert.ToDouble(sum)));
             }
             catch
@@ -767,8 +772,9 @@ namespace ALTENIX.PL.Account
                 {
                     Font myFont = new System.Drawing.Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
                     e.Graphics.DrawImage(Properties.Resources.ColuomBackGround, e.CellBounds);
-                    e.Graphics.DrawString(dataGridView1.Columns[i].HeaderText,
-                    myFont, capBrush, rectangleF, format);
+                    if (i != -1)
+                        e.Graphics.DrawString(dataGridView1.Columns[i].HeaderText,
+                        myFont, capBrush, rectangleF, format);
                     e.Graphics.DrawRectangle(gridLine, vx, x, width, height);
 
                     e.Handled = true;
