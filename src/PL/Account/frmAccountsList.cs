@@ -747,8 +747,8 @@ namespace ALTENIX.PL.Account
                     if (!endsave)
                 {
                     // A row is rejected when its ID appears as AccRoot in AccParentMoved and its
-                    // column 2 text equals the detail-account value.
-                    if(AccParentMoved.Select("AccRoot = '" + dataGridView1.Rows[count].Cells[0].FormattedValue.ToString() +"'").Length>0 && dataGridView1.Rows[count].Cells[2].Value.ToString() == "حساب تفصيلي")
+                    // column 3 text equals the detail-account value.
+                    if(AccParentMoved.Select("AccRoot = '" + dataGridView1.Rows[count].Cells[0].FormattedValue.ToString() +"'").Length>0 && dataGridView1.Rows[count].Cells[3].Value.ToString() == "حساب تفصيلي")
                     {
             frmOK.get_Ok.lblText.Text = "تعذر تغيير نوع الحساب لأنه يوجد حسابات أخرى تتفرع عن الحساب في السطر رقم " + (count + 1).ToString();
                         frmOK.get_Ok.lblText.ForeColor = Color.Red;
@@ -797,9 +797,9 @@ namespace ALTENIX.PL.Account
                 }
                 if (!endsave)
                 {
-                    // A row is rejected when its ID appears in accIDMoved and its column 2 text
+                    // A row is rejected when its ID appears in accIDMoved and its column 3 text
                     // equals the main-general-account value.
-                    if (accIDMoved.Select("AccID = '" + dataGridView1.Rows[count].Cells[0].FormattedValue.ToString() + "'").Length>0 &&dataGridView1.Rows[count].Cells[2].Value.ToString() == "حساب عام رئيسي")
+                    if (accIDMoved.Select("AccID = '" + dataGridView1.Rows[count].Cells[0].FormattedValue.ToString() + "'").Length>0 &&dataGridView1.Rows[count].Cells[3].Value.ToString() == "حساب عام رئيسي")
 
                     {
             frmOK.get_Ok.lblText.Text = "تعذر تحويل نوع الحساب الى حساب عام رئيسي لأنه يوجد حركات على هذا الحساب في السطر رقم " + (count + 1).ToString();
@@ -985,7 +985,7 @@ namespace ALTENIX.PL.Account
             if (e.RowIndex != -1)
             {
                 int colIndex = dataGridView1.CurrentCell.ColumnIndex;
-                if (colIndex == 5) possition = (Convert.ToInt32(acc1.searach_Closing_by_ID(dataGridView1.CurrentRow.Cells[5].Value.ToString()).Rows[0][1]) - 1);
+                if (colIndex == 5 && acc1.searach_Closing_by_ID(dataGridView1.CurrentRow.Cells[5].Value.ToString()).Rows.Count > 0) possition = (Convert.ToInt32(acc1.searach_Closing_by_ID(dataGridView1.CurrentRow.Cells[5].Value.ToString()).Rows[0][1]) - 1);
                 if (colIndex == 6) possition = (Convert.ToInt32(acc1.searach_cat_by_ID(dataGridView1.CurrentRow.Cells[6].Value.ToString()).Rows[0][1]) - 1);
                 if (colIndex == 7) possition = (Convert.ToInt32(acc1.searach_nature_by_ID(dataGridView1.CurrentRow.Cells[7].Value.ToString()).Rows[0][1]) - 1);
                 if (colIndex == 3) possition = (Convert.ToInt32(acc1.searach_Type_by_ID(dataGridView1.CurrentRow.Cells[3].Value.ToString()).Rows[0][1]) - 1);
@@ -1029,8 +1029,8 @@ namespace ALTENIX.PL.Account
             }
             try
             {
-                // For column 4 the hidden column 15 is copied instead of the visible cell.
-                if (en == 1 && colIndex == 4)
+                // For column 5 the hidden column 15 is copied as well, so both stay paired.
+                if (en == 1 && colIndex == 5)
                 {
                     for (int c = 0; c < dataGridView1.Rows.Count; c++)
                     {
@@ -1095,8 +1095,22 @@ namespace ALTENIX.PL.Account
             {
                 frmLoading.get_frmLoading.Update();
             }));
-            updat_selected_cost();
-            load_table(); // goes off and does something
+            try
+            {
+                updat_selected_cost();
+                load_table(); // goes off and does something
+            }
+            catch (Exception ex)
+            {
+                Invoke((MethodInvoker)(() =>
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }));
+            }
          }
 
         /// <summary>
