@@ -58,7 +58,7 @@ namespace ALTENIX.PL.Account
             }
             catch
             {
-
+                return;
             }
 
 
@@ -117,7 +117,7 @@ namespace ALTENIX.PL.Account
             }
             catch
             {
-
+                return;
             }
 
             // Only the main account gets the "حساب عام رئيسي" kind, so the detail accounts below
@@ -156,7 +156,7 @@ namespace ALTENIX.PL.Account
             }
             catch
             {
-
+                return;
             }
 
 
@@ -469,7 +469,7 @@ namespace ALTENIX.PL.Account
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 frmOK.get_Ok.ShowDialog();
-
+                return;
             }
             if (mode == 0)
             {
