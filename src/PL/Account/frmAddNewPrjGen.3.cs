@@ -124,7 +124,9 @@ namespace ALTENIX.PL.Account
                 // is never built over the file stream on the shared folder.
                 MemoryStream memoryStream = new MemoryStream();
                 memoryStream.Write(buffer, 0, (int)fileSize);
-                attachment = new Bitmap(memoryStream);
+                memoryStream.Position = 0;
+                using (Bitmap decoded = new Bitmap(memoryStream))
+                    attachment = new Bitmap(decoded);
                 memoryStream.Close();
                 pictureBox1.Image = attachment;
             }
