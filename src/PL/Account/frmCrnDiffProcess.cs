@@ -286,7 +286,19 @@ namespace ALTENIX.PL.Account
             // all run on the UI thread while the loading dialog is modal.
             this.Invoke(new MethodInvoker(() =>
             {
-                this.save_entry();
+                try
+                {
+                    this.save_entry();
+                }
+                catch (Exception ex)
+                {
+                    this.loding.Close();
+                    ok.lblText.Text = ex.Message;
+                    ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    ok.ShowDialog();
+                    return;
+                }
                 this.loding.Update();
                 this.loding.Close();
                 // This form closes before the voucher opens, because the voucher window is
