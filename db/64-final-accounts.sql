@@ -358,7 +358,7 @@ LANGUAGE sql STABLE AS $$
     FROM FinalAcc_tb f LEFT JOIN FinalAcc_tb n ON n.AccID = f.NextFinal ORDER BY f.AccID
 $$;
 
--- Final_ID: the index in get_acc_closing1's list (0 none).
+-- Final_ID: the number (AccID) of the final account picked in get_acc_closing1's list (0 none).
 CREATE FUNCTION update_final_record(AccID text DEFAULT NULL, Final_ID text DEFAULT NULL, lang text DEFAULT NULL) RETURNS void
 LANGUAGE sql AS $$ UPDATE FinalAcc_tb SET NextFinal = nullif(nullif($2, ''), '0')::integer WHERE AccID::text = $1 $$;
 

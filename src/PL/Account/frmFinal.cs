@@ -320,7 +320,7 @@ namespace ALTENIX.PL.Account
 
             // The button states above are reset before these updates run. This handler has no try,
             // so a database error here escapes with edit mode already left.
-            final.update_final_record(txtID.Text, cmbFinal.SelectedIndex.ToString());
+            final.update_final_record(txtID.Text, cmbFinal.SelectedValue.ToString());
             // Rows[0] needs get_netx_final to return at least one row for this ID.
             final.update_next_final_tree(acc.get_netx_final(txtID.Text).Rows[0][0].ToString(), txtID.Text);
 
@@ -345,7 +345,7 @@ namespace ALTENIX.PL.Account
                     btnSave.Enabled = false;
                     cmbFinal.Enabled = false;
                     btnEdit.Enabled = true;
-                    if (position > 0)
+                    if (position > 1)
                     {
                         btnBack.Enabled = true;
                         btnfirstest.Enabled = true;
@@ -362,7 +362,7 @@ namespace ALTENIX.PL.Account
                     }
                     try
                     {
-                        if (position == 0)
+                        if (position == 1)
                         {
                             btnBack.Enabled = false;
                             btnfirstest.Enabled = false;
