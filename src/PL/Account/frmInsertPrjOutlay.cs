@@ -286,7 +286,19 @@ namespace ALTENIX.PL.Account
             // thread only hops back.
             this.Invoke(new MethodInvoker(delegate()
             {
-                SaveVoucher();
+                try
+                {
+                    SaveVoucher();
+                }
+                catch (Exception ex)
+                {
+                    loding.Close();
+                    ok.lblText.Text = ex.Message;
+                    ok.lblText.ForeColor = Color.Red;
+                    ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    ok.ShowDialog();
+                    return;
+                }
                 loding.Update();
                 loding.Close();
                 // Closing here raises FormClosing, which saves the chosen account and cost center
