@@ -401,9 +401,8 @@ namespace ALTENIX.PL.Account
                 amt2 = Convert.ToString(string.Format("{0:n}", Convert.ToDouble(credit)));
 
                 // The balance is not summed. It is read from column 2 of the last real row. On an
-                // empty statement Count is 1, so Rows[-1] throws and the catch swallows it. amt1
-                // and amt2 have already become "0.00", while amt3 keeps its earlier value.
-                total = Convert.ToDouble(dataGridView2.Rows[dataGridView2.Rows.Count - 2].Cells[2].Value.ToString());
+                // empty statement Count is 1, so there is no real row and the balance is 0.
+                total = dataGridView2.Rows.Count > 1 ? Convert.ToDouble(dataGridView2.Rows[dataGridView2.Rows.Count - 2].Cells[2].Value.ToString()) : 0;
                 amt3 = Convert.ToString(string.Format("{0:n}", Convert.ToDouble(total)));
 
             }
