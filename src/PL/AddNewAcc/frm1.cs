@@ -52,7 +52,11 @@ namespace ALTENIX.PL.AddNewAcc
             InitializeComponent();
             // A form created with new also becomes the shared instance, but only when none exists
             // yet.
-            if (frm == null) frm = this;
+            if (frm == null)
+            {
+                frm = this;
+                this.FormClosed += new FormClosedEventHandler(frm_closed);
+            }
 
             // GetAll matches exact types, so a control derived from TextBox gets no yellow focus
             // highlight.
