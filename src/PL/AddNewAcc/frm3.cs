@@ -93,7 +93,8 @@ namespace ALTENIX.PL.AddNewAcc
                 frmcolsrc.dgv = dataGridView1;
                 // The search form gets the grid, the current row and the column index, so it works
                 // on this grid directly.
-                frmcolsrc.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null)
+                    frmcolsrc.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmcolsrc.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 
                 // Any earlier search form, found by name, is closed so only one stays open. The
