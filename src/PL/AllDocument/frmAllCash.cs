@@ -346,6 +346,17 @@ namespace ALTENIX.PL.AllDocument
            worker = new System.ComponentModel.BackgroundWorker();
            worker.WorkerSupportsCancellation = true;
            worker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_DoWork);
+           worker.RunWorkerCompleted += (s, args) =>
+           {
+               if (args.Error != null)
+               {
+                   frmLoading.get_frmLoading.Close();
+                   frmOK.get_Ok.lblText.Text = args.Error.Message;
+                   frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                   frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                   frmOK.get_Ok.ShowDialog();
+               }
+           };
            worker.RunWorkerAsync();
            // ShowDialog blocks until the worker's invoked block closes the loading form. It keeps
            // pumping messages, so that Invoke can run.
