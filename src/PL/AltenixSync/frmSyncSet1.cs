@@ -41,7 +41,7 @@ namespace ALTENIX.PL.AltenixSync
             InitializeComponent();
             // A form created directly with new also becomes the shared instance when none exists
             // yet.
-            if (frm == null) frm = this;
+            if (frm == null) { frm = this; FormClosed += frm_closed; }
             // DoubleBuffered is not public on DataGridView, so it is set by reflection. This cuts
             // flicker, since every header cell is painted by hand below.
             typeof(DataGridView).GetProperty("DoubleBuffered",
@@ -166,7 +166,7 @@ namespace ALTENIX.PL.AltenixSync
                 if (dataGridView1.Columns[col].ReadOnly) fr.enable_replace = 1;
                 fr.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name;
                 fr.dgv = this.dataGridView1;
-                fr.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) fr.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 fr.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any search window already open is closed first, so only one is shown at a time.
                 Form frm = Application.OpenForms["frmColumnsSearch"];
