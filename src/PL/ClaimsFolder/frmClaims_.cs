@@ -444,7 +444,9 @@ namespace ALTENIX.PL.ClaimsFolder
                 }
                 if (e.KeyData == Keys.Return && !dataGridView1.Focused)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    Control nextControl = this.GetNextControl(this.ActiveControl, true);
+                    if (nextControl != null)
+                        nextControl.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && dataGridView1.Focused)
@@ -1734,7 +1736,10 @@ namespace ALTENIX.PL.ClaimsFolder
             clm.InsertClmEntry(txtClimID.Text, txtDoc.Text, cc, txtDeteles.Text, dtpDate.Value, dtpDate1.Value, txtBankID.Text, chkGenChk.Checked, txtDoc.Text + "-" + dtpDate.Value.Year.ToString(), txtSno.Text,txtBookNo.Text);
 
             if (gen.CalCardValidate(txtDoc.Text, entID))
+            {
+                loding111.Close();
                 return;
+            }
             gen.update_all_balance();
             loding111.Close();
 
@@ -1788,7 +1793,8 @@ namespace ALTENIX.PL.ClaimsFolder
                 gen.insertDeletedDoc(txtDoc.Text);
                 gen.insertDeletedDoc(txtDoc.Text + "-شيك");
                 clm.DeleteClaimNo(txtClimID.Text);
-                position -= 1;
+                if (position > 0 || dt.Rows.Count <= 1)
+                    position -= 1;
                 txtPosition.Text = (position + 1).ToString();
                 gen.update_all_balance();
                 dt = clm.get_last_Claim_no(txtBookNo.Text);
