@@ -214,6 +214,15 @@ namespace ALTENIX.PL.CoponFolder
             BackgroundWorker bgw = null;
             bgw = new BackgroundWorker();
             bgw.DoWork += worker_DoWork;
+            bgw.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error == null) return;
+                loding.Close();
+                frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            };
             bgw.RunWorkerAsync();
 
             // ShowDialog blocks here until the Invoke delegate in load_Table calls loding.Close()
@@ -290,7 +299,7 @@ namespace ALTENIX.PL.CoponFolder
                 // The balance total is not a sum. It is the running balance of the last data row
                 // (Rows.Count - 2), because the last row is the totals row. For example, balances
                 // 5, 8 and 6 give amt3 = 6.
-                if (dgv.Rows[dgv.Rows.Count - 2].Cells[4].Value.ToString() != string.Empty)
+                if (dgv.Rows.Count > 1 && dgv.Rows[dgv.Rows.Count - 2].Cells[4].Value.ToString() != string.Empty)
                     d1 = Convert.ToDecimal(dgv.Rows[dgv.Rows.Count - 2].Cells[4].Value.ToString());
 
                 amt3 = d1.ToString();
@@ -661,8 +670,8 @@ namespace ALTENIX.PL.CoponFolder
         private void btnShowAttach_Click(object sender, EventArgs e)
         {
             dgv.Focus();
-            // A count of 1 means only the totals row is present.
-            if (dgv.Rows.Count == 1)
+            // A count of 1 means only the totals row is present; 0 means no search has run.
+            if (dgv.Rows.Count <= 1)
                 return;
 
             var gn = new Gen();
