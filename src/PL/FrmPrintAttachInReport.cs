@@ -73,7 +73,10 @@ namespace ALTENIX.PL
 
             // A form built directly becomes the shared instance if none exists yet.
             if (frm == null)
+            {
                 frm = this;
+                this.FormClosed += new FormClosedEventHandler(frm_closed);
+            }
             new ToolTripText { frm = this, tip = toolTip1 }.Apply_toolTip();
         }
 
@@ -672,6 +675,7 @@ namespace ALTENIX.PL
                 // If the connection fails, the database is closed and nothing is printed or
                 // reported.
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
                 return;
             }
@@ -710,6 +714,7 @@ namespace ALTENIX.PL
             catch { }
 
             app.CloseCurrentDatabase();
+            app.Quit(AcQuitOption.acQuitSaveNone);
             app = null;
         }
 
@@ -745,6 +750,7 @@ namespace ALTENIX.PL
             catch
             {
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
                 return;
             }
@@ -776,6 +782,7 @@ namespace ALTENIX.PL
             catch { }
 
             app.CloseCurrentDatabase();
+            app.Quit(AcQuitOption.acQuitSaveNone);
             app = null;
         }
 
@@ -810,6 +817,7 @@ namespace ALTENIX.PL
             catch
             {
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
                 return;
             }
@@ -843,6 +851,7 @@ namespace ALTENIX.PL
             catch { }
 
             app.CloseCurrentDatabase();
+            app.Quit(AcQuitOption.acQuitSaveNone);
             app = null;
         }
 
@@ -877,6 +886,7 @@ namespace ALTENIX.PL
             catch
             {
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
                 return;
             }
@@ -907,6 +917,7 @@ namespace ALTENIX.PL
             catch { }
 
             app.CloseCurrentDatabase();
+            app.Quit(AcQuitOption.acQuitSaveNone);
             app = null;
         }
 
