@@ -387,7 +387,7 @@ namespace ALTENIX.PL.NewFile
         private void CreateDatabase(DatabaseParam DBParam)
         {
             SqlConnection myconnection = new SqlConnection();
-            myconnection.ConnectionString = "SERVER = " + Settings.Default.server + "; DATABASE = master; User ID = sa; Pwd =" + Settings.Default.DbPassword;
+            myconnection.ConnectionString = "SERVER = " + Settings.Default.server + "; DATABASE = master; User ID = " + Settings.Default.DbUser + "; Pwd =" + Settings.Default.DbPassword;
             String theQuery1 = "";
             theQuery1 = " CREATE DATABASE " + QuoteName(DBParam.DatabaseName) + " ON PRIMARY " +
                  " (NAME = " + QuoteName(DBParam.DataFileName) + ", " +
@@ -443,7 +443,7 @@ namespace ALTENIX.PL.NewFile
             if (Environment.OSVersion.Platform != PlatformID.Win32NT) return true;
             DirectoryInfo dInfo = new DirectoryInfo(fullPath);
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
-            dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+            dSecurity.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
             dInfo.SetAccessControl(dSecurity);
 
             return true;
@@ -736,6 +736,14 @@ namespace ALTENIX.PL.NewFile
         {
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork1);
+            worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs ev)
+            {
+                if (ev.Error == null) return;
+                MessageBox.Show(ev.Error.ToString(), "Create Database", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                loading.Close();
+                top--; LoadNewForm();
+                error = 1;
+            };
             worker.RunWorkerAsync();
 
             loading.ShowDialog();
