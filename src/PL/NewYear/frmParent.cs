@@ -396,8 +396,8 @@ namespace ALTENIX.PL.NewYear
         private void CreateDatabase(DatabaseParam DBParam)
         {
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
-            // This connection logs in as sa with the configured password, not as DbUser.
-            conn.ConnectionString = "SERVER = " + Properties.Settings.Default.server + "; DATABASE = master; User ID = sa; Pwd =" + Properties.Settings.Default.DbPassword; ;
+            // This connection logs in as DbUser with the configured password.
+            conn.ConnectionString = "SERVER = " + Properties.Settings.Default.server + "; DATABASE = master; User ID = " + Properties.Settings.Default.DbUser + "; Pwd =" + Properties.Settings.Default.DbPassword; ;
             // SIZE is fixed at 10MB, so DataFileSize and LogFileSize are not used. FILEGROWTH
             // without a unit is taken as MB.
             string sqlScript = " CREATE DATABASE " + QuoteName(DBParam.DatabaseName) +
@@ -451,7 +451,7 @@ namespace ALTENIX.PL.NewYear
             public string LogFileGrowth;
         }
         /// <summary>
-        /// Adds an allow rule giving Everyone (the world SID) full control on the path.
+        /// Adds an allow rule giving the current Windows user full control on the path.
         /// NoPropagateInherit limits inheritance to one level. Always returns true, and failures
         /// surface as exceptions.
         /// </summary>
@@ -459,7 +459,7 @@ namespace ALTENIX.PL.NewYear
         {
             DirectoryInfo dInfo = new DirectoryInfo(fullPath);
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
-            dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+            dSecurity.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
             dInfo.SetAccessControl(dSecurity);
             return true;
         }
@@ -769,8 +769,10 @@ namespace ALTENIX.PL.NewYear
              
             catch (Exception ex)
             {
-                // A failed backup is reported here, and the steps below still run.
+                // A failed backup is reported here, and the run stops.
                 System.Windows.Forms.MessageBox.Show(ex.ToString(), "Create Database", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.Invoke((MethodInvoker)(() => { loading.Close(); top--; LoadNewForm(); }));
+                return;
             }
             //==========================================//==========================================//==========================================
             string curDB = Properties.Settings.Default.DB;
@@ -838,10 +840,20 @@ namespace ALTENIX.PL.NewYear
 
             worker = new System.ComponentModel.BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork1);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted1);
             worker.RunWorkerAsync();
             loading.ShowDialog();
              
          
+        }
+
+        private void worker_RunWorkerCompleted1(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null) return;
+            System.Windows.Forms.MessageBox.Show(e.Error.ToString(), "Create Database", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            loading.Close();
+            top--;
+            LoadNewForm();
         }
 
         private void frmParent_FormClosing(object sender, FormClosingEventArgs e)
