@@ -925,7 +925,9 @@ namespace ALTENIX.PL.OwnerExtract
             // the key is left to that control.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused &&!rtbMainForm1.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                Control nextControl = this.GetNextControl(this.ActiveControl, true);
+                if (nextControl != null)
+                    nextControl.Focus();
                 e.SuppressKeyPress = true;
             }
             // Enter in the grid is swallowed.
