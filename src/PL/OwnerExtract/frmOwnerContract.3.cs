@@ -510,6 +510,8 @@ namespace ALTENIX.PL.OwnerExtract
 
                 dt = own.getLastOwnerCotractNo();
 
+                if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
+
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
                     txtPosition.Text = "1";
@@ -538,13 +540,13 @@ namespace ALTENIX.PL.OwnerExtract
         }
 
         /// <summary>
-        /// This key uses a shorter prefix than the one used by the attachment panel and
-        /// btnAddAttach, so documents are looked up under a different name here.
+        /// This key uses the same prefix as the attachment panel and btnAddAttach, so documents
+        /// are looked up under the name they were stored with.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             frmGetAttachVoucher s = new frmGetAttachVoucher();
-            s.doc = "عقد" + txtContNo.Text;
+            s.doc = "عقد مشروع" + txtContNo.Text;
             s.lblVoucher.Text = "المرفقات الخاصة بالسند عقد" + txtContNo.Text;
             s.ShowDialog(); ;
         }
