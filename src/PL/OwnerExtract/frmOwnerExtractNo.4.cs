@@ -381,6 +381,9 @@ namespace ALTENIX.PL.OwnerExtract
             else
                 Cost_Center = gen.get_last_op().Rows[0][0].ToString();
 
+            if (chkAmtIncTax) TaxCost = Convert.ToDecimal(lblTaxTotal.Text);
+            if (chkError()) return;
+
             //حذف النتائج السابقة
             Extract.delete_ent_for_update(Convert.ToString(txtDoc.Text));
             // Every save deletes all detail lines and writes them again from the grid. Only rows
@@ -478,8 +481,7 @@ namespace ALTENIX.PL.OwnerExtract
             Extract.PostOwnerExtractToJornal(txtPrj.Text, ContractorID, HajezID, txtTaxID.Text, amt.ToString(), amt1.ToString(), taxAmt.ToString(), hajezAmt.ToString(), txtDetales.Text,
                 txtDoc.Text, Cost_Center, dtpDate.Value, txtID.Text, Org, txtTaxType.Text, txtCostID.Text, txtDescAmt.Text, txtDescDetales.Text, DescTax.ToString(), IncomingAcc, IncomingAcc, txtCostTaxID.Text, TaxCost.ToString(), txtCostTaxDetales.Text);
 
-            // If either check returns true, the save ends before the posting prompt.
-            if (chkError()) return;
+            // If this check returns true, the save ends before the posting prompt.
             if (gen.CalCardValidate(txtDoc.Text, _op)) return;
 
 
@@ -796,6 +798,7 @@ namespace ALTENIX.PL.OwnerExtract
                         txtPosition.Text = (position + 1).ToString();
                         Cursor.Current = Cursors.WaitCursor;
                         dt = Extract.getLastOwnerExtractNo();
+                        if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                         if (!(Convert.ToInt32(txtPosition.Text) > 0))
                         { txtPosition.Text = "1"; btnEdit.Enabled = false; btnDelete.Enabled = false; btnPrint.Enabled = false; }
                         if (position > 0)
