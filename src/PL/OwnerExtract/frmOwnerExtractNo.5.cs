@@ -211,7 +211,7 @@ namespace ALTENIX.PL.OwnerExtract
         public string ReadToEnd(System.IO.MemoryStream BASE)
         {
             BASE.Position = 0;
-            System.IO.StreamReader r = new System.IO.StreamReader(BASE);
+            System.IO.StreamReader r = new System.IO.StreamReader(BASE, System.Text.Encoding.GetEncoding(28591), false);
             return r.ReadToEnd();
 
         }
@@ -360,11 +360,11 @@ namespace ALTENIX.PL.OwnerExtract
             EnqryptQR(4, GetInvAmt);
             EnqryptQR(5, GetVatAmt);
 
-            // The five TLV records are joined as text, turned back into UTF-8 bytes and
+            // The five TLV records are joined as text, turned back into their original bytes and
             // Base64-encoded. That Base64 string is what every report row carries in its QR
             // column.
             byte[] toEncodeAsBytes
-             = System.Text.Encoding.UTF8.GetBytes(QRResult);
+             = System.Text.Encoding.GetEncoding(28591).GetBytes(QRResult);
             QRResult = System.Convert.ToBase64String(toEncodeAsBytes);
 #endregion
 
