@@ -32,7 +32,8 @@ namespace ALTENIX.PL.OwnerExtract
             // Press enter go next test box
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                Control next = this.GetNextControl(this.ActiveControl, true);
+                if (next != null) next.Focus();
 
                 //-- Suppress the "Enter" key so it doesn't add a carriage return to the text box
                 e.SuppressKeyPress = true;
