@@ -95,7 +95,8 @@ namespace ALTENIX.PL.Salary
                 getAccKey(txtAccID, txtAccName);
                 // Enter moves focus to the next control. SuppressKeyPress keeps the key from
                 // reaching the focused control.
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                System.Windows.Forms.Control next = this.GetNextControl(this.ActiveControl, true);
+                if (next != null) next.Focus();
                 e.SuppressKeyPress = true;
             }
 
@@ -163,7 +164,18 @@ namespace ALTENIX.PL.Salary
             this.Invoke(new System.Windows.Forms.MethodInvoker(delegate ()
             {
                 frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                    frmLoading1.get_loading.Close();
+                }
             }));
         }
         void save()
