@@ -581,6 +581,8 @@ namespace ALTENIX.PL.Salary
                     read();
                     Disable_btn();
                     position = Convert.ToInt32(txtPosition.Text) - 1;
+                    get_last_pruch_no();
+                    get_last_pruch_deteles();
                     if (position > 0)
                     {
                         btnBack.Enabled = true;
@@ -1628,6 +1630,11 @@ namespace ALTENIX.PL.Salary
               
                 gen.update_all_balance();
                 dt = acc.get_last_SalaryPayNo_no();
+                if (position < 0 && dt.Rows.Count > 0)
+                {
+                    position = 0;
+                    txtPosition.Text = "1";
+                }
                 
                 // A position below 1 shows "1" and disables Edit, Delete and Print.
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
@@ -1761,7 +1768,9 @@ namespace ALTENIX.PL.Salary
         {
             if (e.KeyData == Keys.Return && !dataGridView1.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                Control nextControl = this.GetNextControl(this.ActiveControl, true);
+                if (nextControl != null)
+                    nextControl.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyData == Keys.Return && dataGridView1.Focused)
