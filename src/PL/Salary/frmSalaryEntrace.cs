@@ -532,7 +532,8 @@ namespace ALTENIX.PL.Salary
                     if (System.Convert.ToInt32(txtPosition.Text) <= 0)
                     {
                         txtPosition.Text = "1";
-                        btnEdit.Enabled = false; btnDelete.Enabled = false; btnPrint.Enabled = false;
+                        position = 0;
+                        if (dt.Rows.Count == 0) { btnEdit.Enabled = false; btnDelete.Enabled = false; btnPrint.Enabled = false; }
                     }
                     if (position > 0) { btnBack.Enabled = true; btnfirstest.Enabled = true; }
                     if (System.Convert.ToInt32(txtPosition.Text) >= dt.Rows.Count - 1) { btnNext.Enabled = false; btnLastest.Enabled = false; }
@@ -552,8 +553,8 @@ namespace ALTENIX.PL.Salary
             else
             if (edit == 1)
             {
-                // Without errors but in edit mode, confirming returns to view mode without
-                // reloading the card.
+                // Without errors but in edit mode, confirming returns to view mode and reloads
+                // the card as saved.
                 ALTENIX.PL.frmTowBtn.get_TowBtn.lblText.Text = "هل تريد فعلا الانسحاب دون حفظ التعديلات ؟\nExit Without Saving , Yes?";
                 ALTENIX.PL.frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
                 ALTENIX.PL.frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
@@ -566,6 +567,8 @@ namespace ALTENIX.PL.Salary
                     read();
                     Disable_btn();
                     position = System.Convert.ToInt32(txtPosition.Text) - 1;
+                    get_last_pruch_no();
+                    get_last_pruch_deteles();
                     if (position > 0) { btnBack.Enabled = true; btnfirstest.Enabled = true; }
                     if (System.Convert.ToInt32(txtPosition.Text) >= dt.Rows.Count - 1) { btnNext.Enabled = false; btnLastest.Enabled = false; }
                     if (System.Convert.ToInt32(txtPosition.Text) <= dt.Rows.Count - 1) { btnNext.Enabled = true; btnLastest.Enabled = true; }
@@ -600,7 +603,7 @@ namespace ALTENIX.PL.Salary
         private void frmSalaryEntrace_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            if (HourDt.Rows.Count > 0 || ActionDT.Rows.Count > 1)
+            if (HourDt.Rows.Count > 0 || ActionDT.Rows.Count > 0)
             {
                 ALTENIX.PL.frmOK.get_Ok.lblText.Text = "يوجد اخطاء في البطاقة";
                 ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
@@ -655,7 +658,9 @@ namespace ALTENIX.PL.Salary
             // here and handled by PreviewKeyDown.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                Control nextControl = this.GetNextControl(this.ActiveControl, true);
+                if (nextControl != null)
+                    nextControl.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyData == Keys.Return && dataGridView1.Focused)
@@ -1770,7 +1775,8 @@ namespace ALTENIX.PL.Salary
 
         /// <summary>
         /// Deletes the whole card by ID, then shows the previous one. After the first card is
-        /// deleted, txtPosition reaches 0 and is reset to 1 with Edit, Delete and Print disabled.
+        /// deleted, txtPosition reaches 0 and is reset to 1, and Edit, Delete and Print are
+        /// disabled once no card is left.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -1805,7 +1811,8 @@ namespace ALTENIX.PL.Salary
                 if (System.Convert.ToInt32(txtPosition.Text) <= 0)
                 {
                     txtPosition.Text = "1";
-                    btnEdit.Enabled = false; btnDelete.Enabled = false; btnPrint.Enabled = false;
+                    position = 0;
+                    if (dt.Rows.Count == 0) { btnEdit.Enabled = false; btnDelete.Enabled = false; btnPrint.Enabled = false; }
                 }
                 if (position > 0) { btnBack.Enabled = true; btnfirstest.Enabled = true; }
                 if (System.Convert.ToInt32(txtPosition.Text) >= dt.Rows.Count - 1) { btnNext.Enabled = false; btnLastest.Enabled = false; }
