@@ -208,7 +208,7 @@ namespace ALTENIX.PL.Stock
             MemoryStream ms = new MemoryStream();
             byte[] buffer = Encoding.UTF8.GetBytes(TagValue);
             Greensoft.TlvLib.TlvEncoding.WriteTlv(ms, TagNum, buffer);
-            QRResult = QRResult + ReadToEnd(ms);
+            QRResult = QRResult + Encoding.GetEncoding(28591).GetString(ms.ToArray());
         }
         void PrintFastReport()
         {
@@ -323,10 +323,10 @@ namespace ALTENIX.PL.Stock
             EnqryptQR(3, dtpDate.Text + "T" + DateTime.Now.ToShortTimeString());
             EnqryptQR(4, txtGenTotal.Text);
             EnqryptQR(5, lblTaxAmount.Text);
-            // The concatenated record text is turned back into UTF-8 bytes and then Base64, and
+            // The concatenated record text is turned back into its original bytes and then Base64, and
             // that one string goes into the QRCode column of every row. For example, 3 bytes
             // become 4 Base64 characters.
-            byte[] qrBytes = Encoding.UTF8.GetBytes(QRResult);
+            byte[] qrBytes = Encoding.GetEncoding(28591).GetBytes(QRResult);
             QRResult = Convert.ToBase64String(qrBytes);
 
             #endregion
