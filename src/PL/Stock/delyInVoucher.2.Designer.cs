@@ -52,6 +52,7 @@ namespace ALTENIX.PL.Stock
             {
                 if (this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty && this.DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString() != string.Empty && this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != this.txtPrdID.Text && this.DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString() != string.Empty)
                 {
+                    d = Convert.ToDecimal(0);
                     if (this.prd.get_special_price_withPrj(this.txtAccID.Text, this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), this.btnPrj.Text).Rows.Count > 0)
                     {
                         if (this.prd.get_special_price_withPrj(this.txtAccID.Text, this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), this.btnPrj.Text).Rows[0][1].ToString() != string.Empty) d = Convert.ToDecimal(this.prd.get_special_price_withPrj(this.txtAccID.Text, this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), this.btnPrj.Text).Rows[0][1].ToString()) - Convert.ToDecimal(this.DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString());
@@ -258,6 +259,7 @@ namespace ALTENIX.PL.Stock
                 this.printGroup = true;
                 this.PrintMode = "print";
                 System.Data.DataRow[] array = this.dt.Select("DelyNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                if (array.Length == 0) return;
                 this.txtPosition.Text = array[0][18].ToString();
                 try
                 {
@@ -293,6 +295,7 @@ namespace ALTENIX.PL.Stock
                 this.callPrint();
                 while (Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
                 {
+                    if (!this.btnNext.Enabled) break;
                     this.btnNext.PerformClick();
                     this.callPrint();
                 }
@@ -508,7 +511,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int i = 0; i < frmImportFromExel.dataGridView1.Rows.Count; i++)
                 {
-                    frmImportFromExel.dataGridView1.Rows.RemoveAt(i);
+                    frmImportFromExel.dataGridView1.Rows.RemoveAt(i--);
                 }
                 frmImportFromExel.num[0] = 4;
                 frmImportFromExel.num[2] = 5;
