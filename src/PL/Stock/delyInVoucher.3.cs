@@ -116,7 +116,7 @@ namespace ALTENIX.PL.Stock
 							this.str.FNgetPrdUnits(this.DGV_voucher.Rows[index].Cells[1].Value.ToString(), 1, this.DGV_voucher.Rows[index].Cells[4].FormattedValue.ToString(), this.DGV_voucher, index, 3, 4, 5, 6, 1);
 							if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != caption)
 							{
-								this.DGV_voucher.Rows[index].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), this.UnitIndex).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
+								this.DGV_voucher.Rows[index].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
 							}
 							this.row_num(this.DGV_voucher);
 							this.auto_size_col(this.DGV_voucher, 0);
