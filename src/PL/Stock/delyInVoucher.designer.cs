@@ -88,7 +88,15 @@ namespace ALTENIX.PL.Stock {
             this.Invoke(new MethodInvoker(() =>
             {
                 frmLoading1.get_loading.Update();
-                save();
+                try { save(); }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
 
             }
             ));
@@ -103,6 +111,13 @@ namespace ALTENIX.PL.Stock {
 
             if (txtSnum.Text == string.Empty && chkGetSNo.Checked)
                 txtSnum.Text = txtEntNo.Text;
+
+            check_error();
+            if (error == 1)
+            {
+                frmLoading1.get_loading.Close();
+                return;
+            }
 
 
                 acc.update_dely_no(Convert.ToInt32( txtEntNo.Text), dtpDate.Value, txtRemarks.Text, btnPrj.Text, txtDoc.Text, Convert.ToInt32(txtBookNo.Text),txtSnum.Text, btnStor.Text, txtAccID.Text,"0", Item_orgin, txtSalerID.Text, SalesOrderID.ToString());
