@@ -1643,6 +1643,15 @@ namespace ALTENIX.PL.Stock
             bw = new BackgroundWorker();
 
             bw.DoWork += new DoWorkEventHandler(worker_DoWork);
+            bw.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error == null) return;
+                frmLoading1.get_loading.Close();
+                frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            };
             
             bw.RunWorkerAsync();
                     frmLoading1.get_loading.ShowDialog();
@@ -1755,8 +1764,8 @@ namespace ALTENIX.PL.Stock
             frmTowBtn.get_TowBtn.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
             frmTowBtn.get_TowBtn.ShowDialog();
 
-            // After a delete the view steps back one record. If the first record was deleted, the
-            // shown position is held at 1 and edit, delete and print are disabled.
+            // After a delete the view steps back one record. If the last remaining record was
+            // deleted, the shown position is held at 1 and edit, delete and print are disabled.
             if (frmTowBtn.get_TowBtn.select == 1)
             {
                 acc.Delete_assembly_kit(txtID.Text);
@@ -1768,6 +1777,12 @@ namespace ALTENIX.PL.Stock
                 gen.update_all_balance();
 
                 dt = acc.get_last_Assembly_kt_no();
+
+                if (position < 0 && dt.Rows.Count > 0)
+                {
+                    position = 0;
+                    txtPosition.Text = "1";
+                }
 
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
