@@ -271,7 +271,9 @@ namespace ALTENIX.PL.Stock
 
                         txtCrnEq.Text = CrnEq;
 
+                        IsDifChange = true;
                         txtTotal1.Text = Convert.ToString(string.Format("{0:#,0." + pointDT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtTotal1.Text)));
+                        IsDifChange = false;
                         lblTotal1.Text = Convert.ToString(string.Format("{0:#,0." + pointDT.Rows[0][18].ToString() + "}", Convert.ToDecimal(lblTotal1.Text)));
                         txtTotal.Text = Convert.ToString(string.Format("{0:#,0." + pointDT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtTotal.Text)));
 
