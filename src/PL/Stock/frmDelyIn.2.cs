@@ -243,7 +243,8 @@ namespace ALTENIX.PL.Stock
                 chk_numiric(8);
                 if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty
                     && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty
-                    && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                    && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8
+                    && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     // Editing the value column derives the unit price as value / quantity, for
                     // example 150 / 4 = 37.5.
