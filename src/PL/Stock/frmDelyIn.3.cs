@@ -28,15 +28,15 @@ namespace ALTENIX.PL.Stock
             txtAccID.Text = dt.Rows[position][8].ToString();
             txtAccName.Text = dt.Rows[position][9].ToString();
             txtSnum.Text = dt.Rows[position][11].ToString();
-            // Convert.ToBoolean accepts only "True" or "False" text. An empty cell throws here,
-            // and the checkboxes after the failing one keep the previous voucher's state.
+            // Only "True" or "False" text is read as a flag. An empty or unreadable cell clears
+            // its checkbox.
             try
             {
-                chkTax1.Checked = Convert.ToBoolean(dt.Rows[position][16].ToString());
-                chkTax2.Checked = Convert.ToBoolean(dt.Rows[position][17].ToString());
-                chkTax3.Checked = Convert.ToBoolean(dt.Rows[position][18].ToString());
-                chkTax4.Checked = Convert.ToBoolean(dt.Rows[position][19].ToString());
-                chkTax5.Checked = Convert.ToBoolean(dt.Rows[position][20].ToString());
+                chkTax1.Checked = TaxFlag(dt.Rows[position][16]);
+                chkTax2.Checked = TaxFlag(dt.Rows[position][17]);
+                chkTax3.Checked = TaxFlag(dt.Rows[position][18]);
+                chkTax4.Checked = TaxFlag(dt.Rows[position][19]);
+                chkTax5.Checked = TaxFlag(dt.Rows[position][20]);
             }
             catch
             {
@@ -78,6 +78,12 @@ namespace ALTENIX.PL.Stock
                 DocNovigatAttach.get_attachNovigate();
             }
 
+        }
+
+        private static bool TaxFlag(object value)
+        {
+            bool flag;
+            return bool.TryParse(value.ToString(), out flag) && flag;
         }
 
         /// <summary>
