@@ -185,8 +185,7 @@ namespace ALTENIX.PL.Stock
             try
             {
                 // This return and the empty-quantity returns below leave the method entirely, so
-                // the Decimal_Point calls and the UnitChange reset at the end are skipped and
-                // UnitChange may stay 1.
+                // the Decimal_Point calls at the end are skipped.
                 if (DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() == string.Empty)
                     return;
                
@@ -197,6 +196,7 @@ namespace ALTENIX.PL.Stock
                 // step lands on the first unit, 0.
                 if(UnitChange==0)
                 index++;
+                UnitChange = 0;
 
                 if (index < 0) index = 0;
                 // rdb picks the unit scheme and how far index may go before wrapping to 0: "1"
