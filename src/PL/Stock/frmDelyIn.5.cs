@@ -344,7 +344,7 @@ namespace ALTENIX.PL.Stock
                     this.DGV_voucher.EndEdit();
                     if (prj.get_all_prj_gen_search(DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString()).Rows.Count == 1 & DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString() != String.Empty)
                     {
-                        if (DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString() == String.Empty)
+                        if (DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString() != String.Empty)
                         {
                             DGV_voucher.CurrentRow.Cells[14].Value = prj.get_all_prj_gen_search(DGV_voucher.CurrentRow.Cells[14].FormattedValue.ToString()).Rows[0][0].ToString();
                             row_num(DGV_voucher);
