@@ -32,10 +32,23 @@ namespace ALTENIX.PL.Stock
             this.Invoke(new MethodInvoker(() =>
             {
                 frmLoading1.get_loading.Update();
-                save();
-                // Ends the ShowDialog in call_save. Without this the caller would stay blocked on
-                // the loading form.
-                frmLoading1.get_loading.Close();
+                try
+                {
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+                finally
+                {
+                    // Ends the ShowDialog in call_save. Without this the caller would stay blocked on
+                    // the loading form.
+                    frmLoading1.get_loading.Close();
+                }
             }));
         }
         /// <summary>
@@ -113,8 +126,8 @@ namespace ALTENIX.PL.Stock
                 frmLoading1.get_loading.progressBar1.Value = x + 1;
                 frmLoading1.get_loading.lblCounter.Text = (x + 1).ToString();
                 frmLoading1.get_loading.Update();
-                // Any exception in these checks is swallowed. The remaining checks for that row
-                // are skipped, and error is left as it was.
+                // Any exception in these checks sets error. The remaining checks for that row
+                // are skipped.
                 try
                 {
                     if (DGV_voucher.Rows[x].Cells[10].FormattedValue.ToString() != string.Empty)
@@ -214,6 +227,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
+                    error = 1;
                 }
                 
             }
