@@ -89,6 +89,7 @@ namespace ALTENIX.PL.Stock
             {
                 // If the data store cannot be opened, Access is released and nothing is printed.
                 AppA.CloseCurrentDatabase();
+                AppA.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 AppA = null;
                 return;
             }
@@ -149,6 +150,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch { }
                 AppA.CloseCurrentDatabase();
+                AppA.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 AppA = null;
             }
             else
@@ -438,6 +440,7 @@ namespace ALTENIX.PL.Stock
                 // The "from" number must match a DelyNo in dt; drf[0] is read outside the try
                 // below. Column 29 holds the voucher's 1-based position.
                 DataRow[] drf = dt.Select("DelyNo = '" + frm1.txtFrom.Text.Replace("'", "''") + "'");
+                if (drf.Length == 0) return;
                 txtPosition.Text = drf[0][29].ToString();
                 //open from number
                 try
@@ -475,9 +478,10 @@ namespace ALTENIX.PL.Stock
                 
                 // Group printing moves forward with the Next button and prints each voucher until
                 // the entry number reaches the "to" number. The range is inclusive, and the loop
-                // depends on btnNext advancing txtEntNo.
+                // depends on btnNext advancing txtEntNo. It stops at the last voucher.
                 while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
                 {
+                    if (!btnNext.Enabled) break;
                     btnNext.PerformClick();
                     callPrint();
                 }
@@ -525,7 +529,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i--);
                 }
                 // These map the importer's roles to grid column indexes, so they must change with
                 // the grid layout.
