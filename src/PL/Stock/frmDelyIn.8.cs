@@ -206,6 +206,7 @@ namespace ALTENIX.PL.Stock
                 rs.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
                 // Looks up by the raw cell Value, while the printed fields use FormattedValue so
                 // they show what the grid displays. A null product cell throws here.
+                PrdName = "";
                 dt3 = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (dt3.Rows.Count > 0)
                     PrdName = dt3.Rows[0][0].ToString();
