@@ -187,6 +187,7 @@ namespace ALTENIX.PL.Stock
 
                             }
                             // update invoice from vouchers - 
+                            bb = 0;
                             DataRow[] rowTax = dtSaTax.Select("ProductCode = '" + dataGridView2.Rows[i].Cells[0].FormattedValue.ToString().Replace("'", "''") + "'");
 
 
@@ -271,7 +272,8 @@ namespace ALTENIX.PL.Stock
                             // Marks the voucher line in cell 18 as invoiced, with the invoice
                             // number and date in its note.
                             dely.invoice_dely(dataGridView2.Rows[i].Cells[18].FormattedValue.ToString(), "تم اصدار ف/مبيع رقم " + dt.Rows[0][0].ToString() + " في " + Convert.ToDateTime(dt.Rows[0][1].ToString()).ToShortDateString(), "1");
-                            SubAmount = SubAmount + Convert.ToDecimal(dataGridView2.Rows[i].Cells[7].FormattedValue.ToString());
+                            if (dataGridView2.Rows[i].Cells[7].FormattedValue.ToString() != string.Empty)
+                                SubAmount = SubAmount + Convert.ToDecimal(dataGridView2.Rows[i].Cells[7].FormattedValue.ToString());
                         }
                     }
 
