@@ -122,6 +122,8 @@ namespace ALTENIX.PL.Stock
                                 }
                                 //check tax value
                                 DataRow[] dr;
+                                Tax1Amount = 0;
+                                SubGross6 = 0;
                                 // Every product code must have a row in DT_Tax, since dr[0] is
                                 // read directly. A true flag in column k keeps tax k+1 off this
                                 // line.
@@ -189,7 +191,7 @@ namespace ALTENIX.PL.Stock
 
                                 // This sums line grosses before tax for this invoice only. The sum
                                 // is reset for each customer row.
-                                SubAmount = SubAmount + Convert.ToDecimal(dataGridView2.Rows[j].Cells[7].FormattedValue.ToString());
+                                if (dataGridView2.Rows[j].Cells[7].FormattedValue.ToString() != string.Empty) SubAmount = SubAmount + Convert.ToDecimal(dataGridView2.Rows[j].Cells[7].FormattedValue.ToString());
                             }
                         }
                         if (chkPrj.Checked)
@@ -209,6 +211,8 @@ namespace ALTENIX.PL.Stock
                                 }
                                 //check tax value
                                 DataRow[] dr;
+                                Tax1Amount = 0;
+                                SubGross6 = 0;
                                 dr = DT_Tax.Select("ProductCode = '" + dataGridView2.Rows[j].Cells[0].FormattedValue.ToString() + "'");
 
                                 if (dataGridView2.Rows[j].Cells[7].FormattedValue.ToString() != string.Empty && dataGridView2.Rows[j].Cells[3].FormattedValue.ToString() != string.Empty)
@@ -262,7 +266,7 @@ namespace ALTENIX.PL.Stock
                                 acc.add_seles_deteles(dataGridView2.Rows[j].Cells[0].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[2].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[14].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[3].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[4].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[5].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[6].FormattedValue.ToString(), BookNo, dataGridView2.Rows[j].Cells[15].FormattedValue.ToString(), dtpDate.Value, OP, EntNo, LastIntID, Doc, dataGridView2.Rows[j].Cells[13].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[10].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[12].FormattedValue.ToString(), dataGridView2.Rows[j].Cells[11].FormattedValue.ToString(), dataGridView1.Rows[i].Cells[0].FormattedValue.ToString(), fctr, Tax1Amount.ToString(), SubGross6.ToString(), "", dataGridView2.Rows[j].Cells[20].FormattedValue.ToString(), "", "", "", "", "");
                                 dely.invoice_dely(dataGridView2.Rows[j].Cells[18].FormattedValue.ToString(), "تم اصدار ف/مبيع رقم " + EntNo + " في " + dtpDate.Text, "1");
 
-                                SubAmount = SubAmount + Convert.ToDecimal(dataGridView2.Rows[j].Cells[7].FormattedValue.ToString());
+                                if (dataGridView2.Rows[j].Cells[7].FormattedValue.ToString() != string.Empty) SubAmount = SubAmount + Convert.ToDecimal(dataGridView2.Rows[j].Cells[7].FormattedValue.ToString());
                             }
                         }
                     }
