@@ -329,7 +329,18 @@ namespace ALTENIX.PL.Stock
             this.Invoke(new MethodInvoker(
            delegate ()
            {
-               Import();
+               try
+               {
+                   Import();
+               }
+               catch (Exception ex)
+               {
+                   loading1.Close();
+                   ok.lblText.Text = ex.Message;
+                   ok.lblText.ForeColor = Color.Red;
+                   ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                   ok.ShowDialog();
+               }
            }));
         }
 
@@ -463,7 +474,7 @@ namespace ALTENIX.PL.Stock
                     foreach (DataGridViewRow row in dataGridView2.SelectedRows)
                     {
                         dataGridView2.Rows.Remove(row);
-                        dt2.Rows.RemoveAt(dataGridView2.CurrentCell.RowIndex);
+                        dt2.AcceptChanges();
                     }
                     foreach (DataGridViewRow row in dataGridView2.Rows)
                     {
