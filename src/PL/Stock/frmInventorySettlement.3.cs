@@ -151,6 +151,9 @@ namespace ALTENIX.PL.Stock
                 // tax failure does not drop the row from those totals.
                 try
                 {
+                    price = 0.0;
+                    serialCost = 0.0;
+                    qty = 0.0;
                     if (this.edit == 1)
                     {
                         this.DGV_voucher.Rows[i].Cells[this.TaxAmount1].Value = "";
@@ -160,7 +163,7 @@ namespace ALTENIX.PL.Stock
                     {
                         price = Convert.ToDouble(this.DGV_voucher.Rows[i].Cells[this.Price1].FormattedValue.ToString());
                     }
-                    if (this.DGV_voucher.Rows[i].Cells[this.Qty1].FormattedValue.ToString() != "" && this.DGV_voucher.Rows[i].Cells[this.TaxAmount1].FormattedValue.ToString() != "")
+                    if (this.DGV_voucher.Rows[i].Cells[this.Qty1].FormattedValue.ToString() != "")
                     {
                         qty = Convert.ToDouble(this.DGV_voucher.Rows[i].Cells[this.Qty1].FormattedValue.ToString());
                     }
