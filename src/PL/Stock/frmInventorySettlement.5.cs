@@ -90,6 +90,17 @@ namespace ALTENIX.PL.Stock
             BackgroundWorker bw = null;
             bw = new BackgroundWorker();
             bw.DoWork += worker_DoWork;
+            bw.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading1.loading.Close();
+                    frmOK.Ok.lblText.Text = ev.Error.Message;
+                    frmOK.Ok.lblText.ForeColor = Color.Red;
+                    frmOK.Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.Ok.ShowDialog();
+                }
+            };
             bw.RunWorkerAsync();
             // The loading dialog is modal, so this handler waits here until save() closes it.
             // save() runs inside this dialog's message loop because the worker hands it back to
@@ -444,7 +455,7 @@ namespace ALTENIX.PL.Stock
 
                 // Columns 1 and 2 of the company row are the start and end of the financial
                 // period. Dates on either bound are inside it.
-                if (dtpDate.Value < Convert.ToDateTime(periodGen.get_co_name().Rows[0][1].ToString()) || dtpDate.Value > Convert.ToDateTime(periodGen.get_co_name().Rows[0][2].ToString()))
+                if (dtpDate.Value < Convert.ToDateTime(periodGen.get_co_name().Rows[0][1].ToString()) || dtpDate.Value.Date > Convert.ToDateTime(periodGen.get_co_name().Rows[0][2].ToString()))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
