@@ -133,7 +133,7 @@ namespace ALTENIX.PL.Stock
                                     //include price of "total avg Bur"
                                     DGV_voucher.Rows[R1].Cells[4].Value = prd.get_avg_last_price_InventorySettlement(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), this.rdbAvg.Checked, rdbLastPrice.Checked, this.btnStor.Text, DGV_voucher.CurrentRow.Cells[3].FormattedValue.ToString(), this.txtCostCenterID.Text).Rows[0][1].ToString();
                                     //end include price of "total avg Bur"
-                                    str.FNgetPrdUnits(DGV_voucher.Rows[R1].Cells[1].Value.ToString(), 1, DGV_voucher.Rows[R1].Cells[4].FormattedValue.ToString(), DGV_voucher, R1, 3, 4, 5, 6, 1);
+                                    str.FNgetPrdUnits(DGV_voucher.Rows[R1].Cells[1].Value.ToString(), 1, DGV_voucher.Rows[R1].Cells[4].FormattedValue.ToString(), DGV_voucher, R1, 3, 4, 16, 17, 1);
 
                                     Cursor.Current = Cursors.WaitCursor;
                                     DGV_voucher.Rows[R1].Cells[5].Value = prd.get_avg_last_price_InventorySettlement(DGV_voucher.Rows[R1].Cells[1].Value.ToString(), this.rdbAvg.Checked, rdbLastPrice.Checked, this.btnStor.Text, DGV_voucher.CurrentRow.Cells[3].FormattedValue.ToString(), this.txtCostCenterID.Text).Rows[0][0].ToString();
