@@ -780,6 +780,10 @@ namespace ALTENIX.PL.Stock
                     {
                         if (f.select == 1)
                         {
+                            if (!gen.BookPasswordRequr(f.dataGridView1.CurrentRow.Cells[0].Value.ToString(), "StockAdj"))
+                            {
+                                return;
+                            }
                             txtBook.Text = "دفتر :" + f.dataGridView1.CurrentRow.Cells[0].Value.ToString();
                             txtBook.Text += " - " + f.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                             txtBookNo.Text = f.dataGridView1.CurrentRow.Cells[0].Value.ToString();
