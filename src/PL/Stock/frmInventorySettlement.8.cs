@@ -370,6 +370,7 @@ public partial class frmInventorySettlement
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
                     txtPosition.Text = "1";
+                    position = 0;
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
                     btnPrint.Enabled = false;
