@@ -78,6 +78,7 @@ namespace ALTENIX.PL.Stock
                 PrintMode = "print";
 
                 DataRow[] dr = dt.Select("PruchNo = '" + Voucher.frmPrintAll.get_printAll.txtFrom.Text + "'");
+                if (dr.Length == 0) return;
 
                 txtPosition.Text = dr[0][24].ToString();
                 try
@@ -122,7 +123,7 @@ namespace ALTENIX.PL.Stock
                 else
                 {
                     callPrint();
-                    while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                    while (btnNext.Enabled && Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtTo.Text))
                     {
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
@@ -686,6 +687,7 @@ namespace ALTENIX.PL.Stock
                 dtPrint.Rows[i]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
                 dtPrint.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
 
+                prdEName = "";
                 dtEName = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (dtEName.Rows.Count > 0)
                     prdEName = dtEName.Rows[0][0].ToString();
