@@ -160,7 +160,7 @@ namespace ALTENIX.PL.Stock
             // scrollbar leaves 250 px, so each column gains 35 px. Integer division drops any
             // remainder. When the columns already overflow, nothing is widened.
             sc_width = dgv.Width - frm_width - dgv.Columns[col].Width - sc;
-            if (sc_width < 0) return;
+            if (sc_width >= 0)
             for (int c = 0; c < dgv.Columns.Count; c++)
             {
                 if (dgv.Columns[c].Visible && col != c)
@@ -409,7 +409,15 @@ namespace ALTENIX.PL.Stock
             this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
             {
                 frmLoading1.get_loading.Update();
-                save();
+                try { save(); }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
         }
 
@@ -2126,6 +2134,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 acApp.CloseCurrentDatabase();
+                acApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 acApp = null;
                 return;
             }
@@ -2166,6 +2175,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch { }
                 acApp.CloseCurrentDatabase();
+                acApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 acApp = null;
             }
             else
@@ -2277,7 +2287,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int rr = 0; rr < frm.dataGridView1.Rows.Count; rr++)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(rr);
+                    frm.dataGridView1.Rows.RemoveAt(rr--);
                 }
                 // Marks columns 4, 5, 6 and 7 (the three quantities and the price) as numeric for
                 // the import.
@@ -2512,6 +2522,7 @@ namespace ALTENIX.PL.Stock
 
                 dt2.Rows[i]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
                 dt2.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
+                loutsEng = "";
                 dt4 = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (dt4.Rows.Count > 0) loutsEng = dt4.Rows[0][0].ToString();
 
