@@ -1197,7 +1197,7 @@ namespace ALTENIX.PL.Stock
                 txtStage.Clear();txtPrj.Clear();txtAccID.Clear();
                 txtAccName.Clear();txtSubTotal.Text = ""; lblTax.Clear() ;
                 txtGenWithTax.Text = ""; txtEntNo.Clear();
-                txtyourRef.Clear();txtOurRef.Clear();
+                txtyourRef.Clear();txtOurRef.Clear(); txtPayDown.Clear();
 
                 try
                 {
@@ -1329,7 +1329,15 @@ namespace ALTENIX.PL.Stock
             this.Invoke((MethodInvoker)delegate ()
             {
                 frmLoading1.get_loading.Update();
-                save();  
+                try { save(); }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
 
 
             });
@@ -1363,7 +1371,13 @@ namespace ALTENIX.PL.Stock
                             dataGridView1.Rows[i].Cells[3].FormattedValue.ToString(),
                             dataGridView1.Rows[i].Cells[4].FormattedValue.ToString());
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    frmOK.get_Ok.lblText.Text = "تعذر حفظ السطر " + (i + 1).ToString() + "\n" + ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
                 frmLoading1.get_loading.progressBar1.Value = i + 1;
                 frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
                 frmLoading1.get_loading.Update();
@@ -1716,6 +1730,7 @@ namespace ALTENIX.PL.Stock
                 // Balances are recalculated after the delete.
                 gen.update_all_balance();
                 dt = acc.get_last_OwnerInv_no();
+                if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                 if (!(Convert.ToInt32(txtPosition.Text) > 0))
                 {
                     txtPosition.Text = "1";
@@ -1881,7 +1896,7 @@ namespace ALTENIX.PL.Stock
             {
                 DataClass.open();
             }
-            catch { oAccess.CloseCurrentDatabase(); oAccess = null; return; }
+            catch { oAccess.CloseCurrentDatabase(); oAccess.Quit(AcQuitOption.acQuitSaveNone); oAccess = null; return; }
             // The Print table is emptied and refilled on every print, so it only ever holds the
             // current invoice.
             DataClass.ExecuteCommand("DELETE FROM Print");
@@ -1924,7 +1939,7 @@ namespace ALTENIX.PL.Stock
                            , Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Type.Missing, Type.Missing);
                 }
                 catch { }
-                oAccess.CloseCurrentDatabase(); oAccess = null;
+                oAccess.CloseCurrentDatabase(); oAccess.Quit(AcQuitOption.acQuitSaveNone); oAccess = null;
             }
             else
             {
