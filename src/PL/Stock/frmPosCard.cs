@@ -413,7 +413,7 @@ namespace ALTENIX.PL.Stock
                 this.GetNextControl(this.ActiveControl, true).Focus();
                 e.SuppressKeyPress = true;
             }
-            if (e.KeyData == Keys.Return)
+            else if (e.KeyData == Keys.Return)
             {
                 this.GetNextControl(this.ActiveControl, true).Focus();
                 e.SuppressKeyPress = true;
@@ -1088,12 +1088,13 @@ namespace ALTENIX.PL.Stock
                 {
                     POS.DeletePosCardDelete(Convert.ToString(txtCardID.Text));
                     // Steps back to the previous card before reloading. Deleting the first card
-                    // leaves position at -1, so the display is forced to "1" and Edit/Delete are
-                    // disabled.
+                    // leaves position at -1, so position is reset to 0, the display is forced to
+                    // "1" and Edit/Delete are disabled.
                     position -= 1;
                     txtPosition.Text = (position + 1).ToString();
                     if (!(Convert.ToInt32(txtPosition.Text) > 0))
                     {
+                        position = 0;
                         txtPosition.Text = "1";
                         btnEdit.Enabled = false;
                         btnDelete.Enabled = false;
