@@ -196,6 +196,8 @@ namespace ALTENIX.PL.Stock
             Cursor.Current = Cursors.WaitCursor;
             // Column 2 is the account. One row without an account aborts the save before anything
             // is written.
+            SumDebit = 0;
+            SumCrdit = 0;
             for (int i = 0; i < entryDT.Rows.Count; i++)
             {
                 if (entryDT.Rows[i][0].ToString() != string.Empty)
@@ -245,7 +247,17 @@ namespace ALTENIX.PL.Stock
             // ends its ShowDialog in call_save before this form closes.
             this.Invoke((MethodInvoker)delegate()
             {
-                save_entry();
+                try
+                {
+                    save_entry();
+                }
+                catch (Exception ex)
+                {
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
                 frmLoading1.get_loading.Update();
                 frmLoading1.get_loading.Close();
                 this.Close();
@@ -435,7 +447,7 @@ namespace ALTENIX.PL.Stock
                 chklastdate = true;
             }
             // Columns 1 and 2 are the financial period's start and end. Both bounds are inclusive.
-            if (dtpDate.Value < Convert.ToDateTime(gn.get_co_name().Rows[0][1].ToString()) || dtpDate.Value > Convert.ToDateTime(gn.get_co_name().Rows[0][2].ToString()))
+            if (dtpDate.Value < Convert.ToDateTime(gn.get_co_name().Rows[0][1].ToString()) || dtpDate.Value.Date > Convert.ToDateTime(gn.get_co_name().Rows[0][2].ToString()))
             {
                 frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
