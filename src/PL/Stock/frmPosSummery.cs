@@ -64,6 +64,17 @@ namespace ALTENIX.PL.Stock
             BackgroundWorker bw = null;
             bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(worker_DoWork);
+            bw.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             bw.RunWorkerAsync();
             // ShowDialog blocks here but keeps pumping messages, so the Invoke from load() can run
             // and close this dialog, which ends the call.
@@ -239,7 +250,7 @@ namespace ALTENIX.PL.Stock
             // The totals row is painted entirely here. Only columns 8 to 17 get text, taken from
             // the dgv1Amt fields rather than the cell values, and other cells show only background
             // and border.
-            if (e.RowIndex == dataGridView1.Rows.Count - 1)
+            if (e.RowIndex >= 0 && dt.Rows.Count > 0 && dataGridView1.Rows[e.RowIndex].DataBoundItem as DataRowView != null && ((DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row == dt.Rows[dt.Rows.Count - 1])
             {
                 Font myfont = new Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
                 SolidBrush sb12w = new SolidBrush(Color.Black);
