@@ -297,7 +297,18 @@ namespace ALTENIX.PL.Stock
            this.Invoke((MethodInvoker)delegate()
            {
                frmLoading1.get_loading.Update();
-               save();
+               try
+               {
+                   save();
+               }
+               catch (Exception ex)
+               {
+                   frmLoading1.get_loading.Close();
+                   frmOK.get_Ok.lblText.Text = ex.Message;
+                   frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                   frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                   frmOK.get_Ok.ShowDialog();
+               }
 
               
            });
@@ -598,17 +609,20 @@ namespace ALTENIX.PL.Stock
                         frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_icon;
                     else
                         frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_full_icon;
-                    // If no earlier request remains, the position shows 1 and the record buttons
-                    // are disabled.
+                    // If no earlier request remains, the position shows 1. The record buttons are
+                    // disabled when no request is left in the book.
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
                         txtPosition.Text = "1";
-
-                        btnEdit.Enabled = false;
-                        btnDelete.Enabled = false;
-                        btnPrint.Enabled = false;
-                        btnDuplicatVocher.Enabled = false;
-                        btnExportToExel.Enabled = false;
+                        position = 0;
+                        if (dt.Rows.Count == 0)
+                        {
+                            btnEdit.Enabled = false;
+                            btnDelete.Enabled = false;
+                            btnPrint.Enabled = false;
+                            btnDuplicatVocher.Enabled = false;
+                            btnExportToExel.Enabled = false;
+                        }
                     }
                     if (position > 0)
                     {
@@ -719,9 +733,10 @@ namespace ALTENIX.PL.Stock
                 printGroup = true;
                 PrintMode = "print";
                 // Single quotes are doubled for the DataTable filter expression. The matching
-                // row's column 0 becomes the starting position.
+                // row's column 6 (its place in the book, from 1) becomes the starting position.
                 DataRow[] rowPos = dt.Select("PruchNo = '" + Voucher.frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
-                txtPosition.Text = rowPos[0][0].ToString();
+                if (rowPos.Length == 0) return;
+                txtPosition.Text = rowPos[0][6].ToString();
 
                 try
                 {
@@ -760,7 +775,7 @@ namespace ALTENIX.PL.Stock
                 callPrint();
                 // Prints the first request, then steps forward with Next and prints each one until
                 // the entry number reaches the To number.
-                while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                while (btnNext.Enabled && Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtTo.Text))
                 {
                     btnNext.PerformClick();
                     callPrint();
