@@ -352,6 +352,7 @@ namespace ALTENIX.PL.Stock
                 tbl.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
 
                 // Throws if the product cell of a row is empty, since Value is null there.
+                PrdEName = "";
                 EName = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (EName.Rows.Count > 0)
                     PrdEName = EName.Rows[0][0].ToString();
