@@ -680,6 +680,7 @@ namespace ALTENIX.PL.Stock
             try
             {
                 txtPosition.Text = dt.Rows.Count.ToString();
+                position = dt.Rows.Count - 1;
             }
             catch { txtPosition.Text = "1"; }
 
