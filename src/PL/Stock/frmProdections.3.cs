@@ -164,6 +164,23 @@ namespace ALTENIX.PL.Stock
                     btnDelete.Enabled = false;
                     btnPrint.Enabled = false;
                     btnDuplicatVocher.Enabled = false;
+                    try
+                    {
+                        if (frm.select == 1 && gen.BookPasswordRequr(frm.dataGridView1.CurrentRow.Cells[0].Value.ToString(), "Prodaction"))
+                        {
+                            txtBook.Text = "دفتر :" + frm.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                            txtBook.Text += " - " + frm.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                            txtBookNo.Text = frm.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                            txtStartNo.Text = frm.dataGridView1.CurrentRow.Cells[2].Value.ToString();
+                            txtBookName.Text = frm.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                            btnNew.Enabled = true;
+                            dt = acc.get_last_ProdectionNo(Convert.ToInt32(txtBookNo.Text));
+                            read_option();
+                            read_col_option(DGV_voucher);
+                            read_col_option(DGV_voucher1);
+                        }
+                    }
+                    catch { }
 
                 }
 
@@ -402,11 +419,11 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric(8);
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8
+                    && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     // Typing an amount works the price out backwards. Example: amount 150 and
-                    // quantity 4 give a price of 37.5. A zero quantity throws here, outside the
-                    // per-row try.
+                    // quantity 4 give a price of 37.5. A zero quantity leaves the price as it is.
                     DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString());
                     // The decimal places come from Point_DT column 18, spliced into the format
                     // string after the point. Example: with "00" in that column, 1234.5 becomes
@@ -476,7 +493,8 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric1(8);
-                if (DGV_voucher1.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher1.CurrentCell.ColumnIndex == 8)
+                if (DGV_voucher1.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher1.CurrentCell.ColumnIndex == 8
+                    && Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     DGV_voucher1.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString());
                     DGV_voucher1.CurrentRow.Cells[7].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[7].Value.ToString())));
