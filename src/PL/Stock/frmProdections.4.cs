@@ -570,8 +570,9 @@ void dataGridView2_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
                 {
                     if (cst.get_coast_search(txtCostID.Text).Rows.Count == 1 && txtCostID.Text != string.Empty)
                     {
-                        txtCostID.Text = cst.get_coast_search(txtCostID.Text).Rows[0][0].ToString();
-                        txtCostName.Text = cst.get_coast_search(txtCostID.Text).Rows[0][1].ToString();
+                        DataTable dtCost = cst.get_coast_search(txtCostID.Text);
+                        txtCostID.Text = dtCost.Rows[0][0].ToString();
+                        txtCostName.Text = dtCost.Rows[0][1].ToString();
 
                     }
                     else
