@@ -296,16 +296,20 @@ namespace ALTENIX.PL.Stock
                             try
                             {
                                 dt1.Rows.Add();
-                                dt1.Rows[i]["AccID"] = str.get_Cost_accProdection(select, dtQty.Rows[i][0].ToString(), dtQty.Rows[i][1].ToString(), this.txtAccID.Text, "Prodection",this.txtCostID.Text, dtQty.Rows[i][2].ToString()).Rows[0][1].ToString();
-                                dt1.Rows[i]["Cost"] = Convert.ToDecimal(str.get_Cost_accProdection(select, dtQty.Rows[i][0].ToString(), dtQty.Rows[i][1].ToString(), this.txtAccID.Text, "Prodection",this.txtCostID.Text, dtQty.Rows[i][2].ToString()).Rows[0][0].ToString());
-                                QtySum += Convert.ToDecimal(dt1.Rows[i]["Cost"].ToString());
+                                dt1.Rows[dt1.Rows.Count - 1]["AccID"] = str.get_Cost_accProdection(select, dtQty.Rows[i][0].ToString(), dtQty.Rows[i][1].ToString(), this.txtAccID.Text, "Prodection",this.txtCostID.Text, dtQty.Rows[i][2].ToString()).Rows[0][1].ToString();
+                                dt1.Rows[dt1.Rows.Count - 1]["Cost"] = Convert.ToDecimal(str.get_Cost_accProdection(select, dtQty.Rows[i][0].ToString(), dtQty.Rows[i][1].ToString(), this.txtAccID.Text, "Prodection",this.txtCostID.Text, dtQty.Rows[i][2].ToString()).Rows[0][0].ToString());
+                                QtySum += Convert.ToDecimal(dt1.Rows[dt1.Rows.Count - 1]["Cost"].ToString());
                             }
-                            catch { }
+                            catch
+                            {
+                                if (dt1.Rows.Count > 0 && Convert.IsDBNull(dt1.Rows[dt1.Rows.Count - 1]["Cost"]))
+                                    dt1.Rows.RemoveAt(dt1.Rows.Count - 1);
+                            }
                         }
                     }
 
-                    // Any failure while building the journal is swallowed without setting error,
-                    // so the save goes on to the cost-centre step.
+                    // Any failure while building the journal sets error, so nothing is posted,
+                    // and the save goes on to the cost-centre step.
                     try
                     {
                         // Costs are summed per account. Rows (A, 10), (A, 5) and (B, 7) give two
@@ -324,12 +328,13 @@ namespace ALTENIX.PL.Stock
 
                             acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, Sort.ToString(), cID, this.txtBookNo.Text);
                             // Each cost line is added and then updated twice at the same Sort,
-                            // first with the grouped cost and then with lblSubTotal.Text. Here the
+                            // first with the grouped cost and then, when it is the only cost account,
+                            // with lblSubTotal.Text. Here the
                             // amount goes in the third argument; on the txtAccID1 line it goes in
                             // the second.
                             acc.update_Prodectoin_acc(result.Group.ToString(), "0", result.Sum.ToString(), this.txtDoc.Text, this.dtpDate.Value,
                                                    EntName + " " + this.txtDoc.Text, this.txtLastIntID.Text, Sort.ToString(), this.txtAccID1.Text, "");
-                            acc.update_Prodectoin_acc(result.Group.ToString(), "0", this.lblSubTotal.Text, this.txtDoc.Text, this.dtpDate.Value,
+                            acc.update_Prodectoin_acc(result.Group.ToString(), "0", query.Count() == 1 ? this.lblSubTotal.Text : result.Sum.ToString(), this.txtDoc.Text, this.dtpDate.Value,
                                                    EntName + " " + this.txtDoc.Text, this.txtLastIntID.Text, Sort.ToString(), this.txtAccID1.Text, "");
                             AccID = result.Group.ToString();
                             Sort = Sort + 1;
@@ -348,10 +353,10 @@ namespace ALTENIX.PL.Stock
                         acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), cID, this.txtBookNo.Text);
                         acc.update_Prodectoin_acc(this.txtAccID1.Text, SumProdQty.ToString(), "0", this.txtDoc.Text, this.dtpDate.Value,
                               EntName + " " + this.txtDoc.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), TaxID, this.txtCostID.Text);
-                        acc.update_Prodectoin_acc(this.txtAccID1.Text, this.lblSubTotal.Text, "0", this.txtDoc.Text, this.dtpDate.Value,
+                        acc.update_Prodectoin_acc(this.txtAccID1.Text, Sort == 1 ? this.lblSubTotal.Text : SumProdQty.ToString(), "0", this.txtDoc.Text, this.dtpDate.Value,
                                                                EntName + " " + this.txtDoc.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), TaxID, this.txtCostID.Text);
                     }
-                    catch { }
+                    catch { error = 1; }
                 }
             frmLoading1.get_loading.Close();
 
