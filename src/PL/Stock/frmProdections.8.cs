@@ -14,9 +14,12 @@ namespace ALTENIX.PL.Stock
     {
         private void btnPrdAsm_Click(object sender, EventArgs e)
         {
-            // Assembly needs the amount of the current DGV_voucher1 row. Without it, the user is
-            // told and nothing opens.
-            if (DGV_voucher1.CurrentRow.Cells[(int)col1.ColAmount].FormattedValue.ToString() == string.Empty)
+            // Assembly needs the amount and a non-zero quantity of the current DGV_voucher1 row.
+            // Without them, the user is told and nothing opens.
+            decimal qtyValue;
+            if (DGV_voucher1.CurrentRow.Cells[(int)col1.ColAmount].FormattedValue.ToString() == string.Empty
+                || !decimal.TryParse(DGV_voucher1.CurrentRow.Cells[(int)col1.Qty].FormattedValue.ToString(), out qtyValue)
+                || qtyValue == 0)
             {
                 PL.frmOK.get_Ok.lblText.Text = "بيانات المادة في السطر المشار اليه غير مكتملة";
                 PL.frmOK.get_Ok.lblText.ForeColor = Color.Red;
