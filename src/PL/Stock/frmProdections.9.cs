@@ -557,6 +557,7 @@ namespace ALTENIX.PL.Stock
 
 
                 // The English item name comes from a separate lookup on the item code in column 1.
+                EditItmDesc = "";
                 ta = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (ta.Rows.Count > 0)
                     EditItmDesc = ta.Rows[0][0].ToString();
@@ -669,6 +670,7 @@ namespace ALTENIX.PL.Stock
                 dTable.Rows[r]["رمز المادة PrdID"] = DGV_voucher1.Rows[i].Cells[1].FormattedValue.ToString();
                 dTable.Rows[r]["اسم المادة PrdName"] = DGV_voucher1.Rows[i].Cells[2].FormattedValue.ToString();
 
+                EditItmDesc = "";
                 ta = str.getPrdEnamePrint(DGV_voucher1.Rows[i].Cells[1].Value.ToString());
 
                 if (ta.Rows.Count > 0)
