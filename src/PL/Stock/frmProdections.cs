@@ -668,6 +668,7 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         private void row_up(DataGridView dgv)
         {
+            if (dgv.SelectedRows.Count == 0 && dgv.CurrentRow != null) dgv.CurrentRow.Selected = true;
             if (dgv.SelectedRows[0].Index != 0)
             {
                 for (int i = 0; i < dgv.Columns.Count; i++)
@@ -691,6 +692,7 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         private void row_down(DataGridView dgv)
         {
+            if (dgv.SelectedRows.Count == 0 && dgv.CurrentRow != null) dgv.CurrentRow.Selected = true;
             // Selected index is compared with Rows.Count - 2, the last data row.
             if (dgv.SelectedRows[0].Index != dgv.Rows.Count - 2)
             {
