@@ -754,7 +754,7 @@ namespace ALTENIX.PL.Stock
             }
             row_num(DGV_voucher1);        
             
-            call_balance();
+            call_balance1();
             if (edit == 1) // في وضع التحرير فقط
             {
                 Decimal_Point(4, 19, DGV_voucher1);
