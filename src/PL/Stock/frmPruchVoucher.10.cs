@@ -92,6 +92,7 @@ namespace ALTENIX.PL.Stock
                 columnIndex = dataGridView1.CurrentCell.ColumnIndex;
             }
             catch { }
+            if (dataGridView1.CurrentRow == null) return;
             strValue = dataGridView1.CurrentRow.Cells[columnIndex].FormattedValue.ToString();
             // Column 0 is never copied, and neither is an empty value.
             if (strValue == string.Empty || columnIndex == 0) return;
@@ -236,9 +237,9 @@ namespace ALTENIX.PL.Stock
                     // DGV_voucher.Columns.Count entries.
                     frm.col[i] = DGV_voucher.Columns[i].HeaderText;
                 }
-                for (i = 0; i < frm.dataGridView1.Rows.Count; i++)
+                for (i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    if (!frm.dataGridView1.Rows[i].IsNewRow) frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // These num, AccID, prdID, Cost and Prj settings match those given to the column
                 // import below. Keep both in step when the grid's columns change.
@@ -533,7 +534,7 @@ namespace ALTENIX.PL.Stock
                 sumTotal.Rows[i]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
                 sumTotal.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
                 dt1 = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
-                if (dt1.Rows.Count > 0) ename = dt1.Rows[0][0].ToString();
+                ename = dt1.Rows.Count > 0 ? dt1.Rows[0][0].ToString() : "";
                 sumTotal.Rows[i]["اسم المادة انجليزي PrdName English"] = ename;
                 sumTotal.Rows[i]["الوحدة Unit"] = DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString();
                 sumTotal.Rows[i]["كمية1 Qty1"] = DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString();
