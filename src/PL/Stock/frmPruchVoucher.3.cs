@@ -610,7 +610,10 @@ namespace ALTENIX.PL.Stock
 
                 edit = 0;
                 if (frmTowBtn.get_TowBtn.select != 1)
+                {
                     e.Cancel = true;
+                    edit = 1;
+                }
                 else
                     edit = 0;
             }
