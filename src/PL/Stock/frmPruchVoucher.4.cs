@@ -419,7 +419,8 @@ namespace ALTENIX.PL.Stock
                 }
 
                 //Unit ChangeUnit call
-                if (e.ColumnIndex == 3 && edit == 1 & DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
+                if (e.ColumnIndex == 3 && edit == 1 & DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1
+                    && DGV_voucher.Rows[index1].Cells[3].Value != null && DGV_voucher.Rows[index1].Cells[1].Value != null)
                 {
                     // Clicking the unit cell cycles through the product's units. UnitRdb 1 never
                     // advances. UnitRdb 2 or 4 wraps after 2 units, and 3 or 5 wraps after 3. For
