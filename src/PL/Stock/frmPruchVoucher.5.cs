@@ -28,21 +28,6 @@ namespace ALTENIX.PL.Stock
                 dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value = "";
             }
 
-            // The last row is skipped. With no rows the loop does not run and both totals stay 0.
-            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
-            {
-                // A cell that does not parse is skipped. If the debit parses but the credit does
-                // not, the debit has already been added.
-                try
-                {
-                    if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) Debit += Convert.ToDouble(dataGridView1.Rows[i].Cells[1].FormattedValue.ToString());
-                    if (dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty) Credit += Convert.ToDouble(dataGridView1.Rows[i].Cells[2].FormattedValue.ToString());
-                }
-                catch
-                {
-                }
-            }
-
             if (edit == 1)
             {
                 try
@@ -68,6 +53,21 @@ namespace ALTENIX.PL.Stock
                                 Decimal_Point1(13, 18);
                         }
                     }
+                }
+                catch
+                {
+                }
+            }
+
+            // The last row is skipped. With no rows the loop does not run and both totals stay 0.
+            for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
+            {
+                // A cell that does not parse is skipped. If the debit parses but the credit does
+                // not, the debit has already been added.
+                try
+                {
+                    if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) Debit += Convert.ToDouble(dataGridView1.Rows[i].Cells[1].FormattedValue.ToString());
+                    if (dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty) Credit += Convert.ToDouble(dataGridView1.Rows[i].Cells[2].FormattedValue.ToString());
                 }
                 catch
                 {
@@ -127,11 +127,11 @@ namespace ALTENIX.PL.Stock
                 chk_numiric(8);
                 if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1)
                 {
-                    if (DGV_voucher.CurrentCell.ColumnIndex == 8)
+                    if (DGV_voucher.CurrentCell.ColumnIndex == 8 && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                     {
                         // Price is derived back from the entered value, e.g. 500 / 4 = 125. This
-                        // is decimal division with no catch, so a zero in cell 4 throws out of the
-                        // method.
+                        // is decimal division with no catch, so it is skipped while cell 4 is
+                        // zero.
                         DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString());
                         DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", (Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[7].Value.ToString()))));
                     }
@@ -337,9 +337,9 @@ namespace ALTENIX.PL.Stock
             double c = 0;
             // Rounding discount is worked only in edit mode with a step in txtRound; otherwise
             // lblRDescount keeps its current text. The base a is subtotal plus tax minus row
-            // discounts, so the cash discount does not affect it. A step such as "0.00" passes
-            // this check, and dividing by it makes b non-finite, so Convert.ToDecimal throws.
-            if (txtRound.Text != "0" && txtRound.Text != string.Empty&& edit == 1)
+            // discounts, so the cash discount does not affect it. A step that reads as zero, such
+            // as "0.00", is skipped as well.
+            if (txtRound.Text != "0" && txtRound.Text != string.Empty&& edit == 1 && Convert.ToDouble(txtRound.Text) != 0)
             {
                 c = Convert.ToDouble(txtRound.Text);
                 a = (Convert.ToDouble(txtSubTotal.Text) + Convert.ToDouble(lblTaxAmount.Text) - Convert.ToDouble(decRowDescount));
