@@ -30,7 +30,8 @@ namespace ALTENIX.PL.Stock
                 PrintMode = "print";
                 // The starting invoice number is matched by text, and column 30 of the matching
                 // row is used as its 1-based position.
-                DataRow[] r = dt.Select("PruchNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text + "'");
+                DataRow[] r = dt.Select("PruchNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                if (r.Length == 0) return;
                 txtPosition.Text = r[0][30].ToString();
                 // A non-numeric position is swallowed here, which leaves the current record loaded
                 // before the frozen check.
@@ -90,7 +91,7 @@ namespace ALTENIX.PL.Stock
                    // reaches the "to" number in the dialog. PerformClick only raises Click while
                    // the button is enabled, so the enabling above must run first. If the "to"
                    // number is not above the starting entry, only the first document prints.
-                   while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                   while (btnNext.Enabled && Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
                    {
                         btnNext.PerformClick();
 
