@@ -609,6 +609,7 @@ namespace ALTENIX.PL.Stock
 
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
+                ItemOrgn_ID = "";
                 ItemTypeR = dataGridView1.Rows[i].Cells[7].FormattedValue.ToString();
                 // Item type text is mapped to the codes 1 and 2, and any other text is passed
                 // through unchanged.
@@ -654,7 +655,8 @@ namespace ALTENIX.PL.Stock
                 {
                     // The account type text in column 2 of the lookup must equal the
                     // detail-account literal.
-                    if (rec.searach_acc_by_ID(dataGridView1.Rows[i].Cells[3].FormattedValue.ToString(), "").Rows[0][2].ToString() != "حساب تفصيلي")
+                    if (rec.searach_acc_by_ID(dataGridView1.Rows[i].Cells[3].FormattedValue.ToString(), "").Rows.Count == 0 ||
+                        rec.searach_acc_by_ID(dataGridView1.Rows[i].Cells[3].FormattedValue.ToString(), "").Rows[0][2].ToString() != "حساب تفصيلي")
                     {
                         error = 1;
                         frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + dataGridView1.Rows[i].Cells[4].FormattedValue.ToString() + " ليست من نوع حساب عام تفصيلي ";
