@@ -85,8 +85,20 @@ namespace ALTENIX.PL.Stock
             // keeps pumping messages.
             this.Invoke(new MethodInvoker(() =>
             {
-                frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    frmLoading1.get_loading.Update();
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    if (frmLoading1.get_loading.Visible)
+                        frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
         }
         private void save()
@@ -277,7 +289,7 @@ namespace ALTENIX.PL.Stock
                         return 1;
                     dt = true;
                 }
-                if (((dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (dtpDate.Value > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString()))))
+                if (((dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (dtpDate.Value.Date > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString()))))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
