@@ -574,9 +574,10 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 objAccess.CloseCurrentDatabase();
+                ((Microsoft.Office.Interop.Access._Application)objAccess).Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objAccess = null;
 
-                return;
+                throw;
             }
             // The Print table is emptied on every run so the report only sees this voucher. Each
             // inserted row repeats the header fields (account, totals, amount in words) alongside
@@ -647,7 +648,7 @@ namespace ALTENIX.PL.Stock
                 try
                 {
                     // The copy count comes from the single-print dialog or the group-print dialog,
-                    // depending on printGroup. Print failures are swallowed.
+                    // depending on printGroup. Print failures close Access and are passed on.
                     if (!printGroup)
                     { for (int i = 0; i < Convert.ToInt32(ALTENIX.PL.frmSelectPrenter.get_SelectPrenter.txtCopies.Text); i++) objAccess.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Type.Missing, Type.Missing); }
                     if (printGroup)
@@ -656,8 +657,13 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
+                    objAccess.CloseCurrentDatabase();
+                    ((Microsoft.Office.Interop.Access._Application)objAccess).Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                    objAccess = null;
+                    throw;
                 }
                 objAccess.CloseCurrentDatabase();
+                ((Microsoft.Office.Interop.Access._Application)objAccess).Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objAccess = null;
             }
             else
@@ -838,7 +844,7 @@ namespace ALTENIX.PL.Stock
 
             // These added rows make sure a blank row sits before the new row, so z below points at
             // an empty slot rather than an existing item.
-            if (dt1.Rows.Count == 1)
+            if (dt1.Rows.Count <= 1)
                 dt1.Rows.Add();
             if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].FormattedValue.ToString() != string.Empty)
                 dt1.Rows.Add();
