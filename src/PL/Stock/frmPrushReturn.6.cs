@@ -321,6 +321,7 @@ namespace ALTENIX.PL.Stock
                 printGroup = true;
                 PrintMode = "print";
                 DataRow[] dr_posit = dt.Select("PruchNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text + "'");
+                if (dr_posit.Length == 0) return;
                 // Column 30 of the matching row holds the voucher's 1-based position in dt. The
                 // "from" number must match a PruchNo in dt, otherwise there is no row 0.
                 txtPosition.Text = dr_posit[0][30].ToString();
@@ -377,7 +378,7 @@ namespace ALTENIX.PL.Stock
                     // Steps forward with btnNext until the shown entry number reaches the "to"
                     // number, printing each voucher. The run stops at the first frozen voucher
                     // without printing it, and vouchers already printed stay printed.
-                    while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                    while (btnNext.Enabled && Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
                     {
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
@@ -579,7 +580,7 @@ namespace ALTENIX.PL.Stock
 
                 for (int i = 0; i < fm.dataGridView1.Rows.Count; i++)
                 {
-                    fm.dataGridView1.Rows.RemoveAt(i);
+                    if (!fm.dataGridView1.Rows[i].IsNewRow) fm.dataGridView1.Rows.RemoveAt(i--);
                 }
 
 
