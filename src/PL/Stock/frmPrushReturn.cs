@@ -58,7 +58,8 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric(8);
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8
+                    && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     // When column 8 is the cell being edited, column 7 becomes column 8 divided by
                     // column 4, so 100 over 4 gives 25.
