@@ -982,8 +982,19 @@ namespace ALTENIX.PL.Stock
 
             this.Invoke(new System.Windows.Forms.MethodInvoker(() =>
             {
-                frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    frmLoading1.get_loading.Update();
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }
 ));
         }
