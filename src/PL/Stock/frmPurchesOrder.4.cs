@@ -411,6 +411,10 @@ namespace ALTENIX.PL.Stock
                     // literal. Column 0x12 of the matching row is then used as the 1-based
                     // position.
                     DataRow[] rowArray = this.dt.Select("DelyNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                    if (rowArray.Length == 0)
+                    {
+                        return;
+                    }
                     this.txtPosition.Text = rowArray[0][0x12].ToString();
                     try
                     {
@@ -448,8 +452,8 @@ namespace ALTENIX.PL.Stock
                     }
                     this.callPrint();
                     // Each Next click loads the following order. Printing repeats until the loaded
-                    // entry number reaches the To number.
-                    while (Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                    // entry number reaches the To number or no following order exists.
+                    while (this.btnNext.Enabled && (Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text)))
                     {
                         this.btnNext.PerformClick();
                         this.callPrint();
