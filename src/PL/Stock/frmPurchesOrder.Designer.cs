@@ -17,6 +17,13 @@ namespace ALTENIX.PL.Stock
             int e = 0;
             error = 0;
 
+            check_error();
+            if (error == 1)
+            {
+                frmLoading1.get_loading.Close();
+                return;
+            }
+
             if (txtSnum.Text == string.Empty && chkGetSNo.Checked)
                 txtSnum.Text = txtEntNo.Text;
 
