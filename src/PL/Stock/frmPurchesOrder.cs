@@ -557,13 +557,13 @@ namespace ALTENIX.PL.Stock
 
                 chk_numiric(8);
                 // In edit mode, typing into the amount column works the unit price backwards as
-                // amount divided by quantity. The quantity must be nonzero, and this block is not
+                // amount divided by quantity. A zero quantity skips this step, and this block is not
                 // inside the per-row try below.
                 if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty &&
                     DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()
      != string.Empty
      &&
-     edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8
+     edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8 && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0
      )
                 {
 
@@ -592,9 +592,6 @@ namespace ALTENIX.PL.Stock
                     if (DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) am1 = am1 + Convert.ToDecimal(DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString());
                     if (DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) am2 = am2 + Convert.ToDecimal(DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString());
                     if (DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) am3 = am3 + Convert.ToDecimal(DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString());
-                    // The amount is added to the total before this row's amount is recomputed
-                    // below, so am4 sums column 8 as it stood when this pass began.
-                    if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) am4 = am4 + Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString());
 
                     if (DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString() != string.Empty &&
                        DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString()
@@ -607,6 +604,10 @@ namespace ALTENIX.PL.Stock
                     }
                     else
                         DGV_voucher.Rows[i].Cells[8].Value = "";
+
+                    // The amount is added to the total after this row's amount is recomputed
+                    // above, so am4 sums the current column 8.
+                    if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) am4 = am4 + Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString());
 
                 }
                 catch
