@@ -81,5 +81,31 @@ namespace ALTENIX.Tests
             Assert.Equal(true, Sql("SELECT bool_and(AccEntCheck) FROM AccountTree_tb WHERE AccID IN ('at1', 'at2')"));
             list.Close();
         }
+
+        [Fact]
+        public void AnAccountWithEntriesIsNotMadeAMainAccount()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type, Closing) VALUES ('at3', 'مدينون', 'حساب تفصيلي', 1) " +
+                "ON CONFLICT (AccID) DO UPDATE SET Type = EXCLUDED.Type");
+            Sql("DELETE FROM AccEntrace WHERE Doc = 'at-doc3'");
+            Sql("INSERT INTO AccEntrace (AccID, Debit, Credit, Doc, AccDate) VALUES ('at3', 100, 0, 'at-doc3', current_date)");
+            frmMain.get_main.IsCenterMode = true;
+
+            var list = frmAccountsList.get_c_balance;
+            list.Show();
+            Application.DoEvents();
+            list.search.txtAccID.Text = "at3";
+            list.search.txtAccID1.Text = "at3";
+            Click(list, "button4");
+            var grid = list.dataGridView1;
+            Assert.Equal("at3", grid.Rows[0].Cells[0].Value);
+            Click(list, "btnEdit1");
+            // The account type is column 3: an account with entries can't become a main account.
+            grid.Rows[0].Cells[3].Value = "حساب عام رئيسي";
+            Click(list, "btnSave");
+            Assert.Equal("حساب تفصيلي", Sql("SELECT Type FROM AccountTree_tb WHERE AccID = 'at3'"));
+            list.Close();
+        }
     }
 }
