@@ -498,8 +498,12 @@ namespace ALTENIX.PL.Stock
 
         private void btnPrdPross_Click(object sender, EventArgs e)
         {
-            // The line total in cell 8 is required because the split price is built from it.
-            if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() == string.Empty)
+            // The line total in cell 8 and a non-zero quantity in cell 4 are required because the
+            // split price is built from them.
+            decimal qtyValue;
+            if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() == string.Empty
+                || !decimal.TryParse(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString(), out qtyValue)
+                || qtyValue == 0)
             {
                 frmOK.get_Ok.lblText.Text = "بيانات المادة في السطر المشار اليه غير مكتملة";
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
@@ -513,7 +517,7 @@ namespace ALTENIX.PL.Stock
                frm.lblTitle.Text = "تجزيئ المادة " + DGV_voucher.CurrentRow.Cells[2].FormattedValue.ToString();
                frm.txtQty.Text = DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString();
                // Price per unit is the line total plus the expense debit total, over the line
-               // quantity; for example, 600 plus 150 over 25 gives 30. A zero quantity throws.
+               // quantity; for example, 600 plus 150 over 25 gives 30.
                frm.txtPrice.Text = ((Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) + Convert.ToDecimal(txtDebitTotal1.Text)) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString())).ToString();
                frm.txtTotal.Text = (Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) + Convert.ToDecimal(txtDebitTotal1.Text)).ToString();
                frm.txtPrice.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(frm.txtPrice.Text)));
