@@ -77,6 +77,40 @@ namespace ALTENIX.Tests
             f.Close();
         }
         [Fact]
+        public void AnOrderWithTwoCostAccountsPostsABalancedJournal()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, MatAccID, Price1CostAvg) VALUES ('FJ-M1', 'خشب', 'قطعة', '1311', 10), ('FJ-M2', 'غراء', 'قطعة', '1312', 4), ('FJ-P', 'كرسي', 'قطعة', NULL, NULL) ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Stor_tb(StorNo, StorName) VALUES ('1', '1'), ('2', '2') ON CONFLICT DO NOTHING");
+            new Gen().select_books("16", 1, "انتاج", 1);
+            new Gen().loadCard();
+            Sql("UPDATE StorSetting_tb SET chkContenueJard = true");   // the order writes its journal
+            string doc = "";
+            try
+            {
+                var f = new frmProdections();
+                f.Show();
+                Application.DoEvents();
+                var mat = Get<DataGridView>(f, "DGV_voucher");
+                var prd = Get<DataGridView>(f, "DGV_voucher1");
+                Click(f, "btnNew");
+                doc = f.txtDoc.Text;
+                Get<TextBox>(f, "txtAccID").Text = "1310"; Get<TextBox>(f, "txtAccID1").Text = "1320";
+                // Materials costing 2 x 10 on account 1311 and 5 x 4 on account 1312.
+                mat.Rows[0].Cells[1].Value = "FJ-M1"; mat.Rows[0].Cells[3].Value = "قطعة"; mat.Rows[0].Cells[4].Value = "2"; mat.Rows[0].Cells[7].Value = "10"; mat.Rows[0].Cells[10].Value = "1";
+                mat.Rows[1].Cells[1].Value = "FJ-M2"; mat.Rows[1].Cells[3].Value = "قطعة"; mat.Rows[1].Cells[4].Value = "5"; mat.Rows[1].Cells[7].Value = "4"; mat.Rows[1].Cells[10].Value = "1";
+                prd.Rows[0].Cells[1].Value = "FJ-P"; prd.Rows[0].Cells[3].Value = "قطعة"; prd.Rows[0].Cells[4].Value = "1"; prd.Rows[0].Cells[10].Value = "2";
+                Click(f, "btnSave");
+                Assert.Equal("1311 0 20,1312 0 20,1320 40 0", Sql($"SELECT string_agg(AccID || ' ' || Debit::int || ' ' || Credit::int, ',' ORDER BY AccID) FROM AccEntrace WHERE Doc = '{doc}' AND LoadType = 'Journal' AND (Debit <> 0 OR Credit <> 0)"));
+                f.Close();
+            }
+            finally
+            {
+                Sql("UPDATE StorSetting_tb SET chkContenueJard = false");
+                Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number is not counted against the trial copy's limit
+            }
+        }
+        [Fact]
         public void ASettlementIsSavedFoundAgainAndDeleted()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
