@@ -44,7 +44,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int i = 0; i < exel1.dataGridView1.Rows.Count; i++)
                 {
-                    exel1.dataGridView1.Rows.RemoveAt(i);
+                    exel1.dataGridView1.Rows.RemoveAt(i--);
                 }
                 // These mapping values are the same as in MenuItemImportColumn_Click; keep both
                 // handlers in step when grid columns move.
