@@ -624,8 +624,20 @@ namespace ALTENIX.PL.Stock
 
             this.Invoke(new MethodInvoker(() =>
             {
-                frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    frmLoading1.get_loading.Update();
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    if (frmLoading1.get_loading.Visible)
+                        frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
 
             }));
 
