@@ -86,5 +86,30 @@ namespace ALTENIX.Tests
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM PurchasOrder_tb WHERE Doc = '{doc}'"));
             ord.Close();
         }
+
+        // A price typed on a line shows in the subtotal as soon as the cell is left: 4 at 5 gives 20.
+        [Fact]
+        public void TheSubtotalShowsAPriceTypedOnALineAtOnce()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('po1', 'مورد', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('PO-1', 'لوح', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("20", 2, "طلبيات اختبار", 1);
+            new Gen().loadCard();
+
+            var ord = new frmPurchesOrder();
+            ord.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(ord, "DGV_voucher");
+
+            Click(ord, "btnNew");
+            grid.Rows[0].Cells[1].Value = "PO-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "4";
+            grid.CurrentCell = grid[7, 0];
+            grid.Rows[0].Cells[7].Value = "5";
+            // The grid's end of edit on the price cell, as leaving it raises.
+            ord.GetType().GetMethod("dataGridView1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ord, new object[] { grid, new DataGridViewCellEventArgs(7, 0) });
+            Assert.Equal(20m, Convert.ToDecimal(Get<Label>(ord, "txtSubTotal").Text));
+            ord.Close();
+        }
     }
 }
