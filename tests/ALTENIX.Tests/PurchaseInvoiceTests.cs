@@ -132,5 +132,30 @@ namespace ALTENIX.Tests
             Click(inv, "btnDelete");
             inv.Close();
         }
+
+        // An additional cost of 10 dollars at 3.75 shows in the costs' debit total as soon as the cell is left.
+        [Fact]
+        public void TheAdditionalCostsTotalShowsARateTimesAmountAtOnce()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pv1', 'مورد', 'فرعي'), ('pvf', 'شحن', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("4", 3, "مشتريات اختبار", 1);
+            new Gen().loadCard();
+
+            var inv = new frmPruchVoucher();
+            inv.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var side = Get<DataGridView>(inv, "dataGridView1");
+
+            Click(inv, "btnNew");
+            inv.txtAccID.Text = "pv1";
+            side.CurrentCell = side[3, 0];
+            side.Rows[0].Cells[3].Value = "pvf"; side.Rows[0].Cells[10].Value = "USD";
+            side.Rows[0].Cells[11].Value = "3.75"; side.Rows[0].Cells[12].Value = "10";
+            // The grid's end of edit, as leaving the cell raises.
+            inv.GetType().GetMethod("dataGridView1_CellEndEdit_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, new object[] { side, new DataGridViewCellEventArgs(12, 0) });
+            Assert.Equal(37.5m, Convert.ToDecimal(Get<Control>(inv, "txtDebitTotal1").Text));
+            inv.Close();
+        }
     }
 }
