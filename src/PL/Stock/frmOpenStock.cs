@@ -455,7 +455,7 @@ namespace ALTENIX.PL.Stock
                 }
                 // The financial period runs from company row column 1 to column 2. Either bound
                 // being crossed needs confirmation.
-                if (dtpDate.Value < Convert.ToDateTime(acc.get_co_name().Rows[0][1].ToString()) || dtpDate.Value > Convert.ToDateTime(acc.get_co_name().Rows[0][2].ToString()))
+                if (dtpDate.Value < Convert.ToDateTime(acc.get_co_name().Rows[0][1].ToString()) || dtpDate.Value.Date > Convert.ToDateTime(acc.get_co_name().Rows[0][2].ToString()))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;

@@ -523,7 +523,7 @@ namespace ALTENIX.PL.Stock
                 }
                 //==========================
                 if (dtpDate.Value < Convert.ToDateTime(ch.get_co_name().Rows[0][1].ToString())
-                    || dtpDate.Value > Convert.ToDateTime(ch.get_co_name().Rows[0][2].ToString()))
+                    || dtpDate.Value.Date > Convert.ToDateTime(ch.get_co_name().Rows[0][2].ToString()))
                 {
                     // Dates outside the period held in columns 1 and 2 of the company row also ask
                     // for confirmation.

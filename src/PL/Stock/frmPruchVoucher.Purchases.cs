@@ -607,7 +607,7 @@ namespace ALTENIX.PL.Stock
                         return 1;
                     dt = true;
                 }
-                if (((dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (dtpDate.Value > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString()))))
+                if (((dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (dtpDate.Value.Date > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString()))))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;

@@ -48,7 +48,7 @@ namespace ALTENIX.PL.Stock
                 }
                 // Columns 1 and 2 of the company row are the period bounds. Both bounds are
                 // inclusive, so a date equal to either one is inside the period.
-                if ((dtpDate.Value < Convert.ToDateTime(co_gen.get_co_name().Rows[0][1].ToString()) || (dtpDate.Value > Convert.ToDateTime(co_gen.get_co_name().Rows[0][2].ToString()))))
+                if ((dtpDate.Value < Convert.ToDateTime(co_gen.get_co_name().Rows[0][1].ToString()) || (dtpDate.Value.Date > Convert.ToDateTime(co_gen.get_co_name().Rows[0][2].ToString()))))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;

@@ -83,7 +83,7 @@ namespace ALTENIX.PL.Stock
             }
             // The period bounds come from columns 1 and 2 of the company row. Dates equal to
             // either bound pass without a prompt.
-            if (this.dtpDate.Value < Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString()) || this.dtpDate.Value > Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString()))
+            if (this.dtpDate.Value < Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString()) || this.dtpDate.Value.Date > Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString()))
             {
                 frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;

@@ -734,7 +734,7 @@ namespace ALTENIX.PL.Stock
                 // Columns 1 and 2 of the company row are the period start and end. The check is
                 // inclusive at both ends.
                 if (dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString()) ||
-                    dtpDate.Value > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString()))
+                    dtpDate.Value.Date > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString()))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;

@@ -246,7 +246,7 @@ namespace ALTENIX.PL.Stock
                 // The financial period is taken from get_co_name columns 1 and 2, inclusive at
                 // both ends.
                 if (dtpDate.Value < Convert.ToDateTime(G1.get_co_name().Rows[0][1].ToString())  ||
-                    dtpDate.Value > Convert.ToDateTime(G1.get_co_name().Rows[0][2].ToString()))
+                    dtpDate.Value.Date > Convert.ToDateTime(G1.get_co_name().Rows[0][2].ToString()))
                 {
                      frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                      frmTowBtn.get_TowBtn.lblText.BackColor = System.Drawing.SystemColors.ButtonFace;

@@ -332,7 +332,7 @@ namespace ALTENIX.PL.Subcontractor
             }
             // The date must lie between the two company-period values, with both ends inclusive. A
             // date equal to either bound passes without a prompt.
-            if ((dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (dtpDate.Value > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString())))
+            if ((dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (dtpDate.Value.Date > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString())))
             {
                 frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                 frmTowBtn.get_TowBtn.lblText.BackColor = System.Drawing.SystemColors.ButtonFace;

@@ -93,7 +93,7 @@ namespace ALTENIX.PL.Voucher
                                 // Columns 1 and 2 of the company row are the period bounds. Only
                                 // dates strictly before the start or after the end are flagged.
                                 if (FrmSel.dtpDate.Value < Convert.ToDateTime(periodGen.get_co_name().Rows[0][1].ToString()) ||
-                                    FrmSel.dtpDate.Value > Convert.ToDateTime(periodGen.get_co_name().Rows[0][2].ToString()))
+                                    FrmSel.dtpDate.Value.Date > Convert.ToDateTime(periodGen.get_co_name().Rows[0][2].ToString()))
                                 {
                                     UnAuthPeriod = true;
                                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟"

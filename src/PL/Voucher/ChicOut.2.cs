@@ -374,7 +374,7 @@ namespace ALTENIX.PL.Voucher
                 // Row 0 columns 1 and 2 of get_co_name are read as the first and last dates of the
                 // period. Both ends are inclusive.
                 if (dtpDate.Value < Convert.ToDateTime(c.get_co_name().Rows[0][1].ToString()) ||
-                    dtpDate.Value > Convert.ToDateTime(c.get_co_name().Rows[0][2].ToString()))
+                    dtpDate.Value.Date > Convert.ToDateTime(c.get_co_name().Rows[0][2].ToString()))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text
                         = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";

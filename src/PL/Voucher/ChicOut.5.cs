@@ -657,7 +657,7 @@ namespace ALTENIX.PL.Voucher
                             // company row. A date outside them asks for confirmation separately
                             // from the back-dating question, so a single date can raise both.
                             if ((frm.dtpDate.Value < (System.Convert.ToDateTime(gn.get_co_name().Rows[0][1].ToString()))
-                            || (frm.dtpDate.Value > (System.Convert.ToDateTime(gn.get_co_name().Rows[0][2].ToString())))))
+                            || (frm.dtpDate.Value.Date > (System.Convert.ToDateTime(gn.get_co_name().Rows[0][2].ToString())))))
                             {
                                 OutPeriod = true;
                                 frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure"; frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace; frmTowBtn.get_TowBtn.ShowDialog();

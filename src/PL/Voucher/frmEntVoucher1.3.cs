@@ -334,7 +334,7 @@ namespace ALTENIX.PL.Voucher
                     }
                     // The financial period's start and end come from columns 1 and 2 of the
                     // company row, and both bounds are inclusive.
-                    if (dtpDate.Value < Convert.ToDateTime(gen2.get_co_name().Rows[0][1].ToString()) || dtpDate.Value > Convert.ToDateTime(gen2.get_co_name().Rows[0][2].ToString()))
+                    if (dtpDate.Value < Convert.ToDateTime(gen2.get_co_name().Rows[0][1].ToString()) || dtpDate.Value.Date > Convert.ToDateTime(gen2.get_co_name().Rows[0][2].ToString()))
                     {
                         frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                         frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;

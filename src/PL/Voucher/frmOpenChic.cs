@@ -1642,7 +1642,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 // The period bounds come from columns 1 and 2 of get_co_name and are parsed with
                 // the current culture.
-                if (dtpDate.Value < Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString()) || dtpDate.Value > Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString()))
+                if (dtpDate.Value < Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString()) || dtpDate.Value.Date > Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString()))
                 {
                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                     frmTowBtn.get_TowBtn.lblText.BackColor = System.Drawing.SystemColors.ButtonFace;

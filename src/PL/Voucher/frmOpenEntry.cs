@@ -909,7 +909,7 @@ namespace ALTENIX.PL.Voucher
                 ch1 = true;
             }
             if (dtpDate.Value < Convert.ToDateTime(GN.get_co_name().Rows[0][1].ToString()) ||
-                dtpDate.Value > Convert.ToDateTime(GN.get_co_name().Rows[0][2].ToString()))
+                dtpDate.Value.Date > Convert.ToDateTime(GN.get_co_name().Rows[0][2].ToString()))
             {
                 btn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
                 btn.lblText.BackColor = System.Drawing.SystemColors.ButtonFace;

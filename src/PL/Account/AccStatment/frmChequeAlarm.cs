@@ -357,7 +357,7 @@ System.Reflection.BindingFlags.NonPublic).SetValue(dataGridView2, true, null);
                             }
                             // Columns 1 and 2 of the company record bound the financial period.
                             // Both ends are inclusive.
-                            if ((frm.dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (frm.dtpDate.Value > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString())) )
+                            if ((frm.dtpDate.Value < Convert.ToDateTime(coGen.get_co_name().Rows[0][1].ToString())) || (frm.dtpDate.Value.Date > Convert.ToDateTime(coGen.get_co_name().Rows[0][2].ToString())) )
                             {
                                 ok1 = false;
                                 frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟" + "\n" + "Date Outside Actual Financial Period , Are You Sure";
