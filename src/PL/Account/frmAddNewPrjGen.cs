@@ -362,7 +362,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             // Arabic name first, English name from txtEnName last, and the validated main account
             // id as parent.
             rec.add_new_acc(last_acc_id, "الدفعة المقدمة " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID3.Text, "Down payment " + txtEnName.Text);
@@ -423,7 +423,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             rec.add_new_acc(last_acc_id, "الايرادات المستحقة " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID4.Text, "Revenue accrued " + txtEnName.Text);
 
             rec.Update_add_record("حساب تفصيلي", c4, c3, c2, last_acc_id, c1);
@@ -474,7 +474,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             rec.add_new_acc(last_acc_id, "تأمين كفالات حسن التنفيذ " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID5.Text, "Good execution guarantees " + txtEnName.Text);
 
             rec.Update_add_record("حساب تفصيلي", c4, c3, c2, last_acc_id, c1);
@@ -529,7 +529,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             rec.add_new_acc(last_acc_id, "تأمين كفالات الدفعة المقدمة " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID6.Text, "Down payment guarantees " + txtEnName.Text);
 
             rec.Update_add_record("حساب تفصيلي", c4, c3, c2, last_acc_id, c1);
@@ -583,7 +583,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             rec.add_new_acc(last_acc_id, "ذمة المالك " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID8.Text, "Owner's account " + txtEnName.Text);
 
             rec.Update_add_record("حساب تفصيلي", c4, c3, c2, last_acc_id, c1);
@@ -636,7 +636,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             rec.add_new_acc(last_acc_id, "تأمين إزالة الأنقاض " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID7.Text, "Rubble removal " + txtEnName.Text);
 
             // Settings are written only after the account row exists, under the same id.
@@ -689,7 +689,7 @@ namespace ALTENIX.PL.Account
                 if (rec.check_Parent(max_acc_id).Rows.Count > 0)
                     last_acc_id = Convert.ToString(Convert.ToDecimal(last_acc_id) + 1);
             }
-            catch { }
+            catch { return; }
             // The Arabic and English names are both built from the project name fields, so those
             // fields hold their final text before this runs.
             rec.add_new_acc(last_acc_id, "مخصص ضرائب مؤجلة السداد " + txtPrjName.Text, "حساب تفصيلي", txtMainPrjAccID9.Text, "Deferred tax " + txtEnName.Text);
