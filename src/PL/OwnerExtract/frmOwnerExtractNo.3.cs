@@ -778,7 +778,9 @@ namespace ALTENIX.PL.OwnerExtract
             // not typed into the field.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                Control nextControl = this.GetNextControl(this.ActiveControl, true);
+                if (nextControl != null)
+                    nextControl.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyData == Keys.Return && dataGridView1.Focused)
