@@ -1,5 +1,6 @@
 // The internal supply request (frmPrdRequist), driven through its own buttons: a request made with two
-// item lines between two stores is saved, found again by moving back to it, edited and deleted.
+// item lines between two stores is saved, found again by moving back to it, edited and deleted; the first of
+// two requests deleted, the other one shown.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -83,6 +84,39 @@ namespace ALTENIX.Tests
 
             Click(req, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM PrdRequest_tb WHERE Doc = '{doc}'"));
+            req.Close();
+        }
+
+        [Fact]
+        public void DeletingTheFirstOfTwoRequestsShowsTheOther()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('RQ-1', 'لوح', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("30", 3, "طلبات حذف", 1);
+            new Gen().loadCard();
+
+            var req = new frmPrdRequist();
+            req.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(req, "DGV_voucher");
+            var docs = new string[2];
+            for (int n = 0; n < 2; n++)
+            {
+                Click(req, "btnNew");
+                docs[n] = Get<TextBox>(req, "txtDoc").Text;
+                Get<Button>(req, "btnSrcStor").Text = "1";
+                Get<Button>(req, "btnTrgStor").Text = "2";
+                grid.Rows[0].Cells[1].Value = "RQ-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "1";
+                Click(req, "btnSave");
+            }
+            Click(req, "btnBack");
+            Assert.Equal(docs[0], Get<TextBox>(req, "txtDoc").Text);
+
+            // The first request deleted: the book's other request is shown, ready to edit.
+            Click(req, "btnDelete");
+            Assert.Equal("yes", Sql($"SELECT InRecycle FROM PrdRequest_tb WHERE Doc = '{docs[0]}'"));
+            Assert.Equal(docs[1], Get<TextBox>(req, "txtDoc").Text);
+            Assert.True(Get<Button>(req, "btnEdit").Enabled);
             req.Close();
         }
     }
