@@ -2017,7 +2017,7 @@ namespace ALTENIX.PL.Stock
             MemoryStream ms = new MemoryStream();
             byte[] b = System.Text.Encoding.UTF8.GetBytes(TagValue);
             Greensoft.TlvLib.TlvEncoding.WriteTlv(ms, TagNum, b);
-            QRResult += ReadToEnd(ms);
+            QRResult += System.Text.Encoding.GetEncoding(28591).GetString(ms.ToArray());
         }
 
         /// <summary>
@@ -2104,9 +2104,9 @@ namespace ALTENIX.PL.Stock
             EnqryptQR(4, txtGenWithTax.Text);
             EnqryptQR(5, lblTax.Text);
 
-            // The joined records are encoded to UTF-8 and then Base64. That text is what the
+            // The joined records are turned back into their bytes and then Base64. That text is what the
             // template receives in the QRCode column.
-            var qrBytes = System.Text.Encoding.UTF8.GetBytes(QRResult);//convert bytes to base64string
+            var qrBytes = System.Text.Encoding.GetEncoding(28591).GetBytes(QRResult);//convert bytes to base64string
             QRResult = Convert.ToBase64String(qrBytes);
 
             //TLV end

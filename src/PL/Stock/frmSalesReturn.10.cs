@@ -114,8 +114,8 @@ namespace ALTENIX.PL.Stock
             EnqryptQR(3, dtpDate.Text + "T" + DateTime.Now.ToShortTimeString());
             EnqryptQR(4, txtGenTotal.Text);
             EnqryptQR(5, lblTaxAmount.Text);
-            // UTF-8 keeps Arabic company names intact before the Base64 step.
-            byte[] byte64 = Encoding.UTF8.GetBytes(QRResult);
+            // The records' own bytes, the values' UTF-8 among them, go to the Base64 step.
+            byte[] byte64 = Encoding.GetEncoding(28591).GetBytes(QRResult);
             // base64 encoded text
             QRResult = Convert.ToBase64String(byte64);
 

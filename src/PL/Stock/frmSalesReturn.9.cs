@@ -658,9 +658,9 @@ namespace ALTENIX.PL.Stock
             var BASE = new MemoryStream();
             byte[] bytes = Encoding.UTF8.GetBytes(TagValue);
             TlvEncoding.WriteTlv(BASE, TagNum, bytes);
-            // StreamReader reads the bytes as UTF-8 by default before they are added to the
-            // string.
-            QRResult = QRResult + ReadToEnd(BASE);
+            // Each byte of the record becomes one character, so a length byte of 128 or more is
+            // kept as it is.
+            QRResult = QRResult + Encoding.GetEncoding(28591).GetString(BASE.ToArray());
         }
     }
 }

@@ -368,7 +368,7 @@ namespace ALTENIX.PL.Stock
             MemoryStream outStream = new MemoryStream();
             byte[] bytes = Encoding.UTF8.GetBytes(TagValue);
             TlvEncoding.WriteTlv(outStream, TagNum, bytes);
-            this.QRResult = this.QRResult + this.ReadToEnd(outStream);
+            this.QRResult = this.QRResult + Encoding.GetEncoding(28591).GetString(outStream.ToArray());
         }
 
         private void PrintFastReport()
@@ -480,9 +480,9 @@ namespace ALTENIX.PL.Stock
             this.EnqryptQR(3, this.dtpDate.Text + "T" + DateTime.Now.ToShortTimeString());
             this.EnqryptQR(4, this.txtGenTotal.Text);
             this.EnqryptQR(5, this.lblTaxAmount.Text);
-            // The joined records are turned back into UTF-8 bytes and Base64-encoded, and that
+            // The joined records are turned back into their bytes and Base64-encoded, and that
             // string is what the report renders as the QR code.
-            byte[] bytes = Encoding.UTF8.GetBytes(this.QRResult);
+            byte[] bytes = Encoding.GetEncoding(28591).GetBytes(this.QRResult);
             this.QRResult = Convert.ToBase64String(bytes);
             data.Rows.Clear();
             data.Columns.Clear();

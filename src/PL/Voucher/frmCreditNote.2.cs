@@ -677,7 +677,7 @@ namespace ALTENIX.PL.Voucher
             // Each call appends one tag-length-value record to QRResult, so tags appear in the QR
             // data in the order this method is called.
             Greensoft.TlvLib.TlvEncoding.WriteTlv(ms, TagNum, valueBytes);
-            QRResult += ReadToEnd(ms);
+            QRResult += Encoding.GetEncoding(28591).GetString(ms.ToArray());
         }
     } // end class
 } // end namespace

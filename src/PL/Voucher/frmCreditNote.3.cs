@@ -152,9 +152,9 @@ namespace ALTENIX.PL.Voucher
             EnqryptQR(4, TotalAmunt);
             EnqryptQR(5, txtTaxAmunt.Text);
 
-            // The built string is turned into UTF-8 bytes and then Base64, and that text is what
+            // The built string is turned back into its bytes and then Base64, and that text is what
             // the template's QR field receives.
-            byte[] bytesEncoded = System.Text.Encoding.UTF8.GetBytes(QRResult);
+            byte[] bytesEncoded = System.Text.Encoding.GetEncoding(28591).GetBytes(QRResult);
             QRResult = System.Convert.ToBase64String(bytesEncoded);
 
             dt.Rows.Clear();

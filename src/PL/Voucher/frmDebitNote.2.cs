@@ -132,7 +132,7 @@ namespace ALTENIX.PL.Voucher {
             EnqryptQR(4, ss1);
             EnqryptQR(5, txtTaxAmunt.Text);
             
-            byte[] b = System.Text.Encoding.UTF8.GetBytes(QRResult);
+            byte[] b = System.Text.Encoding.GetEncoding(28591).GetBytes(QRResult);
             QRResult = System.Convert.ToBase64String(b);
 
             // The template refers to these column names, so renaming one breaks its bindings.

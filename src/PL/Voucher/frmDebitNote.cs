@@ -601,7 +601,7 @@ namespace ALTENIX.PL.Voucher
             MemoryStream _TLV = new MemoryStream();
             byte[] Tag1Bytes = Encoding.UTF8.GetBytes(TagValue);
             TlvEncoding.WriteTlv(_TLV, TagNum, Tag1Bytes);
-            QRResult += ReadToEnd(_TLV);
+            QRResult += Encoding.GetEncoding(28591).GetString(_TLV.ToArray());
         }
 
     }
