@@ -143,7 +143,7 @@ namespace ALTENIX.PL.Account
                 this.getAccKey(this.txtAccID, this.txtAccName);
                 // After Enter, focus moves to the next control. Suppressing the key keeps it from
                 // reaching that control.
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyCode == Keys.Escape)

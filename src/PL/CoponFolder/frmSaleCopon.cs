@@ -281,7 +281,7 @@ namespace ALTENIX.PL.CoponFolder
                     this.btnOk.Focus();
                     return;
                 }
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyCode == Keys.Escape)

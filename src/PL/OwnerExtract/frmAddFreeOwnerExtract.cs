@@ -244,7 +244,7 @@ namespace ALTENIX.PL.OwnerExtract
             {
                 // Enter moves to the next control in tab order, and SuppressKeyPress stops the key
                 // from reaching the text box.
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)

@@ -251,7 +251,7 @@ namespace ALTENIX.PL.OwnerExtract
             // the name is filled.
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
         }

@@ -242,7 +242,7 @@ namespace ALTENIX.PL.Salary
                 ApplyCostSearch(txtCostID, txtCostName);
                 getAccKey(txtAccID, txtAccName);
                 getAccKey(txtAccID1, txtAccName1);
-                GetNextControl(ActiveControl, true).Focus();
+                GetNextControl(ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             // Escape goes through Close, so FormClosing still saves the account settings.

@@ -309,7 +309,7 @@ namespace ALTENIX.PL.Stock
 				// PreviewKeyDown does the navigation.
 				if (e.KeyData == Keys.Return && !this.DGV_voucher.Focused)
 				{
-					this.GetNextControl(this.ActiveControl, true).Focus();
+					this.GetNextControl(this.ActiveControl, true)?.Focus();
 					e.SuppressKeyPress = true;
 				}
 				if (e.KeyData == Keys.Return && this.DGV_voucher.Focused)

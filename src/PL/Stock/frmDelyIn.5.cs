@@ -517,7 +517,7 @@ namespace ALTENIX.PL.Stock
                 // key press is suppressed so only the grid's PreviewKeyDown logic handles it.
                 if (e.KeyData == Keys.Return & !DGV_voucher.Focused)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return & DGV_voucher.Focused)

@@ -494,7 +494,7 @@ namespace ALTENIX.PL.Stock
                 // so the focused control does not also act on it.
                 if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                 {
-                    GetNextControl(ActiveControl, true).Focus();
+                    GetNextControl(ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 // Inside the grid, Enter is swallowed so the grid does not move to the next row by

@@ -1491,7 +1491,7 @@ namespace ALTENIX.PL.Stock
             // Enter moves focus on, then returns it to the grid.
             if (e.KeyData == Keys.Return)
             {
-                GetNextControl(ActiveControl, true).Focus();
+                GetNextControl(ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
                 DGV_voucher.Focus();
             }

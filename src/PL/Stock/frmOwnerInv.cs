@@ -859,7 +859,7 @@ namespace ALTENIX.PL.Stock
                 // only suppressed, because the grid's own PreviewKeyDown does the navigation.
                 if (e.KeyData == Keys.Return && dataGridView1.Focused == false)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && dataGridView1.Focused == true) e.SuppressKeyPress = true;

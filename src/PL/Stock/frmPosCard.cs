@@ -410,12 +410,12 @@ namespace ALTENIX.PL.Stock
                 getAccKey(txtSupCashAccID, txtSupCashAccName);
                 getAccKey(txtCostAccID, txtCostAccName);
                 getAccKey(txtStockAccID, txtStockAccName);
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             else if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             // PerformClick raises Click only while the button is enabled, so these shortcuts

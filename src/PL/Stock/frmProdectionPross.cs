@@ -413,7 +413,7 @@ namespace ALTENIX.PL.Stock
             // as Tab.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused)
             {
-                GetNextControl(ActiveControl, true).Focus();
+                GetNextControl(ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             if (e.KeyData == Keys.Return && dataGridView1.Focused)

@@ -290,7 +290,7 @@ namespace ALTENIX.PL.Stock
                 {
                     if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                     {
-                        this.GetNextControl(this.ActiveControl, true).Focus();
+                        this.GetNextControl(this.ActiveControl, true)?.Focus();
                         e.SuppressKeyPress = true;
                     }
                     // While the voucher grid has focus, Enter is swallowed and focus stays in the
@@ -303,7 +303,7 @@ namespace ALTENIX.PL.Stock
                 {
                     if (e.KeyData == Keys.Return && !dataGridView1.Focused)
                     {
-                        this.GetNextControl(this.ActiveControl, true).Focus();
+                        this.GetNextControl(this.ActiveControl, true)?.Focus();
                         e.SuppressKeyPress = true;
                     }
                     if (e.KeyData == Keys.Return && dataGridView1.Focused == true)

@@ -629,7 +629,7 @@ namespace ALTENIX.PL.Stock
                 // is suppressed so the control itself does not act on it.
                 if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 #endregion

@@ -126,7 +126,7 @@ namespace ALTENIX.PL.Stock
                 // Enter acts like Tab everywhere except the grid. In the grid the key is swallowed
                 // rather than moving focus.
                 if( e.KeyData == Keys.Return && !DGV_voucher.Focused ) {
-                    GetNextControl( ActiveControl, true ).Focus();
+                    GetNextControl( ActiveControl, true )?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if( e.KeyData == Keys.Return && DGV_voucher.Focused ) e.SuppressKeyPress = true;

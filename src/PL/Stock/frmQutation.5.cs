@@ -335,7 +335,7 @@ namespace ALTENIX.PL.Stock
                 // PreviewKeyDown handler.
                 if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                 {
-                    GetNextControl(this.ActiveControl, true).Focus(); e.SuppressKeyPress = true;
+                    GetNextControl(this.ActiveControl, true)?.Focus(); e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && DGV_voucher.Focused) e.SuppressKeyPress = true;
 

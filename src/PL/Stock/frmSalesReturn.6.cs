@@ -353,7 +353,7 @@ namespace ALTENIX.PL.Stock
                 // order and the key itself is swallowed.
                 if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 // Inside the grid, Enter is swallowed so it does not move the current cell down a

@@ -497,7 +497,7 @@ namespace ALTENIX.PL.Stock
                 {
                     if (e.KeyData == Keys.Return && DGV_voucher.Focused == false)
                     {
-                        this.GetNextControl(this.ActiveControl, true).Focus();
+                        this.GetNextControl(this.ActiveControl, true)?.Focus();
                         e.SuppressKeyPress = true;
                     }
                     if (e.KeyData == Keys.Return && DGV_voucher.Focused == true) e.SuppressKeyPress = true;
@@ -508,7 +508,7 @@ namespace ALTENIX.PL.Stock
                 {
                     if (e.KeyData == Keys.Return && dataGridView1.Focused == false)
                     {
-                        this.GetNextControl(this.ActiveControl, true).Focus();
+                        this.GetNextControl(this.ActiveControl, true)?.Focus();
                         e.SuppressKeyPress = true;
                     }
                     if (e.KeyData == Keys.Return && dataGridView1.Focused == true) e.SuppressKeyPress = true;

@@ -742,7 +742,7 @@ namespace ALTENIX.PL.Stock
                 // key keeps the focused control from also handling it.
                 if (e.KeyData == Keys.Return && DGV_voucher.Focused == false)
                 {
-                    GetNextControl(ActiveControl, true).Focus();
+                    GetNextControl(ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
 
                 }

@@ -926,7 +926,7 @@ namespace ALTENIX.PL.Stock
                 {
                     // Outside the grid, Enter moves focus the way Tab does. Suppressing the key
                     // press stops the focused control from handling Enter itself.
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 // Inside the grid, Enter is suppressed so the grid's own move-down does not

@@ -745,7 +745,7 @@ namespace ALTENIX.PL.Stock
             // stays a line break.
             if ((e.KeyData == Keys.Return) && (!txtDes.Focused && !txtRemarks.Focused))
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
 

@@ -407,7 +407,7 @@ namespace ALTENIX.PL.Stock
                 // key is suppressed so that PreviewKeyDown drives the movement.
                 if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                 {
-                    GetNextControl(ActiveControl, true).Focus();
+                    GetNextControl(ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && DGV_voucher.Focused) e.SuppressKeyPress = true;

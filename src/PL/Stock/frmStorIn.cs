@@ -466,7 +466,7 @@ namespace ALTENIX.PL.Stock
                 // the next row.
                 if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && DGV_voucher.Focused)

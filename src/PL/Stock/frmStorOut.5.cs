@@ -162,7 +162,7 @@ namespace ALTENIX.PL.Stock
                     if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
                     {
 
-                        this.GetNextControl(this.ActiveControl, true).Focus();
+                        this.GetNextControl(this.ActiveControl, true)?.Focus();
                         e.SuppressKeyPress = true;
                       
                            

@@ -519,7 +519,7 @@ namespace ALTENIX.PL.Stock
             }
             if (e.KeyCode == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
         }

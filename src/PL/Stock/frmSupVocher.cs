@@ -1387,7 +1387,7 @@ namespace ALTENIX.PL.Stock
                 // receives it.
                 if (e.KeyData == Keys.Return && !txtPosition.Focused)
                 {
-                    GetNextControl(ActiveControl, true).Focus();
+                    GetNextControl(ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyCode == Keys.Escape)

@@ -258,7 +258,7 @@ namespace ALTENIX.PL.Stock
         {
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
                 dataGridView1.Focus();
             }

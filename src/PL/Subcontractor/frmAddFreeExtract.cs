@@ -258,7 +258,7 @@ namespace ALTENIX.PL.Subcontractor
             }
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 // Stops Return from reaching the newly focused control.
                 e.SuppressKeyPress = true;
             }

@@ -255,7 +255,7 @@ namespace ALTENIX.PL.Subcontractor
 
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 // Stops the Return key from also reaching the control that just lost focus.
                 e.SuppressKeyPress = true;
             }

@@ -623,7 +623,7 @@ namespace ALTENIX.PL.Subcontractor
             // from also handling it.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             // Enter inside the grid is left to dataGridView1_PreviewKeyDown.

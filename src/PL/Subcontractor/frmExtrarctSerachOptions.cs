@@ -249,7 +249,7 @@ namespace ALTENIX.PL.Subcontractor
             // value just resolved. SuppressKeyPress keeps the Enter from reaching the control.
             if (e.KeyData == Keys.Enter)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
         }

@@ -313,7 +313,7 @@ namespace ALTENIX.PL.Subcontractor
             // moving focus.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused && !rtbMainForm1.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
 

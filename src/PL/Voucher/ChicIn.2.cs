@@ -429,7 +429,7 @@ namespace ALTENIX.PL.Voucher
                 // control never receives it.
                 if (e.KeyData == Keys.Return && !dataGridView1.Focused)
                {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
 

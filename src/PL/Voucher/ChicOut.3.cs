@@ -719,7 +719,7 @@ namespace ALTENIX.PL.Voucher
                 // done in dataGridView1_PreviewKeyDown.
                 if (e.KeyData == Keys.Return && !dataGridView1.Focused)
                 {
-                    this.GetNextControl(ActiveControl, true).Focus();
+                    this.GetNextControl(ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && dataGridView1.Focused)

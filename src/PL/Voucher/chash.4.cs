@@ -568,7 +568,7 @@ namespace ALTENIX.PL.Voucher
             // PreviewKeyDown handler.
             if (e.KeyData == Keys.Return && !dataGridView1.Focused)
             {
-                GetNextControl(ActiveControl, true).Focus();
+                GetNextControl(ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
 

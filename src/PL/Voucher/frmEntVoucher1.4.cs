@@ -521,7 +521,7 @@ namespace ALTENIX.PL.Voucher
             // press is suppressed.
             if (e.KeyData == Keys.Return && !DGV_voucher.Focused)
             {
-                GetNextControl(ActiveControl, true).Focus();
+                GetNextControl(ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
 

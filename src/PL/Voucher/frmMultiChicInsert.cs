@@ -465,7 +465,7 @@ namespace ALTENIX.PL.Voucher
                 #endregion
                 // This moves focus in tab order. Suppressing the key keeps Enter from reaching the
                 // focused control.
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
         }

@@ -1540,7 +1540,7 @@ namespace ALTENIX.PL.Voucher
             // swallowed and focus goes back to the grid, except on the position button.
             if (e.KeyData == Keys.Return && !txtPosition.Focused)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
                 dataGridView1.Focus();
             }

@@ -1934,7 +1934,7 @@ namespace ALTENIX.PL.Voucher
         {
             if (e.KeyData == Keys.Return)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
                 DGV_voucher.Focus();
             }

@@ -292,7 +292,7 @@ namespace ALTENIX.PL.Voucher
 
                 // Enter acts like Tab. SuppressKeyPress stops the key from reaching the focused
                 // control as a KeyPress.
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
             #region Open search form

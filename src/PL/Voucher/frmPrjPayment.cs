@@ -550,7 +550,7 @@ namespace ALTENIX.PL.Voucher
             // also reaching the focused control. call_balance then runs after every such move.
             if (e.KeyData == Keys.Return && !dgvSideEnt.Focused)
             {
-                GetNextControl(ActiveControl, true).Focus();
+                GetNextControl(ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
                 call_balance();
             }

@@ -275,7 +275,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 // After the lookups, Enter behaves like Tab. SuppressKeyPress stops the Enter from
                 // reaching the focused control as a KeyPress.
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
 

@@ -312,7 +312,7 @@ namespace ALTENIX.PL.Voucher
             // suppressing the key press keeps Enter from reaching the control.
             if (e.KeyData == Keys.Enter)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
 

@@ -643,7 +643,7 @@ namespace ALTENIX.PL.Voucher
             }
             if (e.KeyData == Keys.Enter)
             {
-                this.GetNextControl(this.ActiveControl, true).Focus();
+                this.GetNextControl(this.ActiveControl, true)?.Focus();
                 // Stops the Enter key from also reaching the control that had focus.
                 e.SuppressKeyPress = true;
             }

@@ -420,7 +420,7 @@ namespace ALTENIX.PL.Voucher
                 // dataGridView1_PreviewKeyDown controls the moves.
                 if (e.KeyData == Keys.Return && !dataGridView1.Focused)
                 {
-                    this.GetNextControl(this.ActiveControl, true).Focus();
+                    this.GetNextControl(this.ActiveControl, true)?.Focus();
                     e.SuppressKeyPress = true;
                 }
                 if (e.KeyData == Keys.Return && dataGridView1.Focused)
