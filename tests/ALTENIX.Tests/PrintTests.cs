@@ -171,6 +171,26 @@ namespace ALTENIX.Tests
             report.Close();
         }
 
+        [Fact]
+        public void AGridPrintWithAnEmptyCellOfAnUnboundGridWritesAPdf()
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            var report = frmInventoryBalance.get_statment;
+            report.Show();
+            var grid = report.dataGridView1;
+            grid.DataSource = null;
+            grid.Columns.Clear();
+            grid.Columns.Add("prd", "المادة"); grid.Columns.Add("qty", "الكمية");
+            grid.Rows.Add("مادة 1", "5"); grid.Rows.Add("مادة 2", null);   // an empty cell: its Value is null
+            Application.DoEvents();
+            Get<Button>(report, "btnPrint").PerformClick();
+            for (int i = 0; i < 900 && !(Directory.Exists(dir) && new DirectoryInfo(dir).GetFiles("*.pdf").Any(p => p.LastWriteTime >= before && p.Length > 0)); i++)
+                Thread.Sleep(100);
+            Assert.Contains(new DirectoryInfo(dir).GetFiles("*.pdf"), p => p.LastWriteTime >= before && p.Length > 0);
+            report.Close();
+        }
+
         // Every Access print starts with DataAccessLayer1, whose OLE DB connection Mono can't make. The program
         // runs with Mono's default policy, under which an exception thrown by a finalizer ends the process; the
         // test host keeps running (its policy is the legacy one), so this runs in a process of its own.
