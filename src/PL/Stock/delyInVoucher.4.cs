@@ -552,6 +552,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 ac.CloseCurrentDatabase();
+                ac.Quit(Access.AcQuitOption.acQuitSaveNone);
                 ac = null;
                 return;
             }
@@ -564,6 +565,7 @@ namespace ALTENIX.PL.Stock
 
             for (int i = 0; i < DGV_voucher.RowCount - 1; i++)
             {
+                avgName = "";
                 averg_name = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (averg_name.Rows.Count > 0)
                     avgName = averg_name.Rows[0][0].ToString();
@@ -614,6 +616,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch { }
                 ac.CloseCurrentDatabase();
+                ac.Quit(Access.AcQuitOption.acQuitSaveNone);
                 ac = null;
             }
             else
