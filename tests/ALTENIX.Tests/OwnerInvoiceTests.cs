@@ -42,6 +42,35 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
+        public void ANewInvoiceStartsWithoutThePaymentOfTheInvoiceShown()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('oin1', 'مالك المبنى', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'المبنى' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'المبنى')");
+            new Gen().loadCard();
+
+            var inv = new frmOwnerInv();
+            inv.Show();
+            Application.DoEvents();
+            Click(inv, "btnNew");
+            string id = Get<TextBox>(inv, "txtID").Text;
+            Get<TextBox>(inv, "txtPrj").Text = "المبنى";
+            Get<TextBox>(inv, "txtEntNo").Text = "1";
+            Get<TextBox>(inv, "txtAccID").Text = "oin1";
+            Get<DataGridView>(inv, "dataGridView1").Rows[0].Cells[4].Value = "1000";
+            Get<TextBox>(inv, "txtPayDown").Text = "200";
+            Click(inv, "btnSave");
+            Assert.Equal(200m, Convert.ToDecimal(Sql($"SELECT PayDown FROM OwnerInv_tb WHERE SaleID = {id}")));
+
+            Click(inv, "btnNew");
+            string id2 = Get<TextBox>(inv, "txtID").Text;
+            Assert.Equal(0m, Convert.ToDecimal(Sql($"SELECT PayDown FROM OwnerInv_tb WHERE SaleID = {id2}")));
+            inv.Close();
+            Sql($"DELETE FROM OwnerInvDet_tb WHERE SaleID IN ({id}, {id2}); DELETE FROM OwnerInv_tb WHERE SaleID IN ({id}, {id2})");
+            Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'المبنى'");
+        }
+
+        [Fact]
         public void AnInvoiceWithTwoLinesIsSavedFoundAgainEditedAndDeleted()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
