@@ -13,7 +13,10 @@ scripts/db-up.sh
 trap scripts/db-down.sh EXIT
 scripts/printer-up.sh
 # The program's forms need an X display, even in tests (DataAccessLayer touches the main window).
-run() { if [ -n "${DISPLAY:-}" ]; then dotnet test tests/ALTENIX.Tests "$@"; else xvfb-run -a dotnet test tests/ALTENIX.Tests "$@"; fi; }
+# A test that waits two minutes (seen now and then in a document's save under Mono, with no dialog on
+# the screen) ends the test host as a crash does, so the run below is made again.
+hang=(--blame-hang-timeout 2m --blame-hang-dump-type none)
+run() { if [ -n "${DISPLAY:-}" ]; then dotnet test tests/ALTENIX.Tests "${hang[@]}" "$@"; else xvfb-run -a dotnet test tests/ALTENIX.Tests "${hang[@]}" "$@"; fi; }
 log=$(mktemp)
 rc=0; run "$@" 2>&1 | tee "$log" || rc=$?
 # Mono's own libraries (libgdiplus, its WinForms driver) now and then crash the test host outright;
