@@ -194,7 +194,7 @@ namespace ALTENIX.PL.Stock
         public string ReadToEnd(MemoryStream BASE)
         {
             BASE.Position = 0;
-            StreamReader sr = new StreamReader(BASE);
+            StreamReader sr = new StreamReader(BASE, Encoding.GetEncoding(28591), false);
             return sr.ReadToEnd();
         }
         /// <summary>
@@ -208,7 +208,7 @@ namespace ALTENIX.PL.Stock
             MemoryStream ms = new MemoryStream();
             byte[] buffer = Encoding.UTF8.GetBytes(TagValue);
             Greensoft.TlvLib.TlvEncoding.WriteTlv(ms, TagNum, buffer);
-            QRResult = QRResult + Encoding.GetEncoding(28591).GetString(ms.ToArray());
+            QRResult = QRResult + ReadToEnd(ms);
         }
         void PrintFastReport()
         {

@@ -2005,7 +2005,7 @@ namespace ALTENIX.PL.Stock
         {
             // The stream is rewound because the write leaves its position at the end.
             BASE.Position = 0;
-            StreamReader reader = new StreamReader(BASE);
+            StreamReader reader = new StreamReader(BASE, System.Text.Encoding.GetEncoding(28591), false);
             return reader.ReadToEnd();
         }
         /// <summary>
@@ -2017,7 +2017,7 @@ namespace ALTENIX.PL.Stock
             MemoryStream ms = new MemoryStream();
             byte[] b = System.Text.Encoding.UTF8.GetBytes(TagValue);
             Greensoft.TlvLib.TlvEncoding.WriteTlv(ms, TagNum, b);
-            QRResult += System.Text.Encoding.GetEncoding(28591).GetString(ms.ToArray());
+            QRResult += ReadToEnd(ms);
         }
 
         /// <summary>

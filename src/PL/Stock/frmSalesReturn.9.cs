@@ -646,7 +646,7 @@ namespace ALTENIX.PL.Stock
         public string ReadToEnd(MemoryStream BASE)
         {
             BASE.Position = 0L;
-            return new StreamReader(BASE).ReadToEnd();
+            return new StreamReader(BASE, Encoding.GetEncoding(28591), false).ReadToEnd();
         }
 
         /// <summary>
@@ -658,9 +658,9 @@ namespace ALTENIX.PL.Stock
             var BASE = new MemoryStream();
             byte[] bytes = Encoding.UTF8.GetBytes(TagValue);
             TlvEncoding.WriteTlv(BASE, TagNum, bytes);
-            // Each byte of the record becomes one character, so a length byte of 128 or more is
-            // kept as it is.
-            QRResult = QRResult + Encoding.GetEncoding(28591).GetString(BASE.ToArray());
+            // ReadToEnd gives each byte of the record one character, so a length byte of 128 or
+            // more is kept as it is.
+            QRResult = QRResult + ReadToEnd(BASE);
         }
     }
 }

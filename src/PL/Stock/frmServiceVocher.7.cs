@@ -356,7 +356,7 @@ namespace ALTENIX.PL.Stock
             // The TLV writer leaves the stream at its end, so it is rewound first. Without this
             // the reader would return an empty string.
             BASE.Position = 0L;
-            return new StreamReader(BASE).ReadToEnd();
+            return new StreamReader(BASE, Encoding.GetEncoding(28591), false).ReadToEnd();
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace ALTENIX.PL.Stock
             MemoryStream outStream = new MemoryStream();
             byte[] bytes = Encoding.UTF8.GetBytes(TagValue);
             TlvEncoding.WriteTlv(outStream, TagNum, bytes);
-            this.QRResult = this.QRResult + Encoding.GetEncoding(28591).GetString(outStream.ToArray());
+            this.QRResult = this.QRResult + this.ReadToEnd(outStream);
         }
 
         private void PrintFastReport()

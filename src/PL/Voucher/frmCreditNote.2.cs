@@ -662,10 +662,10 @@ namespace ALTENIX.PL.Voucher
         //******** read memory stream as text ********
         public string ReadToEnd(MemoryStream BASE)
         {
-            // The stream is rewound because WriteTlv leaves the position at the end. StreamReader
-            // reads the bytes back as UTF-8 by default.
+            // The stream is rewound because WriteTlv leaves the position at the end. Each byte is
+            // read back as one character (Latin-1), so a length byte of 128 or more is kept.
             BASE.Position = 0;
-            StreamReader reader = new StreamReader(BASE);
+            StreamReader reader = new StreamReader(BASE, Encoding.GetEncoding(28591), false);
             return reader.ReadToEnd();
         }
 
@@ -677,7 +677,7 @@ namespace ALTENIX.PL.Voucher
             // Each call appends one tag-length-value record to QRResult, so tags appear in the QR
             // data in the order this method is called.
             Greensoft.TlvLib.TlvEncoding.WriteTlv(ms, TagNum, valueBytes);
-            QRResult += Encoding.GetEncoding(28591).GetString(ms.ToArray());
+            QRResult += ReadToEnd(ms);
         }
     } // end class
 } // end namespace

@@ -589,7 +589,7 @@ namespace ALTENIX.PL.Voucher
         {
             // Writing leaves the stream at its end, so it is rewound before the reader starts.
             BASE.Position = 0;
-            StreamReader SR = new StreamReader(BASE);
+            StreamReader SR = new StreamReader(BASE, Encoding.GetEncoding(28591), false);
             return SR.ReadToEnd();
         }
         /// <summary>
@@ -601,7 +601,7 @@ namespace ALTENIX.PL.Voucher
             MemoryStream _TLV = new MemoryStream();
             byte[] Tag1Bytes = Encoding.UTF8.GetBytes(TagValue);
             TlvEncoding.WriteTlv(_TLV, TagNum, Tag1Bytes);
-            QRResult += Encoding.GetEncoding(28591).GetString(_TLV.ToArray());
+            QRResult += ReadToEnd(_TLV);
         }
 
     }
