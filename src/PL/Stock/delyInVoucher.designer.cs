@@ -164,8 +164,6 @@ namespace ALTENIX.PL.Stock {
 
                 }
                 
-                check_error();
-
                 call_balance();
                 gen.updateUnitIndexInTable(txtDoc.Text);
                 frmLoading1.get_loading.Close();

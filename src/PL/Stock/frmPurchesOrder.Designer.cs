@@ -78,7 +78,6 @@ namespace ALTENIX.PL.Stock
                     error = 1;
                 }
             }
-            check_error();
             call_balance();
             gen.updateUnitIndexInTable(txtDoc.Text);
             frmLoading1.get_loading.Close();
