@@ -413,11 +413,6 @@ namespace ALTENIX.PL.Stock
                 this.GetNextControl(this.ActiveControl, true)?.Focus();
                 e.SuppressKeyPress = true;
             }
-            else if (e.KeyData == Keys.Return)
-            {
-                this.GetNextControl(this.ActiveControl, true)?.Focus();
-                e.SuppressKeyPress = true;
-            }
             // PerformClick raises Click only while the button is enabled, so these shortcuts
             // follow the same enabled state as the buttons.
             if (e.KeyCode == Keys.Escape)
