@@ -3,6 +3,10 @@
 # under Mono, then stops both.
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# The program's forms need an X display, even in tests (DataAccessLayer touches the main window). Without one,
+# the whole script runs on one Xvfb: a second xvfb-run for the rerun below could take the display number of the
+# first one's server while that server was still going down, and the rerun's forms then found no display.
+[ -n "${DISPLAY:-}" ] || exec xvfb-run -a "$0" "$@"
 export MONO_IOMAP=all
 # When libgdiplus crashes the test host, Mono's crash handler would attach gdb (where installed) for a native
 # backtrace and can hang there instead of exiting, so the crash rerun below never came.
@@ -12,11 +16,10 @@ export XDG_DATA_HOME=$PWD/.data/settings
 scripts/db-up.sh
 trap scripts/db-down.sh EXIT
 scripts/printer-up.sh
-# The program's forms need an X display, even in tests (DataAccessLayer touches the main window).
 # A test that waits two minutes (seen now and then in a document's save under Mono, with no dialog on
 # the screen) ends the test host as a crash does, so the run below is made again.
 hang=(--blame-hang-timeout 2m --blame-hang-dump-type none)
-run() { if [ -n "${DISPLAY:-}" ]; then dotnet test tests/ALTENIX.Tests "${hang[@]}" "$@"; else xvfb-run -a dotnet test tests/ALTENIX.Tests "${hang[@]}" "$@"; fi; }
+run() { dotnet test tests/ALTENIX.Tests "${hang[@]}" "$@"; }
 log=$(mktemp)
 rc=0; run "$@" 2>&1 | tee "$log" || rc=$?
 # Mono's own libraries (libgdiplus, its WinForms driver) now and then crash the test host outright;
