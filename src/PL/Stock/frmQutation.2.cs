@@ -39,8 +39,8 @@ namespace ALTENIX.PL.Stock
                 chk_numiric(8);
                 // When the user has just edited the line value (column 8), the unit price (column
                 // 7) is derived back from it as value / quantity (column 4). For example, 150 / 4
-                // = 37.5. A zero quantity throws here, and this step is outside the per-row try.
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                // = 37.5. A zero quantity skips this step, which is outside the per-row try.
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8 && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString());
 
@@ -75,11 +75,6 @@ namespace ALTENIX.PL.Stock
                     if (DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
                         Qty2Total += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString());
 
-                    // ValueTotal takes column 8 as it stood before the recompute just below, so a
-                    // row whose value is rewritten adds its old value in this pass.
-                    if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
-                        ValueTotal += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString());
-
 
                     // The line value is recomputed as quantity × formatted price, overwriting what
                     // the user typed. With a two-decimal setting, a value of 100 over 3 units
@@ -93,6 +88,10 @@ namespace ALTENIX.PL.Stock
                     }
                     else
                         DGV_voucher.Rows[i].Cells[8].Value = "";
+
+                    // ValueTotal takes column 8 as it stands after the recompute above.
+                    if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
+                        ValueTotal += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString());
 
                     // Tax cells are cleared before recomputing so that a row which no longer
                     // qualifies does not keep old figures.
@@ -122,7 +121,7 @@ namespace ALTENIX.PL.Stock
                             {
                                 if (!Convert.ToBoolean(TaxStatusDR[0][6].ToString()))
                                 {
-                                    DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2);
+                                    DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 1);
                                     DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                                     DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                                 }
@@ -131,7 +130,7 @@ namespace ALTENIX.PL.Stock
 
                         if (tax2Enable)
                         {
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()) || Convert.ToBoolean(TaxStatusDR[0][6].ToString()) || Convert.ToBoolean(TaxStatusDR[0][7].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2);
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
 
@@ -139,21 +138,21 @@ namespace ALTENIX.PL.Stock
 
                         if (tax3Enable)
                         {
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 3);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()) || Convert.ToBoolean(TaxStatusDR[0][6].ToString()) || Convert.ToBoolean(TaxStatusDR[0][7].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 3);
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
 
                         }
                         if (tax4Enable)
                         {
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 4);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()) || Convert.ToBoolean(TaxStatusDR[0][6].ToString()) || Convert.ToBoolean(TaxStatusDR[0][7].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 4);
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
 
                         if (tax5Enable)
                         {
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 5);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()), Convert.ToBoolean(TaxStatusDR[0][0].ToString()) || Convert.ToBoolean(TaxStatusDR[0][6].ToString()) || Convert.ToBoolean(TaxStatusDR[0][7].ToString()), Convert.ToBoolean(TaxStatusDR[0][1].ToString()), Convert.ToBoolean(TaxStatusDR[0][2].ToString()), Convert.ToBoolean(TaxStatusDR[0][3].ToString()), Convert.ToBoolean(TaxStatusDR[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 5);
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
 
@@ -292,7 +291,7 @@ namespace ALTENIX.PL.Stock
                     TaxValue2Num = TaxAmt * (Convert.ToDecimal(PercentValue2) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue2 + "%)";
                     if (TaxType2 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue2.Length - 2, "-");
                 }
                 //Fix
                 if (PorFix2 == "مبلغ ثابت" && FixValue2 != string.Empty)
@@ -320,7 +319,7 @@ namespace ALTENIX.PL.Stock
                     TaxValue3Num = TaxAmt * (Convert.ToDecimal(PercentValue3) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue3 + "%)";
                     if (TaxType3 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue3.Length - 2, "-");
 
                 }
                 //Fix
@@ -349,7 +348,7 @@ namespace ALTENIX.PL.Stock
                     TaxValue4Num = TaxAmt * (Convert.ToDecimal(PercentValue4) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue4 + "%)";
                     if (TaxType4 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue4.Length - 2, "-");
 
                 }
                 //Fix
@@ -378,7 +377,7 @@ namespace ALTENIX.PL.Stock
                     TaxValue5Num = TaxAmt * (Convert.ToDecimal(PercentValue5) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue5 + "%)";
                     if (TaxType5 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue5.Length - 2, "-");
 
                 }
                 //Fix
@@ -700,11 +699,11 @@ namespace ALTENIX.PL.Stock
                 lblPrj.BackColor = System.Drawing.SystemColors.ButtonFace;
                 return;
             }
-            // Only an empty list returns early. A list with no row for this name throws at
-            // Dt1R[0].
+            // An empty list, or one with no row for this name, returns early.
             if (dtPRJ.Rows.Count == 0) return;
 
             DataRow[] Dt1R = dtPRJ.Select("المشروع = '" + btnPrj.Text + "'");
+            if (Dt1R.Length == 0) return;
 
 
             if (!Convert.ToBoolean(Dt1R[0][1].ToString()))
