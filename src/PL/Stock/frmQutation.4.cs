@@ -220,7 +220,7 @@ namespace ALTENIX.PL.Stock
                     }
                     catch { }
                 }
-                if (e.ColumnIndex == 3 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
+                if (e.ColumnIndex == 3 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1 && DGV_voucher.Rows[row].Cells[1].FormattedValue.ToString() != string.Empty)
                 {
                     str.FNgetUnitIndex(DGV_voucher.Rows[row].Cells[3].Value.ToString(), DGV_voucher.Rows[row].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
                     // Moves the row to the next unit of the product. UnitRdb 1 never changes the
@@ -282,7 +282,7 @@ namespace ALTENIX.PL.Stock
             int row = DGV_voucher.CurrentCell.RowIndex;
             bool f;
             if (edit == 1)
-                f = cell == 4 || cell == 5 || cell == 6;
+                f = (cell == 4 || cell == 5 || cell == 6) && DGV_voucher.Rows[row].Cells[1].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[row].Cells[3].FormattedValue.ToString() != string.Empty;
             else f = false;
             if (f == true)
             {
