@@ -331,9 +331,9 @@ namespace ALTENIX.PL.Stock
                 else DGV_voucher.Rows.Remove(r);
             }
             (DGV_voucher.DataSource as DataTable).AcceptChanges();
-            // With a single row, one more is added so that index Count - 2 used below refers to an
-            // existing data row.
-            if (dt1.Rows.Count == 1) dt1.Rows.Add();
+            // With fewer than two rows, rows are added so that index Count - 2 used below refers to
+            // an existing data row.
+            while (dt1.Rows.Count < 2) dt1.Rows.Add();
             // Makes sure a blank data row follows the filled ones. intot_qty then points at the
             // first row to fill.
             if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].FormattedValue.ToString() != string.Empty)
@@ -396,7 +396,7 @@ namespace ALTENIX.PL.Stock
         private void txtSalerID_Leave(object sender, EventArgs e)
         {
             txtSalerID.BackColor = Color.White;
-            if (rec.Search_acc_name(txtAccID.Text).Rows.Count == 0)
+            if (rec.Search_acc_name(txtSalerID.Text).Rows.Count == 0)
             {
                 txtSalerID.Clear();
                 txtSalerName.Clear();
@@ -532,6 +532,7 @@ namespace ALTENIX.PL.Stock
                 this.printGroup = true;
                 PrintMode = "print";
                 DataRow[] dr = dt.Select("DelyNo = '" + Voucher.frmPrintAll.get_printAll.txtFrom.Text + "'");
+                if (dr.Length == 0) return;
                 // Column 18 holds the 1-based position of the starting quotation in dt.
                 txtPosition.Text = dr[0][18].ToString();
                 try
@@ -566,7 +567,7 @@ namespace ALTENIX.PL.Stock
                 callPrint();
                 // Prints each quotation from the start number up to the end number, advancing with
                 // the Next button and printing after each step.
-                while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(Voucher.frmPrintAll.get_printAll.txtTo.Text) && btnNext.Enabled)
                 {
                     btnNext.PerformClick();
                     callPrint();
