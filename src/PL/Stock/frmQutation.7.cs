@@ -169,6 +169,7 @@ namespace ALTENIX.PL.Stock
 
                 catch { }
                 applaccess.CloseCurrentDatabase();
+                applaccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 applaccess = null;
             }
             else
@@ -280,9 +281,10 @@ namespace ALTENIX.PL.Stock
                 {
                     frm.col[i] = DGV_voucher.Columns[i].HeaderText;
                 }
-                for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
+                for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    if (!frm.dataGridView1.Rows[i].IsNewRow)
+                        frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // These numbers match the grid layout used when printing: cell 1 is the product
                 // ID, cells 4-6 are the three quantities and cell 7 is the price.
