@@ -298,7 +298,10 @@ namespace ALTENIX.PL.Stock
               // A form built directly with new also becomes the shared instance when none exists
               // yet.
               if (frmdely == null)
+              {
               frmdely = this;
+              FormClosed += new FormClosedEventHandler(frm_closed);
+              }
             ToolTripText arr = new ToolTripText();
             arr.frm = this;
             arr.tip = toolTip1;
