@@ -708,7 +708,18 @@ namespace ALTENIX.PL.Stock
             Invoke((MethodInvoker)(() =>
             {
                 frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
 
             }));
         }
