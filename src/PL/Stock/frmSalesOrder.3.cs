@@ -47,7 +47,7 @@ namespace ALTENIX.PL.Stock
                 {
                 }
             }
-            if (e.ColumnIndex == 3 && this.edit == 1 && this.DGV_voucher.CurrentCell.RowIndex != this.DGV_voucher.Rows.Count - 1)
+            if (e.ColumnIndex == 3 && this.edit == 1 && this.DGV_voucher.CurrentCell.RowIndex != this.DGV_voucher.Rows.Count - 1 && this.DGV_voucher.Rows[rowIndex].Cells[1].FormattedValue.ToString() != string.Empty)
             {
                 // Double-clicking the unit column cycles to the next unit. UnitRdb 1 never
                 // advances. UnitRdb 2 or 4 cycles 1→2→1, and UnitRdb 3 or 5 cycles 1→2→3→1.
@@ -127,6 +127,8 @@ namespace ALTENIX.PL.Stock
                         flag = columnIndex != 6;
                         break;
                 }
+                if (this.DGV_voucher.Rows[rowIndex].Cells[1].FormattedValue.ToString() == string.Empty || this.DGV_voucher.Rows[rowIndex].Cells[3].FormattedValue.ToString() == string.Empty)
+                    flag = true;
             }
             else
                 flag = true;
@@ -478,7 +480,7 @@ namespace ALTENIX.PL.Stock
                             this.DGV_voucher.Rows[num1].Cells[4].Value = (object)"1";
                         this.str.FNgetPrdUnits(this.DGV_voucher.Rows[num1].Cells[1].Value.ToString(), 1, this.DGV_voucher.Rows[num1].Cells[4].FormattedValue.ToString(), this.DGV_voucher, num1, 3, 4, 5, 6, 1);
                         if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[num1].Cells[1].FormattedValue.ToString() != str)
-                            this.DGV_voucher.Rows[num1].Cells[7].Value = (object)this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), this.UnitIndex).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
+                            this.DGV_voucher.Rows[num1].Cells[7].Value = (object)this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
                         this.row_num(this.DGV_voucher);
                         this.auto_size_col(this.DGV_voucher, 0);
                         this.DGV_voucher.CurrentCell = this.DGV_voucher[3, num1];
