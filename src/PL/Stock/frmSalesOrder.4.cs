@@ -808,7 +808,7 @@ namespace ALTENIX.PL.Stock
                     }
                 }
                 (this.DGV_voucher.DataSource as DataTable).AcceptChanges();
-                if (this.dt1.Rows.Count == 1)
+                while (this.dt1.Rows.Count < 2)
                 {
                     this.dt1.Rows.Add(new object[0]);
                 }
