@@ -39,6 +39,7 @@ namespace ALTENIX.PL.Stock
                 //find cooressponding From record
                 DataRow[] row = dt.Select("DelyNo = '"
                     + SqlText(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text) + "'");
+                if (row.Length == 0) return; // no matching From record
                 txtPosition.Text = row[0][18].ToString();
 
                 //  check validty
@@ -84,7 +85,8 @@ namespace ALTENIX.PL.Stock
 
                 //goes to the next voucher unitl end
                 while (Convert.ToInt32(txtEntNo.Text)
-                    < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
+                    < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text)
+                    && btnNext.Enabled)
                 {
                     // Each pass relies on the Next button loading the following record into
                     // txtEntNo; the loop stops once that number reaches the To number from the
@@ -656,6 +658,7 @@ namespace ALTENIX.PL.Stock
                 catch { }
 
                 objAccess.CloseCurrentDatabase();
+                objAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objAccess = null;
             }
             else//Preview Mode********************
@@ -728,9 +731,10 @@ namespace ALTENIX.PL.Stock
                 }
 
                 //remove empty rows after import
-                for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
+                for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    if (!frm.dataGridView1.Rows[i].IsNewRow)
+                        frm.dataGridView1.Rows.RemoveAt(i);
                 }
 
                 frm.num[0] = 4; // Item Price
