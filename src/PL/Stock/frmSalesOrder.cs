@@ -179,7 +179,10 @@ namespace ALTENIX.PL.Stock
             InitializeComponent();
             // A form created directly registers itself only when no shared instance exists yet.
             if (frmdely == null)
+            {
                 frmdely = this;
+                this.FormClosed += new FormClosedEventHandler(frm_closed);
+            }
             new ToolTripText() { frm = this, tip = toolTip1 }.Apply_toolTip();
             auto();
             // DoubleBuffered is protected on Control, so it is set through reflection to cut grid
@@ -388,7 +391,8 @@ namespace ALTENIX.PL.Stock
                 // In edit mode, typing an amount in column 8 derives the unit price in column 7 as
                 // amount / quantity (column 4). For example, 150 / 4 gives 37.5. The loop below
                 // then writes column 8 back as quantity × unit price.
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != "" && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != "" && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != "" && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != "" && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8
+                    && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString());
                     // The text in Point_DT column 18 is appended after the decimal point of the
@@ -413,8 +417,6 @@ namespace ALTENIX.PL.Stock
                     if (DGV_voucher.Rows[loop].Cells[6].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")
                         Sum_of_price += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[6].FormattedValue.ToString());
 
-                    if (DGV_voucher.Rows[loop].Cells[8].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")
-                        ALLSum += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[8].FormattedValue.ToString());
                     if (DGV_voucher.Rows[loop].Cells[4].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[7].FormattedValue.ToString() != ""
                         && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")//ثمن القطعة + الكمية
                     {
@@ -423,6 +425,8 @@ namespace ALTENIX.PL.Stock
                     }
                     else if (DGV_voucher.Rows[loop].Cells[8].FormattedValue.ToString() != "")
                         DGV_voucher.Rows[loop].Cells[8].Value = "";
+                    if (DGV_voucher.Rows[loop].Cells[8].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")
+                        ALLSum += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[8].FormattedValue.ToString());
                 }
                 catch
                 {
@@ -541,6 +545,8 @@ namespace ALTENIX.PL.Stock
                 // Single quotes are doubled because DataTable.Select treats them as string
                 // delimiters.
                 DataRow[] dr = dtPRJ.Select("المشروع = '" + btnPrj.Text.Replace("'", "''") + "'");
+                if (dr.Length == 0)
+                    return;
                 if (!Convert.ToBoolean(dr[0][1].ToString()))
                     lblPrj.BackColor = Color.Red;
                 else
