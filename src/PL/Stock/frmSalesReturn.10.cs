@@ -249,6 +249,7 @@ namespace ALTENIX.PL.Stock
                 dt2.Rows[i]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
                 dt2.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
                 dk = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                prdNameen = "";
                 if (dk.Rows.Count > 0)
                     prdNameen = dk.Rows[0][0].ToString();
                 dt2.Rows[i]["اسم المادة انجليزي PrdName English"] = prdNameen;
