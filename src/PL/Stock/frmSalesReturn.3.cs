@@ -57,6 +57,7 @@ namespace ALTENIX.PL.Stock
             double RRound1;
             double Value2 = 0;
             double LblNetTaxAmount = 0;
+            decimal RowMarginTax = 0;
 
 
             Tax5Amt = Tax4Amt = Tax3Amt = Tax2Amt = Tax1Amt = 0;
@@ -76,7 +77,7 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric(8);
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty & DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty & edit == 1 & DGV_voucher.CurrentCell.ColumnIndex == (8))
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty & DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty & edit == 1 & DGV_voucher.CurrentCell.ColumnIndex == (8) && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     // When the user edits column 8, column 7 is derived as column 8 divided by
                     // column 4, e.g. 100 / 4 = 25.
@@ -94,6 +95,8 @@ namespace ALTENIX.PL.Stock
             for (int i = 0; i <= DGV_voucher.Rows.Count - 2; i++)
             {
                 Value2 = 0;
+                CostValue = 0;
+                RowMarginTax = 0;
                 // Any exception in a row, such as a bad number or a product with no row in taxDT,
                 // ends that row at that point. Whatever it had already added to the totals stays,
                 // and the loop goes on.
@@ -108,7 +111,7 @@ namespace ALTENIX.PL.Stock
                     {
                         Price = Convert.ToDouble(DGV_voucher.Rows[i].Cells[Price1].FormattedValue.ToString());
                     }
-                    if (DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString() != string.Empty & DGV_voucher.Rows[i].Cells[TaxAmount1].FormattedValue.ToString() != string.Empty)
+                    if (DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString() != string.Empty)
                     {
                         Qty_1 = Convert.ToDouble(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString());
                     }
@@ -139,7 +142,7 @@ namespace ALTENIX.PL.Stock
                         // التاكد ان الصنف يؤثر على الضريبة من عدم
                         w = taxDT.Select("ProductCode = '" + DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString() + "'");
                         // The cost lookup key is the product code with the column 20 text appended
-                        // directly. CostValue changes only when a match is found.
+                        // directly. CostValue stays 0 when no match is found.
                         if (CostBySerialDT.Select("PrdID = '" + DGV_voucher.Rows[i].Cells[(PrdID)].FormattedValue.ToString() + DGV_voucher.Rows[i].Cells[20].FormattedValue.ToString() + "'").Length > 0)
                         {
                             w1 = CostBySerialDT.Select("PrdID = '" + DGV_voucher.Rows[i].Cells[(PrdID)].FormattedValue.ToString() + DGV_voucher.Rows[i].Cells[20].FormattedValue.ToString() + "'");
@@ -171,15 +174,19 @@ namespace ALTENIX.PL.Stock
                             {
 
                                 // Margin base is profit over cost less the line discount, divided
-                                // by 1 + PercentValue1/100 to take the tax out of it. Example:
+                                // by 1 + the product's rate (column 8, else PercentValue1)/100 to
+                                // take the tax out of it. Example:
                                 // price 120, cost 100, qty 2, no discount, rate 15 gives 40 / 1.15
                                 // = 34.78.
-                                Tax1Base += ((Price - CostValue) * Qty_1 - Value2) / (1 + Convert.ToDouble(PercentValue1) / 100);
+                                string MarginRate = w[0][8].ToString() == string.Empty ? PercentValue1 : w[0][8].ToString();
+                                decimal Tax1Before = Tax1Amt;
+                                Tax1Base += ((Price - CostValue) * Qty_1 - Value2) / (1 + Convert.ToDouble(MarginRate) / 100);
                                 TaxQty1 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString());
-                                DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row((Convert.ToDecimal(Price - CostValue) * Convert.ToDecimal(Qty_1) - Convert.ToDecimal(Value2)) / (1 + Convert.ToDecimal(PercentValue1) / 100), Convert.ToBoolean(w[0][0].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 1);
+                                DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row((Convert.ToDecimal(Price - CostValue) * Convert.ToDecimal(Qty_1) - Convert.ToDecimal(Value2)) / (1 + Convert.ToDecimal(MarginRate) / 100), Convert.ToBoolean(w[0][0].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 1);
+                                RowMarginTax = Tax1Amt - Tax1Before;
                                 DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                                 DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
-                                TaxMetgaenPersentTotal += ((Price - CostValue) * Qty_1 - Value2) / (1 + Convert.ToDouble(PercentValue1) / 100);
+                                TaxMetgaenPersentTotal += ((Price - CostValue) * Qty_1 - Value2) / (1 + Convert.ToDouble(MarginRate) / 100);
 
                             }
                         }
@@ -189,7 +196,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax2Base += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Value2;
                             TaxQty2 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()) || Convert.ToBoolean(w[0][6].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -197,7 +204,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax3Base += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Value2;
                             TaxQty3 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 3);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()) || Convert.ToBoolean(w[0][6].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 3) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -206,7 +213,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax4Base += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Value2;
                             TaxQty4 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 4);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()) || Convert.ToBoolean(w[0][6].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 4) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -214,7 +221,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax5Base += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Value2;
                             TaxQty5 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 5);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(Value2), Convert.ToBoolean(w[0][0].ToString()) || Convert.ToBoolean(w[0][6].ToString()), Convert.ToBoolean(w[0][1].ToString()), Convert.ToBoolean(w[0][2].ToString()), Convert.ToBoolean(w[0][3].ToString()), Convert.ToBoolean(w[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[(Qty1)].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 5) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -222,7 +229,7 @@ namespace ALTENIX.PL.Stock
                         {
                             // Margin-based tax of rows with a column 20 value is gathered here. It
                             // is taken back out of the rounding base and the grand total.
-                            TaxMetgaenPersent += Convert.ToDouble(DGV_voucher.Rows[i].Cells[TaxAmount1].FormattedValue.ToString());
+                            TaxMetgaenPersent += Convert.ToDouble(RowMarginTax);
                         }
                         // حساب الصافي
                     }
@@ -401,7 +408,7 @@ namespace ALTENIX.PL.Stock
                     t2 = TaxAmt * (Convert.ToDecimal(PercentValue2) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue2 + "%)";
                     if (TaxType2 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue2.Length - 2, "-");
                 }
                 if (PorFix2 == "مبلغ ثابت" && FixValue2 != string.Empty)
                 {
@@ -423,7 +430,7 @@ namespace ALTENIX.PL.Stock
                     t3 = TaxAmt * (Convert.ToDecimal(PercentValue3) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue3 + "%)";
                     if (TaxType3 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue3.Length - 2, "-");
                 }
                 if (PorFix3 == "مبلغ ثابت" && FixValue3 != string.Empty)
                 {
@@ -445,7 +452,7 @@ namespace ALTENIX.PL.Stock
                     t4 = TaxAmt * (Convert.ToDecimal(PercentValue4) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue4 + "%)";
                     if (TaxType4 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue4.Length - 2, "-");
                 }
                 if (PorFix4 == "مبلغ ثابت" && FixValue4 != string.Empty)
                 {
@@ -467,7 +474,7 @@ namespace ALTENIX.PL.Stock
                     t5 = TaxAmt * (Convert.ToDecimal(PercentValue5) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue5 + "%)";
                     if (TaxType5 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue5.Length - 2, "-");
                 }
                 if (PorFix5 == "مبلغ ثابت" && FixValue5 != string.Empty)
                 {
