@@ -426,14 +426,14 @@ namespace ALTENIX.PL.Stock
                         string vouchercode;
                         try
                         {
+                            if (System.IO.File.Exists(tmpBarPath)) System.IO.File.Delete(tmpBarPath);
                             vouchercode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
 
                             // The barcode image is only regenerated for a 12-character code. Any
-                            // other length, or any failure, leaves whatever file is already there,
-                            // and the path is still passed to the report.
+                            // other length, or any failure, leaves no file there, and the path is
+                            // still passed to the report.
                             if (vouchercode.Length == 12)
                             {
-                                if (System.IO.File.Exists("BarCode.png")) System.IO.File.Delete("BarCode.png");
                                 BarcodeLib.Barcode barCodeCreator = new BarcodeLib.Barcode();
                                 barCodeCreator.EncodedType = BarcodeLib.TYPE.CODE39;
                                 barCodeCreator.Height = 50;
@@ -481,7 +481,7 @@ namespace ALTENIX.PL.Stock
             }
             catch
             {
-                accapp.CloseCurrentDatabase();
+                accapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 accapp = null;
                
                 return;
@@ -528,8 +528,8 @@ namespace ALTENIX.PL.Stock
 
                     // In print mode the report is opened as a hidden preview only to feed
                     // PrintOut. The copy count comes from the group-print dialog when printGroup
-                    // is set, otherwise from the printer selection dialog. PrintOut errors are
-                    // ignored.
+                    // is set, otherwise from the printer selection dialog. A PrintOut error
+                    // closes the database and is passed on to the caller.
                     accapp.Visible = false;
                     try
                     {
@@ -543,9 +543,13 @@ namespace ALTENIX.PL.Stock
                     }
                     catch
                     {
+                        accapp.CloseCurrentDatabase();
+                        accapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                        throw;
                     }
               
                 accapp.CloseCurrentDatabase();
+                accapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 accapp = null;
                
             }
@@ -676,7 +680,7 @@ namespace ALTENIX.PL.Stock
                     DGV_voucher.Rows.Remove(r);
                 }
                 (DGV_voucher.DataSource as DataTable).AcceptChanges();
-                if (this.dt1.Rows.Count == 1)
+                while (this.dt1.Rows.Count < 2)
                     this.dt1.Rows.Add();
                 // This makes sure a blank dt1 row follows the last filled one, so that c below
                 // points at an empty row.
