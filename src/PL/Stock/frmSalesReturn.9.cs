@@ -212,6 +212,8 @@ namespace ALTENIX.PL.Stock
             PrintMode = "print";
             DataRow[] dataRowArray =
                 dt.Select("PruchNo = '" + frmPrintAll.get_printAll.txtFrom.Text + "'");
+            if (dataRowArray.Length == 0)
+                return;
             // Column 30 holds the 1-based position of the document in dt.
             txtPosition.Text = dataRowArray[0][30].ToString();
             try
@@ -259,9 +261,11 @@ namespace ALTENIX.PL.Stock
             {
                 callPrint();
                 // Each pass moves to the next document through the Next button, which loads it and
-                // updates txtEntNo. The loop ends when the end number is reached.
+                // updates txtEntNo. The loop ends when the end number or the last document is reached.
                 while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                 {
+                    if (!btnNext.Enabled)
+                        break;
                     btnNext.PerformClick();
                     if (lblPost.Text == ("مجمّد"))
                     {
@@ -545,7 +549,7 @@ namespace ALTENIX.PL.Stock
                 frmImportFromExel.colCount = dt1.Columns.Count;
                 for (int index = 0; index < DGV_voucher.Columns.Count; ++index)
                     frmImportFromExel.col[index] = DGV_voucher.Columns[index].HeaderText;
-                for (int index = 0; index < frmImportFromExel.dataGridView1.Rows.Count; ++index)
+                for (int index = frmImportFromExel.dataGridView1.Rows.Count - 1; index >= 0; --index)
                     frmImportFromExel.dataGridView1.Rows.RemoveAt(index);
                 // These are the grid column numbers the import dialog works with: 4, 5, 6 and 7,
                 // with the product at 1. The same values are used in MenuItemImportColumn_Click.
