@@ -520,7 +520,7 @@ namespace ALTENIX.PL.Stock
                 }
                 ///========Empty Importing Table to recive a new Values
 
-                for (int i = 0; i < newfrm.dataGridView1.Rows.Count; i++)
+                for (int i = newfrm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
                     newfrm.dataGridView1.Rows.RemoveAt(i);
                 }
