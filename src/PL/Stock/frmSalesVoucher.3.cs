@@ -109,7 +109,7 @@ namespace ALTENIX.PL.Stock
                 chk_numiric(8);
 
                 // Only while the user is editing column 8, cell 7 is derived as cell 8 / cell 4.
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8 && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString());
                     DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[7].Value.ToString())));
@@ -157,6 +157,7 @@ namespace ALTENIX.PL.Stock
             {
                 #region qty sum
                 double descount = 0;
+                decimal RowMarginTax = 0;
                 try
                 {
                     // Row discounts go into TotalRowDescount even on rows without a product code.
@@ -169,13 +170,12 @@ namespace ALTENIX.PL.Stock
 
                     if (DGV_voucher.Rows[i].Cells[Price1].FormattedValue.ToString() != string.Empty)
                     {
-                        // taxVal, qtySum and costSum are declared outside the loop, so a row with
-                        // an empty price, quantity or serial match keeps the previous row's value.
+                        // taxVal and qtySum are declared outside the loop, so a row with
+                        // an empty price or quantity keeps the previous row's value.
                         taxVal = Convert.ToDouble(DGV_voucher.Rows[i].Cells[Price1].FormattedValue.ToString());
                     }
-                    // This tests the tax cell as left by the previous recalculation, because it is
-                    // cleared further down.
-                    if (DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[TaxAmount1].FormattedValue.ToString() !=string.Empty)
+                    // This reads the row's quantity for the margin calculation further down.
+                    if (DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString() != string.Empty)
                     {
                         qtySum = Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
                     }
@@ -214,6 +214,7 @@ namespace ALTENIX.PL.Stock
 
                         // The serial-cost key is the product code joined directly to the serial in
                         // cell 20. costSum is read from column 1 of the first match.
+                        costSum = 0;
                         if (CostBySerialDT.Select("PrdID = '" + DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString() + DGV_voucher.Rows[i].Cells[20].FormattedValue.ToString() + "'").Length > 0)
                         {
                             Rows = CostBySerialDT.Select("PrdID = '" + DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString() + DGV_voucher.Rows[i].Cells[20].FormattedValue.ToString() + "'");
@@ -239,14 +240,17 @@ namespace ALTENIX.PL.Stock
                             else
                             {
                                 // Margin mode taxes only the profit, treated as tax-inclusive.
-                                // With price 120, cost 100, qty 3, discount 6 and PercentValue1
-                                // 15: ((20 × 3) - 6) / 1.15 = 46.96.
-                                Tax1Sum += (((taxVal - costSum) * qtySum) - descount) / (1 + Convert.ToDouble(PercentValue1) / 100);
+                                // With price 120, cost 100, qty 3, discount 6 and the product's
+                                // rate (column 8, else PercentValue1) 15: ((20 × 3) - 6) / 1.15 = 46.96.
+                                string MarginRate = taxRow[0][8].ToString() == string.Empty ? PercentValue1 : taxRow[0][8].ToString();
+                                decimal Tax1Before = Tax1Amt;
+                                Tax1Sum += (((taxVal - costSum) * qtySum) - descount) / (1 + Convert.ToDouble(MarginRate) / 100);
                                 qtySum2 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
-                                DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row((Convert.ToDecimal(taxVal - costSum) * Convert.ToDecimal(qtySum)-Convert.ToDecimal(descount)) / (1 + Convert.ToDecimal(PercentValue1) / 100), Convert.ToBoolean(taxRow[0][0].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 1);
+                                DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row((Convert.ToDecimal(taxVal - costSum) * Convert.ToDecimal(qtySum)-Convert.ToDecimal(descount)) / (1 + Convert.ToDecimal(MarginRate) / 100), Convert.ToBoolean(taxRow[0][0].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 1);
+                                RowMarginTax = Tax1Amt - Tax1Before;
                                 DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                                 DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
-                                TaxMetgaenPersentTotal += (((taxVal - costSum) * qtySum) - descount) / (1 + Convert.ToDouble(PercentValue1) / 100);
+                                TaxMetgaenPersentTotal += (((taxVal - costSum) * qtySum) - descount) / (1 + Convert.ToDouble(MarginRate) / 100);
                             }
                             
 
@@ -258,7 +262,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax2Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - descount;
                             qtySum3 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()) || Convert.ToBoolean(taxRow[0][6].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 2) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -267,7 +271,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax3Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - descount;
                             qtySum4 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(),3);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()) || Convert.ToBoolean(taxRow[0][6].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(),3) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -276,7 +280,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax4Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - descount;
                             qtySum5 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(),4);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()) || Convert.ToBoolean(taxRow[0][6].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(),4) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -285,7 +289,7 @@ namespace ALTENIX.PL.Stock
                         {
                             Tax5Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - descount;
                             qtySum6 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
-                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 5);
+                            DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(descount), Convert.ToBoolean(taxRow[0][0].ToString()) || Convert.ToBoolean(taxRow[0][6].ToString()), Convert.ToBoolean(taxRow[0][1].ToString()), Convert.ToBoolean(taxRow[0][2].ToString()), Convert.ToBoolean(taxRow[0][3].ToString()), Convert.ToBoolean(taxRow[0][4].ToString()), Convert.ToDecimal(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString()), DGV_voucher.Rows[i].Cells[PrdID].FormattedValue.ToString(), 5) + RowMarginTax;
                             DGV_voucher.Rows[i].Cells[TaxFaxtor].Value = taxFactor1;
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[i].Cells[TaxAmount1].Value.ToString())));
                         }
@@ -300,7 +304,7 @@ namespace ALTENIX.PL.Stock
                                     // That total is later taken off both the rounding base and the
                                     // grand total. It is reset only when edit == 1, so in other
                                     // cases it carries over from the previous call.
-                                    TaxMetgaenPersent += Convert.ToDouble(DGV_voucher.Rows[i].Cells[TaxAmount1].FormattedValue.ToString());
+                                    TaxMetgaenPersent += Convert.ToDouble(RowMarginTax);
                                 }
                             }
                         }
