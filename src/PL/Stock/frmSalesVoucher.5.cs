@@ -390,7 +390,7 @@ namespace ALTENIX.PL.Stock
             g.add_owner_to_rep();
 
             // If the connection cannot open, Access is released and nothing is printed.
-            try { con.open(); } catch { ap.CloseCurrentDatabase(); ap = null; return; }
+            try { con.open(); } catch { ap.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone); ap = null; return; }
             // Print is emptied before every run, so the report only sees the current invoice.
             // Header fields are repeated on every inserted row alongside that row's line data.
             con.ExecuteCommand("DELETE FROM Print");
@@ -404,8 +404,8 @@ namespace ALTENIX.PL.Stock
             for (int i = 0; i < DGV_voucher.RowCount - 1; i++)
             {
                 dt = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
-                // When no name is found for a line, prdEname keeps the value from the previous
-                // line.
+                // When no name is found for a line, prdEname is empty.
+                prdEname = "";
                 if (dt.Rows.Count > 0)
                     prdEname = dt.Rows[0][0].ToString();
 
@@ -516,6 +516,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch { }
                 ap.CloseCurrentDatabase();
+                ap.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 ap = null;
             }
             else
