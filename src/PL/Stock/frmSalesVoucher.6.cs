@@ -100,13 +100,13 @@ namespace ALTENIX.PL.Stock
 
             try
             {
+                if (File.Exists(path))
+                    File.Delete(path);
                 barcodeText = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
                 // Only a 12-character code produces a new image. Any failure here is swallowed so
                 // the report is still built.
                 if (barcodeText.Length == 12)
                 {
-                    if (File.Exists("BarCode.png"))
-                        File.Delete("BarCode.png");
                     var bc = new Barcode();
                     bc.EncodedType = TYPE.CODE39;
                     bc.Height = 50;
@@ -151,6 +151,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 oApp.CloseCurrentDatabase();
+                oApp.Quit(AcQuitOption.acQuitSaveNone);
                 oApp = null;
                 return;
             }
@@ -160,9 +161,9 @@ namespace ALTENIX.PL.Stock
             // The loop stops one short of RowCount, so the grid's last row is never written.
             for (var i = 0; i < DGV_voucher.RowCount - 1; i++)
             {
-                // When the product lookup returns no row, tempPrdArName keeps the previous line's
-                // name, or stays empty for the first line.
+                // When the product lookup returns no row, tempPrdArName is empty.
                 dtsum = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                tempPrdArName = string.Empty;
                 if (dtsum.Rows.Count > 0)
                     tempPrdArName = dtsum.Rows[0][0].ToString();
 
@@ -267,6 +268,7 @@ namespace ALTENIX.PL.Stock
                 }
 
                 oApp.CloseCurrentDatabase();
+                oApp.Quit(AcQuitOption.acQuitSaveNone);
                 oApp = null;
             }
             else
@@ -336,13 +338,13 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         public void Print_DoWork(object sender, DoWorkEventArgs e)
         {
-            summry = rec.Get_Acc_Summry(txtAccID.Text);
-            // Everything inside touches form controls, so it runs on the UI thread. Only the
-            // summary query above runs on the worker.
+            // Everything inside touches form controls, so it runs on the UI thread, the summary
+            // query included.
             Invoke((MethodInvoker)delegate
             {
                 try
                 {
+                    summry = rec.Get_Acc_Summry(txtAccID.Text);
                     print();
                     gen.set_Vocher_printed("Sales", txtLastIntID.Text);
                     printed = true;
@@ -522,6 +524,8 @@ namespace ALTENIX.PL.Stock
                 // The starting invoice is found by SalesNo. Column 31 of that row holds its
                 // 1-based position in dt.
                 var r = dt.Select("SalesNo = '" + frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                if (r.Length == 0)
+                    return;
                 txtPosition.Text = r[0][31].ToString();
 
                 #region حالات المرور على الدفاتر
@@ -599,11 +603,13 @@ namespace ALTENIX.PL.Stock
                 if (!f)
                     callPrint();
                 // The loop advances one invoice at a time through the Next button until the entry
-                // number reaches txtTo. Each callPrint waits on the loading dialog, so invoices
-                // print in sequence.
+                // number reaches txtTo or the last invoice. Each callPrint waits on the loading
+                // dialog, so invoices print in sequence.
                 while (System.Convert.ToInt32(txtEntNo.Text) < System.Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text)
                 )
                 {
+                    if (!btnNext.Enabled)
+                        break;
                     btnNext.PerformClick();
                     if (lblPost.Text == "مجمّد")
                     {
