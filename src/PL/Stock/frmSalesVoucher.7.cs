@@ -646,8 +646,10 @@ namespace ALTENIX.PL.Stock
             {
                 Resave();
                 btnNext.PerformClick();
-                frmLoading1.get_loading.Close();
             }
+            if (dt.Rows.Count > 0)
+                Resave();
+            frmLoading1.get_loading.Close();
         }
         private void Resave()
         {
