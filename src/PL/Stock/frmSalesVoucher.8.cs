@@ -331,8 +331,17 @@ namespace ALTENIX.PL.Stock
             // call_laod_InvBrunch.
             this.Invoke(new MethodInvoker(() =>
             {
-                brunchINV();
-                frmLoadInvPrunch.get_LoadInvPrunch.Close();
+                string db = Properties.Settings.Default.DB;
+                try
+                {
+                    brunchINV();
+                }
+                finally
+                {
+                    Properties.Settings.Default.DB = db;
+                    Properties.Settings.Default.Save();
+                    frmLoadInvPrunch.get_LoadInvPrunch.Close();
+                }
             }));
         }
         private void brunchINV()
@@ -357,7 +366,7 @@ namespace ALTENIX.PL.Stock
             // One blank row is added to the copied lines before they are bound to the other form's
             // grid.
             Issue_DT.Rows.Add();
-            string tmp;
+            string tmp = Properties.Settings.Default.DB;
             try
             {
                 frmPruchVoucher.frm = new frmPruchVoucher();
@@ -405,6 +414,8 @@ namespace ALTENIX.PL.Stock
             }
             catch
             {
+                Properties.Settings.Default.DB = tmp;
+                Properties.Settings.Default.Save();
                 frmOK.get_Ok.lblText.Text = "تعذر اصدار فاتورة شراء";
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
@@ -612,6 +623,8 @@ namespace ALTENIX.PL.Stock
         {
             if (acc.getCastPointInInv(txtAccID.Text).Rows.Count > 0)
                 txtCurrentPoint.Text = acc.getCastPointInInv(txtAccID.Text).Rows[0][0].ToString();
+            else
+                txtCurrentPoint.Text = string.Empty;
             // An empty point balance is shown as 0.
             if (txtCurrentPoint.Text == string.Empty) txtCurrentPoint.Text = "0";
             txtCurrentPoint.Text=string.Format("{0:#,0."+Point_DT.Rows[0][18].ToString()+"}", txtCurrentPoint.Text);
@@ -650,7 +663,7 @@ namespace ALTENIX.PL.Stock
             // The product's own tax rate in taxDT column 8 takes priority, and PercentValue1 is
             // used when it is empty.
             DataRow[] ForSale = taxDT.Select("ProductCode = '" + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "'");
-            string KaeepSales = ForSale[0][8].ToString();
+            string KaeepSales = ForSale.Length > 0 ? ForSale[0][8].ToString() : string.Empty;
             string P_Sale = "";
             if (KaeepSales == string.Empty)
                 P_Sale = PercentValue1;
