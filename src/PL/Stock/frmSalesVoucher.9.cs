@@ -83,8 +83,8 @@ namespace ALTENIX.PL.Stock
                // Both amount cells are zeroed first, so the balance computed next excludes this
                // row's own amounts.
                c = dataGridView1.CurrentCell.RowIndex;
-               dataGridView1.Rows[c].Cells[1].Value = "0";
-               dataGridView1.Rows[c].Cells[2].Value = "0";
+               if (edit == 1) dataGridView1.Rows[c].Cells[1].Value = "0";
+               if (edit == 1) dataGridView1.Rows[c].Cells[2].Value = "0";
                call_balance();
                if (edit == 1)
                {
