@@ -62,7 +62,7 @@ namespace ALTENIX.PL.Stock
                     S2 = (TaxAmt * (Convert.ToDouble(PercentValue2) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue2 + "%)";
                     if (TaxType2 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue2.Length - 2, "-");
                 }
                 if (PorFix2 == "مبلغ ثابت" && FixValue2 != string.Empty)
                 {
@@ -85,7 +85,7 @@ namespace ALTENIX.PL.Stock
                     S3 = (TaxAmt * (Convert.ToDouble(PercentValue3) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue3 + "%)";
                     if (TaxType3 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue3.Length - 2, "-");
                 }
                 if (PorFix3 == "مبلغ ثابت" && FixValue3 != string.Empty)
                 {
@@ -108,7 +108,7 @@ namespace ALTENIX.PL.Stock
                     S4 = (TaxAmt * (Convert.ToDouble(PercentValue4) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue4 + "%)";
                     if (TaxType4 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue4.Length - 2, "-");
                 }
                 if (PorFix4 == "مبلغ ثابت" && FixValue4 != string.Empty)
                 {
@@ -130,7 +130,7 @@ namespace ALTENIX.PL.Stock
                     S5 = (TaxAmt * (Convert.ToDouble(PercentValue5) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue5 + "%)";
                     if (TaxType5 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue5.Length - 2, "-");
                 }
                 if (PorFix5 == "مبلغ ثابت" && FixValue5 != string.Empty)
                 {
@@ -187,7 +187,7 @@ namespace ALTENIX.PL.Stock
                     S2 = (TaxAmt * (Convert.ToDouble(PercentValue2) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue2 + "%)";
                     if (TaxType2 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue2.Length - 2, "-");
                 }
                 if (PorFix2 == "مبلغ ثابت" && FixValue2 != string.Empty)
                 {
@@ -208,7 +208,7 @@ namespace ALTENIX.PL.Stock
                     S3 = (TaxAmt * (Convert.ToDouble(PercentValue3) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue3 + "%)";
                     if (TaxType3 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue3.Length - 2, "-");
                 }
                 if (PorFix3 == "مبلغ ثابت" && FixValue3 != string.Empty)
                 {
@@ -228,7 +228,7 @@ namespace ALTENIX.PL.Stock
                     S4 = (TaxAmt * (Convert.ToDouble(PercentValue4) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue4 + "%)";
                     if (TaxType4 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue4.Length - 2, "-");
                 }
                 if (PorFix4 == "مبلغ ثابت" && FixValue4 != string.Empty)
                 {
@@ -248,7 +248,7 @@ namespace ALTENIX.PL.Stock
                     S5 = (TaxAmt * (Convert.ToDouble(PercentValue5) / 100));
                     taxFactor1 = taxFactor1 + "(" + PercentValue5 + "%)";
                     if (TaxType5 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue5.Length - 2, "-");
                 }
                 if (PorFix5 == "مبلغ ثابت" && FixValue5 != string.Empty)
                 {
