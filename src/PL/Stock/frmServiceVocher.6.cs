@@ -476,14 +476,14 @@ namespace ALTENIX.PL.Stock
             string path_qr = System.AppDomain.CurrentDomain.BaseDirectory + "\\BarCode.png"; string BillID;
             try
             {
+                if (System.IO.File.Exists(path_qr))
+                    System.IO.File.Delete(path_qr);
                 BillID = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
                 // Only a 12-character ID is encoded as a Code 39 image. For any other length, or
                 // on any failure, no new image is written, but path_qr is still stored in every
                 // Print row.
                 if (BillID.Length == 12)
                 {
-                    if (System.IO.File.Exists("BarCode.png"))
-                        System.IO.File.Delete("BarCode.png");
 
                     BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
                     barcode.EncodedType = BarcodeLib.TYPE.CODE39;
@@ -522,9 +522,9 @@ namespace ALTENIX.PL.Stock
             }
             catch
             {
-                access.CloseCurrentDatabase();
+                access.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 access = null;
-                return;
+                throw;
             }
 
             // The Print table holds only the voucher being printed, so it is emptied before the
@@ -569,6 +569,7 @@ namespace ALTENIX.PL.Stock
                 // After printing, the database is closed. In preview mode, Access is left open,
                 // visible and maximized so the user can see the report.
                 access.CloseCurrentDatabase();
+                access.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 access = null;
             }
             else
