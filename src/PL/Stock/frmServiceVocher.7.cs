@@ -82,6 +82,10 @@ namespace ALTENIX.PL.Stock
                     // Single quotes are doubled so the typed invoice number stays one literal
                     // inside the DataTable.Select filter.
                     DataRow[] rowArray = this.dt.Select("SalesNo = '" + frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                    if (rowArray.Length == 0)
+                    {
+                        return;
+                    }
                     // Column 0x1f of the invoice table holds the 1-based record position. The
                     // checks below keep it within 1..row count and set the navigation buttons to
                     // match before the record is loaded.
@@ -133,7 +137,7 @@ namespace ALTENIX.PL.Stock
                         // invoice number reaches the "to" value typed in the print-all dialog. The
                         // first frozen document shows the warning once and ends the run, so later
                         // invoices in the range are not printed.
-                        while ((Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text)) && (this.lblPost.Text != "مجمّد"))
+                        while ((Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text)) && (this.lblPost.Text != "مجمّد") && this.btnNext.Enabled)
                         {
                             this.btnNext.PerformClick();
                             if (this.lblPost.Text == "مجمّد")
@@ -256,9 +260,9 @@ namespace ALTENIX.PL.Stock
                 {
                     exel1.col[num] = this.DGV_voucher.Columns[num].HeaderText;
                 }
-                for (int num = 0; num < exel1.dataGridView1.Rows.Count; num++)
+                for (int num = exel1.dataGridView1.Rows.Count - 1; num >= 0; num--)
                 {
-                    exel1.dataGridView1.Rows.RemoveAt(num);
+                    if (!exel1.dataGridView1.Rows[num].IsNewRow) exel1.dataGridView1.Rows.RemoveAt(num);
                 }
                 exel1.num[0] = 2;
                 exel1.num[2] = 3;
@@ -386,9 +390,9 @@ namespace ALTENIX.PL.Stock
                 // An old logo file is removed first so that a company with no stored logo does not
                 // print a leftover image from an earlier run. Failures here and in the write below
                 // are ignored, and the report then prints without a logo.
-                if (File.Exists("logo.png"))
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png"))
                 {
-                    File.Delete("logo.png");
+                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png");
                 }
             }
             catch (Exception)
@@ -400,7 +404,7 @@ namespace ALTENIX.PL.Stock
                 {
                     byte[] buffer = (byte[])logo.Rows[0][0];
                     MemoryStream baseStream = new MemoryStream(buffer);
-                    FileStream stream2 = new FileStream("logo.png", FileMode.Create, FileAccess.Write);
+                    FileStream stream2 = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png", FileMode.Create, FileAccess.Write);
                     baseStream.WriteTo(stream2);
                     stream2.Close();
                     baseStream.Close();
@@ -690,7 +694,7 @@ namespace ALTENIX.PL.Stock
         private void btnGetPrd_Click(object sender, EventArgs e)
         {
             // Column 12 of the line holds the product ID. An empty cell does nothing.
-            if (this.DGV_voucher.CurrentRow.Cells[12].Value.ToString() != "")
+            if (Convert.ToString(this.DGV_voucher.CurrentRow.Cells[12].Value) != "")
             {
                 DataTable table = new DataTable();
                 table = new Gen().get_menu_permmesions(Settings.Default.User);
