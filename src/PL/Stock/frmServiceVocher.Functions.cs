@@ -251,7 +251,7 @@ namespace ALTENIX.PL.Stock
 				}
 				// The financial period bounds are columns 1 and 2 of the company row. A date equal
 				// to either bound is inside the period.
-				bool outOfPeriod = DateTime.Compare(this.dtpDate.Value, Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString())) < 0 || DateTime.Compare(this.dtpDate.Value, Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString())) > 0;
+				bool outOfPeriod = DateTime.Compare(this.dtpDate.Value, Convert.ToDateTime(gen.get_co_name().Rows[0][1].ToString())) < 0 || DateTime.Compare(this.dtpDate.Value.Date, Convert.ToDateTime(gen.get_co_name().Rows[0][2].ToString())) > 0;
 				if (outOfPeriod)
 				{
 					frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟\nDate Outside Actual Financial Period , Are You Sure";
