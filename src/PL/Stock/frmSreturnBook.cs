@@ -423,9 +423,9 @@ namespace ALTENIX.PL.Stock
 
         private void dataGridView1_Enter(object sender, EventArgs e)
         {
-            // Entering the grid sends focus back to the book number box, so typing always goes
-            // there.
-            txtBookNo.Focus();
+            // Outside edit mode, entering the grid sends focus back to the book number box, so
+            // typing goes there.
+            if (!btnSave.Enabled) txtBookNo.Focus();
         }
 
         protected override void Dispose(bool disposing)
