@@ -215,13 +215,13 @@ namespace ALTENIX.PL.Stock
         }
 
         /// <summary>
-        /// Sorting is turned off on the detail grid so a header click cannot move the totals row
-        /// away from the bottom. Sorting is also disabled on the detail grid when dgvSideEnt is
+        /// Sorting is turned off on the passed grid so a header click cannot move the totals row
+        /// away from the bottom. Sorting is disabled on the side-entry grid when dgvSideEnt is
         /// passed.
         /// </summary>
         private void resize_dgv(DataGridView dgv)
         {
-            foreach (DataGridViewColumn x in DGV_voucher.Columns)
+            foreach (DataGridViewColumn x in dgv.Columns)
             {
                 x.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
@@ -814,6 +814,8 @@ namespace ALTENIX.PL.Stock
                         btnfirstest.Enabled = false;
                     }
                     edit = 0;
+                    get_last_pruch_no();
+                    get_last_pruch_deteles();
 
                 }
                 else
@@ -2085,7 +2087,18 @@ namespace ALTENIX.PL.Stock
 
                 frmLoading1.get_loading.Update();
                 
-                save();
+                try
+                {
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
 
         }
@@ -2222,6 +2235,11 @@ namespace ALTENIX.PL.Stock
                 txtPosition.Text = (position + 1).ToString();
                 gen.update_all_balance();
                 dt = acc.get_last_StnPR_no();
+                if (position < 0 && dt.Rows.Count > 0)
+                {
+                    position = 0;
+                    txtPosition.Text = "1";
+                }
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
                     txtPosition.Text = "1";
