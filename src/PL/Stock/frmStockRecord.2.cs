@@ -244,15 +244,19 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         private void get_att1()
         {
+            int pos = 0;
+            DataTable dt = null;
             this.Invoke((MethodInvoker)delegate
             {
                 pictureBox1.Image = Properties.Resources.LoadingImage;
+                pos = positionAtt;
+                dt = dtAttach;
+                // The rotation counter restarts for every attachment shown, so btnRotate begins from
+                // the stored orientation.
+                rotate = 0;
             });
 
             Cursor.Current = Cursors.WaitCursor;
-            // The rotation counter restarts for every attachment shown, so btnRotate begins from
-            // the stored orientation.
-            rotate = 0;
             if (Properties.Settings.Default.ActiveNetShare == false)
             {
                 try
@@ -262,8 +266,8 @@ namespace ALTENIX.PL.Stock
 
 
 
-                    FileSize = new System.IO.FileInfo(Properties.Settings.Default.SharingFolder + "\\" + dtAttach.Rows[positionAtt][0].ToString()).Length;
-                    System.IO.FileStream oFileStream = new System.IO.FileStream(Properties.Settings.Default.SharingFolder + "\\" + dtAttach.Rows[positionAtt][0].ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    FileSize = new System.IO.FileInfo(Properties.Settings.Default.SharingFolder + "\\" + dt.Rows[pos][0].ToString()).Length;
+                    System.IO.FileStream oFileStream = new System.IO.FileStream(Properties.Settings.Default.SharingFolder + "\\" + dt.Rows[pos][0].ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     // The whole file is read into one buffer sized from FileInfo. The (int) casts
                     // limit this path to files under 2 GB.
                     byte[] buffer = new byte[FileSize];
@@ -279,18 +283,17 @@ namespace ALTENIX.PL.Stock
 
                     System.IO.MemoryStream tmpStream = new System.IO.MemoryStream();
                     tmpStream.Write(buffer, 0, (int)FileSize);
+                    tmpStream.Seek(0, System.IO.SeekOrigin.Begin);
 
                     _img = new Bitmap(tmpStream);
 
                     tmpStream.Close();
-                    pictureBox1.Image = _img;
+                    show_att(pos, dt, _img);
 
                 }
                 catch
                 {
-                    pictureBox1.Image = Properties.Resources.NoImage;
-                    if (dtAttach.Rows.Count > 0)
-                        pictureBox1.Image = Properties.Resources.document_attachment;
+                    show_att(pos, dt, dt != null && dt.Rows.Count > 0 ? (Image)Properties.Resources.document_attachment : (Image)Properties.Resources.NoImage);
                 }
             }
 
@@ -300,22 +303,32 @@ namespace ALTENIX.PL.Stock
                 {
                     // In network-share mode the bytes come from the first cell of the first row
                     // returned by get_attach_over_net.
-                    Byte[] rdr = (Byte[])att.get_attach_over_net(Properties.Settings.Default.SharingFolder + "\\" + dtAttach.Rows[positionAtt][0].ToString()).Rows[0][0];
+                    Byte[] rdr = (Byte[])att.get_attach_over_net(Properties.Settings.Default.SharingFolder + "\\" + dt.Rows[pos][0].ToString()).Rows[0][0];
                     System.IO.MemoryStream m = new System.IO.MemoryStream();
                     m.Write(rdr, 0, rdr.Length);
                     // Write leaves the stream position at the end. Without rewinding,
                     // Image.FromStream would have nothing to read.
                     m.Seek(0, System.IO.SeekOrigin.Begin);
-                    pictureBox1.Image = Image.FromStream(m);
+                    Image netImg = Image.FromStream(m);
+                    show_att(pos, dt, netImg);
                     m.Close();
                 }
                 catch
                 {
-                    pictureBox1.Image = Properties.Resources.NoImage;
-                    if (dtAttach.Rows.Count > 0)
-                        pictureBox1.Image = Properties.Resources.document_attachment;
+                    show_att(pos, dt, dt != null && dt.Rows.Count > 0 ? (Image)Properties.Resources.document_attachment : (Image)Properties.Resources.NoImage);
                 }
             }
+        }
+
+        private void show_att(int pos, DataTable dt, Image img)
+        {
+            // A card closed while its attachment loads has nothing left to show it in.
+            if (IsDisposed || !IsHandleCreated) return;
+            this.Invoke((MethodInvoker)delegate
+            {
+                if (pos == positionAtt && dt == dtAttach)
+                    pictureBox1.Image = img;
+            });
         }
 
         /// <summary>
