@@ -161,6 +161,13 @@ namespace ALTENIX.PL.Stock
 
         }
 
+        private bool cellToBool(object cell)
+        {
+            string s = cell.ToString();
+            if (s.Trim() == string.Empty) return false;
+            return Convert.ToBoolean(s);
+        }
+
         /// <summary>
         /// This fills every control from row position of dt by column index. Unit names are in
         /// columns 12, 13 and 34; conversion factors in 14, 15, 35 and 36; price levels in 17–21,
@@ -275,15 +282,16 @@ namespace ALTENIX.PL.Stock
 
 
             // Convert.ToBoolean on text accepts only "True" or "False", ignoring case and
-            // surrounding spaces. An empty cell throws here, and since the callers catch the
-            // exception, every field assigned after this point keeps the previous record's value.
-            chkWithOutTax.Checked = Convert.ToBoolean(dt.Rows[position][49].ToString());
-            chkWithOutTax1.Checked = Convert.ToBoolean(dt.Rows[position][50].ToString());
-            chkWithOutTax2.Checked = Convert.ToBoolean(dt.Rows[position][51].ToString());
-            chkWithOutTax3.Checked = Convert.ToBoolean(dt.Rows[position][52].ToString());
-            chkWithOutTax4.Checked = Convert.ToBoolean(dt.Rows[position][53].ToString());
-            chkTaxProfitmargin.Checked = Convert.ToBoolean(dt.Rows[position][62].ToString());
-            chkTaxZero.Checked = Convert.ToBoolean(dt.Rows[position][67].ToString());
+            // surrounding spaces. An empty cell reads as unchecked; any other text throws here,
+            // and since the callers catch the exception, every field assigned after this point
+            // keeps the previous record's value.
+            chkWithOutTax.Checked = cellToBool(dt.Rows[position][49]);
+            chkWithOutTax1.Checked = cellToBool(dt.Rows[position][50]);
+            chkWithOutTax2.Checked = cellToBool(dt.Rows[position][51]);
+            chkWithOutTax3.Checked = cellToBool(dt.Rows[position][52]);
+            chkWithOutTax4.Checked = cellToBool(dt.Rows[position][53]);
+            chkTaxProfitmargin.Checked = cellToBool(dt.Rows[position][62]);
+            chkTaxZero.Checked = cellToBool(dt.Rows[position][67]);
 
             txtWidth.Text = dt.Rows[position][68].ToString();
             txtLength.Text = dt.Rows[position][69].ToString();
@@ -299,7 +307,7 @@ namespace ALTENIX.PL.Stock
             txtAutoPrice4.Text = dt.Rows[position][83].ToString();
             txtAutoPrice5.Text = dt.Rows[position][84].ToString();
             txtTaxPercent.Text = dt.Rows[position][85].ToString();
-            chkTaxIncPrice.Checked = Convert.ToBoolean(dt.Rows[position][86].ToString());
+            chkTaxIncPrice.Checked = cellToBool(dt.Rows[position][86]);
             txtMatAccID.Text = dt.Rows[position][87].ToString();
             txtMatAccName.Text = dt.Rows[position][88].ToString();
             txtGoodCostAccID.Text = dt.Rows[position][89].ToString();
@@ -308,7 +316,7 @@ namespace ALTENIX.PL.Stock
             txtParcode1.Text = dt.Rows[position][91].ToString();
             txtParcode2.Text = dt.Rows[position][92].ToString();
             txtPartNumer.Text = dt.Rows[position][93].ToString();
-            chkQtyCom.Checked = Convert.ToBoolean(dt.Rows[position][94].ToString());
+            chkQtyCom.Checked = cellToBool(dt.Rows[position][94]);
             txtComAmt.Text = dt.Rows[position][95].ToString();
 
             // Columns 0–2 of the result are average prices and 3–5 are last prices, one for each
