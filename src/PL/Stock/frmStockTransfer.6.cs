@@ -56,14 +56,14 @@ namespace ALTENIX.PL.Stock
             string SVC = "";
             try
             {
+                if (File.Exists(BarcodeImagePath))
+                    File.Delete(BarcodeImagePath);
                 //------------------- create Bar Code
                 SVC = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
                 // The barcode is drawn only for a 12-character code. The image path is stored in
                 // Print either way.
                 if (SVC.Length == 12)
                 {
-                    if (File.Exists("BarCode.png"))
-                        File.Delete("BarCode.png");
 
 
                     BarcodeLib.Barcode barC;
@@ -110,6 +110,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
                 return;
             }
@@ -173,6 +174,7 @@ namespace ALTENIX.PL.Stock
 
                 }
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
 
 
@@ -339,9 +341,11 @@ namespace ALTENIX.PL.Stock
                 this.printGroup = true;
                 PrintMode = "print";
                 DataRow[] drv;
-                // PruchNo is matched as text against the From value. If no order matches, drv[0]
-                // throws outside the try.
+                // PruchNo is matched as text against the From value. If no order matches, nothing
+                // is printed.
                 drv = dt.Select("PruchNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text + "'");
+                if (drv.Length == 0)
+                    return;
                 // Column 17 holds the order's 1-based position in the book. It is clamped to the
                 // range 1 to the row count, then stored 0-based in position.
                 this.txtPosition.Text = drv[0][17].ToString();
@@ -387,10 +391,12 @@ namespace ALTENIX.PL.Stock
 
                 callPrint();
                 // Prints the chosen order, then steps forward with the Next button until the entry
-                // number reaches the To value. A frozen order ends the run; orders printed before
-                // it stay printed.
+                // number reaches the To value or the last order. A frozen order ends the run; orders
+                // printed before it stay printed.
                 while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
                 {
+                    if (!btnNext.Enabled)
+                        break;
 
 
                     btnNext.PerformClick();
