@@ -531,7 +531,7 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric(8);
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8)
+                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8 && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
                 {
                     // Typing a line total while editing back-computes the unit price as total
                     // divided by quantity, formatted with the price pattern.
@@ -554,14 +554,13 @@ namespace ALTENIX.PL.Stock
                     if (DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) s2 += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString());
 
                     if (DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) s3 += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString());
-                    // The amount is added to the total before it is recomputed below, so the total
-                    // uses the column 8 value the row had at the start of this pass.
-                    if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) s4 += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString());
                     // Amount is quantity times price, e.g. 3 × 2.5 = 7.5, shown as "7.50" with a
                     // two-digit pattern. A row lacking either value has its amount blanked.
                     if (DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[i].Cells[8].Value = (Convert.ToDecimal(DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString()) * Convert.ToDecimal(DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString())).ToString();
                     else DGV_voucher.Rows[i].Cells[8].Value = "";
                     if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[i].Cells[8].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", (Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].Value.ToString()))));
+                    // The amount is added to the total after it is recomputed above.
+                    if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) s4 += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString());
                 }
                 catch { }
             }
