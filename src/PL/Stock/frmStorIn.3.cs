@@ -443,14 +443,14 @@ namespace ALTENIX.PL.Stock
             string str2 = AppDomain.CurrentDomain.BaseDirectory + "\\BarCode.png";
             try
             {
+                if (File.Exists(str2))
+                    File.Delete(str2);
                 str1 = gen.generateVoucherBarcode(this.txtDoc.Text).Rows[0][0].ToString();
                 // The barcode image is only regenerated for a 12-character code. Any other length,
-                // or a swallowed encoding error, leaves whatever file is at str2 in place, and
-                // that path is still written into every report row.
+                // or a swallowed encoding error, leaves no file at str2, and that path is still
+                // written into every report row.
                 if (str1.Length == 12)
                 {
-                    if (File.Exists("BarCode.png"))
-                        File.Delete("BarCode.png");
                     BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
                     barcode.EncodedType = BarcodeLib.TYPE.CODE39;
                     barcode.Height = 50;
@@ -490,6 +490,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 application.CloseCurrentDatabase();
+                application.Quit(AcQuitOption.acQuitSaveNone);
                 application = null;
                 return;
             }
@@ -535,6 +536,7 @@ namespace ALTENIX.PL.Stock
                 {
                 }
                 application.CloseCurrentDatabase();
+                application.Quit(AcQuitOption.acQuitSaveNone);
                 application = null;
             }
             else
