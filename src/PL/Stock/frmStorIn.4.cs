@@ -31,6 +31,7 @@ namespace ALTENIX.PL.Stock
                 // Single quotes are doubled so the typed number stays a literal inside the
                 // DataTable.Select filter.
                 DataRow[] rows = dt.Select("PruchNo = '" + ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                if (rows.Length == 0) return;
                 // Column 17 of the matching row is taken as the 1-based position. The checks below
                 // turn it into the zero-based position field.
                 txtPosition.Text = rows[0][17].ToString();
@@ -89,6 +90,7 @@ namespace ALTENIX.PL.Stock
                     // after it in the range are not printed.
                     while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(ALTENIX.PL.Voucher.frmPrintAll.get_printAll.txtTo.Text))
                     {
+                        if (!btnNext.Enabled) break;
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
                         {
@@ -186,9 +188,9 @@ namespace ALTENIX.PL.Stock
                 {
                     ex.col[cn] = DGV_voucher.Columns[cn].HeaderText;
                 }
-                for (int rw = 0; rw < ex.dataGridView1.Rows.Count; rw++)
+                for (int rw = ex.dataGridView1.Rows.Count - 1; rw >= 0; rw--)
                 {
-                    ex.dataGridView1.Rows.RemoveAt(rw);
+                    if (!ex.dataGridView1.Rows[rw].IsNewRow) ex.dataGridView1.Rows.RemoveAt(rw);
                 }
                 // These index settings match the ones passed to the column import below, so keep
                 // the two in step. Grid column 1 holds the product ID, the same cell the print
@@ -304,7 +306,7 @@ namespace ALTENIX.PL.Stock
             {
                 // The old logo file is removed first so that a company with no stored logo does
                 // not print a previously saved image.
-                if (File.Exists("logo.png")) File.Delete("logo.png");
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png")) File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png");
             }
             catch { }
 
@@ -316,7 +318,7 @@ namespace ALTENIX.PL.Stock
                 {
                     byte[] img = (byte[])logo.Rows[0][0];
                     var ms = new MemoryStream(img);
-                    var fs = new FileStream("logo.png", FileMode.Create, FileAccess.Write);
+                    var fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png", FileMode.Create, FileAccess.Write);
                     ms.WriteTo(fs);
                     fs.Close();
                     ms.Close();
@@ -434,6 +436,7 @@ namespace ALTENIX.PL.Stock
 
                 dt1.Rows[r]["رمز المادة PrdID"] = DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString();
                 dt1.Rows[r]["اسم المادة PrdName"] = DGV_voucher.Rows[r].Cells[2].FormattedValue.ToString();
+                sSpot_en = "";
                 dtDetails = str.getPrdEnamePrint(DGV_voucher.Rows[r].Cells[1].Value.ToString());
                 if (dtDetails.Rows.Count > 0)
                     sSpot_en = dtDetails.Rows[0][0].ToString();
