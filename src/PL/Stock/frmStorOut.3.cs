@@ -382,9 +382,12 @@ namespace ALTENIX.PL.Stock
                 if (ii == 4) hhhh = 1;
                 if (ii == 5) hhhh = 2;
                 if (ii == 6) hhhh = 3;
-                str.FNgetUnitIndex(DGV_voucher.Rows[jj].Cells[3].Value.ToString(), DGV_voucher.Rows[jj].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
+                bool hasUnit = DGV_voucher.Rows[jj].Cells[3].Value != null && DGV_voucher.Rows[jj].Cells[1].Value != null;
+                if (hasUnit)
+                    str.FNgetUnitIndex(DGV_voucher.Rows[jj].Cells[3].Value.ToString(), DGV_voucher.Rows[jj].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
                 chk_numiric(ii);
-                str.FNgetPrdUnits(DGV_voucher.Rows[jj].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[jj].Cells[ii].Value.ToString(), DGV_voucher, jj, 3, 4, 5, 6, hhhh);
+                if (hasUnit)
+                    str.FNgetPrdUnits(DGV_voucher.Rows[jj].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[jj].Cells[ii].Value.ToString(), DGV_voucher, jj, 3, 4, 5, 6, hhhh);
             }
             row_num(DGV_voucher);
             call_balance();
