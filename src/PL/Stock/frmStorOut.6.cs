@@ -284,6 +284,8 @@ namespace ALTENIX.PL.Stock
             string fullpath = AppDomain.CurrentDomain.BaseDirectory + @"\BarCode.png";
             try
             {
+                if (System.IO.File.Exists(fullpath))
+                    System.IO.File.Delete(fullpath);
                 string barc = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
                 if (barc.Length == 12)
                 {
@@ -327,6 +329,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 objea.CloseCurrentDatabase();
+                objea.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objea = null;
                 return;
             }
@@ -399,6 +402,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch { }
                 objea.CloseCurrentDatabase();
+                objea.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objea = null;
             }
             else
@@ -628,6 +632,8 @@ namespace ALTENIX.PL.Stock
                 PrintMode = "print";
                 DataRow[] rows;
                 rows = dt.Select("PruchNo = '" + SqlText(frmPrintAll.get_printAll.txtFrom.Text) + "'");
+                if (rows.Length == 0)
+                    return;
                 txtPosition.Text = rows[0][20].ToString();
                 try
                 {
@@ -679,6 +685,7 @@ namespace ALTENIX.PL.Stock
                     // frozen voucher stops the batch, and nothing after it is printed.
                     while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                     {
+                        if (!btnNext.Enabled) break;
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
                         {
@@ -785,9 +792,10 @@ namespace ALTENIX.PL.Stock
                 {
                     grid.col[i] = DGV_voucher.Columns[i].HeaderText;
                 }
-                for (int i = 0; i < grid.dataGridView1.Rows.Count; i++)
+                for (int i = grid.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    grid.dataGridView1.Rows.RemoveAt(i);
+                    if (!grid.dataGridView1.Rows[i].IsNewRow)
+                        grid.dataGridView1.Rows.RemoveAt(i);
                 }
                 grid.num[0] = 4;
                 grid.num[2] = 5;
