@@ -51,8 +51,8 @@ namespace ALTENIX.PL.Stock
             // print the previous one. Failures here are ignored.
             try
             {
-                if (File.Exists("logo.png"))
-                    File.Delete("logo.png");
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\logo.png"))
+                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + "\\logo.png");
             }
             catch { }
 
@@ -67,7 +67,7 @@ namespace ALTENIX.PL.Stock
                     tmpByte = (Byte[])dtlogo.Rows[0][0];
                     MemoryStream stmBLOBData = new MemoryStream(tmpByte);
 
-                    System.IO.FileStream fs = new System.IO.FileStream("logo.png", FileMode.Create, FileAccess.Write);
+                    System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\logo.png", FileMode.Create, FileAccess.Write);
                     stmBLOBData.WriteTo(fs);
                     fs.Close();
                     stmBLOBData.Close();
