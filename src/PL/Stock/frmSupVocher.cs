@@ -870,7 +870,7 @@ namespace ALTENIX.PL.Stock
                         // Each positive tax amount writes a mirrored pair of lines between the
                         // supplier account and that tax's account, with the amount on opposite
                         // sides in the two calls.
-                        if (Convert.ToDouble(DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString()) > 0)
+                        if (DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString() != string.Empty && Convert.ToDouble(DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString()) > 0)
                         {
                             acc.add_Debit_acc_to_sup_voucher(txtEntNo.Text, txtDoc.Text, dtpDate.Value, OP, VoucherInfo, txtAccID.Text,
                                                                     taxID1, "0", DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(), txtSno.Text);
@@ -878,7 +878,7 @@ namespace ALTENIX.PL.Stock
                                                                     txtAccID.Text, DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(), "0", txtSno.Text);
 
                         }
-                        if (Convert.ToDouble(DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString()) > 0)
+                        if (DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString() != string.Empty && Convert.ToDouble(DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString()) > 0)
                         {
                             acc.add_Debit_acc_to_sup_voucher(txtEntNo.Text, txtDoc.Text, dtpDate.Value, OP, VoucherInfo, txtAccID.Text
                                                               , taxID2, "0", DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), txtSno.Text);
@@ -886,7 +886,7 @@ namespace ALTENIX.PL.Stock
                                                               , txtAccID.Text, DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), "0", txtSno.Text);
 
                         }
-                        if (Convert.ToDouble(DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString()) > 0)
+                        if (DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString() != string.Empty && Convert.ToDouble(DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString()) > 0)
                         {
                             acc.add_Debit_acc_to_sup_voucher(txtEntNo.Text, txtDoc.Text, dtpDate.Value, OP, VoucherInfo, txtAccID.Text
                                                        , taxID3, "0", DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(), txtSno.Text);
@@ -894,14 +894,14 @@ namespace ALTENIX.PL.Stock
                                                         , txtAccID.Text, DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(), "0", txtSno.Text);
 
                         }
-                        if (Convert.ToDouble(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString()) > 0)
+                        if (DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString() != string.Empty && Convert.ToDouble(DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString()) > 0)
                         {
                             acc.add_Debit_acc_to_sup_voucher(txtEntNo.Text, txtDoc.Text, dtpDate.Value, OP, VoucherInfo, txtAccID.Text
                                                             , taxID4, "0", DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString(), txtSno.Text);
                             acc.add_Debit_acc_to_sup_voucher(txtEntNo.Text, txtDoc.Text, dtpDate.Value, OP, VoucherInfo, taxID4
                                                           , txtAccID.Text, DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString(), "0", txtSno.Text);
                         }
-                        if (Convert.ToDouble(DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString()) > 0)
+                        if (DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString() != string.Empty && Convert.ToDouble(DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString()) > 0)
                         {
                             acc.add_Debit_acc_to_sup_voucher(txtEntNo.Text, txtDoc.Text, dtpDate.Value, OP, VoucherInfo, txtAccID.Text
                                                             , taxID5, "0", DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString(), txtSno.Text);
@@ -1189,6 +1189,8 @@ namespace ALTENIX.PL.Stock
                             dt = acc.get_last_sup_vocher_no();
                             DisableBtn();
                             position = Convert.ToInt32(txtPosition.Text) - 1;
+                            get_last_pruch_no();
+                            get_last_pruch_deteles();
 
                             if (position > 0)
                             {
@@ -1759,6 +1761,7 @@ namespace ALTENIX.PL.Stock
                 catch
                 {
                     oAccess.CloseCurrentDatabase();
+                    oAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                     oAccess = null;
 
                     return;
@@ -1807,6 +1810,7 @@ namespace ALTENIX.PL.Stock
                     }
                     catch { }
                     oAccess.CloseCurrentDatabase();
+                    oAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                     oAccess = null;
                 }
                 else
@@ -1878,6 +1882,7 @@ namespace ALTENIX.PL.Stock
                     printGroup = true;
                     PrintMode = "print";
                     DataRow[] drow = dt.Select("SupVocherNo = '" + sql_text(PL.Voucher.frmPrintAll.get_printAll.txtFrom.Text) + "'");
+                    if (drow.Length == 0) return;
                     txtPosition.Text = drow[0][11].ToString();
 
                     try
