@@ -448,6 +448,17 @@ namespace ALTENIX.PL.StockStatment
             {
                 bw = new BackgroundWorker();
                 bw.DoWork += worker_DoWork;
+                bw.RunWorkerCompleted += (s, ev) =>
+                {
+                    if (ev.Error != null)
+                    {
+                        frmLoading.get_frmLoading.Close();
+                        frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                        frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                        frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                        frmOK.get_Ok.ShowDialog();
+                    }
+                };
                 bw.RunWorkerAsync();
                 frmLoading.get_frmLoading.ShowDialog();
             }
@@ -460,20 +471,37 @@ namespace ALTENIX.PL.StockStatment
         void updat_selected_cost()
         {
 
-            for (int i = 0; i < search.dataGridView3.RowCount; i++)
+            List<string[]> rows = new List<string[]>();
+            this.Invoke(new MethodInvoker(() =>
             {
-                acc.update_selected_cost_list(search.dataGridView3.Rows[i].Cells[0].Value.ToString(),
-                    search.dataGridView3.Rows[i].Cells[1].Value.ToString());
+                for (int i = 0; i < search.dataGridView3.RowCount; i++)
+                    rows.Add(new[] { search.dataGridView3.Rows[i].Cells[0].Value.ToString(),
+                        search.dataGridView3.Rows[i].Cells[1].Value.ToString() });
+            }));
+            foreach (string[] r in rows)
+            {
+                acc.update_selected_cost_list(r[0], r[1]);
             }
         }
         void load_acc_statment()
         {
 
+            string[] s = null;
+            DateTime[] d = null;
+            this.Invoke(new MethodInvoker(() =>
+            {
+                s = new[] { search.txtAccID.Text, search.txtDoc.Text, search.txtDeteles.Text,
+                    search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text,
+                    search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text,
+                    search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text };
+                d = new[] { search.DtpSpFrom.Value, search.DtpSpTo.Value, search.dtpDate.Value };
+            }));
+
             dt = str.CustomerListItem("1",
-                search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text,
-                search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text,
-                search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text,
-                search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text);
+                s[0], d[0], d[1], s[1], s[2],
+                s[3], s[4], s[5], s[6], s[7],
+                d[2], s[8], s[9], s[10], s[11],
+                s[12], s[13], s[14], s[15], s[16]);
 
             // Appends an empty row that serves as the totals row. total(), CellPainting and the
             // no-results check all treat the last row this way.
@@ -704,7 +732,8 @@ namespace ALTENIX.PL.StockStatment
              // reapplied on every cell paint.
              dataGridView1.ColumnHeadersDefaultCellStyle.BackColor = System.Drawing.SystemColors.ControlLight;
             dataGridView1.EnableHeadersVisualStyles = false;
-            dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = SystemColors.ControlLight;
+            if (dataGridView1.Rows.Count > 0)
+                dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = SystemColors.ControlLight;
 
         }
         void btnExit_Click(object sender, EventArgs e)
