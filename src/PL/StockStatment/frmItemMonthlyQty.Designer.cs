@@ -389,6 +389,17 @@ namespace ALTENIX.PL.StockStatment
             BackgroundWorker bw = null;
             bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(worker_DoWork);
+            bw.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             bw.RunWorkerAsync();
             frmLoading.get_frmLoading.ShowDialog();
         }
