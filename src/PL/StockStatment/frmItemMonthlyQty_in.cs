@@ -470,6 +470,17 @@ namespace ALTENIX.PL.StockStatment
             BackgroundWorker worker = null;
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             worker.RunWorkerAsync();
             frmLoading.get_frmLoading.ShowDialog();
         }
@@ -663,7 +674,8 @@ namespace ALTENIX.PL.StockStatment
                     search.enable_replace = 1;
                 search.lblColName.Text = dataGridView1.Columns[c].Name;
                 search.dgv = dataGridView1;
-                search.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null)
+                    search.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 search.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any column search that is already open is closed first, so only one is shown.
                 Form fr = Application.OpenForms["frmColumnsSearch"];
@@ -703,6 +715,8 @@ namespace ALTENIX.PL.StockStatment
             cu.XAxisTitleText = "الكمية";
             cu.YAxisTitleText = "الأشهر";
             cu.isPie = true;
+            if (rows_count == 0)
+                return;
             cu.isPercent = false;
             cu.ArraySize = 0;
             for (int i = 3; i < col_count; i++)
@@ -732,6 +746,8 @@ namespace ALTENIX.PL.StockStatment
             cu.XAxisTitleText = "الكمية";
             cu.YAxisTitleText = "الأشهر";
             cu.isPie = false;
+            if (rows_count == 0)
+                return;
             cu.isPercent = false;
             cu.ArraySize = 0;
             for (int i = 3; i < col_count; i++)
