@@ -278,13 +278,18 @@ namespace ALTENIX.PL.StockStatment
             if (rdbAvg.Checked == true) select = "1";
             if (rdbLastPrice.Checked == true) select = "2";
         }
+        private T OnUi<T>(Func<T> read)
+        {
+            return (T)Invoke(read);
+        }
         void updat_selected_cost()
         {
-            for (int i = 0; i < search.dataGridView3.RowCount; i++)
+            var rows = OnUi(() => search.dataGridView3.Rows.Cast<DataGridViewRow>().Select(r => new { Id = r.Cells[0].Value.ToString(), Cost = r.Cells[1].Value.ToString() }).ToList());
+            for (int i = 0; i < rows.Count; i++)
             {
                 acc.update_selected_cost_list(
-                 search.dataGridView3.Rows[i].Cells[0].Value.ToString(),
-                   search.dataGridView3.Rows[i].Cells[1].Value.ToString()
+                 rows[i].Id,
+                   rows[i].Cost
                 );
             }
         }
@@ -294,38 +299,67 @@ namespace ALTENIX.PL.StockStatment
         /// </summary>
         void load_acc_statment()
         {
+            var p = OnUi(() => new
+            {
+                AccID = search.txtAccID.Text,
+                SpFrom = search.DtpSpFrom.Value,
+                SpTo = search.DtpSpTo.Value,
+                Doc = search.txtDoc.Text,
+                Deteles = search.txtDeteles.Text,
+                AccID1 = search.txtAccID1.Text,
+                Month = search.txtMonth.Text,
+                PrdID = search.txtPrdID.Text,
+                AccBook = search.txtAccBook.Text,
+                Prj = search.txtPrj.Text,
+                Date = search.dtpDate.Value,
+                Debit = search.txtDebit.Text,
+                Credit = search.txtCredit.Text,
+                PrdID1 = search.txtPrdID1.Text,
+                Deteles1 = search.txtDeteles1.Text,
+                Tel = search.txtTel.Text,
+                OpMin = search.txtOpMin.Text,
+                OpMax = search.txtOpMax.Text,
+                Stor = search.txtStor.Text,
+                Rak = search.txtRak.Text,
+                Key1 = btnKey1.Text,
+                Key2 = btnKey2.Text,
+                Key3 = btnKey3.Text,
+                Key4 = btnKey4.Text,
+                Key5 = btnKey5.Text,
+                StockBook = search.txtStockBook.Text
+            });
             dt = str.ItemProfit(select,
-                    search.txtAccID.Text,
-                    search.DtpSpFrom.Value,
-                    search.DtpSpTo.Value,
-                    search.txtDoc.Text,
-                    search.txtDeteles.Text,
-                    search.txtAccID1.Text,
-                    search.txtMonth.Text,
-                    search.txtPrdID.Text,
-                    search.txtAccBook.Text,
-                    search.txtPrj.Text,
-                    search.dtpDate.Value,
-                    search.txtDebit.Text,
-                    search.txtCredit.Text,
-                    search.txtPrdID1.Text,
-                    search.txtDeteles1.Text,
-                    search.txtTel.Text,
-                    search.txtOpMin.Text, search.txtOpMax.Text,
-                    search.txtStor.Text,
-                    search.txtRak.Text,
-                    btnKey1.Text,
-                    btnKey2.Text,
-                    btnKey3.Text,
-                    btnKey4.Text,
-                    btnKey5.Text,
+                    p.AccID,
+                    p.SpFrom,
+                    p.SpTo,
+                    p.Doc,
+                    p.Deteles,
+                    p.AccID1,
+                    p.Month,
+                    p.PrdID,
+                    p.AccBook,
+                    p.Prj,
+                    p.Date,
+                    p.Debit,
+                    p.Credit,
+                    p.PrdID1,
+                    p.Deteles1,
+                    p.Tel,
+                    p.OpMin, p.OpMax,
+                    p.Stor,
+                    p.Rak,
+                    p.Key1,
+                    p.Key2,
+                    p.Key3,
+                    p.Key4,
+                    p.Key5,
                     Tab1Sel,
                     Tab2Sel,
                     Tab3Sel,
                     Tab4Sel,
                     Tab5Sel,
                 true,
-                search.txtStockBook.Text
+                p.StockBook
                 );
             // Adds an empty row at the end to serve as the totals row. total(), CellPainting and
             // the chart loops all treat Rows.Count - 1 as that row and skip it when summing.
@@ -368,6 +402,17 @@ namespace ALTENIX.PL.StockStatment
             System.ComponentModel.BackgroundWorker worker = null;
             worker = new System.ComponentModel.BackgroundWorker();
             worker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             worker.RunWorkerAsync();
             frmLoading.get_frmLoading.ShowDialog();           
         }
