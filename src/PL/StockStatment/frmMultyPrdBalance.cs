@@ -447,6 +447,17 @@ namespace ALTENIX.PL.StockStatment
             System.ComponentModel.BackgroundWorker b = null;
             b = new System.ComponentModel.BackgroundWorker();
             b.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_DoWork);
+            b.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             b.RunWorkerAsync();
             frmLoading.get_frmLoading.ShowDialog();
         }
@@ -470,7 +481,8 @@ namespace ALTENIX.PL.StockStatment
         {
             // Replaces the dt field that the chart buttons read later. The five key button
             // captions and TabNSel flags are passed as the key filters.
-            dt = str.MultyPrdBalance(select, search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, btnKey1.Text, btnKey2.Text, btnKey3.Text, btnKey4.Text, btnKey5.Text, Tab1Sel, Tab2Sel, Tab3Sel, Tab4Sel, Tab5Sel, search.txtStockBook.Text);
+            object[] v = (object[])Invoke((Func<object[]>)(() => new object[] { search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, btnKey1.Text, btnKey2.Text, btnKey3.Text, btnKey4.Text, btnKey5.Text, search.txtStockBook.Text }));
+            dt = str.MultyPrdBalance(select, (string)v[0], (DateTime)v[1], (DateTime)v[2], (string)v[3], (string)v[4], (string)v[5], (string)v[6], (string)v[7], (string)v[8], (string)v[9], (DateTime)v[10], (string)v[11], (string)v[12], (string)v[13], (string)v[14], (string)v[15], (string)v[16], (string)v[17], (string)v[18], (string)v[19], (string)v[20], (string)v[21], (string)v[22], (string)v[23], (string)v[24], Tab1Sel, Tab2Sel, Tab3Sel, Tab4Sel, Tab5Sel, (string)v[25]);
             // Grid binding and sizing touch controls, so they run on the UI thread. The query
             // itself stays on the worker thread.
             Invoke((MethodInvoker)(() =>
@@ -515,7 +527,8 @@ namespace ALTENIX.PL.StockStatment
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[acol].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null)
+                    frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // The new form is not shown yet, so this lookup finds and closes only a previously
                 // opened column search.
@@ -671,6 +684,8 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnShowCurve_Click(object sender, EventArgs e)
         {
+            if (dt.Rows.Count == 0)
+                return;
             frmCurve frm = new frmCurve();
             int rcount = dt.Rows.Count;
             int colcount = dt.Columns.Count;
@@ -704,6 +719,8 @@ namespace ALTENIX.PL.StockStatment
 
         private void btnDrawPieCurve_Click(object sender, EventArgs e)
         {
+            if (dt.Rows.Count == 0)
+                return;
             frmCurve frm = new frmCurve();
             int rcount = dt.Rows.Count;
             int colcount = dt.Columns.Count;
