@@ -395,6 +395,7 @@ namespace ALTENIX.PL.StockStatment
             BackgroundWorker worker = null;
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (s, ev) => { if (ev.Error != null) { frmLoading.get_frmLoading.Close(); frmOK.get_Ok.lblText.Text = ev.Error.Message; frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red; frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption; frmOK.get_Ok.ShowDialog(); } };
             worker.RunWorkerAsync();
             // ShowDialog blocks here until the worker closes the loading form from its Invoke
             // block, so the worker must be started before this call.
@@ -455,7 +456,7 @@ namespace ALTENIX.PL.StockStatment
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[col].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // The lookup uses the form name, and any open column search is closed first so
@@ -588,9 +589,10 @@ namespace ALTENIX.PL.StockStatment
         private void btnShowCurve_Click(object sender, EventArgs e)
         {
             frmCurve frm = new frmCurve();
-            // Reads the last row of dt, so an empty table fails here.
+            // Reads the last row of dt, so an empty table shows no chart.
             int rowCount = dt.Rows.Count;
             int colCount = dt.Columns.Count;
+            if (rowCount == 0) return;
             frm.TitleText = lblAcc.Text;
             frm.XAxisTitleText = "الكمية";
             frm.YAxisTitleText = "المستودعات";
@@ -620,6 +622,7 @@ namespace ALTENIX.PL.StockStatment
             int rowCount = dt.Rows.Count;
             int colCount = dt.Columns.Count;
             frm.TitleText = lblAcc.Text;
+            if (rowCount == 0) return;
 
             frm.XAxisTitleText = "القيمة";
             frm.YAxisTitleText = "المستودعات";
