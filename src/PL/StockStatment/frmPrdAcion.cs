@@ -298,12 +298,11 @@ namespace ALTENIX.PL.StockStatment
                 }
                 // r is the last data row, just above the totals row. Columns 6 to 8 are running
                 // balances, so the total takes the final balance instead of a sum. If only the
-                // totals row exists, r is -1 and the indexer throws. The empty catch then skips to
-                // the label logic.
+                // totals row exists, r is -1 and the balance lines are skipped.
                 int r = dataGridView1.Rows.Count - 2;
-                if (dataGridView1.Rows[r].Cells[6].Value.ToString() != string.Empty) amtUnt7 = Convert.ToDouble(dataGridView1.Rows[r].Cells[6].FormattedValue.ToString());
-                if (dataGridView1.Rows[r].Cells[7].Value.ToString() != string.Empty) amtUnt8 = Convert.ToDouble(dataGridView1.Rows[r].Cells[7].FormattedValue.ToString());
-                if (dataGridView1.Rows[r].Cells[8].Value.ToString() != string.Empty) amtUnt9 = Convert.ToDouble(dataGridView1.Rows[r].Cells[8].FormattedValue.ToString());
+                if (r >= 0 && dataGridView1.Rows[r].Cells[6].Value.ToString() != string.Empty) amtUnt7 = Convert.ToDouble(dataGridView1.Rows[r].Cells[6].FormattedValue.ToString());
+                if (r >= 0 && dataGridView1.Rows[r].Cells[7].Value.ToString() != string.Empty) amtUnt8 = Convert.ToDouble(dataGridView1.Rows[r].Cells[7].FormattedValue.ToString());
+                if (r >= 0 && dataGridView1.Rows[r].Cells[8].Value.ToString() != string.Empty) amtUnt9 = Convert.ToDouble(dataGridView1.Rows[r].Cells[8].FormattedValue.ToString());
 
                 // The decimal part of the format comes from the owner row cached in
                 // btnRload_Click. For example, if that cell held "00", the format would be
@@ -459,6 +458,7 @@ namespace ALTENIX.PL.StockStatment
             BackgroundWorker bc = null;
             bc = new BackgroundWorker();
             bc.DoWork += new DoWorkEventHandler(worker_DoWork);
+            bc.RunWorkerCompleted += (s, ev) => { if (ev.Error != null) { frmLoading.get_frmLoading.Close(); frmOK.get_Ok.lblText.Text = ev.Error.Message; frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red; frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption; frmOK.get_Ok.ShowDialog(); } };
             bc.RunWorkerAsync();
             // ShowDialog blocks until the Invoke in load_acc_statment closes the loading form. The
             // worker is started first because nothing after this line runs until then.
@@ -467,16 +467,19 @@ namespace ALTENIX.PL.StockStatment
 
         private void updat_selected_cost()
         {
-            for (int i = 0; i < search.dataGridView3.RowCount; i++)
+            string[][] rows = (string[][])this.Invoke(new Func<string[][]>(() => search.dataGridView3.Rows.Cast<DataGridViewRow>().Select(row => new[] { row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString() }).ToArray()));
+            for (int i = 0; i < rows.Length; i++)
             {
-                acc.update_selected_cost_list(search.dataGridView3.Rows[i].Cells[0].Value.ToString(), search.dataGridView3.Rows[i].Cells[1].Value.ToString());
+                acc.update_selected_cost_list(rows[i][0], rows[i][1]);
             }
         }
 
         private void load_acc_statment()
         {
-            dt = str.ItemHistory(select, search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text,
-                                       search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text, chkExPrvBalance.Checked);
+            object[] v = (object[])this.Invoke(new Func<object[]>(() => new object[] { search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text,
+                                       search.txtPrj.Text, search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text, chkExPrvBalance.Checked }));
+            dt = str.ItemHistory(select, (string)v[0], (DateTime)v[1], (DateTime)v[2], (string)v[3], (string)v[4], (string)v[5], (string)v[6], (string)v[7], (string)v[8],
+                                       (string)v[9], (DateTime)v[10], (string)v[11], (string)v[12], (string)v[13], (string)v[14], (string)v[15], (string)v[16], (string)v[17], (string)v[18], (string)v[19], (string)v[20], (bool)v[21]);
             // This blank row becomes the totals row. total() fills it, CellPainting draws it, and
             // the loops that stop at Rows.Count - 1 skip it. The grid therefore always has at
             // least one row after a load.
