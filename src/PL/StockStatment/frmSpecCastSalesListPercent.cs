@@ -368,6 +368,7 @@ namespace ALTENIX.PL.StockStatment
             System.ComponentModel.BackgroundWorker worker = null;
             worker = new System.ComponentModel.BackgroundWorker();
             worker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (o, ev) => { if (ev.Error != null) { frmLoading.get_frmLoading.Close(); frmOK.get_Ok.lblText.Text = ev.Error.Message; frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red; frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption; frmOK.get_Ok.ShowDialog(); } };
             // The worker must start before ShowDialog, because ShowDialog blocks until the dialog
             // is closed. The Invoke in load_acc_statment runs through the message loop that
             // ShowDialog keeps pumping.
@@ -379,23 +380,41 @@ namespace ALTENIX.PL.StockStatment
         {
             // Each row of the search panel's dataGridView3 sends its column 0 and column 1 values
             // to the cost-list update.
-            for (int i = 0; i < search.dataGridView3.RowCount; i++)
+            List<string[]> costRows = new List<string[]>();
+            this.Invoke((MethodInvoker)delegate
             {
-                acc.update_selected_cost_list(search.dataGridView3.Rows[i].Cells[0].Value.ToString(), search.dataGridView3.Rows[i].Cells[1].Value.ToString());
+                for (int i = 0; i < search.dataGridView3.RowCount; i++)
+                    costRows.Add(new string[] { search.dataGridView3.Rows[i].Cells[0].Value.ToString(), search.dataGridView3.Rows[i].Cells[1].Value.ToString() });
+            });
+            foreach (string[] r in costRows)
+            {
+                acc.update_selected_cost_list(r[0], r[1]);
             }
         }
         //-----------------------------------
         private void load_acc_statment()
         {
+            string[] s = null;
+            DateTime[] d = null;
+            bool qty = false, closed = false;
+            this.Invoke((MethodInvoker)delegate
+            {
+                s = new string[] { search.txtAccID.Text, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text,
+                    search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text,
+                    btnKey1.Text, btnKey2.Text, btnKey3.Text, btnKey4.Text, btnKey5.Text };
+                d = new DateTime[] { search.DtpSpFrom.Value, search.DtpSpTo.Value, search.dtpDate.Value };
+                qty = rdbQty.Checked;
+                closed = chkClosedBalance.Checked;
+            });
             string Act = "";
-            if (rdbQty.Checked)
+            if (qty)
                 Act = "الكمية";
             else Act = "المالية";
             // Runs on the worker thread. Only the query happens here; every grid and label change
             // below goes through Invoke, because controls may only be touched on the UI thread.
-            dt = str.SpecCastSalesListPercent("0", search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text, search.dtpDate.Value,
-               search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text, rdbQty.Checked,
-               btnKey1.Text, btnKey2.Text, btnKey3.Text, btnKey4.Text, btnKey5.Text, Tab1Sel, Tab2Sel, Tab3Sel, Tab4Sel, Tab5Sel, chkClosedBalance.Checked);
+            dt = str.SpecCastSalesListPercent("0", s[0], d[0], d[1], s[1], s[2], s[3], s[4], s[5], s[6], s[7], d[2],
+               s[8], s[9], s[10], s[11], s[12], s[13], s[14], s[15], s[16], s[17], qty,
+               s[18], s[19], s[20], s[21], s[22], Tab1Sel, Tab2Sel, Tab3Sel, Tab4Sel, Tab5Sel, closed);
             // The loading dialog opened by call_laod_acc_statment is closed at the end of this
             // block, so it stays up until the grid is bound and formatted.
             this.Invoke((MethodInvoker)delegate
