@@ -284,11 +284,11 @@ namespace ALTENIX.PL.StockStatment {
                 int row = dataGridView1.Rows.Count - 2;
                 // Value is tested rather than FormattedValue because a DBNull cell gives an empty
                 // string from ToString().
-                if (dataGridView1.Rows[row].Cells[6].Value.ToString() != string.Empty)
+                if (row >= 0 && dataGridView1.Rows[row].Cells[6].Value.ToString() != string.Empty)
                     AmtUnitBalance1 = Convert.ToDouble(dataGridView1.Rows[row].Cells[6].FormattedValue.ToString());
-                if (dataGridView1.Rows[row].Cells[7].Value.ToString() != string.Empty)
+                if (row >= 0 && dataGridView1.Rows[row].Cells[7].Value.ToString() != string.Empty)
                     AmtUnitBalance2 = Convert.ToDouble(dataGridView1.Rows[row].Cells[7].FormattedValue.ToString());
-                if (dataGridView1.Rows[row].Cells[8].Value.ToString() != string.Empty)
+                if (row >= 0 && dataGridView1.Rows[row].Cells[8].Value.ToString() != string.Empty)
                     AmtUnitBalance3 = Convert.ToDouble(dataGridView1.Rows[row].Cells[8].FormattedValue.ToString());
 
                 // The decimal part of the format comes from owner column 19. If that cell held
@@ -415,7 +415,9 @@ namespace ALTENIX.PL.StockStatment {
         void call_laod_acc_statment() {
             // The query runs on a worker thread. ShowDialog below does not return until
             // load_acc_statment closes the loading form, so RunWorkerAsync must be called first.
-            BackgroundWorker BackgroundWorker1 = null; BackgroundWorker1 = new BackgroundWorker(); BackgroundWorker1.DoWork += new DoWorkEventHandler(worker_DoWork); BackgroundWorker1.RunWorkerAsync();
+            BackgroundWorker BackgroundWorker1 = null; BackgroundWorker1 = new BackgroundWorker(); BackgroundWorker1.DoWork += new DoWorkEventHandler(worker_DoWork);
+            BackgroundWorker1.RunWorkerCompleted += (s, ev) => { if (ev.Error != null) { frmLoading.get_frmLoading.Close(); frmOK.get_Ok.lblText.Text = ev.Error.Message; frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red; frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption; frmOK.get_Ok.ShowDialog(); } };
+            BackgroundWorker1.RunWorkerAsync();
             frmLoading.get_frmLoading.ShowDialog();
         }
         void updat_selected_cost()
@@ -545,7 +547,8 @@ namespace ALTENIX.PL.StockStatment {
 
             dataGridView1.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.ControlLight;
             dataGridView1.EnableHeadersVisualStyles = false;
-            dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = SystemColors.ControlLight;
+            if (dataGridView1.Rows.Count > 0)
+                dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.BackColor = SystemColors.ControlLight;
         }
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
