@@ -479,8 +479,22 @@ namespace ALTENIX.PL.StockStatment
         {
             // Selected cost rows are written before the query, so Item_monthly_movment runs after
             // they are stored.
-            updat_selected_cost();
-            load_acc_statment();
+            try
+            {
+                updat_selected_cost();
+                load_acc_statment();
+            }
+            catch (Exception ex)
+            {
+                this.Invoke((MethodInvoker)delegate
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                });
+            }
         }
         private void updat_selected_cost()
         {
@@ -566,7 +580,8 @@ namespace ALTENIX.PL.StockStatment
                 if (dataGridView1.Columns[count].ReadOnly == true) get_colums.enable_replace = 1;
                 get_colums.lblColName.Text = dataGridView1.Columns[count].Name;
                 get_colums.dgv = dataGridView1;
-                get_colums.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null)
+                    get_colums.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 get_colums.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form frm_colexist = (Form)Application.OpenForms["frmColumnsSearch"];
                 if (frm_colexist != null) frm_colexist.Close();
@@ -736,6 +751,7 @@ namespace ALTENIX.PL.StockStatment
             c.isPercent = false;
             c.ArraySize = 0;
             
+            if (COUNT_ROW == 0) return;
             // Columns before index 3 are skipped. Only non-empty, positive values from the last
             // row are plotted, and the labels come from the matching grid headers.
             for (int i = 3; i < COUNT_COL; i++)
@@ -771,6 +787,7 @@ namespace ALTENIX.PL.StockStatment
             c.isPercent = false;
             c.ArraySize = 0;
 
+            if (COUNT_ROW == 0) return;
             // This takes the same series as btnShowCurve_Click. Only the axis title and isPie
             // differ.
             for (int i = 3; i < COUNT_COL; i++)
