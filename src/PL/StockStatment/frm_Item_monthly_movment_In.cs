@@ -531,10 +531,22 @@ namespace ALTENIX.PL.StockStatment
             BackgroundWorker worker = null;
             worker = new BackgroundWorker();
             worker.DoWork += worker_DoWork;
+            worker.RunWorkerCompleted += (s, args) =>
+            {
+                if (args.Error != null)
+                {
+                    frmLoading.get_frmLoading.Close();
+                    frmOK.get_Ok.lblText.Text = args.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             worker.RunWorkerAsync();
             // ShowDialog keeps the UI thread pumping messages while the worker runs. The worker's
-            // Invoke depends on that, and the loading dialog is closed only from inside the
-            // invoked delegate, so this call returns after the grid has been filled.
+            // Invoke depends on that, and the loading dialog is closed from inside the invoked
+            // delegate, or on completion when the worker failed, so this call returns after the
+            // grid has been filled or the load has ended.
             frmLoading.get_frmLoading.ShowDialog();
         }
 
@@ -599,8 +611,8 @@ namespace ALTENIX.PL.StockStatment
                 if (dataGridView1.Columns[nom].ReadOnly) fsr.enable_replace = 1;
                 fsr.lblColName.Text = dataGridView1.Columns[nom].Name;
                 fsr.dgv = dataGridView1;
-                // Needs a current cell; with an empty grid CurrentCell is null.
-                fsr.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                // With an empty grid CurrentCell is null, and the search starts at the first row.
+                if (dataGridView1.CurrentCell != null) fsr.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 fsr.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form frmColumnsSearch = Application.OpenForms["frmColumnsSearch"];
                 // Closes any open column search window first, so only one is open at a time.
