@@ -578,7 +578,7 @@ namespace ALTENIX.PL.Subcontractor
         private void row_up()
         {
             // This needs a selected row. Without one, the exception is caught in btnMoveUp_Click.
-            if (dataGridView1.SelectedRows[0].Index != 0)
+            if (dataGridView1.SelectedRows[0].Index != 0 && dataGridView1.SelectedRows[0].Index != dataGridView1.Rows.Count - 1)
             {
 
                 for (int i = 0; i < dataGridView1.Columns.Count; i++)
