@@ -165,6 +165,9 @@ namespace ALTENIX.PL.Subcontractor
 
             // The old journal lines and claim detail rows are removed before the rewrite, so
             // saving an existing claim again replaces its lines rather than adding a second set.
+            if (chkError())
+                return;
+
             Extract.delete_ent_for_update(Convert.ToString(txtDoc.Text));
             Extract.deleteExtractDetalesUpdate(txtID.Text);
 
@@ -208,8 +211,6 @@ namespace ALTENIX.PL.Subcontractor
             Extract.PostExtractToJornal(txtPrj.Text, ContractorID, HajezID, txtTaxID.Text, netEntryAmt.ToString(), descAmt.ToString(), taxAmt.ToString(), hajezAmt.ToString(), txtDetales.Text, txtDoc.Text, opparent, dtpDate.Value, txtID.Text, Origin , txtTaxType.Text, txtCostID.Text, txtDescAmt.Text, txtDescDetales.Text, DescTax.ToString());
 
             //---------------------------------------
-            if (chkError())
-                return;
 
             // A true result stops the save before the posting prompt.
             if (gen.CalCardValidate(txtDoc.Text, BalnceCenterParent))
