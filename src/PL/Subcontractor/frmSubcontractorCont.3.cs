@@ -169,6 +169,8 @@ namespace ALTENIX.PL.Subcontractor
                     }
 
                     edit = 0;
+                    getLastSubContcractorNo();
+                    get_last_Subcontractor_deteles();
                 }
             }
             else Close();
@@ -544,8 +546,9 @@ namespace ALTENIX.PL.Subcontractor
 
             Sub.deleteSupContractorDetalesUpdate(txtContID.Text);
             // The contractor and retention accounts come from the ContractorID and HajezID fields,
-            // not the text boxes. In this form only the search buttons assign them, so typing an
-            // ID and leaving the box does not change what is saved.
+            // which are taken from the text boxes here, so a typed ID is saved as shown.
+            ContractorID = txtContractorID.Text;
+            HajezID = txtHajezAccID.Text;
             Sub.UpdateSubContractorNo(txtContID.Text, txtContNo.Text,
                 ContractorID, HajezID, txtPrj.Text, txtWorType.Text, txtRemarks.Text, dtpContDate.Value
                , dtpContStartDate.Value, dtpContEndDate.Value, dtpPrjStartDate.Value, dtpPrjEndDate.Value,
@@ -713,7 +716,7 @@ namespace ALTENIX.PL.Subcontractor
                     txtHajezAccName.Text = Sub.getHajezIDfromContractorID(txtContractorID.Text).Rows[0][1].ToString();
                 }
 
-                // The stored IDs are refreshed only when a pick is made.
+                // The stored IDs are refreshed when a pick is made.
                 ContractorID = txtContractorID.Text;
                 HajezID = txtHajezAccID.Text;
             }
