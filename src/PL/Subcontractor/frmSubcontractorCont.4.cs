@@ -137,9 +137,9 @@ namespace ALTENIX.PL.Subcontractor
             {
                 // Removing the previous logo first keeps a company without a logo from printing
                 // the image left over from an earlier run. Failures are ignored.
-                if (File.Exists("logo.png"))
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png"))
                 {
-                    File.Delete("logo.png");
+                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png");
                 }
             }
             catch
@@ -153,7 +153,7 @@ namespace ALTENIX.PL.Subcontractor
                 {
                     byte[] buffer = (byte[]) table3.Rows[0][0];
                     MemoryStream stream2 = new MemoryStream(buffer);
-                    FileStream stream = new FileStream("logo.png", FileMode.Create, FileAccess.Write);
+                    FileStream stream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png", FileMode.Create, FileAccess.Write);
                     stream2.WriteTo(stream);
                     stream.Close();
                     stream2.Close();
