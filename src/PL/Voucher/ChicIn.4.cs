@@ -496,6 +496,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 catch { }
                 access.CloseCurrentDatabase();
+                access.Quit(AcQuitOption.acQuitSaveNone);
                 access = null;
                 return;
             }
@@ -689,6 +690,7 @@ namespace ALTENIX.PL.Voucher
                 PrintMode = "print";
 
                 DataRow[] r = dt.Select("CecqueINNo = '" + frmPrintAll.get_printAll.txtFrom.Text + "'");
+                if (r.Length == 0) return;
                 txtPosition.Text = r[0][(int)PRM_CheckInBook.row_pos].ToString();
                 // The row position of the chosen start cheque is clamped to 1..Rows.Count, and the
                 // navigation buttons are enabled to match. position is zero-based, hence the minus
@@ -741,6 +743,7 @@ namespace ALTENIX.PL.Voucher
                     // and vouchers after it are not printed.
                     while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                     {
+                        if (!btnNext.Enabled) break;
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
                         {
