@@ -271,7 +271,7 @@ namespace ALTENIX.PL.Voucher
         private void btnInsertTax_Click(object sender, EventArgs e)
         {
             #region tax
-            if (dataGridView1.CurrentRow.Cells[1].Value.ToString() == string.Empty) return;
+            if (Convert.ToString(dataGridView1.CurrentRow.Cells[1].Value) == string.Empty) return;
             bool IsEmpty = true;
             // The last grid row is never used as a source.
             if (dataGridView1.CurrentCell.RowIndex == dataGridView1.Rows.Count - 1) return;
@@ -672,9 +672,9 @@ namespace ALTENIX.PL.Voucher
                 {
                     frm.col[i] = dataGridView1.Columns[i].HeaderText;
                 }
-                for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
+                for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    if (!frm.dataGridView1.Rows[i].IsNewRow) frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // Grid column indexes given to the import form: 1 amount, 2 account, 0, 6 and 8.
                 frm.num[0] = 1;
