@@ -32,7 +32,7 @@ namespace ALTENIX.PL.Voucher
             string tax_type_= ""; 
             string y = ""; string opRef = "";
             DateTime CheckqueDate = DateTime.Now;
-            int entered = 0;
+            int entered = 0, enteredRow = 0;
             string CheckqueSattuse = "", CheckqueSattuse1 = "";           
             int number = 0, number2 = 0, number3 = 0;
                 int number4=0;
@@ -73,7 +73,7 @@ namespace ALTENIX.PL.Voucher
             for (int s = 0; s < dataGridView1.Rows.Count - 1; s++)
             {
                 if (dataGridView1.Rows[s].Cells[2].FormattedValue.ToString() != string.Empty)
-                    entered++;
+                { entered++; enteredRow = s; }
             }
 
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
@@ -91,6 +91,7 @@ namespace ALTENIX.PL.Voucher
                 tax_type_ = dataGridView1.Rows[i].Cells[10].FormattedValue.ToString();
                 if (tax_type_ == "سلعة") tax_type_ = "1";
                 if (tax_type_ == "خدمة") tax_type_ = "2";
+                a10s = "";
                 if (tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[11].FormattedValue.ToString()).Rows.Count > 0)
                     a10s = tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[11].FormattedValue.ToString()).Rows[0][0].ToString();
 
@@ -163,7 +164,7 @@ namespace ALTENIX.PL.Voucher
                 acc.add_chequeOut_deteles(txtBankID.Text, 0, Convert.ToDouble(txtAmount.Text),
                        txtdeteles.Text, txtDoc.Text, CheckqueDate,
                       lblPost.Text, Convert.ToInt32(txtEntNo.Text), Convert.ToInt32(txtLastIntID.Text), "no",
-                      txtChecqueNo.Text, dtpChecqueDate.Value, dataGridView1.Rows[0].Cells[2].Value.ToString(),
+                      txtChecqueNo.Text, dtpChecqueDate.Value, dataGridView1.Rows[enteredRow].Cells[2].FormattedValue.ToString(),
                        "yes", CheckqueSattuse, "yes", Chic_Type, "", "", txtBookNo.Text, y, opRef, "", "", "", ""); 
                 
                 }
@@ -197,8 +198,8 @@ namespace ALTENIX.PL.Voucher
                 {
                 // An amount without an account, or an account without an amount, sets number so
                 // the save does not post. number4 silences further dialogs once the user declines.
-                if (dataGridView1.Rows[i].Cells[1].Value.ToString() == string.Empty &&
-                    dataGridView1.Rows[i].Cells[2].Value.ToString() != string.Empty)
+                if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() == string.Empty &&
+                    dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty)
                 {
                     number = 1;
                     if (number4 == 0)
@@ -215,8 +216,8 @@ namespace ALTENIX.PL.Voucher
                     }
                 }
 
-                if (dataGridView1.Rows[i].Cells[1].Value.ToString() != string.Empty &&
-                    dataGridView1.Rows[i].Cells[2].Value.ToString() == string.Empty)
+                if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty &&
+                    dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() == string.Empty)
                 {
                     number = 1;
                     if (number4 == 0)
