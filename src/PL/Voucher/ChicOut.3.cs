@@ -483,7 +483,7 @@ namespace ALTENIX.PL.Voucher
                     dataGridView1.EndEdit();
                     if (prj.get_all_prj_gen_search(dataGridView1.CurrentRow.Cells[7].FormattedValue.ToString()).Rows.Count == 1 && dataGridView1.CurrentRow.Cells[7].FormattedValue.ToString() != string.Empty)
                     {
-                        if (dataGridView1.CurrentRow.Cells[7].FormattedValue.ToString() == string.Empty)
+                        if (dataGridView1.CurrentRow.Cells[7].FormattedValue.ToString() != string.Empty)
                         {
                             dataGridView1.CurrentRow.Cells[7].Value = prj.get_all_prj_gen_search(dataGridView1.CurrentRow.Cells[7].FormattedValue.ToString()).Rows[0][0].ToString();
                             row_num(dataGridView1);
