@@ -300,6 +300,7 @@ namespace ALTENIX.PL.Voucher
                 catch { }
 
                 ac.CloseCurrentDatabase();
+                ac.Quit(AcQuitOption.acQuitSaveNone);
                 ac = null;
             }
             else
@@ -528,6 +529,7 @@ namespace ALTENIX.PL.Voucher
 
                 DataRow[] rows;
                 rows = dt.Select("CecqueOutNo = '" + EscapeSql(frmPrintAll.get_printAll.txtFrom.Text) + "'");
+                if (rows.Length == 0) return;
 
 
                 // Column 8 of the matching row holds the voucher's 1-based position. The checks
@@ -582,6 +584,7 @@ namespace ALTENIX.PL.Voucher
                 // the whole batch, so later vouchers in the range are not printed.
                 while (Convert.ToInt32(txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                 {
+                    if (!btnNext.Enabled) break;
                     btnNext.PerformClick();
 
                     if (lblPost.Text == "مجمّد")
