@@ -39,7 +39,7 @@ namespace ALTENIX.PL.Voucher
 
         private void btnInsertTax_Click(object sender, EventArgs e)
         {
-            if (dataGridView1.CurrentRow.Cells[1].Value.ToString() == string.Empty)
+            if (dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString() == string.Empty)
                 return;
             Boolean check = true;
             // The last grid row is never used as a source for a tax line.
@@ -429,9 +429,10 @@ namespace ALTENIX.PL.Voucher
                 {
                     frm.col[i] = dataGridView1.Columns[i].HeaderText;
                 }
-                for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
+                for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    if (!frm.dataGridView1.Rows[i].IsNewRow)
+                        frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // Grid column indexes for the import mapping: 1 amount, 2 account. The same values
                 // are used for the column import.
