@@ -64,6 +64,8 @@ namespace ALTENIX.PL.Voucher
             // image is drawn only when the code is exactly 12 characters long.
             try
             {
+                if (System.IO.File.Exists(path))
+                    System.IO.File.Delete(path);
                 barCode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
                 if (barCode.Length == 12)
                 {
@@ -110,7 +112,7 @@ namespace ALTENIX.PL.Voucher
             }
             catch
             {
-                ap.CloseCurrentDatabase(); ap = null;
+                ap.CloseCurrentDatabase(); ap.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone); ap = null;
                 return;
 
             }
@@ -153,6 +155,7 @@ namespace ALTENIX.PL.Voucher
 
                 }
                 ap.CloseCurrentDatabase();
+                ap.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 ap = null;
             }
             else
