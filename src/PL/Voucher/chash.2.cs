@@ -652,6 +652,8 @@ namespace ALTENIX.PL.Voucher
                 #region get_item_origin
                 if (tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[12].FormattedValue.ToString()).Rows.Count > 0)
                     item_origin = tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[12].FormattedValue.ToString()).Rows[0][0].ToString();
+                else
+                    item_origin = "";
                 #endregion
 
 
@@ -951,8 +953,21 @@ namespace ALTENIX.PL.Voucher
         {
             this.Invoke((MethodInvoker)(() =>
             {
-                frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    frmLoading1.get_loading.Update();
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    if (frmLoading1.get_loading.Visible)
+                        frmLoading1.get_loading.Close();
+                    Cursor.Current = Cursors.Default;
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
         }
         #endregion
