@@ -280,7 +280,7 @@ namespace ALTENIX.PL.Voucher
                 if (prj.get_all_prj_gen_search(dataGridView1.CurrentRow.Cells[9].FormattedValue.ToString()).Rows.Count ==
                     1 && dataGridView1.CurrentRow.Cells[9].FormattedValue.ToString() != string.Empty)
                 {
-                    if (dataGridView1.CurrentRow.Cells[9].FormattedValue.ToString() == string.Empty)
+                    if (dataGridView1.CurrentRow.Cells[9].FormattedValue.ToString() != string.Empty)
                     {
                         dataGridView1.CurrentRow.Cells[9].Value =
                             prj.get_all_prj_gen_search(dataGridView1.CurrentRow.Cells[9].FormattedValue.ToString())
