@@ -46,7 +46,7 @@ namespace ALTENIX.PL.Voucher
                     for (int i = row + 1; i < dataGridView1.RowCount - 1; i++)
                     {
                         dataGridView1.Rows[i].Cells[col].Value = dataGridView1.Rows[row].Cells[col].Value;
-                        dataGridView1.Rows[i].Cells[col - 1].Value = dataGridView1.Rows[row].Cells[col + 1].Value;
+                        dataGridView1.Rows[i].Cells[col - 1].Value = dataGridView1.Rows[row].Cells[col - 1].Value;
                     }
                 }
             }
@@ -697,6 +697,7 @@ namespace ALTENIX.PL.Voucher
                 { }
 
                 aApp.CloseCurrentDatabase();
+                aApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 aApp = null;
             }
             else
