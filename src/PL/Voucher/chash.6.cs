@@ -479,9 +479,10 @@ namespace ALTENIX.PL.Voucher
                         frm.col[c] = dataGridView1.Columns[c].HeaderText;
                     }
 
-                    for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
+                    for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                     {
-                        frm.dataGridView1.Rows.RemoveAt(i);
+                        if (!frm.dataGridView1.Rows[i].IsNewRow)
+                            frm.dataGridView1.Rows.RemoveAt(i);
                     }
                     // These column indices and the AccID, prdID, Cost and Prj indices tell the
                     // import form how to map into dt1. They must match dt1's column layout, and
