@@ -592,10 +592,11 @@ namespace ALTENIX.PL.Voucher
             {
                 for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
                 {
-                    if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
-                        d += Convert.ToDouble(dataGridView1.Rows[i].Cells[1].FormattedValue.ToString());
-                    if (dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty)
-                        s += Convert.ToDouble(dataGridView1.Rows[i].Cells[2].FormattedValue.ToString());
+                    double cellVal;
+                    if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty && double.TryParse(dataGridView1.Rows[i].Cells[1].FormattedValue.ToString(), out cellVal))
+                        d += cellVal;
+                    if (dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty && double.TryParse(dataGridView1.Rows[i].Cells[2].FormattedValue.ToString(), out cellVal))
+                        s += cellVal;
                 }
 
             }
