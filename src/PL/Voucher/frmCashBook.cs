@@ -315,8 +315,9 @@ namespace ALTENIX.PL.Voucher
 
         private void dataGridView1_Enter(object sender, EventArgs e)
         {
-            // Focus goes back to the number box, whose KeyDown handler moves through the grid.
-            this.txtBookNo.Focus();
+            // Outside edit mode, focus goes back to the number box, whose KeyDown handler moves
+            // through the grid.
+            if (!this.btnSave.Enabled) this.txtBookNo.Focus();
         }
 
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -368,7 +369,8 @@ namespace ALTENIX.PL.Voucher
         {
             // This also runs on Cancel or Escape, so the highlighted book is remembered even
             // without OK.
-            ALTENIX.Properties.Settings.Default.cashBook = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+            if (this.dataGridView1.CurrentRow != null)
+                ALTENIX.Properties.Settings.Default.cashBook = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
             ALTENIX.Properties.Settings.Default.Save();
         }
 
