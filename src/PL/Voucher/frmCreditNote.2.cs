@@ -200,19 +200,23 @@ namespace ALTENIX.PL.Voucher
                     }
                     var stream = new MemoryStream();
                     stream.Write(bytes, 0, (int)size);
+                    stream.Seek(0, SeekOrigin.Begin);
                     img = new System.Drawing.Bitmap(stream);
                     stream.Close();
 
-                    pictureBox1.Image = img;
+                    this.Invoke(new MethodInvoker(() => pictureBox1.Image = img));
                 }
                 catch
                 {
                     // NoImage means the note has no attachments at all. The attachment icon means
                     // one exists but could not be shown as a picture, for example a non-image
                     // file.
-                    pictureBox1.Image = Properties.Resources.NoImage;
-                    if (dtAttach.Rows.Count > 0)
-                        pictureBox1.Image = Properties.Resources.document_attachment;
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        pictureBox1.Image = Properties.Resources.NoImage;
+                        if (dtAttach.Rows.Count > 0)
+                            pictureBox1.Image = Properties.Resources.document_attachment;
+                    }));
                 }
             }
             else //from remote connection
@@ -227,14 +231,17 @@ namespace ALTENIX.PL.Voucher
                     // Rewind, since Write leaves the position at the end and the image would
                     // otherwise read nothing.
                     stream.Seek(0, SeekOrigin.Begin);
-                    pictureBox1.Image = Image.FromStream(stream);
+                    this.Invoke(new MethodInvoker(() => pictureBox1.Image = Image.FromStream(stream)));
                     stream.Close();
                 }
                 catch
                 {
-                    pictureBox1.Image = Properties.Resources.NoImage;
-                    if (dtAttach.Rows.Count > 0)
-                        pictureBox1.Image = Properties.Resources.document_attachment;
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        pictureBox1.Image = Properties.Resources.NoImage;
+                        if (dtAttach.Rows.Count > 0)
+                            pictureBox1.Image = Properties.Resources.document_attachment;
+                    }));
                 }
             }
 
@@ -449,6 +456,7 @@ namespace ALTENIX.PL.Voucher
                 printGroup = true;
                 PrintMode = "print";
                 DataRow[] dr = dt.Select("RecNotNo = '" + frmPrintAll.get_printAll.txtFrom.Text + "'");
+                if (dr.Length == 0) return;
                 // Column 10 of the row matching the From number is used as the note's 1-based
                 // position in the book. It is then held between 1 and the row count before the
                 // note is loaded.
@@ -506,6 +514,7 @@ namespace ALTENIX.PL.Voucher
                     // the whole run with a message, so no note after it is printed.
                     while (Convert.ToInt32(txtRecNotNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                     {
+                        if (!btnNext.Enabled) break;
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
                         {
