@@ -127,9 +127,9 @@ namespace ALTENIX.PL.Voucher {
             // The date text and the current short time both depend on the control's format and the
             // current culture.
             EnqryptQR(3, dtpDate.Text + "T" + DateTime.Now.ToShortTimeString());
-            // The total goes in with thousands separators and the owner's decimal format, while
+            // The total goes in as a plain number with the owner's decimal format, while
             // tag 5 takes the raw tax text.
-            EnqryptQR(4, ss1);
+            EnqryptQR(4, string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0." + cm.Rows[0][18].ToString() + "}", Convert.ToDecimal(tot) + Convert.ToDecimal(amount)));
             EnqryptQR(5, txtTaxAmunt.Text);
             
             byte[] b = System.Text.Encoding.GetEncoding(28591).GetBytes(QRResult);
