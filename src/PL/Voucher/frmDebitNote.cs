@@ -185,16 +185,20 @@ namespace ALTENIX.PL.Voucher
                     }
                     MemoryStream mem1 = new MemoryStream();
                     mem1.Write(imgBinaryData1, 0, (int)numBytes1);
+                    mem1.Seek(0, SeekOrigin.Begin);
                     imgx = new Bitmap(mem1);
                     mem1.Close();
-                    pictureBox1.Image = imgx;
+                    this.Invoke((MethodInvoker)(() => { pictureBox1.Image = imgx; }));
                 }
                 catch
                 {
                     // NoImage means there are no attachment rows. When rows exist but the file
                     // cannot be shown as an image, a generic attachment icon is shown instead.
-                    pictureBox1.Image = global::ALTENIX.Properties.Resources.NoImage;
-                    if (dtAttach.Rows.Count > 0) pictureBox1.Image = global::ALTENIX.Properties.Resources.document_attachment;
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        pictureBox1.Image = global::ALTENIX.Properties.Resources.NoImage;
+                        if (dtAttach.Rows.Count > 0) pictureBox1.Image = global::ALTENIX.Properties.Resources.document_attachment;
+                    }));
                 }
             }
             if (ALTENIX.Properties.Settings.Default.ActiveNetShare == true)
@@ -207,13 +211,16 @@ namespace ALTENIX.PL.Voucher
                     // Write leaves the stream at its end, so it is rewound before Image.FromStream
                     // reads it.
                     mem.Seek(0, SeekOrigin.Begin);
-                    pictureBox1.Image = Image.FromStream(mem);
+                    this.Invoke((MethodInvoker)(() => { pictureBox1.Image = Image.FromStream(mem); }));
                     mem.Close();
                 }
                 catch
                 {
-                    pictureBox1.Image = global::ALTENIX.Properties.Resources.NoImage;
-                    if (dtAttach.Rows.Count > 0) pictureBox1.Image = global::ALTENIX.Properties.Resources.document_attachment;
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        pictureBox1.Image = global::ALTENIX.Properties.Resources.NoImage;
+                        if (dtAttach.Rows.Count > 0) pictureBox1.Image = global::ALTENIX.Properties.Resources.document_attachment;
+                    }));
                 }
             }
         }
@@ -387,6 +394,7 @@ namespace ALTENIX.PL.Voucher
                 // Single quotes are doubled so the typed number stays one string literal inside
                 // the DataTable filter expression.
                 DataRow[] dr = dt.Select("RecNotNo = '" + frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                if (dr.Length == 0) return;
                 // Column 10 of the matched row holds the voucher's position in the navigation
                 // table, counted from 1.
                 txtPosition.Text = dr[0][10].ToString();
@@ -435,7 +443,7 @@ namespace ALTENIX.PL.Voucher
                     // Steps through vouchers with the Next button until the voucher number reaches
                     // the "to" number. The first frozen voucher met ends the whole run, and
                     // nothing after it is printed.
-                    while (Convert.ToInt32(txtRecNotNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
+                    while (btnNext.Enabled && Convert.ToInt32(txtRecNotNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                     {
                         btnNext.PerformClick();
                         if (lblPost.Text == "مجمّد")
