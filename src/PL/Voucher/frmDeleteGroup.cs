@@ -1008,6 +1008,7 @@ namespace ALTENIX.PL.Voucher
             BackgroundWorker backgroundWorker1 = null;
             backgroundWorker1 = new BackgroundWorker();
             backgroundWorker1.DoWork += new DoWorkEventHandler(worker_DoWork);
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             // RunWorkerAsync returns at once, so call_Delete comes back before any row is touched.
             // Code after it cannot assume the deletion has finished.
             backgroundWorker1.RunWorkerAsync();
@@ -1020,14 +1021,25 @@ namespace ALTENIX.PL.Voucher
             // The worker only hands the job back. Invoke runs Delete_all on the UI thread and
             // blocks the pool thread until it returns, so the deletes and the text-box reads
             // inside them happen on the thread that owns the controls. An exception thrown there
-            // is rethrown to the worker, which keeps it for RunWorkerCompleted. No such handler is
-            // attached, so the form then stays open with no message.
+            // is rethrown to the worker, which keeps it for RunWorkerCompleted, where it is shown
+            // to the user and select is cleared.
             this.Invoke((MethodInvoker)(() =>
             {
                 // The wait cursor covers the time Delete_all holds the UI thread.
                 Cursor.Current = Cursors.WaitCursor;
                 Delete_all();
             }));
+        }
+        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null)
+                return;
+            Cursor.Current = Cursors.Default;
+            select = 0;
+            ok.lblText.Text = e.Error.Message;
+            ok.lblText.ForeColor = System.Drawing.Color.Red;
+            ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            ok.ShowDialog();
         }
         private void Delete_all()
         {
