@@ -467,7 +467,7 @@ namespace ALTENIX.PL.Voucher
 
             // This step runs only when the user is in column 17. It derives cell 16 as cell 17
             // divided by cell 13, which is the reverse of the loop below.
-            if (DGV_voucher.CurrentRow.Cells[17].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[13].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 17)
+            if (DGV_voucher.CurrentRow.Cells[17].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[13].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 17 && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[13].FormattedValue.ToString()) != 0)
             {
                 DGV_voucher.CurrentRow.Cells[16].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[17].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[13].FormattedValue.ToString());
                 DGV_voucher.CurrentRow.Cells[16].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[16].Value.ToString())));
