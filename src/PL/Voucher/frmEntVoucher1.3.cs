@@ -359,7 +359,20 @@ namespace ALTENIX.PL.Voucher
         {          
                 // Invoke runs save on the UI thread, because save reads and writes controls. The
                 // worker only hands the call to the message loop and blocks until save returns.
-                this.Invoke(new MethodInvoker(() => { frmLoading1.get_loading.Update(); save(); }));                
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    frmLoading1.get_loading.Update();
+                    try { save(); }
+                    catch (Exception ex)
+                    {
+                        if (frmLoading1.get_loading.Visible) frmLoading1.get_loading.Close();
+                        Cursor.Current = Cursors.Default;
+                        frmOK.get_Ok.lblText.Text = ex.Message;
+                        frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                        frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                        frmOK.get_Ok.ShowDialog();
+                    }
+                }));
         }
         public void call_save()
         {
