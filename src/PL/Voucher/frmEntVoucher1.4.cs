@@ -297,7 +297,7 @@ namespace ALTENIX.PL.Voucher
                 DGV_voucher.EndEdit();
                 if (prj.get_all_prj_gen_search(DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString()).Rows.Count == 1 && DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() != string.Empty)
                 {
-                    if (DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() == string.Empty)
+                    if (DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() != string.Empty)
                     {
                         DGV_voucher.CurrentRow.Cells[9].Value = prj.get_all_prj_gen_search(DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString()).Rows[0][0].ToString();
                         
