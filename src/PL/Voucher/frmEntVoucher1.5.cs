@@ -458,8 +458,8 @@ namespace ALTENIX.PL.Voucher
                 // The current row's two amount cells are zeroed first, so the balance is computed
                 // from the other rows only. The difference is then put on the opposite side.
                 r = DGV_voucher.CurrentCell.RowIndex;
-                DGV_voucher.Rows[r].Cells[1].Value = "0";
-                DGV_voucher.Rows[r].Cells[2].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[1].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[2].Value = "0";
                 call_balance();
                 if (edit == 1)
                 {
@@ -486,8 +486,8 @@ namespace ALTENIX.PL.Voucher
             try
             {
                 r = DGV_voucher.CurrentCell.RowIndex;
-                DGV_voucher.Rows[r].Cells[28].Value = "0";
-                DGV_voucher.Rows[r].Cells[29].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[28].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[29].Value = "0";
                 call_balance();
                 if (edit == 1)
                 {
