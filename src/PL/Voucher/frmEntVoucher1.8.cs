@@ -263,6 +263,10 @@ namespace ALTENIX.PL.Voucher
                     // for the filter expression. Column 10 of the matching row holds its 1-based
                     // position.
                     rowArray = this.dt.Select("EntNo = '" + frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                    if (rowArray.Length == 0)
+                    {
+                        return;
+                    }
                     this.txtPosition.Text = rowArray[0][10].ToString();
                     try
                     {
@@ -313,7 +317,7 @@ namespace ALTENIX.PL.Voucher
                         // The loop relies on each btnNext click loading the following entry into
                         // txtEntNo. It ends once that number reaches the "to" number typed in the
                         // range dialog.
-                        while (Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
+                        while (this.btnNext.Enabled && (Convert.ToInt32(this.txtEntNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text)))
                         {
                             this.btnNext.PerformClick();
                             // A frozen entry stops the whole run, so entries after it in the range
@@ -589,7 +593,10 @@ namespace ALTENIX.PL.Voucher
                 }
                 for (agr = 0; agr < exel.dataGridView1.Rows.Count; agr++)
                 {
-                    exel.dataGridView1.Rows.RemoveAt(agr);
+                    if (!exel.dataGridView1.Rows[agr].IsNewRow)
+                    {
+                        exel.dataGridView1.Rows.RemoveAt(agr--);
+                    }
                 }
                 // These are grid column indices handed to the import form, and num[4] is left
                 // unset. The single-column import uses the same values.
