@@ -608,10 +608,23 @@ namespace ALTENIX.PL.Voucher
             }
             #endregion
             //Calc chk num
-            diffAmt = (Convert.ToDouble(txtAmt.Text) - Convert.ToDouble(txtFirstPayAmt.Text) * Convert.ToDouble(txtChikCount.Text)).ToString();
-            // Only an exact zero prints as "0". Any other leftover, positive or negative, adds one
-            // cheque: 1000 over 3 becomes 4 cheques, and 1000 over 6 becomes 7.
-            if (diffAmt == "0")
+            decimal totalAmt = Convert.ToDecimal(txtAmt.Text);
+            decimal payAmt = Convert.ToDecimal(txtFirstPayAmt.Text);
+            decimal leftAmt = totalAmt - payAmt * Convert.ToDecimal(txtChikCount.Text);
+            if (leftAmt < 0)
+            {
+                // The shown amount was rounded upward; round it down to the same decimals.
+                decimal step = 1m;
+                for (int i = (decimal.GetBits(payAmt)[3] >> 16) & 0xFF; i > 0; i--)
+                    step /= 10;
+                payAmt = Math.Floor(totalAmt / Convert.ToDecimal(txtChikCount.Text) / step) * step;
+                txtFirstPayAmt.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", payAmt));
+                leftAmt = totalAmt - payAmt * Convert.ToDecimal(txtChikCount.Text);
+            }
+            diffAmt = ((double)leftAmt).ToString();
+            // Only a zero leftover keeps the count. Any other leftover, which is never negative,
+            // adds one cheque: 1000 over 3 becomes 4 cheques, and 1000 over 6 becomes 7.
+            if (leftAmt == 0)
                 ChicCount = txtChikCount.Text;
             else
                 ChicCount = (Convert.ToInt32(txtChikCount.Text) + 1).ToString();
