@@ -1361,7 +1361,7 @@ namespace ALTENIX.PL.Voucher
                 if (prj.get_all_prj_gen_search(dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString()).Rows.Count == 1
                     && dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString() != string.Empty)
                 {
-                    if (dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString() == string.Empty)
+                    if (dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString() != string.Empty)
                     {
                         dataGridView1.CurrentRow.Cells[16].Value = prj.get_all_prj_gen_search(dataGridView1.CurrentRow.Cells[16].FormattedValue.ToString()).Rows[0][0].ToString();
                         row_num(dataGridView1);
@@ -1722,7 +1722,10 @@ namespace ALTENIX.PL.Voucher
                 if (frmTowBtn.get_TowBtn.select != 1)
                     e.Cancel = true;
                 else
+                {
+                    gen.DocRes(txtLastIntID.Text, "OpenChic", false);
                     edit = 0;
+                }
             }
         }
         //من اجل Tool tip
@@ -1785,7 +1788,19 @@ namespace ALTENIX.PL.Voucher
             this.Invoke(new MethodInvoker(delegate ()
             {
                 frmLoading1.get_loading.Update();
-                save();
+                try
+                {
+                    save();
+                }
+                catch (Exception ex)
+                {
+                    if (frmLoading1.get_loading.Visible)
+                        frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
         }
         /// <summary>
@@ -2374,9 +2389,10 @@ namespace ALTENIX.PL.Voucher
                     // becomes the last position.
                     dt = acc.get_Chic_no();
                     dt1 = acc.get_open_chic(txtLastIntID.Text);
-                    // The new batch starts with ten blank rows. The totals row is not added here.
+                    // The new batch starts with ten blank rows, followed by the totals row.
                     for (int c = 0; c < 10; c++)
                         dt1.Rows.Add();
+                    dt1.Rows.Add();
                     dataGridView1.DataSource = dt1;
                     //---
                     resize_dgv(dataGridView1);
@@ -2801,7 +2817,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
                 {
-                    frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i--);
                 }
                 // Tells the import form that columns 1 and 2 are numeric and column 3 holds the
                 // account code.
