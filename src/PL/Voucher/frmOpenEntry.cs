@@ -611,7 +611,15 @@ namespace ALTENIX.PL.Voucher
             {
 
                 frmLoading1.get_loading.Update();
-                save();
+                try { save(); }
+                catch (Exception ex)
+                {
+                    if (frmLoading1.get_loading.Visible) frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
         }
         /// <summary>
@@ -1263,12 +1271,12 @@ namespace ALTENIX.PL.Voucher
             }
             // Codes are looked up with DataTable.Select. An unknown account clears code and name;
             // an unknown item clears every item column from code to Total.
-            if (frmMain.get_main.AccCard.Select("الرمز = '" + DGV_voucher.CurrentRow.Cells[3].FormattedValue.ToString() + "'").Length == 0)
+            if (frmMain.get_main.AccCard.Select("الرمز = '" + SqlText(DGV_voucher.CurrentRow.Cells[3].FormattedValue.ToString()) + "'").Length == 0)
             {
                 DGV_voucher.CurrentRow.Cells[3].Value = "";
                 DGV_voucher.CurrentRow.Cells[4].Value = "";
             }
-            if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString() + "'").Length == 0)
+            if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + SqlText(DGV_voucher.CurrentRow.Cells[10].FormattedValue.ToString()) + "'").Length == 0)
             {
                 DGV_voucher.CurrentRow.Cells[10].Value = "";
                 DGV_voucher.CurrentRow.Cells[11].Value = "";
@@ -1279,14 +1287,14 @@ namespace ALTENIX.PL.Voucher
                 DGV_voucher.CurrentRow.Cells[16].Value = "";
                 DGV_voucher.CurrentRow.Cells[17].Value = "";
             }
-            if (frmMain.get_main.CostCard.Select("[رمز مركز الكلفة] = '" + DGV_voucher.CurrentRow.Cells[7].FormattedValue.ToString() + "'").Length == 0)
+            if (frmMain.get_main.CostCard.Select("[رمز مركز الكلفة] = '" + SqlText(DGV_voucher.CurrentRow.Cells[7].FormattedValue.ToString()) + "'").Length == 0)
             {
                 DGV_voucher.CurrentRow.Cells[7].Value = "";
                 DGV_voucher.CurrentRow.Cells[8].Value = "";
             }
             // A project passes when it equals a stored name, or a stored name followed by '#'.
-            if (frmMain.get_main.prjCard.Select("[اسم المشروع] = '" + DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() + "'").Length == 0 &&
-                frmMain.get_main.prjCard.Select("[اسم المشروع]+'#' = '" + DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() + "'").Length == 0)
+            if (frmMain.get_main.prjCard.Select("[اسم المشروع] = '" + SqlText(DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString()) + "'").Length == 0 &&
+                frmMain.get_main.prjCard.Select("[اسم المشروع]+'#' = '" + SqlText(DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString()) + "'").Length == 0)
             {
                 DGV_voucher.CurrentRow.Cells[9].Value = "";
             }
@@ -1726,7 +1734,7 @@ namespace ALTENIX.PL.Voucher
                 DGV_voucher.EndEdit();
                 if (prj.get_all_prj_gen_search(DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString()).Rows.Count == 1 && DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() != string.Empty)
                 {
-                    if (DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() == string.Empty)
+                    if (DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString() != string.Empty)
                     {
                         DGV_voucher.CurrentRow.Cells[9].Value = prj.get_all_prj_gen_search(DGV_voucher.CurrentRow.Cells[9].FormattedValue.ToString()).Rows[0][0].ToString();
                         row_num(DGV_voucher);
@@ -2058,8 +2066,8 @@ namespace ALTENIX.PL.Voucher
             try
             {
                 r = DGV_voucher.CurrentCell.RowIndex;
-                DGV_voucher.Rows[r].Cells[1].Value = "0";
-                DGV_voucher.Rows[r].Cells[2].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[1].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[2].Value = "0";
                 call_balance();
                 if (edit == 1)
                 {
@@ -2082,8 +2090,8 @@ namespace ALTENIX.PL.Voucher
             try
             {
                 r = DGV_voucher.CurrentCell.RowIndex;
-                DGV_voucher.Rows[r].Cells[22].Value = "0";
-                DGV_voucher.Rows[r].Cells[23].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[22].Value = "0";
+                if (edit == 1) DGV_voucher.Rows[r].Cells[23].Value = "0";
                 call_balance();
                 if (edit == 1)
                 {
@@ -2469,6 +2477,7 @@ namespace ALTENIX.PL.Voucher
             catch
             {
                 appobj.CloseCurrentDatabase();
+                appobj.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 appobj = null;
                 return;
             }
@@ -2526,6 +2535,7 @@ SqlText(cardvalid) + "')");
                 {
                 }
                 appobj.CloseCurrentDatabase();
+                appobj.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 appobj = null;
             }
             else
@@ -2747,7 +2757,7 @@ SqlText(cardvalid) + "')");
                 {
                     fre.col[i] = DGV_voucher.Columns[i].HeaderText;
                 }
-                for (int i = 0; i < fre.dataGridView1.Rows.Count; i++)
+                for (int i = fre.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
                     fre.dataGridView1.Rows.RemoveAt(i);
                 }
