@@ -162,12 +162,14 @@ namespace ALTENIX.PL.Voucher
                         btnPrint.Enabled = false;
                         btnDuplicatVocher.Enabled = false;
                         btnAddAttach.Enabled = false;
-                        // This returns from the whole handler, so for an empty book the date
-                        // default and the tab permission check below do not run.
-                        return;
+                        // For an empty book no voucher is loaded; the date default and the tab
+                        // permission check below still run.
                     }
-                    get_last_pay_not_no();
-                    get_last_pay_not_deteles();
+                    if (dt.Rows.Count > 0)
+                    {
+                        get_last_pay_not_no();
+                        get_last_pay_not_deteles();
+                    }
                 }
                 catch { }
                 dateTextValidate(dtpDate);
@@ -357,6 +359,7 @@ namespace ALTENIX.PL.Voucher
                 // Quotes are doubled so the typed number stays a string literal in the
                 // DataTable.Select filter. drFrom[0] requires the From number to exist in dt.
                 DataRow[] drFrom = dt.Select("PayNotNo = '" + frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");             
+                if (drFrom.Length == 0) return;
                 // Column 10 of the matched row is used as the one-based position in dt.
                 txtPosition.Text = drFrom[0][10].ToString();
                 try
@@ -397,12 +400,14 @@ namespace ALTENIX.PL.Voucher
                 }
                 else { //حتى لا تطبع سندات مجمدة
                     callPrint();
-                    // Each pass advances through btnNext and prints, so the loop ends only when
-                    // txtRecNotNo reaches the To number. Vouchers between From and To are printed
-                    // in list order.
+                    // Each pass advances through btnNext and prints, so the loop ends when
+                    // txtRecNotNo reaches the To number or no further voucher exists. Vouchers
+                    // between From and To are printed in list order.
                     while (Convert.ToInt32(txtRecNotNo.Text) < Convert.ToInt32(frmPrintAll.get_printAll.txtTo.Text))
                     {
+                        string prevRecNo = txtRecNotNo.Text;
                         btnNext.PerformClick();
+                        if (txtRecNotNo.Text == prevRecNo) break;
                         if (lblPost.Text == "مجمّد")
                         {
                             frmOK.get_Ok.lblText.Text = "السند مجمّد حالياً\nDocument Status is Frozen";
