@@ -38,6 +38,7 @@ namespace ALTENIX.PL.Voucher
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
                 frmOK.get_Ok.ShowDialog();
+                frmLoading1.get_loading.Close();
 
 
                 return;
@@ -515,7 +516,8 @@ namespace ALTENIX.PL.Voucher
                 // get back the entered amount; with a rate of 1.5, 150 shows as 100.
                 ot = dt.Rows[3][8].ToString();
                 if (ot == string.Empty) ot = "0";
-                ot = (Convert.ToDouble(ot) / Convert.ToDouble(this.txtCrnEq.Text)).ToString();
+                double rate = Convert.ToDouble(this.txtCrnEq.Text);
+                ot = (Convert.ToDouble(ot) / (rate > 0 ? rate : 1)).ToString();
                 txtAccIDDesc.Text = dt.Rows[3][1].ToString();
                 txtAccNameDesc.Text = dt.Rows[3][2].ToString();
                 txtDescAmt.Text = Convert.ToString(String.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "" + "}", Convert.ToDecimal(ot)));
