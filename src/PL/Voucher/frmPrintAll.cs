@@ -309,7 +309,16 @@ namespace ALTENIX.PL.Voucher
         /// </summary>
         public void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (voucher == "sales") print_sales();
+            try { if (voucher == "sales") print_sales(); }
+            catch (Exception ex)
+            {
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    loding.Close();
+                    ok.lblText.Text = ex.Message;
+                    ok.lblText.ForeColor = Color.Red; ok.lblText.BackColor = SystemColors.GradientInactiveCaption; ok.ShowDialog();
+                }));
+            }
            
             // Closing loding here is what lets ShowDialog in call_Print return. This form is then
             // closed as well.
