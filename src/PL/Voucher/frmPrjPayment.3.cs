@@ -196,7 +196,7 @@ namespace ALTENIX.PL.Voucher
                         txtAmt5.Text = (Convert.ToDouble(txtContraNet.Text) / (1 + Convert.ToDouble(txtTax.Text) / 100) * (Convert.ToDouble(txtNetPerce.Text) / 100)).ToString();
                         txtAmt5.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18] + "}", Convert.ToDouble(txtAmt5.Text)));
                         //amt
-                        txtAmt1.Text = (Convert.ToDouble(txtContraNet.Text) * Math.Round(Convert.ToDouble(txtNetPerce.Text) / 100, 2) - Convert.ToDouble(txtAmt2.Text) - Convert.ToDouble(txtAmt3.Text)).ToString();
+                        txtAmt1.Text = (Convert.ToDouble(txtContraNet.Text) * (Convert.ToDouble(txtNetPerce.Text) / 100) - Convert.ToDouble(txtAmt2.Text) - Convert.ToDouble(txtAmt3.Text)).ToString();
                         txtAmt1.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18] + "}", Convert.ToDouble(txtAmt1.Text)));
                         //amt6
                         txtAmt6.Text = (Convert.ToDouble(txtAmt1.Text) / (1 + Convert.ToDouble(txtTax.Text) / 100) * (Convert.ToDouble(txtTax.Text) / 100)).ToString();
@@ -229,6 +229,7 @@ namespace ALTENIX.PL.Voucher
                 // Applies to both consultant and contractor. Amt3 is reduced to its tax-exclusive
                 // part only after Amt1 has subtracted the full Amt3.
                 if (chkIncludeTax.Checked) txtAmt3.Text = (Convert.ToDouble(txtAmt3.Text) / (1 + Convert.ToDouble(txtTax.Text) / 100)).ToString();
+                else txtAmt7.Text = "0";
             }
 
             // Amt1 to Amt4 are debits and Amt5 to Amt7 are credits. In the consultant example
@@ -306,7 +307,7 @@ namespace ALTENIX.PL.Voucher
         /*** Clear all Text in form ****/
         private void ClearTxt()
         {
-            // Account slot 7, its amount and txtRemarks are not cleared here.
+            // Account slot 7, its amount and txtRemarks are cleared here as well.
             txtPrjVal.Clear();
             txtOwner.Clear();
             btnPrj.Clear();
@@ -326,6 +327,8 @@ namespace ALTENIX.PL.Voucher
             txtAccID4.Clear(); txtaccName4.Clear(); txtAmt4.Clear();
             txtAccID5.Clear(); txtaccName5.Clear(); txtAmt5.Clear();
             txtAccID6.Clear(); txtaccName6.Clear(); txtAmt6.Clear();
+            txtAccID7.Clear(); txtaccName7.Clear(); txtAmt7.Clear();
+            txtRemarks.Clear();
             txtCostID.Clear(); txtCostName.Clear();
             txtDeteles.Clear();
             txtDebitTotal.Clear();
