@@ -53,12 +53,13 @@ namespace ALTENIX.PL.Voucher
                     frmOK.get_Ok.lblText.ForeColor = Color.Red;
                     frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                     frmOK.get_Ok.ShowDialog();
-                    f.ShowDialog();
 
                     btnNew.Enabled = false;
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
                     btnPrint.Enabled = false;
+                    btnBook_Click(sender, e);
+                    return;
                 }
             }
 
@@ -236,6 +237,7 @@ namespace ALTENIX.PL.Voucher
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
                 oldValue = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
 
+            if (chkError()) return;
             txtCostID.Text = txtCostIDSet.Text;
             Cursor.Current = Cursors.WaitCursor;
             acc.UpdatePrjPayment(txtEntNo.Text, dtpDate.Value, txtRemarks.Text, txtDoc.Text, txtLastIntID.Text, txtBookNo.Text, txtBookName.Text, txtStartNo.Text, btnPrj.Text, txtPrjVal.Text, txtAdv.Text, txtStageNo.Text, txtPrevPrec.Text, txtCurentPrev.Text, txtNetPerce.Text, txtAllconsPerec.Text, txtsuperPerce.Text, txtconsuNet.Text, txtConsPerce.Text, txtContraNet.Text, txtAccID1.Text, txtAccID2.Text, txtAccID3.Text, txtAccID4.Text, txtAccID5.Text, txtAccID6.Text, txtAmt1.Text, txtAmt2.Text, txtAmt3.Text, txtAmt4.Text, txtAmt5.Text, txtAmt6.Text, txtCostID.Text, txtDeteles.Text, txtDebitTotal.Text, txtCreditTotal.Text, txtTaxNo.Text, txtAccID7.Text, txtAmt7.Text);
@@ -320,11 +322,10 @@ namespace ALTENIX.PL.Voucher
                                          dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString(), txtDoc.Text, dtpDate.Value, "غير مرحل", txtLastIntID.Text, txtEntNo.Text, "", "", op, txtTaxType.Text, taxOP, txtTaxNo.Text, txtBookNo.Text, true);
                 }
             }
-            // These two checks run only after the header and all journal lines are already stored
+            // This check runs only after the header and all journal lines are already stored
             // as unposted. Returning here skips the posting prompt and the navigation refresh
             // below, but it does not undo the writes above.
             if (gen.CalCardValidate(txtDoc.Text, oldValue)) return;
-            if (chkError()) return;
 
             // The posting prompt appears only when both totals are positive, they are equal, and
             // the balance is zero. For example, debit 1,000 against credit 1,000 with balance 0
@@ -630,6 +631,11 @@ namespace ALTENIX.PL.Voucher
                     txtPosition.Text = (position + 1).ToString();
                     gen.update_all_balance();
                     dt = acc.getPrjPayment(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0)
+                    {
+                        position = 0;
+                        txtPosition.Text = "1";
+                    }
 
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
