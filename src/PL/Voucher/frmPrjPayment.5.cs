@@ -209,6 +209,7 @@ namespace ALTENIX.PL.Voucher
         // If the database cannot be opened, Access is closed and the method returns without
         // printing or showing a message.
         ap.CloseCurrentDatabase();
+        ap.Quit(AcQuitOption.acQuitSaveNone);
         ap                  = null;
         return;
       }
@@ -298,6 +299,7 @@ namespace ALTENIX.PL.Voucher
       }
       catch { }
         ap.CloseCurrentDatabase();
+        ap.Quit(AcQuitOption.acQuitSaveNone);
         ap                = null;
       }
       else
