@@ -484,6 +484,8 @@ namespace ALTENIX.PL.Voucher
 
                                 txtAccID4.Text = prjdt.Rows[0][39].ToString();
                                 txtaccName4.Text = prjdt.Rows[0][40].ToString();
+                                txtAccID7.Text = prjdt.Rows[0][46].ToString();
+                                txtaccName7.Text = prjdt.Rows[0][47].ToString();
 
                                 // Same first-non-empty order for account 5 as above, including the
                                 // early return.
