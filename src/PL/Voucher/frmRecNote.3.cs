@@ -193,9 +193,8 @@ using ALTENIX.Properties;
                 }
 
                 // When opened from the cost tree, this starts a new voucher instead of showing the
-                // last one. The flag is cleared so a later reload does not repeat it. This return,
-                // like the empty-book return below, also skips the date reset and the
-                // tab-permission step at the end of the method.
+                // last one. The flag is cleared so a later reload does not repeat it. This return
+                // also skips the date reset and the tab-permission step at the end of the method.
                 if (IsAddFromCastTree)
                 {
                     btnNew.PerformClick();
@@ -232,11 +231,13 @@ using ALTENIX.Properties;
                     btnPrint.Enabled = false;
                     btnDuplicatVocher.Enabled = false;
                     btnAddAttach.Enabled = false;
-                    return;
                 }
 
-                get_last_rec_not_no();
-                get_last_rec_not_deteles();
+                if (dt.Rows.Count > 0)
+                {
+                    get_last_rec_not_no();
+                    get_last_rec_not_deteles();
+                }
             }
             catch
             {
@@ -474,6 +475,7 @@ using ALTENIX.Properties;
                 // filter. Column 10 of the matching row is used as the voucher's one-based
                 // position.
                 DataRow[] dr = dt.Select("RecNotNo = '" + frmPrintAll.get_printAll.txtFrom.Text.Replace("'", "''") + "'");
+                if (dr.Length == 0) return;
                 txtPosition.Text = dr[0][10].ToString();
                 try
                 {
