@@ -483,9 +483,12 @@ namespace ALTENIX.PL.Voucher
 
 
                             // The position steps back one so navigation lands on the previous
-                            // voucher after the deleted one is removed.
+                            // voucher after the deleted one is removed, or on the new first
+                            // voucher when the first one was deleted.
                             position--;
                             dt = acc.get_last_rec_not_no(System.Convert.ToInt32(txtBookNo.Text));
+                            if (position < 0 && dt.Rows.Count > 0)
+                                position = 0;
 
                             gen.update_all_balance();
                             txtPosition.Text = System.Convert.ToInt32(position + 1).ToString();
