@@ -842,10 +842,12 @@ namespace ALTENIX.PL.Voucher
             {
                 // Delete, reload, then step back one row. With mode 0 the view jumps to the last
                 // row instead. With mode 1, left by a saved edit, it shows the row before the
-                // deleted one: 5 rows at position 2 become 4 rows at position 1.
+                // deleted one, or the first row: 5 rows at position 2 become 4 rows at position 1.
                 genEnt.DeleteVoucherGenRec(txtRecID.Text);
                 dt = genEnt.getVoucherGenRec();
                 position--;
+                if (position < 0) position = 0;
+                txtPosition.Text = (position + 1).ToString();
                 //************
                 if (mode == 0)
                 {
