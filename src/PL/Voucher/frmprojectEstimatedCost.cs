@@ -334,6 +334,7 @@ namespace ALTENIX.PL.Voucher
                     // Picking a project writes the card's current items to the database right
                     // away, delete first and then insert, before
                     // insertCosttoprojectEstimatedCostDetales and the reload.
+                    bool failed = false;
                     acc.deleteprojectEstimatedCostDetales(txtNo.Text);
                     for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
                     {
@@ -342,8 +343,9 @@ namespace ALTENIX.PL.Voucher
                             if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
                                 acc.insertprojectEstimatedCostDetales(txtNo.Text, dataGridView1.Rows[i].Cells[1].FormattedValue.ToString(), dataGridView1.Rows[i].Cells[3].FormattedValue.ToString());
                         }
-                        catch { }
+                        catch { failed = true; }
                     }
+                    if (failed) throw new Exception("فشل حفظ بعض بنود البطاقة، يرجى المحاولة من جديد");
                     acc.insertCosttoprojectEstimatedCostDetales(txtNo.Text);
                     get_last_pruch_deteles();
 
@@ -352,7 +354,13 @@ namespace ALTENIX.PL.Voucher
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                frmOK.get_Ok.lblText.Text = ex.Message;
+                frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            }
         }
 
         //-------------------------------------------
@@ -1192,6 +1200,15 @@ namespace ALTENIX.PL.Voucher
             BackgroundWorker worker = null;
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs ev)
+            {
+                if (ev.Error == null) return;
+                loding111.Close();
+                frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            };
             worker.RunWorkerAsync();
 
             loding111.ShowDialog();
@@ -1223,22 +1240,24 @@ namespace ALTENIX.PL.Voucher
             loding111.lblMax.Text = (dataGridView1.Rows.Count - 1).ToString(); loding111.Update();
             //-----------
             acc.UpdateprojectEstimatedCostNo(txtNo.Text, txtprj.Text, txtRemarks.Text);
+            bool failed = false;
             acc.deleteprojectEstimatedCostDetales(txtNo.Text);
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
                 try
                 {
                     // Rows with an empty item cell in column 1 are dropped. The amount is sent as
-                    // its displayed text, group separators included, and a failed insert skips
-                    // only that row.
+                    // its displayed text, group separators included, and a failed insert stops
+                    // the save after the loop, leaving the card open for editing.
                     if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
                         acc.insertprojectEstimatedCostDetales(txtNo.Text, dataGridView1.Rows[i].Cells[1].FormattedValue.ToString(), dataGridView1.Rows[i].Cells[3].FormattedValue.ToString());
                 }
-                catch { }
+                catch { failed = true; }
                 //-----------
                 loding111.progressBar1.Value = i + 1;
                 loding111.lblCounter.Text = (i + 1).ToString(); loding111.Update();
             }
+            if (failed) throw new Exception("فشل حفظ بعض بنود البطاقة، يرجى المحاولة من جديد");
 
             dt = acc.get_last_projectEstimatedCostNo();
             // position is rebuilt from txtPosition, which is still 1-based, before the header and
@@ -1290,6 +1309,11 @@ namespace ALTENIX.PL.Voucher
                     txtPosition.Text = (position + 1).ToString();
                     gen.update_all_balance();
                     dt = acc.get_last_projectEstimatedCostNo();
+                    if (position < 0 && dt.Rows.Count > 0)
+                    {
+                        position = 0;
+                        txtPosition.Text = "1";
+                    }
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
                         txtPosition.Text = "1";
@@ -1995,6 +2019,7 @@ namespace ALTENIX.PL.Voucher
                         if (Convert.ToInt32(txtPosition.Text) >= dt.Rows.Count) { txtPosition.Text = dt.Rows.Count.ToString(); btnNext.Enabled = false; btnLastest.Enabled = false; }
 
                         if (Convert.ToInt32(txtPosition.Text) > (1)) { btnBack.Enabled = true; btnfirstest.Enabled = true; }
+                        position = Convert.ToInt32(txtPosition.Text) - 1;
                         
                             get_last_pruch_no();
                             get_last_pruch_deteles();
