@@ -287,6 +287,8 @@ namespace ALTENIX.PL.Voucher
                     position--;
                     gen.update_all_balance();
                     dt = acc.get_last_pay_not_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0)
+                        position = 0;
                     txtPosition.Text = (position + 1).ToString();
 
                     if (gen.recycle().Rows.Count > 0)
@@ -296,7 +298,7 @@ namespace ALTENIX.PL.Voucher
                   = global::ALTENIX.Properties.Resources.bin_blue_full_icon;
 
 
-                    // Deleting the first voucher drives the position to 0. The box is shown as 1
+                    // Deleting the only voucher drives the position to 0. The box is shown as 1
                     // and record actions are disabled until a voucher is loaded.
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
