@@ -96,5 +96,30 @@ namespace ALTENIX.Tests
             f.Close();
             Sql($"DELETE FROM Project_gen_tb WHERE ProjectName = '{prj}'");   // not left behind: past five projects the trial copy saves no project card
         }
+
+        [Fact]
+        public void DeletingTheFirstCardShowsTheNextOne()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            // Numbered below every other card, so the first of the list is the first of these two.
+            Sql("INSERT INTO projectEstimatedCost_tb(No, Remarks) VALUES (-2, 'بطاقة 1'), (-1, 'بطاقة 2') ON CONFLICT DO NOTHING");
+            try
+            {
+                var f = new frmprojectEstimatedCost();
+                f.Show(); Application.DoEvents();
+                Click(f, "btnfirstest");
+                Assert.Equal("-2", Get<TextBox>(f, "txtNo").Text);
+
+                Click(f, "btnDelete");
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT count(*) FROM projectEstimatedCost_tb WHERE No = -2")));
+                Assert.Equal("-1", Get<TextBox>(f, "txtNo").Text);
+                Assert.True(Get<Button>(f, "btnEdit").Enabled);
+                f.Close();
+            }
+            finally
+            {
+                Sql("DELETE FROM projectEstimatedCost_tb WHERE No IN (-2, -1)");
+            }
+        }
     }
 }

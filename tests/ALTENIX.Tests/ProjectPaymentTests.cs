@@ -106,5 +106,82 @@ namespace ALTENIX.Tests
             pay.Close();
             Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'مشروع الدفعات'");   // not left behind: past five projects the trial copy saves no project card
         }
+
+        [Fact]
+        public void APaymentWithNoProjectIsNotWrittenAndDeletingTheFirstShowsTheNext()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("21", 18, "دفعات حذف", 1);
+            Sql("SELECT setPrjPaymentOption('18', 'دفعة حذف')");
+            new Gen().loadCard();
+            var pay = new frmPrjPayment();
+            pay.Show();
+            Application.DoEvents();
+            try
+            {
+                Click(pay, "btnNew");
+                string first = pay.txtDoc.Text;
+                // Refused for its missing project, the payment keeps its stored remarks.
+                Get<TextBox>(pay, "txtRemarks").Text = "بلا مشروع";
+                Click(pay, "btnSave");
+                Assert.Contains("المشروع غير محدد", message);
+                Assert.Equal("", Sql($"SELECT coalesce(Remarks, '') FROM PrjPayment_tb WHERE Doc = '{first}'"));
+                Click(pay, "btnExit");
+
+                Click(pay, "btnNew");
+                string second = pay.txtDoc.Text;
+                Click(pay, "btnExit");
+                Click(pay, "btnfirstest");
+                Assert.Equal(first, pay.txtDoc.Text);
+                Click(pay, "btnDelete");
+                Assert.Equal(0L, Sql($"SELECT count(*) FROM PrjPayment_tb WHERE Doc = '{first}'"));
+                Assert.Equal(second, pay.txtDoc.Text);
+                Assert.True(Get<Button>(pay, "btnDelete").Enabled);
+                pay.Close();
+            }
+            finally
+            {
+                Sql("DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM PrjPayment_tb WHERE BookNo = 18)");
+                Sql("DELETE FROM PrjPayment_tb WHERE BookNo = 18");
+            }
+        }
+
+        [Fact]
+        public void AContractorsPaymentBalancesWithTaxIncludedAndAfterItIsUnticked()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("21", 17, "دفعات ضريبة", 1);
+            Sql("SELECT setPrjPaymentOption('17', 'دفعة ضريبة')");
+            new Gen().loadCard();
+            var pay = new frmPrjPayment();
+            pay.Show();
+            Application.DoEvents();
+            try
+            {
+                Click(pay, "btnNew");
+                // A contractor's stage of 12.5% of 100,000 with tax 15% included and a 10% guarantee.
+                Get<RadioButton>(pay, "rdbCont").Checked = true;
+                Get<CheckBox>(pay, "ActiveCallBalance").Checked = true;
+                Get<CheckBox>(pay, "chkIncludeTax").Checked = true;
+                foreach (var (box, value) in new[] { ("txtPrjVal", "100000"), ("txtConsPerce", "0"), ("txtPrevPrec", "0"), ("txtCurentPrev", "12.5"), ("txtTax", "15"), ("txtKafala", "10"), ("txtAdv", "0") })
+                    Get<TextBox>(pay, box).Text = value;
+                var balance = typeof(frmPrjPayment).GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance);
+                balance.Invoke(pay, null);
+                Assert.Equal(Convert.ToDecimal(Get<TextBox>(pay, "txtDebitTotal").Text), Convert.ToDecimal(Get<TextBox>(pay, "txtCreditTotal").Text));
+                Assert.Equal(0m, Convert.ToDecimal(Get<TextBox>(pay, "txtDiff").Text));
+
+                // Unticked, the tax is no longer split out of the guarantee.
+                Get<CheckBox>(pay, "chkIncludeTax").Checked = false;
+                balance.Invoke(pay, null);
+                Assert.Equal(Convert.ToDecimal(Get<TextBox>(pay, "txtDebitTotal").Text), Convert.ToDecimal(Get<TextBox>(pay, "txtCreditTotal").Text));
+                Assert.Equal(0m, Convert.ToDecimal(Get<TextBox>(pay, "txtDiff").Text));
+                pay.Close();
+            }
+            finally
+            {
+                Sql("DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM PrjPayment_tb WHERE BookNo = 17)");
+                Sql("DELETE FROM PrjPayment_tb WHERE BookNo = 17");
+            }
+        }
     }
 }

@@ -42,6 +42,42 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
+        public void DeletingTheFirstNoteOfABookShowsTheNextOne()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('rec1', 'عميل', 'فرعي'), ('rec2', 'صندوق', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("5", 12, "قبض حذف", 1);
+            new Gen().loadCard();
+            var acc = new RecNotVoucher();
+            foreach (var n in new[] { 1, 2 })
+            {
+                string doc = "RD/12/" + n;
+                acc.add_rec_not_no(n, DateTime.Today, "ملاحظة " + n, "غير مرحل", doc, 12, "no", 1200 + n, "قبض حذف", "1");
+                acc.add_rec_not_deteles("rec1", 0, 100 * n, "قبض " + n, doc, DateTime.Today, "غير مرحل", n, 1200 + n, "no", "", "", "rec2", "0", "", "", "1", "0", "0", "12");
+                acc.add_rec_not_deteles("rec2", 100 * n, 0, "قبض " + n, doc, DateTime.Today, "غير مرحل", n, 1200 + n, "no", "", "", "rec1", "0", "", "", "1", "0", "0", "12");
+            }
+            try
+            {
+                var rec = new frmRecNote();
+                rec.Show();
+                Application.DoEvents();
+                Click(rec, "btnfirstest");
+                Assert.Equal("RD/12/1", rec.txtDoc.Text);
+
+                Click(rec, "btnDelete");
+                Assert.Equal("yes", Sql("SELECT InRecycle FROM RecNot_tb WHERE Doc = 'RD/12/1'"));
+                Assert.Equal("RD/12/2", rec.txtDoc.Text);
+                Assert.True(Get<Button>(rec, "btnDelete").Enabled);
+                rec.Close();
+            }
+            finally
+            {
+                Sql("DELETE FROM AccEntrace WHERE Doc LIKE 'RD/12/%'");
+                Sql("DELETE FROM RecNot_tb WHERE BookNo = 12");
+            }
+        }
+
+        [Fact]
         public void TheNotesOfABookAreShownWithTheirLinesAndFoundAgainByMovingBack()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
