@@ -371,6 +371,7 @@ namespace ALTENIX.PL.StockStatment
             bw = new System.ComponentModel.BackgroundWorker();
 
             bw.DoWork += worker_DoWork;
+            bw.RunWorkerCompleted += (o, ev) => { if (ev.Error != null) { frmLoading.get_frmLoading.Close(); frmOK.get_Ok.lblText.Text = ev.Error.Message; frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red; frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption; frmOK.get_Ok.ShowDialog(); } };
             bw.RunWorkerAsync();
 
             frmLoading.get_frmLoading.ShowDialog();
