@@ -593,7 +593,7 @@ namespace ALTENIX.PL.OwnerExtract
             // Moving swaps every cell value with the row above, including the row number, so
             // row_num is called afterwards to renumber. With no row selected, SelectedRows[0]
             // throws, and the button handler's catch absorbs it.
-            if (dataGridView1.SelectedRows[0].Index != 0)
+            if (dataGridView1.SelectedRows[0].Index != 0 && dataGridView1.SelectedRows[0].Index != dataGridView1.Rows.Count - 1)
             {
                 for (int i = 0; i < dataGridView1.Columns.Count; i++)
                 {
