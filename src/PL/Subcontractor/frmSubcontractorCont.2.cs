@@ -289,7 +289,7 @@ namespace ALTENIX.PL.Subcontractor
         private void row_up()
         {
             // Needs a selected row. With none, the exception is caught by the caller.
-            if (dataGridView1.SelectedRows[0].Index != 0)
+            if (dataGridView1.SelectedRows[0].Index != 0 && dataGridView1.SelectedRows[0].Index != dataGridView1.Rows.Count - 1)
             {
                 object temp;
                 // Swaps every column, including the row number, with the row above; the caller
