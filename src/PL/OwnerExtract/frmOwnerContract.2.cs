@@ -227,7 +227,7 @@ namespace ALTENIX.PL.OwnerExtract
             // Every column is swapped with the row above, including column 0. The caller's row_num
             // then rewrites the numbers. SelectedRows[0] needs a selected row; without one it
             // throws into the caller's empty catch.
-            if (dataGridView1.SelectedRows[0].Index != 0)
+            if (dataGridView1.SelectedRows[0].Index != 0 && dataGridView1.SelectedRows[0].Index != dataGridView1.Rows.Count - 1)
             {
                 for (int j = 0; j < dataGridView1.Columns.Count; j++)
                 {
@@ -759,7 +759,10 @@ namespace ALTENIX.PL.OwnerExtract
                     }
 
 
-                    edit = 0; return;
+                    edit = 0;
+                    getLastSubContcractorNo();
+                    get_last_Subcontractor_deteles();
+                    return;
                 }
                 else
                     return;
