@@ -492,6 +492,8 @@ namespace ALTENIX.PL.Subcontractor
                         btnfirstest.Enabled = false;
                     }
                     edit = 0;
+                    getLastSubContcractorNo();
+                    get_last_Subcontractor_deteles();
                 }
                 else
                 {
