@@ -664,6 +664,8 @@ namespace ALTENIX.PL.OwnerExtract
                         btnfirstest.Enabled = false;
                     }
                     edit = 0;
+                    getLastSubContcractorNo();
+                    get_last_Subcontractor_deteles();
                 }
             }
             else
