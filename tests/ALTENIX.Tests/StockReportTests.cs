@@ -73,6 +73,39 @@ namespace ALTENIX.Tests
             Assert.Equal(7m, Convert.ToDecimal(dt.Rows[1][12]));  // last purchase price
         }
 
+        // The item movement window run for an item and then for one with no movements: the second run's
+        // totals row shows no balance carried over from the first.
+        [Fact]
+        public void ItemMovementTotalsOfASearchWithNoMovementsCarryNothingOver()
+        {
+            string code = "SR-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Documents(code, code + "a", code + "b");
+            var f = frmPrdAcion.get_prd_act;
+            f.Show();
+            Application.DoEvents();
+            try
+            {
+                f.search.chkSp.Checked = true;
+                f.search.DtpSpFrom.Value = Day;
+                f.search.DtpSpTo.Value = Day.AddDays(30);
+                f.search.txtPrdID.Text = code;
+                MethodInfo reload = typeof(frmPrdAcion).GetMethod("btnRload_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo balance = typeof(frmPrdAcion).GetField("amt7", BindingFlags.NonPublic | BindingFlags.Instance);
+                reload.Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Equal(20m, decimal.Parse((string)balance.GetValue(f)));   // 24 + 6 - 10
+
+                f.search.txtPrdID.Text = code + "x";
+                reload.Invoke(f, new object[] { f, EventArgs.Empty });
+                Assert.Equal(1, f.dataGridView1.Rows.Count);                      // the totals row only
+                Assert.Equal(0m, decimal.Parse((string)balance.GetValue(f)));
+            }
+            finally
+            {
+                f.search.txtPrdID.Text = "";
+                f.Close();
+            }
+        }
+
         // Sales of selected customers (frmSpecCastSalesList) and their percentages: column 2 is each
         // item's sales to the customers of the list, in quantity or value, beside each customer's.
         [Fact]

@@ -100,6 +100,61 @@ namespace ALTENIX.Tests
             cont.Close();
         }
 
+        // A contract's subcontractor typed into its box, not picked, is the one the contract is saved with.
+        [Fact]
+        public void ATypedSubcontractorIsTheOneTheContractIsSavedWith()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sub1', 'مقاول الحفريات', 'حساب تفصيلي'), ('sub2', 'مقاول الدهان', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+
+            var cont = new frmSubcontractorCont();
+            cont.Show();
+            Application.DoEvents();
+            Click(cont, "btnNew");
+            string id = cont.txtContID.Text;
+            Get<DataGridView>(cont, "dataGridView1").Rows[0].Cells[1].Value = "حفريات";
+            Click(cont, "btnSave");
+            Assert.Equal("sub1", Sql($"SELECT ContractorID FROM SubContract_tb WHERE ContID = {id}"));
+
+            Click(cont, "btnEdit");
+            Get<TextBox>(cont, "txtContractorID").Text = "sub2";
+            Click(cont, "btnSave");
+            Assert.Equal("sub2", Sql($"SELECT ContractorID FROM SubContract_tb WHERE ContID = {id}"));
+
+            Click(cont, "btnDelete");
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM SubContract_tb WHERE ContID = {id}"));
+            cont.Close();
+        }
+
+        // Leaving an edit without saving shows the contract as it is stored again.
+        [Fact]
+        public void AnEditLeftWithoutSavingShowsTheStoredContractAgain()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sub1', 'مقاول الحفريات', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+
+            var cont = new frmSubcontractorCont();
+            cont.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(cont, "dataGridView1");
+            Click(cont, "btnNew");
+            string id = cont.txtContID.Text;
+            Get<TextBox>(cont, "txtWorType").Text = "أعمال بناء";
+            grid.Rows[0].Cells[1].Value = "حفريات";
+            Click(cont, "btnSave");
+
+            Click(cont, "btnEdit");
+            Get<TextBox>(cont, "txtWorType").Text = "أعمال هدم";
+            grid.Rows[0].Cells[1].Value = "ردم";
+            Click(cont, "btnExit");
+            Assert.Equal("أعمال بناء", Get<TextBox>(cont, "txtWorType").Text);
+            Assert.Equal("حفريات", grid.Rows[0].Cells[1].Value.ToString());
+
+            Click(cont, "btnDelete");
+            Assert.Equal(0L, Sql($"SELECT count(*) FROM SubContract_tb WHERE ContID = {id}"));
+            cont.Close();
+        }
+
         [Fact]
         public void ANewSubcontractorWithNoMainAccountSetAsksForOneAndGetsAnAccountUnderIt()
         {

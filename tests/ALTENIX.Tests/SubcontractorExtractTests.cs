@@ -87,5 +87,79 @@ namespace ALTENIX.Tests
             ext.Close();
             Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");   // not left behind: past five projects the trial copy saves no project card
         }
+
+        // A new extract on the contract whose second line has no percentage for the period: the save stops at
+        // its checks before anything of the extract is rewritten or posted to the journal.
+        [Fact]
+        public void AnExtractThatFailsItsChecksIsNeitherRewrittenNorPosted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'الجسر' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'الجسر')");
+            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date) ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM SubContractDet_tb WHERE ContID = 60; INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
+
+            var ext = new frmExtractNo();
+            ext.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ext, "dataGridView1");
+            Click(ext, "btnNew");
+            Get<ToolStripMenuItem>(ext, "MenuItemFromContract").PerformClick();
+            Application.DoEvents();
+            string id = Get<TextBox>(ext, "txtID").Text;
+            try
+            {
+                grid.Rows[0].Cells[4].Value = "50";
+                Click(ext, "btnSave");
+                Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE ExtractID = {id}"));
+                Assert.Equal(0L, Sql($"SELECT count(*) FROM ExtractDet_tb WHERE extractID = {id} AND QtyInPeriod = 50"));
+            }
+            finally
+            {
+                Click(ext, "btnExit");
+                ext.Close();
+                Sql($"DELETE FROM AccEntrace WHERE ExtractID = {id}; DELETE FROM ExtractDet_tb WHERE extractID = {id}; DELETE FROM Extract_tb WHERE extractID = {id}");
+                Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");
+            }
+        }
+
+        // Move up on the extract's last row, its totals, leaves the last work line where it is.
+        [Fact]
+        public void MovingTheTotalsRowUpLeavesTheLastLineInPlace()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'الجسر' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'الجسر')");
+            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date) ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM SubContractDet_tb WHERE ContID = 60; INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
+
+            var ext = new frmExtractNo();
+            ext.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ext, "dataGridView1");
+            Click(ext, "btnNew");
+            Get<ToolStripMenuItem>(ext, "MenuItemFromContract").PerformClick();
+            Application.DoEvents();
+            string id = Get<TextBox>(ext, "txtID").Text;
+            try
+            {
+                int last = grid.Rows.Count - 1;
+                Assert.Equal("خرسانة", grid.Rows[last - 1].Cells[1].Value.ToString());
+                grid.ClearSelection();
+                grid.Rows[last].Selected = true;
+                // the button's own handler (the button sits on the attachments' tab, hidden here)
+                typeof(frmExtractNo).GetMethod("btnMoveUp_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ext, new object[] { ext, EventArgs.Empty });
+                Assert.Equal("خرسانة", grid.Rows[last - 1].Cells[1].Value.ToString());
+            }
+            finally
+            {
+                Click(ext, "btnExit");
+                ext.Close();
+                Sql($"DELETE FROM AccEntrace WHERE ExtractID = {id}; DELETE FROM ExtractDet_tb WHERE extractID = {id}; DELETE FROM Extract_tb WHERE extractID = {id}");
+                Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");
+            }
+        }
     }
 }
