@@ -128,7 +128,7 @@ namespace ALTENIX.PL.Stock
                             {
                                 if (DGV_voucher.Rows[j].Cells[1].FormattedValue.ToString() != ss)
                                 {
-                                    DGV_voucher.Rows[j].Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), UnitIndex).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
+                                    DGV_voucher.Rows[j].Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
                                 }
                             }
                             row_num(DGV_voucher);
