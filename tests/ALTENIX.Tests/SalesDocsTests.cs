@@ -1,6 +1,7 @@
 // The delivery note (delyInVoucher), the quotation (frmQutation) and the sales order (frmSalesOrder),
 // each opened from the main window's menu and driven through its own buttons: a document made with
-// two lines is saved, found again by moving back to it, edited and deleted.
+// two lines is saved, found again by moving back to it, edited and deleted. The quotation's and the
+// sales order's totals follow their lines as typed, and a quotation keeps a salesman typed before its customer.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -160,6 +161,83 @@ namespace ALTENIX.Tests
         {
             var main = frmMain.get_main;
             Drive(main.طلبيةمبيعToolStripMenuItem, () => main.SalesOrder, "19", "SalesOrder_tb", "SalesOrderDetail_tb");
+        }
+
+        // A new document's line typed as a user does: the value total follows a quantity changed after
+        // the line's value was shown, and an amount typed on a line of quantity 0 is taken without a
+        // crash. The document is then saved and deleted.
+        static void Totals(ToolStripMenuItem item, Func<Form> slot, string book)
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sd1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('sdp1', 'مادة 1', 'قطعة'), ('sdp2', 'مادة 2', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books(book, 5, "دفتر اختبار", 1);
+            new Gen().loadCard();
+            frmMain.get_main.Show();
+            item.PerformClick();
+            Form doc = slot();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(doc, "DGV_voucher");
+            MethodInfo balance = doc.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                Click(doc, "btnNew");
+                Get<TextBox>(doc, "txtAccID").Text = "sd1";
+                Line(grid, 0, "sdp1", 2, 10);
+                Line(grid, 1, "sdp2", 1, 30);
+                grid.CurrentCell = grid[4, 0];
+                grid.Rows[0].Cells[4].Value = 3m;   // the value cell still shows 20
+                balance.Invoke(doc, null);
+                Assert.Equal(60m, Convert.ToDecimal(Get<string>(doc, "amt4")));
+
+                grid.Rows[1].Cells[4].Value = 0m;
+                grid.Rows[1].Cells[8].Value = 50m;
+                grid.CurrentCell = grid[8, 1];
+                balance.Invoke(doc, null);
+
+                Line(grid, 1, "sdp2", 1, 30);
+                Click(doc, "btnSave");
+                Click(doc, "btnDelete");
+            }
+            finally { doc.Close(); frmMain.get_main.Hide(); }
+        }
+
+        [Fact]
+        public void AQuotationsTotalFollowsItsLinesAsTyped()
+        {
+            var main = frmMain.get_main;
+            Totals(main.عرضسعرToolStripMenuItem, () => main.Qutation, "18");
+        }
+
+        [Fact]
+        public void ASalesOrdersTotalFollowsItsLinesAsTyped()
+        {
+            var main = frmMain.get_main;
+            Totals(main.طلبيةمبيعToolStripMenuItem, () => main.SalesOrder, "19");
+        }
+
+        [Fact]
+        public void AQuotationKeepsItsSalesmanBeforeItsCustomerIsChosen()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sd1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("18", 5, "دفتر اختبار", 1);
+            var main = frmMain.get_main;
+            main.Show();
+            main.عرضسعرToolStripMenuItem.PerformClick();
+            Form doc = main.Qutation;
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            try
+            {
+                Click(doc, "btnNew");
+                TextBox saler = Get<TextBox>(doc, "txtSalerID");
+                saler.Text = "sd1";
+                doc.GetType().GetMethod("txtSalerID_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(doc, new object[] { saler, EventArgs.Empty });
+                Assert.Equal("sd1", saler.Text);
+                Click(doc, "btnExit");
+                Click(doc, "btnDelete");
+            }
+            finally { doc.Close(); main.Hide(); }
         }
     }
 }
