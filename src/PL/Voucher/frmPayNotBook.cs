@@ -242,7 +242,8 @@ namespace ALTENIX.PL.Voucher
 
             // Runs on every close, including Cancel and Escape. The current row's number becomes
             // the default for the next Load.
-            Properties.Settings.Default.PayBook = dataGridView1.CurrentRow.Cells[0].Value.ToString();
+            if (dataGridView1.CurrentRow != null)
+                Properties.Settings.Default.PayBook = dataGridView1.CurrentRow.Cells[0].Value.ToString();
             Properties.Settings.Default.Save();
 
 
@@ -424,8 +425,9 @@ namespace ALTENIX.PL.Voucher
 
         private void dataGridView1_Enter(object sender, EventArgs e)
         {
-            // Focus goes back to txtBookNo, so arrow keys and typing drive the selection.
-            txtBookNo.Focus();
+            // Outside edit mode, focus goes back to txtBookNo, so arrow keys and typing drive the
+            // selection.
+            if (!btnSave.Enabled) txtBookNo.Focus();
         }
 
         private void frmPayNotBook_Shown(object sender, EventArgs e)
