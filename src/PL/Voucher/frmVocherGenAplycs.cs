@@ -30,7 +30,7 @@ namespace ALTENIX.PL.Voucher
         /// <summary>
         /// This is the number of entryDT rows one entry occupies.
         /// </summary>
-        int rowCount;
+        int rowCount = 2;
         crnSetup crn = new crnSetup();
         /// <summary>
         /// This is set to 1 only when the form closes with entries to hand back. FormClosing then
@@ -391,7 +391,7 @@ namespace ALTENIX.PL.Voucher
 
                                 // The template defaults are put back after each entry. The cost
                                 // centre is not cleared, so it carries over to the next entry.
-                                if (dt.Rows[0][4].ToString() != string.Empty)
+                                if (dt.Rows.Count > 0 && dt.Rows[0][4].ToString() != string.Empty)
                                 {
                                     // A template account whose type is the detail label is filled
                                     // in directly. Any other is kept only as a root for the search
@@ -410,7 +410,7 @@ namespace ALTENIX.PL.Voucher
                                         txtDebitAccName.Clear();
                                     }
                                 }
-                                if (dt.Rows[0][6].ToString() != string.Empty)
+                                if (dt.Rows.Count > 0 && dt.Rows[0][6].ToString() != string.Empty)
                                 {
                                     if (rec.searach_acc_by_ID(dt.Rows[0][6].ToString(), "").Rows[0][2].ToString() == "حساب تفصيلي")
                                     {
