@@ -728,6 +728,7 @@ namespace ALTENIX.PL.Voucher
             catch
             {
                 accApp.CloseCurrentDatabase();
+                accApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 accApp = null;
                 return;
             }
@@ -818,6 +819,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 catch { }
                 accApp.CloseCurrentDatabase();
+                accApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 accApp = null;
             }
             else
