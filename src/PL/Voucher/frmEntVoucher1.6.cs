@@ -324,7 +324,10 @@ namespace ALTENIX.PL.Voucher
                 if (frmTowBtn.get_TowBtn.select != 1)
                     e.Cancel = true;
                 else
+                {
+                    this.gen.DocRes(this.txtLastIntID.Text, "Ent", false);
                     this.edit = 0;
+                }
             }
             this.InsertEnt = false;
             frm = null;
