@@ -1,6 +1,7 @@
 // The journal voucher (frmEntVoucher1), driven through its own buttons: a voucher made with two lines
 // is saved and posted, found again by moving back to it, edited and deleted; one in dollars keeps its
-// totals after saving; a line deleted (F4) is not saved.
+// totals after saving; a line deleted (F4) is not saved; an amount on an item line of no quantity is
+// taken without an error.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -109,6 +110,34 @@ namespace ALTENIX.Tests
             Assert.Equal(375m, Convert.ToDecimal(Get<TextBox>(ent, "txtCreditTotal").Text));
             ent.Close();
             Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number freed, as below
+        }
+
+        // An amount typed in the total column (17) of an item line whose quantity (13) is 0 is not divided by
+        // it (the cell's end of editing threw DivideByZeroException).
+        [Fact]
+        public void AnAmountOnAnItemLineWithNoQuantityIsTakenWithoutAnError()
+        {
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('ev1', 'مادة قيد', 'قطعة') ON CONFLICT DO NOTHING");
+            DataGridView grid;
+            var ent = NewVoucher(out grid);
+            try
+            {
+                new Gen().loadCard();   // the item among the cached cards
+                grid.Columns[17].Visible = true;
+                grid.Rows[0].Cells[3].Value = "ent1"; grid.Rows[0].Cells[10].Value = "ev1";
+                grid.Rows[0].Cells[13].Value = "0";
+                grid.CurrentCell = grid.Rows[0].Cells[17];   // the amount typed in the total column
+                grid.Rows[0].Cells[17].Value = "100";
+                ent.GetType().GetMethod("dataGridView1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(ent, new object[] { grid, new DataGridViewCellEventArgs(17, 0) });
+                Assert.Equal("ev1", grid.Rows[0].Cells[10].FormattedValue);   // the line kept, no error raised
+            }
+            finally
+            {
+                ent.edit = 0;
+                ent.Close();
+                Sql("DELETE FROM Product_tb WHERE ProductCode = 'ev1'");
+            }
         }
 
         [Fact]

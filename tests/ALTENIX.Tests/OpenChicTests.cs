@@ -1,5 +1,5 @@
 // Opening cheques (frmOpenChic), driven through its own buttons: a batch of two cheques is made,
-// saved and posted, shown again by a new window, edited and deleted.
+// saved and posted, shown again by a new window, edited and deleted; a new batch's ten lines are all saved.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -84,6 +84,38 @@ namespace ALTENIX.Tests
             Click(chic, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM OpenChic_tb WHERE ID = {id}"));
             chic.Close();
+        }
+
+        // A new batch offers ten lines; all ten filled are saved (the last one is not taken for the totals row).
+        [Fact]
+        public void ANewBatchWithAllTenLinesFilledSavesThemAll()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('oc1', 'عميل', 'حساب تفصيلي'), ('oc2', 'شيكات برسم التحصيل', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            new ALTENIX.BL.Gen().loadCard();
+            var chic = new frmOpenChic();
+            chic.Show();
+            Application.DoEvents();
+            Click(chic, "btnNew");
+            string id = chic.txtLastIntID.Text;
+            try
+            {
+                var grid = Get<DataGridView>(chic, "dataGridView1");
+                for (int r = 0; r < 5; r++)
+                {
+                    Cheque(grid, r, "oc1", 100m, 0m, (2001 + r).ToString());
+                    Cheque(grid, r + 5, "oc2", 0m, 100m, (2001 + r).ToString());
+                }
+                Click(chic, "btnSave");
+                Assert.Equal(10L, Sql($"SELECT count(*) FROM AccEntrace WHERE OpenChicID = {id}"));
+                chic.Close();
+            }
+            finally
+            {
+                // Its operation number freed: past 51 the trial copy refuses later tests' saves.
+                Sql($"DELETE FROM AccEntrace WHERE OpenChicID = {id}");
+                Sql($"DELETE FROM OpenChic_tb WHERE ID = {id}");
+            }
         }
     }
 }

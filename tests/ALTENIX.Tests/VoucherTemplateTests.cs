@@ -1,6 +1,7 @@
 // Journal-voucher templates (frmVocherGenRec): a template made with the form's own buttons is saved
 // and shown again by a new window; a second template of the same name is refused; a template applied
-// in the journal voucher (its template button) on a new database's item origins and tax types.
+// in the journal voucher (its template button) on a new database's item origins and tax types; the
+// first template deleted after an edit leaves the next one shown.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -112,6 +113,35 @@ namespace ALTENIX.Tests
                 pick.Stop();
                 ent.edit = 0;
                 ent.Close();
+            }
+        }
+
+        // After an edit is saved, deleting the template shown first leaves the next one shown (position 1).
+        [Fact]
+        public void TheFirstTemplateDeletedAfterAnEditLeavesTheNextShown()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            string name = "قالب " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Sql($"INSERT INTO VoucherGenRec_tb(ID, FormName, DebitName, CreditName) SELECT coalesce(min(ID), 1) - 1, '{name}', 'مدين', 'دائن' FROM VoucherGenRec_tb");
+            Sql($"INSERT INTO VoucherGenRec_tb(ID, FormName, DebitName, CreditName) SELECT max(ID) + 1, '{name}2', 'مدين', 'دائن' FROM VoucherGenRec_tb");
+            var rec = new frmVocherGenRec();
+            try
+            {
+                rec.Show();
+                Application.DoEvents();
+                Click(rec, "btnfirstest");
+                Assert.Equal(name, rec.txtFormName.Text);
+                Click(rec, "btnEdit");
+                Click(rec, "btnSave");
+                Click(rec, "btnDelete");
+                Assert.Equal(0L, Sql($"SELECT count(*) FROM VoucherGenRec_tb WHERE FormName = '{name}'"));
+                Assert.Equal("1", Get<Button>(rec, "txtPosition").Text);
+                Assert.Equal(Sql("SELECT min(ID) FROM VoucherGenRec_tb").ToString(), Get<TextBox>(rec, "txtRecID").Text);
+            }
+            finally
+            {
+                rec.Close();
+                Sql($"DELETE FROM VoucherGenRec_tb WHERE FormName IN ('{name}', '{name}2')");
             }
         }
     }
