@@ -147,9 +147,9 @@ namespace ALTENIX.PL.Voucher
             // The date comes from the picker, but the time is the clock at print time. Reprinting
             // the same voucher therefore changes this value.
             EnqryptQR(3, dtpDate.Text + "T" + DateTime.Now.ToShortTimeString());
-            // The total is passed already formatted with group separators, while the tax is passed
-            // as raw text from the box.
-            EnqryptQR(4, TotalAmunt);
+            // The total is passed as a plain number with the owner's decimal format, while the tax
+            // is passed as raw text from the box.
+            EnqryptQR(4, string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0." + dtb.Rows[0][18].ToString() + "}", Convert.ToDecimal(TaxAmunt) + Convert.ToDecimal(Amunt)));
             EnqryptQR(5, txtTaxAmunt.Text);
 
             // The built string is turned back into its bytes and then Base64, and that text is what
