@@ -1,6 +1,8 @@
 // The cheque-in voucher (ChicIn), driven through its own buttons: a received cheque with two lines is
 // saved (each line a credit to the customer and a debit to the bank), found again by moving back to it,
-// edited and deleted. Needs scripts/db-up.sh first and an X display.
+// edited and deleted; a multi-cheque voucher whose only line is not the first one gives the bank line that
+// line's account; a group print whose range starts at a deleted cheque's number prints nothing and stays on
+// the cheque shown. Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
 using System.Linq;
@@ -16,6 +18,7 @@ namespace ALTENIX.Tests
     public class ChicInTests : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 100 };
+        string printFrom = "", printTo = "";
         public ChicInTests()
         {
             timer.Tick += delegate
@@ -23,6 +26,11 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f.Visible && f is frmPrintAll all)
+                    {
+                        all.txtFrom.Text = printFrom; all.txtTo.Text = printTo;
+                        Get<Button>(all, "btnOk").PerformClick();
+                    }
             };
             timer.Start();
         }
@@ -88,6 +96,72 @@ namespace ALTENIX.Tests
             Assert.Equal(DBNull.Value, Lines(doc));
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM ChequeIn_tb WHERE Doc = '{doc}'"));
             chq.Close();
+        }
+
+        [Fact]
+        public void AMultiChequeBankLineTakesTheAccountOfItsOnlyLine()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ci1', 'عميل', 'فرعي'), ('cib', 'شيكات برسم التحصيل', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("7", 5, "شيكات واردة", 1);
+            new Gen().loadCard();
+
+            var chq = new ChicIn();
+            chq.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(chq, "dataGridView1");
+            Click(chq, "btnNew");
+            string doc = chq.txtDoc.Text;
+            try
+            {
+                Get<TextBox>(chq, "txtBankID").Text = "cib";
+                Get<TextBox>(chq, "txtChecqueNo").Text = "8101";
+                Get<CheckBox>(chq, "chkMultiChic").Checked = true;
+                Get<TextBox>(chq, "txtAmount").Text = "70";
+                // The first line is left empty; the second is the only one with an account.
+                grid.Rows[1].Cells[1].Value = "70"; grid.Rows[1].Cells[2].Value = "ci1";
+                Click(chq, "btnSave");
+                Assert.Equal("ci1", Sql($"SELECT OtherAccID FROM AccEntrace WHERE Doc = '{doc}' AND AccID = 'cib'"));
+            }
+            finally
+            {
+                Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");
+                Sql($"DELETE FROM ChequeIn_tb WHERE Doc = '{doc}'");
+                Get<CheckBox>(chq, "chkMultiChic").Checked = false;   // the book's option, kept when the form closes
+                chq.Close();
+            }
+        }
+
+        [Fact]
+        public void GroupPrintFromTheNumberOfADeletedChequeStopsQuietly()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("7", 5, "شيكات واردة", 1);
+            var acc = new ChequeIN();
+            // Three cheques (not posted) at the end of the book; the second of them is in the recycle bin.
+            int no = Convert.ToInt32(acc.get_checque_no(5).Rows[0][0]);
+            var docs = new[] { "CIG5/" + no, "CIG5/" + (no + 1), "CIG5/" + (no + 2) };
+            for (int k = 0; k < 3; k++)
+                acc.add_checqueINNo_no(no + k, DateTime.Today, "", "غير مرحل", docs[k], 5, k == 1 ? "yes" : "no",
+                    Convert.ToInt32(acc.get_last_cecqueINID().Rows[0][0]), "شيكات واردة", "1");
+            var chq = new ChicIn();
+            try
+            {
+                chq.Show();
+                Application.DoEvents();
+                Assert.Equal(docs[2], chq.txtDoc.Text);
+
+                // The range starts at the deleted cheque's number, inside the book's first and last numbers.
+                printFrom = (no + 1).ToString(); printTo = (no + 2).ToString();
+                Click(chq, "btnPrintGroup");
+                Assert.Equal(1, frmPrintAll.get_printAll.select);
+                Assert.Equal(docs[2], chq.txtDoc.Text);
+            }
+            finally
+            {
+                Sql($"DELETE FROM ChequeIn_tb WHERE Doc IN ('{docs[0]}', '{docs[1]}', '{docs[2]}')");
+                chq.Close();
+            }
         }
     }
 }

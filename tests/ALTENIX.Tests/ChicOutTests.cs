@@ -1,5 +1,6 @@
 // The cheque-out voucher (ChicOut), driven through its own buttons: a voucher made with two lines is
-// saved (each line a debit to its account and a credit to the bank), found again by moving back to it.
+// saved (each line a debit to its account and a credit to the bank), found again by moving back to it;
+// a multi-cheque voucher whose only line is not the first one gives the bank line that line's account.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -75,6 +76,40 @@ namespace ALTENIX.Tests
             Assert.Equal("co2", grid.Rows[1].Cells[2].Value.ToString());
             Assert.Equal("7001", Get<TextBox>(chq, "txtChecqueNo").Text);
             chq.Close();
+        }
+
+        [Fact]
+        public void AMultiChequeBankLineTakesTheAccountOfItsOnlyLine()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('co1', 'مورد', 'فرعي'), ('cob', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("8", 5, "شيكات صادرة", 1);
+            new Gen().loadCard();
+
+            var chq = new ChicOut();
+            chq.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(chq, "dataGridView1");
+            Click(chq, "btnNew");
+            string doc = chq.txtDoc.Text;
+            try
+            {
+                Get<TextBox>(chq, "txtBankID").Text = "cob";
+                Get<TextBox>(chq, "txtChecqueNo").Text = "7101";
+                Get<CheckBox>(chq, "chkMultiChic").Checked = true;
+                Get<TextBox>(chq, "txtAmount").Text = "70";
+                // The first line is left empty; the second is the only one with an account.
+                grid.Rows[1].Cells[1].Value = "70"; grid.Rows[1].Cells[2].Value = "co1";
+                Click(chq, "btnSave");
+                Assert.Equal("co1", Sql($"SELECT OtherAccID FROM AccEntrace WHERE Doc = '{doc}' AND AccID = 'cob'"));
+            }
+            finally
+            {
+                Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");
+                Sql($"DELETE FROM ChequeOut_tb WHERE Doc = '{doc}'");
+                Get<CheckBox>(chq, "chkMultiChic").Checked = false;   // the book's option, kept when the form closes
+                chq.Close();
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 // The credit note (frmCreditNote), driven through its own buttons: a note with its tax is saved and
-// posted, found again by moving back to it, edited and deleted.
+// posted, found again by moving back to it, edited and deleted; a group print whose range starts at a
+// deleted note's number prints nothing and stays on the note shown.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -17,6 +18,7 @@ namespace ALTENIX.Tests
     {
         // The confirmations are answered yes and the messages closed, on the test thread's message loop.
         readonly Timer timer = new Timer { Interval = 100 };
+        string printFrom = "", printTo = "";
         public CreditNoteTests()
         {
             timer.Tick += delegate
@@ -24,6 +26,11 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f.Visible && f is frmPrintAll all)
+                    {
+                        all.txtFrom.Text = printFrom; all.txtTo.Text = printTo;
+                        ((Button)all.GetType().GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(all)).PerformClick();
+                    }
             };
             timer.Start();
         }
@@ -78,6 +85,38 @@ namespace ALTENIX.Tests
             // The book no longer lists the deleted note, so browsing cannot step onto it.
             Assert.Equal(1, new CreditNote().get_last_Credit_not_no(1).Rows.Count);
             note.Close();
+        }
+
+        [Fact]
+        public void GroupPrintFromTheNumberOfADeletedNoteStopsQuietly()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var acc = new CreditNote();
+            acc.create_new_Credit_note_book(1, "اشعارات دائنة", "1");
+            // Three notes (not posted) at the end of the book; the second of them is in the recycle bin.
+            int no = Convert.ToInt32(acc.get_CreditNot_no(1).Rows[0][0]);
+            var docs = new[] { "CN1/" + no, "CN1/" + (no + 1), "CN1/" + (no + 2) };
+            for (int k = 0; k < 3; k++)
+                acc.add_Credit_not_no(no + k, DateTime.Today, "", "غير مرحل", docs[k], 1, k == 1 ? "yes" : "no",
+                    Convert.ToInt32(acc.get_last_Credit_no_ID("").Rows[0][0]), "اشعارات دائنة", "1");
+            var note = new frmCreditNote();
+            try
+            {
+                note.Show();
+                Application.DoEvents();
+                Assert.Equal(docs[2], note.txtDoc.Text);
+
+                // The range starts at the deleted note's number, inside the book's first and last numbers.
+                printFrom = (no + 1).ToString(); printTo = (no + 2).ToString();
+                Click(note, "btnPrintGroup");
+                Assert.Equal(1, frmPrintAll.get_printAll.select);
+                Assert.Equal(docs[2], note.txtDoc.Text);
+            }
+            finally
+            {
+                Sql($"DELETE FROM CreditNot_tb WHERE Doc IN ('{docs[0]}', '{docs[1]}', '{docs[2]}')");
+                note.Close();
+            }
         }
     }
 }
