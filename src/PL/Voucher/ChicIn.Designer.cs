@@ -20,7 +20,7 @@ namespace ALTENIX.PL.Voucher {
             string DocEx = "";
             string Status = "";
             DateTime Docdate = DateTime.Now;
-            int post = 0, accCount = 0, isvalue_empty = 0, exit = 0;
+            int post = 0, accCount = 0, isvalue_empty = 0, exit = 0, exitRow = 0;
             string Check = "";
             string opid = "";
              
@@ -45,7 +45,7 @@ namespace ALTENIX.PL.Voucher {
             for (int k = 0; k < dataGridView1.Rows.Count-1; k++)
             {
                 if (dataGridView1.Rows[k].Cells[2].FormattedValue.ToString() != string.Empty)
-                    exit++;
+                { exit++; exitRow = k; }
             }
             for (int i = 0; i < dataGridView1.Rows.Count-1; i++)
             {
@@ -57,6 +57,7 @@ namespace ALTENIX.PL.Voucher {
                 ItemType = dataGridView1.Rows[i].Cells[11].FormattedValue.ToString();
                 if (ItemType == "سلعة") ItemType = "1";
                 if (ItemType == "خدمة") ItemType = "2";
+                ItemOrig = "";
                 if (tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[12].FormattedValue.ToString()).Rows.Count > 0) ItemOrig = tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[12].FormattedValue.ToString()).Rows[0][0].ToString();
                 try
                 {
@@ -116,8 +117,8 @@ namespace ALTENIX.PL.Voucher {
                 {
                     acc.add_chequeIN_deteles(txtBankID.Text, Convert.ToDouble(txtAmount.Text), 0, txtdeteles.Text,
 		                         txtDoc.Text, Docdate, lblPost.Text, Convert.ToInt32(txtEntNo.Text), Convert.ToInt32(txtLastIntID.Text),
-		                         "no", txtChecqueNo.Text, dtpChecqueDate.Value, dataGridView1.Rows[0].Cells[2].Value.ToString(), "yes",
-		                         Status, "yes", dataGridView1.Rows[0].Cells[5].FormattedValue.ToString(), Check, "", "", txtBookNo.Text, opid, DocEx, "", "", "", "");
+		                         "no", txtChecqueNo.Text, dtpChecqueDate.Value, dataGridView1.Rows[exitRow].Cells[2].FormattedValue.ToString(), "yes",
+		                         Status, "yes", dataGridView1.Rows[exitRow].Cells[5].FormattedValue.ToString(), Check, "", "", txtBookNo.Text, opid, DocEx, "", "", "", "");
                 }
                 if (exit > 1)
                 {
@@ -140,7 +141,7 @@ namespace ALTENIX.PL.Voucher {
                 frmLoading1.get_loading.Update();
                 try
                 {
-                    if (dataGridView1.Rows[i].Cells[1].Value.ToString() == string.Empty && dataGridView1.Rows[i].Cells[2].Value.ToString() != string.Empty)
+                    if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() == string.Empty && dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty)
                     {
                         post = 1;
                         if (isvalue_empty == 0)
@@ -156,7 +157,7 @@ namespace ALTENIX.PL.Voucher {
                             if (frmTowBtn.get_TowBtn.select != 1) isvalue_empty = 1;
                         }
                     }
-                    if (dataGridView1.Rows[i].Cells[1].Value.ToString() != string.Empty && dataGridView1.Rows[i].Cells[2].Value.ToString() == string.Empty)
+                    if (dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty && dataGridView1.Rows[i].Cells[2].FormattedValue.ToString() == string.Empty)
                     {
                         post = 1;
                         if (isvalue_empty == 0)
