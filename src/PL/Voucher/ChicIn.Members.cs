@@ -515,7 +515,17 @@ namespace ALTENIX.PL.Voucher
         {
             Invoke(new MethodInvoker(delegate
             {
-                frmLoading1.get_loading.Update(); save();
+                frmLoading1.get_loading.Update();
+                try { save(); }
+                catch (Exception ex)
+                {
+                    if (frmLoading1.get_loading.Visible) frmLoading1.get_loading.Close();
+                    Cursor.Current = Cursors.Default;
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }));
         }
 
