@@ -344,7 +344,10 @@ namespace ALTENIX.PL.Stock
                 frmTowBtn.get_TowBtn.ShowDialog();
                 edit = 0;
                 if (frmTowBtn.get_TowBtn.select != 1)
+                {
                     e.Cancel = true;
+                    edit = 1;
+                }
                 else edit = 0;
             }
         }
