@@ -624,9 +624,9 @@ namespace ALTENIX.PL.Stock
                 frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                 frmTowBtn.get_TowBtn.ShowDialog();
                 // edit is reset before the answer is read. Any answer other than select == 1
-                // cancels the close.
+                // cancels the close and keeps the voucher in edit mode.
                 edit = 0;
-                if (frmTowBtn.get_TowBtn.select != 1) e.Cancel = true;
+                if (frmTowBtn.get_TowBtn.select != 1) { e.Cancel = true; edit = 1; }
                 else edit = 0;
             }
             // frm is cleared only on this path, after any prompt. A cancelled close still reaches
