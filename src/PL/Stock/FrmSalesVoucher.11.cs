@@ -501,6 +501,7 @@ namespace ALTENIX.PL.Stock
                 // The English product name is looked up by the raw product ID in cell 1, not its
                 // formatted text.
                 p = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                prdEName = "";
                 if (p.Rows.Count > 0)
                     prdEName = p.Rows[0][0].ToString();
 
