@@ -118,5 +118,58 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql("SELECT count(*) FROM Sreturn_tb h JOIN AccEntrace e ON e.Doc = h.Doc WHERE h.BookNo = 5 AND e.SreturnNo <> h.VoucherNo"));
             ret.Close();
         }
+
+        // Closing a return that is being edited and answering no to leaving without saving keeps it open and
+        // still being edited, so the next close asks again.
+        [Fact]
+        public void ClosingAReturnBeingEditedAndAnsweringNoKeepsItBeingEdited()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("9", 5, "مرتجعات اختبار", 1);
+            new Gen().loadCard();
+            var ret = new frmSalesReturn();
+            ret.Show();
+            Application.DoEvents();
+            ret.edit = 1;
+            timer.Stop();
+            var no = new Timer { Interval = 100 };
+            no.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnCancel.PerformClick();
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            no.Start();
+            try { ret.Close(); Application.DoEvents(); }
+            finally { no.Stop(); timer.Start(); }
+            Assert.False(ret.IsDisposed);
+            Assert.Equal(1, ret.edit);
+            ret.Close();   // answered yes this time
+            Application.DoEvents();
+            Assert.True(ret.IsDisposed);
+        }
+
+        // A line's value typed in column 8 while its quantity is 0 leaves the price as it is instead of
+        // dividing by the zero quantity.
+        [Fact]
+        public void ValueTypedOnALineWithQuantityZeroLeavesThePrice()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('srp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("9", 5, "مرتجعات اختبار", 1);
+            new Gen().loadCard();
+            var ret = new frmSalesReturn();
+            ret.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ret, "DGV_voucher");
+            ret.edit = 1;
+            Line(grid, 0, "srp1", 0, 10);
+            grid.Rows[0].Cells[8].Value = 100;
+            grid.CurrentCell = grid.Rows[0].Cells[8];
+            ret.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ret, null);
+            Assert.Equal(10m, Convert.ToDecimal(grid.Rows[0].Cells[7].FormattedValue.ToString()));
+            ret.edit = 0;
+            ret.Close();
+        }
     }
 }

@@ -170,5 +170,28 @@ namespace ALTENIX.Tests
             }
             finally { Sql("DELETE FROM PointSystem_tb"); main.Hide(); }   // back to the scheme never set; later tests' forms don't open inside the main window
         }
+
+        // A line's value typed in column 8 while its quantity is 0 leaves the price as it is instead of
+        // dividing by the zero quantity.
+        [Fact]
+        public void ValueTypedOnALineWithQuantityZeroLeavesThePrice()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('svp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(inv, "DGV_voucher");
+            inv.edit = 1;
+            Line(grid, 0, "svp1", 0, 10);
+            grid.Rows[0].Cells[8].Value = 100;
+            grid.CurrentCell = grid.Rows[0].Cells[8];
+            inv.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);
+            Assert.Equal(10m, Convert.ToDecimal(grid.Rows[0].Cells[7].FormattedValue.ToString()));
+            inv.edit = 0;
+            inv.Close();
+        }
     }
 }
