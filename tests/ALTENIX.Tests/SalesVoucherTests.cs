@@ -193,5 +193,42 @@ namespace ALTENIX.Tests
             inv.edit = 0;
             inv.Close();
         }
+
+        // A new line of a product taxed on its margin, with its own rate of 5 while the general rate is 15:
+        // the margin (here the whole value, the product having no purchase cost) is taken out of its tax at
+        // the product's rate and taxed at it, 240 / 1.05 * 5% = 11.43, and tax 2 (10%) on the full value is
+        // added to the line's tax, 24 + 11.43.
+        [Fact]
+        public void TheMarginOfANewLineIsTaxedAtTheProductsRate()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, TaxProfitmargin, prdTax) VALUES ('svpm', 'مادة هامش', 'قطعة', true, 5) ON CONFLICT DO NOTHING");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();
+            var inv = new frmSalesVoucher();
+            try
+            {
+                inv.Show();
+                Application.DoEvents();
+                var grid = Get<DataGridView>(inv, "DGV_voucher");
+                void Set(string name, object value) => inv.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(inv, value);
+                Set("tax1Enable", true); Set("PorFix1", "نسبة مئوية"); Set("PercentValue1", "15"); Set("TaxType1", "");
+                Set("tax2Enable", true); Set("PorFix2", "نسبة مئوية"); Set("PercentValue2", "10"); Set("TaxType2", "");
+                inv.edit = 1;
+                Line(grid, 0, "svpm", 2, 120);
+                foreach (int c in new[] { 9, 10, 11, 20 }) grid.Rows[0].Cells[c].Value = DBNull.Value;   // a fresh line: no discount, tax or serial
+                grid.CurrentCell = grid.Rows[0].Cells[4];
+                inv.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);
+                Assert.Equal(11.43m, Math.Round((decimal)inv.GetType().GetField("Tax1Amt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(inv), 2));
+                Assert.Equal(35.43m, Math.Round(Convert.ToDecimal(grid.Rows[0].Cells[11].FormattedValue.ToString()), 2));
+            }
+            finally
+            {
+                inv.edit = 0;
+                inv.Close();
+                Sql("DELETE FROM Product_tb WHERE ProductCode = 'svpm'");
+                new Gen().loadCard();
+            }
+        }
     }
 }
