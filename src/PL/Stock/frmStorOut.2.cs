@@ -765,7 +765,18 @@ namespace ALTENIX.PL.Stock
             Invoke((MethodInvoker)(() =>
                 {
                     frmLoading1.get_loading.Update();
-                    save();
+                    try
+                    {
+                        save();
+                    }
+                    catch (Exception ex)
+                    {
+                        frmLoading1.get_loading.Close();
+                        frmOK.get_Ok.lblText.Text = ex.Message;
+                        frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                        frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                        frmOK.get_Ok.ShowDialog();
+                    }
                 }));
 
         }
