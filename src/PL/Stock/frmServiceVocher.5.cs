@@ -42,7 +42,19 @@ namespace ALTENIX.PL.Stock
         {
             // Invoke runs save on the UI thread, so save may touch controls directly. The call is
             // delivered through the message loop of the modal loading dialog opened in call_save.
-            this.Invoke((MethodInvoker)delegate() { frmLoading1.get_loading.Update(); save(); });
+            this.Invoke((MethodInvoker)delegate()
+            {
+                frmLoading1.get_loading.Update();
+                try { save(); }
+                catch (Exception ex)
+                {
+                    frmLoading1.get_loading.Close();
+                    frmOK.get_Ok.lblText.Text = ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            });
         }
                
         void call_balance()
