@@ -33,8 +33,8 @@ namespace ALTENIX.PL.Stock
             {
                 // The old logo file is removed first, so a voucher whose owner has no logo does
                 // not print a logo left behind by an earlier run.
-                if (File.Exists("logo.png"))
-                    File.Delete("logo.png");
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\logo.png"))
+                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + "\\logo.png");
             }
             catch { }
 
@@ -46,7 +46,7 @@ namespace ALTENIX.PL.Stock
                 {
                     Byte[] img = (byte[])tblLogo.Rows[0][0];
                     MemoryStream ms = new MemoryStream(img);
-                    FileStream fs = new FileStream("logo.png", System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                    FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\logo.png", System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     ms.WriteTo(fs);
                     fs.Close();
                     ms.Close();
