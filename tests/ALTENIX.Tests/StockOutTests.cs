@@ -87,5 +87,46 @@ namespace ALTENIX.Tests
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM StorOut_tb WHERE Doc = '{doc}'"));
             ord.Close();
         }
+
+        // A line's total follows a changed quantity at once, in the subtotal too. Nothing is saved.
+        [Fact]
+        public void TheSubtotalFollowsAChangedQuantityAtOnce()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var ord = new frmStorOut();
+            ord.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(ord, "DGV_voucher");
+            Action balance = () => ord.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ord, null);
+
+            Click(ord, "btnNew");
+            grid.Rows[0].Cells[1].Value = "SO-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "3"; grid.Rows[0].Cells[7].Value = "2.5";
+            balance();
+            Assert.Equal(7.5m, Convert.ToDecimal(Get<Label>(ord, "txtSubTotal").Text));
+            grid.Rows[0].Cells[4].Value = "4";
+            balance();
+            Assert.Equal(10m, Convert.ToDecimal(Get<Label>(ord, "txtSubTotal").Text));
+            ord.Close();
+        }
+
+        // A total typed on a line of quantity 0 leaves the line's price as it was. Nothing is saved.
+        [Fact]
+        public void TheTotalTypedOnALineOfQuantityZeroLeavesItsPrice()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var ord = new frmStorOut();
+            ord.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var grid = Get<DataGridView>(ord, "DGV_voucher");
+            Action balance = () => ord.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ord, null);
+
+            Click(ord, "btnNew");
+            grid.Rows[0].Cells[1].Value = "SO-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "3"; grid.Rows[0].Cells[7].Value = "2.5";
+            grid.Rows[0].Cells[4].Value = "0"; grid.Rows[0].Cells[8].Value = "10";
+            grid.CurrentCell = grid.Rows[0].Cells[8];
+            balance();
+            Assert.Equal(2.5m, Convert.ToDecimal(grid.Rows[0].Cells[7].Value.ToString()));
+            ord.Close();
+        }
     }
 }
