@@ -994,7 +994,7 @@ namespace ALTENIX.PL.Stock
                     tax2 = TaxAmt * (Convert.ToDecimal(PercentValue2) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue2 + "%)";
                     if (TaxType2 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue2.Length - 2, "-");
                 }
 
                 if (PorFix2 == "مبلغ ثابت" && FixValue2 != string.Empty)
@@ -1021,7 +1021,7 @@ namespace ALTENIX.PL.Stock
                     tax3 = TaxAmt * (Convert.ToDecimal(PercentValue3) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue3 + "%)";
                     if (TaxType3 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue3.Length - 2, "-");
                 }
                 if (PorFix3 == "مبلغ ثابت" && FixValue3 != string.Empty)
                 {
@@ -1045,7 +1045,7 @@ namespace ALTENIX.PL.Stock
                     tax4 = TaxAmt * (Convert.ToDecimal(PercentValue4) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue4 + "%)";
                     if (TaxType4 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue4.Length - 2, "-");
                 }
                 if (PorFix4 == "مبلغ ثابت" && FixValue4 != string.Empty)
                 {
@@ -1069,7 +1069,7 @@ namespace ALTENIX.PL.Stock
                     tax5 = TaxAmt * (Convert.ToDecimal(PercentValue5) / 100);
                     taxFactor1 = taxFactor1 + "(" + PercentValue5 + "%)";
                     if (TaxType5 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue5.Length - 2, "-");
                 }
                 if (PorFix5 == "مبلغ ثابت" && FixValue5 != string.Empty)
                 {
