@@ -85,7 +85,7 @@ namespace ALTENIX.PL.Stock
                     taxFactor1 = taxFactor1 + "(" + PercentValue2 + "%)";
 
                     if (TaxType2 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue2.Length - 2, "-");
 
                 }
 
@@ -114,7 +114,7 @@ namespace ALTENIX.PL.Stock
                     taxFactor1 = taxFactor1 + "(" + PercentValue3 + "%)";
 
                     if (TaxType3 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue3.Length - 2, "-");
 
 
                 }
@@ -144,7 +144,7 @@ namespace ALTENIX.PL.Stock
                     taxFactor1 = taxFactor1 + "(" + PercentValue4 + "%)";
 
                     if (TaxType4 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue4.Length - 2, "-");
 
 
                 }
@@ -174,7 +174,7 @@ namespace ALTENIX.PL.Stock
                     taxFactor1 = taxFactor1 + "(" + PercentValue5 + "%)";
 
                     if (TaxType5 == "حسم الضريبة")
-                        taxFactor1 = "(-" + PercentValue1 + "%)";
+                        taxFactor1 = taxFactor1.Insert(taxFactor1.Length - PercentValue5.Length - 2, "-");
 
                 }
 
