@@ -239,7 +239,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!frm.dataGridView1.Rows[i].IsNewRow) frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // These num, AccID, prdID, Cost and Prj settings match those given to the column
                 // import below. Keep both in step when the grid's columns change.

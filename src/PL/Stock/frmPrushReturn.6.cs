@@ -580,7 +580,7 @@ namespace ALTENIX.PL.Stock
 
                 for (int i = 0; i < fm.dataGridView1.Rows.Count; i++)
                 {
-                    if (!fm.dataGridView1.Rows[i].IsNewRow) fm.dataGridView1.Rows.RemoveAt(i--);
+                    fm.dataGridView1.Rows.RemoveAt(i--);
                 }
 
 

@@ -283,8 +283,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!frm.dataGridView1.Rows[i].IsNewRow)
-                        frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // These numbers match the grid layout used when printing: cell 1 is the product
                 // ID, cells 4-6 are the three quantities and cell 7 is the price.

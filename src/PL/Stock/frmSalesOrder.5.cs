@@ -733,8 +733,7 @@ namespace ALTENIX.PL.Stock
                 //remove empty rows after import
                 for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!frm.dataGridView1.Rows[i].IsNewRow)
-                        frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i);
                 }
 
                 frm.num[0] = 4; // Item Price

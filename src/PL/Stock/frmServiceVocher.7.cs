@@ -262,7 +262,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int num = exel1.dataGridView1.Rows.Count - 1; num >= 0; num--)
                 {
-                    if (!exel1.dataGridView1.Rows[num].IsNewRow) exel1.dataGridView1.Rows.RemoveAt(num);
+                    exel1.dataGridView1.Rows.RemoveAt(num);
                 }
                 exel1.num[0] = 2;
                 exel1.num[2] = 3;

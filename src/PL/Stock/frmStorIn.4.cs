@@ -190,7 +190,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int rw = ex.dataGridView1.Rows.Count - 1; rw >= 0; rw--)
                 {
-                    if (!ex.dataGridView1.Rows[rw].IsNewRow) ex.dataGridView1.Rows.RemoveAt(rw);
+                    ex.dataGridView1.Rows.RemoveAt(rw);
                 }
                 // These index settings match the ones passed to the column import below, so keep
                 // the two in step. Grid column 1 holds the product ID, the same cell the print

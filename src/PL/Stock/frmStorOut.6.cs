@@ -794,8 +794,7 @@ namespace ALTENIX.PL.Stock
                 }
                 for (int i = grid.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!grid.dataGridView1.Rows[i].IsNewRow)
-                        grid.dataGridView1.Rows.RemoveAt(i);
+                    grid.dataGridView1.Rows.RemoveAt(i);
                 }
                 grid.num[0] = 4;
                 grid.num[2] = 5;

@@ -674,7 +674,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!frm.dataGridView1.Rows[i].IsNewRow) frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // Grid column indexes given to the import form: 1 amount, 2 account, 0, 6 and 8.
                 frm.num[0] = 1;

@@ -431,8 +431,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!frm.dataGridView1.Rows[i].IsNewRow)
-                        frm.dataGridView1.Rows.RemoveAt(i);
+                    frm.dataGridView1.Rows.RemoveAt(i);
                 }
                 // Grid column indexes for the import mapping: 1 amount, 2 account. The same values
                 // are used for the column import.

@@ -481,8 +481,7 @@ namespace ALTENIX.PL.Voucher
 
                     for (int i = frm.dataGridView1.Rows.Count - 1; i >= 0; i--)
                     {
-                        if (!frm.dataGridView1.Rows[i].IsNewRow)
-                            frm.dataGridView1.Rows.RemoveAt(i);
+                        frm.dataGridView1.Rows.RemoveAt(i);
                     }
                     // These column indices and the AccID, prdID, Cost and Prj indices tell the
                     // import form how to map into dt1. They must match dt1's column layout, and

@@ -593,10 +593,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 for (agr = 0; agr < exel.dataGridView1.Rows.Count; agr++)
                 {
-                    if (!exel.dataGridView1.Rows[agr].IsNewRow)
-                    {
-                        exel.dataGridView1.Rows.RemoveAt(agr--);
-                    }
+                    exel.dataGridView1.Rows.RemoveAt(agr--);
                 }
                 // These are grid column indices handed to the import form, and num[4] is left
                 // unset. The single-column import uses the same values.
