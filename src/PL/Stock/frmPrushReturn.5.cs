@@ -844,7 +844,7 @@ namespace ALTENIX.PL.Stock
 
             // These added rows make sure a blank row sits before the new row, so z below points at
             // an empty slot rather than an existing item.
-            if (dt1.Rows.Count <= 1)
+            while (dt1.Rows.Count < 2)
                 dt1.Rows.Add();
             if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].FormattedValue.ToString() != string.Empty)
                 dt1.Rows.Add();

@@ -240,7 +240,7 @@ namespace ALTENIX.PL.Stock
                 if (r.Index != DGV_voucher.Rows.Count - 1)
                     DGV_voucher.Rows.Remove(r);
             }
-            if (dt1.Rows.Count <= 1)
+            while (dt1.Rows.Count < 2)
                 dt1.Rows.Add();
             // Makes sure the last data row is blank, so the filling below starts on an empty row.
             if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].FormattedValue.ToString() != string.Empty)

@@ -606,7 +606,7 @@ namespace ALTENIX.PL.Stock
 
             // After these two checks, grid row Count - 2 is an empty data row, and filling starts
             // there.
-            if (dt1.Rows.Count <= 1)
+            while (dt1.Rows.Count < 2)
                 dt1.Rows.Add();
             if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].FormattedValue.ToString() != string.Empty)
                 dt1.Rows.Add();
