@@ -88,19 +88,26 @@ namespace ALTENIX.Tests
             ord.Close();
         }
 
-        // A line's total follows a changed quantity at once, in the subtotal too. Nothing is saved.
-        [Fact]
-        public void TheSubtotalFollowsAChangedQuantityAtOnce()
+        // A new order whose first line is SO-1, 3 pieces at 2.5; balance runs the form's call_balance.
+        static frmStorOut NewOrderWithALine(out DataGridView grid, out Action balance)
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             var ord = new frmStorOut();
             ord.Show();
             for (int i = 0; i < 5; i++) Application.DoEvents();
-            var grid = Get<DataGridView>(ord, "DGV_voucher");
-            Action balance = () => ord.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ord, null);
+            grid = Get<DataGridView>(ord, "DGV_voucher");
+            balance = () => ord.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ord, null);
 
             Click(ord, "btnNew");
             grid.Rows[0].Cells[1].Value = "SO-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "3"; grid.Rows[0].Cells[7].Value = "2.5";
+            return ord;
+        }
+
+        // A line's total follows a changed quantity at once, in the subtotal too. Nothing is saved.
+        [Fact]
+        public void TheSubtotalFollowsAChangedQuantityAtOnce()
+        {
+            var ord = NewOrderWithALine(out DataGridView grid, out Action balance);
             balance();
             Assert.Equal(7.5m, Convert.ToDecimal(Get<Label>(ord, "txtSubTotal").Text));
             grid.Rows[0].Cells[4].Value = "4";
@@ -113,15 +120,7 @@ namespace ALTENIX.Tests
         [Fact]
         public void TheTotalTypedOnALineOfQuantityZeroLeavesItsPrice()
         {
-            ALTENIX.Properties.Settings.Default.User = "admin";
-            var ord = new frmStorOut();
-            ord.Show();
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-            var grid = Get<DataGridView>(ord, "DGV_voucher");
-            Action balance = () => ord.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ord, null);
-
-            Click(ord, "btnNew");
-            grid.Rows[0].Cells[1].Value = "SO-1"; grid.Rows[0].Cells[3].Value = "قطعة"; grid.Rows[0].Cells[4].Value = "3"; grid.Rows[0].Cells[7].Value = "2.5";
+            var ord = NewOrderWithALine(out DataGridView grid, out Action balance);
             grid.Rows[0].Cells[4].Value = "0"; grid.Rows[0].Cells[8].Value = "10";
             grid.CurrentCell = grid.Rows[0].Cells[8];
             balance();

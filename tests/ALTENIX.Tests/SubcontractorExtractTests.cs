@@ -44,24 +44,38 @@ namespace ALTENIX.Tests
             finally { dal.close(); }
         }
 
-        [Fact]
-        public void AnExtractOnAContractIsSavedPostedFoundAgainEditedAndDeleted()
+        // A new extract filled from contract 60 of the project الجسر, whose two lines are حفريات, then خرسانة.
+        static frmExtractNo NewExtractOnTheContract(out DataGridView grid)
         {
-            ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
             Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'الجسر' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'الجسر')");
             Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2') ON CONFLICT DO NOTHING");
             Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date) ON CONFLICT DO NOTHING");
             Sql("DELETE FROM SubContractDet_tb WHERE ContID = 60; INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
-
             var ext = new frmExtractNo();
             ext.Show();
             Application.DoEvents();
-            var grid = Get<DataGridView>(ext, "dataGridView1");
-
+            grid = Get<DataGridView>(ext, "dataGridView1");
             Click(ext, "btnNew");
             Get<ToolStripMenuItem>(ext, "MenuItemFromContract").PerformClick();
             Application.DoEvents();
+            return ext;
+        }
+
+        // Leaves the extract without saving and deletes whatever of it was written.
+        static void LeaveAndDelete(frmExtractNo ext, string id)
+        {
+            Click(ext, "btnExit");
+            ext.Close();
+            Sql($"DELETE FROM AccEntrace WHERE ExtractID = {id}; DELETE FROM ExtractDet_tb WHERE extractID = {id}; DELETE FROM Extract_tb WHERE extractID = {id}");
+            Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");
+        }
+
+        [Fact]
+        public void AnExtractOnAContractIsSavedPostedFoundAgainEditedAndDeleted()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var ext = NewExtractOnTheContract(out DataGridView grid);
             string id = Get<TextBox>(ext, "txtID").Text;
             Assert.Equal("حفريات", grid.Rows[0].Cells[1].Value.ToString());
             grid.Rows[0].Cells[4].Value = "50";   // half of each line done this period
@@ -94,19 +108,7 @@ namespace ALTENIX.Tests
         public void AnExtractThatFailsItsChecksIsNeitherRewrittenNorPosted()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
-            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'الجسر' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'الجسر')");
-            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date) ON CONFLICT DO NOTHING");
-            Sql("DELETE FROM SubContractDet_tb WHERE ContID = 60; INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
-
-            var ext = new frmExtractNo();
-            ext.Show();
-            Application.DoEvents();
-            var grid = Get<DataGridView>(ext, "dataGridView1");
-            Click(ext, "btnNew");
-            Get<ToolStripMenuItem>(ext, "MenuItemFromContract").PerformClick();
-            Application.DoEvents();
+            var ext = NewExtractOnTheContract(out DataGridView grid);
             string id = Get<TextBox>(ext, "txtID").Text;
             try
             {
@@ -117,10 +119,7 @@ namespace ALTENIX.Tests
             }
             finally
             {
-                Click(ext, "btnExit");
-                ext.Close();
-                Sql($"DELETE FROM AccEntrace WHERE ExtractID = {id}; DELETE FROM ExtractDet_tb WHERE extractID = {id}; DELETE FROM Extract_tb WHERE extractID = {id}");
-                Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");
+                LeaveAndDelete(ext, id);
             }
         }
 
@@ -129,19 +128,7 @@ namespace ALTENIX.Tests
         public void MovingTheTotalsRowUpLeavesTheLastLineInPlace()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
-            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sex1', 'مقاول الجسر', 'حساب تفصيلي'), ('sex2', 'تكاليف الجسر', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO Project_gen_tb(ProjectName) SELECT 'الجسر' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'الجسر')");
-            Sql("INSERT INTO PrjAcc_tb VALUES ('الجسر', '1', 'sex2') ON CONFLICT DO NOTHING");
-            Sql("INSERT INTO SubContract_tb(ContID, ContNo, ContractorID, Prj, ContDate) VALUES (60, 60, 'sex1', 'الجسر', current_date) ON CONFLICT DO NOTHING");
-            Sql("DELETE FROM SubContractDet_tb WHERE ContID = 60; INSERT INTO SubContractDet_tb VALUES (60, 60, 0, 'حفريات', 'م3', 1000, ''), (60, 60, 1, 'خرسانة', 'م3', 3000, '')");
-
-            var ext = new frmExtractNo();
-            ext.Show();
-            Application.DoEvents();
-            var grid = Get<DataGridView>(ext, "dataGridView1");
-            Click(ext, "btnNew");
-            Get<ToolStripMenuItem>(ext, "MenuItemFromContract").PerformClick();
-            Application.DoEvents();
+            var ext = NewExtractOnTheContract(out DataGridView grid);
             string id = Get<TextBox>(ext, "txtID").Text;
             try
             {
@@ -155,10 +142,7 @@ namespace ALTENIX.Tests
             }
             finally
             {
-                Click(ext, "btnExit");
-                ext.Close();
-                Sql($"DELETE FROM AccEntrace WHERE ExtractID = {id}; DELETE FROM ExtractDet_tb WHERE extractID = {id}; DELETE FROM Extract_tb WHERE extractID = {id}");
-                Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'الجسر'");
+                LeaveAndDelete(ext, id);
             }
         }
     }
