@@ -77,7 +77,7 @@ namespace ALTENIX.PL
         private void btnFromFile_Click(object sender, EventArgs e)
         {
             // Feature calls from the main form stay blocked while this dialog works. They are
-            // re-enabled only on the paths that reach the file picker.
+            // re-enabled once the dialog work or an error message is done.
             frmMain.get_main.AllowFeatureCall = false;
             if (!Properties.Settings.Default.ActiveNetShare)
             {
@@ -91,6 +91,7 @@ namespace ALTENIX.PL
                         frmOK.get_Ok.lblText.ForeColor = Color.Red;
                         frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                         frmOK.get_Ok.ShowDialog();
+                        frmMain.get_main.AllowFeatureCall = true;
                         return;
                     }
                 }
@@ -102,6 +103,7 @@ namespace ALTENIX.PL
                         frmOK.get_Ok.lblText.ForeColor = Color.Red;
                         frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                         frmOK.get_Ok.ShowDialog();
+                        frmMain.get_main.AllowFeatureCall = true;
                         return;
                     }
                 }
@@ -115,6 +117,7 @@ namespace ALTENIX.PL
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 frmOK.get_Ok.ShowDialog();
+                frmMain.get_main.AllowFeatureCall = true;
             }
             else if (!Directory.Exists(Properties.Settings.Default.SharingOverNet) && Properties.Settings.Default.ActiveNetShare)
             {
@@ -122,6 +125,7 @@ namespace ALTENIX.PL
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 frmOK.get_Ok.ShowDialog();
+                frmMain.get_main.AllowFeatureCall = true;
             }
             else
             {
@@ -351,6 +355,7 @@ namespace ALTENIX.PL
                         frmOK.get_Ok.lblText.ForeColor = Color.Red;
                         frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                         frmOK.get_Ok.ShowDialog();
+                        frmMain.get_main.AllowFeatureCall = true;
                         return;
                     }
                 }
@@ -362,6 +367,7 @@ namespace ALTENIX.PL
                         frmOK.get_Ok.lblText.ForeColor = Color.Red;
                         frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                         frmOK.get_Ok.ShowDialog();
+                        frmMain.get_main.AllowFeatureCall = true;
                         return;
                     }
                 }
@@ -373,6 +379,7 @@ namespace ALTENIX.PL
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 frmOK.get_Ok.ShowDialog();
+                frmMain.get_main.AllowFeatureCall = true;
             }
             else if (!Directory.Exists(Properties.Settings.Default.SharingOverNet) && Properties.Settings.Default.ActiveNetShare)
             {
@@ -380,6 +387,7 @@ namespace ALTENIX.PL
                 frmOK.get_Ok.lblText.ForeColor = Color.Red;
                 frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 frmOK.get_Ok.ShowDialog();
+                frmMain.get_main.AllowFeatureCall = true;
             }
             else
             {
@@ -397,8 +405,8 @@ namespace ALTENIX.PL
                 try
                 {
                     // With cancelError false, a cancelled selection yields no device. The next
-                    // line then throws into the empty catch, and the form closes without a
-                    // message.
+                    // line then throws into the catch, which shows a message before the form
+                    // closes.
                     WIA.Device device = dlg.ShowSelectDevice(WIA.WiaDeviceType.ScannerDeviceType, true, false);
                     // WIA collections are indexed from 1.
                     WIA.Item item = device.Items[1];
@@ -446,7 +454,13 @@ namespace ALTENIX.PL
                     Clipboard.SetText(attach_id);
                     this.AttAppend = true;
                 }
-                catch { }
+                catch
+                {
+                    frmOK.get_Ok.lblText.Text = "تعذر ارفاق الملف";
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
                 frmMain.get_main.AllowFeatureCall = true;
                 Close();
             }
