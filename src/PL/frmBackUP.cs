@@ -94,6 +94,8 @@ namespace ALTENIX.PL
         private void btnOk_Click(object sender, EventArgs e)
         {
             Gen gen = new Gen();
+            if (databases.SelectedItem == null)
+                return;
             dbname = databases.SelectedItem.ToString();
             // Exactly one row from get_current_user lets the backup proceed; any larger count
             // stops it.
@@ -115,13 +117,6 @@ namespace ALTENIX.PL
                 else
                 {
 
-                    // path holds the file chosen in button1_Click. Deleting it first matters
-                    // because DoLocalBackup writes with OpenOrCreate, which does not truncate an
-                    // existing file.
-                    if (File.Exists(path))
-                    {
-                        File.Delete(path);
-                    }
                     // Whether or not a temp file is left over, strQuery ends up backing up to
                     // pathTemp. An existing temp file is deleted first.
                     if (!File.Exists(pathTemp))
@@ -197,6 +192,12 @@ namespace ALTENIX.PL
                             return;
                         }
 
+                    }
+                    // path holds the file chosen in button1_Click. It is deleted only once the
+                    // checks above have passed.
+                    if (File.Exists(path))
+                    {
+                        File.Delete(path);
                     }
                     // The label text is set even when attachments are not copied; only its
                     // visibility below depends on the checkbox.
@@ -344,6 +345,7 @@ namespace ALTENIX.PL
                 // If backup mode, run backup query.
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = _conn;
+                cmd.CommandTimeout = 0;
                 String tempTable = findUniqueTemporaryTableName();
                 String query = strQuery;
                 cmd.CommandText = query;
@@ -384,7 +386,7 @@ namespace ALTENIX.PL
                 byteArraySizeInBytes = byteArray.GetUpperBound(0) + 1;
                 // The file name is the one the user chose, placed in the local folder.
                 FileStream fStream = new FileStream(String.Format("{0}\\{1}"
-                  , AlocalPath, fileName), FileMode.OpenOrCreate,
+                  , AlocalPath, fileName), FileMode.Create,
                   FileAccess.Write);
                 fStream.Write(byteArray, 0, byteArraySizeInBytes);
                 fStream.Close();
@@ -420,6 +422,7 @@ namespace ALTENIX.PL
                 if (gen.check_remote().Rows.Count > 0)
                 {
                     cmd = new SqlCommand(strQuery, con);
+                    cmd.CommandTimeout = 0;
                     con.Open();
                     cmd.ExecuteNonQuery();
                     con.Close();
@@ -514,6 +517,8 @@ namespace ALTENIX.PL
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
+            if (databases.SelectedItem == null)
+                return;
             saveFileDialog1.Filter = " النسخ الاحتياطي|*.bak";
             saveFileDialog1.FileName = Properties.Settings.Default.backupName;
             if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
