@@ -148,8 +148,8 @@ namespace ALTENIX.PL
             }
         }
         /// <summary>
-        /// Runs on the worker thread. An empty table returns early, and any exception is swallowed,
-        /// so completion then shows whatever result and IsImage hold from the previous load.
+        /// Runs on the worker thread. An empty table returns early, and any exception is swallowed
+        /// with IsImage cleared, so completion then shows the generic attachment icon.
         /// </summary>
         private void Att_worker(object sender, DoWorkEventArgs e)
         {
@@ -163,7 +163,7 @@ namespace ALTENIX.PL
             }
             catch
             {
-
+                IsImage = false;
             }
         }
         void getAttachLocal()
@@ -187,8 +187,13 @@ namespace ALTENIX.PL
             }
             MemoryStream m = new MemoryStream();
             m.Write(barray, 0, (int)FileLen);
+            m.Seek(0, SeekOrigin.Begin);
             if (chkImage(m))
-                result = new Bitmap(m);
+            {
+                m.Seek(0, SeekOrigin.Begin);
+                using (Image img = new Bitmap(m))
+                    result = new Bitmap(img);
+            }
             m.Close();
         }
        void get_att_over_net()
@@ -202,7 +207,11 @@ namespace ALTENIX.PL
             // from the current position.
             m.Seek(0, SeekOrigin.Begin);
             if (chkImage(m))
-                result = Image.FromStream(m);
+            {
+                m.Seek(0, SeekOrigin.Begin);
+                using (Image img = Image.FromStream(m))
+                    result = new Bitmap(img);
+            }
             m.Close();
         }
         public  void get_attachNovigate()
@@ -426,7 +435,7 @@ namespace ALTENIX.PL
                     // CopyTo copies from the current position, so the stream must be rewound
                     // first.
                     m.Seek(0, SeekOrigin.Begin);
-                    using (FileStream fs = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.OpenOrCreate)) //destination file
+                    using (FileStream fs = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.Create)) //destination file
                     {
                         m.CopyTo(fs);
                         fs.Flush();
@@ -445,8 +454,8 @@ namespace ALTENIX.PL
 
         private void btnRotate_Click(object sender, EventArgs e)
         {
-            // The counter runs 1 to 3 with one turn per click, and the fourth click only resets it
-            // to 0. The turn is applied in place to the shown image.
+            // The counter runs 1 to 4 with one quarter turn per click, and the fourth click also
+            // resets it to 0. The turn is applied in place to the shown image.
             rotate++;
             try
             {
@@ -454,11 +463,12 @@ namespace ALTENIX.PL
                 if (rotate == 1)
                     i.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 if (rotate == 2)
-                    i.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                    i.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 if (rotate == 3)
-                    i.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                    i.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 if (rotate > 3)
                 {
+                    i.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     rotate = 0;
 
                 }
@@ -526,15 +536,14 @@ namespace ALTENIX.PL
         #endregion
 
         /// <summary>
-        /// Despite its name this does no conversion: it moves control to (x, y) and returns that
-        /// same point.
+        /// Converts (x, y) from the control's coordinates to the form's and returns that point.
         /// </summary>
         Point ConvertFromChildToForm(int x, int y, Control control)
         {
             Point p = new Point(x, y);   // Store the point location in a var for ease of use
 
-            // Move the control to the point
-            control.Location = p;
+            // Convert the point through screen coordinates
+            p = this.PointToClient(control.PointToScreen(p));
 
             return p;   // Return the point to the caller
         }
