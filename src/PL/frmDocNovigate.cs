@@ -176,7 +176,9 @@ namespace ALTENIX.PL
 
             }
             catch
-            { }
+            {
+                IsImage = false;
+            }
         }
 
         private void getAttachLocal()
@@ -197,8 +199,13 @@ namespace ALTENIX.PL
             }
             MemoryStream ms = new MemoryStream();
             ms.Write(myData, 0, (int)s);
+            ms.Seek(0, SeekOrigin.Begin);
             if (chkImage(ms))
-                result = new Bitmap(ms);
+            {
+                ms.Seek(0, SeekOrigin.Begin);
+                using (System.Drawing.Image img = new Bitmap(ms))
+                    result = new Bitmap(img);
+            }
 
             ms.Close();
         }
@@ -213,7 +220,9 @@ namespace ALTENIX.PL
             ms2.Seek(0, SeekOrigin.Begin);
             if (chkImage(ms2))
             {
-                result = System.Drawing.Image.FromStream(ms2);
+                ms2.Seek(0, SeekOrigin.Begin);
+                using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms2))
+                    result = new Bitmap(img);
             }
             ms2.Close();
         }
@@ -221,8 +230,8 @@ namespace ALTENIX.PL
         private void btnRotate_Click(object sender, EventArgs e)
         {
             // RotateFlip changes the image in place, so each step adds to the current orientation.
-            // Clicks 1, 2 and 3 turn it by a further 90, 180 and 270 degrees, and the fourth click
-            // only resets the counter.
+            // Every click turns it by a further 90 degrees, and the fourth click also resets the
+            // counter.
             rotate++;
             try
             {
@@ -231,13 +240,14 @@ namespace ALTENIX.PL
                     img.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
                 if (rotate == 2)
-                    img.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                    img.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
                 if (rotate == 3)
-                    img.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                    img.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
                 if (rotate > 3)
                 {
+                    img.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     rotate = 0;
                 }
 
@@ -435,7 +445,7 @@ namespace ALTENIX.PL
                     ms1.Write(b, 0, b.Length);
                     ms1.Seek(0, SeekOrigin.Begin);
 
-                    using (FileStream output = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.OpenOrCreate))
+                    using (FileStream output = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.Create))
                     {
                         ms1.CopyTo(output);
                         output.Flush();
@@ -547,7 +557,7 @@ namespace ALTENIX.PL
         private Point ConvertFromChildToForm(int x, int y, Control control)
         {
             Point p = new Point(x, y);
-            control.Location = p;
+            p = this.PointToClient(control.PointToScreen(p));
             return p;
         }
 
