@@ -775,16 +775,18 @@ namespace ALTENIX.PL
 					entry2.Extract(AppDomain.CurrentDomain.BaseDirectory, Ionic.Zip.ExtractExistingFileAction.DoNotOverwrite);
 				}
 			}
+			string copyError = null;
 			try
 			{
 				// A plain file copy into the GAC_MSIL tree; no assembly registration is made. Any
 				// exception, such as missing write rights to the Windows folder or a missing
-				// source folder, is swallowed. The success message still shows, and the check in
-				// save and restore will then find no file.
+				// source folder, is kept and shown to the user after the cleanup below, in place
+				// of the success message.
 				CopyFilesRecursively(AppDomain.CurrentDomain.BaseDirectory + "\\FSDLL", "C:\\Windows\\Microsoft.NET\\assembly\\GAC_MSIL");
 			}
-			catch
+			catch (Exception ex)
 			{
+				copyError = ex.Message;
 			}
 			try
 			{
@@ -820,7 +822,15 @@ namespace ALTENIX.PL
 			catch
 			{
 			}
-			// This message is shown whether or not the copy above worked.
+			if (copyError != null)
+			{
+				frmOK.get_Ok.lblText.Text = copyError;
+				frmOK.get_Ok.lblText.ForeColor = Color.Red;
+				frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+				frmOK.get_Ok.ShowDialog();
+				return;
+			}
+			// This message is shown only when the copy above worked.
 			frmOK.get_Ok.lblText.Text = "يجب اعادة تشغيل البرنامج لاتمام الاجراء";
 			frmOK.get_Ok.lblText.ForeColor = Color.Black;
 			frmOK.get_Ok.lblText.BackColor = SystemColors.ButtonFace;
