@@ -555,6 +555,7 @@ namespace ALTENIX.PL
             catch
             {
                 wapp.CloseCurrentDatabase();
+                wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 wapp = null;
                 return;
             }
@@ -592,6 +593,7 @@ namespace ALTENIX.PL
             }
             catch { }
             wapp.CloseCurrentDatabase();
+            wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             wapp = null;
         }
         //Tow
@@ -622,6 +624,7 @@ namespace ALTENIX.PL
             catch
             {
                 wapp.CloseCurrentDatabase();
+                wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 wapp = null;
                 return;
             }
@@ -652,6 +655,7 @@ namespace ALTENIX.PL
             }
             catch { }
             wapp.CloseCurrentDatabase();
+            wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             wapp = null;
         }
         //Four
@@ -682,6 +686,7 @@ namespace ALTENIX.PL
             catch
             {
                 wapp.CloseCurrentDatabase();
+                wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 wapp = null;
                 return;
             }
@@ -713,6 +718,7 @@ namespace ALTENIX.PL
             }
             catch { }
             wapp.CloseCurrentDatabase();
+            wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             wapp = null;
 
         }
@@ -744,6 +750,7 @@ namespace ALTENIX.PL
             catch
             {
                 wapp.CloseCurrentDatabase();
+                wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 wapp = null;
                 return;
             }
@@ -775,6 +782,7 @@ namespace ALTENIX.PL
             }
             catch { }
             wapp.CloseCurrentDatabase();
+            wapp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             wapp = null;
         }
         public void call_load_attach_over_net()
@@ -839,7 +847,7 @@ namespace ALTENIX.PL
                     MemoryStream stream = new MemoryStream();
                     stream.Write(byteBLOBData, 0, byteBLOBData.Length);
                     stream.Seek(0, SeekOrigin.Begin);
-                    using (var output = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + item.Text, FileMode.OpenOrCreate))
+                    using (var output = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + item.Text, FileMode.Create))
                     {
                         stream.CopyTo(output);
                         output.Flush();
