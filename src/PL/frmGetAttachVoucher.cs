@@ -281,7 +281,7 @@ namespace ALTENIX.PL
                         memstream.Write(streamByte2, 0, streamByte2.Length);
                         memstream.Seek(0, SeekOrigin.Begin);
 
-                        using (FileStream f = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + itemRow.Text, FileMode.OpenOrCreate))
+                        using (FileStream f = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + itemRow.Text, FileMode.Create))
                         {
                             memstream.CopyTo(f);
                             f.Flush();
@@ -359,8 +359,11 @@ namespace ALTENIX.PL
 
             if (e.KeyCode == Keys.Return)
             {
-                // Return opens each selected file straight from SharingFolder, without the server
-                // download that double-click uses in network mode.
+                // Return opens each selected file straight from SharingFolder in local mode, and
+                // uses the same server download as double-click in network mode.
+                if (Properties.Settings.Default.ActiveNetShare == true)
+                    listView1_MouseDoubleClick(listView1, null);
+                else
                 foreach (ListViewItem itemRow in listView1.SelectedItems)
                 {
                     try
