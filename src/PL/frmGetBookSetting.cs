@@ -64,6 +64,7 @@ namespace ALTENIX.PL
 
         private void btn1_Click(object sender, EventArgs e)
         {
+            chk_numiric(txtSourceBook);
             if (txtSourceBook.Text == string.Empty) return;
 
 
