@@ -136,7 +136,8 @@ namespace ALTENIX.PL
                     FCS.enable_replace = 1;
                 FCS.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name;
                 FCS.dgv = dataGridView1;
-                FCS.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null)
+                    if (dataGridView1.CurrentCell != null) FCS.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 FCS.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 Form frm2 = Application.OpenForms["frmColumnsSearch"];
