@@ -901,12 +901,14 @@ namespace ALTENIX.PL
             // 
             // المطالباتToolStripMenuItem
             // 
+            this.المطالباتToolStripMenuItem.DoubleClickEnabled = true;
             resources.ApplyResources(this.المطالباتToolStripMenuItem, "المطالباتToolStripMenuItem");
             this.المطالباتToolStripMenuItem.Name = "المطالباتToolStripMenuItem";
             this.المطالباتToolStripMenuItem.DoubleClick += new System.EventHandler(this.المطالباتToolStripMenuItem_DoubleClick);
             // 
             // استعراضالمطالباتToolStripMenuItem
             // 
+            this.استعراضالمطالباتToolStripMenuItem.DoubleClickEnabled = true;
             resources.ApplyResources(this.استعراضالمطالباتToolStripMenuItem, "استعراضالمطالباتToolStripMenuItem");
             this.استعراضالمطالباتToolStripMenuItem.Name = "استعراضالمطالباتToolStripMenuItem";
             this.استعراضالمطالباتToolStripMenuItem.DoubleClick += new System.EventHandler(this.استعراضالمطالباتToolStripMenuItem_DoubleClick);
@@ -1597,6 +1599,7 @@ namespace ALTENIX.PL
             // حركةمادةToolStripMenuItem
             // 
             this.حركةمادةToolStripMenuItem.BackColor = System.Drawing.Color.White;
+            this.حركةمادةToolStripMenuItem.DoubleClickEnabled = true;
             resources.ApplyResources(this.حركةمادةToolStripMenuItem, "حركةمادةToolStripMenuItem");
             this.حركةمادةToolStripMenuItem.Name = "حركةمادةToolStripMenuItem";
             this.حركةمادةToolStripMenuItem.DoubleClick += new System.EventHandler(this.حركةمادةToolStripMenuItem_DoubleClick);
@@ -1618,6 +1621,7 @@ namespace ALTENIX.PL
             // موادعميلمحددToolStripMenuItem
             // 
             this.موادعميلمحددToolStripMenuItem.BackColor = System.Drawing.Color.White;
+            this.موادعميلمحددToolStripMenuItem.DoubleClickEnabled = true;
             resources.ApplyResources(this.موادعميلمحددToolStripMenuItem, "موادعميلمحددToolStripMenuItem");
             this.موادعميلمحددToolStripMenuItem.Name = "موادعميلمحددToolStripMenuItem";
             this.موادعميلمحددToolStripMenuItem.DoubleClick += new System.EventHandler(this.موادعميلمحددToolStripMenuItem_DoubleClick);
