@@ -80,7 +80,7 @@ namespace ALTENIX.PL
         private int No2 = 0;
         private bool SelectRange = false;
         private string Book = "";
-        DataGridView dataGridView2 = new DataGridView();
+        DataGridView dataGridView2 = new DataGridView { AllowUserToAddRows = false };
         private GetAttach att = new GetAttach();
 
         private void btnDoc_Click(object sender, EventArgs e)
@@ -153,9 +153,9 @@ namespace ALTENIX.PL
             dataGridView2.Columns.Add(txtCol);
 
 
-            // Rows.Add runs Count - 1 times. A newly created DataGridView keeps a trailing new row
-            // by default, and that row makes up the last slot.
-            for (int i = 0; i < dtAttach.Rows.Count - 1; i++)
+            // Rows.Add runs Count times, one row per attachment. The grid keeps no trailing new row
+            // (AllowUserToAddRows is off), so every row printed is one of these.
+            for (int i = 0; i < dtAttach.Rows.Count; i++)
             {
                 dataGridView2.Rows.Add();
             }
@@ -197,7 +197,7 @@ namespace ALTENIX.PL
             DataGridViewTextBoxColumn txtCol2 = new DataGridViewTextBoxColumn();
             dataGridView2.Columns.Add(txtCol2);
 
-            for (int i = 0; i < dtAttach.Rows.Count - 1; i++)
+            for (int i = 0; i < dtAttach.Rows.Count; i++)
             {
                 dataGridView2.Rows[i].Cells[1].Value = dtAttach.Rows[i][1].ToString();
             }
@@ -226,7 +226,7 @@ namespace ALTENIX.PL
             dataGridView2.Columns.Add(txtCol);
 
 
-            for (int i = 0; i < dtAttach.Rows.Count - 1; i++)
+            for (int i = 0; i < dtAttach.Rows.Count; i++)
             {
                 dataGridView2.Rows.Add();
             }
@@ -262,7 +262,7 @@ namespace ALTENIX.PL
             DataGridViewTextBoxColumn txtCol2 = new DataGridViewTextBoxColumn();
             dataGridView2.Columns.Add(txtCol2);
 
-            for (int i = 0; i < dtAttach.Rows.Count - 1; i++)
+            for (int i = 0; i < dtAttach.Rows.Count; i++)
             {
                 dataGridView2.Rows[i].Cells[1].Value = dtAttach.Rows[i][1].ToString();
             }
@@ -438,6 +438,7 @@ namespace ALTENIX.PL
             catch
             {
                 fs.CloseCurrentDatabase();
+                fs.Quit(AcQuitOption.acQuitSaveNone);
                 fs = null;
                 return;
             }
@@ -467,6 +468,7 @@ namespace ALTENIX.PL
             {
             }
             fs.CloseCurrentDatabase();
+            fs.Quit(AcQuitOption.acQuitSaveNone);
             fs = null;
 
         }
@@ -497,6 +499,7 @@ namespace ALTENIX.PL
             catch
             {
                 fs.CloseCurrentDatabase();
+                fs.Quit(AcQuitOption.acQuitSaveNone);
                 fs = null;
                 return;
             }
@@ -522,6 +525,7 @@ namespace ALTENIX.PL
             {
             }
             fs.CloseCurrentDatabase();
+            fs.Quit(AcQuitOption.acQuitSaveNone);
             fs = null;
 
         }
@@ -552,6 +556,7 @@ namespace ALTENIX.PL
             catch
             {
                 fs.CloseCurrentDatabase();
+                fs.Quit(AcQuitOption.acQuitSaveNone);
                 fs = null;
                 return;
             }
@@ -578,6 +583,7 @@ namespace ALTENIX.PL
             {
             }
             fs.CloseCurrentDatabase();
+            fs.Quit(AcQuitOption.acQuitSaveNone);
             fs = null;
 
         }
@@ -608,6 +614,7 @@ namespace ALTENIX.PL
             catch
             {
                 fs.CloseCurrentDatabase();
+                fs.Quit(AcQuitOption.acQuitSaveNone);
                 fs = null;
                 return;
             }
@@ -635,6 +642,7 @@ namespace ALTENIX.PL
             {
             }
             fs.CloseCurrentDatabase();
+            fs.Quit(AcQuitOption.acQuitSaveNone);
             fs = null;
 
         }
@@ -763,8 +771,9 @@ namespace ALTENIX.PL
         }
 
         /// <summary>
-        /// Builds one data row per grid row, holding company details, logo path, user, image paths
-        /// and document text. It then prints with the template for imgCount.
+        /// Builds one data row per grid row whose first image cell is set, holding company details,
+        /// logo path, user, image paths and document text. It then prints with the template for
+        /// imgCount.
         /// </summary>
         private void PrintFastReport()
         {
@@ -841,36 +850,36 @@ namespace ALTENIX.PL
             {
                 if (dataGridView2.Rows[i].Cells[0].FormattedValue.ToString() != string.Empty)
                 {
-                    dtgen.Rows.Add();
-                    dtgen.Rows[i]["اسم المنشأة عربي Company Name Arabic"] = personName.Rows[0][0].ToString();
-                    dtgen.Rows[i]["اسم المنشأة انجليزي Company Name English"] = personName.Rows[0][1].ToString();
-                    dtgen.Rows[i]["التلفون Tel"] = personName.Rows[0][2].ToString();
-                    dtgen.Rows[i]["الفاكس Fax"] = personName.Rows[0][3].ToString();
-                    dtgen.Rows[i]["العنوان عربي Adress Arabic"] = personName.Rows[0][4].ToString();
-                    dtgen.Rows[i]["العنوان انجليزي Adress Engilish"] = personName.Rows[0][5].ToString();
-                    dtgen.Rows[i]["صندوق البريد PoBox"] = personName.Rows[0][6].ToString();
+                    DataRow row = dtgen.Rows.Add();
+                    row["اسم المنشأة عربي Company Name Arabic"] = personName.Rows[0][0].ToString();
+                    row["اسم المنشأة انجليزي Company Name English"] = personName.Rows[0][1].ToString();
+                    row["التلفون Tel"] = personName.Rows[0][2].ToString();
+                    row["الفاكس Fax"] = personName.Rows[0][3].ToString();
+                    row["العنوان عربي Adress Arabic"] = personName.Rows[0][4].ToString();
+                    row["العنوان انجليزي Adress Engilish"] = personName.Rows[0][5].ToString();
+                    row["صندوق البريد PoBox"] = personName.Rows[0][6].ToString();
                     // The tax number is taken from owner column 15, not from the next column in
                     // sequence.
-                    dtgen.Rows[i]["الرقم الضريبي Tax No"] = personName.Rows[0][15].ToString();
-                    dtgen.Rows[i]["شعار المنشأة Logo"] = lpath;
-                    dtgen.Rows[i]["المستخدم الحالي Current user"] = Properties.Settings.Default.User;
+                    row["الرقم الضريبي Tax No"] = personName.Rows[0][15].ToString();
+                    row["شعار المنشأة Logo"] = lpath;
+                    row["المستخدم الحالي Current user"] = Properties.Settings.Default.User;
                     if (imgCount == 1 || imgCount == 2)
                     {
-                        dtgen.Rows[i]["صورة1 Image1"] = dataGridView2.Rows[i].Cells[0].FormattedValue.ToString();
-                        dtgen.Rows[i]["المستند Document"] = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
+                        row["صورة1 Image1"] = dataGridView2.Rows[i].Cells[0].FormattedValue.ToString();
+                        row["المستند Document"] = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
                     }
                     else if (imgCount == 4)
                     {
-                        dtgen.Rows[i]["صورة1 Image1"] = dataGridView2.Rows[i].Cells[0].FormattedValue.ToString();
-                        dtgen.Rows[i]["صورة2 Image2"] = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
-                        dtgen.Rows[i]["المستند Document"] = dataGridView2.Rows[i].Cells[2].FormattedValue.ToString();
+                        row["صورة1 Image1"] = dataGridView2.Rows[i].Cells[0].FormattedValue.ToString();
+                        row["صورة2 Image2"] = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
+                        row["المستند Document"] = dataGridView2.Rows[i].Cells[2].FormattedValue.ToString();
                     }
                     else if (imgCount == 9)
                     {
-                        dtgen.Rows[i]["صورة1 Image1"] = dataGridView2.Rows[i].Cells[0].FormattedValue.ToString();
-                        dtgen.Rows[i]["صورة2 Image2"] = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
-                        dtgen.Rows[i]["صورة3 Image3"] = dataGridView2.Rows[i].Cells[2].FormattedValue.ToString();
-                        dtgen.Rows[i]["المستند Document"] = dataGridView2.Rows[i].Cells[3].FormattedValue.ToString();
+                        row["صورة1 Image1"] = dataGridView2.Rows[i].Cells[0].FormattedValue.ToString();
+                        row["صورة2 Image2"] = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
+                        row["صورة3 Image3"] = dataGridView2.Rows[i].Cells[2].FormattedValue.ToString();
+                        row["المستند Document"] = dataGridView2.Rows[i].Cells[3].FormattedValue.ToString();
                     }
                 }
             }
@@ -924,7 +933,7 @@ namespace ALTENIX.PL
                     MemoryStream ms = new MemoryStream();
                     ms.Write(img, 0, img.Length);
                     ms.Seek(0, SeekOrigin.Begin);
-                    using (System.IO.FileStream output = new System.IO.FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[j][0].ToString(), FileMode.OpenOrCreate))
+                    using (System.IO.FileStream output = new System.IO.FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[j][0].ToString(), FileMode.Create))
                     {
                         ms.CopyTo(output);
                         output.Flush();
