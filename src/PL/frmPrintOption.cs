@@ -64,10 +64,20 @@ namespace ALTENIX.PL
         public int GetPageCount(PrintDocument printDocument)
         {
             int count = 0;
+            PrintController oldController = printDocument.PrintController;
             PrintController printController = new PreviewPrintController();
             printDocument.PrintController = printController;
-            printDocument.PrintPage += delegate { count++; };
-            printDocument.Print();
+            PrintPageEventHandler counter = delegate { count++; };
+            printDocument.PrintPage += counter;
+            try
+            {
+                printDocument.Print();
+            }
+            finally
+            {
+                printDocument.PrintPage -= counter;
+                printDocument.PrintController = oldController;
+            }
             return count;
         }
 
@@ -687,13 +697,17 @@ namespace ALTENIX.PL
         {
             printer.ShowDialog();
             // Printing goes ahead only when the printer dialog reports select equal to 1. The
-            // copies text is parsed again on every pass. Each Print reuses the measured layout,
-            // because DrawRows wraps its row and block indexes back to 0.
+            // copies text is parsed again on every pass. Each copy after the first is set up
+            // afresh, so its layout and page numbers start again from the beginning.
             if (printer.select == 1)
             {
                 if (SetupThePrinting())
                     for (int i = 0; i < Convert.ToInt32(printer.txtCopies.Text); i++)
+                    {
+                        if (i > 0 && !SetupThePrinting())
+                            break;
                         MyPrintDocument.Print();
+                    }
             }
         }
 
@@ -731,9 +745,15 @@ namespace ALTENIX.PL
             
             MyPrintDocument.DocumentName = "Print";
             // Margins takes left, right, top and bottom in that order, also in hundredths of an
-            // inch. Convert.ToInt32 throws on empty or non-numeric text, so every margin box must
-            // hold a whole number.
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(Convert.ToInt32(txtLeft.Text), Convert.ToInt32(txtRight.Text), Convert.ToInt32(txtTop.Text), Convert.ToInt32(txtBatom.Text));
+            // inch. Every margin box must hold a whole number; otherwise a message is shown and
+            // the setup returns false.
+            int left, right, top, bottom;
+            if (!int.TryParse(txtLeft.Text, out left) || !int.TryParse(txtRight.Text, out right) || !int.TryParse(txtTop.Text, out top) || !int.TryParse(txtBatom.Text, out bottom))
+            {
+                MessageBox.Show("Margins must be whole numbers.", Application.ProductName + " - Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            MyPrintDocument.DefaultPageSettings.Margins = new Margins(left, right, top, bottom);
             // PaperSize is in hundredths of an inch, so this is 8.26 by 11.69 inches. It replaces
             // any paper size the printer or the page setup dialog chose.
             MyPrintDocument.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
