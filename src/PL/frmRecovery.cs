@@ -42,8 +42,8 @@ namespace ALTENIX.PL
 
         Gen gen = new Gen();
         /// <summary>
-        /// Both connection strings are built once when the form is constructed, so a later change
-        /// to Settings.Default.DB does not reach con1.
+        /// Both connection strings are built when the form is constructed. configBackUP rebuilds
+        /// con1 so it follows a later change to Settings.Default.DB.
         /// </summary>
         SqlConnection con1 = new SqlConnection("Server=" + Properties.Settings.Default.server + ";Database= " + Properties.Settings.Default.DB + ";User Id=" + Properties.Settings.Default.DbUser + ";Password=" + Properties.Settings.Default.DbPassword + ";");
         SqlConnection con = new SqlConnection("Server=" + Properties.Settings.Default.server + ";Database= master;User Id=" + Properties.Settings.Default.DbUser + ";Password=" + Properties.Settings.Default.DbPassword + ";");
@@ -103,6 +103,7 @@ namespace ALTENIX.PL
             backLog = dt.Rows[1][0].ToString();
 
             strQuery4 = "select Name from sys.database_files";
+            con1 = new SqlConnection("Server=" + Properties.Settings.Default.server + ";Database= " + Properties.Settings.Default.DB + ";User Id=" + Properties.Settings.Default.DbUser + ";Password=" + Properties.Settings.Default.DbPassword + ";");
             cmd = new SqlCommand(strQuery4, con1);
             con1.Open();
             DataTable dt1 = new DataTable();
@@ -136,21 +137,23 @@ namespace ALTENIX.PL
                 con.Close();
             }
 
-            // sys.master_files covers every database, so Rows[0] is the first file with this
-            // logical name on the server.
-            strQuery2 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name =@name";
+            // sys.master_files covers every database, so the lookup is limited to the files of
+            // this database.
+            strQuery2 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name =@name and database_id = DB_ID(@db)";
 
             cmd = new SqlCommand(strQuery2, con);
             cmd.Parameters.AddWithValue("@name", Settings.Default.DB);
+            cmd.Parameters.AddWithValue("@db", Settings.Default.DB);
             con.Open();
             DataTable dt2 = new DataTable();
 
             dt2.Load(cmd.ExecuteReader());
             con.Close();
             dbNamemdf = dt2.Rows[0][0].ToString();
-            strQuery7 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name =@name";
+            strQuery7 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name =@name and database_id = DB_ID(@db)";
             cmd = new SqlCommand(strQuery7, con);
             cmd.Parameters.AddWithValue("@name", Settings.Default.DB + "_log");
+            cmd.Parameters.AddWithValue("@db", Settings.Default.DB);
             con.Open();
             DataTable dt3 = new DataTable();
 
@@ -161,8 +164,9 @@ namespace ALTENIX.PL
 
         private void restore()
         {
-            // CommandTimeout is left at its default of 30 seconds.
+            // CommandTimeout 0 lets the restore run without a time limit.
             cmd = new SqlCommand(strQuery3, con);
+            cmd.CommandTimeout = 0;
             con.Open();
             cmd.ExecuteNonQuery();
             con.Close();
@@ -172,7 +176,7 @@ namespace ALTENIX.PL
         {
             DirectoryInfo dInfo = new DirectoryInfo(fullPath);
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
-            dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
+            dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Read, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
                                                              PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
             dInfo.SetAccessControl(dSecurity);
 
@@ -194,10 +198,13 @@ namespace ALTENIX.PL
             {
                 frmMain.frm.Cursor = Cursors.Arrow;
             }));
-            ok.lblText.Text = "تمت عملية الاستعادة بنجاح";
-            ok.lblText.BackColor = SystemColors.ButtonFace;
-            ok.lblText.ForeColor = Color.Black;
-            ok.ShowDialog();
+            frmMain.get_main.Invoke(new MethodInvoker(() =>
+            {
+                ok.lblText.Text = "تمت عملية الاستعادة بنجاح";
+                ok.lblText.BackColor = SystemColors.ButtonFace;
+                ok.lblText.ForeColor = Color.Black;
+                ok.ShowDialog();
+            }));
         }
 
         /// <summary>
@@ -276,6 +283,12 @@ namespace ALTENIX.PL
                 ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                 ok.ShowDialog();
 
+            }
+            else if (databases.SelectedItem == null)
+            {
+                ok.lblText.Text = "قاعدة البيانات غير محددة";
+                ok.ShowDialog();
+                return;
             }
             else if (gen.get_current_user(databases.SelectedItem.ToString()).Rows.Count > 1)
             {
@@ -377,6 +390,15 @@ namespace ALTENIX.PL
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                frmMain.get_main.Load1.Visible = false;
+                frmMain.frm.Cursor = Cursors.Arrow;
+                ok.lblText.Text = "تعذر استعادة النسخ الاحتياطي قي الوقت الحالي يرجى المحوالة مرة أخرى بعد اعادة تشغيل البرنامج";
+                ok.lblText.ForeColor = Color.Red;
+                ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                ok.ShowDialog();
+            }
             frm = new frmLogin();
             frm.ShowDialog();
             if (frm.Logged)
@@ -421,6 +443,12 @@ namespace ALTENIX.PL
                 ok.ShowDialog();
                 return;
 
+            }
+            else if (databases.SelectedItem == null)
+            {
+                ok.lblText.Text = "قاعدة البيانات غير محددة";
+                ok.ShowDialog();
+                return;
             }
             else if (gen.get_current_user(databases.SelectedItem.ToString()).Rows.Count > 1)
             {

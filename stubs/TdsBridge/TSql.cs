@@ -43,9 +43,10 @@ static class TSql
         (Bulk, "(SELECT @bulk_file AS \"BulkColumn\")"),
         (new(@"\bsys\.sysprocesses\b", I), $"(SELECT '{Environment.MachineName.Replace("'", "''")}'::text AS hostname, 'LPC'::text AS net_library, host(client_addr) AS net_address FROM pg_stat_activity WHERE backend_type = 'client backend') AS sysprocesses"),
         (new(@"\bsys\.database_files\b", I), "(SELECT current_database()::text AS name, 0 AS type UNION ALL SELECT current_database() || '_log', 1) AS database_files"),
-        (new(@"\bsys\.master_files\b", I), "(SELECT d.datname || s.suffix AS name, current_setting('data_directory') || '/' || d.datname || s.ext AS physical_name FROM pg_database d, (VALUES ('', '.mdf'), ('_log', '_log.ldf')) s(suffix, ext)) AS master_files"),
+        (new(@"\bsys\.master_files\b", I), "(SELECT d.datname || s.suffix AS name, d.oid::int AS database_id, current_setting('data_directory') || '/' || d.datname || s.ext AS physical_name FROM pg_database d, (VALUES ('', '.mdf'), ('_log', '_log.ldf')) s(suffix, ext)) AS master_files"),
         (new(@"\b(master\.\.sysdatabases|master\.sys\.databases|sys\.databases)\b", I), "(SELECT datname::text AS name, oid::int AS database_id, oid::int AS dbid, now()::timestamp AS create_date, now()::timestamp AS crdate FROM pg_database WHERE datallowconn AND NOT datistemplate AND datname <> 'postgres') AS databases"),
         (new(@"CONVERT\s*\(\s*INT\s*,\s*([\w.]+)\s*\)", I), "CAST($1 AS int)"),
+        (new(@"\bDB_ID\s*\(\s*([^()\s][^()]*?)\s*\)", I), "(SELECT oid::int FROM pg_database WHERE datname = lower($1))"),
     ];
 
     // Outside the text's quoted literals: #temp tables, [bracketed] names, @@trancount.
