@@ -163,7 +163,7 @@ namespace ALTENIX.PL
                 dataGridView1.Columns[1].HeaderText = "Name";
                 dataGridView1.Columns[2].HeaderText = "Doc";
                 dataGridView1.Columns[3].HeaderText = "Price";
-                dataGridView1.Columns[3].HeaderText = "Qty.";
+                dataGridView1.Columns[4].HeaderText = "Qty.";
             }
             #endregion
             auto_col(dgv);
@@ -173,11 +173,22 @@ namespace ALTENIX.PL
         {
             // Loads the item off the UI thread and blocks in the modal loading dialog. The worker
             // closes that dialog, so Load continues only after the fields are filled or nothing
-            // was found.
+            // was found. If the worker fails, the dialog is closed and the error shown instead.
             BackgroundWorker worker = null;
             //--
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += (s, ev) =>
+            {
+                if (ev.Error != null)
+                {
+                    loading.Close();
+                    frmOK.get_Ok.lblText.Text = ev.Error.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
+            };
             worker.RunWorkerAsync();
             // ShowDialog needs a form that is not already visible.
             loading.Visible = false; //must hide form
@@ -648,7 +659,7 @@ namespace ALTENIX.PL
                     f.enable_replace = 1;
                 f.lblColName.Text = dataGridView1.Columns[index].Name;
                 f.dgv = dataGridView1;
-                f.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) f.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 f.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // Only one column search window stays open. An existing one is closed before this
