@@ -27,8 +27,8 @@ namespace ALTENIX.PL
         }
 
         /// <summary>
-        /// select is 1 only after OK and 0 after Cancel. Escape closes without touching it, so the
-        /// previous value stays.
+        /// select is 1 only after OK and 0 after Cancel. Escape acts as Cancel, so it also sets
+        /// select to 0.
         /// </summary>
         public int select = 0;
         public Button btnOK;
@@ -100,7 +100,7 @@ namespace ALTENIX.PL
             if (e.KeyCode == Keys.Return)
                 btnOK.PerformClick();
             if (e.KeyCode == Keys.Escape)
-                Close();
+                btn2_Click(sender, e);
         }
 
         protected override void Dispose(bool disposing)
