@@ -116,11 +116,17 @@ namespace ALTENIX.PL
                 // Any ShowDialog inside it, whether a refusal message, the coupon form, or the
                 // credit or debit note form, nests inside the loading form's modal loop. The
                 // loading form stays open until that inner dialog is closed.
-                search_doc1();
-                // Ends the ShowDialog in search_doc, which lets search_doc return to its caller.
-                // It runs after search_doc1 whether search_doc1 opened a form, showed a refusal,
-                // or found nothing.
-                frmLoading.get_frmLoading.Close();
+                try
+                {
+                    search_doc1();
+                }
+                finally
+                {
+                    // Ends the ShowDialog in search_doc, which lets search_doc return to its caller.
+                    // It runs after search_doc1 whether search_doc1 opened a form, showed a refusal,
+                    // found nothing, or threw.
+                    frmLoading.get_frmLoading.Close();
+                }
             }));      
         }
         /// <summary>
