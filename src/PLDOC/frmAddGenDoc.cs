@@ -554,10 +554,12 @@ namespace ALTENIX.PLDOC
                     if (btn.select == 1)
                     {
                         doc.delete_name(txtDocID.Text);
-                        // After a delete the view steps back one record. If that drops the shown
-                        // number below 1, it shows 1 and Edit and Delete are disabled because
-                        // nothing is left to act on.
+                        // After a delete the view steps back one record, or stays on the first
+                        // record while rows remain. If the shown number drops below 1, it shows 1
+                        // and Edit and Delete are disabled because nothing is left to act on.
                         position--;
+                        if (position < 0 && doc.get_gen_doc().Rows.Count > 0)
+                            position = 0;
                         txtPosition.Text = (position + 1).ToString();
                         if (!(Convert.ToInt32(txtPosition.Text) > 0))
                         {
