@@ -186,6 +186,7 @@ namespace ALTENIX
                 param[2].Value = RowNumCont;
 
                 MyConnection.ExecuteCommand("post_storOut_deteles", param);
+                MyConnection.close();
             }
 
             /// <summary>
@@ -278,6 +279,7 @@ namespace ALTENIX
                 param[9].Value = StartNo;
 
                 MyConnection.ExecuteCommand("add_storOut_no", param);
+                MyConnection.close();
             }
 
             /// <summary>
@@ -292,6 +294,7 @@ namespace ALTENIX
                 param[0] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
                 param[0].Value = Doc;
                 MyConnection.ExecuteCommand("delete_ent_for_update", param);
+                MyConnection.close();
             }
 
             /// <summary>
@@ -361,6 +364,7 @@ namespace ALTENIX
                 if (Project != string.Empty) param[15].Value = Project; else param[15].Value = DBNull.Value; 
 
                 MyConnection.ExecuteCommand("update_StorOut_no", param);
+                MyConnection.close();
             }
 
             /// <summary>
@@ -413,6 +417,7 @@ namespace ALTENIX
                 if (Project != string.Empty) param[10].Value = Project; else param[10].Value = DBNull.Value; 
 
                 MyConnection.ExecuteCommand("update_StorOut_acc", param);
+                MyConnection.close();
             }
 
             /// <summary>
@@ -547,6 +552,7 @@ namespace ALTENIX
                 param[6].Value = StockBook;
 
                 MyConnection.ExecuteCommand("add_StorOut_acc", param);
+                MyConnection.close();
             }
             
             /// <summary>
@@ -603,6 +609,7 @@ namespace ALTENIX
                 param[0].Value = Doc;
 
                 MyConnection.ExecuteCommand("sent_ent_detles_to_recycle", param);
+                MyConnection.close();
             }
 
             /// <summary>
@@ -619,6 +626,7 @@ namespace ALTENIX
                 param[0].Value = Doc;
 
                 MyConnection.ExecuteCommand("sent_storOut_no_to_recycle", param);
+                MyConnection.close();
             }
         }
     }
