@@ -285,7 +285,8 @@ namespace ALTENIX.PL.Stock
                     tmpStream.Write(buffer, 0, (int)FileSize);
                     tmpStream.Seek(0, System.IO.SeekOrigin.Begin);
 
-                    _img = new Bitmap(tmpStream);
+                    using (Image img = new Bitmap(tmpStream))
+                        _img = new Bitmap(img);
 
                     tmpStream.Close();
                     show_att(pos, dt, _img);
@@ -309,7 +310,9 @@ namespace ALTENIX.PL.Stock
                     // Write leaves the stream position at the end. Without rewinding,
                     // Image.FromStream would have nothing to read.
                     m.Seek(0, System.IO.SeekOrigin.Begin);
-                    Image netImg = Image.FromStream(m);
+                    Image netImg;
+                    using (Image img = Image.FromStream(m))
+                        netImg = new Bitmap(img);
                     show_att(pos, dt, netImg);
                     m.Close();
                 }
@@ -564,7 +567,7 @@ namespace ALTENIX.PL.Stock
                         // than nothing.
                         m.Seek(0, System.IO.SeekOrigin.Begin);
 
-                        using (FileStream fs = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.OpenOrCreate))
+                        using (FileStream fs = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.Create))
                         {
                             m.CopyTo(fs);
                             fs.Flush();
