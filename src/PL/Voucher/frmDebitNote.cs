@@ -186,7 +186,8 @@ namespace ALTENIX.PL.Voucher
                     MemoryStream mem1 = new MemoryStream();
                     mem1.Write(imgBinaryData1, 0, (int)numBytes1);
                     mem1.Seek(0, SeekOrigin.Begin);
-                    imgx = new Bitmap(mem1);
+                    using (Image img = new Bitmap(mem1))
+                        imgx = new Bitmap(img);
                     mem1.Close();
                     this.Invoke((MethodInvoker)(() => { pictureBox1.Image = imgx; }));
                 }
@@ -211,7 +212,10 @@ namespace ALTENIX.PL.Voucher
                     // Write leaves the stream at its end, so it is rewound before Image.FromStream
                     // reads it.
                     mem.Seek(0, SeekOrigin.Begin);
-                    this.Invoke((MethodInvoker)(() => { pictureBox1.Image = Image.FromStream(mem); }));
+                    Image netImg;
+                    using (Image img = Image.FromStream(mem))
+                        netImg = new Bitmap(img);
+                    this.Invoke((MethodInvoker)(() => { pictureBox1.Image = netImg; }));
                     mem.Close();
                 }
                 catch
@@ -368,7 +372,7 @@ namespace ALTENIX.PL.Voucher
                     mem.Write(bytes, 0, bytes.Length);
                     // Rewinds so CopyTo starts from the first byte.
                     mem.Seek(0, SeekOrigin.Begin);
-                    using (var fileStream = new FileStream(ALTENIX.Properties.Settings.Default.SharingOverNet + @"\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.OpenOrCreate))
+                    using (var fileStream = new FileStream(ALTENIX.Properties.Settings.Default.SharingOverNet + @"\" + dtAttach.Rows[positionAtt][0].ToString(), FileMode.Create))
                     {
                         mem.CopyTo(fileStream);
                         fileStream.Flush();
