@@ -201,7 +201,8 @@ namespace ALTENIX.PL.Voucher
                     var stream = new MemoryStream();
                     stream.Write(bytes, 0, (int)size);
                     stream.Seek(0, SeekOrigin.Begin);
-                    img = new System.Drawing.Bitmap(stream);
+                    using (System.Drawing.Image src = new System.Drawing.Bitmap(stream))
+                        img = new System.Drawing.Bitmap(src);
                     stream.Close();
 
                     this.Invoke(new MethodInvoker(() => pictureBox1.Image = img));
@@ -231,7 +232,10 @@ namespace ALTENIX.PL.Voucher
                     // Rewind, since Write leaves the position at the end and the image would
                     // otherwise read nothing.
                     stream.Seek(0, SeekOrigin.Begin);
-                    this.Invoke(new MethodInvoker(() => pictureBox1.Image = Image.FromStream(stream)));
+                    System.Drawing.Image img;
+                    using (System.Drawing.Image src = Image.FromStream(stream))
+                        img = new System.Drawing.Bitmap(src);
+                    this.Invoke(new MethodInvoker(() => pictureBox1.Image = img));
                     stream.Close();
                 }
                 catch
@@ -422,7 +426,7 @@ namespace ALTENIX.PL.Voucher
                         var stream = new MemoryStream();
                         stream.Write(bytes, 0, bytes.Length);
                         stream.Seek(0, SeekOrigin.Begin);
-                        using (var fileStream = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), System.IO.FileMode.OpenOrCreate))
+                        using (var fileStream = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + dtAttach.Rows[positionAtt][0].ToString(), System.IO.FileMode.Create))
                         {
                             stream.CopyTo(fileStream);
                             fileStream.Flush();
