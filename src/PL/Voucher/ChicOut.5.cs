@@ -94,7 +94,7 @@ namespace ALTENIX.PL.Voucher
                     MemoryStream ms = new MemoryStream();
                     ms.Write(pict, 0, pict.Length);
                     ms.Seek(0, SeekOrigin.Begin);
-                    FileStream file = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + attInfo.Rows[0][0].ToString(), FileMode.OpenOrCreate);
+                    FileStream file = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + attInfo.Rows[0][0].ToString(), FileMode.Create);
                     using (file)
                     {
                         ms.CopyTo(file);
@@ -121,7 +121,7 @@ namespace ALTENIX.PL.Voucher
                         MemoryStream ms = new MemoryStream();
                         ms.Write(pict, 0, pict.Length);
                         ms.Seek(0, SeekOrigin.Begin);
-                        FileStream file = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + slct.selected_image, FileMode.OpenOrCreate);
+                        FileStream file = new FileStream(Properties.Settings.Default.SharingOverNet + "\\" + slct.selected_image, FileMode.Create);
                         using (file)
                         {
                             ms.CopyTo(file);
@@ -228,6 +228,7 @@ namespace ALTENIX.PL.Voucher
             catch
             {
                 ac.CloseCurrentDatabase();
+                ac.Quit(AcQuitOption.acQuitSaveNone);
                 ac = null;
                 return;
             }
