@@ -323,7 +323,7 @@ namespace ALTENIX.PL.Voucher
                     stmPathBlob.Write(ImgPathBuffer, 0, ImgPathBuffer.Length);
                     stmPathBlob.Seek(0, System.IO.SeekOrigin.Begin);
                     // create the file
-                    using (var fileStream = new FileStream(ALTENIX.Properties.Settings.Default.SharingOverNet + "\\" + dtImg.Rows[0][0], FileMode.OpenOrCreate))
+                    using (var fileStream = new FileStream(ALTENIX.Properties.Settings.Default.SharingOverNet + "\\" + dtImg.Rows[0][0], FileMode.Create))
                     {
                         stmPathBlob.CopyTo(fileStream);
                         fileStream.Flush();
@@ -354,7 +354,7 @@ namespace ALTENIX.PL.Voucher
                         stmPathBlob.Write(ImgPathBuffer, 0, ImgPathBuffer.Length);
                         stmPathBlob.Seek(0, System.IO.SeekOrigin.Begin);
                         // create the file
-                        using (var fileStream = new FileStream(ALTENIX.Properties.Settings.Default.SharingOverNet + "\\" + frmSlectImg.selected_image, FileMode.OpenOrCreate))
+                        using (var fileStream = new FileStream(ALTENIX.Properties.Settings.Default.SharingOverNet + "\\" + frmSlectImg.selected_image, FileMode.Create))
                         {
                             stmPathBlob.CopyTo(fileStream);
                             fileStream.Flush();
@@ -441,6 +441,7 @@ namespace ALTENIX.PL.Voucher
                 // If the connection cannot open, nothing is staged or printed and the Access
                 // instance is released.
                 access.CloseCurrentDatabase();
+                access.Quit(AcQuitOption.acQuitSaveNone);
                 access = null;
                 return;
             }
