@@ -976,7 +976,7 @@ namespace ALTENIX.PL
 
 
                     ms.Seek(0, SeekOrigin.Begin);
-                    using (FileStream fs = new FileStream(Settings.Default.SharingOverNet + "\\" + DtAtt.Rows[i][0].ToString(), FileMode.OpenOrCreate))
+                    using (FileStream fs = new FileStream(Settings.Default.SharingOverNet + "\\" + DtAtt.Rows[i][0].ToString(), FileMode.Create))
                     {
 
                         ms.CopyTo(fs);
