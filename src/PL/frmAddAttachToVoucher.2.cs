@@ -53,7 +53,13 @@ namespace ALTENIX.PL
                     RM.FlushMemory();
                 } while (feeder && HasMorePages(device));
             }
-            catch { }
+            catch
+            {
+                frmOK.get_Ok.lblText.Text = "تعذر ارفاق الملف";
+                frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                frmOK.get_Ok.ShowDialog();
+            }
             if (counter_attach == 0) return;
             frmOK.get_Ok.lblText.Text = "تم اضافة " + counter_attach.ToString() + " مرفق بالارقام \n" + lastID;
             frmOK.get_Ok.lblText.ForeColor = Color.Black;
