@@ -1,6 +1,7 @@
 // Attachments of a voucher: a file added through the add-attachment dialog is kept in the sharing
 // folder and listed again by the voucher's attachment list; a company without a sharing folder gets one
-// at login, where attachments are added and listed; the group print of attachments
+// at login, where attachments are added and listed; in network mode, Return on a listed attachment
+// opens a fresh download of it; the group print of attachments
 // (frmPrintAttachGroup, from its menu item) collecting the attachments of the vouchers of a range.
 // Needs scripts/db-up.sh and an X display.
 using System;
@@ -106,6 +107,47 @@ namespace ALTENIX.Tests
                 ok.Stop();
                 Settings.Default.SharingFolder = old;
                 Sql($"UPDATE Owner_tb SET SharingFolder = '{oldRow}'");
+            }
+        }
+
+        [Fact]
+        public void ReturnInNetworkModeOpensAFreshDownloadOverAnOlderCopy()
+        {
+            string local = Path.Combine(Path.GetTempPath(), "altenix-net-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(local);
+            string doc = "ENT-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = doc + ".txt";
+            string oldFolder = Settings.Default.SharingFolder, oldNet = Settings.Default.SharingOverNet;
+            bool oldActive = Settings.Default.ActiveNetShare;
+            // The message that the downloaded copy can't be opened (nothing opens files here) is closed.
+            var ok = new Timer { Interval = 100 };
+            ok.Tick += (s, e) => { if (frmOK.frm != null && frmOK.frm.Visible) frmOK.frm.Close(); };
+            try
+            {
+                Settings.Default.ActiveNetShare = true;
+                Settings.Default.SharingFolder = "server-share";
+                Settings.Default.SharingOverNet = local;
+                Sql($"INSERT INTO Attach_tb(Doc, AttachName, ID) VALUES ('{doc}', '{name}', (SELECT coalesce(max(ID), 0) + 1 FROM Attach_tb))");
+                Sql($"INSERT INTO AttachFile_tb VALUES ('server-share\\{name}', 'new'::bytea)");
+                // A copy downloaded earlier, when the file was longer.
+                File.WriteAllText(local + @"\" + name, "an older and longer copy");
+                ok.Start();
+                var list = new frmGetAttachVoucher { doc = doc };
+                list.Show();
+                list.listView1.Items[0].Selected = true;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Return) });
+                list.Close();
+                Assert.Equal("new", File.ReadAllText(local + @"\" + name));
+            }
+            finally
+            {
+                ok.Stop();
+                Settings.Default.ActiveNetShare = oldActive;
+                Settings.Default.SharingFolder = oldFolder;
+                Settings.Default.SharingOverNet = oldNet;
+                Sql($"DELETE FROM Attach_tb WHERE Doc = '{doc}'");
+                Sql($"DELETE FROM AttachFile_tb WHERE Path = 'server-share\\{name}'");
+                Directory.Delete(local, true);
             }
         }
 
