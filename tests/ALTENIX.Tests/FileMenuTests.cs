@@ -95,6 +95,39 @@ namespace ALTENIX.Tests
         }
 
         [Fact]
+        public void BackupStoppedByAnUnsetAttachmentsBackupFolderKeepsTheOldBackupFile()
+        {
+            Gen gen = new Gen();
+            string file = Path.Combine(Path.GetTempPath(), "altenix-test-" + Guid.NewGuid().ToString("N") + ".bak");
+            File.WriteAllText(file, "old backup");
+            string folder = Properties.Settings.Default.AttachBackup;
+            bool attach = Properties.Settings.Default.chkAttachBackup;
+            foreach (System.Data.DataRow r in gen.get_current_user(Properties.Settings.Default.DB).Rows)
+                gen.user_logOff(r[0].ToString());
+            List<string> said = Answer();
+            var backup = new frmBackUP();
+            backup.Show();
+            try
+            {
+                Properties.Settings.Default.AttachBackup = "";   // no folder set for the attachments' backup
+                ((CheckBox)Field(backup, "chkAttachBackup")).Checked = true;
+                ((TextBox)Field(backup, "txtFolder")).Text = file;   // the last backup's file, chosen again
+                backup.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(backup, file);
+                Click(backup, "btnOk_Click");
+                Assert.Contains(said, s => s.StartsWith("مسار مجلد"));   // the backup is refused
+                Assert.Equal("old backup", File.ReadAllText(file));
+            }
+            finally
+            {
+                backup.Close();
+                Properties.Settings.Default.AttachBackup = folder;
+                Properties.Settings.Default.chkAttachBackup = attach;
+                Properties.Settings.Default.Save();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void BannerShowsAnUnlicensedCopyAsShareware()
         {
             var start = new frmStratUp();
