@@ -515,9 +515,10 @@ namespace ALTENIX.PL.NewFile
 
 
 
-            strQuery2 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name = @name";
+            strQuery2 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name = @name and database_id = DB_ID(@db)";
             cmd = new SqlCommand(strQuery2, con);
             cmd.Parameters.AddWithValue("@name", Settings.Default.DB);
+            cmd.Parameters.AddWithValue("@db", Settings.Default.DB);
             con.Open();
             DataTable dt2 = new DataTable();
             dt2.Load(cmd.ExecuteReader());
@@ -526,9 +527,10 @@ namespace ALTENIX.PL.NewFile
 
 
           
-            strQuery7 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name = @name";
+            strQuery7 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name = @name and database_id = DB_ID(@db)";
             cmd = new SqlCommand(strQuery7, con);
             cmd.Parameters.AddWithValue("@name", Settings.Default.DB + "_log");
+            cmd.Parameters.AddWithValue("@db", Settings.Default.DB);
             con.Open();
             DataTable dt3 = new DataTable();
             dt3.Load(cmd.ExecuteReader());
