@@ -521,16 +521,18 @@ namespace ALTENIX.PL.NewYear
                 con.Close();
 
             }
-            strQuery2 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name ='" + EscapeLiteral(Properties.Settings.Default.DB) + "'";
+            strQuery2 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name ='" + EscapeLiteral(Properties.Settings.Default.DB) + "' and database_id = DB_ID(@db)";
             cmd = new System.Data.SqlClient.SqlCommand(strQuery2, con);
+            cmd.Parameters.AddWithValue("@db", Properties.Settings.Default.DB);
             con.Open();
             DataTable dt2 = new DataTable();
             dt2.Load(cmd.ExecuteReader());
             con.Close();
             dbNamemdf = dt2.Rows[0][0].ToString();
 
-            strQuery7 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name ='" + EscapeLiteral(Properties.Settings.Default.DB) + "_log'";
+            strQuery7 = "SELECT  physical_name AS current_file_location FROM sys.master_files where name ='" + EscapeLiteral(Properties.Settings.Default.DB) + "_log' and database_id = DB_ID(@db)";
             cmd = new System.Data.SqlClient.SqlCommand(strQuery7, con);
+            cmd.Parameters.AddWithValue("@db", Properties.Settings.Default.DB);
             con.Open();
             DataTable dt3 = new DataTable();
             dt3.Load(cmd.ExecuteReader());
