@@ -703,6 +703,7 @@ namespace ALTENIX.PL.Stock
 				// position is zero-based and txtPosition shows it one-based.
 				this.txtPosition.Text = (this.position + 1).ToString();
 				this.dt = this.acc.get_last_dely_no(Convert.ToInt32(this.txtBookNo.Text));
+				if (this.position < 0 && this.dt.Rows.Count > 0) { this.position = 0; this.txtPosition.Text = "1"; }
 				if (this.gen.recycle().Rows.Count > 0)
 				{
 					frmMain.get_main.btnRecycle.Image = Resources.bin_blue_icon;
@@ -771,7 +772,7 @@ namespace ALTENIX.PL.Stock
 				}
 				frmColumnsSearch.lblColName.Text = this.DGV_voucher.Columns[index].Name;
 				frmColumnsSearch.dgv = this.DGV_voucher;
-				frmColumnsSearch.selectedRow = this.DGV_voucher.CurrentCell.RowIndex;
+				if (this.DGV_voucher.CurrentCell != null) frmColumnsSearch.selectedRow = this.DGV_voucher.CurrentCell.RowIndex;
 				frmColumnsSearch.col = this.DGV_voucher.Columns[e.ColumnIndex].Index;
 				// Any open column-search window is closed first, so only one is shown.
 				Form form = Application.OpenForms["frmColumnsSearch"];
