@@ -356,11 +356,12 @@ namespace ALTENIX.PL.Stock
                 {
                     acc.sent_delyIn_no_to_recycle(txtDoc.Text);
                     acc.sent_delyIn_deteles_to_recycle(txtDoc.Text);
-                    // After deleting, the form steps back one voucher. If that reaches 0, it shows
+                    // After deleting, the form steps back one voucher. If none is left, it shows
                     // position 1 and disables the actions that need a voucher.
                     position--;
                     txtPosition.Text = (position + 1).ToString();
                     dt = acc.get_last_delyIn_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon; else frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_full_icon;
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
