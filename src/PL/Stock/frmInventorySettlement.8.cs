@@ -361,11 +361,12 @@ public partial class frmInventorySettlement
                 txtPosition.Text = (position + 1).ToString();
                 gen.update_all_balance();
                 dt = acc.get_last_InventorySettlement(Convert.ToInt32(txtBookNo.Text));
+                if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                 // The recycle button icon follows whether gen.recycle returns any rows.
                 if (gen.recycle().Rows.Count > 0)
                     frmMain.get_main.btnRecycle.Image = Resources.bin_blue_icon;
                 else frmMain.get_main.btnRecycle.Image = Resources.bin_blue_full_icon;
-                // Deleting the first voucher brings the display to 0 or below. It is reset to 1,
+                // Deleting the only voucher brings the display to 0 or below. It is reset to 1,
                 // and the actions that need a voucher are disabled.
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
@@ -582,6 +583,7 @@ public partial class frmInventorySettlement
         catch
         {
             oAccess.CloseCurrentDatabase();
+            oAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             oAccess = null;
             return;
         }
@@ -657,6 +659,7 @@ public partial class frmInventorySettlement
             }
             catch { }
             oAccess.CloseCurrentDatabase();
+            oAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             oAccess = null;
         }
         else
