@@ -1083,16 +1083,14 @@ namespace ALTENIX.PL.Stock
                 {
                     POS.DeletePosCardDelete(Convert.ToString(txtCardID.Text));
                     // Steps back to the previous card before reloading. Deleting the first card
-                    // leaves position at -1, so position is reset to 0, the display is forced to
-                    // "1" and Edit/Delete are disabled.
+                    // leaves position at -1, so position is reset to 0 and the display is forced
+                    // to "1". Edit/Delete are disabled once no card is left.
                     position -= 1;
                     txtPosition.Text = (position + 1).ToString();
                     if (!(Convert.ToInt32(txtPosition.Text) > 0))
                     {
                         position = 0;
                         txtPosition.Text = "1";
-                        btnEdit.Enabled = false;
-                        btnDelete.Enabled = false;
                     }
                     if (mode == 0)
                     {
@@ -1103,6 +1101,11 @@ namespace ALTENIX.PL.Stock
 
                     // Reload so that dt no longer contains the deleted row.
                     call_load();
+                    if (dt.Rows.Count == 0)
+                    {
+                        btnEdit.Enabled = false;
+                        btnDelete.Enabled = false;
+                    }
                     SearchPosCard();
                 }
                 catch
