@@ -146,10 +146,11 @@ namespace ALTENIX.PL.Stock
                     // Balances are recalculated once the order's stock lines are gone.
                     gen.update_all_balance();
                     dt = acc.get_last_ProdectionNo(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_icon;
                     else frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_full_icon;
 
-                    // When no earlier record is left, the display resets to 1 and the record
+                    // When no record is left, the display resets to 1 and the record
                     // actions are disabled.
                     if (!(Convert.ToInt32(txtPosition.Text) > 0))
                     {
