@@ -670,11 +670,12 @@ namespace ALTENIX.PL.Stock
                     acc.post_Preturn_deteles(txtDoc.Text, "غير مرحل", "0");
                     acc.post_Preturn_deteles(txtDoc.Text, "غير مرحل", "1");
                     acc.post_Preturn_deteles(txtDoc.Text, "غير مرحل", "2");
-                    // The view steps back one record. Deleting the first record gives txtPosition
+                    // The view steps back one record. Deleting the only record gives txtPosition
                     // 0, shown as 1, and turns off edit, delete, print and export.
                     position = position - 1;
                     txtPosition.Text = (position + 1).ToString();
                     dt = acc.get_last_Preturn_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     gen.update_all_balance();
                     if (gen.recycle().Rows.Count > 0)
                         frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_icon;
