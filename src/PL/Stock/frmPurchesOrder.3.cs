@@ -411,11 +411,12 @@ namespace ALTENIX.PL.Stock
                 position = position - 1;
                 txtPosition.Text = ( position + 1 ).ToString();
                 dt = acc.get_last_PurchasOrder_no( Convert.ToInt32( txtBookNo.Text ) );
+                if( position < 0 && dt.Rows.Count > 0 ) { position = 0; txtPosition.Text = "1"; }
                 if( gen.recycle().Rows.Count > 0 )
                     frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_icon;
                 else
                     frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_full_icon;
-                // Once no record is left before this one, the display is clamped to 1 and the
+                // Once no record is left, the display is clamped to 1 and the
                 // actions that need a current record are disabled.
                 if( Convert.ToInt32( txtPosition.Text ) <= 0 ) {
                     txtPosition.Text = "1";
@@ -464,7 +465,7 @@ namespace ALTENIX.PL.Stock
                 if( DGV_voucher.Columns[ selectedCol ].ReadOnly ) c.enable_replace = 1;
                 c.lblColName.Text = DGV_voucher.Columns[ selectedCol ].Name;
                 c.dgv = DGV_voucher;
-                c.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) c.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 c.col = DGV_voucher.Columns[ e.ColumnIndex ].Index;
                 // Only one column-search window is kept open: an earlier one is closed before this
                 // one is shown non-modally.
