@@ -648,6 +648,7 @@ namespace ALTENIX.PL.Stock
                     position--;
                     txtPosition.Text = (position+1).ToString();
                     dt = acc.get_last_Qutation_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = Resources.bin_blue_icon; else frmMain.get_main.btnRecycle.Image = Resources.bin_blue_full_icon;
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
@@ -691,7 +692,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.Columns[col].ReadOnly == true) frm.enable_replace = 1;
                 frm.lblColName.Text = DGV_voucher.Columns[col].Name;
                 frm.dgv = DGV_voucher;
-                frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frm.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any open column search window is closed, so only one stays open.
                 Form fCollection = Application.OpenForms["frmColumnsSearch"];
