@@ -264,6 +264,7 @@ namespace ALTENIX.PL.Stock
                         // position is zero-based, while txtPosition shows it one-based.
                         this.txtPosition.Text = (this.position + 1).ToString();
                         this.dt = this.acc.get_last_SalesOrder_no(Convert.ToInt32(this.txtBookNo.Text));
+                        if (this.position < 0 && this.dt.Rows.Count > 0) { this.position = 0; this.txtPosition.Text = "1"; }
                         if (this.gen.recycle().Rows.Count > 0)
                         {
                             frmMain.get_main.btnRecycle.Image = Resources.bin_blue_icon;
@@ -272,7 +273,7 @@ namespace ALTENIX.PL.Stock
                         {
                             frmMain.get_main.btnRecycle.Image = Resources.bin_blue_full_icon;
                         }
-                        // When no document is left before this position, the display is clamped to
+                        // When no document is left, the display is clamped to
                         // 1 and the document actions are disabled.
                         if (Convert.ToInt32(this.txtPosition.Text) <= 0)
                         {
@@ -338,7 +339,7 @@ namespace ALTENIX.PL.Stock
                 }
                 frm.lblColName.Text = this.DGV_voucher.Columns[col].Name;
                 frm.dgv = this.DGV_voucher;
-                frm.selectedRow = this.DGV_voucher.CurrentCell.RowIndex;
+                if (this.DGV_voucher.CurrentCell != null) frm.selectedRow = this.DGV_voucher.CurrentCell.RowIndex;
                 frm.col = this.DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any search window that is already open is closed so that only one stays attached
                 // to a grid at a time.
