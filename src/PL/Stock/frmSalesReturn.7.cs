@@ -167,7 +167,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.Columns[columnIndex].ReadOnly ) frmSearch.enable_replace = 1;
                 frmSearch.lblColName.Text = DGV_voucher.Columns[columnIndex].Name;
                 frmSearch.dgv = DGV_voucher;
-                frmSearch.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frmSearch.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frmSearch.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 Form openForm = Application.OpenForms["frmColumnsSearch"];
                 if (openForm != null) openForm.Close();
@@ -519,6 +519,7 @@ namespace ALTENIX.PL.Stock
 
                     gen.update_all_balance();
                     dt = acc.get_last_Sreturn_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     // The recycle button image is chosen by whether the recycle table has rows.
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon;
                     else frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_full_icon;
