@@ -1449,6 +1449,7 @@ namespace ALTENIX.PL.Stock
 
                     gen.update_all_balance();
                     dt = acc.get_last_sales_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     // The recycle button image is chosen by whether the recycle table has rows.
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon;
                     else frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_full_icon;
