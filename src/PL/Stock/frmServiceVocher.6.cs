@@ -201,11 +201,12 @@ namespace ALTENIX.PL.Stock
                     txtPosition.Text = (position + 1).ToString();
                     gen.update_all_balance();
                     dt = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
 
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon;
                     else frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_full_icon;
 
-                    // Deleting at position 0 leaves position at -1 and the display at "0". The
+                    // Deleting the only voucher leaves position at -1 and the display at "0". The
                     // display is reset to 1, and the record actions are disabled because no
                     // current voucher is left.
                     if (!(Convert.ToInt32(txtPosition.Text) > 0))
