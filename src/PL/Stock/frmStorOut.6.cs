@@ -99,12 +99,13 @@ namespace ALTENIX.PL.Stock
                 // checks below use the book's current rows.
                 gen.update_all_balance();
                 dt = acc.get_last_StorOutNo(Convert.ToInt32(txtBookNo.Text));
+                if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                 if (gen.recycle().Rows.Count > 0)
                     frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon;
                 else
                     frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_full_icon;
 
-                // Deleting the first voucher drives position to -1 and the box to 0. The box is
+                // Deleting the only voucher drives position to -1 and the box to 0. The box is
                 // reset to "1" and the actions that need a voucher are disabled.
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
