@@ -754,7 +754,7 @@ namespace ALTENIX.PL.Stock
 
                     frm.lblColName.Text = DGV_voucher.Columns[colListIndex].Name;
                     frm.dgv = DGV_voucher;
-                    frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                    if (DGV_voucher.CurrentCell != null) frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                     frm.col = DGV_voucher.Columns[e.ColumnIndex].Index;
 
                     // Any open frmColumnsSearch is closed so only one search window is tied to a
@@ -1283,11 +1283,12 @@ namespace ALTENIX.PL.Stock
                     gen.insertDeletedDoc(txtDoc.Text);
                     acc.delete_sup_vocher(txtEntNo.Text);
                     acc.delete_ent_for_update(Convert.ToString(txtDoc.Text));
-                    // Moves back one record. Deleting the first record leaves position -1, shown
+                    // Moves back one record. Deleting the only record leaves position -1, shown
                     // as 1, with Edit, Delete, Print, export and Post disabled.
                     position = position - 1;
                     txtPosition.Text = (position + 1).ToString();
                     dt = acc.get_last_sup_vocher_no();
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
 
                     // The recycle() row count picks the icon of the main form's recycle button.
                     if (gen.recycle().Rows.Count > 0) frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_icon;
