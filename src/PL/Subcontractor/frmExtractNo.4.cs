@@ -577,8 +577,9 @@ namespace ALTENIX.PL.Subcontractor
                         txtPosition.Text = (position + 1).ToString();
                         System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                         dt = Extract.getLastExtractNo();
+                        if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
 
-                        // When nothing is left before this record, the display is held at 1 and
+                        // When no record is left, the display is held at 1 and
                         // Edit, Delete and Print are turned off.
                         if (Convert.ToInt32(txtPosition.Text) <= 0)
                         {
