@@ -839,6 +839,7 @@ namespace ALTENIX.PL.Subcontractor
                     txtPosition.Text = (position + 1).ToString();
                     Cursor.Current = Cursors.WaitCursor;
                     dt = Sub.getLastSubContractorNo();
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     if (Convert.ToInt32(txtPosition.Text) <= 0)
                     {
                         txtPosition.Text = "1";
