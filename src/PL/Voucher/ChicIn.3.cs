@@ -559,6 +559,7 @@ namespace ALTENIX.PL.Voucher
                 position--;
                 txtPosition.Text = (position + 1).ToString();
                 dt = acc.get_last_ChecueINNo_no(Convert.ToInt32(txtBookNo.Text));
+                if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                 if (gen.recycle().Rows.Count > 0)
                     frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon;
                 else
