@@ -409,6 +409,7 @@ namespace ALTENIX.PL.Voucher
                     position--;
                     txtPosition.Text = (position + 1).ToString();
                     dt = acc.get_last_ChecueOutNo_no(Convert.ToInt32(txtBookNo.Text));
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
 
                     // recycle bin icon
                     if (gen.recycle().Rows.Count > 0)
@@ -416,7 +417,7 @@ namespace ALTENIX.PL.Voucher
                     else
                         frmMain.get_main.btnRecycle.Image = Resources.bin_blue_full_icon;
 
-                    // When no earlier voucher remains, the box is pinned to 1 and actions that
+                    // When no voucher remains, the box is pinned to 1 and actions that
                     // need a displayed voucher are disabled.
                     if (!(Convert.ToInt32(txtPosition.Text) > 0))
                     {
