@@ -261,12 +261,14 @@ namespace ALTENIX.PL.Voucher
                 position--;
                 dt = acc.get_last_Credit_not_no(Convert.ToInt32(txtBookNo.Text));
                 gen.update_all_balance();
+                if (position < 0 && dt.Rows.Count > 0)
+                    position = 0;
                 txtPosition.Text = (position + 1).ToString();
                 if (gen.recycle().Rows.Count > 0)
                     frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_icon;
                 else
                     frmMain.get_main.btnRecycle.Image = ALTENIX.Properties.Resources.bin_blue_full_icon;
-                // When no voucher is left before this point, the position shows 1 and the actions
+                // When no voucher is left, the position shows 1 and the actions
                 // that need a current voucher are disabled.
                 if (Convert.ToInt32(txtPosition.Text) <= 0)
                 {
