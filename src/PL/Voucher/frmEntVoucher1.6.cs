@@ -464,6 +464,7 @@ namespace ALTENIX.PL.Voucher
                     // dt is refreshed from the book after the delete so the button checks below
                     // count the remaining entries.
                     this.dt = this.acc.get_last_ent_no(Convert.ToInt32(this.txtBookNo.Text));
+                    if (this.position < 0 && this.dt.Rows.Count > 0) { this.position = 0; this.txtPosition.Text = "1"; }
                     if (this.gen.recycle().Rows.Count > 0)
                         frmMain.get_main.btnRecycle.Image = Resources.bin_blue_icon;
                     else
@@ -692,7 +693,7 @@ namespace ALTENIX.PL.Voucher
                     search.enable_replace = 1;
                 search.lblColName.Text = this.DGV_voucher.Columns[index].HeaderText;
                 search.dgv = this.DGV_voucher;
-                search.selectedRow = this.DGV_voucher.CurrentCell.RowIndex;
+                if (this.DGV_voucher.CurrentCell != null) search.selectedRow = this.DGV_voucher.CurrentCell.RowIndex;
                 search.col = this.DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any open search window is closed first, so only one is ever attached to the
                 // grid.
