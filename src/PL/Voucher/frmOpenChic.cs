@@ -1475,7 +1475,7 @@ namespace ALTENIX.PL.Voucher
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[col].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form fs = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (fs != null) fs.Close();
@@ -2485,11 +2485,12 @@ namespace ALTENIX.PL.Voucher
                         gen.insertDeletedDoc(DocTable.Rows[c][0].ToString());
                     //----
                     acc.delete_cash_ID(txtLastIntID.Text);
-                    // The view steps back one batch. On the first batch, position goes to -1 and
+                    // The view steps back one batch. On the only batch, position goes to -1 and
                     // the display is forced to 1 below.
                     position--;
                     txtPosition.Text = (position + 1).ToString();
                     dt = acc.get_Chic_no();
+                    if (position < 0 && dt.Rows.Count > 0) { position = 0; txtPosition.Text = "1"; }
                     // The main form's recycle button image is swapped according to whether the bin
                     // holds rows.
                     if (gen.recycle().Rows.Count > 0)
@@ -2672,6 +2673,7 @@ namespace ALTENIX.PL.Voucher
             catch
             {
                 oApp.CloseCurrentDatabase();
+                oApp.Quit(AcQuitOption.acQuitSaveNone);
                 oApp = null;
                 return;
             }
@@ -2702,6 +2704,7 @@ namespace ALTENIX.PL.Voucher
                 {
                 }
                 oApp.CloseCurrentDatabase();
+                oApp.Quit(AcQuitOption.acQuitSaveNone);
                 oApp = null;
             }
             else
