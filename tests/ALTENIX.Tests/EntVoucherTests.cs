@@ -1,7 +1,7 @@
 // The journal voucher (frmEntVoucher1), driven through its own buttons: a voucher made with two lines
 // is saved and posted, found again by moving back to it, edited and deleted; one in dollars keeps its
 // totals after saving; a line deleted (F4) is not saved; an amount on an item line of no quantity is
-// taken without an error.
+// taken without an error; deleting a book's first voucher shows the next one.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -137,6 +137,44 @@ namespace ALTENIX.Tests
                 ent.edit = 0;
                 ent.Close();
                 Sql("DELETE FROM Product_tb WHERE ProductCode = 'ev1'");
+            }
+        }
+
+        [Fact]
+        public void DeletingTheFirstVoucherOfABookShowsTheNextOne()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('ent1', 'صندوق', 'فرعي'), ('ent2', 'بنك', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("1", 16, "قيود حذف", 1);
+            new Gen().loadCard();
+            var ent = new frmEntVoucher1();
+            ent.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ent, "DGV_voucher");
+            var docs = new System.Collections.Generic.List<string>();
+            try
+            {
+                foreach (var n in new[] { 1, 2 })
+                {
+                    Click(ent, "btnNew");
+                    docs.Add(ent.txtDoc.Text);
+                    grid.Rows[0].Cells[1].Value = 100m * n; grid.Rows[0].Cells[3].Value = "ent1";
+                    grid.Rows[1].Cells[2].Value = 100m * n; grid.Rows[1].Cells[3].Value = "ent2";
+                    Click(ent, "btnSave");
+                }
+                Click(ent, "btnfirstest");
+                Assert.Equal(docs[0], ent.txtDoc.Text);
+
+                Click(ent, "btnDelete");
+                Assert.Equal("yes", Sql($"SELECT InRecycle FROM Ent_tb WHERE Doc = '{docs[0]}'"));
+                Assert.Equal(docs[1], ent.txtDoc.Text);
+                Assert.True(Get<Button>(ent, "btnDelete").Enabled);
+            }
+            finally
+            {
+                ent.Close();
+                foreach (var doc in docs) Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");
+                Sql("DELETE FROM Ent_tb WHERE BookNo = 16");
             }
         }
 
