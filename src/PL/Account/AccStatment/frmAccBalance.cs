@@ -589,7 +589,7 @@ namespace ALTENIX.PL.Account.AccStatment
                     SearchForm.enable_replace = 1;
                 SearchForm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 SearchForm.dgv = dataGridView1;
-                SearchForm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) SearchForm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 SearchForm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form OpenForm = Application.OpenForms["frmColumnsSearch"];
                 if (OpenForm != null)
