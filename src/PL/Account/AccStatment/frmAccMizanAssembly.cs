@@ -498,7 +498,7 @@ namespace ALTENIX.PL.Account.AccStatment
                 if (dataGridView1.Columns[colId].ReadOnly) fr.enable_replace = 1;
                 fr.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 fr.dgv = dataGridView1;
-                fr.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) fr.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 fr.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column-search window stays open, because an existing one is closed
                 // before the new one is shown.
@@ -764,7 +764,7 @@ namespace ALTENIX.PL.Account.AccStatment
             DataAccessLayer1 dal = new DataAccessLayer1();
             gen.add_owner_to_rep();
 
-            try { dal.open(); } catch { NAccess.CloseCurrentDatabase(); NAccess = null; return; }
+            try { dal.open(); } catch { NAccess.CloseCurrentDatabase(); NAccess.Quit(AcQuitOption.acQuitSaveNone); NAccess = null; return; }
             // The Print table is emptied first, so the Access report only sees this run's rows.
             dal.ExecuteCommand("DELETE FROM Print");
             dal.close();
@@ -807,6 +807,7 @@ namespace ALTENIX.PL.Account.AccStatment
                 }
                 catch { }
                 NAccess.CloseCurrentDatabase();
+                NAccess.Quit(AcQuitOption.acQuitSaveNone);
                 NAccess = null;
 
 
