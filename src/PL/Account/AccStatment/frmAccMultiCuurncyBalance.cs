@@ -428,7 +428,7 @@ namespace ALTENIX.PL.Account.AccStatment
                     ss.enable_replace = 1;
                 ss.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 ss.dgv = dataGridView1;
-                ss.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) ss.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 ss.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column search window is kept open. Any existing one is closed before
                 // the new one is shown, owned by this form.
