@@ -394,7 +394,7 @@ namespace ALTENIX.PL.Account.AccStatment {
                 if (dataGridView1.Columns[col].ReadOnly) f.enable_replace = 1;
                 f.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 f.dgv = dataGridView1;
-                f.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) f.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 f.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column-search window stays open; an existing one is closed first.
                 Form fm = Application.OpenForms["frmColumnsSearch"];
