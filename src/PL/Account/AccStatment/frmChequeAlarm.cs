@@ -163,7 +163,7 @@ System.Reflection.BindingFlags.NonPublic).SetValue(dataGridView2, true, null);
 
                 frmC.lblColName.Text = dataGridView2.Columns[e.ColumnIndex].Name;
                 frmC.dgv = dataGridView2;
-                frmC.selectedRow = dataGridView2.CurrentCell.RowIndex;
+                if (dataGridView2.CurrentCell != null) frmC.selectedRow = dataGridView2.CurrentCell.RowIndex;
                 frmC.col = dataGridView2.Columns[e.ColumnIndex].Index;
 
 
