@@ -328,7 +328,7 @@ System.Reflection.BindingFlags.Instance).SetValue(dataGridView1, true, null);
             if (dataGridView1.Columns[col].ReadOnly) dd.enable_replace = 1;
             dd.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
             dd.dgv = this.dataGridView1;
-            dd.selectedRow = dataGridView1.CurrentCell.RowIndex;
+            if (dataGridView1.CurrentCell != null) dd.selectedRow = dataGridView1.CurrentCell.RowIndex;
             dd.col = dataGridView1.Columns[e.ColumnIndex].Index;
             Form fs = Application.OpenForms["frmColumnsSearch"];
             if (fs != null) fs.Close();
