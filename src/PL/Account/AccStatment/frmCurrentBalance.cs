@@ -360,7 +360,7 @@ namespace ALTENIX.PL.Account.AccStatment
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column search window is kept open at a time.
                 Form existingForm = Application.OpenForms["frmColumnsSearch"];
@@ -463,6 +463,7 @@ namespace ALTENIX.PL.Account.AccStatment
             catch
             {
                 app.CloseCurrentDatabase();
+                app.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 app = null;
                 return;
             }
@@ -505,6 +506,7 @@ namespace ALTENIX.PL.Account.AccStatment
                 }
                 catch { }
                 app.CloseCurrentDatabase();
+                app.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 app = null;
             }
 
