@@ -615,7 +615,7 @@ namespace ALTENIX.PL.Account.AccStatment
 
                 f.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name;
                 f.dgv = dataGridView1;
-                f.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) f.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 f.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // Any column search window already open is closed, so only the new one stays open.
