@@ -972,7 +972,7 @@ namespace ALTENIX.PL.Account
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView2.Columns[e.ColumnIndex].Name;
                 frm.dgv = dataGridView2;
-                frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
+                if (dataGridView2.CurrentCell != null) frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
                 frm.col = dataGridView2.Columns[e.ColumnIndex].Index;
                 System.Windows.Forms.Form already = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (already != null)
