@@ -623,7 +623,7 @@ namespace ALTENIX.PL.Account
                     frmColumnsSearch.enable_replace = 1;
                 frmColumnsSearch.lblColName.Text = dataGridView1.Columns[colIndex].HeaderText;
                 frmColumnsSearch.dgv = dataGridView1;
-                frmColumnsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frmColumnsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmColumnsSearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any open column search is closed first, so only one exists at a time.
                 Form B = Application.OpenForms["frmColumnsSearch"];
@@ -1539,6 +1539,7 @@ namespace ALTENIX.PL.Account
             catch
             {
                 db.CloseCurrentDatabase();
+                db.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 db = null;
                 return;
             }
@@ -1564,6 +1565,7 @@ namespace ALTENIX.PL.Account
                     }
 
                         db.CloseCurrentDatabase();
+                        db.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                     db = null;
                 }
             }
