@@ -94,7 +94,7 @@ namespace ALTENIX.PL.AddNewAcc
                 // The search form gets the grid, the current row and the column index, so it works
                 // on this grid directly.
                 if (dataGridView1.CurrentCell != null)
-                    frmcolsrc.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                    if (dataGridView1.CurrentCell != null) frmcolsrc.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmcolsrc.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 
                 // Any earlier search form, found by name, is closed so only one stays open. The
