@@ -610,7 +610,7 @@ namespace ALTENIX.PL.AllDocument
                     frm.enable_replace = 1;
                  frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name;
                 frm.dgv = dataGridView1;
-		      frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+		      if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
             frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
 			// Only one column search window stays open at a time.
 			Form fc = Application.OpenForms["frmColumnsSearch"];
