@@ -507,7 +507,7 @@ namespace ALTENIX.PL.AllDocument
                 frm.lblColName.Text = DGV_voucher.Columns[x].HeaderText;
                 frm.dgv = DGV_voucher;
 
-                frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frm.col = DGV_voucher.Columns[e.ColumnIndex].Index;
 
                 // Any open column-search form is closed first, so only one stays open.
