@@ -1194,7 +1194,7 @@ namespace ALTENIX.PL.ClaimsFolder
                     frmColsSearch.enable_replace = 1;
                 frmColsSearch.lblColName.Text = dataGridView1.Columns[SelectedCol].Name;
                 frmColsSearch.dgv = dataGridView1;
-                frmColsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frmColsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmColsSearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form openW;
                 openW = Application.OpenForms["frmColumnsSearch"];
