@@ -493,7 +493,7 @@ namespace ALTENIX.PL.CoponFolder
                     frmcrch.enable_replace = 1;
                 frmcrch.lblColName.Text = dgv.Columns[e.ColumnIndex].HeaderText;
                 frmcrch.dgv = dgv;
-                frmcrch.selectedRow = dgv.CurrentCell.RowIndex;
+                if (dgv.CurrentCell != null) frmcrch.selectedRow = dgv.CurrentCell.RowIndex;
                 frmcrch.col = dgv.Columns[e.ColumnIndex].Index;
                 var f = Application.OpenForms["frmColumnsSearch"];
                 if (f != null) f.Close();
