@@ -26,7 +26,7 @@ namespace ALTENIX.PL.OwnerExtract
                     frm.enable_replace = 1; //اذا كان العمود ريد اونلي ممنوع التغيير
                 frm.lblColName.Text = dataGridView1.Columns[i].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column search form stays open. An earlier one is closed before the new
                 // one is shown.
