@@ -492,7 +492,7 @@ namespace ALTENIX.PL.OwnerExtract
                 if (dataGridView1.Columns[colun].ReadOnly) FrSerch.enable_replace = 1;
                 FrSerch.lblColName.Text = dataGridView1.Columns[colun].HeaderText;
                 FrSerch.dgv = dataGridView1;
-                FrSerch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) FrSerch.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 FrSerch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any search window already open is closed first, so only one search form is tied
                 // to the grid at a time. The new form is not shown yet, so the lookup finds only
