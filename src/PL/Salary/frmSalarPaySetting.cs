@@ -965,7 +965,7 @@ namespace ALTENIX.PL.Salary
                     get_col.enable_replace = 1;
                 get_col.lblColName.Text = dataGridView1.Columns[col].Name;
                 get_col.dgv = this.dataGridView1;
-                get_col.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) get_col.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 get_col.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any open column search window is closed first, so only one is shown at a time.
                 Form frm = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
