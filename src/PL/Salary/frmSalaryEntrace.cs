@@ -920,7 +920,7 @@ namespace ALTENIX.PL.Salary
                 if (dataGridView1.Columns[Index].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[Index].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = (dataGridView1.Columns[e.ColumnIndex].Index);
                 Form f = Application.OpenForms["frmColumnsSearch"] as Form;
                 if (f != null) f.Close();
