@@ -285,7 +285,7 @@ namespace ALTENIX.PL.Stock
                 if (Grid.Columns[columnIndex].ReadOnly ) frmSearch.enable_replace = 1;
                 frmSearch.lblColName.Text = Grid.Columns[columnIndex].Name;
                 frmSearch.dgv = Grid;
-                frmSearch.selectedRow = Grid.CurrentCell.RowIndex;
+                if (Grid.CurrentCell != null) frmSearch.selectedRow = Grid.CurrentCell.RowIndex;
                 frmSearch.col = Grid.Columns[e.ColumnIndex].Index;
                 Form openForm = Application.OpenForms["frmColumnsSearch"];
                 if (openForm != null) openForm.Close();
