@@ -776,7 +776,7 @@ namespace ALTENIX.PL.Stock
 
                 frm.lblColName.Text = DGV_voucher.Columns[index].Name;
                 frm.dgv = DGV_voucher;
-                frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frm.col = DGV_voucher.Columns[e.ColumnIndex].Index;
 
                 // Closes an already open column search before showing the new one, so only one is
