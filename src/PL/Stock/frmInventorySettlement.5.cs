@@ -887,7 +887,7 @@ namespace ALTENIX.PL.Stock
 
                 columnchose.lblColName.Text = DGV_voucher.Columns[currentColumn1].Name;
                 columnchose.dgv = DGV_voucher;
-                columnchose.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) columnchose.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 columnchose.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any open search form is closed first, so only one is open at a time. The new one
                 // is owned by this form.
