@@ -1197,7 +1197,7 @@ namespace ALTENIX.PL.Stock
 
                 find.lblColName.Text = DGV_voucher.Columns[col].Name;
                 find.dgv = DGV_voucher;
-                find.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) find.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 find.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any open column search window is closed first, so only one exists at a time.
                 Form frm = Application.OpenForms["frmColumnsSearch"];
