@@ -659,7 +659,7 @@ namespace ALTENIX.PL.Stock
 
                 f.lblColName.Text = dataGridView1.Columns[index].Name;
                 f.dgv = dataGridView1;
-                f.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) f.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 f.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // Any search window already open is closed, so only one works on the grid at a
