@@ -923,7 +923,7 @@ namespace ALTENIX.PL.Stock
             }
             catch
             {
-                appAccess.CloseCurrentDatabase(); appAccess = null; return;
+                appAccess.CloseCurrentDatabase(); appAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone); appAccess = null; return;
             }
 
             dl.open();
@@ -971,6 +971,7 @@ namespace ALTENIX.PL.Stock
             {
             }
             appAccess.CloseCurrentDatabase();
+            appAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
             appAccess = null;
         }
 
@@ -1661,7 +1662,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.Columns[ColIndex].ReadOnly) ff.enable_replace = 1;
                 ff.lblColName.Text = DGV_voucher.Columns[ColIndex].HeaderText;
                 ff.dgv = DGV_voucher;
-                ff.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) ff.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 ff.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Only one column search window is kept open at a time.
                 Form foo = Application.OpenForms["frmColumnsSearch"];
