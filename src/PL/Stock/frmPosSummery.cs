@@ -293,7 +293,7 @@ namespace ALTENIX.PL.Stock
                 if (dataGridView1.Columns[col].ReadOnly)
                     frmsearch.enable_replace = 1;
                 frmsearch.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name; frmsearch.dgv = dataGridView1;
-                frmsearch.selectedRow = dataGridView1.CurrentCell.RowIndex; frmsearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
+                if (dataGridView1.CurrentCell != null) frmsearch.selectedRow = dataGridView1.CurrentCell.RowIndex; frmsearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Forms are found by Name, so any search window already open is closed and only
                 // one is shown at a time.
                 Form var = Application.OpenForms["frmColumnsSearch"];
