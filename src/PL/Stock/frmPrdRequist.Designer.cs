@@ -635,7 +635,7 @@ namespace ALTENIX.PL.Stock
 
                 frm.lblColName.Text = DGV_voucher.Columns[col].Name;
                 frm.dgv = DGV_voucher;
-                frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frm.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frm.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 frm.Show(this);
 
