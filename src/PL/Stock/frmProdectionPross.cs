@@ -492,7 +492,7 @@ namespace ALTENIX.PL.Stock
                     
                 sf.lblColName.Text = dataGridView1.Columns[colID].HeaderText;
                 sf.dgv = dataGridView1;
-                sf.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) sf.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 sf.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // Only one search window is kept open; any earlier one is closed before the new
