@@ -233,7 +233,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher1.Columns[index].ReadOnly) con.enable_replace = 1;
                 con.lblColName.Text = DGV_voucher1.Columns[index].Name;
                 con.dgv = DGV_voucher1;
-                con.selectedRow = DGV_voucher1.CurrentCell.RowIndex;
+                if (DGV_voucher1.CurrentCell != null) con.selectedRow = DGV_voucher1.CurrentCell.RowIndex;
                 con.col = DGV_voucher1.Columns[e.ColumnIndex].Index;
                 // Any open instance is closed first so that only one column search form is shown
                 // at a time.
