@@ -374,7 +374,7 @@ namespace ALTENIX.PL.Stock
 
                 frm.lblColName.Text = dgvSideEnt.Columns[col].Name;
                 frm.dgv = dgvSideEnt;
-                frm.selectedRow = dgvSideEnt.CurrentCell.RowIndex;
+                if (dgvSideEnt.CurrentCell != null) frm.selectedRow = dgvSideEnt.CurrentCell.RowIndex;
                 frm.col = dgvSideEnt.Columns[e.ColumnIndex].Index;
                 // Any open column search window is closed first, so only one is open at a time.
                 Form fr = Application.OpenForms["frmColumnsSearch"];
