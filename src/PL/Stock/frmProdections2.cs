@@ -241,7 +241,7 @@ namespace ALTENIX.PL.Stock
 
                 w.lblColName.Text = DGV_voucher.Columns[col].Name;
                 w.dgv = DGV_voucher;
-                w.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) w.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 w.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any open column search window is closed first, so only one is open at a time. It
                 // is shown modeless and owned by this form.
