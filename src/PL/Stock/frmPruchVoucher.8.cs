@@ -826,7 +826,7 @@ namespace ALTENIX.PL.Stock
                 if (dataGridView1.Columns[colNo].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[colNo].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column search form stays open. Any open one, found by form name, is
                 // closed before the new one is shown modeless.
