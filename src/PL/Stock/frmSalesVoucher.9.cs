@@ -674,7 +674,7 @@ namespace ALTENIX.PL.Stock
                 if (dataGridView1.Columns[c].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[c].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column search window stays open. Any earlier one is closed before this
                 // one is shown.
