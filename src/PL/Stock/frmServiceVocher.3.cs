@@ -647,7 +647,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.Columns[col].ReadOnly) frmChooseColumns.enable_replace = 1;
                 frmChooseColumns.lblColName.Text = DGV_voucher.Columns[col].HeaderText;
                 frmChooseColumns.dgv = DGV_voucher;
-                frmChooseColumns.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frmChooseColumns.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frmChooseColumns.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Only one column search window is open at a time. An existing one is closed
                 // before the new one is shown.
