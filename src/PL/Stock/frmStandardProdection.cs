@@ -1414,7 +1414,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.Columns[i].ReadOnly == true) frmColSrch.enable_replace = 1;
                 frmColSrch.lblColName.Text = DGV_voucher.Columns[i].Name;
                 frmColSrch.dgv = DGV_voucher;
-                frmColSrch.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) frmColSrch.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frmColSrch.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 Form frmCSrch = (Form)System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (frmCSrch != null) frmCSrch.Close();
@@ -2686,7 +2686,7 @@ namespace ALTENIX.PL.Stock
                 if (dgvSideEnt.Columns[i].ReadOnly == true) frmColSrch.enable_replace = 1;
                 frmColSrch.lblColName.Text = dgvSideEnt.Columns[i].Name;
                 frmColSrch.dgv = dgvSideEnt;
-                frmColSrch.selectedRow = dgvSideEnt.CurrentCell.RowIndex;
+                if (dgvSideEnt.CurrentCell != null) frmColSrch.selectedRow = dgvSideEnt.CurrentCell.RowIndex;
                 frmColSrch.col = dgvSideEnt.Columns[e.ColumnIndex].Index;
                 Form frmCSrch = (Form)System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (frmCSrch != null) frmCSrch.Close();
