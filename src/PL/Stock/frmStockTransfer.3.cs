@@ -638,7 +638,7 @@ namespace ALTENIX.PL.Stock
                     f.enable_replace = 1;
                 f.lblColName.Text = DGV_voucher.Columns[col].Name;
                 f.dgv = DGV_voucher;
-                f.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) f.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 f.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Any open column search is closed first, so only one is shown; the new one opens
                 // modeless with this form as owner.
