@@ -159,7 +159,7 @@ namespace ALTENIX.PL.Stock
                 fr.lblColName.Text = DGV_voucher.Columns[columnIndex].Name;
 
                 fr.dgv = DGV_voucher;
-                fr.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) fr.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 fr.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 Form f = Application.OpenForms["frmColumnsSearch"];
                 if (f != null)
