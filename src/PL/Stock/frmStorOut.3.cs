@@ -582,7 +582,7 @@ namespace ALTENIX.PL.Stock
                     f.enable_replace = 1;
                 f.lblColName.Text = DGV_voucher.Columns[ss].Name;
                 f.dgv = DGV_voucher;
-                f.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) f.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 f.col = DGV_voucher.Columns[e.ColumnIndex].Index;
 
 
