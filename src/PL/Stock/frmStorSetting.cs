@@ -537,7 +537,7 @@ namespace ALTENIX.PL.Stock
                 if (dataGridView1.Columns[col1].ReadOnly) frmcol.enable_replace = 1;
                 frmcol.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].Name;
                 frmcol.dgv = dataGridView1;
-                frmcol.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frmcol.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmcol.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form fc = Application.OpenForms["frmColumnsSearch"];
                 if (fc != null) fc.Close();
