@@ -222,7 +222,7 @@ namespace ALTENIX.PL.Stock
                 if (dataGridView1.Columns[colIndex].ReadOnly) columnsSearch.enable_replace = 1;
                 columnsSearch.lblColName.Text = dataGridView1.Columns[colIndex].Name;
                 columnsSearch.dgv = dataGridView1;
-                columnsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) columnsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 columnsSearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column-search window is kept open; an existing one is closed first.
                 Form frmColumnsSearch = Application.OpenForms["frmColumnsSearch"];
