@@ -587,7 +587,7 @@ namespace ALTENIX.PL.StockStatment
                     se.enable_replace = 1;
                 se.lblColName.Text = dataGridView1.Columns[col].Name;
                 se.dgv = dataGridView1;
-                se.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) se.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 se.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form openfrds = Application.OpenForms["frmColumnsSearch"];
                 if (openfrds != null)
