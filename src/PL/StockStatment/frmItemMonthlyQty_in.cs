@@ -675,7 +675,7 @@ namespace ALTENIX.PL.StockStatment
                 search.lblColName.Text = dataGridView1.Columns[c].Name;
                 search.dgv = dataGridView1;
                 if (dataGridView1.CurrentCell != null)
-                    search.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                    if (dataGridView1.CurrentCell != null) search.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 search.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any column search that is already open is closed first, so only one is shown.
                 Form fr = Application.OpenForms["frmColumnsSearch"];
