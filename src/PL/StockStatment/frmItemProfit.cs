@@ -563,7 +563,7 @@ namespace ALTENIX.PL.StockStatment
                     frmSearch.enable_replace = 1;
                 frmSearch.lblColName.Text = dataGridView1.Columns[index].Name;
                 frmSearch.dgv = dataGridView1;
-                frmSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frmSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmSearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form form = Application.OpenForms["frmColumnsSearch"];
                 if (form != null)
