@@ -528,7 +528,7 @@ namespace ALTENIX.PL.StockStatment
                 frm.lblColName.Text = dataGridView1.Columns[acol].Name;
                 frm.dgv = dataGridView1;
                 if (dataGridView1.CurrentCell != null)
-                    frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                    if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // The new form is not shown yet, so this lookup finds and closes only a previously
                 // opened column search.
