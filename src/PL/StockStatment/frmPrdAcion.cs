@@ -647,7 +647,7 @@ namespace ALTENIX.PL.StockStatment
                 frm.enable_replace = 1;
             frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
             frm.dgv = dataGridView1;
-            frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+            if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
             frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
             // Any search form already open is closed first, so only one is open at a time.
             Form fc = Application.OpenForms["frmColumnsSearch"];
