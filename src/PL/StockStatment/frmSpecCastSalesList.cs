@@ -290,7 +290,7 @@ namespace ALTENIX.PL.StockStatment
                 if (dataGridView2.Columns[col_index].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView2.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView2;
-                frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
+                if (dataGridView2.CurrentCell != null) frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
                 frm.col = dataGridView2.Columns[e.ColumnIndex].Index;
                 Form fc = Application.OpenForms["frmColumnsSearch"];
                 if (fc != null) fc.Close();
@@ -611,7 +611,7 @@ namespace ALTENIX.PL.StockStatment
                 if (dataGridView1.Columns[col_index].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form fc = Application.OpenForms["frmColumnsSearch"];
                 if (fc != null) fc.Close();
