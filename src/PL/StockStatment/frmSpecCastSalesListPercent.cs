@@ -308,7 +308,7 @@ namespace ALTENIX.PL.StockStatment
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView2.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView2;
-                frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
+                if (dataGridView2.CurrentCell != null) frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
                 frm.col = dataGridView2.Columns[e.ColumnIndex].Index;
                 // Any frmColumnsSearch already open is closed first, so only one is open at a
                 // time.
@@ -620,7 +620,7 @@ namespace ALTENIX.PL.StockStatment
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form chkFrm = Application.OpenForms["frmColumnsSearch"];
                 if (chkFrm != null)
