@@ -573,7 +573,7 @@ namespace ALTENIX.PL.StockStatment {
                 if (dataGridView1.Columns[idx].ReadOnly)frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = (Int16)dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any open column-search form is closed first, so only one is ever open.
                 Form fc = Application.OpenForms["frmColumnsSearch"];
