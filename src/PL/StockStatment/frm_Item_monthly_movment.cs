@@ -581,7 +581,7 @@ namespace ALTENIX.PL.StockStatment
                 get_colums.lblColName.Text = dataGridView1.Columns[count].Name;
                 get_colums.dgv = dataGridView1;
                 if (dataGridView1.CurrentCell != null)
-                    get_colums.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                    if (dataGridView1.CurrentCell != null) get_colums.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 get_colums.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 Form frm_colexist = (Form)Application.OpenForms["frmColumnsSearch"];
                 if (frm_colexist != null) frm_colexist.Close();
