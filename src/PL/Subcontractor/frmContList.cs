@@ -457,7 +457,7 @@ namespace ALTENIX.PL.Subcontractor
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // The new form isn't shown yet, so this finds only an earlier column search
@@ -602,7 +602,7 @@ namespace ALTENIX.PL.Subcontractor
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView2.Columns[e.ColumnIndex].HeaderText;
                 frm.dgv = dataGridView2;
-                frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
+                if (dataGridView2.CurrentCell != null) frm.selectedRow = dataGridView2.CurrentCell.RowIndex;
                 frm.col = dataGridView2.Columns[e.ColumnIndex].Index;
 
                 Form frmCenterSearch = Application.OpenForms["frmColumnsSearch"];
