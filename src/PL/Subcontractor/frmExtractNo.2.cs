@@ -465,7 +465,7 @@ namespace ALTENIX.PL.Subcontractor
                 if (dataGridView1.Columns[col].ReadOnly) qu.enable_replace = 1;
                 qu.lblColName.Text = dataGridView1.Columns[col].HeaderText;
                 qu.dgv = dataGridView1;
-                qu.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) qu.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 qu.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Any frmColumnsSearch already open is closed, so only one search window works on
                 // the grid at a time.
