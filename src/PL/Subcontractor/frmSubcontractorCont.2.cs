@@ -129,7 +129,7 @@ namespace ALTENIX.PL.Subcontractor
                 if (dataGridView1.Columns[col].ReadOnly) frmSearch.enable_replace = 1;
                 frmSearch.lblColName.Text = dataGridView1.Columns[col].Name;
                 frmSearch.dgv = dataGridView1;
-                frmSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frmSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frmSearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // A search window that is already open is closed first, so only one is attached to
                 // the grid at a time.
