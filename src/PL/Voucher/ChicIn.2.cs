@@ -27,7 +27,7 @@ namespace ALTENIX.PL.Voucher
                 if (dataGridView1.Columns[colIndex].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[colIndex].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // Any column-search form already open is closed first, so only one stays bound to
