@@ -173,7 +173,7 @@ namespace ALTENIX.PL.Voucher
                     frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[index].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 Form fColl = Application.OpenForms["frmColumnsSearch"];
