@@ -672,7 +672,7 @@ namespace ALTENIX.PL.Voucher
                 f.lblColName.Text = dataGridView1.Columns[col].Name;
                 f.dgv = dataGridView1;
                 if (dataGridView1.CurrentCell != null)
-                    f.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                    if (dataGridView1.CurrentCell != null) f.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 f.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 // Only one column search window is open at a time. An open one is closed before
                 // this one is shown, modeless and owned by this form.
