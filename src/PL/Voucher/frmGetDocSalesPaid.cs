@@ -90,7 +90,7 @@ namespace ALTENIX.PL.Voucher
 				}
 				frmColumnsSearch.lblColName.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
 				frmColumnsSearch.dgv = dataGridView1;
-				frmColumnsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
+				if (dataGridView1.CurrentCell != null) frmColumnsSearch.selectedRow = dataGridView1.CurrentCell.RowIndex;
 				frmColumnsSearch.col = dataGridView1.Columns[e.ColumnIndex].Index;
 				// Closes any search window already open, so only one is shown at a time.
 				Form form = Application.OpenForms["frmColumnsSearch"];
