@@ -1439,7 +1439,7 @@ namespace ALTENIX.PL.Voucher
                 if (DGV_voucher.Columns[col].ReadOnly == true) sr1.enable_replace = 1;
                 sr1.lblColName.Text = DGV_voucher.Columns[col].HeaderText;
                 sr1.dgv = DGV_voucher;
-                sr1.selectedRow = DGV_voucher.CurrentCell.RowIndex;
+                if (DGV_voucher.CurrentCell != null) sr1.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 sr1.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 var win = Application.OpenForms["frmColumnsSearch"];
                 if (win != null) { win.Close(); }
