@@ -986,7 +986,7 @@ namespace ALTENIX.PL.Voucher
                 if (dataGridView1.Columns[c].ReadOnly) frm.enable_replace = 1;
                 frm.lblColName.Text = dataGridView1.Columns[c].Name;
                 frm.dgv = dataGridView1;
-                frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = dataGridView1.Columns[e.ColumnIndex].Index;
                 System.Windows.Forms.Form openForm = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (openForm != null) openForm.Close();
