@@ -1004,7 +1004,7 @@ namespace ALTENIX.PL
                 f.dgv = dataGridView1;
                 // This reads the current cell's row, so a current cell must exist when a header is
                 // double-clicked.
-                f.selectedRow = dataGridView1.CurrentCell.RowIndex;
+                if (dataGridView1.CurrentCell != null) f.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 f.col = dataGridView1.Columns[e.ColumnIndex].Index;
 
                 // OpenForms is indexed by each form's Name, so this finds an earlier search window
