@@ -204,8 +204,7 @@ namespace ALTENIX.Tests
                 Get<Button>(print, "btnSelectRange").PerformClick();
                 Get<Button>(print, "btnOk").PerformClick();
 
-                // What went to the printer last: voucher 2's two pictures, the first in the sharing folder. (Under Mono
-                // the grid's last row, its new row, keeps no value.)
+                // What went to the printer last: voucher 2's two pictures, the first in the sharing folder.
                 var collected = Get<System.Data.DataTable>(print, "dtAttach");
                 Assert.Equal(new[] { doc + "-2.jpg", doc + "-2b.jpg" }, collected.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
                 Assert.Equal(folder + @"\" + doc + "-2.jpg", Get<DataGridView>(print, "dataGridView2").Rows[0].Cells[0].Value);
@@ -214,6 +213,68 @@ namespace ALTENIX.Tests
             {
                 timer.Stop();
                 frmMain.get_main.Hide();   // later tests' forms don't open inside it
+                Sql("UPDATE FastReportRpt_tb SET IsUseFastReport = false");
+                Sql($"DELETE FROM Attach_tb WHERE Doc LIKE '{doc}-%'");
+                Sql($"DELETE FROM Ent_tb WHERE Doc LIKE '{doc}-%'");
+                Settings.Default.SharingFolder = old;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void GroupPrintOfTwoPicturesARowSkipsAMissingFileAndPrintsTheRest()
+        {
+            Settings.Default.User = "admin";
+            string folder = Path.Combine(Path.GetTempPath(), "altenix-share-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string old = Settings.Default.SharingFolder;
+            int book = new Random().Next(100000, 999999);
+            string doc = "GRP-" + book;
+            // Journal voucher 1 with three attachments (the two-pictures-a-row layout), the first one's file gone.
+            Sql($"INSERT INTO Ent_tb(Doc, BookNo, VoucherNo) VALUES ('{doc}-1', {book}, 1)");
+            Sql($"INSERT INTO Attach_tb(Doc, AttachName, ID) SELECT '{doc}-1', f, (SELECT coalesce(max(ID), 0) FROM Attach_tb) + n FROM " +
+                $"(VALUES ('{doc}-a.jpg', 1), ('{doc}-b.jpg', 2), ('{doc}-c.jpg', 3)) v(f, n)");
+            foreach (string f in new[] { "-b", "-c" }) File.WriteAllText(Path.Combine(folder, doc + f + ".jpg"), "");
+            var said = new System.Collections.Generic.List<string>();
+            int ticks = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                ticks = Application.OpenForms.Cast<Form>().Any(f => f.Modal) ? ticks + 1 : 0;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmSelectRangeToPrintGroup r && r.txtBookNo.Text == "")
+                    {
+                        r.txtBookNo.Text = book.ToString(); r.txtFrom.Text = "1"; r.txtTo.Text = "1";
+                        Get<Button>(r, "btnOk").PerformClick();
+                    }
+                    else if (f.Modal && f is frmSelectPrenter p) Get<Button>(p, "btnOK").PerformClick();
+                    else if (f.Modal && f is frmOK ok) { said.Add(ok.lblText.Text); f.BeginInvoke((MethodInvoker)f.Close); }
+                    else if (f.Modal && ticks > 200) { said.Add(f.GetType().Name); f.BeginInvoke((MethodInvoker)f.Close); }
+            };
+            try
+            {
+                Settings.Default.SharingFolder = folder;
+                Sql("UPDATE FastReportRpt_tb SET IsUseFastReport = true");
+                timer.Start();
+                var main = frmMain.get_main;
+                main.Show();
+                main.طباعةجماعيةللمرفقاتToolStripMenuItem.PerformClick();
+                var print = main.MdiChildren.OfType<frmPrintAttachGroup>().Single();
+                Application.DoEvents();
+                for (int i = 0; i < 5; i++) Get<Button>(print, "btnDoc").PerformClick();
+                Get<Button>(print, "btnSelectRange").PerformClick();
+                Get<Button>(print, "btnOk").PerformClick();
+
+                Assert.Empty(said);
+                // One grid row a printed row: (blank, b), (c, blank).
+                var grid = Get<DataGridView>(print, "dataGridView2");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(folder + @"\" + doc + "-c.jpg", grid.Rows[1].Cells[0].Value);
+            }
+            finally
+            {
+                timer.Stop();
+                frmMain.get_main.Hide();
                 Sql("UPDATE FastReportRpt_tb SET IsUseFastReport = false");
                 Sql($"DELETE FROM Attach_tb WHERE Doc LIKE '{doc}-%'");
                 Sql($"DELETE FROM Ent_tb WHERE Doc LIKE '{doc}-%'");
