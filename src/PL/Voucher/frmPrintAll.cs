@@ -173,6 +173,7 @@ namespace ALTENIX.PL.Voucher
                 {
 
                     access.CloseCurrentDatabase();
+                    access.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                     access = null;
                     return;
                    
@@ -248,6 +249,7 @@ namespace ALTENIX.PL.Voucher
 
                 dal.close();
                 access.CloseCurrentDatabase();
+                access.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 access = null;
                 
             }
