@@ -369,6 +369,7 @@ namespace ALTENIX.PL.Stock
                 // If the connection cannot open, the Access instance is released and nothing is
                 // printed or shown.
                 ap1.CloseCurrentDatabase();
+                ap1.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 ap1 = null;
                 return;
             }
@@ -474,6 +475,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch { } 
                 ap1.CloseCurrentDatabase();
+                ap1.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 ap1 = null;
             }
             else
