@@ -132,7 +132,7 @@ namespace ALTENIX.PL.Stock
             // If the report database cannot be opened, the Access instance is dropped and nothing
             // is printed.
             try { database.open(); }
-            catch { app.CloseCurrentDatabase(); app = null; return; }
+            catch { app.CloseCurrentDatabase(); app.Quit(AcQuitOption.acQuitSaveNone); app = null; return; }
             // Print is a scratch table shared by every printed invoice. It is emptied first so the
             // report shows only this invoice's lines.
             database.ExecuteCommand("DELETE FROM Print");
@@ -211,6 +211,7 @@ namespace ALTENIX.PL.Stock
 
                 }
                 app.CloseCurrentDatabase();
+                app.Quit(AcQuitOption.acQuitSaveNone);
                 app = null;
             }
             else
