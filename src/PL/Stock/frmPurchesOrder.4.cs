@@ -687,6 +687,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 access.CloseCurrentDatabase();
+                access.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 access = null;
                 return;
             }
@@ -764,6 +765,7 @@ namespace ALTENIX.PL.Stock
                 {
                 }
                 access.CloseCurrentDatabase();
+                access.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 access = null;
             }
             else
