@@ -115,6 +115,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 applaccess.CloseCurrentDatabase();
+                applaccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 applaccess = null;
                 return;
             }
