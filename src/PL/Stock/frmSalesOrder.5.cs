@@ -572,6 +572,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 objAccess.CloseCurrentDatabase();
+                objAccess.Quit(AcQuitOption.acQuitSaveNone);
                 objAccess = null;
                 return;
             }
