@@ -658,7 +658,7 @@ namespace ALTENIX.PL.Voucher
                 // If the connection cannot be opened, printing stops without a message.
                 dataaccesslayer1.open();
             }
-            catch { aApp.CloseCurrentDatabase(); aApp = null; return; }
+            catch { aApp.CloseCurrentDatabase(); aApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone); aApp = null; return; }
 
             // The Print table is emptied first so the report shows only this voucher's lines.
             dataaccesslayer1.ExecuteCommand("DELETE FROM Print");
