@@ -527,6 +527,7 @@ namespace ALTENIX.PL.Voucher
                 // A failed connection closes Access and returns with no message, and nothing is
                 // printed.
                 oAccess.CloseCurrentDatabase();
+                oAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 oAccess = null;
                 return;
             }
@@ -574,6 +575,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 catch { }
                 oAccess.CloseCurrentDatabase();
+                oAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 oAccess = null;
 
             }
