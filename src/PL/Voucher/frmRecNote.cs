@@ -232,6 +232,7 @@ namespace ALTENIX.PL.Voucher
             catch
             {
                 AccessApp.CloseCurrentDatabase();
+                AccessApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 AccessApp = null;
                 return;
             }
@@ -276,6 +277,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 catch { }
                 AccessApp.CloseCurrentDatabase();
+                AccessApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 AccessApp = null;
             }
             else
