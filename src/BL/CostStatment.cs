@@ -77,66 +77,66 @@ namespace ALTENIX.BL
             // Only an empty string becomes DBNull. A null argument passes this test and is
             // assigned as null. The same holds for every string filter below.
             if (AccID != string.Empty)
-                parms[0].Value = AccID; else parms[0].Value = (object)DBNull.Value;
+                parms[0].Value = AccID; else parms[0].Value = DBNull.Value;
             // One checkbox gates both date1 and date2. When it is unchecked, both are sent as
             // DBNull whatever dates were passed, so the DateTime arguments only count when it is
             // checked.
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.search.chkSp.Checked == true)
-                parms[1].Value = date1; else parms[1].Value = (object)DBNull.Value;
+                parms[1].Value = date1; else parms[1].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.search.chkSp.Checked == true)
-                parms[2].Value = date2; else parms[2].Value = (object)DBNull.Value;
+                parms[2].Value = date2; else parms[2].Value = DBNull.Value;
             if (Doc != string.Empty)
-                parms[3].Value = Doc; else parms[3].Value = (object)DBNull.Value;
+                parms[3].Value = Doc; else parms[3].Value = DBNull.Value;
             if (deteles != string.Empty)
-                parms[4].Value = deteles; else parms[4].Value = (object)DBNull.Value;
+                parms[4].Value = deteles; else parms[4].Value = DBNull.Value;
             if (OtherAccID != string.Empty)
-                parms[5].Value = OtherAccID; else parms[5].Value = (object)DBNull.Value;
+                parms[5].Value = OtherAccID; else parms[5].Value = DBNull.Value;
             if (month != string.Empty)
-                parms[6].Value = month; else parms[6].Value = (object)DBNull.Value;
+                parms[6].Value = month; else parms[6].Value = DBNull.Value;
             if (prdID != string.Empty)
-                parms[7].Value = prdID; else parms[7].Value = (object)DBNull.Value;
+                parms[7].Value = prdID; else parms[7].Value = DBNull.Value;
             if (AccBook != string.Empty)
-                parms[8].Value = AccBook; else parms[8].Value = (object)DBNull.Value;
+                parms[8].Value = AccBook; else parms[8].Value = DBNull.Value;
             if (Prj != string.Empty)
-                parms[9].Value = Prj; else parms[9].Value = (object)DBNull.Value;
+                parms[9].Value = Prj; else parms[9].Value = DBNull.Value;
             // @CostID carries no cost-centre id here, only the flag "1" when the search panel's
             // selected-cost box is checked, else "0".
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.search.chkSelectedCost.Checked == true)
                 parms[10].Value = "1"; else parms[10].Value = "0";
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.search.chkDate.Checked == true)
-                parms[11].Value = date; else parms[11].Value = (object)DBNull.Value;
+                parms[11].Value = date; else parms[11].Value = DBNull.Value;
             if (Debit != string.Empty)
-                parms[12].Value = Debit; else parms[12].Value = (object)DBNull.Value;
+                parms[12].Value = Debit; else parms[12].Value = DBNull.Value;
             if (Credit != string.Empty)
-                parms[13].Value = Credit; else parms[13].Value = (object)DBNull.Value;
+                parms[13].Value = Credit; else parms[13].Value = DBNull.Value;
             if (prdID1 != string.Empty)
-                parms[14].Value = prdID1; else parms[14].Value = (object)DBNull.Value;
+                parms[14].Value = prdID1; else parms[14].Value = DBNull.Value;
             if (deteles1 != string.Empty)
-                parms[15].Value = deteles1; else parms[15].Value = (object)DBNull.Value;
+                parms[15].Value = deteles1; else parms[15].Value = DBNull.Value;
             if (Tel != string.Empty)
-                parms[16].Value = Tel; else parms[16].Value = (object)DBNull.Value;
+                parms[16].Value = Tel; else parms[16].Value = DBNull.Value;
             // OpMax and OpMin are always sent as given, so an empty range bound reaches the
             // procedure as an empty string, not DBNull.
             parms[17].Value = OpMax;
             parms[18].Value = OpMin;
             if (Stor != string.Empty)
-                parms[19].Value = Stor; else parms[19].Value = (object)DBNull.Value;
+                parms[19].Value = Stor; else parms[19].Value = DBNull.Value;
             if (Rak != string.Empty)
-                parms[20].Value = Rak; else parms[20].Value = (object)DBNull.Value;
+                parms[20].Value = Rak; else parms[20].Value = DBNull.Value;
             // When the guarantee box on the screen is checked, a fixed cheque-type text is sent,
             // otherwise DBNull. The procedure must compare against exactly this text.
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.chkDaman.Checked == true)
-                parms[21].Value = "شيك ضمان"; else parms[21].Value = (object)DBNull.Value;
+                parms[21].Value = "شيك ضمان"; else parms[21].Value = DBNull.Value;
             // The mapping is inverted: a checked select-account box sends "0", an unchecked one
             // "1".
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.chkSelectAcc.Checked == true)
                 parms[22].Value = "0"; else parms[22].Value = "1";
 
             if (StockBook != string.Empty)
-                parms[23].Value = StockBook; else parms[23].Value = (object)DBNull.Value;
+                parms[23].Value = StockBook; else parms[23].Value = DBNull.Value;
 
             if (SelectedCost != string.Empty)
-                parms[24].Value = SelectedCost; else parms[24].Value = (object)DBNull.Value;
+                parms[24].Value = SelectedCost; else parms[24].Value = DBNull.Value;
             // Also inverted: a checked project box sends "0" to @prjSelected, otherwise "1".
             if (ALTENIX.PL.Account.AccStatment.frmCostCurrentBalance.get_c_balance.chKPrj.Checked == true)
                 parms[25].Value = "0"; else parms[25].Value = "1";
@@ -192,57 +192,57 @@ namespace ALTENIX.BL
                              };
 
             if (AccID != string.Empty)
-                parms[0].Value = AccID; else parms[0].Value = (object)DBNull.Value;
+                parms[0].Value = AccID; else parms[0].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.search.chkSp.Checked == true)
-                parms[1].Value = date1; else parms[1].Value = (object)DBNull.Value;
+                parms[1].Value = date1; else parms[1].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.search.chkSp.Checked == true)
-                parms[2].Value = date2; else parms[2].Value = (object)DBNull.Value;
+                parms[2].Value = date2; else parms[2].Value = DBNull.Value;
             if (Doc != string.Empty)
-                parms[3].Value = Doc; else parms[3].Value = (object)DBNull.Value;
+                parms[3].Value = Doc; else parms[3].Value = DBNull.Value;
             if (deteles != string.Empty)
-                parms[4].Value = deteles; else parms[4].Value = (object)DBNull.Value;
+                parms[4].Value = deteles; else parms[4].Value = DBNull.Value;
             if (OtherAccID != string.Empty)
-                parms[5].Value = OtherAccID; else parms[5].Value = (object)DBNull.Value;
+                parms[5].Value = OtherAccID; else parms[5].Value = DBNull.Value;
             if (month != string.Empty)
-                parms[6].Value = month; else parms[6].Value = (object)DBNull.Value;
+                parms[6].Value = month; else parms[6].Value = DBNull.Value;
             if (prdID != string.Empty)
-                parms[7].Value = prdID; else parms[7].Value = (object)DBNull.Value;
+                parms[7].Value = prdID; else parms[7].Value = DBNull.Value;
             if (AccBook != string.Empty)
-                parms[8].Value = AccBook; else parms[8].Value = (object)DBNull.Value;
+                parms[8].Value = AccBook; else parms[8].Value = DBNull.Value;
             if (Prj != string.Empty)
-                parms[9].Value = Prj; else parms[9].Value = (object)DBNull.Value;
+                parms[9].Value = Prj; else parms[9].Value = DBNull.Value;
             // As in Cost_table, @CostID here is only the selected-cost flag, "1" or "0".
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.search.chkSelectedCost.Checked == true)
                 parms[10].Value = "1"; else parms[10].Value = "0";
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.search.chkDate.Checked == true)
-                parms[11].Value = date; else parms[11].Value = (object)DBNull.Value;
+                parms[11].Value = date; else parms[11].Value = DBNull.Value;
             if (Debit != string.Empty)
-                parms[12].Value = Debit; else parms[12].Value = (object)DBNull.Value;
+                parms[12].Value = Debit; else parms[12].Value = DBNull.Value;
             if (Credit != string.Empty)
-                parms[13].Value = Credit; else parms[13].Value = (object)DBNull.Value;
+                parms[13].Value = Credit; else parms[13].Value = DBNull.Value;
             if (prdID1 != string.Empty)
-                parms[14].Value = prdID1; else parms[14].Value = (object)DBNull.Value;
+                parms[14].Value = prdID1; else parms[14].Value = DBNull.Value;
             if (deteles1 != string.Empty)
-                parms[15].Value = deteles1; else parms[15].Value = (object)DBNull.Value;
+                parms[15].Value = deteles1; else parms[15].Value = DBNull.Value;
             if (Tel != string.Empty)
-                parms[16].Value = Tel; else parms[16].Value = (object)DBNull.Value;
+                parms[16].Value = Tel; else parms[16].Value = DBNull.Value;
             parms[17].Value = OpMax;
             parms[18].Value = OpMin;
             if (Stor != string.Empty)
-                parms[19].Value = Stor; else parms[19].Value = (object)DBNull.Value;
+                parms[19].Value = Stor; else parms[19].Value = DBNull.Value;
             if (Rak != string.Empty)
-                parms[20].Value = Rak; else parms[20].Value = (object)DBNull.Value;
+                parms[20].Value = Rak; else parms[20].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.chkDaman.Checked == true)
-                parms[21].Value = "شيك ضمان"; else parms[21].Value = (object)DBNull.Value;
+                parms[21].Value = "شيك ضمان"; else parms[21].Value = DBNull.Value;
             // A checked select-account box sends "0", unchecked "1".
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.chkSelectAcc.Checked == true)
                 parms[22].Value = "0"; else parms[22].Value = "1";
 
             if (StockBook != string.Empty)
-                parms[23].Value = StockBook; else parms[23].Value = (object)DBNull.Value;
+                parms[23].Value = StockBook; else parms[23].Value = DBNull.Value;
 
             if (SelectedCost != string.Empty)
-                parms[24].Value = SelectedCost; else parms[24].Value = (object)DBNull.Value;
+                parms[24].Value = SelectedCost; else parms[24].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostBalance.get_c_balance.chKPrj.Checked == true)
                 parms[25].Value = "0"; else parms[25].Value = "1";
             // Balnced is sent as a bit: true as 1, false as 0.
@@ -253,7 +253,7 @@ namespace ALTENIX.BL
             // @PrjAsmID is typed Int, so PrjAsmID must be empty or integer text. Other text fails
             // when the string is converted as the command runs.
             if (PrjAsmID != string.Empty)
-                parms[28].Value = PrjAsmID; else parms[28].Value = (object)DBNull.Value;
+                parms[28].Value = PrjAsmID; else parms[28].Value = DBNull.Value;
 
             dal.open();
             DataTable dt = new DataTable();
@@ -352,19 +352,19 @@ namespace ALTENIX.BL
                              };
 
             if (AccID != string.Empty)
-                parms[0].Value = AccID; else parms[0].Value = (object)DBNull.Value;
+                parms[0].Value = AccID; else parms[0].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.search.chkSp.Checked == true)
-                parms[1].Value = date1; else parms[1].Value = (object)DBNull.Value;
+                parms[1].Value = date1; else parms[1].Value = DBNull.Value;
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.search.chkSp.Checked == true)
-                parms[2].Value = date2; else parms[2].Value = (object)DBNull.Value;
+                parms[2].Value = date2; else parms[2].Value = DBNull.Value;
             if (Doc != string.Empty)
-                parms[3].Value = Doc; else parms[3].Value = (object)DBNull.Value;
+                parms[3].Value = Doc; else parms[3].Value = DBNull.Value;
             if (deteles != string.Empty)
-                parms[4].Value = deteles; else parms[4].Value = (object)DBNull.Value;
+                parms[4].Value = deteles; else parms[4].Value = DBNull.Value;
             if (OtherAccID != string.Empty)
-                parms[5].Value = OtherAccID; else parms[5].Value = (object)DBNull.Value;
+                parms[5].Value = OtherAccID; else parms[5].Value = DBNull.Value;
             if (month != string.Empty)
-                parms[6].Value = month; else parms[6].Value = (object)DBNull.Value;
+                parms[6].Value = month; else parms[6].Value = DBNull.Value;
             // Inverted as well: checking the "without last balance" box sends "0" to @WB,
             // unchecked sends "1".
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.chkWithOutLastBalance.Checked == true)
@@ -372,49 +372,49 @@ namespace ALTENIX.BL
             // @Check gets "True" when the rows box is checked and DBNull otherwise, never "0" or
             // "False".
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.chkRows.Checked == true)
-                parms[8].Value = "True"; else parms[8].Value = (object)DBNull.Value;
+                parms[8].Value = "True"; else parms[8].Value = DBNull.Value;
             if (prdID != string.Empty)
-                parms[9].Value = prdID; else parms[9].Value = (object)DBNull.Value;
+                parms[9].Value = prdID; else parms[9].Value = DBNull.Value;
             if (AccBook != string.Empty)
-                parms[10].Value = AccBook; else parms[10].Value = (object)DBNull.Value;
+                parms[10].Value = AccBook; else parms[10].Value = DBNull.Value;
             if (Prj != string.Empty)
-                parms[11].Value = Prj; else parms[11].Value = (object)DBNull.Value;
+                parms[11].Value = Prj; else parms[11].Value = DBNull.Value;
             // @CostID again holds only the selected-cost flag, "1" or "0".
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.search.chkSelectedCost.Checked == true)
                 parms[12].Value = "1"; else parms[12].Value = "0";
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.search.chkDate.Checked == true)
-                parms[13].Value = date; else parms[13].Value = (object)DBNull.Value;
+                parms[13].Value = date; else parms[13].Value = DBNull.Value;
             if (Debit != string.Empty)
-                parms[14].Value = Debit; else parms[14].Value = (object)DBNull.Value;
+                parms[14].Value = Debit; else parms[14].Value = DBNull.Value;
             if (Credit != string.Empty)
-                parms[15].Value = Credit; else parms[15].Value = (object)DBNull.Value;
+                parms[15].Value = Credit; else parms[15].Value = DBNull.Value;
             if (prdID1 != string.Empty)
-                parms[16].Value = prdID1; else parms[16].Value = (object)DBNull.Value;
+                parms[16].Value = prdID1; else parms[16].Value = DBNull.Value;
             if (deteles1 != string.Empty)
-                parms[17].Value = deteles1; else parms[17].Value = (object)DBNull.Value;
+                parms[17].Value = deteles1; else parms[17].Value = DBNull.Value;
             if (Tel != string.Empty)
-                parms[18].Value = Tel; else parms[18].Value = (object)DBNull.Value;
+                parms[18].Value = Tel; else parms[18].Value = DBNull.Value;
             parms[19].Value = OpMax;
             parms[20].Value = OpMin;
             if (Stor != string.Empty)
-                parms[21].Value = Stor; else parms[21].Value = (object)DBNull.Value;
+                parms[21].Value = Stor; else parms[21].Value = DBNull.Value;
             if (Rak != string.Empty)
-                parms[22].Value = Rak; else parms[22].Value = (object)DBNull.Value;
+                parms[22].Value = Rak; else parms[22].Value = DBNull.Value;
             if (CostRoot != string.Empty)
-                parms[23].Value = CostRoot; else parms[23].Value = (object)DBNull.Value;
+                parms[23].Value = CostRoot; else parms[23].Value = DBNull.Value;
             // This flag goes to @prjSelected but is driven by the select-account box: checked
             // sends "0", unchecked "1".
             if (ALTENIX.PL.Account.AccStatment.frmCostStatment.get_cost.chkSelectAcc.Checked == true)
                 parms[24].Value = "0"; else parms[24].Value = "1";
             if (StockBook != string.Empty)
-                parms[25].Value = StockBook; else parms[25].Value = (object)DBNull.Value;
+                parms[25].Value = StockBook; else parms[25].Value = DBNull.Value;
               // @Lang is taken from the language setting, as in Cost_balance1.
               parms[26].Value = Properties.Settings.Default.language;
             
             // Same rule as the balance query: PrjAsmID must be empty or integer text for the Int
             // parameter.
             if (PrjAsmID != string.Empty)
-                parms[27].Value = PrjAsmID; else parms[27].Value = (object)DBNull.Value;
+                parms[27].Value = PrjAsmID; else parms[27].Value = DBNull.Value;
 
             dal.open();
             DataTable dt = new DataTable();

@@ -567,7 +567,7 @@ namespace ALTENIX.BL
                         // padding added in BeginPrint, so the scaled columns together stay
                         // narrower than the margin area.
                         if (FitToPageWidth )
-                            ColumnWidth = (int)Math.Floor(GridCol.Width / (double)TotalWidth * TotalWidth * ((double)e.MarginBounds.Width / (double)TotalWidth));
+                            ColumnWidth = (int)Math.Floor(GridCol.Width / (double)TotalWidth * TotalWidth * (e.MarginBounds.Width / (double)TotalWidth));
                         else
                             ColumnWidth = GridCol.Width;
 
@@ -602,7 +602,7 @@ namespace ALTENIX.BL
 
                         int ColumnWidth;
                         if (FitToPageWidth )
-                            ColumnWidth = (int)Math.Floor(dgv.Columns[i].Width / (double)TotalWidth * TotalWidth * ((double)e.MarginBounds.Width / (double)TotalWidth));
+                            ColumnWidth = (int)Math.Floor(dgv.Columns[i].Width / (double)TotalWidth * TotalWidth * (e.MarginBounds.Width / (double)TotalWidth));
                         else
                             ColumnWidth = dgv.Columns[i].Width;
                         HeaderHeight = (int)e.Graphics.MeasureString(dgv.Columns[i].HeaderText, Properties.Settings.Default.RptFont, ColumnWidth).Height + 11;

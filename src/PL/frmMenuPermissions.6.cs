@@ -47,7 +47,7 @@ namespace ALTENIX.PL
                 {
                     // X is already a ToolStripMenuItem here, so this cast always succeeds and TS
                     // is the same object as X.
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -58,7 +58,7 @@ namespace ALTENIX.PL
                 بياناتالماليةToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in بياناتالماليةToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -75,7 +75,7 @@ namespace ALTENIX.PL
                 بياناتالمخزونToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in بياناتالمخزونToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -84,7 +84,7 @@ namespace ALTENIX.PL
                 بياناتالمخزونToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in بياناتالمخزونToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -167,7 +167,7 @@ namespace ALTENIX.PL
                 أوامرالخزونToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in أوامرالخزونToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -176,7 +176,7 @@ namespace ALTENIX.PL
                 أوامرالخزونToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in أوامرالخزونToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -193,7 +193,7 @@ namespace ALTENIX.PL
                 الانتاجالصناعيToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in الانتاجالصناعيToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -202,7 +202,7 @@ namespace ALTENIX.PL
                 الانتاجالصناعيToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in الانتاجالصناعيToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -281,7 +281,7 @@ namespace ALTENIX.PL
                 تقاريرالمستودعاتToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in تقاريرالمستودعاتToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -290,7 +290,7 @@ namespace ALTENIX.PL
                 تقاريرالمستودعاتToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in تقاريرالمستودعاتToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -307,7 +307,7 @@ namespace ALTENIX.PL
                 تقاريرالمبيعاتToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in تقاريرالمبيعاتToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -316,7 +316,7 @@ namespace ALTENIX.PL
                 تقاريرالمبيعاتToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in تقاريرالمبيعاتToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -424,7 +424,7 @@ namespace ALTENIX.PL
                 استلامموادToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in استلامموادToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -433,7 +433,7 @@ namespace ALTENIX.PL
                 استلامموادToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in استلامموادToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -450,7 +450,7 @@ namespace ALTENIX.PL
                 فواتيرالموردينToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in فواتيرالموردينToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -459,7 +459,7 @@ namespace ALTENIX.PL
                 فواتيرالموردينToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in فواتيرالموردينToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -1045,7 +1045,7 @@ namespace ALTENIX.PL
                 toolStripMenuItem97.Checked = true;
                 foreach (ToolStripMenuItem X in toolStripMenuItem97.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -1054,7 +1054,7 @@ namespace ALTENIX.PL
                 toolStripMenuItem97.Checked = false;
                 foreach (ToolStripMenuItem X in toolStripMenuItem97.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }
@@ -1071,7 +1071,7 @@ namespace ALTENIX.PL
                 عروضالأسعارToolStripMenuItem.Checked = true;
                 foreach (ToolStripMenuItem X in عروضالأسعارToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = true;
                 }
             }
@@ -1080,7 +1080,7 @@ namespace ALTENIX.PL
                 عروضالأسعارToolStripMenuItem.Checked = false;
                 foreach (ToolStripMenuItem X in عروضالأسعارToolStripMenuItem.DropDownItems)
                 {
-                    TS = (ToolStripMenuItem)X;
+                    TS = X;
                     TS.Checked = false;
                 }
             }

@@ -115,7 +115,7 @@ namespace ALTENIX.PL
             private void frmPOSItemPriceing_Shown(object sender, EventArgs e)
             {
               // Focus goes to the search box once the form is visible, so typing starts there.
-              this .ActiveControl =(Control) txtPrdSearch;
+              this .ActiveControl = txtPrdSearch;
             }
 
             protected override void Dispose(bool disposing)

@@ -428,7 +428,7 @@ namespace ALTENIX.PL
             gen.add_owner_to_rep();
 
             Microsoft.Office.Interop.Access.Application fs = new Microsoft.Office.Interop.Access.Application();
-            ((_Application)fs).OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
+            fs.OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
             fs.Visible = false;
 
             try
@@ -489,7 +489,7 @@ namespace ALTENIX.PL
             gen.add_owner_to_rep();
 
             Microsoft.Office.Interop.Access.Application fs = new Microsoft.Office.Interop.Access.Application();
-            ((_Application)fs).OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
+            fs.OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
             fs.Visible = false;
 
             try
@@ -546,7 +546,7 @@ namespace ALTENIX.PL
             gen.add_owner_to_rep();
 
             Microsoft.Office.Interop.Access.Application fs = new Microsoft.Office.Interop.Access.Application();
-            ((_Application)fs).OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
+            fs.OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
             fs.Visible = false;
 
             try
@@ -604,7 +604,7 @@ namespace ALTENIX.PL
             gen.add_owner_to_rep();
 
             Microsoft.Office.Interop.Access.Application fs = new Microsoft.Office.Interop.Access.Application();
-            ((_Application)fs).OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
+            fs.OpenCurrentDatabase(Properties.Settings.Default.reportDir.Trim(), false, "");
             fs.Visible = false;
 
             try

@@ -221,8 +221,8 @@ namespace ALTENIX.PL
                 // This is the printable width. With the 826 paper width and 50 on each side,
                 // PAGE_WIDTH is 726. When the measured total equals it exactly, neither branch
                 // below runs and one block is used.
-                float PAGE_WIDTH = (float)PageWidth - (float)LeftMargin - RightMargin;
-                float RemainingWidth = (float)PageWidth - (float)LeftMargin - RightMargin - TheDataGridViewWidth;
+                float PAGE_WIDTH = PageWidth - (float)LeftMargin - RightMargin;
+                float RemainingWidth = PageWidth - (float)LeftMargin - RightMargin - TheDataGridViewWidth;
                 int VisibleColumCount = 0; //the Column that visible at the print only
                 mTempWidth = TheDataGridViewWidth;
                 //for from 0 col to the end col
@@ -637,7 +637,7 @@ namespace ALTENIX.PL
                     // The check runs after the row is drawn, so a row that crosses the limit still
                     // prints on this page. CurrentRow is advanced before returning, so the next
                     // page starts with the following row.
-                    if ((int)CurrentY > (int)(PageHeight - TopMargin - BottomMargin)) 
+                    if ((int)CurrentY > PageHeight - TopMargin - BottomMargin) 
                     {
                         // this because the operation will continue on next page and i will increment it on it
                         CurrentRow++;

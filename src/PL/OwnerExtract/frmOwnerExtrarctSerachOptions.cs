@@ -284,7 +284,7 @@ namespace ALTENIX.PL.OwnerExtract
         #endregion Main Controls
         private void frmConExtrarctSerachOptions_Shown(object sender, EventArgs e)
         {
-            this.ActiveControl = (Control)txtContractID;
+            this.ActiveControl = txtContractID;
         }
 
         private void btnSearchCostCenter_Click(object sender, EventArgs e)

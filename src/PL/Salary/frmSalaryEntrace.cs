@@ -922,7 +922,7 @@ namespace ALTENIX.PL.Salary
                 frm.dgv = dataGridView1;
                 if (dataGridView1.CurrentCell != null) frm.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 frm.col = (dataGridView1.Columns[e.ColumnIndex].Index);
-                Form f = Application.OpenForms["frmColumnsSearch"] as Form;
+                Form f = Application.OpenForms["frmColumnsSearch"];
                 if (f != null) f.Close();
                 frm.Show(this);
 

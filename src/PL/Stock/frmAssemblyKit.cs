@@ -1077,7 +1077,7 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.CurrentCell != null) fr.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 fr.col = DGV_voucher.Columns[e.ColumnIndex].Index;
 
-                Form frmCS = (Form)Application.OpenForms["frmColumnsSearch"];
+                Form frmCS = Application.OpenForms["frmColumnsSearch"];
                 if (frmCS != null) frmCS.Close();
                 fr.Show(this);
             }

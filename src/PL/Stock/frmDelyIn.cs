@@ -656,7 +656,7 @@ namespace ALTENIX.PL.Stock
                     // A new session starts on the last voucher. Position is 0-based and the text
                     // box is 1-based: 5 vouchers give position 4 and the text "5".
                     this.position = this.dt.Rows.Count - 1;
-                    this.txtPosition.Text = Convert.ToString((int)(this.position + 1));
+                    this.txtPosition.Text = Convert.ToString(this.position + 1);
                 }
                 // An empty book gives position -1 and text "0", which is shown as "1".
                 if (this.txtPosition.Text == "0")

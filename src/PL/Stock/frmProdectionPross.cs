@@ -497,7 +497,7 @@ namespace ALTENIX.PL.Stock
 
                 // Only one search window is kept open; any earlier one is closed before the new
                 // one is shown.
-                Form frm = Application.OpenForms["frmColumnsSearch"] as Form;
+                Form frm = Application.OpenForms["frmColumnsSearch"];
                 if (frm != null)
                     frm.Close();
 

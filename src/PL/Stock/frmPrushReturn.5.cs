@@ -574,7 +574,7 @@ namespace ALTENIX.PL.Stock
             catch
             {
                 objAccess.CloseCurrentDatabase();
-                ((Microsoft.Office.Interop.Access._Application)objAccess).Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                objAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objAccess = null;
 
                 throw;
@@ -642,7 +642,7 @@ namespace ALTENIX.PL.Stock
 
 
 
-                ((Microsoft.Office.Interop.Access._Application)objAccess).OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
+                objAccess.OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
                 objAccess.DoCmd.OpenReport(reportName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Type.Missing);
                 objAccess.Visible = false;
                 try
@@ -658,19 +658,19 @@ namespace ALTENIX.PL.Stock
                 catch
                 {
                     objAccess.CloseCurrentDatabase();
-                    ((Microsoft.Office.Interop.Access._Application)objAccess).Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                    objAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                     objAccess = null;
                     throw;
                 }
                 objAccess.CloseCurrentDatabase();
-                ((Microsoft.Office.Interop.Access._Application)objAccess).Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                objAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
                 objAccess = null;
             }
             else
             {
 
 
-                ((Microsoft.Office.Interop.Access._Application)objAccess).OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
+                objAccess.OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
                 objAccess.Visible = true;
                 objAccess.DoCmd.OpenReport(reportName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Type.Missing);
                 objAccess.DoCmd.Maximize();

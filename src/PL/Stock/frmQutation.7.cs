@@ -98,7 +98,7 @@ namespace ALTENIX.PL.Stock
             // A non-numeric total leaves the amount in words empty.
             try
             {
-                ToWord toword = new ToWord(Convert.ToDecimal(txtGenTotal.Text), (CurrencyInfo)Currencies[0]);
+                ToWord toword = new ToWord(Convert.ToDecimal(txtGenTotal.Text), Currencies[0]);
                 if (!chkEnglish.Checked)
                     toWord = toword.ConvertToArabic();
                 else
@@ -458,7 +458,7 @@ namespace ALTENIX.PL.Stock
             ///التفقيط
             try
             {
-                ToWord toword = new ToWord(Convert.ToDecimal(txtGenTotal.Text), (CurrencyInfo)Currencies[0]);
+                ToWord toword = new ToWord(Convert.ToDecimal(txtGenTotal.Text), Currencies[0]);
                 // Both tests run in turn, so English wins whenever the language setting is "en" or
                 // chkEnglish is checked. Arabic is kept only when the setting is not "en" and the
                 // box is unchecked. For example, language "ar" with the box checked still gives

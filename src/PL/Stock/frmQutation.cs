@@ -247,7 +247,7 @@ namespace ALTENIX.PL.Stock
         {
             // Clearing the reference lets get_wizard build a new form, since a closed form cannot
             // be shown again.
-            frmdely = (frmQutation)null;
+            frmdely = null;
         }
 
         /// <summary>

@@ -33,11 +33,11 @@ namespace ALTENIX.PL.Stock
                         // replaced when the edit ends.
                         this.DGV_voucher.NotifyCurrentCellDirty(true);
                         this.DGV_voucher.EndEdit();
-                        this.DGV_voucher.Rows[rowIndex].Cells[1].Value = (object)frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                        this.DGV_voucher.Rows[rowIndex].Cells[2].Value = (object)frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        this.DGV_voucher.Rows[rowIndex].Cells[1].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        this.DGV_voucher.Rows[rowIndex].Cells[2].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                         // An empty quantity becomes 1 so that unit conversion always gets a value.
                         if (this.DGV_voucher.Rows[rowIndex].Cells[4].FormattedValue.ToString() == string.Empty)
-                            this.DGV_voucher.Rows[rowIndex].Cells[4].Value = (object)"1";
+                            this.DGV_voucher.Rows[rowIndex].Cells[4].Value = "1";
                         this.str.FNgetPrdUnits(this.DGV_voucher.Rows[rowIndex].Cells[1].Value.ToString(), 1, this.DGV_voucher.Rows[rowIndex].Cells[4].FormattedValue.ToString(), this.DGV_voucher, rowIndex, 3, 4, 5, 6, 1);
                         this.auto_size_col(this.DGV_voucher, 0);
                         this.DGV_voucher.CurrentCell = this.DGV_voucher[4, rowIndex];
@@ -73,7 +73,7 @@ namespace ALTENIX.PL.Stock
             {
                 frmRak.get_Rak.ShowDialog();
                 if (frmRak.get_Rak.select == 1)
-                    this.DGV_voucher.CurrentRow.Cells[9].Value = (object)frmRak.get_Rak.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                    this.DGV_voucher.CurrentRow.Cells[9].Value = frmRak.get_Rak.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
             }
             // The price picker opens only for the price column (7), in edit mode, outside the
             // totals row and only when a product code is present.
@@ -84,7 +84,7 @@ namespace ALTENIX.PL.Stock
             if (frmSelectPrice.get_SelectPrice.select == 1)
             {
                 this.DGV_voucher.EndEdit();
-                this.DGV_voucher.CurrentRow.Cells[7].Value = (object)frmSelectPrice.get_SelectPrice.selectedPrice;
+                this.DGV_voucher.CurrentRow.Cells[7].Value = frmSelectPrice.get_SelectPrice.selectedPrice;
             }
             // Balances are recomputed even when the price dialog is cancelled.
             this.call_balance();
@@ -179,7 +179,7 @@ namespace ALTENIX.PL.Stock
             // again.
             if (decimal.TryParse(this.DGV_voucher.CurrentRow.Cells[cell].FormattedValue.ToString(), out decimal _))
                 return;
-            this.DGV_voucher.CurrentRow.Cells[cell].Value = (object)"";
+            this.DGV_voucher.CurrentRow.Cells[cell].Value = "";
         }
 
         private void dataGridView1_CellLeave(object sender, DataGridViewCellEventArgs e)
@@ -221,7 +221,7 @@ namespace ALTENIX.PL.Stock
                 for (int index2 = 0; index2 < this.DGV_voucher.ColumnCount; ++index2)
                 {
                     if (this.DGV_voucher.Rows[index1].Cells[index2].HasStyle)
-                        this.DGV_voucher.Rows[index1].Cells[index2].Style = (DataGridViewCellStyle)null;
+                        this.DGV_voucher.Rows[index1].Cells[index2].Style = null;
                 }
             }
             // A product code not found in PrdCard clears code, name and unit. Single quotes are
@@ -229,9 +229,9 @@ namespace ALTENIX.PL.Stock
             // never matches, so it is cleared too.
             if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
             {
-                this.DGV_voucher.CurrentRow.Cells[1].Value = (object)"";
-                this.DGV_voucher.CurrentRow.Cells[2].Value = (object)"";
-                this.DGV_voucher.CurrentRow.Cells[3].Value = (object)"";
+                this.DGV_voucher.CurrentRow.Cells[1].Value = "";
+                this.DGV_voucher.CurrentRow.Cells[2].Value = "";
+                this.DGV_voucher.CurrentRow.Cells[3].Value = "";
             }
             this.chk_numiric(4);
             this.chk_numiric(5);
@@ -242,7 +242,7 @@ namespace ALTENIX.PL.Stock
             // and no price yet. Combo index 0 means no default; index k reads column k-1 of the
             // first price row for unit 1. Example: index 2 reads column 1.
             if (this.edit == 1 && e.ColumnIndex == 1 && (this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() != string.Empty && this.DGV_voucher.CurrentRow.Cells[7].FormattedValue.ToString() == string.Empty) && this.cmbDefultPrice.SelectedIndex != 0)
-                this.DGV_voucher.CurrentRow.Cells[7].Value = (object)this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
+                this.DGV_voucher.CurrentRow.Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
             this.call_balance();
         }
 
@@ -258,7 +258,7 @@ namespace ALTENIX.PL.Stock
             // Point_DT supplies the decimal digits after "#,0.". Example: if that cell holds "00",
             // 1234.5 becomes "1,234.50". Because Convert.ToDecimal accepts thousands separators,
             // reformatting an already formatted value gives the same text.
-            this.DGV_voucher.CurrentRow.Cells[cell].Value = (object)Convert.ToString(string.Format("{0:#,0." + this.Point_DT.Rows[0][col].ToString() + "}", (object)Convert.ToDecimal(this.DGV_voucher.CurrentRow.Cells[cell].Value.ToString())));
+            this.DGV_voucher.CurrentRow.Cells[cell].Value = Convert.ToString(string.Format("{0:#,0." + this.Point_DT.Rows[0][col].ToString() + "}", Convert.ToDecimal(this.DGV_voucher.CurrentRow.Cells[cell].Value.ToString())));
         }
 
         private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -276,7 +276,7 @@ namespace ALTENIX.PL.Stock
                 int x = cellBoundX = e.CellBounds.X;
                 int width = cellBoundX = e.CellBounds.Width;
                 int height = cellBoundX = e.CellBounds.Height;
-                RectangleF layoutRectangle = new RectangleF((float)x, (float)(y1 + 5), (float)width, (float)height);
+                RectangleF layoutRectangle = new RectangleF(x, y1 + 5, width, height);
                 Pen pen = new Pen(this.DGV_voucher.GridColor, 1f);
                 for (int index = 0; index < this.DGV_voucher.ColumnCount; ++index)
                 {
@@ -288,10 +288,10 @@ namespace ALTENIX.PL.Stock
                         Font font = new Font("Times New Roman", 11f, FontStyle.Bold, GraphicsUnit.Point);
                         solidBrush = index != columnIndex || this.edit != 1 ? new SolidBrush(Color.Black) : new SolidBrush(Color.Blue);
                         if (index == columnIndex && this.edit == 1)
-                            e.Graphics.DrawImage((Image)Resources.selectedColumn, e.CellBounds);
+                            e.Graphics.DrawImage(Resources.selectedColumn, e.CellBounds);
                         else
-                            e.Graphics.DrawImage((Image)Resources.ColuomBackGround, e.CellBounds);
-                        e.Graphics.DrawString(this.DGV_voucher.Columns[index].HeaderText, font, (Brush)solidBrush, layoutRectangle, format);
+                            e.Graphics.DrawImage(Resources.ColuomBackGround, e.CellBounds);
+                        e.Graphics.DrawString(this.DGV_voucher.Columns[index].HeaderText, font, solidBrush, layoutRectangle, format);
                         e.Graphics.DrawRectangle(pen, x, y1, width, height);
                         e.Handled = true;
                         solidBrush.Dispose();
@@ -302,7 +302,7 @@ namespace ALTENIX.PL.Stock
                     if (e.RowIndex == index && e.ColumnIndex == 0)
                     {
                         Graphics graphics = e.Graphics;
-                        e.Graphics.DrawImage((Image)Resources.ColuomBackGround, e.CellBounds);
+                        e.Graphics.DrawImage(Resources.ColuomBackGround, e.CellBounds);
 
                         Font font = new Font("Times New Roman", 11f, FontStyle.Bold, GraphicsUnit.Point);
                         SolidBrush brush = new SolidBrush(Color.Black);
@@ -322,17 +322,17 @@ namespace ALTENIX.PL.Stock
                     {
                         Font font = new Font("Times New Roman", 11f, FontStyle.Bold, GraphicsUnit.Point);
                         SolidBrush brush = new SolidBrush(Color.Black);
-                        e.Graphics.DrawImage((Image)Resources.ColuomBackGround, e.CellBounds);
+                        e.Graphics.DrawImage(Resources.ColuomBackGround, e.CellBounds);
                         if (index == 4)
-                            e.Graphics.DrawString(this.amt1, font, (Brush)brush, layoutRectangle, format);
+                            e.Graphics.DrawString(this.amt1, font, brush, layoutRectangle, format);
                         if (index == 5)
-                            e.Graphics.DrawString(this.amt2, font, (Brush)brush, layoutRectangle, format);
+                            e.Graphics.DrawString(this.amt2, font, brush, layoutRectangle, format);
                         if (index == 6)
-                            e.Graphics.DrawString(this.amt3, font, (Brush)brush, layoutRectangle, format);
+                            e.Graphics.DrawString(this.amt3, font, brush, layoutRectangle, format);
                         if (index == 8)
-                            e.Graphics.DrawString(this.amt4, font, (Brush)brush, layoutRectangle, format);
+                            e.Graphics.DrawString(this.amt4, font, brush, layoutRectangle, format);
                         if (index == 1)
-                            e.Graphics.DrawString("مجـــاميــع", font, (Brush)brush, layoutRectangle, format);
+                            e.Graphics.DrawString("مجـــاميــع", font, brush, layoutRectangle, format);
                         e.Graphics.DrawRectangle(pen, x, y1, width, height);
                         e.Handled = true;
                         brush.Dispose();
@@ -436,7 +436,7 @@ namespace ALTENIX.PL.Stock
             // F12 runs the double-click action for the current cell, so the pickers open from the
             // keyboard.
             if (e.KeyCode == Keys.F12)
-                this.dataGridView1_CellDoubleClick((object)this.DGV_voucher, new DataGridViewCellEventArgs(this.DGV_voucher.CurrentCell.ColumnIndex, this.DGV_voucher.CurrentRow.Index));
+                this.dataGridView1_CellDoubleClick(DGV_voucher, new DataGridViewCellEventArgs(this.DGV_voucher.CurrentCell.ColumnIndex, this.DGV_voucher.CurrentRow.Index));
             if (e.KeyCode == Keys.F4)
                 this.btnDelRow.PerformClick();
             if (e.KeyCode == Keys.F5)
@@ -454,14 +454,14 @@ namespace ALTENIX.PL.Stock
                 if (this.prd.search_get_prd(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows.Count == 1 && this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() != string.Empty)
                 {
                     this.UnitIndex = Convert.ToInt32(this.prd.search_get_prd(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][3].ToString());
-                    this.DGV_voucher.CurrentRow.Cells[2].Value = (object)this.prd.search_get_prd(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][1].ToString();
-                    this.DGV_voucher.CurrentRow.Cells[1].Value = (object)this.prd.search_get_prd(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][0].ToString();
+                    this.DGV_voucher.CurrentRow.Cells[2].Value = this.prd.search_get_prd(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][1].ToString();
+                    this.DGV_voucher.CurrentRow.Cells[1].Value = this.prd.search_get_prd(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][0].ToString();
                     if (this.DGV_voucher.Rows[num1].Cells[4].FormattedValue.ToString() == string.Empty)
-                        this.DGV_voucher.Rows[num1].Cells[4].Value = (object)"1";
+                        this.DGV_voucher.Rows[num1].Cells[4].Value = "1";
                     if (this.DGV_voucher.Rows[num1].Cells[1].FormattedValue.ToString() != str)
                         this.str.FNgetPrdUnits(this.DGV_voucher.Rows[num1].Cells[1].Value.ToString(), this.UnitIndex, this.DGV_voucher.Rows[num1].Cells[4].FormattedValue.ToString(), this.DGV_voucher, num1, 3, 4, 5, 6, 1);
                     if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[num1].Cells[1].FormattedValue.ToString() != str)
-                        this.DGV_voucher.Rows[num1].Cells[7].Value = (object)this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), this.UnitIndex).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
+                        this.DGV_voucher.Rows[num1].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), this.UnitIndex).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
                     this.row_num(this.DGV_voucher);
                     this.auto_size_col(this.DGV_voucher, 0);
                     // After a product is set, focus jumps to the unit column (3) rather than
@@ -474,13 +474,13 @@ namespace ALTENIX.PL.Stock
                     frmPrdSearch.get_PrdSearch.ShowDialog();
                     if (frmPrdSearch.get_PrdSearch.select == 1)
                     {
-                        this.DGV_voucher.Rows[num1].Cells[1].Value = (object)frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                        this.DGV_voucher.Rows[num1].Cells[2].Value = (object)frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        this.DGV_voucher.Rows[num1].Cells[1].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        this.DGV_voucher.Rows[num1].Cells[2].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                         if (this.DGV_voucher.Rows[num1].Cells[4].FormattedValue.ToString() == string.Empty)
-                            this.DGV_voucher.Rows[num1].Cells[4].Value = (object)"1";
+                            this.DGV_voucher.Rows[num1].Cells[4].Value = "1";
                         this.str.FNgetPrdUnits(this.DGV_voucher.Rows[num1].Cells[1].Value.ToString(), 1, this.DGV_voucher.Rows[num1].Cells[4].FormattedValue.ToString(), this.DGV_voucher, num1, 3, 4, 5, 6, 1);
                         if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[num1].Cells[1].FormattedValue.ToString() != str)
-                            this.DGV_voucher.Rows[num1].Cells[7].Value = (object)this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
+                            this.DGV_voucher.Rows[num1].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
                         this.row_num(this.DGV_voucher);
                         this.auto_size_col(this.DGV_voucher, 0);
                         this.DGV_voucher.CurrentCell = this.DGV_voucher[3, num1];
@@ -537,7 +537,7 @@ namespace ALTENIX.PL.Stock
                 if (rowIndex1 == this.DGV_voucher.RowCount - 1)
                 {
                     this.dt1.Rows.Add();
-                    this.DGV_voucher.DataSource = (object)this.dt1;
+                    this.DGV_voucher.DataSource = dt1;
                     this.row_num(this.DGV_voucher);
                 }
                 try
@@ -549,7 +549,7 @@ namespace ALTENIX.PL.Stock
                     if (num2 == this.DGV_voucher.RowCount - 2)
                     {
                         this.dt1.Rows.Add();
-                        this.DGV_voucher.DataSource = (object)this.dt1;
+                        this.DGV_voucher.DataSource = dt1;
                         this.row_num(this.DGV_voucher);
                     }
                     this.DGV_voucher.CurrentCell = this.DGV_voucher[1, rowIndex1 + 1];

@@ -347,7 +347,7 @@ namespace ALTENIX.PL.Stock
             // The whole print runs back on the UI thread through Invoke because it reads grid
             // cells and text boxes. The worker only lets callPrint reach the modal loading dialog,
             // and this delegate runs once that dialog's message loop is pumping.
-            this.Invoke((System.Delegate)(new System.Windows.Forms.MethodInvoker(() =>
+            this.Invoke(new System.Windows.Forms.MethodInvoker(() =>
             {
                 try
                 {
@@ -373,7 +373,7 @@ namespace ALTENIX.PL.Stock
 
             }
 
-              )));
+              ));
 
 
 
@@ -697,7 +697,7 @@ namespace ALTENIX.PL.Stock
                     {
                         this.dt1.Rows[c][1] = frm.dataGridView1.Rows[i].Cells[1].FormattedValue.ToString();
                         this.dt1.Rows[c][2] = frm.dataGridView1.Rows[i].Cells[2].FormattedValue.ToString();
-                        ((DataTable)this.dt1).Rows[c][4] = "1";
+                        dt1.Rows[c][4] = "1";
                         str.FNgetPrdUnits(DGV_voucher.Rows[c].Cells[1].Value.ToString(),
                             1, DGV_voucher.Rows[c].Cells[4].FormattedValue.ToString(), DGV_voucher, c, 3, 4, 5, 6, 1);
                         // Index 0 keeps the price set by the unit lookup. Any other index picks

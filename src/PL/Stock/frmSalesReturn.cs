@@ -378,7 +378,7 @@ public partial class frmSalesReturn : Form
                 // over 5 columns adds 40 to each and leaves 3 pixels unused. When every other
                 // column is hidden, nofc stays 0 but no column passes the test, so this line never
                 // divides by zero.
-                dgv.Columns[i].Width += (int)W / (int)nofc;
+                dgv.Columns[i].Width += W / nofc;
                 // Raising the minimum to the new width keeps these columns from being dragged
                 // narrower than their share.
                 dgv.Columns[i].MinimumWidth = dgv.Columns[i].Width;

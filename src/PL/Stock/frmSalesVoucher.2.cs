@@ -175,7 +175,7 @@ namespace ALTENIX.PL.Stock
                 {
                     // Integer division, so any remainder pixels are not handed out. col_vis cannot
                     // be zero here, because this branch runs only for a column that was counted.
-                    dgv.Columns[i].Width += (int)w1 / col_vis;
+                    dgv.Columns[i].Width += w1 / col_vis;
                     // Raising MinimumWidth keeps the user from shrinking a column below its
                     // stretched width.
                     dgv.Columns[i].MinimumWidth = dgv.Columns[i].Width;

@@ -1416,7 +1416,7 @@ namespace ALTENIX.PL.Stock
                 frmColSrch.dgv = DGV_voucher;
                 if (DGV_voucher.CurrentCell != null) frmColSrch.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 frmColSrch.col = DGV_voucher.Columns[e.ColumnIndex].Index;
-                Form frmCSrch = (Form)System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
+                Form frmCSrch = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (frmCSrch != null) frmCSrch.Close();
                 frmColSrch.Show(this);
             }
@@ -2688,7 +2688,7 @@ namespace ALTENIX.PL.Stock
                 frmColSrch.dgv = dgvSideEnt;
                 if (dgvSideEnt.CurrentCell != null) frmColSrch.selectedRow = dgvSideEnt.CurrentCell.RowIndex;
                 frmColSrch.col = dgvSideEnt.Columns[e.ColumnIndex].Index;
-                Form frmCSrch = (Form)System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
+                Form frmCSrch = System.Windows.Forms.Application.OpenForms["frmColumnsSearch"];
                 if (frmCSrch != null) frmCSrch.Close();
                 frmColSrch.Show(this);
             }

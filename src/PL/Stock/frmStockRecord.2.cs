@@ -294,7 +294,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
-                    show_att(pos, dt, dt != null && dt.Rows.Count > 0 ? (Image)Properties.Resources.document_attachment : (Image)Properties.Resources.NoImage);
+                    show_att(pos, dt, dt != null && dt.Rows.Count > 0 ? Properties.Resources.document_attachment : Properties.Resources.NoImage);
                 }
             }
 
@@ -318,7 +318,7 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
-                    show_att(pos, dt, dt != null && dt.Rows.Count > 0 ? (Image)Properties.Resources.document_attachment : (Image)Properties.Resources.NoImage);
+                    show_att(pos, dt, dt != null && dt.Rows.Count > 0 ? Properties.Resources.document_attachment : Properties.Resources.NoImage);
                 }
             }
         }

@@ -200,7 +200,7 @@ namespace ALTENIX.PL.Stock
             // value must be a digit pattern. With "00", 1234.5 is stored as the string "1,234.50".
             // Cells that do not parse as decimal are left unchanged.
             if (decimal.TryParse(this.DGV_voucher.Rows[row].Cells[cell].FormattedValue.ToString(), out result))
-                this.DGV_voucher.Rows[row].Cells[cell].Value = (object)Convert.ToString(string.Format(string.Format("{0}{1}", (object)"{0:#,0.", (object)this.Point_DT.Rows[0][col]) + "}", (object)Convert.ToDecimal(this.DGV_voucher.Rows[row].Cells[cell].Value.ToString())));
+                this.DGV_voucher.Rows[row].Cells[cell].Value = Convert.ToString(string.Format(string.Format("{0}{1}", "{0:#,0.", this.Point_DT.Rows[0][col]) + "}", Convert.ToDecimal(this.DGV_voucher.Rows[row].Cells[cell].Value.ToString())));
         }
         #endregion
 
@@ -217,9 +217,9 @@ namespace ALTENIX.PL.Stock
             Cursor.Current = Cursors.WaitCursor;
             // Clearing the selection first ensures that only rows without a product get removed
             // below.
-            foreach (DataGridViewRow row in (IEnumerable)this.DGV_voucher.Rows)
+            foreach (DataGridViewRow row in DGV_voucher.Rows)
                 row.Selected = false;
-            foreach (DataGridViewRow row in (IEnumerable)this.DGV_voucher.Rows)
+            foreach (DataGridViewRow row in DGV_voucher.Rows)
             {
                 if (row.Cells[1].FormattedValue.ToString() == string.Empty)
                     row.Selected = true;
@@ -245,14 +245,14 @@ namespace ALTENIX.PL.Stock
                 // Only rows ticked in column 0 of the group dialog are inserted.
                 if (Convert.ToBoolean(frmLoadStockGrp.dataGridView1.Rows[index2].Cells[0].FormattedValue.ToString()))
                 {
-                    this.dt1.Rows[index1][1] = (object)frmLoadStockGrp.dataGridView1.Rows[index2].Cells[1].FormattedValue.ToString();
-                    this.dt1.Rows[index1][2] = (object)frmLoadStockGrp.dataGridView1.Rows[index2].Cells[2].FormattedValue.ToString();
-                    this.dt1.Rows[index1][4] = (object)"1";
+                    this.dt1.Rows[index1][1] = frmLoadStockGrp.dataGridView1.Rows[index2].Cells[1].FormattedValue.ToString();
+                    this.dt1.Rows[index1][2] = frmLoadStockGrp.dataGridView1.Rows[index2].Cells[2].FormattedValue.ToString();
+                    this.dt1.Rows[index1][4] = "1";
                     this.str.FNgetPrdUnits(this.DGV_voucher.Rows[index1].Cells[1].Value.ToString(), 1, this.DGV_voucher.Rows[index1].Cells[4].FormattedValue.ToString(), this.DGV_voucher, index1, 3, 4, 5, 6, 1);
                     // Index 0 means no default price. Otherwise the price column is SelectedIndex
                     // - 1, so index 2 reads column 1.
                     if (this.cmbDefultPrice.SelectedIndex != 0)
-                        this.DGV_voucher.Rows[index1].Cells[7].Value = (object)this.str.get_Price_For_Multi_Units(this.DGV_voucher.Rows[index1].Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
+                        this.DGV_voucher.Rows[index1].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.Rows[index1].Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
                     // Cells 4 to 6 are rounded with precision column 19 and the price in cell 7
                     // with column 18.
                     this.Decimal_Point_AddGrp(4, 19, index1);
@@ -486,9 +486,9 @@ namespace ALTENIX.PL.Stock
                 this.gen.update_all_balance();
                 this.dt = this.acc.get_last_STransferNo(Convert.ToInt32(this.txtBookNo.Text));
                 if (this.gen.recycle().Rows.Count > 0)
-                    frmMain.get_main.btnRecycle.Image = (Image)Properties.Resources.bin_blue_icon;
+                    frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_icon;
                 else
-                    frmMain.get_main.btnRecycle.Image = (Image)Properties.Resources.bin_blue_full_icon;
+                    frmMain.get_main.btnRecycle.Image = Properties.Resources.bin_blue_full_icon;
                 // When the deleted record was the first, the position is shown as 1 and the record
                 // actions are disabled.
                 if (Convert.ToInt32(this.txtPosition.Text) <= 0)
@@ -762,7 +762,7 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         public void Print_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Invoke((Delegate)new MethodInvoker(() =>
+            this.Invoke(new MethodInvoker(() =>
             {
                 try
                 {

@@ -148,7 +148,7 @@ namespace ALTENIX.PL.Stock
             if (PrintMode == "print")
             {
 
-                ((Microsoft.Office.Interop.Access._Application)app).OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
+                app.OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
                 app.DoCmd.OpenReport(report, AcView.acViewPreview, Type.Missing, Type.Missing, AcWindowMode.acWindowNormal, Type.Missing);
                 app.Visible = false;
 
@@ -183,7 +183,7 @@ namespace ALTENIX.PL.Stock
             else
             {
 
-                ((Microsoft.Office.Interop.Access._Application)app).OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
+                app.OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false, "");
                 app.Visible = true;
                 app.DoCmd.OpenReport(report, AcView.acViewPreview, Type.Missing, Type.Missing, AcWindowMode.acWindowNormal, Type.Missing);
 

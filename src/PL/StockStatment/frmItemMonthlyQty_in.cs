@@ -614,7 +614,7 @@ namespace ALTENIX.PL.StockStatment
             int h = e.CellBounds.Height;
             // The text rectangle is moved 5 px down to place header and last-row text lower in the
             // cell.
-            RectangleF rf = new RectangleF((float)x, (float)(y + 5), w, h);
+            RectangleF rf = new RectangleF(x, y + 5, w, h);
             Pen p = new Pen(dataGridView1.GridColor, 1);
             // column header
             for (int i = -1; i < dataGridView1.ColumnCount; i++)

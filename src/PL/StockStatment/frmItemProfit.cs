@@ -507,7 +507,7 @@ namespace ALTENIX.PL.StockStatment
 
                 splitContainer1.Panel1Collapsed = true;
                 btnSwtch.ToolTipText = "اظهار خيارات البحث";
-                btnSwtch.Image = ((System.Drawing.Image)(ALTENIX.Properties.Resources.Show));
+                btnSwtch.Image = Properties.Resources.Show;
                 resize_dgv(dataGridView1);
                 IsShow = false;
                 tabControl2.Visible = false;
@@ -519,7 +519,7 @@ namespace ALTENIX.PL.StockStatment
                 resize_dgv(this.dataGridView1);
                 IsShow = true;
                 btnSwtch.ToolTipText = "اخفاء خيارات البحث";
-                btnSwtch.Image = ((System.Drawing.Image)(ALTENIX.Properties.Resources.Hide));
+                btnSwtch.Image = Properties.Resources.Hide;
                 tabControl2.Visible = true;
 
             }

@@ -567,7 +567,7 @@ namespace ALTENIX.PL.StockStatment
                 if (e.RowIndex < 0 && e.ColumnIndex == col)
                 {
                     Font result1 = new Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
-                    e.Graphics.DrawImage((Image)Properties.Resources.ColuomBackGround, e.CellBounds);
+                    e.Graphics.DrawImage(Resources.ColuomBackGround, e.CellBounds);
                     // The top-left corner cell (column -1) gets the background and border but no
                     // text.
                     if (col != -1)
@@ -584,7 +584,7 @@ namespace ALTENIX.PL.StockStatment
                 {
                     Font result1 = new Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
                     var brush1 = new SolidBrush(Color.Black);
-                    e.Graphics.DrawImage((Image)Properties.Resources.ColuomBackGround, e.CellBounds);
+                    e.Graphics.DrawImage(Resources.ColuomBackGround, e.CellBounds);
                     // Row headers show 1-based row numbers instead of the default glyph.
                     e.Graphics.DrawString((x + 1).ToString(), result1, brush1, e.CellBounds, format);
                     e.Handled = true;
@@ -597,7 +597,7 @@ namespace ALTENIX.PL.StockStatment
             {
                 Font result = new Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
                 SolidBrush br = new SolidBrush(Color.Black);
-                e.Graphics.DrawImage((Image)Properties.Resources.ColuomBackGround, e.CellBounds);
+                e.Graphics.DrawImage(Resources.ColuomBackGround, e.CellBounds);
                 // Cells[-1] for the row header cell and Rows[-1] for header cells throw; the
                 // exception is swallowed and the background stays.
                 try

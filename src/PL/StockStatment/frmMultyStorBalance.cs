@@ -75,7 +75,7 @@ namespace ALTENIX.PL.StockStatment
             // width. Without that, columns could never shrink on a later refit. AutoSizeMode None
             // stops the designer's ColumnHeader autosizing from overriding the widths set below.
             // The current width is written back so switching the mode does not move it.
-            for (int i = 0; i < dgv.Columns.Count; i++) { dgv.Columns[i].MinimumWidth = 2; int resetTo = dgv.Columns[i].Width;  dgv.Columns[i].AutoSizeMode = (DataGridViewAutoSizeColumnMode)DataGridViewAutoSizeColumnMode.None; dgv.Columns[i].Width = resetTo; }
+            for (int i = 0; i < dgv.Columns.Count; i++) { dgv.Columns[i].MinimumWidth = 2; int resetTo = dgv.Columns[i].Width;  dgv.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.None; dgv.Columns[i].Width = resetTo; }
             for (int i = 0; i < dgv.Columns.Count; i++) { if (dgv.Columns[i].Visible) { Widen += dgv.Columns[i].Width; colResetTo = colResetTo + 1; } }
             if (dgv.Height < dgv.Rows.GetRowsHeight(DataGridViewElementStates.Visible)) { Ratio = 0; }
             else { Ratio = SystemInformation.VerticalScrollBarWidth; }

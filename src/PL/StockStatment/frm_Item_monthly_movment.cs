@@ -583,7 +583,7 @@ namespace ALTENIX.PL.StockStatment
                 if (dataGridView1.CurrentCell != null)
                     if (dataGridView1.CurrentCell != null) get_colums.selectedRow = dataGridView1.CurrentCell.RowIndex;
                 get_colums.col = dataGridView1.Columns[e.ColumnIndex].Index;
-                Form frm_colexist = (Form)Application.OpenForms["frmColumnsSearch"];
+                Form frm_colexist = Application.OpenForms["frmColumnsSearch"];
                 if (frm_colexist != null) frm_colexist.Close();
                 get_colums.Show(this);
             }

@@ -437,7 +437,7 @@ namespace ALTENIX.PL.Subcontractor
                 ALTENIX.PL.frmSearchOption.frm = null;
                 ALTENIX.PL.frmMain.get_main.journal.stat = 0;
                 ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
-                ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main as Form;
+                ALTENIX.PL.frmMain.get_main.journal.MdiParent = frmMain.get_main;
                 ALTENIX.PL.frmMain.get_main.journal.Show();
                 return;
             }
@@ -448,7 +448,7 @@ namespace ALTENIX.PL.Subcontractor
             ALTENIX.PL.frmSearchOption.frm = null;
             ALTENIX.PL.frmMain.get_main.journal.stat = 0;
             ALTENIX.PL.frmMain.get_main.journal.Doc = txtDoc.Text;
-            ALTENIX.PL.frmMain.get_main.journal.MdiParent = ALTENIX.PL.frmMain.get_main as Form;
+            ALTENIX.PL.frmMain.get_main.journal.MdiParent = frmMain.get_main;
             ALTENIX.PL.frmMain.get_main.journal.Show();
         }
 
@@ -749,7 +749,7 @@ namespace ALTENIX.PL.Subcontractor
                         // The stored position is the found value minus 1, because txtPosition on
                         // the contract form is 1-based.
                         PL.frmMain.get_main.SubcontractorCont.position = Convert.ToInt32(doc.search_SubContractor("عقد" + txtContNo.Text).Rows[0][0].ToString()) - 1;
-                        PL.frmMain.get_main.SubcontractorCont.MdiParent = PL.frmMain.get_main as Form;
+                        PL.frmMain.get_main.SubcontractorCont.MdiParent = frmMain.get_main;
                         PL.frmMain.get_main.SubcontractorCont.Show();
                         return;
                     }
@@ -769,7 +769,7 @@ namespace ALTENIX.PL.Subcontractor
                     PL.frmMain.get_main.SubcontractorCont.mode = 1;
                     PL.frmMain.get_main.SubcontractorCont.txtPosition.Text = doc.search_SubContractor("عقد"+ txtContNo.Text).Rows[0][0].ToString();
                     PL.frmMain.get_main.SubcontractorCont.position = Convert.ToInt32(doc.search_SubContractor("عقد" + txtContNo.Text).Rows[0][0].ToString()) - 1;
-                    PL.frmMain.get_main.SubcontractorCont.MdiParent = PL.frmMain.get_main as Form;
+                    PL.frmMain.get_main.SubcontractorCont.MdiParent = frmMain.get_main;
                     PL.frmMain.get_main.SubcontractorCont.Show();
                     return;
 

@@ -259,7 +259,7 @@ namespace ALTENIX.PL.Voucher
             }
             // The checked state is written to the database on every change. This also happens when
             // Checked is set from code, not only on a user click.
-            gen.UpdateVocherChecked(txtLastIntID.Text, this.Name, (bool)chkChecked.Checked, txtDoc.Text,txtEntNo.Text,txtBookNo.Text);
+            gen.UpdateVocherChecked(txtLastIntID.Text, this.Name, chkChecked.Checked, txtDoc.Text,txtEntNo.Text,txtBookNo.Text);
         }
 
         protected override void Dispose(bool disposing)

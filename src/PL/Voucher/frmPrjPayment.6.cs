@@ -67,9 +67,9 @@ namespace ALTENIX.PL.Voucher
             foreach (DataRow dr in dt1.Rows)
             {
                 if (dgvSideEnt.CurrentCell.ColumnIndex == 5)
-                    MyCollection.Add(((DataRow)dr)[0].ToString());
+                    MyCollection.Add(dr[0].ToString());
                 if (dgvSideEnt.CurrentCell.ColumnIndex == 3)
-                    MyCollection.Add(((DataRow)dr)[1].ToString());
+                    MyCollection.Add(dr[1].ToString());
             }
 
             TextBox textBox;

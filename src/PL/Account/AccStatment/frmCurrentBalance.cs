@@ -690,8 +690,8 @@ namespace ALTENIX.PL.Account.AccStatment
             int x2 = e.CellBounds.X;
             int w2 = e.CellBounds.Width;
             int h2 = e.CellBounds.Height;
-            RectangleF rect2 = new RectangleF((float)x2, (float)y2 + 5, (float)w2,
-                (float)h2);
+            RectangleF rect2 = new RectangleF(x2, (float)y2 + 5, w2,
+                h2);
             Pen lgpen = new Pen(dataGridView1.GridColor);
             lgpen.Width = 1;
 

@@ -586,7 +586,7 @@ namespace ALTENIX.PL.Account.AccStatment
                     frmMain.get_main.Accstatment.stat = 0;
                     frmMain.get_main.Accstatment.AccID = dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                     frmMain.get_main.Accstatment.AccName = dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
-                    frmMain.get_main.Accstatment.MdiParent = (Form)frmMain.get_main;
+                    frmMain.get_main.Accstatment.MdiParent = frmMain.get_main;
                     frmMain.get_main.Accstatment.Show();
                 }
                 else
@@ -597,7 +597,7 @@ namespace ALTENIX.PL.Account.AccStatment
                     frmMain.get_main.Accstatment.stat = 0;
                     frmMain.get_main.Accstatment.AccID = dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                     frmMain.get_main.Accstatment.AccName = dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
-                    frmMain.get_main.Accstatment.MdiParent = (Form)frmMain.get_main;
+                    frmMain.get_main.Accstatment.MdiParent = frmMain.get_main;
                     frmMain.get_main.Accstatment.Show();
                 }
             }

@@ -601,7 +601,7 @@ namespace ALTENIX.PL.Account.AccStatment
             int Width = e.CellBounds.Width;
             int Height = e.CellBounds.Height;
             RectangleF f = new RectangleF(CellX, X + 5, Width, Height);
-            Pen gridLinePen = new Pen(dataGridView1.GridColor, (float)1);
+            Pen gridLinePen = new Pen(dataGridView1.GridColor, 1);
             // Header cells get the background image, a border, and their text 5 pixels down. The
             // top-left corner (index -1) gets no text. At most one iteration matches.
             for (int i = -1; i < dataGridView1.ColumnCount; i++)
