@@ -1,6 +1,6 @@
 -- Functions of the item cards (frmStockRecord, the item transfer dialog), the warehouse settings
 -- (frmStorSetting, the unit import), the assembly kits and the unit and price lookups of their lines
--- (frmAssemblyKit), issue 15. Same
+-- (frmAssemblyKit). Same
 -- conventions as 10-start.sql. An item's movements are its journal lines (AccEntrace.PrdID is the
 -- item code; lines in the recycle bin, InRecycle 'yes', do not count); quantities QtyIn1..3 - QtyOut1..3.
 

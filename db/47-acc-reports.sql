@@ -1,4 +1,4 @@
--- Account reports (issue 14) and the cost-centre statement forms: the account statement, the trial
+-- Account reports and the cost-centre statement forms: the account statement, the trial
 -- balance, the report options, the account / centre / project selections.
 
 -- The switches the trial balance and the current balances keep between openings (one row):

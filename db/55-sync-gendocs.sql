@@ -1,4 +1,4 @@
--- Tables and functions of issue 25: general documents (PLDOC), branch / head-office
+-- Tables and functions of general documents (PLDOC), branch / head-office
 -- synchronisation (PL/AltenixSync) and the data mirror (PL/ALTENIXDataMerror).
 -- Same conventions as 10-start.sql.
 

@@ -1,4 +1,4 @@
--- The stock reports (issue 19): item movement, a customer's items, sales of selected customers and
+-- The stock reports: item movement, a customer's items, sales of selected customers and
 -- their percentages, warehouse balances and history, monthly sales and purchases (quantity and value),
 -- stock balance, expiry dates, item and invoice profit; the options each report keeps. An item's
 -- movements are its journal lines (AccEntrace.PrdID, as db/45): QtyIn1..3 / QtyOut1..3 in its units 1..3,

@@ -1,4 +1,4 @@
--- Tax and salaries (issue 23): the documents' tax settings, the VAT return and the input / output /
+-- Tax and salaries: the documents' tax settings, the VAT return and the input / output /
 -- paid tax reports, tax periods and the reminder, tax numbers; attendance cards, the payroll journal
 -- entry, the salary payment table and its vouchers. Same conventions as 10-start.sql; journal lines
 -- (AccEntrace) count unless InRecycle is 'yes'.

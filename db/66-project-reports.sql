@@ -1,4 +1,4 @@
--- Project reports (issue 21): the project ledger, analytical (each journal line of the projects) and
+-- Project reports: the project ledger, analytical (each journal line of the projects) and
 -- aggregate (each project's totals), and the project tax-refund form. A journal line (AccEntrace)
 -- belongs to the project named in its Project column and counts unless InRecycle is 'yes'.
 
