@@ -1100,11 +1100,11 @@ namespace ALTENIX.PL
 
         public IEnumerable<Control> GetAll(Control control, Type type)
         {
-            var aa = control.Controls.Cast<Control>();
+            var controls = control.Controls.Cast<Control>();
             // Matches the exact type only, so subclasses of TextBox are skipped. Nested controls
             // are searched recursively, so text boxes inside panels are included.
-            return aa.SelectMany(ctrl => GetAll(ctrl, type))
-                 .Concat(aa)
+            return controls.SelectMany(ctrl => GetAll(ctrl, type))
+                 .Concat(controls)
                  .Where(c => c.GetType() == type);
         }
 

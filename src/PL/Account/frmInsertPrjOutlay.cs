@@ -314,11 +314,11 @@ namespace ALTENIX.PL.Account
                         dt = broww.search_ent_doc(Doc);
                         Cursor.Current = Cursors.WaitCursor;
                         ALTENIX.BL.Gen gen = new ALTENIX.BL.Gen();
-                        DataTable dttt = new DataTable();
-                        dttt = gen.get_menu_permmesions(ALTENIX.Properties.Settings.Default.User);
+                        DataTable dtPermissions = new DataTable();
+                        dtPermissions = gen.get_menu_permmesions(ALTENIX.Properties.Settings.Default.User);
                         // Column 14 of the menu permissions must be true to open the saved
                         // voucher. Without it the voucher stays saved but is not shown.
-                        if (!Convert.ToBoolean(dttt.Rows[0][14].ToString()))
+                        if (!Convert.ToBoolean(dtPermissions.Rows[0][14].ToString()))
                         {
                             ok.lblText.Text = "ليس لديكم الأذن لتنفيذ هذا الإجراء\nYou do not Have Permission to Perform this Action";
                             ok.lblText.ForeColor = Color.Red;

@@ -195,14 +195,14 @@ namespace ALTENIX.PL.Account
             }
             catch { }
 
-            DataTable abc = new DataTable();
+            DataTable dtResults = new DataTable();
 
             // load gates only this filtered query. FormClosed sets it to 1 before clearing the
             // box, and Load resets it to 0. The empty-text branch above runs whatever its value.
             if (load == 0)
             {
-                abc = cst.get_coast_search(this.txtSearch.Text);
-                dataGridView1.DataSource = abc;
+                dtResults = cst.get_coast_search(this.txtSearch.Text);
+                dataGridView1.DataSource = dtResults;
                 EnCol();
             }
             if (Properties.Settings.Default.language == "ar")

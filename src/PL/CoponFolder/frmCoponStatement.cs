@@ -469,8 +469,8 @@ namespace ALTENIX.PL.CoponFolder
 
         private void btnSumCol_Click(object sender, EventArgs e)
         {
-            var qw = new Gen();
-            qw.col_sum(dgv);
+            var gen = new Gen();
+            gen.col_sum(dgv);
         }
 
         private void dgv_MouseClick(object sender, MouseEventArgs e)

@@ -108,9 +108,9 @@ namespace ALTENIX.PL.NewYear
         private void frm3_Shown(object sender, EventArgs e)
         {
             dateTextValidate(dtpOpenEnt);
-            ALTENIX.BL.AccFinal clsZx = new ALTENIX.BL.AccFinal();
+            ALTENIX.BL.AccFinal final = new ALTENIX.BL.AccFinal();
             DataTable dSettings = new DataTable();
-            dSettings = clsZx.get_AccFinalResulSetting();
+            dSettings = final.get_AccFinalResulSetting();
             string sPrice = "";
             try
             {

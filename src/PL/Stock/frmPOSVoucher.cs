@@ -105,9 +105,9 @@ namespace ALTENIX.PL.Stock
         {
 
             InitializeComponent();
-            var GG = GetAll(this, typeof(TextBox));
+            var textboxes = GetAll(this, typeof(TextBox));
 
-            foreach (var c in GG)
+            foreach (var c in textboxes)
             {
                 if (c is TextBox)
                 {
@@ -1665,8 +1665,8 @@ namespace ALTENIX.PL.Stock
                 if (DGV_voucher.CurrentCell != null) ff.selectedRow = DGV_voucher.CurrentCell.RowIndex;
                 ff.col = DGV_voucher.Columns[e.ColumnIndex].Index;
                 // Only one column search window is kept open at a time.
-                Form foo = Application.OpenForms["frmColumnsSearch"];
-                if (foo != null) foo.Close();
+                Form openForm = Application.OpenForms["frmColumnsSearch"];
+                if (openForm != null) openForm.Close();
                 ff.Show(this);
             }
         }

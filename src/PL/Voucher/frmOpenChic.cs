@@ -699,9 +699,9 @@ namespace ALTENIX.PL.Voucher
                 // blanks the current row except column 0. Values are copied as formatted text.
                 dt1.Rows.Add();
                 dataGridView1.DataSource = dt1;
-                int rerr = dataGridView1.CurrentCell.RowIndex;
+                int row = dataGridView1.CurrentCell.RowIndex;
                 // Working from the bottom up, each row is copied before it is overwritten.
-                for (int rr = dataGridView1.RowCount - 1; rr > rerr; rr--)
+                for (int rr = dataGridView1.RowCount - 1; rr > row; rr--)
                 {
                     for (int cc = 0; cc < dataGridView1.Columns.Count; cc++)
                     {
@@ -710,7 +710,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 for (int cc = 1; cc < dataGridView1.Columns.Count; cc++)
                 {
-                    dataGridView1.Rows[rerr].Cells[cc].Value = "";
+                    dataGridView1.Rows[row].Cells[cc].Value = "";
                 }
                 row_num(dataGridView1);
             }
@@ -1814,10 +1814,10 @@ namespace ALTENIX.PL.Voucher
         {
             // cst_no is read before the details are deleted and is written back by
             // updateJournalOPOpenChic after the header update.
-            DataTable ccc = new DataTable();
+            DataTable dtJournal = new DataTable();
             string cst_no = "";
-            ccc = gen.getCurrentJournalVocherOPOpenChic(this.txtLastIntID.Text);
-            if (ccc.Rows.Count > 0) cst_no = ccc.Rows[0][0].ToString();
+            dtJournal = gen.getCurrentJournalVocherOPOpenChic(this.txtLastIntID.Text);
+            if (dtJournal.Rows.Count > 0) cst_no = dtJournal.Rows[0][0].ToString();
             string Date = "";
             int er = 0;
             string doc = "";

@@ -1789,7 +1789,7 @@ namespace ALTENIX.PL.Voucher
 
                 int jj = DGV_voucher.CurrentCell.ColumnIndex;
                 int ii = DGV_voucher.CurrentCell.RowIndex;
-                int iii = DGV_voucher.CurrentCell.RowIndex;
+                int startRow = DGV_voucher.CurrentCell.RowIndex;
                 if (jj < COUNT - 1)
                 {
                     // Hidden columns are stepped over one at a time by checking the column just
@@ -1822,7 +1822,7 @@ namespace ALTENIX.PL.Voucher
                 }
                 catch
                 {
-                    if (iii == DGV_voucher.RowCount - 2)
+                    if (startRow == DGV_voucher.RowCount - 2)
                     {
                         dt1.Rows.Add();
                         DGV_voucher.DataSource = dt1;
