@@ -99,7 +99,7 @@ namespace ALTENIX.PL.ClaimsFolder
 
         public Int32 position = 0;
         public Int32 mode = 0;
-        frmLoading1 loding111 = new frmLoading1();
+        frmLoading1 loading = new frmLoading1();
         string amt1 = "";
         string amt2 = "";
         ALTENIX.BL.Claims clm = new ALTENIX.BL.Claims();
@@ -1641,8 +1641,8 @@ namespace ALTENIX.PL.ClaimsFolder
             t = new BackgroundWorker();
             t.DoWork += new DoWorkEventHandler(worker_DoWork);
             t.RunWorkerAsync();
-            loding111.ShowDialog();
-            loding111.Update();
+            loading.ShowDialog();
+            loading.Update();
         }
 
         public void worker_DoWork(object sender, DoWorkEventArgs e)
@@ -1651,7 +1651,7 @@ namespace ALTENIX.PL.ClaimsFolder
             this.Invoke((MethodInvoker)(() =>
             {
 
-                loding111.Update();
+                loading.Update();
                 save();
             }));
 
@@ -1662,11 +1662,11 @@ namespace ALTENIX.PL.ClaimsFolder
             string entID = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
                 entID = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
-            loding111.progressBar1.Maximum = dataGridView1.Rows.Count - 1;
-            loding111.progressBar1.Value = 0;
-            loding111.lblProcess.Text = "جار الحفظ";
-            loding111.lblMax.Text = (dataGridView1.Rows.Count - 1).ToString();
-            loding111.Update();
+            loading.progressBar1.Maximum = dataGridView1.Rows.Count - 1;
+            loading.progressBar1.Value = 0;
+            loading.lblProcess.Text = "جار الحفظ";
+            loading.lblMax.Text = (dataGridView1.Rows.Count - 1).ToString();
+            loading.Update();
 
             clm.Update_ClaimNo(txtClimID.Text, dtpDate.Value, txtAccID.Text, txtRemarks.Text, dtpDate1.Value, txtSno.Text, txtDoc.Text, txtBookNo.Text);
             clm.DeleteClaimUpdate(txtClimID.Text);
@@ -1690,9 +1690,9 @@ namespace ALTENIX.PL.ClaimsFolder
                 catch
                 {
                 }
-                loding111.progressBar1.Value = i + 1;
-                loding111.lblCounter.Text = (i + 1).ToString();
-                loding111.Update();
+                loading.progressBar1.Value = i + 1;
+                loading.lblCounter.Text = (i + 1).ToString();
+                loading.Update();
             }
             dt = clm.get_last_Claim_no(txtBookNo.Text);
             position = Convert.ToInt32(txtPosition.Text) - 1;
@@ -1737,11 +1737,11 @@ namespace ALTENIX.PL.ClaimsFolder
 
             if (gen.CalCardValidate(txtDoc.Text, entID))
             {
-                loding111.Close();
+                loading.Close();
                 return;
             }
             gen.update_all_balance();
-            loding111.Close();
+            loading.Close();
 
         }
 

@@ -125,7 +125,7 @@ namespace ALTENIX.PL.Voucher
         //--------------------------------------
         //--------------------------------------
 
-        frmLoading1 loding111 = new frmLoading1();
+        frmLoading1 loading = new frmLoading1();
 
         public frmprojectEstimatedCost()
         {
@@ -1203,7 +1203,7 @@ namespace ALTENIX.PL.Voucher
             worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs ev)
             {
                 if (ev.Error == null) return;
-                loding111.Close();
+                loading.Close();
                 frmOK.get_Ok.lblText.Text = ev.Error.Message;
                 frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
                 frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -1211,8 +1211,8 @@ namespace ALTENIX.PL.Voucher
             };
             worker.RunWorkerAsync();
 
-            loding111.ShowDialog();
-            loding111.Update();
+            loading.ShowDialog();
+            loading.Update();
             
         }
         //-------------------------------
@@ -1225,7 +1225,7 @@ namespace ALTENIX.PL.Voucher
             // thread stays blocked in Invoke until save finishes.
             this.Invoke((MethodInvoker)delegate
             {
-                loding111.Update();
+                loading.Update();
                 save();
                 
             });
@@ -1234,10 +1234,10 @@ namespace ALTENIX.PL.Voucher
         //-------------------------------
         void save()
         {
-              loding111.progressBar1.Maximum = dataGridView1.Rows.Count - 1;
-            loding111.progressBar1.Value = 0;
-            loding111.lblProcess.Text = "جار الحفظ";
-            loding111.lblMax.Text = (dataGridView1.Rows.Count - 1).ToString(); loding111.Update();
+              loading.progressBar1.Maximum = dataGridView1.Rows.Count - 1;
+            loading.progressBar1.Value = 0;
+            loading.lblProcess.Text = "جار الحفظ";
+            loading.lblMax.Text = (dataGridView1.Rows.Count - 1).ToString(); loading.Update();
             //-----------
             acc.UpdateprojectEstimatedCostNo(txtNo.Text, txtprj.Text, txtRemarks.Text);
             bool failed = false;
@@ -1254,8 +1254,8 @@ namespace ALTENIX.PL.Voucher
                 }
                 catch { failed = true; }
                 //-----------
-                loding111.progressBar1.Value = i + 1;
-                loding111.lblCounter.Text = (i + 1).ToString(); loding111.Update();
+                loading.progressBar1.Value = i + 1;
+                loading.lblCounter.Text = (i + 1).ToString(); loading.Update();
             }
             if (failed) throw new Exception("فشل حفظ بعض بنود البطاقة، يرجى المحاولة من جديد");
 
@@ -1279,7 +1279,7 @@ namespace ALTENIX.PL.Voucher
             if (position == 0) { btnBack.Enabled = false; btnfirstest.Enabled = false; }
 
  
-            loding111.Close();
+            loading.Close();
 
 
         }
