@@ -82,13 +82,13 @@ namespace ALTENIX.PL.Voucher
             InitializeComponent();
             auto();
             // Enter & Leave
-            IEnumerable<Control> btnControls = GetAll(this, typeof(TextBox));
-            foreach (Control btn in btnControls)
+            IEnumerable<Control> textboxes = GetAll(this, typeof(TextBox));
+            foreach (Control txt in textboxes)
             {
-                if (btn is TextBox)
+                if (txt is TextBox)
                 {
-                    ((TextBox)btn).LostFocus += this.txt_leave;
-                    ((TextBox)btn).Enter += this.txt_enter;
+                    ((TextBox)txt).LostFocus += this.txt_leave;
+                    ((TextBox)txt).Enter += this.txt_enter;
                 }
             }
         }

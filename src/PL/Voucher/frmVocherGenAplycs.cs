@@ -78,8 +78,8 @@ namespace ALTENIX.PL.Voucher
             InitializeComponent();
             // GetAll recurses, so the text boxes inside pnlCost are included too. It matches the
             // exact type, so subclasses of TextBox are not hooked.
-            var playerNameTextBox = GetAll(this, typeof(TextBox)).Where(c => c.GetType() == typeof(TextBox));
-            foreach (Control c in playerNameTextBox)
+            var textboxes = GetAll(this, typeof(TextBox)).Where(c => c.GetType() == typeof(TextBox));
+            foreach (Control c in textboxes)
             {
                 if (c is TextBox)
                 {
