@@ -557,8 +557,7 @@ namespace ALTENIX.PL
         private Point ConvertFromChildToForm(int x, int y, Control control)
         {
             Point p = new Point(x, y);
-            p = this.PointToClient(control.PointToScreen(p));
-            return p;
+            return this.PointToClient(control.PointToScreen(p));
         }
 
         private void pictureBox1_MouseDown(object sender, MouseEventArgs e)

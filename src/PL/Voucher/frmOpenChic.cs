@@ -292,8 +292,7 @@ namespace ALTENIX.PL.Voucher
             amt2 = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", Convert.ToDecimal(amt2)));
             // Rounding to 2 places means a difference such as 100.004 - 100 counts as balanced
             // (0).
-            total = Math.Round(total, 2);
-            return total;
+            return Math.Round(total, 2);
         }
 
         public void get_open_ent()

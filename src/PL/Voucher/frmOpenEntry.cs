@@ -292,7 +292,7 @@ namespace ALTENIX.PL.Voucher
         /// </summary>
         private double call_balance()
         {
-            double debit, credit, tot1, balance;
+            double debit, credit, tot1;
             double debit1 = 0d, credit1 = 0d;
 
             debit = 0d;
@@ -400,8 +400,7 @@ namespace ALTENIX.PL.Voucher
             txtDebitTotal.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtDebitTotal.Text)));
             // The display keeps three places but this value keeps two, so txtBalance can show
             // 0.004 while this returns 0.
-            balance = System.Math.Round(tot1, 2);
-            return balance;
+            return System.Math.Round(tot1, 2);
         }
 
         /// <summary>
