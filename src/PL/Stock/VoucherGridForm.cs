@@ -61,18 +61,18 @@ namespace ALTENIX.PL.Stock
             int r_num = Grid.CurrentCell.RowIndex;
             // Editing any quantity column makes it the basis for the other unit quantities. (c -
             // 4) + 1 gives 1, 2 or 3 for columns 4, 5 or 6; editing column 5 passes 2.
-            if (EditMode == 1 && (c == 4 || c == 5 || c == 6))
+            if (EditMode == 1 && (c == Qty1 || c == Qty2 || c == Qty3))
             {
-                str.FNgetUnitIndex(Grid.Rows[r_num].Cells[3].Value.ToString(), Grid.Rows[r_num].Cells[1].Value.ToString(), ref UnitIndexRef, ref UnitRdbRef);
+                str.FNgetUnitIndex(Grid.Rows[r_num].Cells[Unit].Value.ToString(), Grid.Rows[r_num].Cells[PrdID].Value.ToString(), ref UnitIndexRef, ref UnitRdbRef);
 
                 // A non-numeric entry is blanked before the unit quantities are derived from it.
                 chk_numiric(c);
-                str.FNgetPrdUnits(Grid.Rows[r_num].Cells[1].Value.ToString(), 
+                str.FNgetPrdUnits(Grid.Rows[r_num].Cells[PrdID].Value.ToString(), 
                     UnitIndexRef,
                     Grid.Rows[r_num].Cells[c].Value.ToString(),
                     Grid,
                     r_num,
-                    3, 4, 5, 6, (c - 4) + 1);
+                    Unit, Qty1, Qty2, Qty3, (c - 4) + 1);
 
             }
 
@@ -81,9 +81,9 @@ namespace ALTENIX.PL.Stock
 
             if (EditMode == 1)
             {
-                Decimal_Point(4, 19);
-                Decimal_Point(5, 19);
-                Decimal_Point(6, 19);
+                Decimal_Point(Qty1, 19);
+                Decimal_Point(Qty2, 19);
+                Decimal_Point(Qty3, 19);
             }
         }
 
@@ -122,9 +122,9 @@ namespace ALTENIX.PL.Stock
             if (Grid.Rows.Count > 1)
             {
                 string stor = "";
-                if (str.get_prd_qty(Grid.CurrentRow.Cells[1].FormattedValue.ToString()).Rows.Count > 0 && EditMode == 1)
+                if (str.get_prd_qty(Grid.CurrentRow.Cells[PrdID].FormattedValue.ToString()).Rows.Count > 0 && EditMode == 1)
                 {
-                    stor = str.get_prd_qty(Grid.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][0].ToString();
+                    stor = str.get_prd_qty(Grid.CurrentRow.Cells[PrdID].FormattedValue.ToString()).Rows[0][0].ToString();
                     QtyStockLabel.Visible = true;
                     if (stor != string.Empty)
                     {
@@ -234,21 +234,21 @@ namespace ALTENIX.PL.Stock
             chk_numiric(RowDescount1);
             chk_numiric(8);
 
-            if (EditMode == 1 && e.ColumnIndex == 1)
+            if (EditMode == 1 && e.ColumnIndex == PrdID)
             {
                 // A default price is filled only when a product is set, the price cell is empty
                 // and the default-price choice is not index 0. Index n reads column n - 1 of the
                 // first unit's price row; for example, index 2 reads column 1.
-                if (Grid.CurrentRow.Cells[1].FormattedValue.ToString() != string.Empty &&
-                    Grid.CurrentRow.Cells[7].FormattedValue.ToString() == string.Empty && DefultPriceCombo.SelectedIndex != 0)
+                if (Grid.CurrentRow.Cells[PrdID].FormattedValue.ToString() != string.Empty &&
+                    Grid.CurrentRow.Cells[Price1].FormattedValue.ToString() == string.Empty && DefultPriceCombo.SelectedIndex != 0)
                 {
-                    Grid.CurrentRow.Cells[7].Value = str.get_Price_For_Multi_Units(Grid.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][DefultPriceCombo.SelectedIndex - 1].ToString();
+                    Grid.CurrentRow.Cells[Price1].Value = str.get_Price_For_Multi_Units(Grid.CurrentRow.Cells[PrdID].FormattedValue.ToString(), 1).Rows[0][DefultPriceCombo.SelectedIndex - 1].ToString();
                 }
             }
             // Part-number data for the product is applied into column 21.
-            if (EditMode == 1 && e.ColumnIndex == 1)
+            if (EditMode == 1 && e.ColumnIndex == PrdID)
                
-                str.ApplyPartNum(Grid.CurrentRow.Cells[1].FormattedValue.ToString(), Grid, 21);
+                str.ApplyPartNum(Grid.CurrentRow.Cells[PrdID].FormattedValue.ToString(), Grid, 21);
             // Totals are rebuilt last, after codes may have been cleared and values blanked above.
             CallBalance();
         }
