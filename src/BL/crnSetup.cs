@@ -377,10 +377,10 @@ namespace ALTENIX.BL
                 string BookNo;
                 string Numbering;
                 string opno1, voucher_no1;
-                string Arab1CurName = dt1.Rows[0][4].ToString();
+                string BookName = dt1.Rows[0][4].ToString();
                 string CrnFixedCode = dt1.Rows[0][5].ToString();
                 string CrnFixedCode1 = dt1.Rows[0][6].ToString();
-                string Arabic1CurrencyName = dt1.Rows[0][3].ToString();
+                string BookID = dt1.Rows[0][3].ToString();
 
                 // Falls back to a literal prefix when the settings leave column 6 blank.
                 if (CrnFixedCode1 == string.Empty)
@@ -395,7 +395,7 @@ namespace ALTENIX.BL
                 {
                     // All three book settings must be filled, because the book ID is later passed
                     // through Convert.ToInt32 and the code fields go into the voucher header.
-                    if (Arab1CurName == string.Empty || CrnFixedCode == string.Empty || Arabic1CurrencyName == string.Empty)
+                    if (BookName == string.Empty || CrnFixedCode == string.Empty || BookID == string.Empty)
                     {
                         frmOK.get_Ok.lblText.Text = "دفتر سند القيد غير صالح من اعدادات حساب تسوية فروقات سعر صرف العملات ";
                         frmOK.get_Ok.lblText.ForeColor = Color.Red;
@@ -422,15 +422,15 @@ namespace ALTENIX.BL
                         // When the lookup's first value is 1, the book number comes from the fixed
                         // code in settings column 5. That code must then be numeric, because
                         // BookNo goes through Convert.ToInt32 below.
-                        if (Convert.ToInt32(ee.get_ent_no(Convert.ToInt32(Arabic1CurrencyName)).Rows[0][0]) == 1)
+                        if (Convert.ToInt32(ee.get_ent_no(Convert.ToInt32(BookID)).Rows[0][0]) == 1)
                             BookNo = CrnFixedCode;
                         else
-                            BookNo = ee.get_ent_no(Convert.ToInt32(Arabic1CurrencyName)).Rows[0][0].ToString();
+                            BookNo = ee.get_ent_no(Convert.ToInt32(BookID)).Rows[0][0].ToString();
 
                         // Example: prefix "س/ق", book ID "3" and BookNo "12" give "س/ق3/12". This
                         // string is the key that links the header, the lines, the operation lookup
                         // and the validation.
-                        Numbering = CrnFixedCode1 + Arabic1CurrencyName + "/" + BookNo;
+                        Numbering = CrnFixedCode1 + BookID + "/" + BookNo;
                         string CurrenctCardID = "";
                         
                         // Read before add_ent_no inserts the header, so it holds whatever card was
@@ -442,8 +442,8 @@ namespace ALTENIX.BL
                         // The header is written before the lines, using the same Numbering, book
                         // ID and opno1 that every line repeats.
                         ee.add_ent_no(Convert.ToInt32(BookNo), DateTime.Now, dt1.Rows[0][2].ToString(),
-                                                                "مرحل", Numbering, Convert.ToInt32(Arabic1CurrencyName), "no",
-                                                                           Convert.ToInt32(opno1), Arab1CurName, CrnFixedCode);
+                                                                "مرحل", Numbering, Convert.ToInt32(BookID), "no",
+                                                                           Convert.ToInt32(opno1), BookName, CrnFixedCode);
 
                         // Reuses an existing operation for this numbering if there is one;
                         // otherwise the last operation ID is used.
@@ -474,7 +474,7 @@ namespace ALTENIX.BL
                             ee.add_ent_deteles(dt.Rows[i][2].ToString(), Convert.ToDouble(debit),
                              Convert.ToDouble(credit), dt.Rows[i][4].ToString(), Numbering, DateTime.Now,
                              "مرحل", BookNo, opno1, "no", dt.Rows[i][6].ToString(), dt.Rows[i][5].ToString(), "", "", "", "", "", "", "", "",
-                             Arabic1CurrencyName, OpID, "", "", "", "", "", "", "", "", "", "", "", "");
+                             BookID, OpID, "", "", "", "", "", "", "", "", "", "", "", "");
                         }
 
                         // When validation passes, header and lines are both set to the other
