@@ -107,7 +107,7 @@ namespace ALTENIX.BL
         /// Runs the maintenance procedure for the given database in the language from
         /// Settings.Default.language.
         /// </summary>
-        public void aaaaaamaintanance1(string DB)
+        public void RunDBMaintenance(string DB)
         {
             // Every exception, including a failed connection, is swallowed, so callers get no sign
             // of failure.

@@ -410,7 +410,7 @@ namespace ALTENIX.PL
             {
                 try
                 {
-                    gen.aaaaaamaintanance1(dbname);
+                    gen.RunDBMaintenance(dbname);
                 }
                 catch
                 {

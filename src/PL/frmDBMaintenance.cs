@@ -71,7 +71,7 @@ namespace ALTENIX.PL
 
         public void worker_DoWork1(object sender, DoWorkEventArgs e)
         {
-            gen.aaaaaamaintanance1(ALTENIX.Properties.Settings.Default.DB);
+            gen.RunDBMaintenance(ALTENIX.Properties.Settings.Default.DB);
             // Balances are refreshed after the maintenance call, on the same worker thread.
             gen.update_all_balance();
             // The worker is not on the UI thread, so closing the form must be marshalled through
