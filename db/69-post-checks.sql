@@ -1,4 +1,4 @@
--- The checks and fix-ups every posting form runs on a document before it posts it (BL/Gen.7.cs:
+-- The checks and fix-ups every posting form runs on a document before it posts it (BL/Gen.PostChecks.cs:
 -- Gen.CalCardValidate, through crnSetup.AutoCrnDiffProcess1). Same conventions as 10-start.sql: a
 -- document's lines are its AccEntrace rows (Doc), counted unless InRecycle is 'yes'; item lines carry
 -- PrdID and move QtyIn1..3 / QtyOut1..3; the checks return no row when the document passes.
