@@ -385,7 +385,7 @@ namespace ALTENIX.PL.Account.AccStatment {
             }
             open_doc(dataGridView1.Rows[selected_row].Cells[selected_col].Value.ToString());
         }
-        // Opens the document through searchDoc (frmAccStatement_prd.2.cs, which builds with searchDoc).
+        // Opens the document through searchDoc (frmAccStatement_prd.Open.cs, which builds with searchDoc).
         partial void open_doc(string doc);
         private void dataGridView1_ColumnHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
             if (e.RowIndex == -1) {
