@@ -134,7 +134,7 @@ namespace ALTENIX.PL.Account.AccStatment
         }
 
         /// <summary>
-        /// Opens the document through searchDoc (frmAllCheque.2.cs, which builds with searchDoc).
+        /// Opens the document through searchDoc (frmAllCheque.Open.cs, which builds with searchDoc).
         /// </summary>
         partial void open_doc(string doc);
 
