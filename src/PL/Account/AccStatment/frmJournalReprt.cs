@@ -117,7 +117,7 @@ namespace ALTENIX.PL.Account.AccStatment
         }
 
         /// <summary>
-        /// Fills dt with the lines through BL.AccStatment.journal_reprt (frmJournalReprt.2.cs, which
+        /// Fills dt with the lines through BL.AccStatment.journal_reprt (frmJournalReprt.Lines.cs, which
         /// builds with BL/AccStatment.cs).
         /// </summary>
         partial void load_journal();
