@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace ALTENIX.PL.Subcontractor
-{
-    public partial class frmSubcontractorCont : Form
-    {
-    }
-}
