@@ -14,7 +14,7 @@ namespace ALTENIX.PL
         /// feeder every page while the scanner reports more, from the flatbed one page. Each page
         /// becomes an attachment of the document, saved like the single scan.
         /// </summary>
-        private void aem()
+        private void ScanAttachments()
         {
             WIA.CommonDialogClass dlg = new WIA.CommonDialogClass();
             int counter_attach = 0;

@@ -586,8 +586,8 @@ namespace ALTENIX.PL
             try
             {
                 frmMain.get_main.AllowFeatureCall = false;
-                if (mi == null) mi = delegate() { aem(); };
-                // Invoke from the UI thread runs aem synchronously.
+                if (mi == null) mi = delegate() { ScanAttachments(); };
+                // Invoke from the UI thread runs ScanAttachments synchronously.
                 this.Invoke(mi);
                 frmMain.get_main.AllowFeatureCall = true;
                 // TopMost is set and then cleared so the main form comes forward without staying
