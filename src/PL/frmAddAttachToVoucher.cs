@@ -570,7 +570,6 @@ namespace ALTENIX.PL
                 if (prop.PropertyID == WIA_PROPERTIES.WIA_DPS_DOCUMENT_HANDLING_STATUS)
                     documentHandlingStatus = prop;
             }
-            string xxx = temp;
 
             if ((Convert.ToUInt32(documentHandlingSelect.get_Value())& WIA_DPS_DOCUMENT_HANDLING_SELECT.FEEDER) != 0)
             {
