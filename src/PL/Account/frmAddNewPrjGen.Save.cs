@@ -46,14 +46,14 @@ namespace ALTENIX.PL.Account
             {
                 string root = r.search_acc_root(parent).Rows[0][0].ToString();
 
-                string c2123 = r.check_Parent1(root).Rows[0][0].ToString();
+                string lastChild = r.check_Parent1(root).Rows[0][0].ToString();
                 // The new detail code is built under the main account. If the root has no
                 // children, "001" is appended, so parent "4101" gives "4101001".
                 if (r.check_Parent(root).Rows.Count == 0) child1 = parent + "001";
                 // Otherwise the new code is the check_Parent1 value plus one, worked as a decimal.
                 // For example, "4101007" becomes "4101008". Leading zeros are lost in this
                 // round-trip, so "0101007" becomes "101008".
-                if (r.check_Parent(root).Rows.Count > 0) child1 = Convert.ToString(Convert.ToDecimal(c2123) + 1);
+                if (r.check_Parent(root).Rows.Count > 0) child1 = Convert.ToString(Convert.ToDecimal(lastChild) + 1);
 
             }
             catch
@@ -110,9 +110,9 @@ namespace ALTENIX.PL.Account
             {
                 string root = r.search_acc_root(parent).Rows[0][0].ToString();
 
-                string c2123 = r.check_Parent1(root).Rows[0][0].ToString();
+                string lastChild = r.check_Parent1(root).Rows[0][0].ToString();
                 if (r.check_Parent(root).Rows.Count == 0) child1 = parent + "001";
-                if (r.check_Parent(root).Rows.Count > 0) child1 = Convert.ToString(Convert.ToDecimal(c2123) + 1);
+                if (r.check_Parent(root).Rows.Count > 0) child1 = Convert.ToString(Convert.ToDecimal(lastChild) + 1);
 
             }
             catch
@@ -149,9 +149,9 @@ namespace ALTENIX.PL.Account
             {
                 string root1 = r.search_acc_root(parent1).Rows[0][0].ToString();
 
-                string c2123 = r.check_Parent1(root1).Rows[0][0].ToString();
+                string lastChild = r.check_Parent1(root1).Rows[0][0].ToString();
                 if (r.check_Parent(root1).Rows.Count == 0) child11 = parent1 + "001";
-                if (r.check_Parent(root1).Rows.Count > 0) child11 = Convert.ToString(Convert.ToDecimal(c2123) + 1);
+                if (r.check_Parent(root1).Rows.Count > 0) child11 = Convert.ToString(Convert.ToDecimal(lastChild) + 1);
 
             }
             catch
