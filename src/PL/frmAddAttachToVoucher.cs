@@ -570,7 +570,6 @@ namespace ALTENIX.PL
                 if (prop.PropertyID == WIA_PROPERTIES.WIA_DPS_DOCUMENT_HANDLING_STATUS)
                     documentHandlingStatus = prop;
             }
-            string xxx = temp;
 
             if ((Convert.ToUInt32(documentHandlingSelect.get_Value())& WIA_DPS_DOCUMENT_HANDLING_SELECT.FEEDER) != 0)
             {
@@ -586,8 +585,8 @@ namespace ALTENIX.PL
             try
             {
                 frmMain.get_main.AllowFeatureCall = false;
-                if (mi == null) mi = delegate() { aem(); };
-                // Invoke from the UI thread runs aem synchronously.
+                if (mi == null) mi = delegate() { ScanAttachments(); };
+                // Invoke from the UI thread runs ScanAttachments synchronously.
                 this.Invoke(mi);
                 frmMain.get_main.AllowFeatureCall = true;
                 // TopMost is set and then cleared so the main form comes forward without staying
