@@ -419,12 +419,12 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric(8);
-                if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == 8
-                    && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
+                if (DGV_voucher.CurrentRow.Cells[(int)col.ColAmount].FormattedValue.ToString() != string.Empty && DGV_voucher.CurrentRow.Cells[(int)col.ColQty].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher.CurrentCell.ColumnIndex == (int)col.ColAmount
+                    && Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[(int)col.ColQty].FormattedValue.ToString()) != 0)
                 {
                     // Typing an amount works the price out backwards. Example: amount 150 and
                     // quantity 4 give a price of 37.5. A zero quantity leaves the price as it is.
-                    DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString());
+                    DGV_voucher.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[(int)col.ColAmount].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[(int)col.ColQty].FormattedValue.ToString());
                     // The decimal places come from Point_DT column 18, spliced into the format
                     // string after the point. Example: with "00" in that column, 1234.5 becomes
                     // "1,234.50". Convert.ToDecimal accepts the group separators again on the next
@@ -442,22 +442,22 @@ namespace ALTENIX.PL.Stock
                 // update, and the loop moves on to the next row.
                 try
                 {
-                    if (DGV_voucher.Rows[r].Cells[4].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        debt += Convert.ToDecimal(DGV_voucher.Rows[r].Cells[4].FormattedValue.ToString());
-                    if (DGV_voucher.Rows[r].Cells[5].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
+                    if (DGV_voucher.Rows[r].Cells[(int)col.ColQty].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
+                        debt += Convert.ToDecimal(DGV_voucher.Rows[r].Cells[(int)col.ColQty].FormattedValue.ToString());
+                    if (DGV_voucher.Rows[r].Cells[5].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
                         debt1 += Convert.ToDecimal(DGV_voucher.Rows[r].Cells[5].FormattedValue.ToString());
-                    if (DGV_voucher.Rows[r].Cells[6].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
+                    if (DGV_voucher.Rows[r].Cells[6].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
                         debt2 += Convert.ToDecimal(DGV_voucher.Rows[r].Cells[6].FormattedValue.ToString());
-                    if (DGV_voucher.Rows[r].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        debt3 += Convert.ToDecimal(DGV_voucher.Rows[r].Cells[8].FormattedValue.ToString());
+                    if (DGV_voucher.Rows[r].Cells[(int)col.ColAmount].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
+                        debt3 += Convert.ToDecimal(DGV_voucher.Rows[r].Cells[(int)col.ColAmount].FormattedValue.ToString());
                     // The amount is always rebuilt as quantity times price, overwriting a typed
                     // amount. It is cleared when the quantity, the price or the item code is
                     // empty.
-                    if (DGV_voucher.Rows[r].Cells[4].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[7].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        DGV_voucher.Rows[r].Cells[8].Value = (Convert.ToDecimal(DGV_voucher.Rows[r].Cells[4].FormattedValue.ToString()) * Convert.ToDecimal(DGV_voucher.Rows[r].Cells[7].FormattedValue.ToString())).ToString();
-                    else DGV_voucher.Rows[r].Cells[8].Value = "";
-                    if (DGV_voucher.Rows[r].Cells[8].FormattedValue.ToString() != string.Empty)
-                        DGV_voucher.Rows[r].Cells[8].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[r].Cells[8].Value.ToString())));
+                    if (DGV_voucher.Rows[r].Cells[(int)col.ColQty].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[7].FormattedValue.ToString() != string.Empty && DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
+                        DGV_voucher.Rows[r].Cells[(int)col.ColAmount].Value = (Convert.ToDecimal(DGV_voucher.Rows[r].Cells[(int)col.ColQty].FormattedValue.ToString()) * Convert.ToDecimal(DGV_voucher.Rows[r].Cells[7].FormattedValue.ToString())).ToString();
+                    else DGV_voucher.Rows[r].Cells[(int)col.ColAmount].Value = "";
+                    if (DGV_voucher.Rows[r].Cells[(int)col.ColAmount].FormattedValue.ToString() != string.Empty)
+                        DGV_voucher.Rows[r].Cells[(int)col.ColAmount].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher.Rows[r].Cells[(int)col.ColAmount].Value.ToString())));
 
                 }
 
@@ -471,9 +471,9 @@ namespace ALTENIX.PL.Stock
 
             // Quantities use the places from column 19 and amounts use column 18. Only amt1 and
             // amt4 are shown here.
-            amt1 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", debt);
-            amt2 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", debt1);
-            amt3 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", debt2);
+            amt1 = string.Format("{0:#,0." + Point_DT.Rows[0][(int)ColType.PointAmount].ToString() + "}", debt);
+            amt2 = string.Format("{0:#,0." + Point_DT.Rows[0][(int)ColType.PointAmount].ToString() + "}", debt1);
+            amt3 = string.Format("{0:#,0." + Point_DT.Rows[0][(int)ColType.PointAmount].ToString() + "}", debt2);
             amt4 = string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", debt3);
 
 
@@ -493,10 +493,10 @@ namespace ALTENIX.PL.Stock
             if (edit == 1)
             {
                 chk_numiric1(8);
-                if (DGV_voucher1.CurrentRow.Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher1.CurrentCell.ColumnIndex == 8
-                    && Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString()) != 0)
+                if (DGV_voucher1.CurrentRow.Cells[(int)col1.ColAmount].FormattedValue.ToString() != string.Empty && DGV_voucher1.CurrentRow.Cells[(int)col1.Qty].FormattedValue.ToString() != string.Empty && edit == 1 && DGV_voucher1.CurrentCell.ColumnIndex == (int)col1.ColAmount
+                    && Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[(int)col1.Qty].FormattedValue.ToString()) != 0)
                 {
-                    DGV_voucher1.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[4].FormattedValue.ToString());
+                    DGV_voucher1.CurrentRow.Cells[7].Value = Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[(int)col1.ColAmount].FormattedValue.ToString()) / Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[(int)col1.Qty].FormattedValue.ToString());
                     DGV_voucher1.CurrentRow.Cells[7].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.CurrentRow.Cells[7].Value.ToString())));
 
 
@@ -506,19 +506,19 @@ namespace ALTENIX.PL.Stock
             {
                 try
                 {
-                    if (DGV_voucher1.Rows[r].Cells[4].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        debt += Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[4].FormattedValue.ToString());
+                    if (DGV_voucher1.Rows[r].Cells[(int)col1.Qty].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
+                        debt += Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[(int)col1.Qty].FormattedValue.ToString());
                     if (DGV_voucher1.Rows[r].Cells[5].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
                         debt1 += Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[5].FormattedValue.ToString());
                     if (DGV_voucher1.Rows[r].Cells[6].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
                         debt2 += Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[6].FormattedValue.ToString());
-                    if (DGV_voucher1.Rows[r].Cells[8].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        debt3 += Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[8].FormattedValue.ToString());
-                    if (DGV_voucher1.Rows[r].Cells[4].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[7].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        DGV_voucher1.Rows[r].Cells[8].Value = (Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[4].FormattedValue.ToString()) * Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[7].FormattedValue.ToString())).ToString();
-                    else DGV_voucher1.Rows[r].Cells[8].Value = "";
-                    if (DGV_voucher1.Rows[r].Cells[8].FormattedValue.ToString() != string.Empty)
-                        DGV_voucher1.Rows[r].Cells[8].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[8].Value.ToString())));
+                    if (DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
+                        debt3 += Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].FormattedValue.ToString());
+                    if (DGV_voucher1.Rows[r].Cells[(int)col1.Qty].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[7].FormattedValue.ToString() != string.Empty && DGV_voucher1.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
+                        DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].Value = (Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[(int)col1.Qty].FormattedValue.ToString()) * Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[7].FormattedValue.ToString())).ToString();
+                    else DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].Value = "";
+                    if (DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].FormattedValue.ToString() != string.Empty)
+                        DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.Rows[r].Cells[(int)col1.ColAmount].Value.ToString())));
 
                 }
 
@@ -530,9 +530,9 @@ namespace ALTENIX.PL.Stock
 
 
             // Same split as the first grid: quantities use column 19 and amounts use column 18.
-            amt11 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", debt);
-            amt22 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", debt1);
-            amt33 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", debt2);
+            amt11 = string.Format("{0:#,0." + Point_DT.Rows[0][(int)ColType.PointAmount].ToString() + "}", debt);
+            amt22 = string.Format("{0:#,0." + Point_DT.Rows[0][(int)ColType.PointAmount].ToString() + "}", debt1);
+            amt33 = string.Format("{0:#,0." + Point_DT.Rows[0][(int)ColType.PointAmount].ToString() + "}", debt2);
             amt44 = string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", debt3);
 
 
@@ -587,8 +587,8 @@ namespace ALTENIX.PL.Stock
                 try
                 {
                     // The current item code is passed to the search through settings.
-                    if (DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString() != string.Empty)
-                        Properties.Settings.Default.PrdID = DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString();
+                    if (DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
+                        Properties.Settings.Default.PrdID = DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].FormattedValue.ToString();
                     frmPrdSearch.get_PrdSearch.ShowDialog();
                     if (frmPrdSearch.get_PrdSearch.select == 1)
                     {
@@ -596,12 +596,12 @@ namespace ALTENIX.PL.Stock
                         // it cannot overwrite them.
                         DGV_voucher.NotifyCurrentCellDirty(true);
                         DGV_voucher.EndEdit();
-                        DGV_voucher.Rows[r].Cells[1].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                         DGV_voucher.Rows[r].Cells[2].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                         // An empty quantity defaults to "1", and then the units are loaded for
                         // unit index 1.
-                        if (DGV_voucher.Rows[r].Cells[4].FormattedValue.ToString() == string.Empty) DGV_voucher.Rows[r].Cells[4].Value = "1";
-                          str.FNgetPrdUnits(DGV_voucher.Rows[r].Cells[1].Value.ToString(), 1, "1", DGV_voucher,r, 3, 4, 5, 6,1);
+                        if (DGV_voucher.Rows[r].Cells[(int)col.ColQty].FormattedValue.ToString() == string.Empty) DGV_voucher.Rows[r].Cells[(int)col.ColQty].Value = "1";
+                          str.FNgetPrdUnits(DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].Value.ToString(), 1, "1", DGV_voucher,r, 3, 4, 5, 6,1);
                         auto_size_col(DGV_voucher, 0);
                         DGV_voucher.CurrentCell = DGV_voucher[4, r];
                     }
@@ -617,7 +617,7 @@ namespace ALTENIX.PL.Stock
 
             if (e.ColumnIndex == 3 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1)
             {
-                str.FNgetUnitIndex( DGV_voucher.Rows[r].Cells[3].Value.ToString(),  DGV_voucher.Rows[r].Cells[1].Value.ToString(),
+                str.FNgetUnitIndex( DGV_voucher.Rows[r].Cells[3].Value.ToString(),  DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].Value.ToString(),
                 ref UnitIndex,ref UnitRdb);
                 // When UnitRdb is 1 the unit index stays as it is. Otherwise a double click moves
                 // to the next unit and wraps round. Example: UnitRdb 3 at index 3 goes to 4, then
@@ -629,13 +629,13 @@ namespace ALTENIX.PL.Stock
                 if ((UnitRdb == 2 || UnitRdb == 4) && UnitIndex > 2) UnitIndex = 1;
                 if ((UnitRdb == 3 || UnitRdb == 5) && UnitIndex > 3) UnitIndex = 1;
 
-                str.FNgetPrdUnits( DGV_voucher.Rows[r].Cells[1].Value.ToString(), UnitIndex,
-                                 DGV_voucher.Rows[r].Cells[4].Value.ToString(),
+                str.FNgetPrdUnits( DGV_voucher.Rows[r].Cells[(int)col.ColItemCode].Value.ToString(), UnitIndex,
+                                 DGV_voucher.Rows[r].Cells[(int)col.ColQty].Value.ToString(),
                                  DGV_voucher, r, 3, 4, 5, 6, 1);
 
-                Decimal_Point(4, 19, DGV_voucher);
-                Decimal_Point(5, 19, DGV_voucher);
-                Decimal_Point(6, 19, DGV_voucher);
+                Decimal_Point(4, (int)ColType.PointAmount, DGV_voucher);
+                Decimal_Point(5, (int)ColType.PointAmount, DGV_voucher);
+                Decimal_Point(6, (int)ColType.PointAmount, DGV_voucher);
                 call_balance();
 
                 auto_size_col(DGV_voucher, 0);
@@ -646,11 +646,11 @@ namespace ALTENIX.PL.Stock
             //////////////////
             
             if (e.ColumnIndex == 7 && edit == 1 && DGV_voucher.CurrentCell.RowIndex != DGV_voucher.Rows.Count - 1 &&
-                DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() != string.Empty)
+                DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
             {
                 
 
-                frmSelectPrice.get_SelectPrice.PrdCode = DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
+                frmSelectPrice.get_SelectPrice.PrdCode = DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].FormattedValue.ToString();
 
                 frmSelectPrice.get_SelectPrice.ShowDialog();
                 if (frmSelectPrice.get_SelectPrice.select == 1)
@@ -733,9 +733,9 @@ namespace ALTENIX.PL.Stock
             // Only the current row is reformatted, and this happens after the totals are computed.
             if (edit == 1)
             {
-                Decimal_Point(4, 19, DGV_voucher);
-                Decimal_Point(5, 19, DGV_voucher);
-                Decimal_Point(6, 19, DGV_voucher);
+                Decimal_Point(4, (int)ColType.PointAmount, DGV_voucher);
+                Decimal_Point(5, (int)ColType.PointAmount, DGV_voucher);
+                Decimal_Point(6, (int)ColType.PointAmount, DGV_voucher);
             }
         }
 

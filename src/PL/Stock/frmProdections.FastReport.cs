@@ -314,14 +314,14 @@ namespace ALTENIX.PL.Stock
                     Cursor.Current = Cursors.WaitCursor;
                     // Item rows without a warehouse take the output warehouse, so the price lookup
                     // gets a store for every item row.
-                    if (DGV_voucher.Rows[i].Cells[10].FormattedValue.ToString() == String.Empty && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != String.Empty)
+                    if (DGV_voucher.Rows[i].Cells[10].FormattedValue.ToString() == String.Empty && DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString() != String.Empty)
                         DGV_voucher.Rows[i].Cells[10].Value = btnStorExport.Text;
 
                     // rdbAvg selects average cost, otherwise last cost; the two flags passed are
                     // always opposites. Column 7 takes the first cell of the first result row, so
                     // the lookup must return a row.
                     DGV_voucher.Rows[i].Cells[7].Value =
-                        prd.get_avg_last_price_Prodection(DGV_voucher.Rows[i].Cells[1].Value.ToString(), frm.rdbAvg.Checked, !frm.rdbAvg.Checked,
+                        prd.get_avg_last_price_Prodection(DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].Value.ToString(), frm.rdbAvg.Checked, !frm.rdbAvg.Checked,
                         DGV_voucher.Rows[i].Cells[3].Value.ToString(), txtCostID.Text, DGV_voucher.Rows[i].Cells[10].Value.ToString()).Rows[0][0].ToString();
 
                 }
@@ -552,13 +552,13 @@ namespace ALTENIX.PL.Stock
                 dTable.Rows[r]["قيمة المواد Material value"] = lblSubTotal.Text;
                 dTable.Rows[r]["قيمة المنتجات products Value"] = lblSubTotal1.Text;
 
-                dTable.Rows[r]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
+                dTable.Rows[r]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString();
                 dTable.Rows[r]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
 
 
                 // The English item name comes from a separate lookup on the item code in column 1.
                 EditItmDesc = "";
-                ta = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                ta = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].Value.ToString());
                 if (ta.Rows.Count > 0)
                     EditItmDesc = ta.Rows[0][0].ToString();
 
@@ -566,12 +566,12 @@ namespace ALTENIX.PL.Stock
 
                 dTable.Rows[r]["الوحدة Unit"] = DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString();
 
-                dTable.Rows[r]["كمية1 Qty1"] = DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString();
+                dTable.Rows[r]["كمية1 Qty1"] = DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString();
                 dTable.Rows[r]["كمية2 Qty2"] = DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString();
                 dTable.Rows[r]["كمية3 Qty3"] = DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString();
 
                 dTable.Rows[r]["السعر Price"] = DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString();
-                dTable.Rows[r]["القيمة Total"] = DGV_voucher.Rows[i].Cells[8].FormattedValue.ToString();
+                dTable.Rows[r]["القيمة Total"] = DGV_voucher.Rows[i].Cells[(int)col.ColAmount].FormattedValue.ToString();
                 dTable.Rows[r]["ملاحظات1 Remarks1"] = DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString();
                 dTable.Rows[r]["المستودع Warehouse"] = DGV_voucher.Rows[i].Cells[10].FormattedValue.ToString();
                 // In the materials grid the serial number is in column 12. The products grid keeps
@@ -668,7 +668,7 @@ namespace ALTENIX.PL.Stock
                 dTable.Rows[r]["قيمة المنتجات products Value"] = lblSubTotal1.Text;
 
                 dTable.Rows[r]["رمز المادة PrdID"] = DGV_voucher1.Rows[i].Cells[1].FormattedValue.ToString();
-                dTable.Rows[r]["اسم المادة PrdName"] = DGV_voucher1.Rows[i].Cells[2].FormattedValue.ToString();
+                dTable.Rows[r]["اسم المادة PrdName"] = DGV_voucher1.Rows[i].Cells[(int)col1.ColItemName].FormattedValue.ToString();
 
                 EditItmDesc = "";
                 ta = str.getPrdEnamePrint(DGV_voucher1.Rows[i].Cells[1].Value.ToString());
@@ -680,12 +680,12 @@ namespace ALTENIX.PL.Stock
 
                 dTable.Rows[r]["الوحدة Unit"] = DGV_voucher1.Rows[i].Cells[3].FormattedValue.ToString();
 
-                dTable.Rows[r]["كمية1 Qty1"] = DGV_voucher1.Rows[i].Cells[4].FormattedValue.ToString();
+                dTable.Rows[r]["كمية1 Qty1"] = DGV_voucher1.Rows[i].Cells[(int)col1.Qty].FormattedValue.ToString();
                 dTable.Rows[r]["كمية2 Qty2"] = DGV_voucher1.Rows[i].Cells[5].FormattedValue.ToString();
                 dTable.Rows[r]["كمية3 Qty3"] = DGV_voucher1.Rows[i].Cells[6].FormattedValue.ToString();
 
                 dTable.Rows[r]["السعر Price"] = DGV_voucher1.Rows[i].Cells[7].FormattedValue.ToString();
-                dTable.Rows[r]["القيمة Total"] = DGV_voucher1.Rows[i].Cells[8].FormattedValue.ToString();
+                dTable.Rows[r]["القيمة Total"] = DGV_voucher1.Rows[i].Cells[(int)col1.ColAmount].FormattedValue.ToString();
                 dTable.Rows[r]["ملاحظات1 Remarks1"] = DGV_voucher1.Rows[i].Cells[9].FormattedValue.ToString();
                 dTable.Rows[r]["المستودع Warehouse"] = DGV_voucher1.Rows[i].Cells[10].FormattedValue.ToString();
                 dTable.Rows[r]["الرقم التسلسلي Serial NO"] = DGV_voucher1.Rows[i].Cells[11].FormattedValue.ToString();

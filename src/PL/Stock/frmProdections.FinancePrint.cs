@@ -110,11 +110,11 @@ namespace ALTENIX.PL.Stock
                 // cell 0 is not.
                 dt.Rows[i]["مدين Debit"] = dgvSideEnt.Rows[i].Cells[1].FormattedValue.ToString();
                 dt.Rows[i]["دائن Credit"] = dgvSideEnt.Rows[i].Cells[2].FormattedValue.ToString();
-                dt.Rows[i]["رمز الحساب AccID"] = dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString();
-                dt.Rows[i]["اسم الحساب AccName"] = dgvSideEnt.Rows[i].Cells[4].FormattedValue.ToString();
+                dt.Rows[i]["رمز الحساب AccID"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString();
+                dt.Rows[i]["اسم الحساب AccName"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccName].FormattedValue.ToString();
                 dt.Rows[i]["بيان القيد المالي details"] = dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString();
-                dt.Rows[i]["رمز مركز الكلفة Cost Center ID"] = dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString();
-                dt.Rows[i]["اسم مركز الكلفة Cost Center Name"] = dgvSideEnt.Rows[i].Cells[7].FormattedValue.ToString();
+                dt.Rows[i]["رمز مركز الكلفة Cost Center ID"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString();
+                dt.Rows[i]["اسم مركز الكلفة Cost Center Name"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrName].FormattedValue.ToString();
 
             }
             // The template file name is column 1 of the first row for this voucher type and book.

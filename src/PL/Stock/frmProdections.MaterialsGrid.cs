@@ -47,9 +47,9 @@ namespace ALTENIX.PL.Stock
                     chk_numiric(6);
                     chk_numiric(7);
                     chk_numiric(8);
-                    Decimal_Point(4, 19, DGV_voucher);
-                    Decimal_Point(5, 19, DGV_voucher);
-                    Decimal_Point(6, 19, DGV_voucher);
+                    Decimal_Point(4, (int)ColType.PointAmount, DGV_voucher);
+                    Decimal_Point(5, (int)ColType.PointAmount, DGV_voucher);
+                    Decimal_Point(6, (int)ColType.PointAmount, DGV_voucher);
                     Decimal_Point(7, 18, DGV_voucher); 
                 }
             }
@@ -74,22 +74,22 @@ namespace ALTENIX.PL.Stock
             // The code is matched in a DataTable.Select filter. Doubling single quotes keeps a
             // quote in the code from breaking the filter string. An unknown code clears code, name
             // and unit together.
-            if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
+            if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
             { //يمسح إسم المادة في حال لم يكن موجود
-                DGV_voucher.CurrentRow.Cells[1].Value = "";
+                DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].Value = "";
                 DGV_voucher.CurrentRow.Cells[2].Value = "";
                 DGV_voucher.CurrentRow.Cells[3].Value = "";
             }
             if (edit == 1 && e.ColumnIndex == 1)
             {
-                if (DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() != "" &&
+                if (DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].FormattedValue.ToString() != "" &&
                     DGV_voucher.CurrentRow.Cells[7].FormattedValue.ToString() == "" &&
                     cmbDefultPrice.SelectedIndex != 0 && cmbDefultPrice.SelectedIndex != 0)
                 { //حساب سعر الافتراضي
                     // SelectedIndex 0 means no default price. Otherwise the price column is
                     // SelectedIndex-1, so entry 2 reads column 1 of the price table for unit 1. A
                     // price already in column 7 is never overwritten.
-                    DGV_voucher.CurrentRow.Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
+                    DGV_voucher.CurrentRow.Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
                 }
             }
             call_balance();
@@ -274,7 +274,7 @@ namespace ALTENIX.PL.Stock
             {
                 source.Add(drow[1].ToString());
             }
-            if (DGV_voucher.CurrentCell.ColumnIndex == 1)
+            if (DGV_voucher.CurrentCell.ColumnIndex == (int)col.ColItemCode)
             {
                 TextBox textbox;
                 textbox = e.Control as TextBox;
@@ -649,10 +649,10 @@ namespace ALTENIX.PL.Stock
                             DGV_voucher1.NotifyCurrentCellDirty(true);
                             DGV_voucher1.EndEdit();
                              DGV_voucher1.Rows[row].Cells[1].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                             DGV_voucher1.Rows[row].Cells[2].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                             DGV_voucher1.Rows[row].Cells[(int)col1.ColItemName].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
 
-                            if (DGV_voucher1.Rows[row].Cells[4].FormattedValue.ToString() == "")
-                                DGV_voucher1.Rows[row].Cells[4].Value = "1";
+                            if (DGV_voucher1.Rows[row].Cells[(int)col1.Qty].FormattedValue.ToString() == "")
+                                DGV_voucher1.Rows[row].Cells[(int)col1.Qty].Value = "1";
 
                             // The product always starts at unit index 1, and the cursor then moves
                             // to the quantity column.
@@ -678,10 +678,10 @@ namespace ALTENIX.PL.Stock
                         if (UnitIndex > 3)
                             UnitIndex = 1;
                     // The quantity in column 4 is carried into the new unit.
-                    str.FNgetPrdUnits(DGV_voucher1.Rows[row].Cells[1].Value.ToString(), UnitIndex, DGV_voucher1.Rows[row].Cells[4].Value.ToString(), DGV_voucher1, row, 3, 4, 5, 6, 1);
-                    Decimal_Point(4, 19, DGV_voucher1);
-                    Decimal_Point(5, 19, DGV_voucher1);
-                    Decimal_Point(6, 19, DGV_voucher1);
+                    str.FNgetPrdUnits(DGV_voucher1.Rows[row].Cells[1].Value.ToString(), UnitIndex, DGV_voucher1.Rows[row].Cells[(int)col1.Qty].Value.ToString(), DGV_voucher1, row, 3, 4, 5, 6, 1);
+                    Decimal_Point(4, (int)ColType.PointAmount, DGV_voucher1);
+                    Decimal_Point(5, (int)ColType.PointAmount, DGV_voucher1);
+                    Decimal_Point(6, (int)ColType.PointAmount, DGV_voucher1);
                     call_balance1();
                     auto_size_col(DGV_voucher1, 0);
                 }
@@ -757,9 +757,9 @@ namespace ALTENIX.PL.Stock
             call_balance1();
             if (edit == 1) // في وضع التحرير فقط
             {
-                Decimal_Point(4, 19, DGV_voucher1);
-                Decimal_Point(5, 19, DGV_voucher1);
-                Decimal_Point(6, 19, DGV_voucher1);                
+                Decimal_Point(4, (int)ColType.PointAmount, DGV_voucher1);
+                Decimal_Point(5, (int)ColType.PointAmount, DGV_voucher1);
+                Decimal_Point(6, (int)ColType.PointAmount, DGV_voucher1);                
             }
         }
 

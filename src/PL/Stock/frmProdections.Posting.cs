@@ -337,7 +337,7 @@ namespace ALTENIX.PL.Stock
             // If the last row before the placeholder already holds an item, a blank row is added
             // so nothing existing is overwritten. With items in rows 0 to 2 and a placeholder
             // (Count 4), a row is added, Count becomes 5 and x starts at 3.
-            if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].FormattedValue.ToString() != string.Empty) dt1.Rows.Add();
+            if (DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty) dt1.Rows.Add();
             x = DGV_voucher.Rows.Count - 2;
             for (int i = 0; i < frm.dataGridView1.Rows.Count; i++)
             {
@@ -346,17 +346,17 @@ namespace ALTENIX.PL.Stock
                     dt1.Rows[x][1] = frm.dataGridView1.Rows[i].Cells[1].FormattedValue.ToString();
                     dt1.Rows[x][2] = frm.dataGridView1.Rows[i].Cells[2].FormattedValue.ToString();
                     dt1.Rows[x][4] = "1";
-                    str.FNgetPrdUnits(DGV_voucher.Rows[x].Cells[1].Value.ToString(), 1, DGV_voucher.Rows[x].Cells[4].FormattedValue.ToString(), DGV_voucher, x, 3, 4, 5, 6, 1);
+                    str.FNgetPrdUnits(DGV_voucher.Rows[x].Cells[(int)col.ColItemCode].Value.ToString(), 1, DGV_voucher.Rows[x].Cells[(int)col.ColQty].FormattedValue.ToString(), DGV_voucher, x, 3, 4, 5, 6, 1);
                     // Index 0 of cmbDefultPrice sets no price. Index n takes column n-1 of the
                     // price row, so index 2 reads column 1.
                     if (cmbDefultPrice.SelectedIndex != 0)
                     {
-                        DGV_voucher.Rows[x].Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.Rows[x].Cells[1].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
+                        DGV_voucher.Rows[x].Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher.Rows[x].Cells[(int)col.ColItemCode].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
                     }
                     // Columns 4 to 6 use the digit pattern in Point_DT column 19, and column 7
                     // uses column 18.
-                    Decimal_Point_AddGrp(4, 19, x, DGV_voucher); Decimal_Point_AddGrp(5, 19, x, DGV_voucher);
-                    Decimal_Point_AddGrp(6, 19, x, DGV_voucher); Decimal_Point_AddGrp(7, 18, x, DGV_voucher);
+                    Decimal_Point_AddGrp(4, (int)ColType.PointAmount, x, DGV_voucher); Decimal_Point_AddGrp(5, (int)ColType.PointAmount, x, DGV_voucher);
+                    Decimal_Point_AddGrp(6, (int)ColType.PointAmount, x, DGV_voucher); Decimal_Point_AddGrp(7, 18, x, DGV_voucher);
                     x++;
                     // A new blank row is added after each ticked item so that row x is always free
                     // for the next one. One trailing blank row remains after the loop.
@@ -394,13 +394,13 @@ namespace ALTENIX.PL.Stock
                     dt2.Rows[x][1] = frm.dataGridView1.Rows[i].Cells[1].FormattedValue.ToString();
                     dt2.Rows[x][2] = frm.dataGridView1.Rows[i].Cells[2].FormattedValue.ToString();
                     dt2.Rows[x][4] = "1";
-                    str.FNgetPrdUnits(DGV_voucher1.Rows[x].Cells[1].Value.ToString(), 1, DGV_voucher1.Rows[x].Cells[4].FormattedValue.ToString(), DGV_voucher1, x, 3, 4, 5, 6, 1);
+                    str.FNgetPrdUnits(DGV_voucher1.Rows[x].Cells[1].Value.ToString(), 1, DGV_voucher1.Rows[x].Cells[(int)col1.Qty].FormattedValue.ToString(), DGV_voucher1, x, 3, 4, 5, 6, 1);
                     if (cmbDefultPrice.SelectedIndex != 0)
                     {
                         DGV_voucher1.Rows[x].Cells[7].Value = str.get_Price_For_Multi_Units(DGV_voucher1.Rows[x].Cells[1].FormattedValue.ToString(), 1).Rows[0][cmbDefultPrice.SelectedIndex - 1].ToString();
                     }
-                    Decimal_Point_AddGrp(4, 19, x, DGV_voucher1); Decimal_Point_AddGrp(5, 19, x, DGV_voucher1);
-                    Decimal_Point_AddGrp(6, 19, x, DGV_voucher1); Decimal_Point_AddGrp(7, 18, x, DGV_voucher1);
+                    Decimal_Point_AddGrp(4, (int)ColType.PointAmount, x, DGV_voucher1); Decimal_Point_AddGrp(5, (int)ColType.PointAmount, x, DGV_voucher1);
+                    Decimal_Point_AddGrp(6, (int)ColType.PointAmount, x, DGV_voucher1); Decimal_Point_AddGrp(7, 18, x, DGV_voucher1);
                     x++;
                     dt2.Rows.Add();
                 }
@@ -426,14 +426,14 @@ namespace ALTENIX.PL.Stock
             else chk= amt4;
 
             // The first row's column 8 gets the consumed cost plus txtDebitTotal1.
-            DGV_voucher1.Rows[0].Cells[8].Value = Convert.ToDouble(chk) + Convert.ToDouble(txtDebitTotal1.Text);
+            DGV_voucher1.Rows[0].Cells[(int)col1.ColAmount].Value = Convert.ToDouble(chk) + Convert.ToDouble(txtDebitTotal1.Text);
             
             if (Convert.ToDouble(amt4) + Convert.ToDouble(txtDebitTotal1.Text) != 0)
             {
                 // The unit cost is the total divided by column 4 of the first row. For example,
                 // chk 900 plus txtDebitTotal1 100 over a column 4 of 4 gives a total of 1000 and a
                 // unit of 250. An empty column 4 is skipped.
-                if (DGV_voucher1.Rows[0].Cells[4].Value.ToString() != string.Empty) { DGV_voucher1.Rows[0].Cells[7].Value = (Convert.ToDecimal(chk) + Convert.ToDecimal(txtDebitTotal1.Text)) / Convert.ToDecimal(DGV_voucher1.Rows[0].Cells[4].Value.ToString()); }
+                if (DGV_voucher1.Rows[0].Cells[(int)col1.Qty].Value.ToString() != string.Empty) { DGV_voucher1.Rows[0].Cells[7].Value = (Convert.ToDecimal(chk) + Convert.ToDecimal(txtDebitTotal1.Text)) / Convert.ToDecimal(DGV_voucher1.Rows[0].Cells[(int)col1.Qty].Value.ToString()); }
                 Decimal_Point(8, 18, DGV_voucher1);
                 Decimal_Point(7, 18, DGV_voucher1);
                 call_balance1();
@@ -482,7 +482,7 @@ namespace ALTENIX.PL.Stock
                     StutsEntryDate = DGV_voucher.Rows[i].Cells[10].FormattedValue.ToString();
                     // A row with an empty column 10 takes btnStorExport's text.
                     if (StutsEntryDate == string.Empty) StutsEntryDate = btnStorExport.Text;
-                    if (DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty) acc.add_Prodection_deteles(DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(), StutsEntryDate, DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(), txtBookNo.Text, "", dtpDate.Value, lastOP, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", DGV_voucher.Rows[i].Cells[11].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
+                    if (DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty) acc.add_Prodection_deteles(DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(), StutsEntryDate, DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(), txtBookNo.Text, "", dtpDate.Value, lastOP, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", DGV_voucher.Rows[i].Cells[11].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
 
                 }
                 catch { }

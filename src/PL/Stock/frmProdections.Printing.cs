@@ -37,7 +37,7 @@ namespace ALTENIX.PL.Stock
                 // from there downward.
                 for (int y = 0; y < DGV_voucher.Rows.Count - 1; y++)
                 {
-                    if (DGV_voucher.Rows[y].Cells[1].FormattedValue.ToString() == string.Empty)
+                    if (DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].FormattedValue.ToString() == string.Empty)
                     {
                         i = y;
                         // This index is stamped into cell 11 of every material line added in this
@@ -62,7 +62,7 @@ namespace ALTENIX.PL.Stock
                 dgvSideEnt.DataSource = SideEntDt;
                 for (int y = 0; y < dgvSideEnt.Rows.Count - 1; y++)
                 {
-                    if (dgvSideEnt.Rows[y].Cells[3].FormattedValue.ToString() == string.Empty)
+                    if (dgvSideEnt.Rows[y].Cells[(int)Ent.ColAccNum].FormattedValue.ToString() == string.Empty)
                     {
                         x = y;
                         break;
@@ -76,11 +76,11 @@ namespace ALTENIX.PL.Stock
                     dgvSideEnt.DataSource = SideEntDt;
                     dgvSideEnt.Rows[x].Cells[1].Value = frm.ProdectionExDT.Rows[ix][1].ToString();
                     dgvSideEnt.Rows[x].Cells[2].Value = frm.ProdectionExDT.Rows[ix][2].ToString();
-                    dgvSideEnt.Rows[x].Cells[3].Value = frm.ProdectionExDT.Rows[ix][3].ToString();
-                    dgvSideEnt.Rows[x].Cells[4].Value = frm.ProdectionExDT.Rows[ix][4].ToString();
+                    dgvSideEnt.Rows[x].Cells[(int)Ent.ColAccNum].Value = frm.ProdectionExDT.Rows[ix][3].ToString();
+                    dgvSideEnt.Rows[x].Cells[(int)Ent.ColAccName].Value = frm.ProdectionExDT.Rows[ix][4].ToString();
                     dgvSideEnt.Rows[x].Cells[5].Value = frm.ProdectionExDT.Rows[ix][5].ToString();
-                    dgvSideEnt.Rows[x].Cells[6].Value = frm.ProdectionExDT.Rows[ix][6].ToString();
-                    dgvSideEnt.Rows[x].Cells[7].Value = frm.ProdectionExDT.Rows[ix][7].ToString();
+                    dgvSideEnt.Rows[x].Cells[(int)Ent.ColCoastDawrNum].Value = frm.ProdectionExDT.Rows[ix][6].ToString();
+                    dgvSideEnt.Rows[x].Cells[(int)Ent.ColCoastDawrName].Value = frm.ProdectionExDT.Rows[ix][7].ToString();
                     // The expense amount in column 1 is added to the production cost. An empty
                     // amount is skipped and a non-numeric one throws.
                     if (frm.ProdectionExDT.Rows[ix][1].ToString() != string.Empty) ProdectionCost += Convert.ToDecimal(frm.ProdectionExDT.Rows[ix][1].ToString());
@@ -94,10 +94,10 @@ namespace ALTENIX.PL.Stock
                 {
                     dt1.Rows.Add();
                     DGV_voucher.DataSource = dt1;
-                    DGV_voucher.Rows[i].Cells[1].Value = frm.dt.Rows[k][1].ToString();
+                    DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].Value = frm.dt.Rows[k][1].ToString();
                     DGV_voucher.Rows[i].Cells[2].Value = frm.dt.Rows[k][2].ToString();
                     DGV_voucher.Rows[i].Cells[3].Value = frm.dt.Rows[k][3].ToString();
-                    DGV_voucher.Rows[i].Cells[4].Value = frm.dt.Rows[k][4].ToString();
+                    DGV_voucher.Rows[i].Cells[(int)col.ColQty].Value = frm.dt.Rows[k][4].ToString();
                     DGV_voucher.Rows[i].Cells[5].Value = frm.dt.Rows[k][5].ToString();
                     DGV_voucher.Rows[i].Cells[6].Value = frm.dt.Rows[k][6].ToString();
                     DGV_voucher.Rows[i].Cells[7].Value = frm.dt.Rows[k][7].ToString();
@@ -116,42 +116,42 @@ namespace ALTENIX.PL.Stock
                         // A line with an item but no store falls back to the store shown on
                         // btnStorExport. This must be set before the price lookup, which receives
                         // it.
-                        if (DGV_voucher.Rows[y].Cells[10].FormattedValue.ToString() == string.Empty && DGV_voucher.Rows[y].Cells[1].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[y].Cells[10].Value = btnStorExport.Text;
+                        if (DGV_voucher.Rows[y].Cells[10].FormattedValue.ToString() == string.Empty && DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[y].Cells[10].Value = btnStorExport.Text;
 
-                        str.FNgetUnitIndex(DGV_voucher.Rows[y].Cells[3].Value.ToString(), DGV_voucher.Rows[y].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
-                        str.FNgetPrdUnits(DGV_voucher.Rows[y].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[y].Cells[4].Value.ToString(), DGV_voucher, y, 3, 4, 5, 6, 1);
+                        str.FNgetUnitIndex(DGV_voucher.Rows[y].Cells[3].Value.ToString(), DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].Value.ToString(), ref UnitIndex, ref UnitRdb);
+                        str.FNgetPrdUnits(DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].Value.ToString(), UnitIndex, DGV_voucher.Rows[y].Cells[(int)col.ColQty].Value.ToString(), DGV_voucher, y, 3, 4, 5, 6, 1);
                         // Average passes true/false and the other three methods pass false/true.
                         // If no method is checked, the price stays empty and the line is not
                         // summed.
                         if (rdbAvg.Checked)
                         {
                             Cursor.Current = Cursors.WaitCursor;
-                            if (DGV_voucher.Rows[y].Cells[1].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[y].Cells[7].Value = prd.get_avg_last_price_Prodection(DGV_voucher.Rows[y].Cells[1].Value.ToString(), rdbAvg.Checked, !rdbAvg.Checked, DGV_voucher.Rows[y].Cells[3].Value.ToString(), txtCostID.Text , DGV_voucher.Rows[y].Cells[10].Value.ToString()).Rows[0][0].ToString();
+                            if (DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[y].Cells[7].Value = prd.get_avg_last_price_Prodection(DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].Value.ToString(), rdbAvg.Checked, !rdbAvg.Checked, DGV_voucher.Rows[y].Cells[3].Value.ToString(), txtCostID.Text , DGV_voucher.Rows[y].Cells[10].Value.ToString()).Rows[0][0].ToString();
 
                         }
                         if (rdbLastPrice.Checked || rdbFIFO.Checked || rdbLIFO.Checked)
                         {
                             Cursor.Current = Cursors.WaitCursor;
-                            if (DGV_voucher.Rows[y].Cells[1].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[y].Cells[7].Value = prd.get_avg_last_price_Prodection(DGV_voucher.Rows[y].Cells[1].Value.ToString(), rdbAvg.Checked, !rdbAvg.Checked, DGV_voucher.Rows[y].Cells[3].Value.ToString(), txtCostID.Text , DGV_voucher.Rows[y].Cells[10].Value.ToString()).Rows[0][0].ToString();
+                            if (DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty) DGV_voucher.Rows[y].Cells[7].Value = prd.get_avg_last_price_Prodection(DGV_voucher.Rows[y].Cells[(int)col.ColItemCode].Value.ToString(), rdbAvg.Checked, !rdbAvg.Checked, DGV_voucher.Rows[y].Cells[3].Value.ToString(), txtCostID.Text , DGV_voucher.Rows[y].Cells[10].Value.ToString()).Rows[0][0].ToString();
 
 
                         }
-                        if (DGV_voucher.Rows[y].Cells[7].Value.ToString() != string.Empty && DGV_voucher.Rows[y].Cells[4].Value.ToString() != string.Empty)
+                        if (DGV_voucher.Rows[y].Cells[7].Value.ToString() != string.Empty && DGV_voucher.Rows[y].Cells[(int)col.ColQty].Value.ToString() != string.Empty)
                         {
 
                             // Stock prices are summed here only when that setting is false;
                             // otherwise the total comes from Call_continue_jard below. This loop
                             // visits every grid row with an empty price, not only the rows added
                             // in this pass.
-                            if (!Convert.ToBoolean(str.get_storSetting().Rows[0][10])) materialCost += Convert.ToDecimal(DGV_voucher.Rows[y].Cells[7].Value.ToString()) * Convert.ToDecimal(DGV_voucher.Rows[y].Cells[4].Value.ToString());
+                            if (!Convert.ToBoolean(str.get_storSetting().Rows[0][10])) materialCost += Convert.ToDecimal(DGV_voucher.Rows[y].Cells[7].Value.ToString()) * Convert.ToDecimal(DGV_voucher.Rows[y].Cells[(int)col.ColQty].Value.ToString());
 
                         }
                     }
                     // Cells 4 to 6 take the setting in column 19, and the price cell takes column
                     // 18, the one used for money below.
-                    Decimal_Point_AddGrp(DGV_voucher, 4, 19, y);
-                    Decimal_Point_AddGrp(DGV_voucher, 5, 19, y);
-                    Decimal_Point_AddGrp(DGV_voucher, 6, 19, y);
+                    Decimal_Point_AddGrp(DGV_voucher, 4, (int)ColType.PointAmount, y);
+                    Decimal_Point_AddGrp(DGV_voucher, 5, (int)ColType.PointAmount, y);
+                    Decimal_Point_AddGrp(DGV_voucher, 6, (int)ColType.PointAmount, y);
                     Decimal_Point_AddGrp(DGV_voucher, 7, 18, y);
                 }
                 #endregion
@@ -172,28 +172,28 @@ namespace ALTENIX.PL.Stock
 
                 ProdectionCost += materialCost;
                 DGV_voucher1.DataSource = dt2;
-                DGV_voucher1.Rows[j].Cells[4].Value = frm.qty;
+                DGV_voucher1.Rows[j].Cells[(int)col1.Qty].Value = frm.qty;
                 DGV_voucher1.Rows[j].Cells[1].Value = frm.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
-                DGV_voucher1.Rows[j].Cells[2].Value = frm.dataGridView1.CurrentRow.Cells[2].FormattedValue.ToString();
+                DGV_voucher1.Rows[j].Cells[(int)col1.ColItemName].Value = frm.dataGridView1.CurrentRow.Cells[2].FormattedValue.ToString();
                 DGV_voucher1.Rows[j].Cells[10].Value = btnStorImport.Text;
                 DGV_voucher1.Rows[j].Cells[3].Value = frm.dataGridView1.CurrentRow.Cells[5].FormattedValue.ToString();
 
                 str.FNgetUnitIndex(DGV_voucher1.Rows[j].Cells[3].Value.ToString(), DGV_voucher1.Rows[j].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
-                str.FNgetPrdUnits(DGV_voucher1.Rows[j].Cells[1].Value.ToString(), UnitIndex, DGV_voucher1.Rows[j].Cells[4].Value.ToString(), DGV_voucher1, j, 3, 4, 5, 6, 1);
+                str.FNgetPrdUnits(DGV_voucher1.Rows[j].Cells[1].Value.ToString(), UnitIndex, DGV_voucher1.Rows[j].Cells[(int)col1.Qty].Value.ToString(), DGV_voucher1, j, 3, 4, 5, 6, 1);
 
-                DGV_voucher1.Rows[j].Cells[8].Value = ProdectionCost;
+                DGV_voucher1.Rows[j].Cells[(int)col1.ColAmount].Value = ProdectionCost;
                 // Unit cost is expenses plus materials over the produced quantity in cell 4, read
                 // after FNgetPrdUnits has run on it. For example, expenses 150 and materials 850
                 // for a quantity of 20 give 1000 in cell 8 and 50 in cell 7. A zero quantity
                 // throws DivideByZeroException and an empty one a FormatException.
-                DGV_voucher1.Rows[j].Cells[7].Value = ProdectionCost / Convert.ToDecimal(DGV_voucher1.Rows[j].Cells[4].FormattedValue.ToString());
+                DGV_voucher1.Rows[j].Cells[7].Value = ProdectionCost / Convert.ToDecimal(DGV_voucher1.Rows[j].Cells[(int)col1.Qty].FormattedValue.ToString());
                 // The number of decimals comes from Point_DT row 0 column 18. If it holds 00, the
                 // pattern is #,0.00 and 1234.5 shows as 1,234.50.
-                if (DGV_voucher1.Rows[j].Cells[8].FormattedValue.ToString() != string.Empty) DGV_voucher1.Rows[j].Cells[8].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.Rows[j].Cells[8].Value.ToString())));
+                if (DGV_voucher1.Rows[j].Cells[(int)col1.ColAmount].FormattedValue.ToString() != string.Empty) DGV_voucher1.Rows[j].Cells[(int)col1.ColAmount].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.Rows[j].Cells[(int)col1.ColAmount].Value.ToString())));
                 if (DGV_voucher1.Rows[j].Cells[7].FormattedValue.ToString() != string.Empty) DGV_voucher1.Rows[j].Cells[7].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(DGV_voucher1.Rows[j].Cells[7].Value.ToString())));
-                Decimal_Point_AddGrp(DGV_voucher1, 4, 19, j);
-                Decimal_Point_AddGrp(DGV_voucher1, 5, 19, j);
-                Decimal_Point_AddGrp(DGV_voucher1, 6, 19, j);
+                Decimal_Point_AddGrp(DGV_voucher1, 4, (int)ColType.PointAmount, j);
+                Decimal_Point_AddGrp(DGV_voucher1, 5, (int)ColType.PointAmount, j);
+                Decimal_Point_AddGrp(DGV_voucher1, 6, (int)ColType.PointAmount, j);
                 Decimal_Point_AddGrp(DGV_voucher1, 7, 18, j);
                 call_balance();
                 call_balance1(); 
@@ -397,9 +397,9 @@ namespace ALTENIX.PL.Stock
                 // barcode path to PIc2. The loop stops one short of RowCount, leaving out the last
                 // grid row.
                 da.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,F13,F14,F15,F16,F17,F18,F19,PIc2)" +
-                "VALUES('" + SqlEscape(DGV_voucher.Rows[i].Cells[0].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[1].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[2].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[3].Value.ToString()) + "','"
-                + SqlEscape(DGV_voucher.Rows[i].Cells[4].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[5].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[6].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[7].Value.ToString()) + "','"
-                + SqlEscape(DGV_voucher.Rows[i].Cells[8].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[9].Value.ToString()) +"','"+ SqlEscape(DGV_voucher.Rows[i].Cells[10].Value.ToString()) +"','"+
+                "VALUES('" + SqlEscape(DGV_voucher.Rows[i].Cells[0].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[2].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[3].Value.ToString()) + "','"
+                + SqlEscape(DGV_voucher.Rows[i].Cells[(int)col.ColQty].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[5].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[6].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[7].Value.ToString()) + "','"
+                + SqlEscape(DGV_voucher.Rows[i].Cells[(int)col.ColAmount].Value.ToString()) + "','" + SqlEscape(DGV_voucher.Rows[i].Cells[9].Value.ToString()) +"','"+ SqlEscape(DGV_voucher.Rows[i].Cells[10].Value.ToString()) +"','"+
                 SqlEscape(txtEntNo.Text) + "','" + SqlEscape(dtpDate.Text) + "','" + SqlEscape(txtBook.Text) + "','" + SqlEscape(txtRemarks.Text) + "','" + SqlEscape(lblQtyCount.Text) + "','" + SqlEscape(lblQtyCount1.Text) + "','" + SqlEscape(lblSubTotal.Text) + "','" + SqlEscape(lblSubTotal1.Text) + "','" + SqlEscape(barcodPath) + "')");
                 frmLoading1.get_loading.progressBar1.Value = (i + 1);
                 frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
@@ -419,9 +419,9 @@ namespace ALTENIX.PL.Stock
               
                 }
                 da.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,F13,F14,F15,F16,F17,F18,F19,PIc2)" +
-                  "VALUES('" + SqlEscape(DGV_voucher1.Rows[i].Cells[0].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[1].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[2].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[3].Value.ToString()) + "','"
-                  + SqlEscape(DGV_voucher1.Rows[i].Cells[4].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[5].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[6].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[7].Value.ToString()) + "','"
-                  + SqlEscape(DGV_voucher1.Rows[i].Cells[8].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[9].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[10].Value.ToString()) +"','"+
+                  "VALUES('" + SqlEscape(DGV_voucher1.Rows[i].Cells[0].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[1].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[(int)col1.ColItemName].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[3].Value.ToString()) + "','"
+                  + SqlEscape(DGV_voucher1.Rows[i].Cells[(int)col1.Qty].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[5].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[6].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[7].Value.ToString()) + "','"
+                  + SqlEscape(DGV_voucher1.Rows[i].Cells[(int)col1.ColAmount].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[9].Value.ToString()) + "','" + SqlEscape(DGV_voucher1.Rows[i].Cells[10].Value.ToString()) +"','"+
                   SqlEscape(txtEntNo.Text) + "','" + SqlEscape(dtpDate.Text) + "','" + SqlEscape(txtBook.Text) + "','" + SqlEscape(txtRemarks.Text) + "','" + SqlEscape(lblQtyCount.Text) + "','" + SqlEscape(lblQtyCount1.Text) + "','" + SqlEscape(lblSubTotal.Text) + "','" + SqlEscape(lblSubTotal1.Text) + "','" + SqlEscape(barcodPath) +"')");
                 frmLoading1.get_loading.progressBar1.Value = (i + 1);
                 frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
@@ -503,8 +503,8 @@ namespace ALTENIX.PL.Stock
             // The line total in cell 8 and a non-zero quantity in cell 4 are required because the
             // split price is built from them.
             decimal qtyValue;
-            if (DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString() == string.Empty
-                || !decimal.TryParse(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString(), out qtyValue)
+            if (DGV_voucher.CurrentRow.Cells[(int)col.ColAmount].FormattedValue.ToString() == string.Empty
+                || !decimal.TryParse(DGV_voucher.CurrentRow.Cells[(int)col.ColQty].FormattedValue.ToString(), out qtyValue)
                 || qtyValue == 0)
             {
                 frmOK.get_Ok.lblText.Text = "بيانات المادة في السطر المشار اليه غير مكتملة";
@@ -517,11 +517,11 @@ namespace ALTENIX.PL.Stock
                frmProdectionPross frm = new frmProdectionPross();
                frm.Text = "معالج تجزيئ المواد";
                frm.lblTitle.Text = "تجزيئ المادة " + DGV_voucher.CurrentRow.Cells[2].FormattedValue.ToString();
-               frm.txtQty.Text = DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString();
+               frm.txtQty.Text = DGV_voucher.CurrentRow.Cells[(int)col.ColQty].FormattedValue.ToString();
                // Price per unit is the line total plus the expense debit total, over the line
                // quantity; for example, 600 plus 150 over 25 gives 30.
-               frm.txtPrice.Text = ((Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) + Convert.ToDecimal(txtDebitTotal1.Text)) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[4].FormattedValue.ToString())).ToString();
-               frm.txtTotal.Text = (Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[8].FormattedValue.ToString()) + Convert.ToDecimal(txtDebitTotal1.Text)).ToString();
+               frm.txtPrice.Text = ((Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[(int)col.ColAmount].FormattedValue.ToString()) + Convert.ToDecimal(txtDebitTotal1.Text)) / Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[(int)col.ColQty].FormattedValue.ToString())).ToString();
+               frm.txtTotal.Text = (Convert.ToDecimal(DGV_voucher.CurrentRow.Cells[(int)col.ColAmount].FormattedValue.ToString()) + Convert.ToDecimal(txtDebitTotal1.Text)).ToString();
                frm.txtPrice.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(frm.txtPrice.Text)));
                frm.txtTotal.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(frm.txtTotal.Text)));
 
@@ -529,7 +529,7 @@ namespace ALTENIX.PL.Stock
                for (int i = 0; i < DGV_voucher1.Rows.Count - 1; i++)
                {
                    frm.dataGridView1.Rows.Add();
-                   frm.dataGridView1.Rows[i].Cells[0].Value = DGV_voucher1.Rows[i].Cells[2].FormattedValue.ToString();
+                   frm.dataGridView1.Rows[i].Cells[0].Value = DGV_voucher1.Rows[i].Cells[(int)col1.ColItemName].FormattedValue.ToString();
                }
                frm.dataGridView1.Rows.Add();
                 frm.ShowDialog();
@@ -539,9 +539,9 @@ namespace ALTENIX.PL.Stock
                    
                    // Results are matched to products by row index and name. Only an empty quantity
                    // or price is filled, so values already on a product are kept.
-                   if (frm.dataGridView1.Rows[i].Cells[0].FormattedValue.ToString() == DGV_voucher1.Rows[i].Cells[2].FormattedValue.ToString())
+                   if (frm.dataGridView1.Rows[i].Cells[0].FormattedValue.ToString() == DGV_voucher1.Rows[i].Cells[(int)col1.ColItemName].FormattedValue.ToString())
                  {
-                     if (DGV_voucher1.Rows[i].Cells[4].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[i].Cells[4].Value = frm.dataGridView1.Rows[i].Cells[2].FormattedValue.ToString();
+                     if (DGV_voucher1.Rows[i].Cells[(int)col1.Qty].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[i].Cells[(int)col1.Qty].Value = frm.dataGridView1.Rows[i].Cells[2].FormattedValue.ToString();
                      if (DGV_voucher1.Rows[i].Cells[7].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[i].Cells[7].Value = frm.dataGridView1.Rows[i].Cells[3].FormattedValue.ToString();
                  }
                 }

@@ -57,9 +57,9 @@ namespace ALTENIX.PL.Stock
                     chk_numiric1(6);
                     chk_numiric1(7);
                     chk_numiric1(8);
-                    Decimal_Point(4, 19, DGV_voucher1);
-                    Decimal_Point(5, 19, DGV_voucher1);
-                    Decimal_Point(6, 19, DGV_voucher1);                
+                    Decimal_Point(4, (int)ColType.PointAmount, DGV_voucher1);
+                    Decimal_Point(5, (int)ColType.PointAmount, DGV_voucher1);
+                    Decimal_Point(6, (int)ColType.PointAmount, DGV_voucher1);                
                     Decimal_Point(7, 18, DGV_voucher1);                
                 }
             }
@@ -84,7 +84,7 @@ namespace ALTENIX.PL.Stock
             if (frmMain.get_main.PrdCard.Select("[رمز المادة] = '" + DGV_voucher1.CurrentRow.Cells[1].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
             {
                 DGV_voucher1.CurrentRow.Cells[1].Value = "";
-                DGV_voucher1.CurrentRow.Cells[2].Value = "";
+                DGV_voucher1.CurrentRow.Cells[(int)col1.ColItemName].Value = "";
                 DGV_voucher1.CurrentRow.Cells[3].Value = "";
             }
             // A default price is only filled when leaving the code column with a code present, the
@@ -352,10 +352,10 @@ void dataGridView2_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
                 {
                     UnitIndex = Convert.ToInt32(prd.search_get_prd(DGV_voucher1.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][3].ToString());
 
-                    DGV_voucher1.CurrentRow.Cells[2].Value = prd.search_get_prd(DGV_voucher1.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][1].ToString();
+                    DGV_voucher1.CurrentRow.Cells[(int)col1.ColItemName].Value = prd.search_get_prd(DGV_voucher1.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][1].ToString();
                     DGV_voucher1.CurrentRow.Cells[1].Value = prd.search_get_prd(DGV_voucher1.CurrentRow.Cells[1].FormattedValue.ToString()).Rows[0][0].ToString();
                     // An empty quantity defaults to 1.
-                    if (DGV_voucher1.Rows[Newrow].Cells[4].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[Newrow].Cells[4].Value = "1";
+                    if (DGV_voucher1.Rows[Newrow].Cells[(int)col1.Qty].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[Newrow].Cells[(int)col1.Qty].Value = "1";
                     str.FNgetPrdUnits(DGV_voucher1.Rows[Newrow].Cells[1].Value.ToString(), UnitIndex, "1",DGV_voucher1, Newrow,3, 4,5,6,1);
                     if (cmbDefultPrice.SelectedIndex != 0 && DGV_voucher1.Rows[Newrow].Cells[1].FormattedValue.ToString() != Code)
                     {
@@ -375,8 +375,8 @@ void dataGridView2_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
                         if (frmPrdSearch.get_PrdSearch.select == 1)
                         {
                             DGV_voucher1.Rows[Newrow].Cells[1].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                            DGV_voucher1.Rows[Newrow].Cells[2].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
-                            if (DGV_voucher1.Rows[Newrow].Cells[4].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[Newrow].Cells[4].Value = "1";
+                            DGV_voucher1.Rows[Newrow].Cells[(int)col1.ColItemName].Value = frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                            if (DGV_voucher1.Rows[Newrow].Cells[(int)col1.Qty].FormattedValue.ToString() == string.Empty) DGV_voucher1.Rows[Newrow].Cells[(int)col1.Qty].Value = "1";
                             // A product picked from the dialog always uses unit index 1, unlike
                             // the direct match, which uses the product's own unit index.
                             str.FNgetPrdUnits(DGV_voucher1.Rows[Newrow].Cells[1].Value.ToString(), 1, "1", DGV_voucher1, Newrow, 3, 4, 5,6,1);

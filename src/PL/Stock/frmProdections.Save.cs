@@ -71,11 +71,11 @@ namespace ALTENIX.PL.Stock
                             
                         // Rows with no item in cell 1 are not stored, but they still move the
                         // progress bar.
-                        if (DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)                        
+                        if (DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)                        
                         acc.add_Prodection_deteles(
                        
-                         DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(),
-                        Unit, DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(),
+                         DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(),
+                        Unit, DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(),
                         DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(),
                        txtBookNo.Text, "", this.dtpDate.Value, cID, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
                         DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", EntSortID, DGV_voucher.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
@@ -135,7 +135,7 @@ namespace ALTENIX.PL.Stock
                        acc.add_Prodection_deteles1(
 
                        DGV_voucher1.Rows[i].Cells[1].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[3].FormattedValue.ToString(),
-                       Unit1, DGV_voucher1.Rows[i].Cells[4].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[5].FormattedValue.ToString(),
+                       Unit1, DGV_voucher1.Rows[i].Cells[(int)col1.Qty].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[5].FormattedValue.ToString(),
                        DGV_voucher1.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[7].FormattedValue.ToString(),
                        txtBookNo.Text, "", this.dtpDate.Value, cID, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
                          DGV_voucher1.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", DGV_voucher1.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
@@ -172,27 +172,27 @@ namespace ALTENIX.PL.Stock
 
                  // Expense lines are stored before they are validated. The checks in the next loop
                  // only set error, which stops posting but leaves the lines stored.
-                 if (dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString() != string.Empty)
-                     acc.add_Expenis_deteles(dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString(),
+                 if (dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
+                     acc.add_Expenis_deteles(dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[1].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[2].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString(), txtBookNo.Text, this.dtpDate.Value, cID,
-                                            txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString());
+                                            txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString());
              }
            
 
              for (int i = 0; i < dgvSideEnt.Rows.Count - 1; i++)
              {
-                 if (dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString() != string.Empty)
+                 if (dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
                  {
                      // Quotes are doubled so an account code holding ' stays one literal in the
                      // DataTable.Select filter. The account's third column must read "حساب
                      // تفصيلي".
-                     dr = dta.Select("الرمز = '" + dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString().Replace("'", "''") + "'");
+                     dr = dta.Select("الرمز = '" + dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString().Replace("'", "''") + "'");
                      if (dr[0][2].ToString() != "حساب تفصيلي")
                      {
                          error = 1;
-                         frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + dgvSideEnt.Rows[i].Cells[4].FormattedValue.ToString()
+                         frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccName].FormattedValue.ToString()
                                                                      + " ليست من نوع حساب عام تفصيلي ";
                          frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
                          frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -200,15 +200,15 @@ namespace ALTENIX.PL.Stock
                      }
                  }
 
-                 if (dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString() != string.Empty)
+                 if (dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString() != string.Empty)
                  {
                      // A cost centre given on the line must also have "حساب تفصيلي" in its third
                      // column.
-                     if (cst.searach_coast_by_ID(dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString()).Rows[0][2].ToString()
+                     if (cst.searach_coast_by_ID(dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString()).Rows[0][2].ToString()
                         != "حساب تفصيلي")
                      {
                          error = 1;
-                         frmOK.get_Ok.lblText.Text = "بطاقة مركز الكلفة " + dgvSideEnt.Rows[i].Cells[7].FormattedValue.ToString()
+                         frmOK.get_Ok.lblText.Text = "بطاقة مركز الكلفة " + dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrName].FormattedValue.ToString()
                                                          + " ليست من نوع حساب عام تفصيلي ";
                          frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
                          frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -221,7 +221,7 @@ namespace ALTENIX.PL.Stock
                  // A line with an account in cell 3 needs a value in cell 1 or cell 2. A value
                  // without an account is rejected by the next check.
                  if (dgvSideEnt.Rows[i].Cells[1].Value.ToString() == string.Empty && dgvSideEnt.Rows[i].Cells[2].Value.ToString() == string.Empty
-                           && dgvSideEnt.Rows[i].Cells[3].Value.ToString() != string.Empty)
+                           && dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].Value.ToString() != string.Empty)
                  {
                      error = 1;
                      frmOK.get_Ok.lblText.Text = "لا يوجد أي قيمة في السطر رقم " + (i + 1).ToString();
@@ -232,7 +232,7 @@ namespace ALTENIX.PL.Stock
 
 
                  if ((dgvSideEnt.Rows[i].Cells[1].Value.ToString() != string.Empty || dgvSideEnt.Rows[i].Cells[2].Value.ToString() != string.Empty)
-                      && dgvSideEnt.Rows[i].Cells[3].Value.ToString() == string.Empty)
+                      && dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].Value.ToString() == string.Empty)
                  {
                      error = 1;
                      frmOK.get_Ok.lblText.Text = "لم يتم تحديد بطاقة الحساب في السطر رقم " + (i + 1).ToString();
@@ -479,8 +479,8 @@ namespace ALTENIX.PL.Stock
             }
             for (int i = 0; i < DGV_voucher.Rows.Count - 1; i++)
             {
-                if (DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString() == string.Empty
-                    && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
+                if (DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString() == string.Empty
+                    && DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
                 {
                     error = 1;
                     frmOK.get_Ok.lblText.Text = "لا يوجد قيمة عند السطر " + (i + 1).ToString();

@@ -116,8 +116,8 @@ namespace ALTENIX.PL.Stock
                 ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.txtSearch .Clear();
                 // The shared AccID setting is overwritten only when the cell holds a code. An
                 // empty cell leaves the previous value in place.
-                if (dgvSideEnt.Rows[rowEntSide].Cells[3].FormattedValue.ToString() != string.Empty)
-                    ALTENIX.Properties.Settings.Default.AccID = dgvSideEnt.Rows[rowEntSide].Cells[3].FormattedValue.ToString();
+                if (dgvSideEnt.Rows[rowEntSide].Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
+                    ALTENIX.Properties.Settings.Default.AccID = dgvSideEnt.Rows[rowEntSide].Cells[(int)Ent.ColAccNum].FormattedValue.ToString();
                 ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.ShowDialog();
                 if (ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.select == 1)
                 {
@@ -127,8 +127,8 @@ namespace ALTENIX.PL.Stock
                         // not replace the looked-up values.
                         dgvSideEnt.NotifyCurrentCellDirty(true);
                         dgvSideEnt.EndEdit();
-                        dgvSideEnt.Rows[rowEntSide].Cells[3].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                        dgvSideEnt.Rows[rowEntSide].Cells[4].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dgvSideEnt.Rows[rowEntSide].Cells[(int)Ent.ColAccNum].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        dgvSideEnt.Rows[rowEntSide].Cells[(int)Ent.ColAccName].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                         auto_size_col(dgvSideEnt, 0);
                     }
                     catch
@@ -147,8 +147,8 @@ namespace ALTENIX.PL.Stock
                     {
                         dgvSideEnt.NotifyCurrentCellDirty(true);
                         dgvSideEnt.EndEdit();
-                        dgvSideEnt.Rows[rowEntSide].Cells[6].Value = ALTENIX.PL.Account.frmSearchCoast.get_Coast.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                        dgvSideEnt.Rows[rowEntSide].Cells[7].Value = ALTENIX.PL.Account.frmSearchCoast.get_Coast.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                        dgvSideEnt.Rows[rowEntSide].Cells[(int)Ent.ColCoastDawrNum].Value = ALTENIX.PL.Account.frmSearchCoast.get_Coast.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                        dgvSideEnt.Rows[rowEntSide].Cells[(int)Ent.ColCoastDawrName].Value = ALTENIX.PL.Account.frmSearchCoast.get_Coast.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                         auto_size_col(dgvSideEnt, 0);
                         // After a pick, the cursor moves to the cost-centre name column.
                         dgvSideEnt.CurrentCell = dgvSideEnt[7, rowEntSide];
@@ -424,17 +424,17 @@ namespace ALTENIX.PL.Stock
             // Column 5 suggests field 0 of the remarks table. Columns 3 and 6 suggest field 1 of
             // the account and cost-centre tables.
             if (dgvSideEnt.CurrentCell.ColumnIndex == 5) source = rec.get_remarks();
-            if (dgvSideEnt.CurrentCell.ColumnIndex == 3) source = rec.get_acc_name();
-            if (dgvSideEnt.CurrentCell.ColumnIndex == 6) source = cst.get_coast();
+            if (dgvSideEnt.CurrentCell.ColumnIndex == (int)Ent.ColAccNum) source = rec.get_acc_name();
+            if (dgvSideEnt.CurrentCell.ColumnIndex == (int)Ent.ColCoastDawrNum) source = cst.get_coast();
             AutoCompleteStringCollection namesCollection = new AutoCompleteStringCollection();
 
             foreach (DataRow dr in source.Rows)
             {
                 if (dgvSideEnt.CurrentCell.ColumnIndex == 5) namesCollection.Add(dr[0].ToString());
-                if (dgvSideEnt.CurrentCell.ColumnIndex == 3) namesCollection.Add(dr[1].ToString());
-                if (dgvSideEnt.CurrentCell.ColumnIndex == 6) namesCollection.Add(dr[1].ToString());
+                if (dgvSideEnt.CurrentCell.ColumnIndex == (int)Ent.ColAccNum) namesCollection.Add(dr[1].ToString());
+                if (dgvSideEnt.CurrentCell.ColumnIndex == (int)Ent.ColCoastDawrNum) namesCollection.Add(dr[1].ToString());
             }
-            if (dgvSideEnt.CurrentCell.ColumnIndex == 5 || dgvSideEnt.CurrentCell.ColumnIndex == 3 || dgvSideEnt.CurrentCell.ColumnIndex == 6)
+            if (dgvSideEnt.CurrentCell.ColumnIndex == 5 || dgvSideEnt.CurrentCell.ColumnIndex == (int)Ent.ColAccNum || dgvSideEnt.CurrentCell.ColumnIndex == (int)Ent.ColCoastDawrNum)
             {
                 txt = e.Control as TextBox;
                 if (txt != null)
@@ -542,33 +542,33 @@ namespace ALTENIX.PL.Stock
                 dgvSideEnt.CurrentCell = dgvSideEnt[2, Endrow]; //enabled row
 
             }
-            if (e.KeyCode == Keys.Return && col == (int)Ent.ColAccNum && edit == 1 && dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString() != string.Empty)
+            if (e.KeyCode == Keys.Return && col == (int)Ent.ColAccNum && edit == 1 && dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
             {
                 dgvSideEnt.EndEdit();
 
                 // A single match fills the code and name directly. Otherwise the search dialog
                 // opens with the typed text.
-                if (rec.Search_acc_name(dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString()).Rows.Count == 1 && dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString() != string.Empty)
+                if (rec.Search_acc_name(dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString()).Rows.Count == 1 && dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
                 {
-                    dgvSideEnt.CurrentRow.Cells[4].Value = rec.Search_acc_name(dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString()).Rows[0][1].ToString();
-                    dgvSideEnt.CurrentRow.Cells[3].Value = rec.Search_acc_name(dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString()).Rows[0][0].ToString();
+                    dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccName].Value = rec.Search_acc_name(dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString()).Rows[0][1].ToString();
+                    dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].Value = rec.Search_acc_name(dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString()).Rows[0][0].ToString();
                     row_num(dgvSideEnt);
                     auto_size_col(dgvSideEnt, 0);
 
                 }
                 else
                 {
-                    if (dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString() != string.Empty)
+                    if (dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
                     {
                         ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.mode = 1;
-                        ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.txtSearch.Text = dgvSideEnt.CurrentRow.Cells[3].FormattedValue.ToString();
+                        ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.txtSearch.Text = dgvSideEnt.CurrentRow.Cells[(int)Ent.ColAccNum].FormattedValue.ToString();
                         ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.ShowDialog();
 
                         if (ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.select == 1)
                         {
 
-                            dgvSideEnt.Rows[Endrow].Cells[3].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
-                            dgvSideEnt.Rows[Endrow].Cells[4].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
+                            dgvSideEnt.Rows[Endrow].Cells[(int)Ent.ColAccNum].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
+                            dgvSideEnt.Rows[Endrow].Cells[(int)Ent.ColAccName].Value = ALTENIX.PL.Account.frmAccNameSearch.get_AccNameSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
                             row_num(dgvSideEnt);
                             auto_size_col(dgvSideEnt, 0);
 

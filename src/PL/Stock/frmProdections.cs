@@ -488,7 +488,7 @@ namespace ALTENIX.PL.Stock
             if (DGV_voucher.Rows.Count > 0)
             {
                 // Blanks the last row of the first grid, which is treated as its placeholder.
-                DGV_voucher.Rows[DGV_voucher.Rows.Count - 1].Cells[1].Value = "";
+                DGV_voucher.Rows[DGV_voucher.Rows.Count - 1].Cells[(int)col.ColItemCode].Value = "";
                 DGV_voucher.Rows[DGV_voucher.Rows.Count - 1].Cells[2].Value = "";
             }
             double total = 0;
@@ -626,8 +626,8 @@ namespace ALTENIX.PL.Stock
                 // there is no current row or the product is not found, the catch swallows the
                 // error and no form is shown.
                 frm.mode = 1;
-                frm.txtPosition.Text = prd.searach_Prd_by_ID(DGV_voucher.CurrentRow.Cells[1].Value.ToString()).Rows[0][1].ToString();
-                frm.position = Convert.ToInt32(prd.searach_Prd_by_ID(DGV_voucher.CurrentRow.Cells[1].Value.ToString()).Rows[0][1].ToString()) - 1;
+                frm.txtPosition.Text = prd.searach_Prd_by_ID(DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].Value.ToString()).Rows[0][1].ToString();
+                frm.position = Convert.ToInt32(prd.searach_Prd_by_ID(DGV_voucher.CurrentRow.Cells[(int)col.ColItemCode].Value.ToString()).Rows[0][1].ToString()) - 1;
                 frm.ShowDialog();
             }
             catch { }
