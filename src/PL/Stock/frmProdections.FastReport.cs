@@ -399,8 +399,8 @@ namespace ALTENIX.PL.Stock
 
             #endregion
 
-            DataTable ta = new DataTable();
-            string EditItmDesc = "";
+            DataTable dtEName = new DataTable();
+            string prdEName = "";
             string jorVoc = "";
             // The journal number stays empty when the document has no journal entry.
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
@@ -557,12 +557,12 @@ namespace ALTENIX.PL.Stock
 
 
                 // The English item name comes from a separate lookup on the item code in column 1.
-                EditItmDesc = "";
-                ta = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].Value.ToString());
-                if (ta.Rows.Count > 0)
-                    EditItmDesc = ta.Rows[0][0].ToString();
+                prdEName = "";
+                dtEName = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].Value.ToString());
+                if (dtEName.Rows.Count > 0)
+                    prdEName = dtEName.Rows[0][0].ToString();
 
-                dTable.Rows[r]["اسم المادة انجليزي PrdName English"] = EditItmDesc;
+                dTable.Rows[r]["اسم المادة انجليزي PrdName English"] = prdEName;
 
                 dTable.Rows[r]["الوحدة Unit"] = DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString();
 
@@ -670,13 +670,13 @@ namespace ALTENIX.PL.Stock
                 dTable.Rows[r]["رمز المادة PrdID"] = DGV_voucher1.Rows[i].Cells[1].FormattedValue.ToString();
                 dTable.Rows[r]["اسم المادة PrdName"] = DGV_voucher1.Rows[i].Cells[(int)col1.ColItemName].FormattedValue.ToString();
 
-                EditItmDesc = "";
-                ta = str.getPrdEnamePrint(DGV_voucher1.Rows[i].Cells[1].Value.ToString());
+                prdEName = "";
+                dtEName = str.getPrdEnamePrint(DGV_voucher1.Rows[i].Cells[1].Value.ToString());
 
-                if (ta.Rows.Count > 0)
-                    EditItmDesc = ta.Rows[0][0].ToString();
+                if (dtEName.Rows.Count > 0)
+                    prdEName = dtEName.Rows[0][0].ToString();
 
-                dTable.Rows[r]["اسم المادة انجليزي PrdName English"] = EditItmDesc;
+                dTable.Rows[r]["اسم المادة انجليزي PrdName English"] = prdEName;
 
                 dTable.Rows[r]["الوحدة Unit"] = DGV_voucher1.Rows[i].Cells[3].FormattedValue.ToString();
 

@@ -46,11 +46,11 @@ namespace ALTENIX.PL.Stock
             try
             { logoPath = AppDomain.CurrentDomain.BaseDirectory + "\\" + "logo.png"; }
             catch { }
-            string curTime = "";
+            string journalNo = "";
             // Only the first row is read. When the query returns no rows, the journal number stays
             // empty.
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                curTime = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             string barcode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
 
             dt.Rows.Clear();
@@ -102,7 +102,7 @@ namespace ALTENIX.PL.Stock
                 dt.Rows[i]["المستند Document"] = txtDoc.Text;
                 dt.Rows[i]["الدفتر Book"] = txtBook.Text;
                 dt.Rows[i]["الرقم No"] = txtEntNo.Text;
-                dt.Rows[i]["رقم قيد اليومية Journal entry number"] = curTime;
+                dt.Rows[i]["رقم قيد اليومية Journal entry number"] = journalNo;
                 dt.Rows[i]["مجموع مدين Debit Total"] = txtDebitTotal1.Text;
                 dt.Rows[i]["مجموع دائن Credit Total"] = txtCreditTotal1.Text;
 

@@ -318,10 +318,10 @@ namespace ALTENIX.PL.Stock
         private void print()
         {
               //---------------------------------------------------
-            string print2 = "";
+            string journalNo = "";
             // The first value of the journal query goes only into f80 of the materials heading
             // row.
-            if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0) print2 = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+            if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0) journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             string rptPath = "";
             //---------------------------------------------------
             Microsoft.Office.Interop.Access.Application ap1 = new Microsoft.Office.Interop.Access.Application();
@@ -391,7 +391,7 @@ namespace ALTENIX.PL.Stock
                 if (i == 0)
                 {
                     da.ExecuteCommand("INSERT INTO Print(F3,F12,F13,F14,F15,F16,F17,F18,F19,PIc2,f80)" +
-                   "VALUES(' Materials    المــواد','" + SqlEscape(txtEntNo.Text) + "','" + SqlEscape(dtpDate.Text) + "','" + SqlEscape(txtBook.Text) + "','" + SqlEscape(txtRemarks.Text) + "','" + SqlEscape(lblQtyCount.Text) + "','" + SqlEscape(lblQtyCount1.Text) + "','" + SqlEscape(lblSubTotal.Text) + "','" + SqlEscape(lblSubTotal1.Text) + "','" + SqlEscape(barcodPath) + "','" + SqlEscape(print2) + "')");
+                   "VALUES(' Materials    المــواد','" + SqlEscape(txtEntNo.Text) + "','" + SqlEscape(dtpDate.Text) + "','" + SqlEscape(txtBook.Text) + "','" + SqlEscape(txtRemarks.Text) + "','" + SqlEscape(lblQtyCount.Text) + "','" + SqlEscape(lblQtyCount1.Text) + "','" + SqlEscape(lblSubTotal.Text) + "','" + SqlEscape(lblSubTotal1.Text) + "','" + SqlEscape(barcodPath) + "','" + SqlEscape(journalNo) + "')");
                 }
                 // Cells 0 to 10 map to F1 to F11, the voucher header to F12 to F19, and the
                 // barcode path to PIc2. The loop stops one short of RowCount, leaving out the last

@@ -11,24 +11,24 @@ namespace ALTENIX.PL.Stock
         // ---------------------------------------------------------------------------------------------
         void save()
         {           
-            // CostDebitID must be read before delete_ent_for_update below removes the old entries.
+            // journalNo must be read before delete_ent_for_update below removes the old entries.
             // CalCardValidate near the end receives this earlier value.
-            string CostDebitID = "";
+            string journalNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                CostDebitID = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             //----------------------------------------------------------------------------------               
             DataTable dta = new DataTable();
             dta = rec.get_acc_name();
             DataRow[] dr;
             //----------------------------------------------------------------------------------
-            string cID = "", Unit = "", Unit1 = "";
+            string opNo = "", Unit = "", Unit1 = "";
             int count = 0;
             error = 0;
             //----------------------------------------------------------------------------------
             if (set1.Chech_op_exist(txtDoc.Text).Rows.Count != 0)
-                cID = set1.Chech_op_exist(txtDoc.Text).Rows[0][0].ToString();
+                opNo = set1.Chech_op_exist(txtDoc.Text).Rows[0][0].ToString();
             else
-                cID = set1.get_last_op().Rows[0][0].ToString();
+                opNo = set1.get_last_op().Rows[0][0].ToString();
             //---------------------------------------------------------------------------------------------
             acc.delete_ent_for_update(Convert.ToString(txtDoc.Text));
            
@@ -77,7 +77,7 @@ namespace ALTENIX.PL.Stock
                          DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(),
                         Unit, DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(),
                         DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(),
-                       txtBookNo.Text, "", this.dtpDate.Value, cID, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
+                       txtBookNo.Text, "", this.dtpDate.Value, opNo, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
                         DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", EntSortID, DGV_voucher.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
 
                         frmLoading1.get_loading.progressBar1.Value = i + 1;
@@ -137,7 +137,7 @@ namespace ALTENIX.PL.Stock
                        DGV_voucher1.Rows[i].Cells[1].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[3].FormattedValue.ToString(),
                        Unit1, DGV_voucher1.Rows[i].Cells[(int)col1.Qty].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[5].FormattedValue.ToString(),
                        DGV_voucher1.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[7].FormattedValue.ToString(),
-                       txtBookNo.Text, "", this.dtpDate.Value, cID, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
+                       txtBookNo.Text, "", this.dtpDate.Value, opNo, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
                          DGV_voucher1.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", DGV_voucher1.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
                        frmLoading1.get_loading.progressBar1.Value = i + 1;
                         frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
@@ -176,7 +176,7 @@ namespace ALTENIX.PL.Stock
                      acc.add_Expenis_deteles(dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[1].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[2].FormattedValue.ToString(),
-                                            dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString(), txtBookNo.Text, this.dtpDate.Value, cID,
+                                            dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString(), txtBookNo.Text, this.dtpDate.Value, opNo,
                                             txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString());
              }
            
@@ -326,7 +326,7 @@ namespace ALTENIX.PL.Stock
                             // is put on the txtAccID1 line so it matches the cost lines.
                             SumProdQty += result.Sum;
 
-                            acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, Sort.ToString(), cID, this.txtBookNo.Text);
+                            acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, Sort.ToString(), opNo, this.txtBookNo.Text);
                             // Each cost line is added and then updated twice at the same Sort,
                             // first with the grouped cost and then, when it is the only cost account,
                             // with lblSubTotal.Text. Here the
@@ -350,7 +350,7 @@ namespace ALTENIX.PL.Stock
                         // The closing line takes Sort + 1, not Sort. After two cost accounts the
                         // loop leaves Sort at 2, the cost lines sit at 0 and 1, and this line goes
                         // to 3, so position 2 is never used.
-                        acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), cID, this.txtBookNo.Text);
+                        acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), opNo, this.txtBookNo.Text);
                         acc.update_Prodectoin_acc(this.txtAccID1.Text, SumProdQty.ToString(), "0", this.txtDoc.Text, this.dtpDate.Value,
                               EntName + " " + this.txtDoc.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), TaxID, this.txtCostID.Text);
                         acc.update_Prodectoin_acc(this.txtAccID1.Text, Sort == 1 ? this.lblSubTotal.Text : SumProdQty.ToString(), "0", this.txtDoc.Text, this.dtpDate.Value,
@@ -370,7 +370,7 @@ namespace ALTENIX.PL.Stock
             gen.AppltCostCenterToTansAction(txtCostID.Text, txtDoc.Text);
 
             // A true result likewise ends the save before posting.
-            if (gen.CalCardValidate(txtDoc.Text,CostDebitID))
+            if (gen.CalCardValidate(txtDoc.Text,journalNo))
             {
                 return;
             }
