@@ -59,7 +59,7 @@ namespace ALTENIX.PL.Stock
 
         private void btnSelectDate_Click(object sender, EventArgs e)
         {
-            string storeId = "0";
+            string unitIdx = "0";
             ALTENIX.PL.Stock.frmInventorySettlementSelectDateBalance f = new frmInventorySettlementSelectDateBalance();
             DataTable unitIndex = new DataTable();
             DataTable dt = new DataTable();
@@ -73,10 +73,10 @@ namespace ALTENIX.PL.Stock
                     {
                         unitIndex = str.getUnitIndex(DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString());
                         if (unitIndex.Rows.Count > 0)
-                            storeId = unitIndex.Rows[0][0].ToString();
+                            unitIdx = unitIndex.Rows[0][0].ToString();
                         else
-                            storeId = "0";
-                        dt = prd.GetPrdBalanceInStockAdg(f.dtpDate.Value, DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), storeId, btnStor.Text);
+                            unitIdx = "0";
+                        dt = prd.GetPrdBalanceInStockAdg(f.dtpDate.Value, DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), unitIdx, btnStor.Text);
                         if (dt.Rows.Count > 0)
                             DGV_voucher.Rows[i].Cells[4].Value = dt.Rows[0][0].ToString();
                     }

@@ -161,9 +161,9 @@ namespace ALTENIX.PL.Stock
 
             // This is read before the delete and rewrite below, so CalCardValidate gets the
             // journal number the document had before this save.
-            string exc_No = "";
+            string journalNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                exc_No = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             string lastOp = "";
 
 
@@ -293,7 +293,7 @@ namespace ALTENIX.PL.Stock
             gen.AppltCostCenterToTansAction(txtCostCenterID.Text, txtDoc.Text);
 
 
-            if (gen.CalCardValidate(txtDoc.Text, exc_No)) return;
+            if (gen.CalCardValidate(txtDoc.Text, journalNo)) return;
             // The duplicate check runs after the lines are stored. A duplicate only stops the
             // second header write and posting, not the save itself.
             chk_table_duplicate(1);

@@ -448,9 +448,9 @@ namespace ALTENIX.PL.Stock
             // An empty grid has nothing to fit, and later steps index columns directly.
             if (dgv.ColumnCount == 0)
                 return;
-            int visibleCols = 0;
-            int dgvWidth = 0;
-            int dgrtestw = 0;
+            int othersWidth = 0;
+            int colCount = 0;
+            int spareWidth = 0;
             int colwidth;
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
@@ -467,9 +467,9 @@ namespace ALTENIX.PL.Stock
             {
                 if (dgv.Columns[i].Visible && col != i )
                 {
-                    visibleCols += dgv.Columns[i].Width;
-                    // dgvWidth counts columns, not pixels; it is the divisor below.
-                    dgvWidth++;
+                    othersWidth += dgv.Columns[i].Width;
+                    // colCount is the divisor below.
+                    colCount++;
                 }
             }
             int scrollBarwidth = 0;
@@ -486,10 +486,10 @@ namespace ALTENIX.PL.Stock
             // Pixels left after the measured widths of every other visible column, the target
             // column itself and a scroll bar if one shows. Example: a grid 800 wide, four other
             // columns totalling 600, a target column of 100 and no scroll bar leave 100.
-            dgrtestw = dgv.Width - visibleCols - dgv.Columns[col].Width - scrollBarwidth;
+            spareWidth = dgv.Width - othersWidth - dgv.Columns[col].Width - scrollBarwidth;
             // When the content is already wider than the grid, nothing is stretched and the
             // columns keep the widths measured in the first loop.
-            if (dgrtestw < 0)
+            if (spareWidth < 0)
                 return;
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
@@ -498,7 +498,7 @@ namespace ALTENIX.PL.Stock
                     // The leftover is split evenly by integer division, so 102 px over four
                     // columns gives each 25 and leaves 2 px unused. MinimumWidth is raised to the
                     // new width, so a column cannot be dragged narrower than this.
-                    dgv.Columns[i].Width = dgv.Columns[i].Width + (dgrtestw / dgvWidth) ;
+                    dgv.Columns[i].Width = dgv.Columns[i].Width + (spareWidth / colCount) ;
                     dgv.Columns[i].MinimumWidth = dgv.Columns[i].Width;
                 }
             }
