@@ -53,9 +53,9 @@ namespace ALTENIX.PL.Stock
             // number. Column 0 is the invoice number and column 1 is the customer. An empty result
             // shows nothing.
             table = this.gen.chk_sNo_inDelyIn(this.txtSno.Text, this.txtLastIntID.Text, "Service");
-            int num3 = table.Rows.Count - 1;
+            int lastRow = table.Rows.Count - 1;
             int counter = 0;
-            while (counter <= num3)
+            while (counter <= lastRow)
             {
                 frmOK.get_Ok.lblText.Text = "الرقم الخاص " + this.txtSno.Text + " موجود بالفاتورة رقم " + table.Rows[counter][0].ToString() + " للعميل " + table.Rows[counter][1].ToString();
                 frmOK.get_Ok.lblText.ForeColor = Color.Black;
@@ -281,17 +281,17 @@ namespace ALTENIX.PL.Stock
                     this.DGV_voucher.DataSource = this.dt1;
                     for (int num = 0; num < this.DGV_voucher.Rows.Count - 1; num++)
                     {
-                        bool flag = true;
-                        for (int num10 = 0; num10 < this.DGV_voucher.Columns.Count; num10++)
+                        bool emptyRow = true;
+                        for (int colIdx = 0; colIdx < this.DGV_voucher.Columns.Count; colIdx++)
                         {
-                            object obj2 = this.DGV_voucher.Rows[num].Cells[num10].Value;
-                            if ((obj2 != null) && (obj2.ToString().Length > 0))
+                            object cellValue = this.DGV_voucher.Rows[num].Cells[colIdx].Value;
+                            if ((cellValue != null) && (cellValue.ToString().Length > 0))
                             {
-                                flag = false;
+                                emptyRow = false;
                                 break;
                             }
                         }
-                        if (flag)
+                        if (emptyRow)
                         {
                             this.DGV_voucher.Rows.RemoveAt(num);
                             // After RemoveAt, the following rows shift up by one, so the index is
@@ -384,7 +384,7 @@ namespace ALTENIX.PL.Stock
             DataTable data = new DataTable();
             DataTable logo = new DataTable();
             logo = this.gen.get_logo();
-            string str = "";
+            string logoPath = "";
             try
             {
                 // An old logo file is removed first so that a company with no stored logo does not
@@ -404,9 +404,9 @@ namespace ALTENIX.PL.Stock
                 {
                     byte[] buffer = (byte[])logo.Rows[0][0];
                     MemoryStream baseStream = new MemoryStream(buffer);
-                    FileStream stream2 = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png", FileMode.Create, FileAccess.Write);
-                    baseStream.WriteTo(stream2);
-                    stream2.Close();
+                    FileStream logoFile = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\logo.png", FileMode.Create, FileAccess.Write);
+                    baseStream.WriteTo(logoFile);
+                    logoFile.Close();
                     baseStream.Close();
                 }
             }
@@ -416,40 +416,40 @@ namespace ALTENIX.PL.Stock
             try
             {
                 // The path is handed to the report even when no logo file was written.
-                str = AppDomain.CurrentDomain.BaseDirectory + @"\logo.png";
+                logoPath = AppDomain.CurrentDomain.BaseDirectory + @"\logo.png";
             }
             catch (Exception)
             {
             }
-            DataTable table3 = new DataTable();
-            string str2 = " ";
-            string str3 = " ";
-            string str4 = " ";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            string value = "";
-            table3 = this.gen.get_cast_info_to_print(this.txtAccID.Text);
-            if (table3.Rows.Count > 0)
+            DataTable accInfo = new DataTable();
+            string accTel = " ";
+            string accTaxNo = " ";
+            string accAddress = " ";
+            string checkBalance = "";
+            string afterCheckBalance = "";
+            string accRemarks = "";
+            string accRemarks1 = "";
+            string spotting = "";
+            accInfo = this.gen.get_cast_info_to_print(this.txtAccID.Text);
+            if (accInfo.Rows.Count > 0)
             {
-                str2 = table3.Rows[0][0].ToString();
-                str3 = table3.Rows[0][1].ToString();
-                str4 = table3.Rows[0][2].ToString();
-                str7 = table3.Rows[0][3].ToString();
-                str8 = table3.Rows[0][4].ToString();
+                accTel = accInfo.Rows[0][0].ToString();
+                accTaxNo = accInfo.Rows[0][1].ToString();
+                accAddress = accInfo.Rows[0][2].ToString();
+                accRemarks = accInfo.Rows[0][3].ToString();
+                accRemarks1 = accInfo.Rows[0][4].ToString();
             }
             if (this.summry.Rows.Count > 0)
             {
-                str5 = this.summry.Rows[0][1].ToString();
-                str6 = this.summry.Rows[0][2].ToString();
+                checkBalance = this.summry.Rows[0][1].ToString();
+                afterCheckBalance = this.summry.Rows[0][2].ToString();
             }
-            string cl = "";
+            string journalNo = "";
             if (this.gen.getCurrentJournalVocherOP(this.txtDoc.Text).Rows.Count > 0)
             {
-                cl = this.gen.getCurrentJournalVocherOP(this.txtDoc.Text).Rows[0][0].ToString();
+                journalNo = this.gen.getCurrentJournalVocherOP(this.txtDoc.Text).Rows[0][0].ToString();
             }
-            string id = this.gen.generateVoucherBarcode(this.txtDoc.Text).Rows[0][0].ToString();
+            string voucherBarcode = this.gen.generateVoucherBarcode(this.txtDoc.Text).Rows[0][0].ToString();
             new DataAccessLayer1();
             List<CurrencyInfo> list = new List<CurrencyInfo> {
                 new CurrencyInfo(CurrencyInfo.Currencies1.Gencurrency)
@@ -462,11 +462,11 @@ namespace ALTENIX.PL.Stock
                 // exception leaves the amount-in-words empty.
                 if (Settings.Default.language == "ar" || !this.chkEnglish.Checked)
                 {
-                    value = word.ConvertToArabic();
+                    spotting = word.ConvertToArabic();
                 }
                 if (Settings.Default.language == "en" || this.chkEnglish.Checked)
                 {
-                    value = word.ConvertToEnglish();
+                    spotting = word.ConvertToEnglish();
                 }
             }
             catch (Exception)
@@ -557,7 +557,7 @@ namespace ALTENIX.PL.Stock
                 data.Rows[num]["العنوان انجليزي Adress Engilish"] = owner.Rows[0][5].ToString();
                 data.Rows[num]["صندوق البريد PoBox"] = owner.Rows[0][6].ToString();
                 data.Rows[num]["الرقم الضريبي Tax No"] = owner.Rows[0][15].ToString();
-                data.Rows[num]["شعار المنشأة Logo"] = str;
+                data.Rows[num]["شعار المنشأة Logo"] = logoPath;
                 data.Rows[num]["المستخدم الحالي Current user"] = Settings.Default.User;
                 data.Rows[num]["كيو ار كود QRCode"] = this.QRResult;
                 data.Rows[num]["التاريخ Date"] = this.dtpDate.Text;
@@ -566,16 +566,16 @@ namespace ALTENIX.PL.Stock
                 data.Rows[num]["الرقم الخاص Sno"] = this.txtSno.Text;
                 data.Rows[num]["ملاحظات Remarks"] = this.txtRemarks.Text;
                 data.Rows[num]["بيان القيد المالي details"] = this.txtVoucherInfo.Text;
-                data.Rows[num]["تلفون الحساب Acc Tel"] = str2;
-                data.Rows[num]["الرقم الضريبي للحساب Acc Tax No"] = str3;
-                data.Rows[num]["عنوان الحساب Acc Adress"] = str4;
-                data.Rows[num]["ملاحظات الحساب Acc Remarks"] = str7;
-                data.Rows[num]["1ملاحظات الحساب Acc Remarks1"] = str8;
-                data.Rows[num]["رقم قيد اليومية Journal entry number"] = cl;
-                data.Rows[num]["رصيد الشيكات Check balance"] = str5;
-                data.Rows[num]["رصيد بعد الشيكات After Check balance"] = str6;
-                data.Rows[num]["باركود السند Document Barcode"] = id;
-                data.Rows[num]["التفقيط Spotting"] = value;
+                data.Rows[num]["تلفون الحساب Acc Tel"] = accTel;
+                data.Rows[num]["الرقم الضريبي للحساب Acc Tax No"] = accTaxNo;
+                data.Rows[num]["عنوان الحساب Acc Adress"] = accAddress;
+                data.Rows[num]["ملاحظات الحساب Acc Remarks"] = accRemarks;
+                data.Rows[num]["1ملاحظات الحساب Acc Remarks1"] = accRemarks1;
+                data.Rows[num]["رقم قيد اليومية Journal entry number"] = journalNo;
+                data.Rows[num]["رصيد الشيكات Check balance"] = checkBalance;
+                data.Rows[num]["رصيد بعد الشيكات After Check balance"] = afterCheckBalance;
+                data.Rows[num]["باركود السند Document Barcode"] = voucherBarcode;
+                data.Rows[num]["التفقيط Spotting"] = spotting;
                 data.Rows[num]["رمز الحساب AccID"] = this.txtAccID.Text;
                 data.Rows[num]["اسم الحساب AccName"] = this.txtAccName.Text;
                 if (Settings.Default.language == "ar")

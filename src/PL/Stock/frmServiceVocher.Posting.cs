@@ -35,16 +35,16 @@ namespace ALTENIX.PL.Stock
             }
             else
             {
-                DataTable dates = new DataTable();
-                dates = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
+                DataTable vouchers = new DataTable();
+                vouchers = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
                 // An empty book has nothing to post, and the handler returns without a message.
-                if (dates.Rows.Count == 0) return;
+                if (vouchers.Rows.Count == 0) return;
 
                 frmPostEnt frmPostEnt = new frmPostEnt();
                 frmPostEnt.lblFrom1.Text = this.txtStartNo.Text;
                 // The first column of the last row of the book's voucher list fills the range end
                 // label in the posting dialog.
-                frmPostEnt.lblEntCount.Text = dates.Rows[dates.Rows.Count - 1][0].ToString();
+                frmPostEnt.lblEntCount.Text = vouchers.Rows[vouchers.Rows.Count - 1][0].ToString();
                 frmPostEnt.txtBookNo.Text = this.txtBookNo.Text;
                 frmPostEnt.lblVoucher.Text = "ترحيل جماعي للفواتير الخدمية";
 
@@ -84,13 +84,13 @@ namespace ALTENIX.PL.Stock
             }
             else
             {
-                DataTable dates = new DataTable();
-                dates = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
-                if (dates.Rows.Count == 0) return;
+                DataTable vouchers = new DataTable();
+                vouchers = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
+                if (vouchers.Rows.Count == 0) return;
 
                 frmPostEnt frmPostEnt = new frmPostEnt();
                 frmPostEnt.lblFrom1.Text = this.txtStartNo.Text;
-                frmPostEnt.lblEntCount.Text = dates.Rows[dates.Rows.Count - 1][0].ToString();
+                frmPostEnt.lblEntCount.Text = vouchers.Rows[vouchers.Rows.Count - 1][0].ToString();
                 frmPostEnt.txtBookNo.Text = this.txtBookNo.Text;
                 frmPostEnt.lblVoucher.Text = "الغاء ترحيل جماعي للفواتير الخدمية";
                 frmPostEnt.voucher = "ServiceVoucher";
@@ -119,13 +119,13 @@ namespace ALTENIX.PL.Stock
             }
             else
             {
-                DataTable dates = new DataTable();
-                dates = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
-                if (dates.Rows.Count == 0) return;
+                DataTable vouchers = new DataTable();
+                vouchers = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
+                if (vouchers.Rows.Count == 0) return;
 
                 frmDeleteGroup frmDeleteGroup = new frmDeleteGroup();
                 frmDeleteGroup.lblFrom1.Text = this.txtStartNo.Text;
-                frmDeleteGroup.lblEntCount.Text = dates.Rows[dates.Rows.Count - 1][0].ToString();
+                frmDeleteGroup.lblEntCount.Text = vouchers.Rows[vouchers.Rows.Count - 1][0].ToString();
                 frmDeleteGroup.txtBookNo.Text = this.txtBookNo.Text;
                 frmDeleteGroup.lblVoucher.Text = "حذف جماعي للفواتير الخدمية";
                 frmDeleteGroup.voucher = "ServiceVoucher";
@@ -440,8 +440,8 @@ namespace ALTENIX.PL.Stock
         private void print()
         {
             //طباعة السند
-            string Barcode = "";
-            if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0) Barcode = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+            string journalNo = "";
+            if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0) journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
 
             string report_path = ""; string arNumber = ""; string cast1 = " "; string cast2 = " "; string cast3 = " ";
             string pw = cmbPayWay.Text;
@@ -474,14 +474,14 @@ namespace ALTENIX.PL.Stock
 
             else { report_path = btnSelectReport.Text; }
 
-            string path_qr = System.AppDomain.CurrentDomain.BaseDirectory + "\\BarCode.png"; string BillID;
+            string barcodePath = System.AppDomain.CurrentDomain.BaseDirectory + "\\BarCode.png"; string BillID;
             try
             {
-                if (System.IO.File.Exists(path_qr))
-                    System.IO.File.Delete(path_qr);
+                if (System.IO.File.Exists(barcodePath))
+                    System.IO.File.Delete(barcodePath);
                 BillID = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
                 // Only a 12-character ID is encoded as a Code 39 image. For any other length, or
-                // on any failure, no new image is written, but path_qr is still stored in every
+                // on any failure, no new image is written, but barcodePath is still stored in every
                 // Print row.
                 if (BillID.Length == 12)
                 {
@@ -538,7 +538,7 @@ namespace ALTENIX.PL.Stock
                 // Each row repeats the voucher header fields next to the line cells. Grid cells 0
                 // to 11 must all be non-null, because a null Value throws here and the catch in
                 // Print_DoWork then shows the report-file error.
-                access1.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,F13,F14,F15,F16,F17,F18,F19,F20,F21,F22,F23,F24,F25,F26,F27,F28,F29,PIc2,f80,F30)VALUES('" + SqlText(this.DGV_voucher.Rows[x].Cells[0].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[1].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[2].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[3].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[4].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[5].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[6].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[7].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[8].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[9].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[10].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[11].Value.ToString()) + "','" + SqlText(this.txtAccName.Text) + "','" + SqlText(cast1) + "','" + SqlText(cast2) + "','" + SqlText(cast3) + "','" + SqlText(txtEntNo.Text) + "','" + SqlText(dtpDate.Text) + "','" + SqlText(this.txtSubTotal.Text) + "','" + SqlText(this.lblTaxAmount.Text) + "','" + SqlText(this.lblDescountTotal.Text) + "','" + SqlText(this.txtGenTotal.Text) + "','" + SqlText(arNumber) + "','" + SqlText(pw) + "','" + SqlText(this.lblLastBalance.Text) + "','" + SqlText(this.lblNewBalance.Text) + "','" + SqlText(this.txtVoucherInfo.Text) + "','" + SqlText(this.txtBook.Text) + "','" + SqlText(this.txtRemarks.Text) + "','" + SqlText(path_qr) + "','" + SqlText(Barcode) + "','" + SqlText(txtSno.Text) + "')");
+                access1.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,F13,F14,F15,F16,F17,F18,F19,F20,F21,F22,F23,F24,F25,F26,F27,F28,F29,PIc2,f80,F30)VALUES('" + SqlText(this.DGV_voucher.Rows[x].Cells[0].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[1].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[2].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[3].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[4].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[5].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[6].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[7].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[8].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[9].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[10].Value.ToString()) + "','" + SqlText(this.DGV_voucher.Rows[x].Cells[11].Value.ToString()) + "','" + SqlText(this.txtAccName.Text) + "','" + SqlText(cast1) + "','" + SqlText(cast2) + "','" + SqlText(cast3) + "','" + SqlText(txtEntNo.Text) + "','" + SqlText(dtpDate.Text) + "','" + SqlText(this.txtSubTotal.Text) + "','" + SqlText(this.lblTaxAmount.Text) + "','" + SqlText(this.lblDescountTotal.Text) + "','" + SqlText(this.txtGenTotal.Text) + "','" + SqlText(arNumber) + "','" + SqlText(pw) + "','" + SqlText(this.lblLastBalance.Text) + "','" + SqlText(this.lblNewBalance.Text) + "','" + SqlText(this.txtVoucherInfo.Text) + "','" + SqlText(this.txtBook.Text) + "','" + SqlText(this.txtRemarks.Text) + "','" + SqlText(barcodePath) + "','" + SqlText(journalNo) + "','" + SqlText(txtSno.Text) + "')");
                 frmLoading1.get_loading.progressBar1.Value = x + 1;
                 frmLoading1.get_loading.lblCounter.Text = (x + 1).ToString();
                 frmLoading1.get_loading.Update();
@@ -602,10 +602,10 @@ namespace ALTENIX.PL.Stock
 
         private void btnFreez_Click(object sender, EventArgs e)
         {
-            DataTable dates = new DataTable();
-            dates = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
+            DataTable vouchers = new DataTable();
+            vouchers = acc.get_last_service_voucher_no(Convert.ToInt32(this.txtBookNo.Text));
             // An empty book returns before the rights check, with no message.
-            if (dates.Rows.Count == 0) return;    
+            if (vouchers.Rows.Count == 0) return;    
             if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()))
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
