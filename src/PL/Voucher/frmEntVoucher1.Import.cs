@@ -569,31 +569,31 @@ namespace ALTENIX.PL.Voucher
 
         private void MenuItemImportTable_Click(object sender, EventArgs e)
         {
-            int agr;
+            int i;
             // The import grid gets a copy of dt1 with plain unnamed columns, so edits made in the
             // import dialog reach dt1 only when it is accepted.
-            DataTable dts = new DataTable();
-            dts.Columns.Clear();
-            for (agr = 0; agr < this.dt1.Columns.Count; agr++)
+            DataTable dtCopy = new DataTable();
+            dtCopy.Columns.Clear();
+            for (i = 0; i < this.dt1.Columns.Count; i++)
             {
-                dts.Columns.Add();
+                dtCopy.Columns.Add();
             }
             foreach (DataRow row2 in this.dt1.Rows)
             {
-                dts.Rows.Add(row2.ItemArray);
+                dtCopy.Rows.Add(row2.ItemArray);
             }
             try
             {
                 frmImportFromExel exel = new frmImportFromExel();
-                exel.dataGridView1.DataSource = dts;
+                exel.dataGridView1.DataSource = dtCopy;
                 exel.colCount = this.dt1.Columns.Count;
-                for (agr = 0; agr < this.DGV_voucher.Columns.Count; agr++)
+                for (i = 0; i < this.DGV_voucher.Columns.Count; i++)
                 {
-                    exel.col[agr] = this.DGV_voucher.Columns[agr].Name;
+                    exel.col[i] = this.DGV_voucher.Columns[i].Name;
                 }
-                for (agr = 0; agr < exel.dataGridView1.Rows.Count; agr++)
+                for (i = 0; i < exel.dataGridView1.Rows.Count; i++)
                 {
-                    exel.dataGridView1.Rows.RemoveAt(agr--);
+                    exel.dataGridView1.Rows.RemoveAt(i--);
                 }
                 // These are grid column indices handed to the import form, and num[4] is left
                 // unset. The single-column import uses the same values.
@@ -621,37 +621,37 @@ namespace ALTENIX.PL.Voucher
                     // Removes lines whose cells are all null or empty. The index steps back after
                     // each removal so the row that moves up is still checked. The grid's last row
                     // is left alone.
-                    for (agr = 0; agr < (this.DGV_voucher.Rows.Count - 1); agr++)
+                    for (i = 0; i < (this.DGV_voucher.Rows.Count - 1); i++)
                     {
-                        bool mt = true;
+                        bool emptyRow = true;
                         for (int t = 0; t < this.DGV_voucher.Columns.Count; t++)
                         {
-                            object value = this.DGV_voucher.Rows[agr].Cells[t].Value;
+                            object value = this.DGV_voucher.Rows[i].Cells[t].Value;
                             if ((value != null) && (value.ToString().Length > 0))
                             {
-                                mt = false;
+                                emptyRow = false;
                                 break;
                             }
                         }
-                        if (mt)
+                        if (emptyRow)
                         {
-                            this.DGV_voucher.Rows.RemoveAt(agr--);
+                            this.DGV_voucher.Rows.RemoveAt(i--);
                         }
                     }
                     this.call_balance();
                     this.auto_size_col(this.DGV_voucher, 0);
                     this.row_num(this.DGV_voucher);
-                    for (agr = 0; agr < (this.DGV_voucher.RowCount - 1); agr++)
+                    for (i = 0; i < (this.DGV_voucher.RowCount - 1); i++)
                     {
-                        if (this.DGV_voucher.Rows[agr].Cells[1].FormattedValue.ToString() != string.Empty)
+                        if (this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
                         {
                             // Columns 1 and 2 are reformatted with the "n" pattern, so 1234.5
                             // becomes "1,234.50" under en-US culture.
-                            this.DGV_voucher.Rows[agr].Cells[1].Value = Convert.ToString(string.Format("{0:n}", Convert.ToDecimal(this.DGV_voucher.Rows[agr].Cells[1].Value.ToString())));
+                            this.DGV_voucher.Rows[i].Cells[1].Value = Convert.ToString(string.Format("{0:n}", Convert.ToDecimal(this.DGV_voucher.Rows[i].Cells[1].Value.ToString())));
                         }
-                        if (this.DGV_voucher.Rows[agr].Cells[2].FormattedValue.ToString() != string.Empty)
+                        if (this.DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString() != string.Empty)
                         {
-                            this.DGV_voucher.Rows[agr].Cells[2].Value = Convert.ToString(string.Format("{0:n}", Convert.ToDecimal(this.DGV_voucher.Rows[agr].Cells[2].Value.ToString())));
+                            this.DGV_voucher.Rows[i].Cells[2].Value = Convert.ToString(string.Format("{0:n}", Convert.ToDecimal(this.DGV_voucher.Rows[i].Cells[2].Value.ToString())));
                         }
                     }
                 }

@@ -582,8 +582,8 @@ namespace ALTENIX.PL.Voucher
             // Rows are grouped by the displayed text of the column, including the placeholder row.
             // Every row in a duplicate group is reported, and the reversed order makes later rows
             // come first.
-            var ss = DGV_voucher.Rows.OfType<DataGridViewRow>().Reverse().Skip(0).GroupBy(busws => busws.Cells[colIndex].FormattedValue.ToString()).Where(g => g.Count() > 1).SelectMany(r => r.ToList());
-            foreach (DataGridViewRow s in ss)
+            var duplicates = DGV_voucher.Rows.OfType<DataGridViewRow>().Reverse().Skip(0).GroupBy(row => row.Cells[colIndex].FormattedValue.ToString()).Where(g => g.Count() > 1).SelectMany(r => r.ToList());
+            foreach (DataGridViewRow s in duplicates)
             {
                 // Blank cells also form a group, so they are filtered out here rather than in the
                 // query.

@@ -246,14 +246,14 @@ namespace ALTENIX.PL.Voucher
                 DGV_voucher.EndEdit();
                 int row = DGV_voucher.CurrentCell.RowIndex + 1;
                 int col = DGV_voucher.CurrentCell.ColumnIndex;
-                decimal dbv1 = new decimal(0);
+                decimal selectedSum = new decimal(0);
                 if (col == 1)
                 {
                     for (int i = 0; i < DGV_voucher.Rows.Count - 1; i++)
                     {
                         if (DGV_voucher.Rows[i].Cells[col].FormattedValue.ToString() != String.Empty)
                             if (DGV_voucher.Rows[i].Cells[col].Selected)
-                                dbv1 += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[col].FormattedValue.ToString());
+                                selectedSum += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[col].FormattedValue.ToString());
                     }
                 }
 
@@ -263,12 +263,12 @@ namespace ALTENIX.PL.Voucher
                     {
                         if (DGV_voucher.Rows[i].Cells[col].FormattedValue.ToString() != String.Empty)
                             if (DGV_voucher.Rows[i].Cells[col].Selected)
-                                dbv1 += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[col].FormattedValue.ToString());
+                                selectedSum += Convert.ToDecimal(DGV_voucher.Rows[i].Cells[col].FormattedValue.ToString());
                     }
                 }
 
                 // If nothing is selected, or the selected values add up to 0, no line is added.
-                if (dbv1 == 0) return;
+                if (selectedSum == 0) return;
 
                 // Column 0 is skipped. The row below counts as free only if every other column is
                 // empty.
@@ -309,7 +309,7 @@ namespace ALTENIX.PL.Voucher
                     DGV_voucher.Rows[row].Cells[20].Value = taxList.get_tax_type().Rows[0][0].ToString();
                     if (col == 1)
                     {
-                        DGV_voucher.Rows[row].Cells[1].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", dbv1 * (Convert.ToDecimal(txtTax.Text) / 100)));
+                        DGV_voucher.Rows[row].Cells[1].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", selectedSum * (Convert.ToDecimal(txtTax.Text) / 100)));
 
                         // The tax line takes its column 9 value from the row it was computed from.
                         DGV_voucher.Rows[row].Cells[9].Value = DGV_voucher.Rows[row - 1].Cells[9].FormattedValue.ToString();
@@ -318,7 +318,7 @@ namespace ALTENIX.PL.Voucher
                     if (col == 2)
                     {
 
-                        DGV_voucher.Rows[row].Cells[2].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", dbv1 * (Convert.ToDecimal(txtTax.Text) / 100)));
+                        DGV_voucher.Rows[row].Cells[2].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", selectedSum * (Convert.ToDecimal(txtTax.Text) / 100)));
 
                         DGV_voucher.Rows[row].Cells[9].Value = DGV_voucher.Rows[row - 1].Cells[9].FormattedValue.ToString();
                     }
@@ -344,13 +344,13 @@ namespace ALTENIX.PL.Voucher
 
                         if (col == 1)
                         {
-                            DGV_voucher.Rows[row].Cells[1].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", dbv1 * (Convert.ToDecimal(txtTax.Text) / 100)));
+                            DGV_voucher.Rows[row].Cells[1].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", selectedSum * (Convert.ToDecimal(txtTax.Text) / 100)));
                             DGV_voucher.Rows[row].Cells[9].Value = DGV_voucher.Rows[row - 1].Cells[9].FormattedValue.ToString();
                         }
 
                         if (col == 2)
                         {
-                            DGV_voucher.Rows[row].Cells[2].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", dbv1 * (Convert.ToDecimal(txtTax.Text) / 100)));
+                            DGV_voucher.Rows[row].Cells[2].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", selectedSum * (Convert.ToDecimal(txtTax.Text) / 100)));
                             DGV_voucher.Rows[row].Cells[9].Value = DGV_voucher.Rows[row - 1].Cells[9].FormattedValue.ToString();
                         }
 
@@ -369,13 +369,13 @@ namespace ALTENIX.PL.Voucher
 
                         if (col == 1)
                         {
-                            DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", dbv1 * (Convert.ToDecimal(txtTax.Text) / 100)));
+                            DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[1].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", selectedSum * (Convert.ToDecimal(txtTax.Text) / 100)));
                             DGV_voucher.Rows[row].Cells[9].Value = DGV_voucher.Rows[row - 1].Cells[9].FormattedValue.ToString();
                         }
 
                         if (col == 2)
                         {
-                            DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[2].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", dbv1 * (Convert.ToDecimal(txtTax.Text) / 100)));
+                            DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[2].Value = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", selectedSum * (Convert.ToDecimal(txtTax.Text) / 100)));
                             DGV_voucher.Rows[row].Cells[9].Value = DGV_voucher.Rows[row - 1].Cells[9].FormattedValue.ToString();
                         }
                     }
@@ -695,8 +695,8 @@ namespace ALTENIX.PL.Voucher
                 // A barcode image is only produced when the generated code is exactly 12
                 // characters long. The path is still passed to the report either way. Any barcode
                 // failure is swallowed, so printing goes on without it.
-                string ent = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
-                if (ent.Length == 12)
+                string voucherBarcode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
+                if (voucherBarcode.Length == 12)
                 {
                     if (File.Exists("BarCode.png"))
                         File.Delete("BarCode.png");
@@ -708,9 +708,9 @@ namespace ALTENIX.PL.Voucher
                     barcode.ForeColor = Color.Black;
                     barcode.IncludeLabel = true;
                     barcode.LabelFont = new System.Drawing.Font("Times New Roman", 10, FontStyle.Bold, GraphicsUnit.Point);
-                    barcode.AlternateLabel = ent;
+                    barcode.AlternateLabel = voucherBarcode;
                     barcode.LabelPosition = BarcodeLib.LabelPositions.BOTTOMCENTER;
-                    System.Drawing.Image img = barcode.Encode(BarcodeLib.TYPE.CODE39, ent);
+                    System.Drawing.Image img = barcode.Encode(BarcodeLib.TYPE.CODE39, voucherBarcode);
                     img.Save(@AppDomain.CurrentDomain.BaseDirectory + "\\BarCode.png");
 
                 }

@@ -18,11 +18,11 @@ namespace ALTENIX.PL.Voucher
     { 
         private void save()
         {
-            string sp = "";
-            // Read before delete_ent_for_update removes this document's lines, so sp holds the
+            string journalNo = "";
+            // Read before delete_ent_for_update removes this document's lines, so journalNo holds the
             // value as stored before this save. It is passed to CalCardValidate after the rows are
             // rewritten.
-            if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0) sp = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();            
+            if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0) journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();            
             Cursor.Current = Cursors.WaitCursor;
             DateTime k;
             string o = "";
@@ -37,7 +37,7 @@ namespace ALTENIX.PL.Voucher
                 frmOK.get_Ok.ShowDialog();
                 return;
             }
-            int xcd;
+            int i;
             string out45 = "0", out46 = "0", out4 = "", out5 = "", out7 = "", out8 = "", out9 = "", out10 = "";
             ContWarnning = 0; ContWarnning1 = 0; error = 0;
             // The document keeps its existing value. Only a new one takes get_last_op, which must
@@ -154,30 +154,30 @@ namespace ALTENIX.PL.Voucher
             frmLoading1.get_loading.lblMax.Text = (DGV_voucher.Rows.Count - 1).ToString();
             frmLoading1.get_loading.lblProcess.Text = "التأكد من صلاحية البطاقات";
             frmLoading1.get_loading.Update();
-            for (xcd = 0; xcd < DGV_voucher.Rows.Count - 1; xcd++)
+            for (i = 0; i < DGV_voucher.Rows.Count - 1; i++)
             {
-                frmLoading1.get_loading.progressBar1.Value = xcd + 1;
-                frmLoading1.get_loading.lblCounter.Text = (xcd + 1).ToString();
+                frmLoading1.get_loading.progressBar1.Value = i + 1;
+                frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
                 frmLoading1.get_loading.Update();
                 try
                 {
-                     if (DGV_voucher.Rows[xcd].Cells[3].FormattedValue.ToString() != string.Empty)
+                     if (DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString() != string.Empty)
                      {
-                         acc.Add_other_acc_ent_voucher(DGV_voucher.Rows[xcd].Cells[5].FormattedValue.ToString(), txtLastIntID.Text);
+                         acc.Add_other_acc_ent_voucher(DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(), txtLastIntID.Text);
                      }
 
                     // Bound rows added with DataTable.Rows.Add hold DBNull, whose ToString is
                     // empty, so blank rows pass these checks. Any other exception is swallowed and
                     // that row goes unchecked.
-                    if ((DGV_voucher.Rows[xcd].Cells[1].Value.ToString() == string.Empty && DGV_voucher.Rows[xcd].Cells[2].Value.ToString() == string.Empty) &&
-                        DGV_voucher.Rows[xcd].Cells[3].Value.ToString() != string.Empty)
+                    if ((DGV_voucher.Rows[i].Cells[1].Value.ToString() == string.Empty && DGV_voucher.Rows[i].Cells[2].Value.ToString() == string.Empty) &&
+                        DGV_voucher.Rows[i].Cells[3].Value.ToString() != string.Empty)
                     {
                         error = 1;
                         // Both row checks share ContWarnning1, so declining further warnings
                         // silences both kinds.
                         if (ContWarnning1 == 0)
                         {
-                            frmOK.get_Ok.lblText.Text = "لا يوجد أي قيمة في السطر رقم " + (xcd + 1).ToString();
+                            frmOK.get_Ok.lblText.Text = "لا يوجد أي قيمة في السطر رقم " + (i + 1).ToString();
                             frmOK.get_Ok.lblText.ForeColor = Color.Red;
                             frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                             frmOK.get_Ok.ShowDialog();
@@ -187,14 +187,14 @@ namespace ALTENIX.PL.Voucher
                             if (frmTowBtn.get_TowBtn.select != 1) { ContWarnning1 = 1; }                            
                         }
                     }
-                    if ((DGV_voucher.Rows[xcd].Cells[1].Value.ToString() != string.Empty ||
-                        DGV_voucher.Rows[xcd].Cells[2].Value.ToString() != string.Empty) &&
-                        DGV_voucher.Rows[xcd].Cells[3].Value.ToString() == string.Empty)
+                    if ((DGV_voucher.Rows[i].Cells[1].Value.ToString() != string.Empty ||
+                        DGV_voucher.Rows[i].Cells[2].Value.ToString() != string.Empty) &&
+                        DGV_voucher.Rows[i].Cells[3].Value.ToString() == string.Empty)
                     {
                         error = 1;
                         if (ContWarnning1 == 0)
                         {
-                            frmOK.get_Ok.lblText.Text = "لم يتم تحديد بطاقة الحساب في السطر رقم " + (xcd + 1).ToString();
+                            frmOK.get_Ok.lblText.Text = "لم يتم تحديد بطاقة الحساب في السطر رقم " + (i + 1).ToString();
                             frmOK.get_Ok.lblText.ForeColor = Color.Red;
                             frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
                             frmOK.get_Ok.ShowDialog();
@@ -209,7 +209,7 @@ namespace ALTENIX.PL.Voucher
             }
             frmLoading1.get_loading.Close();
             // A true result stops before posting, but the lines written above stay saved.
-            if (gen.CalCardValidate(txtDoc.Text, sp)) return;
+            if (gen.CalCardValidate(txtDoc.Text, journalNo)) return;
             chk_table_duplicate(3);
             if (error == 1)
                 return;
