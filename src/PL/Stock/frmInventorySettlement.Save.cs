@@ -137,7 +137,7 @@ namespace ALTENIX.PL.Stock
             // gets its own message, with later rows first.
             var entries = DGV_voucher.Rows
                .OfType<DataGridViewRow>().Reverse().Skip(0)
-             .GroupBy(bpv => (bpv.Cells[colIndex].FormattedValue.ToString()))
+             .GroupBy(row => (row.Cells[colIndex].FormattedValue.ToString()))
              .Where(g => g.Count() > 1)
              .SelectMany(r => r.ToList());
             foreach (var item in entries)
