@@ -46,11 +46,11 @@ namespace ALTENIX.PL.Stock
             try
             { logoPath = AppDomain.CurrentDomain.BaseDirectory + "\\" + "logo.png"; }
             catch { }
-            string curTime = "";
+            string journalNo = "";
             // Only the first row is read. When the query returns no rows, the journal number stays
             // empty.
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                curTime = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             string barcode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
 
             dt.Rows.Clear();
@@ -102,7 +102,7 @@ namespace ALTENIX.PL.Stock
                 dt.Rows[i]["المستند Document"] = txtDoc.Text;
                 dt.Rows[i]["الدفتر Book"] = txtBook.Text;
                 dt.Rows[i]["الرقم No"] = txtEntNo.Text;
-                dt.Rows[i]["رقم قيد اليومية Journal entry number"] = curTime;
+                dt.Rows[i]["رقم قيد اليومية Journal entry number"] = journalNo;
                 dt.Rows[i]["مجموع مدين Debit Total"] = txtDebitTotal1.Text;
                 dt.Rows[i]["مجموع دائن Credit Total"] = txtCreditTotal1.Text;
 
@@ -110,11 +110,11 @@ namespace ALTENIX.PL.Stock
                 // cell 0 is not.
                 dt.Rows[i]["مدين Debit"] = dgvSideEnt.Rows[i].Cells[1].FormattedValue.ToString();
                 dt.Rows[i]["دائن Credit"] = dgvSideEnt.Rows[i].Cells[2].FormattedValue.ToString();
-                dt.Rows[i]["رمز الحساب AccID"] = dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString();
-                dt.Rows[i]["اسم الحساب AccName"] = dgvSideEnt.Rows[i].Cells[4].FormattedValue.ToString();
+                dt.Rows[i]["رمز الحساب AccID"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString();
+                dt.Rows[i]["اسم الحساب AccName"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccName].FormattedValue.ToString();
                 dt.Rows[i]["بيان القيد المالي details"] = dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString();
-                dt.Rows[i]["رمز مركز الكلفة Cost Center ID"] = dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString();
-                dt.Rows[i]["اسم مركز الكلفة Cost Center Name"] = dgvSideEnt.Rows[i].Cells[7].FormattedValue.ToString();
+                dt.Rows[i]["رمز مركز الكلفة Cost Center ID"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString();
+                dt.Rows[i]["اسم مركز الكلفة Cost Center Name"] = dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrName].FormattedValue.ToString();
 
             }
             // The template file name is column 1 of the first row for this voucher type and book.

@@ -11,24 +11,24 @@ namespace ALTENIX.PL.Stock
         // ---------------------------------------------------------------------------------------------
         void save()
         {           
-            // CostDebitID must be read before delete_ent_for_update below removes the old entries.
+            // journalNo must be read before delete_ent_for_update below removes the old entries.
             // CalCardValidate near the end receives this earlier value.
-            string CostDebitID = "";
+            string journalNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                CostDebitID = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             //----------------------------------------------------------------------------------               
             DataTable dta = new DataTable();
             dta = rec.get_acc_name();
             DataRow[] dr;
             //----------------------------------------------------------------------------------
-            string cID = "", Unit = "", Unit1 = "";
+            string opNo = "", Unit = "", Unit1 = "";
             int count = 0;
             error = 0;
             //----------------------------------------------------------------------------------
             if (set1.Chech_op_exist(txtDoc.Text).Rows.Count != 0)
-                cID = set1.Chech_op_exist(txtDoc.Text).Rows[0][0].ToString();
+                opNo = set1.Chech_op_exist(txtDoc.Text).Rows[0][0].ToString();
             else
-                cID = set1.get_last_op().Rows[0][0].ToString();
+                opNo = set1.get_last_op().Rows[0][0].ToString();
             //---------------------------------------------------------------------------------------------
             acc.delete_ent_for_update(Convert.ToString(txtDoc.Text));
            
@@ -71,13 +71,13 @@ namespace ALTENIX.PL.Stock
                             
                         // Rows with no item in cell 1 are not stored, but they still move the
                         // progress bar.
-                        if (DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)                        
+                        if (DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)                        
                         acc.add_Prodection_deteles(
                        
-                         DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(),
-                        Unit, DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(),
+                         DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString(),
+                        Unit, DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString(),
                         DGV_voucher.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher.Rows[i].Cells[7].FormattedValue.ToString(),
-                       txtBookNo.Text, "", this.dtpDate.Value, cID, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
+                       txtBookNo.Text, "", this.dtpDate.Value, opNo, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
                         DGV_voucher.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", EntSortID, DGV_voucher.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
 
                         frmLoading1.get_loading.progressBar1.Value = i + 1;
@@ -135,9 +135,9 @@ namespace ALTENIX.PL.Stock
                        acc.add_Prodection_deteles1(
 
                        DGV_voucher1.Rows[i].Cells[1].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[3].FormattedValue.ToString(),
-                       Unit1, DGV_voucher1.Rows[i].Cells[4].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[5].FormattedValue.ToString(),
+                       Unit1, DGV_voucher1.Rows[i].Cells[(int)col1.Qty].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[5].FormattedValue.ToString(),
                        DGV_voucher1.Rows[i].Cells[6].FormattedValue.ToString(), DGV_voucher1.Rows[i].Cells[7].FormattedValue.ToString(),
-                       txtBookNo.Text, "", this.dtpDate.Value, cID, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
+                       txtBookNo.Text, "", this.dtpDate.Value, opNo, txtEntNo.Text, txtLastIntID.Text, txtDoc.Text,
                          DGV_voucher1.Rows[i].Cells[9].FormattedValue.ToString(), "", "", "", "", DGV_voucher1.Rows[i].Cells["الرقم التسلسلي"].FormattedValue.ToString());
                        frmLoading1.get_loading.progressBar1.Value = i + 1;
                         frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
@@ -172,27 +172,27 @@ namespace ALTENIX.PL.Stock
 
                  // Expense lines are stored before they are validated. The checks in the next loop
                  // only set error, which stops posting but leaves the lines stored.
-                 if (dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString() != string.Empty)
-                     acc.add_Expenis_deteles(dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString(),
+                 if (dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
+                     acc.add_Expenis_deteles(dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[1].FormattedValue.ToString(),
                                             dgvSideEnt.Rows[i].Cells[2].FormattedValue.ToString(),
-                                            dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString(), txtBookNo.Text, this.dtpDate.Value, cID,
-                                            txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString());
+                                            dgvSideEnt.Rows[i].Cells[5].FormattedValue.ToString(), txtBookNo.Text, this.dtpDate.Value, opNo,
+                                            txtEntNo.Text, txtLastIntID.Text, txtDoc.Text, dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString());
              }
            
 
              for (int i = 0; i < dgvSideEnt.Rows.Count - 1; i++)
              {
-                 if (dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString() != string.Empty)
+                 if (dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString() != string.Empty)
                  {
                      // Quotes are doubled so an account code holding ' stays one literal in the
                      // DataTable.Select filter. The account's third column must read "حساب
                      // تفصيلي".
-                     dr = dta.Select("الرمز = '" + dgvSideEnt.Rows[i].Cells[3].FormattedValue.ToString().Replace("'", "''") + "'");
+                     dr = dta.Select("الرمز = '" + dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].FormattedValue.ToString().Replace("'", "''") + "'");
                      if (dr[0][2].ToString() != "حساب تفصيلي")
                      {
                          error = 1;
-                         frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + dgvSideEnt.Rows[i].Cells[4].FormattedValue.ToString()
+                         frmOK.get_Ok.lblText.Text = "بطاقة الحساب " + dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccName].FormattedValue.ToString()
                                                                      + " ليست من نوع حساب عام تفصيلي ";
                          frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
                          frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -200,15 +200,15 @@ namespace ALTENIX.PL.Stock
                      }
                  }
 
-                 if (dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString() != string.Empty)
+                 if (dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString() != string.Empty)
                  {
                      // A cost centre given on the line must also have "حساب تفصيلي" in its third
                      // column.
-                     if (cst.searach_coast_by_ID(dgvSideEnt.Rows[i].Cells[6].FormattedValue.ToString()).Rows[0][2].ToString()
+                     if (cst.searach_coast_by_ID(dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrNum].FormattedValue.ToString()).Rows[0][2].ToString()
                         != "حساب تفصيلي")
                      {
                          error = 1;
-                         frmOK.get_Ok.lblText.Text = "بطاقة مركز الكلفة " + dgvSideEnt.Rows[i].Cells[7].FormattedValue.ToString()
+                         frmOK.get_Ok.lblText.Text = "بطاقة مركز الكلفة " + dgvSideEnt.Rows[i].Cells[(int)Ent.ColCoastDawrName].FormattedValue.ToString()
                                                          + " ليست من نوع حساب عام تفصيلي ";
                          frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
                          frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -221,7 +221,7 @@ namespace ALTENIX.PL.Stock
                  // A line with an account in cell 3 needs a value in cell 1 or cell 2. A value
                  // without an account is rejected by the next check.
                  if (dgvSideEnt.Rows[i].Cells[1].Value.ToString() == string.Empty && dgvSideEnt.Rows[i].Cells[2].Value.ToString() == string.Empty
-                           && dgvSideEnt.Rows[i].Cells[3].Value.ToString() != string.Empty)
+                           && dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].Value.ToString() != string.Empty)
                  {
                      error = 1;
                      frmOK.get_Ok.lblText.Text = "لا يوجد أي قيمة في السطر رقم " + (i + 1).ToString();
@@ -232,7 +232,7 @@ namespace ALTENIX.PL.Stock
 
 
                  if ((dgvSideEnt.Rows[i].Cells[1].Value.ToString() != string.Empty || dgvSideEnt.Rows[i].Cells[2].Value.ToString() != string.Empty)
-                      && dgvSideEnt.Rows[i].Cells[3].Value.ToString() == string.Empty)
+                      && dgvSideEnt.Rows[i].Cells[(int)Ent.ColAccNum].Value.ToString() == string.Empty)
                  {
                      error = 1;
                      frmOK.get_Ok.lblText.Text = "لم يتم تحديد بطاقة الحساب في السطر رقم " + (i + 1).ToString();
@@ -326,7 +326,7 @@ namespace ALTENIX.PL.Stock
                             // is put on the txtAccID1 line so it matches the cost lines.
                             SumProdQty += result.Sum;
 
-                            acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, Sort.ToString(), cID, this.txtBookNo.Text);
+                            acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, Sort.ToString(), opNo, this.txtBookNo.Text);
                             // Each cost line is added and then updated twice at the same Sort,
                             // first with the grouped cost and then, when it is the only cost account,
                             // with lblSubTotal.Text. Here the
@@ -350,7 +350,7 @@ namespace ALTENIX.PL.Stock
                         // The closing line takes Sort + 1, not Sort. After two cost accounts the
                         // loop leaves Sort at 2, the cost lines sit at 0 and 1, and this line goes
                         // to 3, so position 2 is never used.
-                        acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), cID, this.txtBookNo.Text);
+                        acc.add_Prodection_acc(this.txtDoc.Text, this.dtpDate.Value, txtEntNo.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), opNo, this.txtBookNo.Text);
                         acc.update_Prodectoin_acc(this.txtAccID1.Text, SumProdQty.ToString(), "0", this.txtDoc.Text, this.dtpDate.Value,
                               EntName + " " + this.txtDoc.Text, this.txtLastIntID.Text, (Sort + 1).ToString(), TaxID, this.txtCostID.Text);
                         acc.update_Prodectoin_acc(this.txtAccID1.Text, Sort == 1 ? this.lblSubTotal.Text : SumProdQty.ToString(), "0", this.txtDoc.Text, this.dtpDate.Value,
@@ -370,7 +370,7 @@ namespace ALTENIX.PL.Stock
             gen.AppltCostCenterToTansAction(txtCostID.Text, txtDoc.Text);
 
             // A true result likewise ends the save before posting.
-            if (gen.CalCardValidate(txtDoc.Text,CostDebitID))
+            if (gen.CalCardValidate(txtDoc.Text,journalNo))
             {
                 return;
             }
@@ -479,8 +479,8 @@ namespace ALTENIX.PL.Stock
             }
             for (int i = 0; i < DGV_voucher.Rows.Count - 1; i++)
             {
-                if (DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString() == string.Empty
-                    && DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString() != string.Empty)
+                if (DGV_voucher.Rows[i].Cells[(int)col.ColQty].FormattedValue.ToString() == string.Empty
+                    && DGV_voucher.Rows[i].Cells[(int)col.ColItemCode].FormattedValue.ToString() != string.Empty)
                 {
                     error = 1;
                     frmOK.get_Ok.lblText.Text = "لا يوجد قيمة عند السطر " + (i + 1).ToString();
