@@ -53,23 +53,23 @@ namespace ALTENIX.PL.Stock
             if (CashRet == string.Empty)
                 CashRet = "0";
             // The customer fields stay a single space when no account is selected.
-            var prdSName = " ";
-            var prdEName = " ";
-            var Date_Midifiy = " ";
-            var Date_Add = "";
-            var User_Add = "";
+            var accTel = " ";
+            var accTaxNo = " ";
+            var accAdress = " ";
+            var checkBalance = "";
+            var afterCheckBalance = "";
             var totalInWords = "";
 
-            var dtsum = new DataTable();
-            var tempPrdArName = string.Empty;
+            var dtPrdEname = new DataTable();
+            var prdEname = string.Empty;
             cashPay = string.Format("{0:#,0." + Point_DT.Rows[0][19] + "}", cashPay);
             var rptPath = btnSelectReport1.Text;
 
             if (txtAccID.Text != string.Empty)
             {
-                prdSName = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
-                prdEName = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
-                Date_Midifiy = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
+                accTel = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
+                accTaxNo = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
+                accAdress = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
             }
 
             // The bar maximum matches the loop below, which writes RowCount - 1 rows.
@@ -85,8 +85,8 @@ namespace ALTENIX.PL.Stock
             {
                 if (summry.Rows.Count > 0)
                 {
-                    Date_Add = summry.Rows[0][1].ToString();
-                    User_Add = summry.Rows[0][2].ToString();
+                    checkBalance = summry.Rows[0][1].ToString();
+                    afterCheckBalance = summry.Rows[0][2].ToString();
                 }
             }
             catch
@@ -161,11 +161,11 @@ namespace ALTENIX.PL.Stock
             // The loop stops one short of RowCount, so the grid's last row is never written.
             for (var i = 0; i < DGV_voucher.RowCount - 1; i++)
             {
-                // When the product lookup returns no row, tempPrdArName is empty.
-                dtsum = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
-                tempPrdArName = string.Empty;
-                if (dtsum.Rows.Count > 0)
-                    tempPrdArName = dtsum.Rows[0][0].ToString();
+                // When the product lookup returns no row, prdEname is empty.
+                dtPrdEname = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                prdEname = string.Empty;
+                if (dtPrdEname.Rows.Count > 0)
+                    prdEname = dtPrdEname.Rows[0][0].ToString();
 
                 // 46 values are written in column order. Grid cells 0–17 go to F1–F18 and the
                 // invoice header fields fill F19–F38. Cells 18 and 19 go to F39–F40. F41–F44 take
@@ -193,9 +193,9 @@ namespace ALTENIX.PL.Stock
                                   ToSqlText(DGV_voucher.Rows[i].Cells[16].Value) + "','" +
                                   ToSqlText(DGV_voucher.Rows[i].Cells[17].Value) + "','" +
                                   ToSqlText(txtAccName.Text) + "','" +
-                                  ToSqlText(prdSName) + "','" +
-                                  ToSqlText(prdEName) + "','" +
-                                  ToSqlText(Date_Midifiy) + "','" +
+                                  ToSqlText(accTel) + "','" +
+                                  ToSqlText(accTaxNo) + "','" +
+                                  ToSqlText(accAdress) + "','" +
                                   ToSqlText(txtEntNo.Text) + "','" +
                                   ToSqlText(dtpDate.Text) + "','" +
                                   ToSqlText(txtSubTotal.Text) + "','" +
@@ -214,12 +214,12 @@ namespace ALTENIX.PL.Stock
                                   ToSqlText(txtSno.Text) + "','" +
                                   ToSqlText(DGV_voucher.Rows[i].Cells[18].Value) + "','" +
                                   ToSqlText(DGV_voucher.Rows[i].Cells[19].Value) + "','" +
-                                  ToSqlText(Date_Add) + "','" +
-                                  ToSqlText(User_Add) + "','" +
+                                  ToSqlText(checkBalance) + "','" +
+                                  ToSqlText(afterCheckBalance) + "','" +
                                   ToSqlText(cashPay) + "','" +
                                   ToSqlText(CashRet) + "','" +
                                   ToSqlText(path) + "','" +
-                                  ToSqlText(tempPrdArName) + "'" +
+                                  ToSqlText(prdEname) + "'" +
                                   ")");
 
                 frmLoading1.get_loading.progressBar1.Value = i + 1;

@@ -308,18 +308,18 @@ namespace ALTENIX.PL.Stock
             DataTable dt = new DataTable();
             cashPay = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", cashPay);
 
-            string start = "", end = "", itemsInfo = "", osharNum1 = "", bar = "",
-             card = " ", Phone = " ", CardSouce = "", EndDate = " ", OpenBalance = "";
+            string reportName = "", spotting = "", checkBalance = "", afterCheckBalance = "", bar = "",
+             accTel = " ", accTaxNo = " ", accRemarks = "", accAdress = " ", accRemarks1 = "";
 
-            // Customer details are read only when an account is set. Otherwise card, phone and end
-            // date stay a single space.
+            // Customer details are read only when an account is set. Otherwise accTel, accTaxNo and
+            // accAdress stay a single space.
             if (txtAccID.Text != string.Empty)
             {
-                card = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
-                Phone = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
-                EndDate = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
-                CardSouce = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][3].ToString();
-                OpenBalance = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][4].ToString();
+                accTel = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
+                accTaxNo = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
+                accAdress = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
+                accRemarks = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][3].ToString();
+                accRemarks1 = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][4].ToString();
             }
 
 
@@ -337,17 +337,17 @@ namespace ALTENIX.PL.Stock
             // otherwise the default from get_report. getAccIDRPT must return at least one row even
             // when txtAccID is empty.
             if (btnSelectReport.Text == string.Empty && gen.getAccIDRPT(txtAccID.Text).Rows[0][1].ToString() == string.Empty)
-                start = g.get_report().Rows[0][1].ToString();
+                reportName = g.get_report().Rows[0][1].ToString();
             if (btnSelectReport.Text != string.Empty && gen.getAccIDRPT(txtAccID.Text).Rows[0][1].ToString() == string.Empty)
-                start = btnSelectReport.Text;
+                reportName = btnSelectReport.Text;
             if (gen.getAccIDRPT(txtAccID.Text).Rows[0][1].ToString() != string.Empty)
-                start = gen.getAccIDRPT(txtAccID.Text).Rows[0][1].ToString();
+                reportName = gen.getAccIDRPT(txtAccID.Text).Rows[0][1].ToString();
             try
             {
                 if (summry.Rows.Count > 0)
                 {
-                    itemsInfo = summry.Rows[0][1].ToString();
-                    osharNum1 = summry.Rows[0][2].ToString();
+                    checkBalance = summry.Rows[0][1].ToString();
+                    afterCheckBalance = summry.Rows[0][2].ToString();
                 }
             }catch { }
             //--------------BAR
@@ -378,12 +378,12 @@ namespace ALTENIX.PL.Stock
             List<CurrencyInfo> currencies = new List<CurrencyInfo>();
             currencies.Add(new CurrencyInfo(CurrencyInfo.Currencies1.Gencurrency));
             // The amount in words is Arabic unless chkEnglish is checked. If txtGenTotal is not a
-            // valid decimal, end stays empty.
+            // valid decimal, spotting stays empty.
             try
             {
                 ToWord ToWord = new ToWord(Convert.ToDecimal(txtGenTotal.Text), currencies[0]);
-                if (!chkEnglish.Checked) end = ToWord.ConvertToArabic();
-                else end = ToWord.ConvertToEnglish();
+                if (!chkEnglish.Checked) spotting = ToWord.ConvertToArabic();
+                else spotting = ToWord.ConvertToEnglish();
             }
             catch { }
 
@@ -410,7 +410,7 @@ namespace ALTENIX.PL.Stock
                     prdEname = dt.Rows[0][0].ToString();
 
                 // Values must stay in the same order as the column list. Grid cells 0–17 go to
-                // F1–F18 and customer name and card data to F19–F22. The amount in words goes to
+                // F1–F18 and customer name and contact data to F19–F22. The amount in words goes to
                 // F29, grid cells 18 and 19 to F39 and F40, the barcode image path to PIc2 and the
                 // journal entry number to f80. Each grid row needs at least 20 cells with non-null
                 // values, since Value.ToString() is called on each.
@@ -436,9 +436,9 @@ namespace ALTENIX.PL.Stock
                                                 q(DGV_voucher.Rows[i].Cells[17].Value.ToString()) + "','" +
 
                                                 q(txtAccName.Text) + "','" +
-                                                q(card) + "','" +
-                                                q(Phone) + "','" +
-                                                q(EndDate) + "','" +
+                                                q(accTel) + "','" +
+                                                q(accTaxNo) + "','" +
+                                                q(accAdress) + "','" +
 
                                                 q(txtEntNo.Text) + "','" +
                                                 q(dtpDate.Text) + "','" +
@@ -446,7 +446,7 @@ namespace ALTENIX.PL.Stock
                                                 q(lblTaxAmount.Text) + "','" +
                                                 q(lblDescountTotal.Text) + "','" +
                                                 q(txtGenTotal.Text) + "','" +
-                                                q(end) + "','" +
+                                                q(spotting) + "','" +
                                                 q(cmbPayWay.Text) + "','" +
                                                 q(lblLastBalance.Text) + "','" +
                                                 q(lblNewBalance.Text) + "','" +
@@ -458,14 +458,14 @@ namespace ALTENIX.PL.Stock
                                                 q(txtSno.Text) + "','" +
                                                 q(DGV_voucher.Rows[i].Cells[18].Value.ToString()) + "','" +
                                                 q(DGV_voucher.Rows[i].Cells[19].Value.ToString()) + "','" +
-                                                q(itemsInfo) + "','" +
-                                                q(osharNum1) + "','" +
+                                                q(checkBalance) + "','" +
+                                                q(afterCheckBalance) + "','" +
                                                 q(cashPay) + "','" +
                                                 q(CashRet) + "','" +
                                                 q(p) + "','" +
                                                 q(prdEname) + "','" +
-                                                q(CardSouce) + "','" +
-                                                q(OpenBalance) + "','" +
+                                                q(accRemarks) + "','" +
+                                                q(accRemarks1) + "','" +
                                                 q(entjNo) + "')");
 
                 frmLoading1.get_loading.progressBar1.Value = i + 1;
@@ -478,7 +478,7 @@ namespace ALTENIX.PL.Stock
             if (PrintMode == "print")
             {
                 ap.OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false);
-                ap.DoCmd.OpenReport(start, Microsoft.Office.Interop.Access.AcView.acViewPreview, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Type.Missing);
+                ap.DoCmd.OpenReport(reportName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Type.Missing);
                 ap.Visible = false;
                 try
                 {
@@ -523,7 +523,7 @@ namespace ALTENIX.PL.Stock
             {
                 ap.OpenCurrentDatabase(ALTENIX.Properties.Settings.Default.reportDir.Trim(), false);
                 ap.Visible = true;
-                ap.DoCmd.OpenReport(start, Microsoft.Office.Interop.Access.AcView.acViewPreview, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Type.Missing);
+                ap.DoCmd.OpenReport(reportName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Type.Missing, Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Type.Missing);
                 ap.DoCmd.Maximize();
             }
         }
