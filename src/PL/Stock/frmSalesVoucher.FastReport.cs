@@ -19,8 +19,8 @@ namespace ALTENIX.PL.Stock
             #region "*** Get Variables From Data Base ***"
 
             Cursor.Current = Cursors.WaitCursor;
-            DataTable GetItemData = new DataTable();
-            GetItemData = gen.get_owner();
+            DataTable dtOwner = new DataTable();
+            dtOwner = gen.get_owner();
 
             Report fastReport = new Report();
 
@@ -55,11 +55,11 @@ namespace ALTENIX.PL.Stock
             try { logo = System.AppDomain.CurrentDomain.BaseDirectory + @"\logo.png"; }
             catch { }
 
-            string file = "";
+            string entjNo = "";
             // The count check lets a voucher with no journal entry print an empty journal number
             // instead of throwing.
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                file = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                entjNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             // This assumes generateVoucherBarcode always returns a row; an empty result throws.
             string myBarcode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
             #endregion
@@ -123,14 +123,14 @@ namespace ALTENIX.PL.Stock
                 // The owner row is read by fixed position: columns 0 to 6 for names, phone, fax,
                 // addresses and PO box, and column 15 for the tax number. get_owner must return at
                 // least one row.
-                t.Rows[i]["اسم المنشأة عربي Company Name Arabic"] = GetItemData.Rows[0][0].ToString();
-                t.Rows[i]["اسم المنشأة انجليزي Company Name English"] = GetItemData.Rows[0][1].ToString();
-                t.Rows[i]["التلفون Tel"] = GetItemData.Rows[0][2].ToString();
-                t.Rows[i]["الفاكس Fax"] = GetItemData.Rows[0][3].ToString();
-                t.Rows[i]["العنوان عربي Adress Arabic"] = GetItemData.Rows[0][4].ToString();
-                t.Rows[i]["العنوان انجليزي Adress Engilish"] = GetItemData.Rows[0][5].ToString();
-                t.Rows[i]["صندوق البريد PoBox"] = GetItemData.Rows[0][6].ToString();
-                t.Rows[i]["الرقم الضريبي Tax No"] = GetItemData.Rows[0][15].ToString(); 
+                t.Rows[i]["اسم المنشأة عربي Company Name Arabic"] = dtOwner.Rows[0][0].ToString();
+                t.Rows[i]["اسم المنشأة انجليزي Company Name English"] = dtOwner.Rows[0][1].ToString();
+                t.Rows[i]["التلفون Tel"] = dtOwner.Rows[0][2].ToString();
+                t.Rows[i]["الفاكس Fax"] = dtOwner.Rows[0][3].ToString();
+                t.Rows[i]["العنوان عربي Adress Arabic"] = dtOwner.Rows[0][4].ToString();
+                t.Rows[i]["العنوان انجليزي Adress Engilish"] = dtOwner.Rows[0][5].ToString();
+                t.Rows[i]["صندوق البريد PoBox"] = dtOwner.Rows[0][6].ToString();
+                t.Rows[i]["الرقم الضريبي Tax No"] = dtOwner.Rows[0][15].ToString(); 
                 t.Rows[i]["شعار المنشأة Logo"] = logo.ToString();
                 t.Rows[i]["المستخدم الحالي Current user"] = Properties.Settings.Default.User;
       
@@ -139,7 +139,7 @@ namespace ALTENIX.PL.Stock
                 t.Rows[i]["الدفتر Book"] = txtBook.Text;
                
                 t.Rows[i]["رقم الفاتورة Invoice No"] = txtEntNo.Text;
-                t.Rows[i]["رقم قيد اليومية Journal entry number"] = file.ToString();
+                t.Rows[i]["رقم قيد اليومية Journal entry number"] = entjNo.ToString();
                 t.Rows[i]["مجموع مدين Debit Total"] = txtDebitTotal1.Text;
                 t.Rows[i]["مجموع دائن Credit Total"] = txtCreditTotal1.Text;
 
@@ -215,8 +215,8 @@ namespace ALTENIX.PL.Stock
             #region "*** Get Variables From Data Base ***"
 
             Cursor.Current = Cursors.WaitCursor;
-            DataTable GetItemData = new DataTable();
-            GetItemData = gen.get_owner();
+            DataTable dtOwner = new DataTable();
+            dtOwner = gen.get_owner();
 
             Report fastReport = new Report();
   
@@ -258,7 +258,7 @@ namespace ALTENIX.PL.Stock
             string remarvc2_Acc = "";
             string spotting = "";
             string prdEName = "";
-            string wssllEmail = "";
+            string accEmail = "";
 
             // Customer details come from fixed columns 0 to 4 and 6; column 5 is not read. If the
             // customer has no row, the phone, tax number and address stay a single space and the
@@ -272,7 +272,7 @@ namespace ALTENIX.PL.Stock
                 remarvcAcc = PR.Rows[0][3].ToString();
                 remarvc2_Acc = PR.Rows[0][4].ToString();
 
-                wssllEmail = PR.Rows[0][6].ToString();
+                accEmail = PR.Rows[0][6].ToString();
             }
 
             // The check balances stay empty when summry has no rows.
@@ -282,9 +282,9 @@ namespace ALTENIX.PL.Stock
                 afterCheckBalance = summry.Rows[0][2].ToString();
             }
 
-            string file = "";
+            string entjNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                file = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                entjNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
 
             //****** باركود السند *************************************
             string myBarcode = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
@@ -316,8 +316,8 @@ namespace ALTENIX.PL.Stock
             // the tax number (owner column 15), the timestamp, the invoice net total and the tax
             // total. Changing the order or the tag numbers changes the encoded QR content.
             QRResult = "";
-            EnqryptQR(1, GetItemData.Rows[0][0].ToString());
-            EnqryptQR(2, GetItemData.Rows[0][15].ToString());
+            EnqryptQR(1, dtOwner.Rows[0][0].ToString());
+            EnqryptQR(2, dtOwner.Rows[0][15].ToString());
             // The timestamp is the voucher date text, then "T", then the current short time. So
             // the time part is the moment of printing, and its format follows the current culture.
             EnqryptQR(3, dtpDate.Text + "T" + DateTime.Now.ToShortTimeString());
@@ -438,14 +438,14 @@ namespace ALTENIX.PL.Stock
             {
                 t.Rows.Add();
 
-                t.Rows[i]["اسم المنشأة عربي Company Name Arabic"] = GetItemData.Rows[0][0].ToString();
-                t.Rows[i]["اسم المنشأة انجليزي Company Name English"] = GetItemData.Rows[0][1].ToString();
-                t.Rows[i]["التلفون Tel"] = GetItemData.Rows[0][2].ToString();
-                t.Rows[i]["الفاكس Fax"] = GetItemData.Rows[0][3].ToString();
-                t.Rows[i]["العنوان عربي Adress Arabic"] = GetItemData.Rows[0][4].ToString();
-                t.Rows[i]["العنوان انجليزي Adress Engilish"] = GetItemData.Rows[0][5].ToString();
-                t.Rows[i]["صندوق البريد PoBox"] = GetItemData.Rows[0][6].ToString();
-                t.Rows[i]["الرقم الضريبي Tax No"] = GetItemData.Rows[0][15].ToString(); 
+                t.Rows[i]["اسم المنشأة عربي Company Name Arabic"] = dtOwner.Rows[0][0].ToString();
+                t.Rows[i]["اسم المنشأة انجليزي Company Name English"] = dtOwner.Rows[0][1].ToString();
+                t.Rows[i]["التلفون Tel"] = dtOwner.Rows[0][2].ToString();
+                t.Rows[i]["الفاكس Fax"] = dtOwner.Rows[0][3].ToString();
+                t.Rows[i]["العنوان عربي Adress Arabic"] = dtOwner.Rows[0][4].ToString();
+                t.Rows[i]["العنوان انجليزي Adress Engilish"] = dtOwner.Rows[0][5].ToString();
+                t.Rows[i]["صندوق البريد PoBox"] = dtOwner.Rows[0][6].ToString();
+                t.Rows[i]["الرقم الضريبي Tax No"] = dtOwner.Rows[0][15].ToString(); 
                 t.Rows[i]["شعار المنشأة Logo"] = logo.ToString();
                 t.Rows[i]["المستخدم الحالي Current user"] = Properties.Settings.Default.User;
                 t.Rows[i]["كيو ار كود QRCode"] = QRResult;
@@ -465,13 +465,13 @@ namespace ALTENIX.PL.Stock
                 t.Rows[i]["عنوان الحساب Acc Adress"] = acc_adress;
                 t.Rows[i]["ملاحظات الحساب Acc Remarks"] = remarvcAcc;
                 t.Rows[i]["1ملاحظات الحساب Acc Remarks1"] = remarvc2_Acc;
-                t.Rows[i]["رقم قيد اليومية Journal entry number"] = file;
+                t.Rows[i]["رقم قيد اليومية Journal entry number"] = entjNo;
                 t.Rows[i]["رصيد الشيكات Check balance"] = checkBalance;
                 t.Rows[i]["رصيد بعد الشيكات After Check balance"] = afterCheckBalance;
                 t.Rows[i]["باركود السند Document Barcode"] = myBarcode;
 
                 t.Rows[i]["التفقيط Spotting"] = spotting;
-                t.Rows[i]["البريد الالكتروني للحساب Acc Email"] = wssllEmail;
+                t.Rows[i]["البريد الالكتروني للحساب Acc Email"] = accEmail;
                 t.Rows[i]["رمز الحساب AccID"] = txtAccID.Text;
                 t.Rows[i]["اسم الحساب AccName"] = txtAccName.Text;
    
