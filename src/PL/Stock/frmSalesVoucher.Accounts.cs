@@ -653,10 +653,10 @@ namespace ALTENIX.PL.Stock
         }
         private void Resave()
         {
-            string cont = "";
+            string taxNo = "";
             string str_itemstore = "";
             if (gen.get_Acc_Tax_no(txtAccID.Text).Rows.Count > 0)
-                cont = gen.get_Acc_Tax_no(txtAccID.Text).Rows[0][0].ToString();
+                taxNo = gen.get_Acc_Tax_no(txtAccID.Text).Rows[0][0].ToString();
             if (lblDescountTotal.Text == string.Empty) lblDescountTotal.Text = "0";
             // A blank payment method is saved as the on-account (credit) choice.
             if (cmbPayWay.Text == string.Empty) cmbPayWay.Text = "على الحساب";
@@ -674,9 +674,9 @@ namespace ALTENIX.PL.Stock
             // invoice twice does not duplicate them.
             acc.delete_ent_for_update(Convert.ToString(txtDoc.Text));
             // add_sales_acc is called once for each index 0 to 19, with the index passed as text.
-            // The tax number in cont is empty when the customer account has none.
+            // taxNo is empty when the customer account has no tax number.
             for (int i = 0; i < 20; i++)
-                acc.add_sales_acc(Convert.ToString(txtDoc.Text), dtpDate.Value, txtEntNo.Text, txtLastIntID.Text, Convert.ToString(i), op_id,Convert.ToString(txtBookNo.Text), cont,txtSno.Text);
+                acc.add_sales_acc(Convert.ToString(txtDoc.Text), dtpDate.Value, txtEntNo.Text, txtLastIntID.Text, Convert.ToString(i), op_id,Convert.ToString(txtBookNo.Text), taxNo,txtSno.Text);
             // The maximum leaves out the grid's trailing new-row placeholder. A grid holding only
             // that placeholder gives a maximum of 0.
             frmLoading1.get_loading.progressBar1.Maximum = DGV_voucher.Rows.Count - 1;

@@ -662,26 +662,26 @@ namespace ALTENIX.PL.Stock
             if (DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() == string.Empty) return;
             // The product's own tax rate in taxDT column 8 takes priority, and PercentValue1 is
             // used when it is empty.
-            DataRow[] ForSale = taxDT.Select("ProductCode = '" + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "'");
-            string KaeepSales = ForSale.Length > 0 ? ForSale[0][8].ToString() : string.Empty;
-            string P_Sale = "";
-            if (KaeepSales == string.Empty)
-                P_Sale = PercentValue1;
+            DataRow[] taxRow = taxDT.Select("ProductCode = '" + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "'");
+            string prdTaxPercent = taxRow.Length > 0 ? taxRow[0][8].ToString() : string.Empty;
+            string taxPercent = "";
+            if (prdTaxPercent == string.Empty)
+                taxPercent = PercentValue1;
             else
-                P_Sale = KaeepSales;
+                taxPercent = prdTaxPercent;
             chk_numiric(cellIndex);
             // Only the price columns 7 to 9 are converted.
             if (cellIndex == 7 || cellIndex == 8 || cellIndex == 9)
             {
                 if (DGV_voucher.CurrentRow.Cells[cellIndex].FormattedValue.ToString() != string.Empty
-                    && P_Sale != string.Empty)
+                    && taxPercent != string.Empty)
                 {
                     DGV_voucher.Focus();
                     // EndEdit commits the value being typed before it is read.
                     DGV_voucher.EndEdit();
                     // Removes tax from a tax-inclusive amount, value / (1 + rate / 100). For
                     // example, 115 at a 15 rate becomes 100.
-                    DGV_voucher.CurrentRow.Cells[cellIndex].Value = Convert.ToDouble(DGV_voucher.CurrentRow.Cells[cellIndex].FormattedValue.ToString()) / ((1 + (Convert.ToDouble(P_Sale) / 100)));
+                    DGV_voucher.CurrentRow.Cells[cellIndex].Value = Convert.ToDouble(DGV_voucher.CurrentRow.Cells[cellIndex].FormattedValue.ToString()) / ((1 + (Convert.ToDouble(taxPercent) / 100)));
                     Decimal_Point(cellIndex, 18);
                     call_balance();
                 }
