@@ -56,7 +56,7 @@ namespace ALTENIX.PL.Stock
                 p1 = System.AppDomain.CurrentDomain.BaseDirectory + "\\logo.png";
             }
             catch { }
-            DataTable dk = new DataTable();
+            DataTable dtPrdEname = new DataTable();
             DataTable AccInfo = new DataTable();
             string accPhone = " ";
             string accTaxNo = " ";
@@ -90,7 +90,7 @@ namespace ALTENIX.PL.Stock
             List<BL.CurrencyInfo> Currencies = new List<BL.CurrencyInfo>();
             Currencies.Add(new BL.CurrencyInfo(BL.CurrencyInfo.Currencies1.Gencurrency));
 
-            string totatlen22 = "";
+            string spotting = "";
 
 
             try
@@ -100,8 +100,8 @@ namespace ALTENIX.PL.Stock
                 // example, language "ar" with the box checked gives English. A total that does not
                 // parse as a decimal leaves the text empty.
                 ALTENIX.BL.ToWord toword = new BL.ToWord(Convert.ToDecimal(txtGenTotal.Text), Currencies[0]);
-                if (ALTENIX.Properties.Settings.Default.language == "ar" || !chkEnglish.Checked) totatlen22 = toword.ConvertToArabic();
-                if (ALTENIX.Properties.Settings.Default.language == "en" || chkEnglish.Checked) totatlen22 = toword.ConvertToEnglish();
+                if (ALTENIX.Properties.Settings.Default.language == "ar" || !chkEnglish.Checked) spotting = toword.ConvertToArabic();
+                if (ALTENIX.Properties.Settings.Default.language == "en" || chkEnglish.Checked) spotting = toword.ConvertToEnglish();
             }
             catch { }
             // QRResult is cleared first and read back after the five calls, so whatever those
@@ -225,7 +225,7 @@ namespace ALTENIX.PL.Stock
                 dt2.Rows[i]["رصيد الشيكات Check balance"] = accBlanse;
                 dt2.Rows[i]["رصيد بعد الشيكات After Check balance"] = accBlanseC;
                 dt2.Rows[i]["باركود السند Document Barcode"] = SplitBarcode;
-                dt2.Rows[i]["التفقيط Spotting"] = totatlen22;
+                dt2.Rows[i]["التفقيط Spotting"] = spotting;
 
                 dt2.Rows[i]["رمز الحساب AccID"] = txtAccID.Text;
                 dt2.Rows[i]["اسم الحساب AccName"] = txtAccName.Text;
@@ -248,10 +248,10 @@ namespace ALTENIX.PL.Stock
                 // lookup below uses the raw cell value.
                 dt2.Rows[i]["رمز المادة PrdID"] = DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
                 dt2.Rows[i]["اسم المادة PrdName"] = DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
-                dk = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                dtPrdEname = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 prdNameen = "";
-                if (dk.Rows.Count > 0)
-                    prdNameen = dk.Rows[0][0].ToString();
+                if (dtPrdEname.Rows.Count > 0)
+                    prdNameen = dtPrdEname.Rows[0][0].ToString();
                 dt2.Rows[i]["اسم المادة انجليزي PrdName English"] = prdNameen;
                 dt2.Rows[i]["الوحدة Unit"] = DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString();
                 dt2.Rows[i]["كمية1 Qty1"] = DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString();
