@@ -476,21 +476,21 @@ namespace ALTENIX.PL.Stock
         private void print()
         {
             //Report files
-            string reportFico = "";//Report Name for Fico
-            string reportFiar = "";//Report Name for Fiar
+            string reportName = "";//Report Name
+            string spotting = "";//amount in words
 
             //read port 3 recoure 
-            string backAcc = " ";
-            string backAcc1 = " ";
-            string backAcc2 = " ";
+            string accTel = " ";
+            string accTaxNo = " ";
+            string accAdress = " ";
 
             //info for ACC and ARC
             if (txtAccID.Text != string.Empty)
             {
                 // Three customer print fields; without an account they stay a single space.
-                backAcc = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
-                backAcc1 = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
-                backAcc2 = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
+                accTel = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
+                accTaxNo = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
+                accAdress = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
             }
            
             //prossesing progress bar when printing
@@ -505,7 +505,7 @@ namespace ALTENIX.PL.Stock
             ALTENIX.BL.Gen reportGen = new BL.Gen();
 
             //seting from rpt table or owen rpt file using form getRptFile
-            if (btnSelectReport.Text == string.Empty) reportFico = reportGen.get_report().Rows[39][1].ToString(); else reportFico = btnSelectReport.Text;
+            if (btnSelectReport.Text == string.Empty) reportName = reportGen.get_report().Rows[39][1].ToString(); else reportName = btnSelectReport.Text;
             string barCodeLocation = AppDomain.CurrentDomain.BaseDirectory + "\\BarCode.png";
 
 
@@ -553,10 +553,10 @@ namespace ALTENIX.PL.Stock
             //get words from cunter
             try
             {
-                // A total that does not parse as a decimal leaves reportFiar empty, so F19 prints
+                // A total that does not parse as a decimal leaves spotting empty, so F19 prints
                 // blank; chkEnglish picks the language of the words.
                 BL.ToWord toWord = new BL.ToWord(Convert.ToDecimal(txtGenTotal.Text), Currencies[0]);
-                if (!chkEnglish.Checked) reportFiar = toWord.ConvertToArabic(); else reportFiar = toWord.ConvertToEnglish();
+                if (!chkEnglish.Checked) spotting = toWord.ConvertToArabic(); else spotting = toWord.ConvertToEnglish();
             }
             catch { }
 
@@ -606,13 +606,13 @@ namespace ALTENIX.PL.Stock
 
                           + "','" + SqlText(txtSnum.Text)                       //F11
                           + "','" + SqlText(txtBook.Text)           //F12
-                          + "','" + SqlText(backAcc)                            //F13
-                          + "','" + SqlText(backAcc1)                           //F14
-                          + "','" + SqlText(backAcc2)                           //F15
+                          + "','" + SqlText(accTel)                            //F13
+                          + "','" + SqlText(accTaxNo)                           //F14
+                          + "','" + SqlText(accAdress)                           //F15
                           + "','" + SqlText(txtEntNo.Text)                      //F16
                           + "','" + SqlText(dtpDate.Text)          //F17
                           + "','" + SqlText(txtGenTotal.Text)                   //F18
-                          + "','" + SqlText(reportFiar)                   //F19
+                          + "','" + SqlText(spotting)                   //F19
                           + "','" + SqlText(txtAccName.Text)                     //F20
                           + "','" + SqlText(txtBook.Text)                    //F21
                           + "','" + SqlText(txtRemarks.Text)
@@ -634,7 +634,7 @@ namespace ALTENIX.PL.Stock
                 objAccess.OpenCurrentDatabase(Settings.Default.reportDir.Trim(), false, "");//no password
                 // The report is opened hidden in preview view so PrintOut has an active object to
                 // print; each loop pass sends one full copy.
-                objAccess.DoCmd.OpenReport(reportFico, Microsoft.Office.Interop.Access.AcView.acViewPreview, System.Type.Missing, System.Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, System.Type.Missing);
+                objAccess.DoCmd.OpenReport(reportName, Microsoft.Office.Interop.Access.AcView.acViewPreview, System.Type.Missing, System.Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, System.Type.Missing);
                 objAccess.Visible = false;
                 //Printing Multiple Copies
                 try
@@ -669,7 +669,7 @@ namespace ALTENIX.PL.Stock
                 // In preview the Access instance is left open and visible for the user; only the
                 // print branch closes the database.
                 objAccess.Visible = true;
-                objAccess.DoCmd.OpenReport(reportFico, Microsoft.Office.Interop.Access.AcView.acViewPreview, System.Type.Missing, System.Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, System.Type.Missing);
+                objAccess.DoCmd.OpenReport(reportName, Microsoft.Office.Interop.Access.AcView.acViewPreview, System.Type.Missing, System.Type.Missing, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, System.Type.Missing);
                 objAccess.DoCmd.Maximize();
             }
         }

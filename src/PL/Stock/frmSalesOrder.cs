@@ -379,8 +379,8 @@ namespace ALTENIX.PL.Stock
         {
 
             decimal Sum_of_quantity = 0;
-            decimal Sum_of_retreb = 0;
-            decimal Sum_of_price = 0;
+            decimal Sum_of_quantity2 = 0;
+            decimal Sum_of_quantity3 = 0;
             decimal ALLSum = 0;
 
 
@@ -412,10 +412,10 @@ namespace ALTENIX.PL.Stock
                         Sum_of_quantity += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[4].FormattedValue.ToString());
 
                     if (DGV_voucher.Rows[loop].Cells[5].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")
-                        Sum_of_retreb += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[5].FormattedValue.ToString());
+                        Sum_of_quantity2 += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[5].FormattedValue.ToString());
 
                     if (DGV_voucher.Rows[loop].Cells[6].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")
-                        Sum_of_price += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[6].FormattedValue.ToString());
+                        Sum_of_quantity3 += Convert.ToDecimal(DGV_voucher.Rows[loop].Cells[6].FormattedValue.ToString());
 
                     if (DGV_voucher.Rows[loop].Cells[4].FormattedValue.ToString() != "" && DGV_voucher.Rows[loop].Cells[7].FormattedValue.ToString() != ""
                         && DGV_voucher.Rows[loop].Cells[1].FormattedValue.ToString() != "")//ثمن القطعة + الكمية
@@ -436,8 +436,8 @@ namespace ALTENIX.PL.Stock
             // Quantity totals use the fraction pattern in Point_DT column 19. Money totals use
             // column 18.
             amt1 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", Sum_of_quantity);
-            amt2 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", Sum_of_retreb);
-            amt3 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", Sum_of_price);
+            amt2 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", Sum_of_quantity2);
+            amt3 = string.Format("{0:#,0." + Point_DT.Rows[0][19].ToString() + "}", Sum_of_quantity3);
             amt4 = string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", ALLSum);
 
             txtGenTotal.Text = amt4;
