@@ -457,16 +457,16 @@ namespace ALTENIX.PL.Stock
             try
             {
                 System.Drawing.SolidBrush myBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-                int CurrentCell = DGV_voucher.CurrentCell.ColumnIndex;
+                int colIndex = DGV_voucher.CurrentCell.ColumnIndex;
                 System.Drawing.StringFormat sFormat = new System.Drawing.StringFormat();
                 sFormat.Alignment = System.Drawing.StringAlignment.Center;
-                int NewVal = e.CellBounds.Y;
+                int y = e.CellBounds.Y;
                 int x = e.CellBounds.X;
                 int width = e.CellBounds.Width;
                 int height = e.CellBounds.Height;
 
                 // Text is placed 5 pixels lower to centre it vertically in the cell.
-                System.Drawing.RectangleF newsfar = new System.Drawing.RectangleF(x, NewVal + 5, width, height);
+                System.Drawing.RectangleF textRect = new System.Drawing.RectangleF(x, y + 5, width, height);
 
                 System.Drawing.Pen gridLinePen = new System.Drawing.Pen(DGV_voucher.GridColor, 1);
                 for (int i = 0; i < DGV_voucher.ColumnCount; i++)
@@ -474,16 +474,16 @@ namespace ALTENIX.PL.Stock
                     if (e.RowIndex < 0 && e.ColumnIndex == i)
                     {
                         System.Drawing.Font font = new System.Drawing.Font("Times New Roman", 11, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
-                        if (i == CurrentCell && edit == 1)
+                        if (i == colIndex && edit == 1)
                             myBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue);
                         else
                             myBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-                        if (i == CurrentCell && edit == 1)
+                        if (i == colIndex && edit == 1)
                             e.Graphics.DrawImage(ALTENIX.Properties.Resources.selectedColumn, e.CellBounds);
                         else
                             e.Graphics.DrawImage(ALTENIX.Properties.Resources.ColuomBackGround, e.CellBounds);
-                        e.Graphics.DrawString(DGV_voucher.Columns[i].HeaderText, font, myBrush, newsfar, sFormat);
-                        e.Graphics.DrawRectangle(gridLinePen, x, NewVal, width, height);
+                        e.Graphics.DrawString(DGV_voucher.Columns[i].HeaderText, font, myBrush, textRect, sFormat);
+                        e.Graphics.DrawRectangle(gridLinePen, x, y, width, height);
                         e.Handled = true;
                         myBrush.Dispose();
                     }
@@ -509,20 +509,20 @@ namespace ALTENIX.PL.Stock
                         System.Drawing.SolidBrush myBrush1 = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
                         e.Graphics.DrawImage(ALTENIX.Properties.Resources.ColuomBackGround, e.CellBounds);
                         if (i == 4)
-                            e.Graphics.DrawString(amt1, font, myBrush1, newsfar, sFormat);
+                            e.Graphics.DrawString(amt1, font, myBrush1, textRect, sFormat);
                         if (i == 5)
-                            e.Graphics.DrawString(amt2, font, myBrush1, newsfar, sFormat);
+                            e.Graphics.DrawString(amt2, font, myBrush1, textRect, sFormat);
                         if (i == 6)
-                            e.Graphics.DrawString(amt3, font, myBrush1, newsfar, sFormat);
+                            e.Graphics.DrawString(amt3, font, myBrush1, textRect, sFormat);
                         if (i == 8)
-                            e.Graphics.DrawString(amt4, font, myBrush1, newsfar, sFormat);
+                            e.Graphics.DrawString(amt4, font, myBrush1, textRect, sFormat);
                         if (i == 10)
-                            e.Graphics.DrawString(amt5, font, myBrush1, newsfar, sFormat);
+                            e.Graphics.DrawString(amt5, font, myBrush1, textRect, sFormat);
                         if (i == 11)
-                            e.Graphics.DrawString(amt6, font, myBrush1, newsfar, sFormat);
+                            e.Graphics.DrawString(amt6, font, myBrush1, textRect, sFormat);
                         if (i == 1)
-                            e.Graphics.DrawString("مجـــاميــع", font, myBrush1, newsfar, sFormat);
-                        e.Graphics.DrawRectangle(gridLinePen, x, NewVal, width, height);
+                            e.Graphics.DrawString("مجـــاميــع", font, myBrush1, textRect, sFormat);
+                        e.Graphics.DrawRectangle(gridLinePen, x, y, width, height);
                         e.Handled = true;
                         myBrush1.Dispose();
                     }
