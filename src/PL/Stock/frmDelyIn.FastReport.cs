@@ -33,9 +33,9 @@ namespace ALTENIX.PL.Stock
                 // goes on without a logo.
                 if (logo.Rows[0][0] != DBNull.Value)
                 {
-                    byte[] barrImg;
-                    barrImg = (byte[])logo.Rows[0][0];
-                    System.IO.MemoryStream str = new System.IO.MemoryStream(barrImg);
+                    byte[] logoBytes;
+                    logoBytes = (byte[])logo.Rows[0][0];
+                    System.IO.MemoryStream str = new System.IO.MemoryStream(logoBytes);
                     System.IO.FileStream fstr = new System.IO.FileStream("logo.png", System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     str.WriteTo(fstr);
                     fstr.Close();
@@ -62,7 +62,7 @@ namespace ALTENIX.PL.Stock
             string Remark2 = "";
             string pBalance = "";
             string aBalance = "";
-            string Rtrim = "";
+            string spotting = "";
             string PrdName = "";
 
             // If the account has no info row, Tel, TaxNo and Adress stay a single space and the
@@ -94,11 +94,11 @@ namespace ALTENIX.PL.Stock
                 ALTENIX.BL.ToWord toWord = new ALTENIX.BL.ToWord(Convert.ToDecimal(txtGenTotal.Text), CurrList[0]);
                 // Both tests run, and the English one comes second and overwrites. So English is
                 // used whenever the language setting is "en" or the box is checked, and Arabic
-                // otherwise. If the total is not a valid decimal, the catch leaves Rtrim empty.
+                // otherwise. If the total is not a valid decimal, the catch leaves spotting empty.
                 if (Properties.Settings.Default.language == "ar" || chkEnglish.Checked == false)
-                    Rtrim = toWord.ConvertToArabic();
+                    spotting = toWord.ConvertToArabic();
                 if (Properties.Settings.Default.language == "en" || chkEnglish.Checked == true)
-                    Rtrim = toWord.ConvertToEnglish();
+                    spotting = toWord.ConvertToEnglish();
             }
             catch { }
             rs.Rows.Clear();
@@ -190,7 +190,7 @@ namespace ALTENIX.PL.Stock
                 rs.Rows[i]["رصيد الشيكات Check balance"] =pBalance;
                 rs.Rows[i]["رصيد بعد الشيكات After Check balance"] = aBalance;
                 rs.Rows[i]["باركود السند Document Barcode"] = Bar;
-                rs.Rows[i]["التفقيط Spotting"] = Rtrim;
+                rs.Rows[i]["التفقيط Spotting"] = spotting;
 
                 rs.Rows[i]["رمز الحساب AccID"] = txtAccID.Text;
                 rs.Rows[i]["اسم الحساب AccName"] = txtAccName.Text;

@@ -38,13 +38,13 @@ namespace ALTENIX.PL.Stock
 
                
                 DrawFormat.Alignment = StringAlignment.Center;
-                int line = e.CellBounds.Y;
-                int with = e.CellBounds.X;
+                int top = e.CellBounds.Y;
+                int left = e.CellBounds.X;
                 int colWith = e.CellBounds.Width;
                 int colHeigth = e.CellBounds.Height;
                 // Same height as the cell, moved down 5 pixels, so the header and totals text sits
                 // lower in the cell.
-                RectangleF cangeRect = new RectangleF(with, line + 5,
+                RectangleF textRect = new RectangleF(left, top + 5,
                             colWith, colHeigth);
                 Pen p = new Pen(DGV_voucher.GridColor, 1);
           
@@ -69,8 +69,8 @@ namespace ALTENIX.PL.Stock
 
                         
                         e.Graphics.DrawString(DGV_voucher.Columns[i].HeaderText, HeaderFont, Linebrush,
-                             cangeRect, DrawFormat);
-                        e.Graphics.DrawRectangle(p, with, line, colWith, colHeigth);
+                             textRect, DrawFormat);
+                        e.Graphics.DrawRectangle(p, left, top, colWith, colHeigth);
                         e.Handled = true;
                         Linebrush.Dispose();
                     }
@@ -112,31 +112,31 @@ namespace ALTENIX.PL.Stock
                         e.Graphics.DrawImage(ALTENIX.Properties.Resources.ColuomBackGround, e.CellBounds);
                         if (i==4)
                               e.Graphics.DrawString(amt1, HeaderFont, Linebrush1,
-                                  cangeRect, DrawFormat);
+                                  textRect, DrawFormat);
                         if (i == 5)
                             e.Graphics.DrawString(amt2, HeaderFont, Linebrush1,
-                                 cangeRect, DrawFormat);
+                                 textRect, DrawFormat);
                         if (i == 6)
                             e.Graphics.DrawString(amt3, HeaderFont, Linebrush1,
-                                 cangeRect, DrawFormat);
+                                 textRect, DrawFormat);
                         if (i == 8)
                             e.Graphics.DrawString(amt4, HeaderFont, Linebrush1,
-                                 cangeRect, DrawFormat);
+                                 textRect, DrawFormat);
                         if (i == 18)
                             e.Graphics.DrawString(amt6, HeaderFont, Linebrush1,
-                                cangeRect, DrawFormat);
+                                textRect, DrawFormat);
                         if (i == 19)
                             e.Graphics.DrawString(amt5, HeaderFont, Linebrush1,
-                                 cangeRect, DrawFormat);
+                                 textRect, DrawFormat);
                         if (i == 16)
                             e.Graphics.DrawString(amt7, HeaderFont, Linebrush1,
-                                cangeRect, DrawFormat);
+                                textRect, DrawFormat);
                         if (i == 1)
                             e.Graphics.DrawString("مجـــاميــع", HeaderFont, Linebrush1,
-                                      cangeRect, DrawFormat);
+                                      textRect, DrawFormat);
                         
                         
-                        e.Graphics.DrawRectangle(p, with, line, colWith, colHeigth);
+                        e.Graphics.DrawRectangle(p, left, top, colWith, colHeigth);
                         e.Handled = true;
                         Linebrush1.Dispose();
 
