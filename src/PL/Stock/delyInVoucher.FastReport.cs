@@ -34,7 +34,7 @@ namespace ALTENIX.PL.Stock
            DataTable dts = new DataTable();
             dts = gen.get_logo();
 
-            string logoCaption = "";
+            string logoPath = "";
 
             try
             {
@@ -65,7 +65,7 @@ namespace ALTENIX.PL.Stock
             catch { }
 
             // The template receives the logo as a file path string, not as image bytes.
-            try { logoCaption = System.AppDomain.CurrentDomain.BaseDirectory + "\\logo.png"; }
+            try { logoPath = System.AppDomain.CurrentDomain.BaseDirectory + "\\logo.png"; }
             catch { }
 
             DataTable accInfo = new DataTable();
@@ -189,7 +189,7 @@ namespace ALTENIX.PL.Stock
                 DS.Rows[i]["العنوان انجليزي Adress Engilish"] = owner.Rows[0][5].ToString(); 
                 DS.Rows[i]["صندوق البريد PoBox"] = owner.Rows[0][6].ToString(); 
                 DS.Rows[i]["الرقم الضريبي Tax No"] = owner.Rows[0][15].ToString();  
-                 DS.Rows[i]["شعار المنشأة Logo"] = logoCaption; 
+                 DS.Rows[i]["شعار المنشأة Logo"] = logoPath; 
                 DS.Rows[i]["المستخدم الحالي Current user"] = Properties.Settings.Default.User;
 
                 DS.Rows[i]["التاريخ Date"] = dtpDate.Text;

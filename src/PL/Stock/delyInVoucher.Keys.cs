@@ -23,13 +23,13 @@ namespace ALTENIX.PL.Stock
 			{
 				return;
 			}
-			string caption = "";
+			string PrdCode = "";
 			// The code is captured before EndEdit commits the cell. Units and price are reloaded
 			// only when the code after lookup differs from this text, so re-pressing Enter on an
 			// unchanged code keeps the user's unit and price.
 			if (e.KeyCode == Keys.Return)
 			{
-				caption = this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
+				PrdCode = this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString();
 			}
 			int rowIndex;
 			int index;
@@ -83,13 +83,13 @@ namespace ALTENIX.PL.Stock
 						// An empty quantity defaults to 1 before units are fetched.
 						this.DGV_voucher.Rows[index].Cells[4].Value = "1";
 					}
-					if (this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != caption)
+					if (this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != PrdCode)
 					{
 						this.str.FNgetPrdUnits(this.DGV_voucher.Rows[index].Cells[1].Value.ToString(), this.UnitIndex, this.DGV_voucher.Rows[index].Cells[4].FormattedValue.ToString(), this.DGV_voucher, index, 3, 4, 5, 6, 1);
 					}
 					// Price option 0 means no default price. Option n reads price column n-1, so
 					// SelectedIndex 2 takes column 1 of the price row.
-					if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != caption)
+					if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != PrdCode)
 					{
 						this.DGV_voucher.Rows[index].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), this.UnitIndex).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
 					}
@@ -114,7 +114,7 @@ namespace ALTENIX.PL.Stock
 							}
 							// The search-dialog path always requests units with index 1.
 							this.str.FNgetPrdUnits(this.DGV_voucher.Rows[index].Cells[1].Value.ToString(), 1, this.DGV_voucher.Rows[index].Cells[4].FormattedValue.ToString(), this.DGV_voucher, index, 3, 4, 5, 6, 1);
-							if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != caption)
+							if (this.cmbDefultPrice.SelectedIndex != 0 && this.DGV_voucher.Rows[index].Cells[1].FormattedValue.ToString() != PrdCode)
 							{
 								this.DGV_voucher.Rows[index].Cells[7].Value = this.str.get_Price_For_Multi_Units(this.DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString(), 1).Rows[0][this.cmbDefultPrice.SelectedIndex - 1].ToString();
 							}

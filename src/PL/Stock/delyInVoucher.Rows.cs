@@ -468,19 +468,19 @@ namespace ALTENIX.PL.Stock
 
         private void print()
         {
-            String avgName = "";
-            DataTable averg_name = new DataTable();
+            String prdEname = "";
+            DataTable dtPrdEname = new DataTable();
             string rep_name = "";
             string translate = "";
-            string caption = " ", caption2 = " ", caption3 = " ";
+            string accTel = " ", accTaxNo = " ", accAdress = " ";
 
 
-            // Without an account, all three captions stay a single space.
+            // Without an account, all three stay a single space.
             if (txtAccID.Text != string.Empty)
             {
-                caption = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
-                caption2 = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
-                caption3 = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
+                accTel = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][0].ToString();
+                accTaxNo = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][1].ToString();
+                accAdress = gen.get_cast_info_to_print(txtAccID.Text).Rows[0][2].ToString();
             }
 
 
@@ -526,7 +526,7 @@ namespace ALTENIX.PL.Stock
                 }
             }
             catch { }
-            DataAccessLayer1 dt = new DataAccessLayer1();
+            DataAccessLayer1 con = new DataAccessLayer1();
             List<CurrencyInfo> info = new List<CurrencyInfo>();
             info.Add(new CurrencyInfo(CurrencyInfo.Currencies1.Gencurrency));
             ToWord tw;
@@ -547,7 +547,7 @@ namespace ALTENIX.PL.Stock
 
             try
             {
-                dt.open();
+                con.open();
             }
             catch
             {
@@ -560,27 +560,27 @@ namespace ALTENIX.PL.Stock
 
             // The Print table is a staging table. It is emptied and then refilled with one row per
             // grid line before the report reads it.
-            dt.ExecuteCommand("DELETE FROM Print");
+            con.ExecuteCommand("DELETE FROM Print");
 
 
             for (int i = 0; i < DGV_voucher.RowCount - 1; i++)
             {
-                avgName = "";
-                averg_name = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
-                if (averg_name.Rows.Count > 0)
-                    avgName = averg_name.Rows[0][0].ToString();
+                prdEname = "";
+                dtPrdEname = str.getPrdEnamePrint(DGV_voucher.Rows[i].Cells[1].Value.ToString());
+                if (dtPrdEname.Rows.Count > 0)
+                    prdEname = dtPrdEname.Rows[0][0].ToString();
 
 
-                // F1-F12 take grid columns 0-11. F13-F15 take the captions, and F16-F22 the entry
+                // F1-F12 take grid columns 0-11. F13-F15 take the contact data, and F16-F22 the entry
                 // number, date, total, total in words, account name, book and remarks. PIc2 takes
                 // the barcode path, and F23 the product name lookup. The header fields repeat on
                 // every row.
-                dt.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,F13,F14,F15,F16,F17,F18,F19,F20,F21,F22,PIc2,F23)VALUES('" + SqlText(DGV_voucher.Rows[i].Cells[0].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[1].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[2].Value.ToString()) +
+                con.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,F12,F13,F14,F15,F16,F17,F18,F19,F20,F21,F22,PIc2,F23)VALUES('" + SqlText(DGV_voucher.Rows[i].Cells[0].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[1].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[2].Value.ToString()) +
                     "','" + SqlText(DGV_voucher.Rows[i].Cells[3].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[4].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[5].Value.ToString()) +
                     "','" + SqlText(DGV_voucher.Rows[i].Cells[6].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[7].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[8].Value.ToString()) +
                     "','" + SqlText(DGV_voucher.Rows[i].Cells[9].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[10].Value.ToString()) + "','" + SqlText(DGV_voucher.Rows[i].Cells[11].Value.ToString()) +
-                    "','" + SqlText(caption) + "','" + SqlText(caption2) + "','" + SqlText(caption3) + "','" +
-                SqlText(txtEntNo.Text) + "','" + SqlText(dtpDate.Text) + "','" + SqlText(txtGenTotal.Text) + "','" + SqlText(translate) + "','" + SqlText(txtAccName.Text) + "','" + SqlText(txtBook.Text) + "','" + SqlText(txtRemarks.Text) + "','" + SqlText(barCodeURL) + "','" + SqlText(avgName) +
+                    "','" + SqlText(accTel) + "','" + SqlText(accTaxNo) + "','" + SqlText(accAdress) + "','" +
+                SqlText(txtEntNo.Text) + "','" + SqlText(dtpDate.Text) + "','" + SqlText(txtGenTotal.Text) + "','" + SqlText(translate) + "','" + SqlText(txtAccName.Text) + "','" + SqlText(txtBook.Text) + "','" + SqlText(txtRemarks.Text) + "','" + SqlText(barCodeURL) + "','" + SqlText(prdEname) +
 
                     "')");
                 frmLoading1.get_loading.progressBar1.Value = i + 1;
@@ -588,7 +588,7 @@ namespace ALTENIX.PL.Stock
                 frmLoading1.get_loading.Update();
             }
 
-            dt.close();
+            con.close();
 
             if (PrintMode == "print")
             {
