@@ -25,10 +25,10 @@ namespace ALTENIX.PL.Stock
             dtSaTax = prd.get_prd_Tax_cheked();
             double tt1 = 0, tt2 = 0, tt3 = 0, tt4 = 0, tt5 = 0, aa1 = 0, aa2 = 0, aa3 = 0, aa4 = 0, aa5 = 0, cc = 0, dd = 0;
             decimal bb = 0;
-            // accSales is the rounding unit used as Base below. "0" or empty turns the rounding
+            // roundUnit is the rounding unit used as Base below. "0" or empty turns the rounding
             // discount off, and Descount then stays 0. The other settings prefix the journal line
             // descriptions.
-            string accSales = set.get_sales_setting(BookNo).Rows[0][5].ToString();
+            string roundUnit = set.get_sales_setting(BookNo).Rows[0][5].ToString();
             string btnSP = set.get_sales_setting(BookNo).Rows[0][3].ToString();
             string btnCG = set.get_sales_setting(BookNo).Rows[0][11].ToString();
             string btnSTK = set.get_sales_setting(BookNo).Rows[0][12].ToString();
@@ -36,11 +36,11 @@ namespace ALTENIX.PL.Stock
             string btnCost = set.get_sales_setting(BookNo).Rows[0][18].ToString();
             string btnCG2 = set.get_sales_setting(BookNo).Rows[0][19].ToString();
 
-            string factor1 = "", tt = "";
+            string factor1 = "", taxNo = "";
             frmRoutDely o = new frmRoutDely();
             DataTable dt = new DataTable();
             ALTENIX.BL.Gen gn = new BL.Gen();
-            bool chk50 = false, cck50 = false;
+            bool early = false, outside = false;
 
             // A true value in column 4 marks the user as read-only and blocks the whole operation.
             if (Convert.ToBoolean(gn.chech_admin_user(Settings.Default.User).Rows[0][4].ToString()) == true)
@@ -313,9 +313,9 @@ namespace ALTENIX.PL.Stock
                     SubAmount = Convert.ToDecimal(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(SubAmount)));
                     lblTaxAmount = string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(lblTaxAmount));
 
-                    if (accSales != "0" && accSales != string.Empty)
+                    if (roundUnit != "0" && roundUnit != string.Empty)
                     {
-                        double Base = Convert.ToDouble(accSales);
+                        double Base = Convert.ToDouble(roundUnit);
                         double Total = Convert.ToDouble(SubAmount) + Convert.ToDouble(dt.Rows[0][15].ToString()) + Convert.ToDouble(lblTaxAmount);
                         // Rounding discount: the amount above the largest whole multiple of Base,
                         // so the invoice total drops to that multiple. For example, with Base 5
@@ -340,17 +340,17 @@ namespace ALTENIX.PL.Stock
 
 
 
-                    string pr = "0", sb = "0", sp = "0", sw = "0", sx = "0", sy = "0";
+                    string tax1Sum = "0", tax2Sum = "0", tax3Sum = "0", tax4Sum = "0", tax5Sum = "0", taxSum = "0";
 
                     // Each tax total is this run's amount for that tax plus the amount already
-                    // stored on the invoice in columns 10–14. sy combines the overall tax with
+                    // stored on the invoice in columns 10–14. taxSum combines the overall tax with
                     // column 15. These values replace the stored totals in update_sales_no.
-                    pr = (Convert.ToDouble(lblTax1Value) + Convert.ToDouble(dt.Rows[0][10].ToString())).ToString();
-                    sb = (Convert.ToDouble(lblTax2Value) + Convert.ToDouble(dt.Rows[0][11].ToString())).ToString();
-                    sp = (Convert.ToDouble(lblTax3Value) + Convert.ToDouble(dt.Rows[0][12].ToString())).ToString();
-                    sw = (Convert.ToDouble(lblTax4Value) + Convert.ToDouble(dt.Rows[0][13].ToString())).ToString();
-                    sx = (Convert.ToDouble(lblTax5Value) + Convert.ToDouble(dt.Rows[0][14].ToString())).ToString();
-                    sy = (Convert.ToDouble(lblTaxAmount) + Convert.ToDouble(dt.Rows[0][15].ToString())).ToString();
+                    tax1Sum = (Convert.ToDouble(lblTax1Value) + Convert.ToDouble(dt.Rows[0][10].ToString())).ToString();
+                    tax2Sum = (Convert.ToDouble(lblTax2Value) + Convert.ToDouble(dt.Rows[0][11].ToString())).ToString();
+                    tax3Sum = (Convert.ToDouble(lblTax3Value) + Convert.ToDouble(dt.Rows[0][12].ToString())).ToString();
+                    tax4Sum = (Convert.ToDouble(lblTax4Value) + Convert.ToDouble(dt.Rows[0][13].ToString())).ToString();
+                    tax5Sum = (Convert.ToDouble(lblTax5Value) + Convert.ToDouble(dt.Rows[0][14].ToString())).ToString();
+                    taxSum = (Convert.ToDouble(lblTaxAmount) + Convert.ToDouble(dt.Rows[0][15].ToString())).ToString();
 
                     // Rewrites the invoice header as unposted and on-account, with the new
                     // discount and the combined tax totals.
@@ -371,7 +371,7 @@ namespace ALTENIX.PL.Stock
                                      chkTax3.Checked,
                                      chkTax4.Checked,
                                      chkTax5.Checked,
-                                     pr, sb, sp, sw, sx, sy,
+                                     tax1Sum, tax2Sum, tax3Sum, tax4Sum, tax5Sum, taxSum,
                                      Descount.ToString(), "", "", "", "", "", "", "", "", "", "", "", "");
 
 
@@ -406,10 +406,10 @@ namespace ALTENIX.PL.Stock
                     // loop bound.
                     acc.deleteSalesInvRout(Doc);
                     if (gn.get_Acc_Tax_no(dt.Rows[0][6].ToString()).Rows.Count > 0)
-                        tt = gn.get_Acc_Tax_no(dt.Rows[0][6].ToString()).Rows[0][0].ToString();
+                        taxNo = gn.get_Acc_Tax_no(dt.Rows[0][6].ToString()).Rows[0][0].ToString();
 
                     for (int i = 0; i < 18; i++)
-                        acc.add_sales_acc(Doc, dtpDate.Value, EntNo, LastIntID, i.ToString(), OP, BookNo, tt, "");
+                        acc.add_sales_acc(Doc, dtpDate.Value, EntNo, LastIntID, i.ToString(), OP, BookNo, taxNo, "");
 
 
 
@@ -464,64 +464,64 @@ namespace ALTENIX.PL.Stock
 
                     // TAX
 
-                    if (Convert.ToDouble(pr) > 0)
+                    if (Convert.ToDouble(tax1Sum) > 0)
                     {
-                        acc.update_sales_acc(taxID1, "0", pr, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "3", up, "", "");
+                        acc.update_sales_acc(taxID1, "0", tax1Sum, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "3", up, "", "");
 
 
                     }
-                    if (Convert.ToDouble(pr) < 0)
+                    if (Convert.ToDouble(tax1Sum) < 0)
                     {
-                        acc.update_sales_acc(taxID1, (Convert.ToDouble(pr) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "3", up, "", "");
-
-                    }
-
-
-                    if (Convert.ToDouble(sb) > 0)
-                    {
-                        acc.update_sales_acc(taxID2, "0", sb, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "4", up, "", "");
-
-
-                    }
-
-                    if (Convert.ToDouble(sb) < 0)
-                    {
-                        acc.update_sales_acc(taxID2, (Convert.ToDouble(sb) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "4", up, "", "");
+                        acc.update_sales_acc(taxID1, (Convert.ToDouble(tax1Sum) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "3", up, "", "");
 
                     }
 
 
-                    if (Convert.ToDouble(sp) > 0)
+                    if (Convert.ToDouble(tax2Sum) > 0)
                     {
-                        acc.update_sales_acc(taxID3, "0", sp, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "5", up, "", "");
+                        acc.update_sales_acc(taxID2, "0", tax2Sum, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "4", up, "", "");
+
 
                     }
 
-                    if (Convert.ToDouble(sp) < 0)
+                    if (Convert.ToDouble(tax2Sum) < 0)
                     {
-                        acc.update_sales_acc(taxID3, (Convert.ToDouble(sp) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "5", up, "", "");
+                        acc.update_sales_acc(taxID2, (Convert.ToDouble(tax2Sum) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "4", up, "", "");
 
                     }
 
-                    if (Convert.ToDouble(sw) > 0)
-                    {
-                        acc.update_sales_acc(taxID4, "0", sw, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "6", up, "", "");
 
-                    }
-                    if (Convert.ToDouble(sw) < 0)
+                    if (Convert.ToDouble(tax3Sum) > 0)
                     {
-                        acc.update_sales_acc(taxID4, (Convert.ToDouble(sw) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "6", up, "", "");
+                        acc.update_sales_acc(taxID3, "0", tax3Sum, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "5", up, "", "");
 
                     }
 
-                    if (Convert.ToDouble(sx) > 0)
+                    if (Convert.ToDouble(tax3Sum) < 0)
                     {
-                        acc.update_sales_acc(taxID5, "0", sx, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "7", up, "", "");
+                        acc.update_sales_acc(taxID3, (Convert.ToDouble(tax3Sum) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "5", up, "", "");
 
                     }
-                    if (Convert.ToDouble(sx) < 0)
+
+                    if (Convert.ToDouble(tax4Sum) > 0)
                     {
-                        acc.update_sales_acc(taxID5, (Convert.ToDouble(sx) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "7", up, "", "");
+                        acc.update_sales_acc(taxID4, "0", tax4Sum, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "6", up, "", "");
+
+                    }
+                    if (Convert.ToDouble(tax4Sum) < 0)
+                    {
+                        acc.update_sales_acc(taxID4, (Convert.ToDouble(tax4Sum) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "6", up, "", "");
+
+                    }
+
+                    if (Convert.ToDouble(tax5Sum) > 0)
+                    {
+                        acc.update_sales_acc(taxID5, "0", tax5Sum, Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "7", up, "", "");
+
+                    }
+                    if (Convert.ToDouble(tax5Sum) < 0)
+                    {
+                        acc.update_sales_acc(taxID5, (Convert.ToDouble(tax5Sum) * -1).ToString(), "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "7", up, "", "");
 
                     }
 
@@ -530,58 +530,58 @@ namespace ALTENIX.PL.Stock
                     // credited for negative tax, against the same tax account.
                     if (TaxTotal == true)
                     {
-                        if (Convert.ToDouble(pr) > 0)
+                        if (Convert.ToDouble(tax1Sum) > 0)
                         {
-                            acc.update_sales_acc(up, pr, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "8", taxID1, "", "");
+                            acc.update_sales_acc(up, tax1Sum, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "8", taxID1, "", "");
 
                         }
-                        if (Convert.ToDouble(pr) < 0)
+                        if (Convert.ToDouble(tax1Sum) < 0)
                         {
-                            acc.update_sales_acc(up, "0", (Convert.ToDouble(pr) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "8", taxID1, "", "");
-
-                        }
-
-                        if (Convert.ToDouble(sb) > 0)
-                        {
-                            acc.update_sales_acc(up, sb, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "9", taxID2, "", "");
-
-                        }
-                        if (Convert.ToDouble(sb) < 0)
-                        {
-                            acc.update_sales_acc(up, "0", (Convert.ToDouble(sb) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "9", taxID2, "", "");
+                            acc.update_sales_acc(up, "0", (Convert.ToDouble(tax1Sum) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax1Name.Text + " " + Doc, LastIntID.ToString(), "8", taxID1, "", "");
 
                         }
 
-                        if (Convert.ToDouble(sp) > 0)
+                        if (Convert.ToDouble(tax2Sum) > 0)
                         {
-                            acc.update_sales_acc(up, sp, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "10", taxID3, "", "");
+                            acc.update_sales_acc(up, tax2Sum, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "9", taxID2, "", "");
 
                         }
-                        if (Convert.ToDouble(sp) < 0)
+                        if (Convert.ToDouble(tax2Sum) < 0)
                         {
-                            acc.update_sales_acc(up, "0", (Convert.ToDouble(sp) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "10", taxID3, "", "");
-
-                        }
-
-                        if (Convert.ToDouble(sw) > 0)
-                        {
-                            acc.update_sales_acc(up, sw, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "11", taxID4, "", "");
-
-                        }
-                        if (Convert.ToDouble(sw) < 0)
-                        {
-                            acc.update_sales_acc(up, "0", (Convert.ToDouble(sw) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "11", taxID4, "", "");
+                            acc.update_sales_acc(up, "0", (Convert.ToDouble(tax2Sum) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax2Name.Text + " " + Doc, LastIntID.ToString(), "9", taxID2, "", "");
 
                         }
 
-                        if (Convert.ToDouble(sx) > 0)
+                        if (Convert.ToDouble(tax3Sum) > 0)
                         {
-                            acc.update_sales_acc(up, sx, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "12", taxID5, "", "");
+                            acc.update_sales_acc(up, tax3Sum, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "10", taxID3, "", "");
 
                         }
-                        if (Convert.ToDouble(sx) < 0)
+                        if (Convert.ToDouble(tax3Sum) < 0)
                         {
-                            acc.update_sales_acc(up, "0", (Convert.ToDouble(sx) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "12", taxID5, "", "");
+                            acc.update_sales_acc(up, "0", (Convert.ToDouble(tax3Sum) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax3Name.Text + " " + Doc, LastIntID.ToString(), "10", taxID3, "", "");
+
+                        }
+
+                        if (Convert.ToDouble(tax4Sum) > 0)
+                        {
+                            acc.update_sales_acc(up, tax4Sum, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "11", taxID4, "", "");
+
+                        }
+                        if (Convert.ToDouble(tax4Sum) < 0)
+                        {
+                            acc.update_sales_acc(up, "0", (Convert.ToDouble(tax4Sum) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax4Name.Text + " " + Doc, LastIntID.ToString(), "11", taxID4, "", "");
+
+                        }
+
+                        if (Convert.ToDouble(tax5Sum) > 0)
+                        {
+                            acc.update_sales_acc(up, tax5Sum, "0", Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "12", taxID5, "", "");
+
+                        }
+                        if (Convert.ToDouble(tax5Sum) < 0)
+                        {
+                            acc.update_sales_acc(up, "0", (Convert.ToDouble(tax5Sum) * -1).ToString(), Doc, Convert.ToDateTime(dt.Rows[0][1]), lblTax5Name.Text + " " + Doc, LastIntID.ToString(), "12", taxID5, "", "");
 
                         }
                     }
@@ -635,7 +635,7 @@ namespace ALTENIX.PL.Stock
                         // as back-dated.
                         if (Convert.ToDateTime(dt.Rows[0][1].ToString()) < Convert.ToDateTime(DateTime.Now.ToShortDateString()))
                         {
-                            chk50 = true;
+                            early = true;
                             frmTowBtn.get_TowBtn.lblText.Text = "حشر العملية في تاريخ سابق؟" + "\n" + "Insert Operation in A Previous Date";
                             frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                             frmTowBtn.get_TowBtn.ShowDialog();
@@ -650,7 +650,7 @@ namespace ALTENIX.PL.Stock
                         // date outside it needs confirmation.
                         if (Convert.ToDateTime(dt.Rows[0][1].ToString()) < Convert.ToDateTime(gn.get_co_name().Rows[0][1].ToString()) || Convert.ToDateTime(dt.Rows[0][1].ToString()) > Convert.ToDateTime(gn.get_co_name().Rows[0][2].ToString()))
                         {
-                            cck50 = false;
+                            outside = false;
                             frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟" + "\n" + "Date Outside Actual Financial Period , Are You Sure";
                             frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                             frmTowBtn.get_TowBtn.ShowDialog();
@@ -659,7 +659,7 @@ namespace ALTENIX.PL.Stock
                         }
 
                         // admin node 
-                        if (Convert.ToBoolean(gn.get_admin_option().Rows[0][1].ToString()) == false && (chk50 == true || cck50 == true))
+                        if (Convert.ToBoolean(gn.get_admin_option().Rows[0][1].ToString()) == false && (early == true || outside == true))
                         {
                             frmOK.get_Ok.lblText.Text = "خطأ أمني غير مسموح بحشر عملية في تاريخ سابق" + "\n" + "Security Error Unauthorized operation";
                             frmOK.get_Ok.lblText.ForeColor = Color.Red;

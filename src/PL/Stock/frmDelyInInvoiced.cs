@@ -39,7 +39,7 @@ namespace ALTENIX.PL.Stock
             decimal Tax1Amount = 0;
             // In the sales book settings, column 5 is the rounding unit. Columns 3, 11, 16, 18 and
             // 19 hold texts put before Doc in ledger line descriptions.
-            string Sleamo = set.get_sales_setting(BookNo).Rows[0][5].ToString();
+            string roundUnit = set.get_sales_setting(BookNo).Rows[0][5].ToString();
             string AccIn = set.get_sales_setting(BookNo).Rows[0][3].ToString();
             string AccCost = set.get_sales_setting(BookNo).Rows[0][11].ToString();
             string AccOut = set.get_sales_setting(BookNo).Rows[0][12].ToString();
@@ -304,17 +304,17 @@ namespace ALTENIX.PL.Stock
                     lblTaxAmount = string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(lblTaxAmount));
 
                     //calculate discount value as form setting.
-                    if (Sleamo != "0" && Sleamo != string.Empty)
+                    if (roundUnit != "0" && roundUnit != string.Empty)
                     {
                         // A unit of "0" or empty skips the rounding, which also keeps the division
                         // away from zero. Descount then stays at the 0 set for this customer.
                         double num1 = 0;
-                        num1 = Convert.ToDouble(Sleamo);
+                        num1 = Convert.ToDouble(roundUnit);
                         double total = 0;
                         total = Convert.ToDouble(SubAmount) + Convert.ToDouble(lblTaxAmount);
                         double mod = 0;
                         // The remainder left after rounding the total down to a multiple of the
-                        // unit in Sleamo becomes the discount. Example: a sub amount of 1,234.50
+                        // unit in roundUnit becomes the discount. Example: a sub amount of 1,234.50
                         // plus tax of 185.18 gives 1,419.68. With a unit of 5, floor(283.936) is
                         // 283 and 283 × 5 = 1,415, so the discount is 4.68.
                         mod = total - (Math.Floor(Convert.ToDouble(total) / num1) * num1);
@@ -339,12 +339,12 @@ namespace ALTENIX.PL.Stock
                     if (prd.getOtherSalesAccID(txtSalesID.Text, Doc).Rows.Count == 1)
                         accProjID = prd.getOtherSalesAccID(txtSalesID.Text, Doc).Rows[0][0].ToString();
 
-                    string rep = "";
+                    string taxNo = "";
                     string Main = "";
                     // This is the customer's tax account number when one is defined, otherwise
                     // empty. It is given to all 18 ledger lines.
                     if (gen.get_Acc_Tax_no(dataGridView1.Rows[i].Cells[0].FormattedValue.ToString()).Rows.Count > 0) //if account done define tax account.
-                        rep = gen.get_Acc_Tax_no(dataGridView1.Rows[i].Cells[0].FormattedValue.ToString()).Rows[0][0].ToString();
+                        taxNo = gen.get_Acc_Tax_no(dataGridView1.Rows[i].Cells[0].FormattedValue.ToString()).Rows[0][0].ToString();
 
                     string mainclient = dataGridView1.Rows[i].Cells[0].FormattedValue.ToString();
                     // Every invoice first gets 18 empty ledger lines with serials 0 to 17, because
@@ -354,7 +354,7 @@ namespace ALTENIX.PL.Stock
                     // stock. Any new serial must stay below 18. Serials not filled below stay as
                     // created.
                     for (int q = 0; q < 18; q++) // for add account serial.
-                        acc.add_sales_acc(Doc, dtpDate.Value, EntNo, LastIntID, q.ToString(), OP, BookNo, rep, "");
+                        acc.add_sales_acc(Doc, dtpDate.Value, EntNo, LastIntID, q.ToString(), OP, BookNo, taxNo, "");
 
                     // With TaxTotal, the customer line carries only the amount without tax, and
                     // each tax is added to the customer in its own line (serials 8 to 12).
