@@ -367,7 +367,7 @@ namespace ALTENIX.PL.Stock
             int W = 0;
             int W1 = 0;
             int DGVHW = 0;
-            int shape = 0;
+            int col_vis = 0;
 
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
@@ -385,7 +385,7 @@ namespace ALTENIX.PL.Stock
                     if (col != i)
                     {
                         totalWidth += dgv.Columns[i].Width;
-                        shape++;
+                        col_vis++;
                     }
             }
 
@@ -410,7 +410,7 @@ namespace ALTENIX.PL.Stock
 
                     if (col != i)
                     {
-                        dgv.Columns[i].Width = dgv.Columns[i].Width + (W / shape);
+                        dgv.Columns[i].Width = dgv.Columns[i].Width + (W / col_vis);
                         // Raising MinimumWidth to the new width stops the user from shrinking a
                         // column below its share.
                         dgv.Columns[i].MinimumWidth = dgv.Columns[i].Width;
