@@ -312,9 +312,9 @@ namespace ALTENIX.PL.Stock
             typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(DGV_voucher, true, null);
             // These handlers highlight whichever text box or combo box is being edited in yellow
             // and return it to white when focus leaves.
-            IEnumerable<Control> test = GetAll(this, typeof(TextBox));
-            IEnumerable<Control> test1 = GetAll(this, typeof(ComboBox));
-            foreach (Control c in test)
+            IEnumerable<Control> textBoxes = GetAll(this, typeof(TextBox));
+            IEnumerable<Control> comboBoxes = GetAll(this, typeof(ComboBox));
+            foreach (Control c in textBoxes)
             {
                 Control c1 = c;
                 if (c1 is TextBox)
@@ -323,7 +323,7 @@ namespace ALTENIX.PL.Stock
                     ((TextBox)c1).Enter += (txt_enter);
                 }
             }
-            foreach (Control c in test1)
+            foreach (Control c in comboBoxes)
             {
                 Control c1 = c;
                 if (c1 is ComboBox)
