@@ -433,13 +433,13 @@ namespace ALTENIX.PL.Stock
             }
             else
             {
-                DataTable rec = new DataTable();
-                rec = acc.get_last_delyIn_no(Convert.ToInt32(txtBookNo.Text));
+                DataTable last = new DataTable();
+                last = acc.get_last_delyIn_no(Convert.ToInt32(txtBookNo.Text));
                 // An empty book has nothing to delete, and Rows[Count - 1] would throw.
-                if (rec.Rows.Count == 0) return;
+                if (last.Rows.Count == 0) return;
                 frmDeleteGroup frm=new frmDeleteGroup();
                 frm.lblFrom1.Text = txtStartNo.Text;
-                frm.lblEntCount.Text = rec.Rows[rec.Rows.Count-1][0].ToString();
+                frm.lblEntCount.Text = last.Rows[last.Rows.Count-1][0].ToString();
                 frm.txtBookNo.Text = txtBookNo.Text;
                 frm.lblVoucher.Text = "حذف جماعي لسندات الاستلام";
                 frm.voucher = "DelyIn";
