@@ -448,8 +448,7 @@ namespace ALTENIX.PL.Stock
 									return;
 								}
 								this.txtBook.Text = "دفتر :" + frmDelyBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-								TextBox textBox = this.txtBook;
-								textBox.Text = textBox.Text + " - " + frmDelyBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+								this.txtBook.Text = this.txtBook.Text + " - " + frmDelyBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
 								this.txtBookNo.Text = frmDelyBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
 								this.txtStartNo.Text = frmDelyBook.dataGridView1.CurrentRow.Cells[2].Value.ToString();
 								this.txtBookName.Text = frmDelyBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();

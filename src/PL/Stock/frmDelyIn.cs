@@ -570,8 +570,7 @@ namespace ALTENIX.PL.Stock
                             // Picker row layout: cell 0 is the book number, cell 1 is shown beside
                             // it, and cell 2 is the start number.
                             this.txtBook.Text = "دفتر :" + frmDelyInBook.get_DelyInBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                            TextBox txtBook = this.txtBook;
-                            txtBook.Text = txtBook.Text + " - " + frmDelyInBook.get_DelyInBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                            this.txtBook.Text = this.txtBook.Text + " - " + frmDelyInBook.get_DelyInBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                             this.txtBookNo.Text = frmDelyInBook.get_DelyInBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
                             this.txtStartNo.Text = frmDelyInBook.get_DelyInBook.dataGridView1.CurrentRow.Cells[2].Value.ToString();
                             this.txtBookName.Text = frmDelyInBook.get_DelyInBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
@@ -622,8 +621,7 @@ namespace ALTENIX.PL.Stock
                     if (this.mode == 0)
                     {
                         this.txtBook.Text = "دفتر :" + book.get_books("11").Rows[0][0].ToString();
-                        TextBox txtBook = this.txtBook;
-                        txtBook.Text = txtBook.Text + " - " + book.get_books("11").Rows[0][1].ToString();
+                        this.txtBook.Text = this.txtBook.Text + " - " + book.get_books("11").Rows[0][1].ToString();
                         this.txtBookNo.Text = book.get_books("11").Rows[0][0].ToString();
                         this.txtStartNo.Text = book.get_books("11").Rows[0][2].ToString();
                         this.txtBookName.Text = book.get_books("11").Rows[0][1].ToString();

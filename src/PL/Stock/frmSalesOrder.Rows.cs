@@ -49,8 +49,7 @@ namespace ALTENIX.PL.Stock
                                     return;
                                 }
                                 this.txtBook.Text = "دفتر :" + book.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                                TextBox book1 = this.txtBook;
-                                book1.Text = book1.Text + " - " + book.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                                this.txtBook.Text = this.txtBook.Text + " - " + book.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                                 this.txtBookNo.Text = book.dataGridView1.CurrentRow.Cells[0].Value.ToString();
                                 this.txtStartNo.Text = book.dataGridView1.CurrentRow.Cells[2].Value.ToString();
                                 this.txtBookName.Text = book.dataGridView1.CurrentRow.Cells[1].Value.ToString();
