@@ -163,8 +163,7 @@ namespace ALTENIX.PL.Stock
                     // ArgumentOutOfRangeException. For month 2 in 2024: 1 Feb + 1 month = 1 Mar,
                     // minus 1 day = 29 Feb 2024.
                     DateTime r = new DateTime(d.Year, Convert.ToInt32(frm.txtMonth.Text), 1);
-                    DateTime last = r.AddMonths(1).AddDays(-1);
-                    dtpDate.Value = last;
+                    dtpDate.Value = r.AddMonths(1).AddDays(-1);
                     }
                 // Reload runs only when the dialog left chkPrj unchanged.
                 if (prjChecked == this.chkPrj.Checked)
