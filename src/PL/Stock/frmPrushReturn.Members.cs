@@ -324,7 +324,7 @@ private CheckBox chkSaveStor;void txt_enter(object sender,EventArgs e){((TextBox
         {
             if (dgv.ColumnCount == 0)
                 return;
-            int t = 0, t1 = 0, t2 = 0,t3=0;
+            int visibleCount = 0, spareWidth = 0, otherWidth = 0,scrollBarWidth=0;
             // Each column is measured at its displayed-cell width and then frozen there with
             // AutoSizeMode None, so the widths added below stick. MinimumWidth is first dropped to
             // 2 because the last loop raises it, and a column could not shrink back on a second
@@ -337,15 +337,15 @@ private CheckBox chkSaveStor;void txt_enter(object sender,EventArgs e){((TextBox
                 dgv.Columns[c].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 dgv.Columns[c].Width = w;
             }
-            // This sums the widths of the visible columns other than col into t2 and counts them
-            // in t. Hidden columns take no share of the spare width.
+            // This sums the widths of the visible columns other than col into otherWidth and counts them
+            // in visibleCount. Hidden columns take no share of the spare width.
             for (int c = 0; c < dgv.Columns.Count; c++)
             {
                 if (dgv.Columns[c].Visible)
                     if (col != c)
                     {
-                        t2 = t2 + dgv.Columns[c].Width;
-                        t++;
+                        otherWidth = otherWidth + dgv.Columns[c].Width;
+                        visibleCount++;
                     }
             }
 
@@ -353,27 +353,27 @@ private CheckBox chkSaveStor;void txt_enter(object sender,EventArgs e){((TextBox
             // grid, a vertical scroll bar will take up width, so that width is reserved.
             if (dgv.Height < dgv.Rows.GetRowsHeight(DataGridViewElementStates.Visible))
             {
-                t3 = System.Windows.Forms.SystemInformation.VerticalScrollBarWidth;
+                scrollBarWidth = System.Windows.Forms.SystemInformation.VerticalScrollBarWidth;
             }
             else
             {
-                t3 = 0;
+                scrollBarWidth = 0;
             }
             // Example: a grid 800 wide, five other visible columns totalling 500, col at 40 and a
-            // 17-pixel scroll bar give t1 = 800 - 500 - 40 - 17 = 243. Each of the five columns
+            // 17-pixel scroll bar give spareWidth = 800 - 500 - 40 - 17 = 243. Each of the five columns
             // then gets 243 / 5 = 48 more pixels. The 3 left over by integer division go unused.
-            t1 = (dgv.Width - t2 - dgv.Columns[col].Width) - t3;
+            spareWidth = (dgv.Width - otherWidth - dgv.Columns[col].Width) - scrollBarWidth;
 
             // When the columns already overflow, they keep their measured widths and col is left
             // with AutoSizeMode None.
-            if (t1 < 0) return; 
+            if (spareWidth < 0) return; 
 
             for (int c = 0; c < dgv.Columns.Count; c++)
             {
                 if (dgv.Columns[c].Visible)
                     if (col != c)
                     {
-                        dgv.Columns[c].Width += t1 / t;
+                        dgv.Columns[c].Width += spareWidth / visibleCount;
                         // Raising MinimumWidth to the new width stops the user dragging these
                         // columns narrower than their share.
                         dgv.Columns[c].MinimumWidth = dgv.Columns[c].Width;
