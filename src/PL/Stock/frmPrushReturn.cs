@@ -34,11 +34,11 @@ namespace ALTENIX.PL.Stock
             // before the loop, or each recalculation would count every row again.
             Tax5Amt = Tax4Amt = Tax3Amt = Tax2Amt = Tax1Amt = 0;
 
-            double zero_00 = 0;
-            double zero_01 = 0;
-            double zero_02 = 0;
-            double zero_03 = 0;
-            double zero_04 = 0;
+            double TaxQty1 = 0;
+            double TaxQty2 = 0;
+            double TaxQty3 = 0;
+            double TaxQty4 = 0;
+            double TaxQty5 = 0;
 
             taxZeroTotal = 0;
             TaxZeroAmt = 0;
@@ -138,7 +138,7 @@ namespace ALTENIX.PL.Stock
                             // Tax is charged on the line value after the line discount, so a value
                             // of 200 with a discount of 20 is taxed on 180.
                             tax1Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - rowDiscount;           // cal tax1 for all row
-                            zero_00 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
+                            TaxQty1 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
 
                             // call_tax_row returns the combined amount of every tax that applies
                             // to the row. It adds to a per-tax total only for the tax named by the
@@ -172,7 +172,7 @@ namespace ALTENIX.PL.Stock
                         if (!Convert.ToBoolean(foundRow[0][1].ToString()) && tax2Enable)
                         {
                             tax2Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - rowDiscount;
-                            zero_01 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
+                            TaxQty2 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
 
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(rowDiscount),
                                                                                        Convert.ToBoolean(foundRow[0][0].ToString()),
@@ -191,7 +191,7 @@ namespace ALTENIX.PL.Stock
                         if (!Convert.ToBoolean(foundRow[0][2].ToString()) && tax3Enable)
                         {
                             tax3Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - rowDiscount;
-                            zero_02 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
+                            TaxQty3 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
 
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(rowDiscount),
                                                                                       Convert.ToBoolean(foundRow[0][0].ToString()),
@@ -209,7 +209,7 @@ namespace ALTENIX.PL.Stock
                         if (!Convert.ToBoolean(foundRow[0][3].ToString()) && tax4Enable)
                         {
                             tax4Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - rowDiscount;
-                            zero_03 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
+                            TaxQty4 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
 
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(rowDiscount),
                                                                                       Convert.ToBoolean(foundRow[0][0].ToString()),
@@ -227,7 +227,7 @@ namespace ALTENIX.PL.Stock
                         if (!Convert.ToBoolean(foundRow[0][4].ToString()) && tax5Enable)
                         {
                             tax5Sum += Convert.ToDouble(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - rowDiscount;
-                            zero_04 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
+                            TaxQty5 += Convert.ToDouble(DGV_voucher.Rows[i].Cells[Qty1].FormattedValue.ToString());
 
                             DGV_voucher.Rows[i].Cells[TaxAmount1].Value = call_tax_row(Convert.ToDecimal(DGV_voucher.Rows[i].Cells[value].FormattedValue.ToString()) - Convert.ToDecimal(rowDiscount),
                                                                                       Convert.ToBoolean(foundRow[0][0].ToString()),
