@@ -78,9 +78,9 @@ namespace ALTENIX.PL.Stock
 
         private void txtRound_Leave(object sender, EventArgs e)
         {
-            decimal test1 = new decimal();
+            decimal roundValue = new decimal();
             // Any text that is not a decimal is cleared, and the options are saved in either case.
-            bool result = decimal.TryParse(txtRound.Text, out test1);
+            bool result = decimal.TryParse(txtRound.Text, out roundValue);
             if (result == false) txtRound.Clear();
             set_optons();
         }
