@@ -217,8 +217,8 @@ namespace ALTENIX.PL.Stock
             if (tabControl1.SelectedIndex != 0)
                 tabControl1.SelectedIndex = 0;
 
-            BL.Gen ch = new BL.Gen();
-            ch.update_all_balance();
+            BL.Gen balanceGen = new BL.Gen();
+            balanceGen.update_all_balance();
             this.chkTax1.Enabled = true;
             btnPrj.ReadOnly = true;
             btnPrj.ReadOnly = false;
@@ -226,7 +226,7 @@ namespace ALTENIX.PL.Stock
 
             lblRes.Visible = true;
             lblRes.Text = "محجوز من قبل الجهاز " + System.Environment.MachineName;
-            ch.DocRes(txtLastIntID.Text, "PurchasOrder", true);
+            balanceGen.DocRes(txtLastIntID.Text, "PurchasOrder", true);
 
             // Navigation, New, Book, Delete and Print stay off while editing. Moving away would
             // leave unsaved lines and a reserved document behind.
@@ -658,12 +658,12 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         private void Disable_btn()
         {
-            BL.Gen ch = new BL.Gen();
-            ch.update_all_balance();
+            BL.Gen balanceGen = new BL.Gen();
+            balanceGen.update_all_balance();
             this.chkTax1.Enabled = false;
             btnSearch4.Enabled = false;
             lblRes.Visible = false;
-            ch.DocRes(txtLastIntID.Text, "PurchasOrder", false);
+            balanceGen.DocRes(txtLastIntID.Text, "PurchasOrder", false);
 
             btnFromQutation.Enabled = true;
             btnSearch1.Enabled = false;

@@ -634,14 +634,14 @@ namespace ALTENIX.PL.Stock
         {
             // Editing always starts on the first tab.
             if (tabControl1.SelectedIndex != 0) tabControl1.SelectedIndex = 0;
-            BL.Gen ggg = new BL.Gen();
-            ggg.update_all_balance();
+            BL.Gen balanceGen = new BL.Gen();
+            balanceGen.update_all_balance();
             lblRes.Visible = true;
             lblRes.Text = "محجوز من قبل الجهاز " + Environment.MachineName;
             // The reservation is keyed by the internal voucher ID and "STransfer". btnEdit looks
             // it up with the same key through ChkDocRes, and Disable_btn clears it with the same
             // key, so the three calls must stay in step.
-            ggg.DocRes(txtLastIntID.Text, "STransfer", true);
+            balanceGen.DocRes(txtLastIntID.Text, "STransfer", true);
 
             txtVoucherInfo.Enabled = true;
             btnFreez.Enabled = false;
@@ -706,11 +706,11 @@ namespace ALTENIX.PL.Stock
         }
         private void Disable_btn()
         {
-            BL.Gen ggg = new BL.Gen();
-            ggg.update_all_balance();
+            BL.Gen balanceGen = new BL.Gen();
+            balanceGen.update_all_balance();
             txtVoucherInfo.Enabled = false;
             lblRes.Visible = false;
-            ggg.DocRes(txtLastIntID.Text, "STransfer", false);
+            balanceGen.DocRes(txtLastIntID.Text, "STransfer", false);
             btnAddGroup.Enabled = false;
             btnStorImport.Enabled = false;
             btnStorExport.Enabled = false;
