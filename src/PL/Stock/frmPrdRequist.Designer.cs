@@ -342,17 +342,17 @@ namespace ALTENIX.PL.Stock
                 b = true;
             if (!b)
             {
-                int ctl = 0;
-                if (col == 4) ctl = 1;
-                if (col == 5) ctl = 2;
-                if (col == 6) ctl = 3;
+                int typedUnit = 0;
+                if (col == 4) typedUnit = 1;
+                if (col == 5) typedUnit = 2;
+                if (col == 6) typedUnit = 3;
 
                 str.FNgetUnitIndex(DGV_voucher.Rows[row].Cells[3].Value.ToString(), DGV_voucher.Rows[row].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
                 
                 
 
                 chk_numiric(col);
-                str.FNgetPrdUnits(DGV_voucher.Rows[row].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[row].Cells[col].Value.ToString(), DGV_voucher, row, 3, 4, 5, 6,ctl);
+                str.FNgetPrdUnits(DGV_voucher.Rows[row].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[row].Cells[col].Value.ToString(), DGV_voucher, row, 3, 4, 5, 6,typedUnit);
                 
             
             }

@@ -373,21 +373,21 @@ namespace ALTENIX.PL.Stock
             if (edit == 0) return;
             int ii = DGV_voucher.CurrentCell.ColumnIndex;
             int jj = DGV_voucher.CurrentCell.RowIndex;
-            // Columns 4 to 6 hold the same quantity in three units. hhhh tells FNgetPrdUnits which
+            // Columns 4 to 6 hold the same quantity in three units. typedUnit tells FNgetPrdUnits which
             // one was typed (1 to 3), with column 3 holding the unit, so the other two can be
             // filled.
             if ((edit == 1 && (ii == 4 || ii == 5 || ii == 6)))
             {
-                int hhhh = 0;
-                if (ii == 4) hhhh = 1;
-                if (ii == 5) hhhh = 2;
-                if (ii == 6) hhhh = 3;
+                int typedUnit = 0;
+                if (ii == 4) typedUnit = 1;
+                if (ii == 5) typedUnit = 2;
+                if (ii == 6) typedUnit = 3;
                 bool hasUnit = DGV_voucher.Rows[jj].Cells[3].Value != null && DGV_voucher.Rows[jj].Cells[1].Value != null;
                 if (hasUnit)
                     str.FNgetUnitIndex(DGV_voucher.Rows[jj].Cells[3].Value.ToString(), DGV_voucher.Rows[jj].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
                 chk_numiric(ii);
                 if (hasUnit)
-                    str.FNgetPrdUnits(DGV_voucher.Rows[jj].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[jj].Cells[ii].Value.ToString(), DGV_voucher, jj, 3, 4, 5, 6, hhhh);
+                    str.FNgetPrdUnits(DGV_voucher.Rows[jj].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[jj].Cells[ii].Value.ToString(), DGV_voucher, jj, 3, 4, 5, 6, typedUnit);
             }
             row_num(DGV_voucher);
             call_balance();
