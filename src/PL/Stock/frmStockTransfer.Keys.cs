@@ -624,7 +624,7 @@ namespace ALTENIX.PL.Stock
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
                 Last_jur_op = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             string ac_op_id = "";
-            int e = 0; error = 0;
+            int stopAlerts = 0; error = 0;
             // An existing op id for this document is reused on re-save; a new document takes the
             // last op id.
             if (set1.Chech_op_exist(txtDoc.Text).Rows.Count != 0)
@@ -661,9 +661,9 @@ namespace ALTENIX.PL.Stock
                 catch
                 {
                     
-                    // The local flag e stops the prompts once the user declines to keep seeing
+                    // The local flag stopAlerts stops the prompts once the user declines to keep seeing
                     // them. Later failing rows still mark the voucher unposted and set error.
-                    if (e == 0)
+                    if (stopAlerts == 0)
                     {
                         frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
                         frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
@@ -672,7 +672,7 @@ namespace ALTENIX.PL.Stock
                         frmTowBtn.get_TowBtn.lblText.Text = "متابعة التنبيه عن اخطاء الادخال ؟";
                         frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                         frmTowBtn.get_TowBtn.ShowDialog();
-                        if (frmTowBtn.get_TowBtn.select != 1) e = 1;
+                        if (frmTowBtn.get_TowBtn.select != 1) stopAlerts = 1;
                     }
                     // Any failing line marks the header, the entries and both detail sides ("0"
                     // and "1") unposted. Setting error to 1 then stops posting further down.

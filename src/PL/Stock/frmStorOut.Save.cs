@@ -19,7 +19,7 @@ namespace ALTENIX.PL.Stock
                 brcd = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
 
             string nw_no="";
-            int ee=0;
+            int stopAlerts=0;
             error = 0;
             //get new no///////
             if (set1.Chech_op_exist(txtDoc.Text).Rows.Count != 0)
@@ -69,8 +69,8 @@ namespace ALTENIX.PL.Stock
                 catch
                 {
                     // Only the first failing row shows the dialogs. If the user declines to keep
-                    // being warned, ee stays 1 and later failures are handled silently.
-                    if (ee==0)
+                    // being warned, stopAlerts stays 1 and later failures are handled silently.
+                    if (stopAlerts==0)
                     {
                         frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (R + 1).ToString();
                         frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
@@ -82,7 +82,7 @@ namespace ALTENIX.PL.Stock
                         frmTowBtn.get_TowBtn.ShowDialog();
                         if (frmTowBtn.get_TowBtn.select != 1)
                         {
-                            ee = 1;
+                            stopAlerts = 1;
                         }
                     }
                     // Any failed row sets the header, the entry and both account lines to not
