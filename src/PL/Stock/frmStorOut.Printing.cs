@@ -272,7 +272,7 @@ namespace ALTENIX.PL.Stock
             frmLoading1.get_loading.lblProcess.Text = "جار تجهيز التقرير";
             frmLoading1.get_loading.lblMax.Text = (DGV_voucher.Rows.Count - 1).ToString();
             frmLoading1.get_loading.Update();
-            Microsoft.Office.Interop.Access.Application objea = new Microsoft.Office.Interop.Access.Application();
+            Microsoft.Office.Interop.Access.Application objAccess = new Microsoft.Office.Interop.Access.Application();
             ALTENIX.BL.Gen get = new ALTENIX.BL.Gen();
             // With no report chosen, the name comes from row 30, column 1 of get_report.
             if (btnSelectReport.Text == string.Empty)
@@ -329,9 +329,9 @@ namespace ALTENIX.PL.Stock
             }
             catch
             {
-                objea.CloseCurrentDatabase();
-                objea.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
-                objea = null;
+                objAccess.CloseCurrentDatabase();
+                objAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                objAccess = null;
                 return;
             }
             // The Print table is emptied first so the report shows only this voucher. Rows i - 1
@@ -383,9 +383,9 @@ namespace ALTENIX.PL.Stock
             // mode shows Access maximized and leaves the report open for the user.
             if (PrintMode == "print")
             {
-                objea.OpenCurrentDatabase(Settings.Default.reportDir.Trim(), false, "");
-                objea.DoCmd.OpenReport(RptName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Missing.Value);
-                objea.Visible = false;
+                objAccess.OpenCurrentDatabase(Settings.Default.reportDir.Trim(), false, "");
+                objAccess.DoCmd.OpenReport(RptName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Missing.Value);
+                objAccess.Visible = false;
                 try
                 {
                     // The copy count comes from whichever dialog started the job. A non-numeric
@@ -393,25 +393,25 @@ namespace ALTENIX.PL.Stock
                     if (printGroup == false)
                     {
                         for (int l = 0; l < Convert.ToInt32(frmSelectPrenter.get_SelectPrenter.txtCopies.Text); l++)
-                            objea.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Missing.Value, Missing.Value);
+                            objAccess.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Missing.Value, Missing.Value);
                     }
                     if (printGroup == true)
                     {
                         for (int l = 0; l < Convert.ToInt32(frmPrintAll.get_printAll.txtCopies.Text); l++)
-                            objea.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Missing.Value, Missing.Value);
+                            objAccess.DoCmd.PrintOut(Microsoft.Office.Interop.Access.AcPrintRange.acPrintAll, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcPrintQuality.acHigh, Missing.Value, Missing.Value);
                     }
                 }
                 catch { }
-                objea.CloseCurrentDatabase();
-                objea.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
-                objea = null;
+                objAccess.CloseCurrentDatabase();
+                objAccess.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveNone);
+                objAccess = null;
             }
             else
             {
-                objea.OpenCurrentDatabase(Settings.Default.reportDir.Trim(), false, "");
-                objea.Visible = true;
-                objea.DoCmd.OpenReport(RptName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Missing.Value);
-                objea.DoCmd.Maximize();
+                objAccess.OpenCurrentDatabase(Settings.Default.reportDir.Trim(), false, "");
+                objAccess.Visible = true;
+                objAccess.DoCmd.OpenReport(RptName, Microsoft.Office.Interop.Access.AcView.acViewPreview, Missing.Value, Missing.Value, Microsoft.Office.Interop.Access.AcWindowMode.acWindowNormal, Missing.Value);
+                objAccess.DoCmd.Maximize();
             }
         }
 
