@@ -343,7 +343,7 @@ namespace ALTENIX.PL.Stock
             int visivleColCount = 0;
             int cellswidth = 0;
             int dgvRemainWidth = 0;
-            int vscore = 0;
+            int scrollBarWidth = 0;
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
                 // MinimumWidth is reset to 2 before measuring because the spreading step below
@@ -371,15 +371,15 @@ namespace ALTENIX.PL.Stock
             // that the columns cannot use.
             if (dgv.Height < dgv.Rows.GetRowsHeight(DataGridViewElementStates.Visible))
             {
-                vscore = SystemInformation.VerticalScrollBarWidth;
+                scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
             }
             else
             {
-                vscore = 0;
+                scrollBarWidth = 0;
             }
             // Example: width 800, five other visible columns totalling 500, col at 100 and a
             // 17-pixel scrollbar leave 800 - 500 - 100 - 17 = 183.
-            dgvRemainWidth = dgv.Width - cellswidth - dgv.Columns[col].Width - vscore;
+            dgvRemainWidth = dgv.Width - cellswidth - dgv.Columns[col].Width - scrollBarWidth;
             // When the columns already overflow the grid, nothing is widened and the content
             // widths from the first loop stay.
             if (dgvRemainWidth < 0)

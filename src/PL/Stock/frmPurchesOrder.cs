@@ -350,7 +350,7 @@ namespace ALTENIX.PL.Stock
             int vis_cnt = 0;
             int new_col_wid = 0;
             int sum_col_wid = 0;
-            int sarea_count = 0;
+            int scrollBarWidth = 0;
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
                 //تحديد حجم الاعمدة بحسب المحتوى
@@ -382,16 +382,16 @@ namespace ALTENIX.PL.Stock
             // the width, so its width is kept out of the spare space.
             if (dgv.Height < dgv.Rows.GetRowsHeight(DataGridViewElementStates.Visible))
             {
-                sarea_count = SystemInformation.VerticalScrollBarWidth;
+                scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
             }
             else
             {
-                sarea_count = 0;
+                scrollBarWidth = 0;
             }
 
 
             // تحديد العرض العام الجديد
-            new_col_wid = dgv.Width - sum_col_wid - dgv.Columns[col].Width - sarea_count;
+            new_col_wid = dgv.Width - sum_col_wid - dgv.Columns[col].Width - scrollBarWidth;
             // With no spare width the columns keep their measured widths and col is not switched
             // to auto-size.
             if (new_col_wid < 0) return;
