@@ -613,8 +613,7 @@ namespace ALTENIX.PL.Stock
      
             foreach (DataRow dr in dt.Rows)
             {
-                string dText = dr[1].ToString();
-                col.Add(dText);
+                col.Add(dr[1].ToString());
             }
 
            
