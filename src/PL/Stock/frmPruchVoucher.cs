@@ -231,52 +231,52 @@ namespace ALTENIX.PL.Stock
 
 
 
-            AutoCompleteStringCollection Abhrv = new AutoCompleteStringCollection();
-            AutoCompleteStringCollection auto = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection remarksList = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection accNames = new AutoCompleteStringCollection();
 
             DataRow row;
             // Each row is added as its string form, so a null cell becomes an empty suggestion.
             foreach (object item in Remarks.Rows)
             {
                 row = (DataRow)item;
-                Abhrv.Add(row[0].ToString());
+                remarksList.Add(row[0].ToString());
             }
             foreach (object item in acc1.Rows)
             {
                 row = (DataRow)item;
-                auto.Add(row[1].ToString());
+                accNames.Add(row[1].ToString());
             }
             // One remarks collection is shared by txtRemarks and txtDetles, so both boxes always
             // offer the same suggestions.
             txtRemarks.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtRemarks.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtRemarks.AutoCompleteCustomSource = Abhrv;
+            txtRemarks.AutoCompleteCustomSource = remarksList;
 
             txtDetles.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtDetles.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtDetles.AutoCompleteCustomSource = Abhrv;
+            txtDetles.AutoCompleteCustomSource = remarksList;
 
             // The same account collection serves the account, cash, sales and both discount ID
             // boxes.
             txtAccID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtAccID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtAccID.AutoCompleteCustomSource = auto;
+            txtAccID.AutoCompleteCustomSource = accNames;
 
             txtCashID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtCashID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtCashID.AutoCompleteCustomSource = auto;
+            txtCashID.AutoCompleteCustomSource = accNames;
 
             txtSalesID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtSalesID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtSalesID.AutoCompleteCustomSource = auto;
+            txtSalesID.AutoCompleteCustomSource = accNames;
 
             txtDescounID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtDescounID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtDescounID.AutoCompleteCustomSource = auto;
+            txtDescounID.AutoCompleteCustomSource = accNames;
 
             txtRDescounID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtRDescounID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtRDescounID.AutoCompleteCustomSource = auto;
+            txtRDescounID.AutoCompleteCustomSource = accNames;
         }
         /// <summary>
         /// Locks both grids completely: every column is read-only and clicks select whole rows.
