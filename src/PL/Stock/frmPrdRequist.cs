@@ -138,24 +138,24 @@ namespace ALTENIX.PL.Stock
             dtt = rec.get_remarks();
             dt = rec.get_acc_name();
 
-            AutoCompleteStringCollection Auto = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection accNames = new AutoCompleteStringCollection();
 
-            AutoCompleteStringCollection Auto1 = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection remarksList = new AutoCompleteStringCollection();
 
             foreach (DataRow dr in dtt.Rows)
             {
-                Auto1.Add(dr[0].ToString());
+                remarksList.Add(dr[0].ToString());
 
             }
 
             foreach (DataRow dr in dt.Rows)
             {
-                Auto.Add(dr[1].ToString());
+                accNames.Add(dr[1].ToString());
             }
 
             txtRemarks.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtRemarks.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtRemarks.AutoCompleteCustomSource = Auto1;
+            txtRemarks.AutoCompleteCustomSource = remarksList;
         }    
        
         /// <summary>

@@ -270,41 +270,41 @@ namespace ALTENIX.PL.Stock
             AutoComp1 = frmMain.get_main.AccCard;
             AutoComp = frmMain.get_main.Remarks;
             AutoComp2 = frmMain.get_main.prjCard;
-            AutoCompleteStringCollection val1 = new AutoCompleteStringCollection();
-            AutoCompleteStringCollection val = new AutoCompleteStringCollection();
-            AutoCompleteStringCollection val2 = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection accNames = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection remarksList = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection prjNames = new AutoCompleteStringCollection();
 
 
             foreach (DataRow r in AutoComp.Rows)
             {
-                val.Add(r[0].ToString());
+                remarksList.Add(r[0].ToString());
             }
 
             foreach (DataRow r in AutoComp1.Rows)
             {
-                val1.Add(r[1].ToString());
+                accNames.Add(r[1].ToString());
             }
             foreach (DataRow r in AutoComp2.Rows)
             {
-                val2.Add(r[0].ToString());
+                prjNames.Add(r[0].ToString());
             }
 
             txtRemarks.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtRemarks.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtRemarks.AutoCompleteCustomSource = val;
+            txtRemarks.AutoCompleteCustomSource = remarksList;
 
             txtAccID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtAccID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtAccID.AutoCompleteCustomSource = val1;
+            txtAccID.AutoCompleteCustomSource = accNames;
 
             this.btnPrj.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.btnPrj.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            this.btnPrj.AutoCompleteCustomSource = val2;
+            this.btnPrj.AutoCompleteCustomSource = prjNames;
 
 
             txtSalerID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtSalerID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtSalerID.AutoCompleteCustomSource = val1;
+            txtSalerID.AutoCompleteCustomSource = accNames;
         }
 
         /// <summary>

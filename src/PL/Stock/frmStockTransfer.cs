@@ -246,30 +246,30 @@ namespace ALTENIX.PL.Stock
             dtable2 = frmMain.get_main.AccCard;
             dtable = frmMain.get_main.Remarks;
         
-            AutoCompleteStringCollection stringCol = new AutoCompleteStringCollection();
-            AutoCompleteStringCollection stringCol2 = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection accNames = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection remarksList = new AutoCompleteStringCollection();
             foreach (DataRow s in dtable.Rows)
             {
                 // Remarks come from column 0 and account suggestions from column 1 of the account
                 // cards. Both account boxes share one collection.
-                stringCol2.Add(s[0].ToString());
+                remarksList.Add(s[0].ToString());
             }
             foreach (DataRow s in dtable2.Rows)
             {
-                stringCol.Add(s[1].ToString());
+                accNames.Add(s[1].ToString());
             }
 
             txtRemarks.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtRemarks.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtRemarks.AutoCompleteCustomSource = stringCol2;
+            txtRemarks.AutoCompleteCustomSource = remarksList;
 
             txtAccID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtAccID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtAccID.AutoCompleteCustomSource = stringCol;
+            txtAccID.AutoCompleteCustomSource = accNames;
 
             txtAccID1.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtAccID1.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtAccID1.AutoCompleteCustomSource = stringCol;
+            txtAccID1.AutoCompleteCustomSource = accNames;
         }
 
         private void read()
