@@ -662,10 +662,10 @@ namespace ALTENIX.PL.Stock
                 DataTable dt = new DataTable();
                 dt = prd.search_get_prd("");
 
-                AutoCompleteStringCollection auto = new AutoCompleteStringCollection();
+                AutoCompleteStringCollection namesCollection = new AutoCompleteStringCollection();
                 foreach (DataRow row in dt.Rows)
                 {
-                    auto.Add(row[1].ToString());
+                    namesCollection.Add(row[1].ToString());
 
                 }
                 if (DGV_voucher.CurrentCell.ColumnIndex == 1)
@@ -675,7 +675,7 @@ namespace ALTENIX.PL.Stock
                     {
                         TxtSearch.AutoCompleteMode = AutoCompleteMode.Suggest;
                         TxtSearch.AutoCompleteSource = AutoCompleteSource.CustomSource;
-                        TxtSearch.AutoCompleteCustomSource = auto;
+                        TxtSearch.AutoCompleteCustomSource = namesCollection;
 
                     }
                 }

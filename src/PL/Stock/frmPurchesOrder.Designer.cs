@@ -585,10 +585,10 @@ namespace ALTENIX.PL.Stock
 
             dt = prd.get_prd();
 
-            AutoCompleteStringCollection template = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection namesCollection = new AutoCompleteStringCollection();
             foreach (DataRow row in dt.Rows)
             {
-                template.Add(row[1].ToString());
+                namesCollection.Add(row[1].ToString());
 
             }
 
@@ -599,7 +599,7 @@ namespace ALTENIX.PL.Stock
                 {
                     autoText.AutoCompleteMode = AutoCompleteMode.Suggest;
                     autoText.AutoCompleteSource = AutoCompleteSource.CustomSource;
-                    autoText.AutoCompleteCustomSource = template;
+                    autoText.AutoCompleteCustomSource = namesCollection;
 
                 }
             }
