@@ -394,12 +394,12 @@ namespace ALTENIX.PL.Stock
                 gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
             string brCode1 = gen.generateVoucherBarcode(txtDoc.Text).Rows[0][0].ToString();
             DataAccessLayer1 ax = new DataAccessLayer1();
-            List<CurrencyInfo> pricev1 = new List<CurrencyInfo>();
-            pricev1.Add(new CurrencyInfo(CurrencyInfo.Currencies1.Gencurrency));
+            List<CurrencyInfo> currency = new List<CurrencyInfo>();
+            currency.Add(new CurrencyInfo(CurrencyInfo.Currencies1.Gencurrency));
             
             try
             {
-                ToWord toWord = new ToWord(Convert.ToDecimal(txtGenTotal.Text), pricev1[0]);
+                ToWord toWord = new ToWord(Convert.ToDecimal(txtGenTotal.Text), currency[0]);
                 // English wins whenever either condition holds, because the second line runs after
                 // the first and overwrites spot. With language "en" and the box unchecked, the
                 // Arabic text is made and then replaced. Arabic is kept only when language is not

@@ -77,13 +77,13 @@ namespace ALTENIX.PL.Stock
             string strVoucherBarcode = tblVoucherNumberOP.Rows[0][0].ToString();
 
             DataAccessLayer1 objSql = new DataAccessLayer1();
-            List<ALTENIX.BL.CurrencyInfo> _SrcrData = new List<CurrencyInfo>();
-            _SrcrData.Add(new ALTENIX.BL.CurrencyInfo(ALTENIX.BL.CurrencyInfo.Currencies1.Gencurrency));
+            List<ALTENIX.BL.CurrencyInfo> currency = new List<CurrencyInfo>();
+            currency.Add(new ALTENIX.BL.CurrencyInfo(ALTENIX.BL.CurrencyInfo.Currencies1.Gencurrency));
             // If txtSubTotal is not a valid decimal, the conversion throws and the amount in words
             // stays empty.
             try
             {
-                ALTENIX.BL.ToWord objToword = new ALTENIX.BL.ToWord(Convert.ToDecimal(txtSubTotal.Text), _SrcrData[0]);
+                ALTENIX.BL.ToWord objToword = new ALTENIX.BL.ToWord(Convert.ToDecimal(txtSubTotal.Text), currency[0]);
                 // Both checks run, and the second wins when both match. For example, with language
                 // "ar" and chkEnglish ticked, the amount is spelled in English.
                 if (Settings.Default.language == "ar" || chkEnglish.Checked == false)
