@@ -167,7 +167,7 @@ namespace ALTENIX.PL.Stock
             DataTable table1 = new DataTable();
             DataTable table4 = new DataTable();
             table4 = this.gen.get_logo();
-            string str2 = "";
+            string logoPath = "";
             try
             {
                 // Removing the previous logo first means a voucher with no stored logo does not
@@ -199,41 +199,41 @@ namespace ALTENIX.PL.Stock
             }
             try
             {
-                str2 = AppDomain.CurrentDomain.BaseDirectory + "\\logo.png";
+                logoPath = AppDomain.CurrentDomain.BaseDirectory + "\\logo.png";
             }
             catch
             {
             }
             DataTable table3 = new DataTable();
             DataTable table5 = new DataTable();
-            string str3 = " ";
-            string str4 = " ";
-            string str5 = " ";
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            string str9 = "";
-            string str10 = "";
-            string str11 = "";
+            string tel = " ";
+            string taxNo = " ";
+            string address = " ";
+            string checkBalance = "";
+            string afterCheckBalance = "";
+            string remark1 = "";
+            string remark2 = "";
+            string spotting = "";
+            string englishName = "";
             // When the account has no row, phone, tax number and address print as a single space
             // and both remark fields stay empty.
             table5 = this.gen.get_cast_info_to_print(this.txtAccID.Text);
             if (table5.Rows.Count > 0)
             {
-                str3 = table5.Rows[0][0].ToString();
-                str4 = table5.Rows[0][1].ToString();
-                str5 = table5.Rows[0][2].ToString();
-                str8 = table5.Rows[0][3].ToString();
-                str9 = table5.Rows[0][4].ToString();
+                tel = table5.Rows[0][0].ToString();
+                taxNo = table5.Rows[0][1].ToString();
+                address = table5.Rows[0][2].ToString();
+                remark1 = table5.Rows[0][3].ToString();
+                remark2 = table5.Rows[0][4].ToString();
             }
             if (this.summry.Rows.Count > 0)
             {
-                str6 = this.summry.Rows[0][1].ToString();
-                str7 = this.summry.Rows[0][2].ToString();
+                checkBalance = this.summry.Rows[0][1].ToString();
+                afterCheckBalance = this.summry.Rows[0][2].ToString();
             }
             // The barcode lookup must return at least one row, or printing stops with an
             // exception.
-            string str12 = this.gen.generateVoucherBarcode(this.txtDoc.Text).Rows[0][0].ToString();
+            string barcode = this.gen.generateVoucherBarcode(this.txtDoc.Text).Rows[0][0].ToString();
             DataAccessLayer1 layer1 = new DataAccessLayer1();
             List<CurrencyInfo> list1 = new List<CurrencyInfo>();
             list1.Add(new CurrencyInfo(CurrencyInfo.Currencies1.Gencurrency));
@@ -247,11 +247,11 @@ namespace ALTENIX.PL.Stock
                 // chkEnglish checked, the Arabic text is set first and then replaced by English.
                 if ((Settings.Default.language == "ar") || !this.chkEnglish.Checked)
                 {
-                    str10 = word1.ConvertToArabic();
+                    spotting = word1.ConvertToArabic();
                 }
                 if ((Settings.Default.language == "en") || this.chkEnglish.Checked)
                 {
-                    str10 = word1.ConvertToEnglish();
+                    spotting = word1.ConvertToEnglish();
                 }
             }
             catch
@@ -318,22 +318,22 @@ namespace ALTENIX.PL.Stock
                 table1.Rows[i]["العنوان انجليزي Adress Engilish"] = table2.Rows[0][5].ToString();
                 table1.Rows[i]["صندوق البريد PoBox"] = table2.Rows[0][6].ToString();
                 table1.Rows[i]["الرقم الضريبي Tax No"] = table2.Rows[0][15].ToString();
-                table1.Rows[i]["شعار المنشأة Logo"] = str2;
+                table1.Rows[i]["شعار المنشأة Logo"] = logoPath;
                 table1.Rows[i]["المستخدم الحالي Current user"] = Settings.Default.User;
                 table1.Rows[i]["التاريخ Date"] = this.dtpDate.Text;
                 table1.Rows[i]["المستند Document"] = this.txtDoc.Text;
                 table1.Rows[i]["الدفتر Book"] = this.txtBook.Text;
                 table1.Rows[i]["الرقم الخاص Sno"] = this.txtSnum.Text;
                 table1.Rows[i]["ملاحظات Remarks"] = this.txtRemarks.Text;
-                table1.Rows[i]["تلفون الحساب Acc Tel"] = str3;
-                table1.Rows[i]["الرقم الضريبي للحساب Acc Tax No"] = str4;
-                table1.Rows[i]["عنوان الحساب Acc Adress"] = str5;
-                table1.Rows[i]["ملاحظات الحساب Acc Remarks"] = str8;
-                table1.Rows[i]["1ملاحظات الحساب Acc Remarks1"] = str9;
-                table1.Rows[i]["رصيد الشيكات Check balance"] = str6;
-                table1.Rows[i]["رصيد بعد الشيكات After Check balance"] = str7;
-                table1.Rows[i]["باركود السند Document Barcode"] = str12;
-                table1.Rows[i]["التفقيط Spotting"] = str10;
+                table1.Rows[i]["تلفون الحساب Acc Tel"] = tel;
+                table1.Rows[i]["الرقم الضريبي للحساب Acc Tax No"] = taxNo;
+                table1.Rows[i]["عنوان الحساب Acc Adress"] = address;
+                table1.Rows[i]["ملاحظات الحساب Acc Remarks"] = remark1;
+                table1.Rows[i]["1ملاحظات الحساب Acc Remarks1"] = remark2;
+                table1.Rows[i]["رصيد الشيكات Check balance"] = checkBalance;
+                table1.Rows[i]["رصيد بعد الشيكات After Check balance"] = afterCheckBalance;
+                table1.Rows[i]["باركود السند Document Barcode"] = barcode;
+                table1.Rows[i]["التفقيط Spotting"] = spotting;
                 table1.Rows[i]["رمز الحساب AccID"] = this.txtAccID.Text;
                 table1.Rows[i]["اسم الحساب AccName"] = this.txtAccName.Text;
                 table1.Rows[i]["المنشأ Origin"] = this.btnOrgin.Text;
@@ -346,15 +346,15 @@ namespace ALTENIX.PL.Stock
                 // this mapping.
                 table1.Rows[i]["رمز المادة PrdID"] = this.DGV_voucher.Rows[i].Cells[1].FormattedValue.ToString();
                 table1.Rows[i]["اسم المادة PrdName"] = this.DGV_voucher.Rows[i].Cells[2].FormattedValue.ToString();
-                str11 = "";
+                englishName = "";
                 // The English product name is looked up by the product code in cell 1 and left
                 // empty when no match is found.
                 table3 = this.str.getPrdEnamePrint(this.DGV_voucher.Rows[i].Cells[1].Value.ToString());
                 if (table3.Rows.Count > 0)
                 {
-                    str11 = table3.Rows[0][0].ToString();
+                    englishName = table3.Rows[0][0].ToString();
                 }
-                table1.Rows[i]["اسم المادة انجليزي PrdName English"] = str11;
+                table1.Rows[i]["اسم المادة انجليزي PrdName English"] = englishName;
                 table1.Rows[i]["الوحدة Unit"] = this.DGV_voucher.Rows[i].Cells[3].FormattedValue.ToString();
                 table1.Rows[i]["كمية1 Qty1"] = this.DGV_voucher.Rows[i].Cells[4].FormattedValue.ToString();
                 table1.Rows[i]["كمية2 Qty2"] = this.DGV_voucher.Rows[i].Cells[5].FormattedValue.ToString();
