@@ -336,7 +336,7 @@ namespace ALTENIX.PL.Stock
             }
             DataTable dtDetails = new DataTable();
             string sSpot = "";
-            string sSpot_en = "";
+            string englishName = "";
             string jeNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
                 jeNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
@@ -436,11 +436,11 @@ namespace ALTENIX.PL.Stock
 
                 dt1.Rows[r]["رمز المادة PrdID"] = DGV_voucher.Rows[r].Cells[1].FormattedValue.ToString();
                 dt1.Rows[r]["اسم المادة PrdName"] = DGV_voucher.Rows[r].Cells[2].FormattedValue.ToString();
-                sSpot_en = "";
+                englishName = "";
                 dtDetails = str.getPrdEnamePrint(DGV_voucher.Rows[r].Cells[1].Value.ToString());
                 if (dtDetails.Rows.Count > 0)
-                    sSpot_en = dtDetails.Rows[0][0].ToString();
-                dt1.Rows[r]["اسم المادة انجليزي PrdName English"] = sSpot_en;
+                    englishName = dtDetails.Rows[0][0].ToString();
+                dt1.Rows[r]["اسم المادة انجليزي PrdName English"] = englishName;
 
                 dt1.Rows[r]["الوحدة Unit"] = DGV_voucher.Rows[r].Cells[3].FormattedValue.ToString();
                 dt1.Rows[r]["كمية1 Qty1"] = DGV_voucher.Rows[r].Cells[4].FormattedValue.ToString();
