@@ -374,7 +374,7 @@ namespace ALTENIX.PL.Stock
             // lookup.
             DataTable dt1 = new DataTable();
             string tel = " ", tax = " ", add = " ";
-            string amt3 = "", amt4 = "", remrk = "", remrk1 = "";
+            string checkBalance = "", afterCheckBalance = "", remrk = "", remrk1 = "";
             string spot = "", ename = "";
             dt1 = gen.get_cast_info_to_print(txtAccID.Text);
             if (dt1.Rows.Count > 0)
@@ -385,8 +385,8 @@ namespace ALTENIX.PL.Stock
             }
             if (summry.Rows.Count > 0)
             {
-                amt3 = summry.Rows[0][1].ToString();
-                amt4 = summry.Rows[0][2].ToString();
+                checkBalance = summry.Rows[0][1].ToString();
+                afterCheckBalance = summry.Rows[0][2].ToString();
             }
             string jurNo = "";
             // jurNo stays empty when the document has no journal entry.
@@ -510,8 +510,8 @@ namespace ALTENIX.PL.Stock
                 sumTotal.Rows[i]["ملاحظات الحساب Acc Remarks"] = remrk;
                 sumTotal.Rows[i]["1ملاحظات الحساب Acc Remarks1"] = remrk1;
                 sumTotal.Rows[i]["رقم قيد اليومية Journal entry number"] = jurNo;
-                sumTotal.Rows[i]["رصيد الشيكات Check balance"] = amt3;
-                sumTotal.Rows[i]["رصيد بعد الشيكات After Check balance"] = amt4;
+                sumTotal.Rows[i]["رصيد الشيكات Check balance"] = checkBalance;
+                sumTotal.Rows[i]["رصيد بعد الشيكات After Check balance"] = afterCheckBalance;
                 sumTotal.Rows[i]["باركود السند Document Barcode"] = brCode1;
                 sumTotal.Rows[i]["التفقيط Spotting"] = spot;
 
