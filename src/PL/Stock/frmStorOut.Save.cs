@@ -14,9 +14,9 @@ namespace ALTENIX.PL.Stock
         void save() {
             // Read before delete_ent_for_update runs, so CalCardValidate is given the value stored
             // before this save rewrites the entry.
-            string brcd = "";
+            string journalNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                brcd = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
 
             string nw_no="";
             int stopAlerts=0;
@@ -106,7 +106,7 @@ namespace ALTENIX.PL.Stock
             // reset further down.
             if (gen.getCostNameInVocher("StorOut", txtBookNo.Text, txtCostID, txtCostName)) return;
             gen.AppltCostCenterToTansAction(txtCostID.Text, txtDoc.Text);
-            if (gen.CalCardValidate(txtDoc.Text, brcd)) return;
+            if (gen.CalCardValidate(txtDoc.Text, journalNo)) return;
             if (error == 1) return;
             // A voucher whose quantity total is zero or below is saved but never offered for
             // posting, and keeps the flag "1".
