@@ -270,41 +270,41 @@ namespace ALTENIX.PL.Stock
             AutoComp1 = frmMain.get_main.AccCard;
             AutoComp = frmMain.get_main.Remarks;
             AutoComp2 = frmMain.get_main.prjCard;
-            AutoCompleteStringCollection val1 = new AutoCompleteStringCollection();
-            AutoCompleteStringCollection val = new AutoCompleteStringCollection();
-            AutoCompleteStringCollection val2 = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection accNames = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection remarksList = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection prjNames = new AutoCompleteStringCollection();
 
 
             foreach (DataRow r in AutoComp.Rows)
             {
-                val.Add(r[0].ToString());
+                remarksList.Add(r[0].ToString());
             }
 
             foreach (DataRow r in AutoComp1.Rows)
             {
-                val1.Add(r[1].ToString());
+                accNames.Add(r[1].ToString());
             }
             foreach (DataRow r in AutoComp2.Rows)
             {
-                val2.Add(r[0].ToString());
+                prjNames.Add(r[0].ToString());
             }
 
             txtRemarks.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtRemarks.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtRemarks.AutoCompleteCustomSource = val;
+            txtRemarks.AutoCompleteCustomSource = remarksList;
 
             txtAccID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtAccID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtAccID.AutoCompleteCustomSource = val1;
+            txtAccID.AutoCompleteCustomSource = accNames;
 
             this.btnPrj.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.btnPrj.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            this.btnPrj.AutoCompleteCustomSource = val2;
+            this.btnPrj.AutoCompleteCustomSource = prjNames;
 
 
             txtSalerID.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtSalerID.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            txtSalerID.AutoCompleteCustomSource = val1;
+            txtSalerID.AutoCompleteCustomSource = accNames;
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace ALTENIX.PL.Stock
             int vis_cnt = 0;
             int new_col_wid = 0;
             int sum_col_wid = 0;
-            int sarea_count = 0;
+            int scrollBarWidth = 0;
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
                 //تحديد حجم الاعمدة بحسب المحتوى
@@ -382,16 +382,16 @@ namespace ALTENIX.PL.Stock
             // the width, so its width is kept out of the spare space.
             if (dgv.Height < dgv.Rows.GetRowsHeight(DataGridViewElementStates.Visible))
             {
-                sarea_count = SystemInformation.VerticalScrollBarWidth;
+                scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
             }
             else
             {
-                sarea_count = 0;
+                scrollBarWidth = 0;
             }
 
 
             // تحديد العرض العام الجديد
-            new_col_wid = dgv.Width - sum_col_wid - dgv.Columns[col].Width - sarea_count;
+            new_col_wid = dgv.Width - sum_col_wid - dgv.Columns[col].Width - scrollBarWidth;
             // With no spare width the columns keep their measured widths and col is not switched
             // to auto-size.
             if (new_col_wid < 0) return;

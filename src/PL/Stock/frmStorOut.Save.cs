@@ -14,12 +14,12 @@ namespace ALTENIX.PL.Stock
         void save() {
             // Read before delete_ent_for_update runs, so CalCardValidate is given the value stored
             // before this save rewrites the entry.
-            string brcd = "";
+            string journalNo = "";
             if (gen.getCurrentJournalVocherOP(txtDoc.Text).Rows.Count > 0)
-                brcd = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
+                journalNo = gen.getCurrentJournalVocherOP(txtDoc.Text).Rows[0][0].ToString();
 
             string nw_no="";
-            int ee=0;
+            int stopAlerts=0;
             error = 0;
             //get new no///////
             if (set1.Chech_op_exist(txtDoc.Text).Rows.Count != 0)
@@ -69,8 +69,8 @@ namespace ALTENIX.PL.Stock
                 catch
                 {
                     // Only the first failing row shows the dialogs. If the user declines to keep
-                    // being warned, ee stays 1 and later failures are handled silently.
-                    if (ee==0)
+                    // being warned, stopAlerts stays 1 and later failures are handled silently.
+                    if (stopAlerts==0)
                     {
                         frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (R + 1).ToString();
                         frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
@@ -82,7 +82,7 @@ namespace ALTENIX.PL.Stock
                         frmTowBtn.get_TowBtn.ShowDialog();
                         if (frmTowBtn.get_TowBtn.select != 1)
                         {
-                            ee = 1;
+                            stopAlerts = 1;
                         }
                     }
                     // Any failed row sets the header, the entry and both account lines to not
@@ -106,7 +106,7 @@ namespace ALTENIX.PL.Stock
             // reset further down.
             if (gen.getCostNameInVocher("StorOut", txtBookNo.Text, txtCostID, txtCostName)) return;
             gen.AppltCostCenterToTansAction(txtCostID.Text, txtDoc.Text);
-            if (gen.CalCardValidate(txtDoc.Text, brcd)) return;
+            if (gen.CalCardValidate(txtDoc.Text, journalNo)) return;
             if (error == 1) return;
             // A voucher whose quantity total is zero or below is saved but never offered for
             // posting, and keeps the flag "1".
@@ -373,21 +373,21 @@ namespace ALTENIX.PL.Stock
             if (edit == 0) return;
             int ii = DGV_voucher.CurrentCell.ColumnIndex;
             int jj = DGV_voucher.CurrentCell.RowIndex;
-            // Columns 4 to 6 hold the same quantity in three units. hhhh tells FNgetPrdUnits which
+            // Columns 4 to 6 hold the same quantity in three units. typedUnit tells FNgetPrdUnits which
             // one was typed (1 to 3), with column 3 holding the unit, so the other two can be
             // filled.
             if ((edit == 1 && (ii == 4 || ii == 5 || ii == 6)))
             {
-                int hhhh = 0;
-                if (ii == 4) hhhh = 1;
-                if (ii == 5) hhhh = 2;
-                if (ii == 6) hhhh = 3;
+                int typedUnit = 0;
+                if (ii == 4) typedUnit = 1;
+                if (ii == 5) typedUnit = 2;
+                if (ii == 6) typedUnit = 3;
                 bool hasUnit = DGV_voucher.Rows[jj].Cells[3].Value != null && DGV_voucher.Rows[jj].Cells[1].Value != null;
                 if (hasUnit)
                     str.FNgetUnitIndex(DGV_voucher.Rows[jj].Cells[3].Value.ToString(), DGV_voucher.Rows[jj].Cells[1].Value.ToString(), ref UnitIndex, ref UnitRdb);
                 chk_numiric(ii);
                 if (hasUnit)
-                    str.FNgetPrdUnits(DGV_voucher.Rows[jj].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[jj].Cells[ii].Value.ToString(), DGV_voucher, jj, 3, 4, 5, 6, hhhh);
+                    str.FNgetPrdUnits(DGV_voucher.Rows[jj].Cells[1].Value.ToString(), UnitIndex, DGV_voucher.Rows[jj].Cells[ii].Value.ToString(), DGV_voucher, jj, 3, 4, 5, 6, typedUnit);
             }
             row_num(DGV_voucher);
             call_balance();
@@ -613,8 +613,7 @@ namespace ALTENIX.PL.Stock
      
             foreach (DataRow dr in dt.Rows)
             {
-                string dText = dr[1].ToString();
-                col.Add(dText);
+                col.Add(dr[1].ToString());
             }
 
            
