@@ -1,6 +1,0 @@
-namespace ALTENIX.PL.Voucher
-{
-    public partial class frmPayNot : System.Windows.Forms.Form
-    {
-    }
-}
