@@ -62,16 +62,16 @@ namespace ALTENIX.PL.Voucher {
             string chec = "";
 
             string ochec = "";
-            string aaaa = "";
-            string bbbb = "";
+            string accRemarks = "";
+            string accRemarks1 = "";
             string spotting = "";
             aa = gen.get_cast_info_to_print(txtAccID.Text);
             if (aa.Rows.Count > 0) {
                 tel = aa.Rows[0][0].ToString();
                 tax = aa.Rows[0][1].ToString();
                 address = aa.Rows[0][2].ToString();
-                aaaa = aa.Rows[0][3].ToString();
-                bbbb = aa.Rows[0][4].ToString();
+                accRemarks = aa.Rows[0][3].ToString();
+                accRemarks1 = aa.Rows[0][4].ToString();
             }
             ///////////حساب الشيكات 
             if (summry.Rows.Count > 0) {
@@ -213,8 +213,8 @@ namespace ALTENIX.PL.Voucher {
             dt.Rows[0]["تلفون الحساب Acc Tel"] = tel; ;
             dt.Rows[0]["الرقم الضريبي للحساب Acc Tax No"] = tax; ;
             dt.Rows[0]["عنوان الحساب Acc Adress"] = address; ;
-            dt.Rows[0]["ملاحظات الحساب Acc Remarks"] = aaaa; ;
-            dt.Rows[0]["1ملاحظات الحساب Acc Remarks1"] = bbbb; ;
+            dt.Rows[0]["ملاحظات الحساب Acc Remarks"] = accRemarks; ;
+            dt.Rows[0]["1ملاحظات الحساب Acc Remarks1"] = accRemarks1; ;
             dt.Rows[0]["رقم قيد اليومية Journal entry number"] = jornoperation; ;
             dt.Rows[0]["رصيد الشيكات Check balance"] = chec; ;
             dt.Rows[0]["رصيد بعد الشيكات After Check balance"] = ochec; ;
