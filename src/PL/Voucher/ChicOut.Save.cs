@@ -36,7 +36,7 @@ namespace ALTENIX.PL.Voucher
             string CheckqueSattuse = "", CheckqueSattuse1 = "";           
             int number = 0, number2 = 0, number3 = 0;
                 int number4=0;
-            string wow, Chic_Type = "", a10s="";
+            string details, Chic_Type = "", itemOrigin="";
             // If neither cheque type is selected, the lines are saved with an empty cheque type.
             if (rdbChecque.Checked) Chic_Type = "شيك سداد";
             if (rdbDaman.Checked) Chic_Type = "شيك ضمان";           
@@ -91,9 +91,9 @@ namespace ALTENIX.PL.Voucher
                 tax_type_ = dataGridView1.Rows[i].Cells[10].FormattedValue.ToString();
                 if (tax_type_ == "سلعة") tax_type_ = "1";
                 if (tax_type_ == "خدمة") tax_type_ = "2";
-                a10s = "";
+                itemOrigin = "";
                 if (tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[11].FormattedValue.ToString()).Rows.Count > 0)
-                    a10s = tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[11].FormattedValue.ToString()).Rows[0][0].ToString();
+                    itemOrigin = tax.get_item_orgin_inEnt(dataGridView1.Rows[i].Cells[11].FormattedValue.ToString()).Rows[0][0].ToString();
 
                 try
                 {
@@ -103,14 +103,14 @@ namespace ALTENIX.PL.Voucher
                         dataGridView1.Rows[i].Cells[0].FormattedValue.ToString() != string.Empty)
                     {
                         // An empty row description falls back to the header description.
-                        wow = dataGridView1.Rows[i].Cells[4].FormattedValue.ToString();
-                        if (wow == string.Empty) wow = txtdeteles.Text; wow.Trim();
-                        if (wow == string.Empty) wow = txtdeteles.Text; wow.Trim();
-                        acc.add_chequeOut_deteles(dataGridView1.Rows[i].Cells[2].Value.ToString(), Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value.ToString()), 0, wow,
+                        details = dataGridView1.Rows[i].Cells[4].FormattedValue.ToString();
+                        if (details == string.Empty) details = txtdeteles.Text; details.Trim();
+                        if (details == string.Empty) details = txtdeteles.Text; details.Trim();
+                        acc.add_chequeOut_deteles(dataGridView1.Rows[i].Cells[2].Value.ToString(), Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value.ToString()), 0, details,
                         txtDoc.Text, CheckqueDate, lblPost.Text, Convert.ToInt32(txtEntNo.Text), Convert.ToInt32(txtLastIntID.Text), "no",
                         txtChecqueNo.Text, dtpChecqueDate.Value, txtBankID.Text, "no", CheckqueSattuse,
                         "yes", Chic_Type, dataGridView1.Rows[i].Cells[5].FormattedValue.ToString(), dataGridView1.Rows[i].Cells[7].FormattedValue.ToString(),
-                        txtBookNo.Text, y, opRef, dataGridView1.Rows[i].Cells[9].FormattedValue.ToString(), tax_type_, a10s, dataGridView1.Rows[i].Cells[12].FormattedValue.ToString());
+                        txtBookNo.Text, y, opRef, dataGridView1.Rows[i].Cells[9].FormattedValue.ToString(), tax_type_, itemOrigin, dataGridView1.Rows[i].Cells[12].FormattedValue.ToString());
                         // Without chkMultiChic, each grid line gets its own bank credit for the
                         // same amount, with the row's account as the counter account. With it, a
                         // single bank credit for txtAmount is added after the loop instead.
@@ -120,7 +120,7 @@ namespace ALTENIX.PL.Voucher
                         lblPost.Text, Convert.ToInt32(txtEntNo.Text), Convert.ToInt32(txtLastIntID.Text), "no",
                         txtChecqueNo.Text, dtpChecqueDate.Value, dataGridView1.Rows[i].Cells[2].Value.ToString(),
                          "yes", CheckqueSattuse1, "yes", Chic_Type, "", "", txtBookNo.Text, y, opRef, dataGridView1.Rows[i].Cells[9].FormattedValue.ToString()
-                         , tax_type_, a10s, dataGridView1.Rows[i].Cells[12].FormattedValue.ToString());
+                         , tax_type_, itemOrigin, dataGridView1.Rows[i].Cells[12].FormattedValue.ToString());
                     }
                     frmLoading1.get_loading.progressBar1.Value = i+1;
                     frmLoading1.get_loading.lblCounter.Text = (i+1).ToString() ;
