@@ -18,7 +18,7 @@ namespace ALTENIX.PL.Voucher
         /// Doubles single quotes so a value can sit inside a SQL string literal, and turns null
         /// into an empty string. Every value written into the Print table passes through here.
         /// </summary>
-        private static string q(string value)
+        private static string SqlText(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
         }
@@ -119,9 +119,9 @@ namespace ALTENIX.PL.Voucher
             // Clears the Print table first so that the report shows only this voucher. The delete
             // has to run before the insert.
             accessdb.ExecuteCommand("DELETE FROM Print");
-            // Each field goes through q because the statement is built by concatenation. F3 and
+            // Each field goes through SqlText because the statement is built by concatenation. F3 and
             // f10 hold the raw text of the boxes, while f11 holds the formatted total.
-            accessdb.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,f7,f8,f9,f10,f11,f12,PIc2,f80)VALUES('" + q(txtRecNotNo.Text) + "','" + q(dtpDate.Text) + "','" + q(txtAmount.Text) + "','" + q(txtAccName.Text) + "','" + q(word_a) + "','" + q(txtDeteles.Text) + "','" + q(txtAccName1.Text) + "','" + q(txtRemarks.Text) + "','" + q(txtBook.Text) + "','" + q(txtTaxAmunt.Text) + "','" + q(NetAmount) + "','" + q(acc_tax_name) + "','" + q(path) + "','" + q(reqNum) + "')");
+            accessdb.ExecuteCommand("INSERT INTO Print(F1,F2,F3,F4,F5,F6,f7,f8,f9,f10,f11,f12,PIc2,f80)VALUES('" + SqlText(txtRecNotNo.Text) + "','" + SqlText(dtpDate.Text) + "','" + SqlText(txtAmount.Text) + "','" + SqlText(txtAccName.Text) + "','" + SqlText(word_a) + "','" + SqlText(txtDeteles.Text) + "','" + SqlText(txtAccName1.Text) + "','" + SqlText(txtRemarks.Text) + "','" + SqlText(txtBook.Text) + "','" + SqlText(txtTaxAmunt.Text) + "','" + SqlText(NetAmount) + "','" + SqlText(acc_tax_name) + "','" + SqlText(path) + "','" + SqlText(reqNum) + "')");
             accessdb.close();
             // In "print" mode the report stays hidden and is sent to the printer. Any other mode
             // shows a maximized preview instead.
