@@ -124,7 +124,7 @@ namespace ALTENIX.PL.Voucher
             if ( gen.UserCmdMsg("29", 2) )
                 return;
             set_optons();
-            if ((Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()) == true))
+            if ((Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][(int)PRM_ChartOfAccounts_ALTENIX2014.read_only].ToString()) == true))
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
                 frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
@@ -259,7 +259,7 @@ namespace ALTENIX.PL.Voucher
                 // The decimals part of the format comes from Point_DT column 18, e.g. "00" gives
                 // "#,0.00", so 1234.5 shows as "1,234.50". If chk_numiric just cleared the text,
                 // Convert.ToDecimal throws and the box stays empty.
-                txtAmount.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtAmount.Text)));
+                txtAmount.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}", Convert.ToDecimal(txtAmount.Text)));
             }
             catch
             {
@@ -366,7 +366,7 @@ namespace ALTENIX.PL.Voucher
         {
             // Row 0 of chech_admin_user: column 4 true means read-only. Posting also needs column
             // 5 true.
-            if ((Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()) == true))
+            if ((Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][(int)PRM_ChartOfAccounts_ALTENIX2014.read_only].ToString()) == true))
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
                 frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
@@ -390,7 +390,7 @@ namespace ALTENIX.PL.Voucher
             frmPostEnt frmPostEnt = new frmPostEnt();
             frmPostEnt.lblFrom1.Text = txtStartNo.Text;
             // The entry count shown is column 0 of the book's last voucher row.
-            frmPostEnt.lblEntCount.Text = dtchk.Rows[dtchk.Rows.Count - 1][0].ToString();
+            frmPostEnt.lblEntCount.Text = dtchk.Rows[dtchk.Rows.Count - 1][(int)PRM_CheckInBook.chk_no].ToString();
             frmPostEnt.txtBookNo.Text = txtBookNo.Text;
             frmPostEnt.voucher = "chicin";
             frmPostEnt.lblVoucher.Text = " ترحيل جماعي لشيكات القبض";
@@ -402,7 +402,7 @@ namespace ALTENIX.PL.Voucher
         }
         private void btnUnPostAll_Click(object sender, EventArgs e)
         {
-            if ((Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()) == true))
+            if ((Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][(int)PRM_ChartOfAccounts_ALTENIX2014.read_only].ToString()) == true))
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
                 frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
@@ -427,7 +427,7 @@ namespace ALTENIX.PL.Voucher
                 return;
             frmPostEnt frmPostEnt = new frmPostEnt();
             frmPostEnt.lblFrom1.Text = txtStartNo.Text;
-            frmPostEnt.lblEntCount.Text = dtchk.Rows[dtchk.Rows.Count - 1][0].ToString();
+            frmPostEnt.lblEntCount.Text = dtchk.Rows[dtchk.Rows.Count - 1][(int)PRM_CheckInBook.chk_no].ToString();
             frmPostEnt.txtBookNo.Text = txtBookNo.Text;
             frmPostEnt.voucher = "chicin";
             frmPostEnt.chkAll.Text = "الغاء ترحيل كامل الدفتر";
@@ -487,7 +487,7 @@ namespace ALTENIX.PL.Voucher
             // Same command check as duplication, with action 4 for delete.
             if (gen.UserCmdMsg("29", 4) )
                 return;
-            if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][4].ToString()) == true)
+            if (Convert.ToBoolean(gen.chech_admin_user(Properties.Settings.Default.User).Rows[0][(int)PRM_ChartOfAccounts_ALTENIX2014.read_only].ToString()) == true)
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام\nSecurity error. You have read-only permission, Call System Administrator";
                 frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;

@@ -546,7 +546,7 @@ namespace ALTENIX.PL.Voucher {
             dataGridView1.EndEdit();
             decimal val;
             bool result = Decimal.TryParse(dataGridView1.CurrentRow.Cells[cell].FormattedValue.ToString(), out val);
-            if (result) dataGridView1.CurrentRow.Cells[cell].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(dataGridView1.CurrentRow.Cells[cell].Value.ToString())));
+            if (result) dataGridView1.CurrentRow.Cells[cell].Value = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}", Convert.ToDecimal(dataGridView1.CurrentRow.Cells[cell].Value.ToString())));
         }
     }
 }

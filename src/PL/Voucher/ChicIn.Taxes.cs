@@ -21,7 +21,7 @@ namespace ALTENIX.PL.Voucher
         {
             // Column 4 of the user row marks read-only users. It is checked before the posting
             // right in column 5, so a read-only user always gets the read-only message.
-            if (Convert.ToBoolean(gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][4].ToString()))
+            if (Convert.ToBoolean(gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][(int)PRM_ChartOfAccounts_ALTENIX2014.read_only].ToString()))
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام"
                 + '\n' + "Security error. You have read-only permission, Call System Administrator";
@@ -92,8 +92,8 @@ namespace ALTENIX.PL.Voucher
 
                                 // Columns 1 and 2 of the company row are the period bounds. Only
                                 // dates strictly before the start or after the end are flagged.
-                                if (FrmSel.dtpDate.Value < Convert.ToDateTime(periodGen.get_co_name().Rows[0][1].ToString()) ||
-                                    FrmSel.dtpDate.Value.Date > Convert.ToDateTime(periodGen.get_co_name().Rows[0][2].ToString()))
+                                if (FrmSel.dtpDate.Value < Convert.ToDateTime(periodGen.get_co_name().Rows[0][(int)BRANCH.Date].ToString()) ||
+                                    FrmSel.dtpDate.Value.Date > Convert.ToDateTime(periodGen.get_co_name().Rows[0][(int)BRANCH.ENDDATE].ToString()))
                                 {
                                     UnAuthPeriod = true;
                                     frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟"
@@ -148,7 +148,7 @@ namespace ALTENIX.PL.Voucher
         private void btnInsertOp_Click(object sender, EventArgs e)
         {
             if (dt.Rows.Count == 0) return;
-            if (Convert.ToBoolean(gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][4].ToString()))
+            if (Convert.ToBoolean(gen.chech_admin_user(ALTENIX.Properties.Settings.Default.User).Rows[0][(int)PRM_ChartOfAccounts_ALTENIX2014.read_only].ToString()))
             {
                 frmOK.get_Ok.lblText.Text = "خطأ أمني . لديكم صلاحية القراءة فقط ,راجع مدير النظام"
                 + '\n' + "Security error. You have read-only permission, Call System Administrator";
@@ -347,7 +347,7 @@ namespace ALTENIX.PL.Voucher
                         // The number of decimals comes from Point_DT column 18. For example, with
                         // "00" the amount 225 prints as "225.00".
                         dataGridView1.Rows[CurrentRow].Cells[1].Value =
-                           Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}",
+                           Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}",
                           result * (Convert.ToDecimal(txtTax.Text) / 100)));
                         // The VAT line copies column 8 from the row it was computed under.
                         dataGridView1.Rows[CurrentRow].Cells[8].Value = dataGridView1.Rows[CurrentRow - 1].Cells[8].FormattedValue.ToString();
@@ -371,7 +371,7 @@ namespace ALTENIX.PL.Voucher
                         if (CurrentCol == 1)
                         {
                             dataGridView1.Rows[CurrentRow].Cells[1].Value =
-                               Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}",
+                               Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}",
                               result * (Convert.ToDecimal(txtTax.Text) / 100)));
                             dataGridView1.Rows[CurrentRow].Cells[8].Value = dataGridView1.Rows[CurrentRow - 1].Cells[8].FormattedValue.ToString();
                             call_balance();
@@ -394,7 +394,7 @@ namespace ALTENIX.PL.Voucher
                             if (CurrentCol == 1)
                             {
                                 dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells[1].Value =
-                                   Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}",
+                                   Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}",
                                   result * (Convert.ToDecimal(txtTax.Text) / 100)));
                                 dataGridView1.Rows[CurrentRow].Cells[8].Value = dataGridView1.Rows[CurrentRow - 1].Cells[8].FormattedValue.ToString();
 
@@ -430,7 +430,7 @@ namespace ALTENIX.PL.Voucher
                 if (dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString() != string.Empty)
                 {
                     dataGridView1.CurrentRow.Cells[1].Value =
-                        Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}",
+                        Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}",
                         Convert.ToDouble(dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString()) / (1 + (Convert.ToDouble(txtTax.Text) / 100))));
                 }
                 dataGridView1.Focus();

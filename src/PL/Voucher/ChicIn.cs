@@ -501,7 +501,7 @@ namespace ALTENIX.PL.Voucher
                 // Point_DT row 0, column 18 supplies the text placed after the decimal point in
                 // the format. With "00", a sum of 1234.5 shows as "1,234.50". Any failure here
                 // leaves the raw or previous total in place.
-                txtDebitTotal.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtDebitTotal.Text)));
+                txtDebitTotal.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}", Convert.ToDecimal(txtDebitTotal.Text)));
             }
             catch
             { }
@@ -600,7 +600,7 @@ namespace ALTENIX.PL.Voucher
         {
             // position indexes dt directly, so it must lie within 0..dt.Rows.Count-1. Column 6
             // holds the internal id that the detail queries use.
-            txtEntNo.Text = dt.Rows[position][0].ToString();
+            txtEntNo.Text = dt.Rows[position][(int)PRM_CheckInBook.chk_no].ToString();
             dtpDate.Text = dt.Rows[position][1].ToString();
             txtRemarks.Text = dt.Rows[position][2].ToString();
             lblPost.Text = dt.Rows[position][3].ToString();
