@@ -10,8 +10,8 @@ using ALTENIX.Properties;
 namespace ALTENIX.PL.Voucher
 {
     /// <summary>
-    /// The members of the cheque-in voucher its other parts use and the tree lacked, as on the
-    /// cheque-out voucher (ChicOut): the column names of the tables it reads by position, the
+    /// The members of the cheque-in voucher, as on the cheque-out voucher (ChicOut): the column
+    /// names of the tables it reads by position, the
     /// edit/browse button states, the book options, posting, and the New / Edit / Save handlers.
     /// </summary>
     public partial class ChicIn
