@@ -150,8 +150,7 @@ namespace ALTENIX.PL.Voucher
                             return;
                         }
                         this.txtBook.Text = "دفتر :" + frmChequeINBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                        TextBox bookBox = this.txtBook;
-                        bookBox.Text += " - " + frmChequeINBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                        this.txtBook.Text += " - " + frmChequeINBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                         this.txtBookNo.Text = frmChequeINBook.dataGridView1.CurrentRow.Cells[0].Value.ToString();
                         this.txtStartNo.Text = frmChequeINBook.dataGridView1.CurrentRow.Cells[2].Value.ToString();
                         this.txtBookName.Text = frmChequeINBook.dataGridView1.CurrentRow.Cells[1].Value.ToString();
