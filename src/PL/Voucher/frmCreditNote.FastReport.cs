@@ -87,7 +87,7 @@ namespace ALTENIX.PL.Voucher
             string TaxAmunt = " ",
                   TotalAmunt = " ",
                   Amunt = " ";
-            string gtr = "";
+            string spotting = "";
             dtacc = gen.get_cast_info_to_print(txtAccID.Text);
             if (dtacc.Rows.Count > 0)
             {
@@ -132,9 +132,9 @@ namespace ALTENIX.PL.Voucher
                 // Both checks run in order, so English wins whenever the setting is "en" or the
                 // English box is ticked. Arabic is kept only when neither holds.
                 if (Settings.Default.language == "ar" || (!chkEnglish.Checked))
-                    gtr = toWord.ConvertToArabic();
+                    spotting = toWord.ConvertToArabic();
                 if (Settings.Default.language == "en" || (chkEnglish.Checked))
-                    gtr = toWord.ConvertToEnglish();
+                    spotting = toWord.ConvertToEnglish();
             }
             catch { }
             // QRResult is a form field built up by the EnqryptQR calls. Clearing it keeps data
@@ -232,7 +232,7 @@ namespace ALTENIX.PL.Voucher
             dt.Rows[0]["رصيد الشيكات Check balance"] = currentBalance;
             dt.Rows[0]["رصيد بعد الشيكات After Check balance"] = BalnceInFirstPeriod;
             dt.Rows[0]["باركود السند Document Barcode"] = barcode;
-            dt.Rows[0]["التفقيط Spotting"] = gtr;
+            dt.Rows[0]["التفقيط Spotting"] = spotting;
 
             dt.Rows[0]["رمز الحساب AccID"] = txtAccID.Text;
             dt.Rows[0]["اسم الحساب AccName"] = txtAccName.Text;
