@@ -593,8 +593,8 @@ namespace ALTENIX.PL.Voucher
             Owner_DT = gen.get_owner();
             global::FastReport.Report report = new global::FastReport.Report();
             DataTable dt1 = new DataTable();
-            DataTable ll1 = new DataTable();
-            ll1 = gen.get_logo();
+            DataTable logo = new DataTable();
+            logo = gen.get_logo();
             string file = "";
             try
             {
@@ -610,10 +610,10 @@ namespace ALTENIX.PL.Voucher
 
             try
             {
-                if (ll1.Rows[0][0] != System.DBNull.Value)
+                if (logo.Rows[0][0] != System.DBNull.Value)
                 {
                     // The logo is stored as raw bytes and written out unchanged to logo.png.
-                    byte[] img = (byte[])ll1.Rows[0][0];
+                    byte[] img = (byte[])logo.Rows[0][0];
                     MemoryStream ms = new MemoryStream(img);
                     FileStream fs = new FileStream("logo.png", FileMode.Create, FileAccess.Write);
                     ms.WriteTo(fs);
@@ -635,8 +635,8 @@ namespace ALTENIX.PL.Voucher
 
             }
 
-            DataTable rj = new DataTable();
-            rj = acc.get_cash_print(txtDoc.Text, txtBookNo.Text);
+            DataTable cashPrint = new DataTable();
+            cashPrint = acc.get_cash_print(txtDoc.Text, txtBookNo.Text);
 
             // This local dt1 shadows the grid's table field, so the print data never touches the
             // grid.
@@ -676,9 +676,9 @@ namespace ALTENIX.PL.Voucher
             dt1.Columns.Add("مدين عملة ثانية Debit Currency", typeof(string));
             dt1.Columns.Add("دائن عملة ثانية Credit Currency", typeof(string));
             dt1.Columns.Add("رقم قيد اليومية Journal entry number", typeof(string));
-            // Row 0 of rj holds the debit and credit totals, and the voucher lines start at row 1.
+            // Row 0 of cashPrint holds the debit and credit totals, and the voucher lines start at row 1.
             // Report row i-1 therefore takes line i, and the totals are repeated on every row.
-            for (int i = 1; i < rj.Rows.Count; i++)
+            for (int i = 1; i < cashPrint.Rows.Count; i++)
             {
                 dt1.Rows.Add();
                 dt1.Rows[i - 1]["اسم المنشأة عربي Company Name Arabic"] = Owner_DT.Rows[0][0].ToString();
@@ -695,27 +695,27 @@ namespace ALTENIX.PL.Voucher
                 dt1.Rows[i - 1]["المستخدم الحالي Current user"] = ALTENIX.Properties.Settings.Default.User;
                 dt1.Rows[i - 1]["الدفتر Book"] = txtBook.Text;
                 dt1.Rows[i - 1]["المستند Document"] = txtDoc.Text;
-                dt1.Rows[i - 1]["مجموع مدين Debit Total"] = rj.Rows[0][0].ToString();
-                dt1.Rows[i - 1]["مجموع دائن Credit Total"] = rj.Rows[0][1].ToString();
-                dt1.Rows[i - 1]["مدين Debit"] = rj.Rows[i][0].ToString();
-                dt1.Rows[i - 1]["دائن Credit"] = rj.Rows[i][1].ToString();
-                dt1.Rows[i - 1]["اسم الحساب AccName"] = rj.Rows[i][2].ToString();
-                dt1.Rows[i - 1]["الحساب المقابل AccName"] = rj.Rows[i][3].ToString();
-                dt1.Rows[i - 1]["بيان القيد المالي details"] = rj.Rows[i][4].ToString();
-                dt1.Rows[i - 1]["المستند1 Document1"] = rj.Rows[i][5].ToString();
-                dt1.Rows[i - 1]["التاريخ1 Date1"] = rj.Rows[i][6].ToString();
-                dt1.Rows[i - 1]["رمز مركز الكلفة Cost Center ID"] = rj.Rows[i][7].ToString();
-                dt1.Rows[i - 1]["اسم مركز الكلفة Cost Center Name"] = rj.Rows[i][8].ToString();
-                dt1.Rows[i - 1]["المشروع Project"] = rj.Rows[i][9].ToString();
-                dt1.Rows[i - 1]["نوع الضريبة Tax Type"] = rj.Rows[i][10].ToString();
-                dt1.Rows[i - 1]["نوع المادة Prd Type"] = rj.Rows[i][11].ToString();
-                dt1.Rows[i - 1]["المنشأ Origin"] = rj.Rows[i][12].ToString();
-                dt1.Rows[i - 1]["الرقم الضريبي1 Tax No1"] = rj.Rows[i][13].ToString();
-                dt1.Rows[i - 1]["العملة Currency"] = rj.Rows[i][14].ToString();
-                dt1.Rows[i - 1]["التعادل CurrencyEQ"] = rj.Rows[i][15].ToString();
-                dt1.Rows[i - 1]["مدين عملة ثانية Debit Currency"] = rj.Rows[i][16].ToString();
-                dt1.Rows[i - 1]["دائن عملة ثانية Credit Currency"] = rj.Rows[i][17].ToString();
-                dt1.Rows[i - 1]["رقم قيد اليومية Journal entry number"] = rj.Rows[i][18].ToString();
+                dt1.Rows[i - 1]["مجموع مدين Debit Total"] = cashPrint.Rows[0][0].ToString();
+                dt1.Rows[i - 1]["مجموع دائن Credit Total"] = cashPrint.Rows[0][1].ToString();
+                dt1.Rows[i - 1]["مدين Debit"] = cashPrint.Rows[i][0].ToString();
+                dt1.Rows[i - 1]["دائن Credit"] = cashPrint.Rows[i][1].ToString();
+                dt1.Rows[i - 1]["اسم الحساب AccName"] = cashPrint.Rows[i][2].ToString();
+                dt1.Rows[i - 1]["الحساب المقابل AccName"] = cashPrint.Rows[i][3].ToString();
+                dt1.Rows[i - 1]["بيان القيد المالي details"] = cashPrint.Rows[i][4].ToString();
+                dt1.Rows[i - 1]["المستند1 Document1"] = cashPrint.Rows[i][5].ToString();
+                dt1.Rows[i - 1]["التاريخ1 Date1"] = cashPrint.Rows[i][6].ToString();
+                dt1.Rows[i - 1]["رمز مركز الكلفة Cost Center ID"] = cashPrint.Rows[i][7].ToString();
+                dt1.Rows[i - 1]["اسم مركز الكلفة Cost Center Name"] = cashPrint.Rows[i][8].ToString();
+                dt1.Rows[i - 1]["المشروع Project"] = cashPrint.Rows[i][9].ToString();
+                dt1.Rows[i - 1]["نوع الضريبة Tax Type"] = cashPrint.Rows[i][10].ToString();
+                dt1.Rows[i - 1]["نوع المادة Prd Type"] = cashPrint.Rows[i][11].ToString();
+                dt1.Rows[i - 1]["المنشأ Origin"] = cashPrint.Rows[i][12].ToString();
+                dt1.Rows[i - 1]["الرقم الضريبي1 Tax No1"] = cashPrint.Rows[i][13].ToString();
+                dt1.Rows[i - 1]["العملة Currency"] = cashPrint.Rows[i][14].ToString();
+                dt1.Rows[i - 1]["التعادل CurrencyEQ"] = cashPrint.Rows[i][15].ToString();
+                dt1.Rows[i - 1]["مدين عملة ثانية Debit Currency"] = cashPrint.Rows[i][16].ToString();
+                dt1.Rows[i - 1]["دائن عملة ثانية Credit Currency"] = cashPrint.Rows[i][17].ToString();
+                dt1.Rows[i - 1]["رقم قيد اليومية Journal entry number"] = cashPrint.Rows[i][18].ToString();
             }
             // The report file name is looked up per voucher type and book under the FastReport
             // folder.
