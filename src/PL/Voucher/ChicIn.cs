@@ -317,15 +317,15 @@ namespace ALTENIX.PL.Voucher
         {
             DataTable dt = new DataTable();
             records rec = new records();
-            DataTable Das = new DataTable();
+            DataTable remarks = new DataTable();
             dt = frmMain.get_main.AccCard;
-            Das = frmMain.get_main.Remarks;
+            remarks = frmMain.get_main.Remarks;
             // Account names (AccCard column 1) feed the bank autocomplete. Remarks column 0 feeds
             // both the remarks box and the details box.
             AutoCompleteStringCollection autocmp = new AutoCompleteStringCollection();
             AutoCompleteStringCollection autocmp3 = new AutoCompleteStringCollection();
 
-            foreach (DataRow dr in Das.Rows)
+            foreach (DataRow dr in remarks.Rows)
             {
                 autocmp3.Add(dr[0].ToString());
             }
