@@ -509,18 +509,18 @@ namespace ALTENIX.PL.Voucher
             if (this.txtCrnEq.Text == string.Empty) this.txtCrnEq.Text = "0";
             // A negative rate is replaced by 1 before it is used as a divisor below.
             if (Convert.ToDouble(this.txtCrnEq.Text) < 0) this.txtCrnEq.Text = "1";
-            string ot;
+            string discountAmount;
             if (dt.Rows.Count > 2)
             {
                 // Row 3 is the discount credit line. Its stored amount is divided by the rate to
                 // get back the entered amount; with a rate of 1.5, 150 shows as 100.
-                ot = dt.Rows[3][8].ToString();
-                if (ot == string.Empty) ot = "0";
+                discountAmount = dt.Rows[3][8].ToString();
+                if (discountAmount == string.Empty) discountAmount = "0";
                 double rate = Convert.ToDouble(this.txtCrnEq.Text);
-                ot = (Convert.ToDouble(ot) / (rate > 0 ? rate : 1)).ToString();
+                discountAmount = (Convert.ToDouble(discountAmount) / (rate > 0 ? rate : 1)).ToString();
                 txtAccIDDesc.Text = dt.Rows[3][1].ToString();
                 txtAccNameDesc.Text = dt.Rows[3][2].ToString();
-                txtDescAmt.Text = Convert.ToString(String.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "" + "}", Convert.ToDecimal(ot)));
+                txtDescAmt.Text = Convert.ToString(String.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "" + "}", Convert.ToDecimal(discountAmount)));
             }
             else
             {
