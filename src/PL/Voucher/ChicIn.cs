@@ -317,15 +317,15 @@ namespace ALTENIX.PL.Voucher
         {
             DataTable dt = new DataTable();
             records rec = new records();
-            DataTable Das = new DataTable();
+            DataTable remarks = new DataTable();
             dt = frmMain.get_main.AccCard;
-            Das = frmMain.get_main.Remarks;
+            remarks = frmMain.get_main.Remarks;
             // Account names (AccCard column 1) feed the bank autocomplete. Remarks column 0 feeds
             // both the remarks box and the details box.
             AutoCompleteStringCollection autocmp = new AutoCompleteStringCollection();
             AutoCompleteStringCollection autocmp3 = new AutoCompleteStringCollection();
 
-            foreach (DataRow dr in Das.Rows)
+            foreach (DataRow dr in remarks.Rows)
             {
                 autocmp3.Add(dr[0].ToString());
             }
@@ -501,7 +501,7 @@ namespace ALTENIX.PL.Voucher
                 // Point_DT row 0, column 18 supplies the text placed after the decimal point in
                 // the format. With "00", a sum of 1234.5 shows as "1,234.50". Any failure here
                 // leaves the raw or previous total in place.
-                txtDebitTotal.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtDebitTotal.Text)));
+                txtDebitTotal.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][(int)POINT.Digits_NO].ToString() + "}", Convert.ToDecimal(txtDebitTotal.Text)));
             }
             catch
             { }
@@ -600,7 +600,7 @@ namespace ALTENIX.PL.Voucher
         {
             // position indexes dt directly, so it must lie within 0..dt.Rows.Count-1. Column 6
             // holds the internal id that the detail queries use.
-            txtEntNo.Text = dt.Rows[position][0].ToString();
+            txtEntNo.Text = dt.Rows[position][(int)PRM_CheckInBook.chk_no].ToString();
             dtpDate.Text = dt.Rows[position][1].ToString();
             txtRemarks.Text = dt.Rows[position][2].ToString();
             lblPost.Text = dt.Rows[position][3].ToString();
