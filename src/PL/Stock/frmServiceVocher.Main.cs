@@ -10,8 +10,8 @@ using ALTENIX.Properties;
 namespace ALTENIX.PL.Stock
 {
     /// <summary>
-    /// The service invoice's state, constructor and grid helpers, which its other parts use and the
-    /// tree lacked (modelled on the sales invoice frmSalesVoucher and the sales return).
+    /// The service invoice's state, constructor and grid helpers, which its other parts use (as in
+    /// the sales invoice frmSalesVoucher and the sales return).
     /// </summary>
     public partial class frmServiceVocher : Form
     {
