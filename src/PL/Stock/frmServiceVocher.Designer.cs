@@ -1,6 +1,0 @@
-namespace ALTENIX.PL.Stock
-{
-    partial class frmServiceVocher
-    {
-    }
-}
