@@ -435,7 +435,7 @@ namespace ALTENIX.BL
             sp[5].Value = ALTENIX.Properties.Settings.Default.User;
 
             sp[6] = new SqlParameter("@UserPassword", SqlDbType.NVarChar, 100);
-            sp[6].Value = ALTENIX.Properties.Settings.Default.password;
+            sp[6].Value = ALTENIXLicense.Encrypt(ALTENIX.Properties.Settings.Default.password);
 
             sp[7] = new SqlParameter("@DBName", SqlDbType.NVarChar, 100);
             sp[7].Value = ALTENIX.Properties.Settings.Default.DB;
