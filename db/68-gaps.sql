@@ -238,6 +238,19 @@ LANGUAGE sql STABLE AS $$
     ORDER BY h.ID DESC, d.LineID LIMIT 1
 $$;
 
+-- The same for project Prj on the card of the project's owner (the account whose code or name the
+-- project card gives as owner), whoever the document's customer AccID is: column 0; no row: none.
+CREATE FUNCTION get_special_price_withPrjAndOwner(AccID text DEFAULT NULL, Prd text DEFAULT NULL, Prj text DEFAULT NULL)
+RETURNS TABLE("Price" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT d.Price FROM Project_gen_tb p
+    JOIN AccountTree_tb a ON p.Owner IN (a.AccID, a.AccName, a.EnName)
+    JOIN SpecialPrice_tb h ON h.AccID = a.AccID AND h.project = p.ProjectName
+    JOIN SpecialPriceDet_tb d ON d.ID = h.ID
+    WHERE p.ProjectName = $3 AND d.PrdID = $2 AND coalesce(h.Active, true) AND d.Price IS NOT NULL
+    ORDER BY h.ID DESC, d.LineID LIMIT 1
+$$;
+
 -- The price item ProductCode had on the last delivery note of project Prj (none: of customer AccID):
 -- column 0; no row: never delivered.
 CREATE FUNCTION get_oter_price_in_dely(ProductCode text DEFAULT NULL, Prj text DEFAULT NULL, AccID text DEFAULT NULL)

@@ -407,7 +407,7 @@ namespace ALTENIX.BL
 
       conn.open();
       DataTable dt = new DataTable();
-      dt = conn.SelectData("get_special_price_withPrj", parm);
+      dt = conn.SelectData("get_special_price_withPrjAndOwner", parm);
       conn.close();
       return dt;
   }

@@ -239,5 +239,20 @@ namespace ALTENIX.Tests
             }
             finally { doc.Close(); main.Hide(); }
         }
+
+        // The delivery note's and the quotation's first price: the project owner's card for the project,
+        // before the customer's own card for it.
+        [Fact]
+        public void TheSpecialPriceWithProjectAndOwnerIsTheProjectOwnersCardPrice()
+        {
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sd1', 'زبون', 'فرعي'), ('sdo', 'مالك', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Project_gen_tb(ProjectName, Owner) SELECT 'sd-prj', 'مالك' WHERE NOT EXISTS (SELECT 1 FROM Project_gen_tb WHERE ProjectName = 'sd-prj')");
+            Sql("INSERT INTO SpecialPrice_tb(ID, AccID, project) VALUES (9301, 'sd1', 'sd-prj'), (9302, 'sdo', 'sd-prj') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO SpecialPriceDet_tb(ID, PrdID, Price) SELECT * FROM (VALUES (9301, 'sdp1', 9), (9302, 'sdp1', 7)) v WHERE NOT EXISTS (SELECT 1 FROM SpecialPriceDet_tb WHERE ID IN (9301, 9302))");
+            var prd = new Product();
+            Assert.Equal(9m, Convert.ToDecimal(prd.get_special_price_withPrj("sd1", "sdp1", "sd-prj").Rows[0][0]));
+            Assert.Equal(7m, Convert.ToDecimal(prd.get_special_price_withPrjAndOwner("sd1", "sdp1", "sd-prj").Rows[0][0]));
+            Assert.Equal(0, prd.get_special_price_withPrjAndOwner("sd1", "sdp1", "").Rows.Count);
+        }
     }
 }
