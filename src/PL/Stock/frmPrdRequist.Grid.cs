@@ -549,6 +549,7 @@ namespace ALTENIX.PL.Stock
                     {
                         Font ft = new Font("Times New Roman", 11, FontStyle.Bold, GraphicsUnit.Point);
 
+                        brush.Dispose();
                         if (i == col && edit == 1)
                             brush = new SolidBrush(Color.Blue);
                         else
@@ -563,6 +564,7 @@ namespace ALTENIX.PL.Stock
                         e.Graphics.DrawRectangle(p, y, x, w2, h2);
                         e.Handled = true;
                         brush.Dispose();
+                        ft.Dispose();
 
                     }
                 }
@@ -577,6 +579,7 @@ namespace ALTENIX.PL.Stock
 
                          e.Handled = true;
                          br.Dispose();
+                         ft.Dispose();
 
                      }
 
@@ -605,9 +608,12 @@ namespace ALTENIX.PL.Stock
                         e.Graphics.DrawRectangle(p, y, x, w2, h2);
                         e.Handled = true;
                         br.Dispose();
+                        ft.Dispose();
                     }
                 }
-                
+                brush.Dispose();
+                p.Dispose();
+                sfrTextDraw.Dispose();
             }
             catch
             {
