@@ -99,5 +99,30 @@ namespace ALTENIX.Tests
             Assert.Equal(0L, Sql($"SELECT count(*) FROM AccEntrace WHERE Doc = '{doc}' AND InRecycle = 'no'"));
             inv.Close();
         }
+
+        // An item the cached tax table lacks (its card made after the cards were read) stops its line's
+        // totals part-way: the line is named in a message.
+        [Fact]
+        public void ALineWhoseTotalsFailIsNamedInAMessage()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pr1', 'مورد', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("10", 4, "مرتجعات اختبار", 1);
+            new Gen().loadCard();
+            string item = "PR-" + DateTime.Now.Ticks;
+            Sql($"INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('{item}', 'جديد', 'قطعة')");
+
+            var inv = new frmPrushReturn();
+            inv.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            Click(inv, "btnNew");
+            inv.txtAccID.Text = "pr1";
+            Line(Get<DataGridView>(inv, "DGV_voucher"), 0, item, "2", "5");
+            frmOK ok = frmOK.get_Ok;
+            ok.lblText.Text = "";
+            inv.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);
+            Assert.EndsWith("السطر رقم 1", ok.lblText.Text);
+            inv.Close();
+        }
     }
 }

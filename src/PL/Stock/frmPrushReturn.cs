@@ -79,8 +79,9 @@ namespace ALTENIX.PL.Stock
                 // never counted.
                 rowDiscount = 0;
                 // A row can fail part-way: its text may not parse, or its product code may have no
-                // entry in taxDT. It then drops into the empty catch. The totals keep what that
-                // row had already added, and its later cells are left as they were.
+                // entry in taxDT. It then drops into the catch, which names the row in an error
+                // message. The totals keep what that row had already added, and its later cells
+                // are left as they were.
                 try
                 {
                     // DGV discount sum
@@ -274,6 +275,10 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
+                    frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
                 }
             }
 
