@@ -798,14 +798,14 @@ LANGUAGE sql STABLE AS $$
     ORDER BY v.VoucherNo
 $$;
 
--- The item groups shown as buttons (0 group, 1 its name) and a group's items (0 code, 1 name).
+-- The item groups shown as buttons (0 group, 1 its name) and a group's items (0 name, 1 code).
 CREATE FUNCTION CreatePOSGrpPrdBtn() RETURNS TABLE("POSGrpID" text, "GrpName" text)
 LANGUAGE sql STABLE AS $$
     SELECT DISTINCT POSGrpID, POSGrpID FROM Product_tb WHERE coalesce(POSGrpID, '') <> '' ORDER BY 1
 $$;
-CREATE FUNCTION getPOSPrdGroup(POSGrpID text DEFAULT NULL, lang text DEFAULT NULL) RETURNS TABLE("ProductCode" text, "ProductName" text)
+CREATE FUNCTION getPOSPrdGroup(POSGrpID text DEFAULT NULL, lang text DEFAULT NULL) RETURNS TABLE("ProductName" text, "ProductCode" text)
 LANGUAGE sql STABLE AS $$
-    SELECT ProductCode, CASE WHEN $2 = 'en' THEN coalesce(EnName, ProductName) ELSE ProductName END FROM Product_tb
+    SELECT CASE WHEN $2 = 'en' THEN coalesce(EnName, ProductName) ELSE ProductName END, ProductCode FROM Product_tb
     WHERE POSGrpID = $1 ORDER BY ProductCode
 $$;
 -- The accounts a point of sale's perpetual stock entries use (frmPosCard's slots 10 and 11): row 0 the
