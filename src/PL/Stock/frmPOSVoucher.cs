@@ -1435,7 +1435,7 @@ namespace ALTENIX.PL.Stock
             else
             {
                 //**** Barcode
-                if (SetDT.Rows[0][2].ToString() != string.Empty | SetDT.Rows[0][2].ToString() != "0")
+                if (SetDT.Rows[0][2].ToString() != string.Empty & SetDT.Rows[0][2].ToString() != "0")
                     Price = str.get_unit_and_price(prd.search_get_prd(PRDID).Rows[0][0].ToString()).Rows[0][4
                             + Convert.ToInt32(SetDT.Rows[0][2].ToString())].ToString();
 
