@@ -3,7 +3,8 @@
 // dialog (frmPosOpen) offering the point of sale bound to this machine and opening it for the administrator;
 // a point of sale's card (frmPosCard, from its menu item) saved, browsed back to, edited and deleted; the
 // sale screen (frmPOSVoucher, from its menu item) opening a shift, selling a typed item code and quantity for
-// cash and closing the shift.
+// cash and closing the shift; a card whose price index is empty: the sale screen finds no price for a typed
+// item or a product button's item.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
@@ -236,6 +237,50 @@ namespace ALTENIX.Tests
                 ((Button)c("btnClose")).PerformClick();
             }
             finally { timer.Stop(); main.Hide(); }
+        }
+
+        // A card saved without a price index (NULL in its row): no price level is read, so an item typed or
+        // picked by its button gets the screen's "no price" message instead of failing to convert the empty index.
+        [Fact]
+        public void TheScreenFindsNoPriceForAnItemWhenTheCardHasNoPriceIndex()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, Unit1Price, POSGrpID) VALUES ('POS-4', 'خبز', 'ربطة', '2', 'مخبوزات') ON CONFLICT DO NOTHING");
+            new Gen().loadCard();
+            var pos = new POScls();
+            string id = pos.get_last_Pos_card_ID().Rows[0][0].ToString();
+            pos.Add_pos_card(id, "N" + id, "السعر 1", "", "", "", "1", "0", "", false, "1", false, true, "0", "", "", false, false, false, "", false, "");
+            Sql($"UPDATE PosCard_tb SET SelectedPriceIndex = NULL WHERE PosID = {id}");
+            pos.AddPosWardia("NW" + id, "");
+            Sql("UPDATE PosOpen_tb SET Isopend = false");
+            var said = new System.Collections.Generic.List<string>();
+            var answered = new System.Collections.Generic.HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                if (frmOK.frm != null && frmOK.frm.Visible) { said.Add(frmOK.frm.lblText.Text); frmOK.frm.Close(); }
+                foreach (var o in Application.OpenForms.OfType<frmPosOpen>().Where(f => f.Visible && answered.Add(f)).ToList())
+                    o.BeginInvoke((MethodInvoker)delegate { o.txtID.Text = "N" + id; o.txtWardia.Text = "NW" + id; o.txtCashBalance.Text = "0"; o.btn1.PerformClick(); });
+            };
+            timer.Start();
+            var main = frmMain.get_main;
+            try
+            {
+                main.Show();
+                main.فواتيرالمبيعاتToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "نقطة البيع").PerformClick();
+                var screen = main.POSVoucher;
+                Func<string, object> c = name => typeof(frmPOSVoucher).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(screen);
+                for (int i = 0; i < 300 && ((Label)c("lblPosNo")).Text != "N" + id; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                ((Button)c("btnNew")).PerformClick();
+                ((TextBox)c("txtPrd")).Text = "POS-4";
+                typeof(frmPOSVoucher).GetMethod("frmPOSVoucher_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, new KeyEventArgs(Keys.Return) });
+                ((FlowLayoutPanel)c("GrpPanel")).Controls.OfType<Button>().Single(b => b.Text == "مخبوزات").PerformClick();
+                ((FlowLayoutPanel)c("prdPanel")).Controls.OfType<Button>().Single(b => b.Text == "خبز").PerformClick();
+                Assert.Equal(new[] { "لم اجد سعر للمادة خبز", "لم اجد سعر للمادة خبز" }, said.Select(m => m.Split('\n')[0]));
+                screen.edit = false;
+                ((Button)c("btnClose")).PerformClick();
+            }
+            finally { timer.Stop(); main.Hide(); Sql("UPDATE PosOpen_tb SET Isopend = false; UPDATE PosLog_tb SET Isopen = false"); }
         }
     }
 }

@@ -778,7 +778,7 @@ namespace ALTENIX.PL.Stock
                 DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[2].Value = 1;
                 // The price is read from column 4 plus the price index in setting column 2. For
                 // example, index 2 reads column 6.
-                if (SetDT.Rows[0][2].ToString() != string.Empty | SetDT.Rows[0][2].ToString() != "0") DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[3].Value = str.get_unit_and_price(DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[0].Value.ToString()).Rows[0][4 + Convert.ToInt32(SetDT.Rows[0][2].ToString())].ToString();
+                if (SetDT.Rows[0][2].ToString() != string.Empty & SetDT.Rows[0][2].ToString() != "0") DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[3].Value = str.get_unit_and_price(DGV_voucher.Rows[DGV_voucher.Rows.Count - 2].Cells[0].Value.ToString()).Rows[0][4 + Convert.ToInt32(SetDT.Rows[0][2].ToString())].ToString();
 
                 DGV_voucher.CurrentCell = DGV_voucher[1, DGV_voucher.Rows.Count - 2];
                 change_unit();
