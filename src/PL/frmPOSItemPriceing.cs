@@ -74,7 +74,7 @@ namespace ALTENIX.PL
                     txtPrdName.Text = prd.search_get_prd(txtPrdSearch.Text).Rows[0][1].ToString();
                     // Price levels start at column 4 of the unit-and-price row, so PriceIndex "2"
                     // reads column 6.
-                    if (PriceIndex!=string.Empty || PriceIndex!="0")
+                    if (PriceIndex!=string.Empty && PriceIndex!="0")
                         txtPrice.Text = str.get_unit_and_price(txtPrdID.Text).Rows[0][(4 + Convert.ToInt32(PriceIndex))].ToString();
                     // An empty cell becomes 0 because Convert.ToDecimal throws on an empty string.
                     if (txtPrice.Text == string.Empty) txtPrice.Text = "0";

@@ -4,7 +4,7 @@
 // a point of sale's card (frmPosCard, from its menu item) saved, browsed back to, edited and deleted; the
 // sale screen (frmPOSVoucher, from its menu item) opening a shift, selling a typed item code and quantity for
 // cash and closing the shift; a card whose price index is empty: the sale screen finds no price for a typed
-// item or a product button's item.
+// item or a product button's item, and the price check (frmPOSItemPriceing) shows an item's price as 0.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
@@ -281,6 +281,24 @@ namespace ALTENIX.Tests
                 ((Button)c("btnClose")).PerformClick();
             }
             finally { timer.Stop(); main.Hide(); Sql("UPDATE PosOpen_tb SET Isopend = false; UPDATE PosLog_tb SET Isopen = false"); }
+        }
+
+        // The price check opened without a price index reads no price level and shows 0.
+        [Fact]
+        public void ThePriceDialogShowsAnItemWithoutAPriceIndexAtZero()
+        {
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, Unit1Price) VALUES ('POS-3', 'حليب', 'علبة', '4') ON CONFLICT DO NOTHING");
+            var f = new frmPOSItemPriceing();   // PriceIndex left empty
+            try
+            {
+                f.Show();
+                f.txtPrdSearch.Text = "POS-3";
+                typeof(frmPOSItemPriceing).GetMethod("frmPOSItemPriceing_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new KeyEventArgs(Keys.Return) });
+                Func<string, string> text = name => ((Label)typeof(frmPOSItemPriceing).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text;
+                Assert.Equal("حليب", text("txtPrdName"));
+                Assert.Equal(0m, decimal.Parse(text("txtPrice")));
+            }
+            finally { f.Close(); }
         }
     }
 }
