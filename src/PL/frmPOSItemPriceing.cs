@@ -99,7 +99,7 @@ namespace ALTENIX.PL
 
                         txtPrdID.Text = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[0].FormattedValue.ToString();
                         txtPrdName.Text = ALTENIX.PL.frmPrdSearch.get_PrdSearch.dataGridView1.CurrentRow.Cells[1].FormattedValue.ToString();
-             if (PriceIndex!=string.Empty || PriceIndex!="0")
+             if (PriceIndex!=string.Empty && PriceIndex!="0")
                             txtPrice.Text = str.get_unit_and_price(txtPrdID.Text).Rows[0][(4 + Convert.ToInt32(PriceIndex))].ToString();
                         if (txtPrice.Text == string.Empty) txtPrice.Text = "0";
                         txtPrice.Text = Convert.ToString(string.Format("{0:#,0." + Point_DT.Rows[0][18].ToString() + "}", Convert.ToDecimal(txtPrice.Text)));
