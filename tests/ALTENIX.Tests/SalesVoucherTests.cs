@@ -1,6 +1,6 @@
 // The sales invoice (frmSalesVoucher), driven through its own buttons: an invoice made with two lines
 // is saved and posted, found again by moving back to it, edited and deleted; the customer points
-// settings (frmPointSettings, from its menu item) saved and read back.
+// settings (frmPointSettings, from its menu item) saved and read back; Ctrl+D asking once to duplicate an invoice.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -229,6 +229,43 @@ namespace ALTENIX.Tests
                 Sql("DELETE FROM Product_tb WHERE ProductCode = 'svpm'");
                 new Gen().loadCard();
             }
+        }
+
+        // Ctrl+D clicks the duplicate button once: its question comes up once, and answered no nothing is added.
+        [Fact]
+        public void CtrlDAsksOnceToDuplicateTheInvoice()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sv1', 'زبون', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('svp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            Click(inv, "btnNew");
+            inv.txtAccID.Text = "sv1";
+            Line(Get<DataGridView>(inv, "DGV_voucher"), 0, "svp1", 1, 10);
+            Click(inv, "btnSave");
+            long count = Convert.ToInt64(Sql("SELECT count(*) FROM Sales_tb"));
+
+            timer.Stop();
+            int asked = 0;
+            var no = new Timer { Interval = 100 };
+            no.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) { asked++; t.btnCancel.PerformClick(); }
+                    else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            no.Start();
+            try
+            {
+                inv.GetType().GetMethod("frmSalesVoucher_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, new object[] { inv, new KeyEventArgs(Keys.Control | Keys.D) });
+                Assert.Equal(1, asked);
+                Assert.Equal(count, Convert.ToInt64(Sql("SELECT count(*) FROM Sales_tb")));
+            }
+            finally { no.Stop(); inv.Close(); }
         }
     }
 }

@@ -552,7 +552,6 @@ namespace ALTENIX.PL.Stock
             {
                 btnBack.PerformClick();
             }
-            if (e.KeyData == (Keys.D | Keys.Control)) btnDuplicatVocher.PerformClick();
             // Outside edit mode, the arrow keys are marked handled after any navigation, so the
             // focused control does not also act on them. In edit mode they reach the control as
             // well.
