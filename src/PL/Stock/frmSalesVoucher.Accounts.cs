@@ -684,8 +684,8 @@ namespace ALTENIX.PL.Stock
             frmLoading1.get_loading.lblProcess.Text = "جار الحفظ";
             frmLoading1.get_loading.lblMax.Text = (DGV_voucher.Rows.Count - 1).ToString();
             frmLoading1.get_loading.Update();
-            // Each row is saved in its own try, so a failing row is skipped and the rest are still
-            // saved. A skipped row does not advance the progress bar.
+            // Each row is saved in its own try, so a failing row is reported and skipped and the
+            // rest are still saved. A skipped row does not advance the progress bar.
             for (int i = 0; i < DGV_voucher.Rows.Count - 1; i++)
             {
                 try
@@ -707,7 +707,13 @@ namespace ALTENIX.PL.Stock
                     frmLoading1.get_loading.lblCounter.Text = (i + 1).ToString();
                     frmLoading1.get_loading.Update();
                 }
-                catch { }
+                catch
+                {
+                    frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString() + " " + txtDoc.Text;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }
             save_cont_acc();
             // Runs after all detail rows are written and reapplies the invoice's current status to
