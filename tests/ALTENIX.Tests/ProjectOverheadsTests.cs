@@ -62,5 +62,17 @@ namespace ALTENIX.Tests
             Assert.Equal(1000m, entry.Rows.Cast<DataRow>().Where(r => r[2].ToString() == "ovh1").Sum(r => Convert.ToDecimal(r[1])));
             form.Close();
         }
+
+        // The book button beside its label is in front of the panel that spans the form.
+        [Fact]
+        public void TheBookButtonIsNotHiddenBehindThePanel()
+        {
+            var form = new frmInsertPrjOutlay();
+            form.Show();
+            Application.DoEvents();
+            var book = form.txtBookNo;
+            Assert.Same(book, form.GetChildAtPoint(new System.Drawing.Point(book.Left + book.Width / 2, book.Top + book.Height / 2)));
+            form.Close();
+        }
     }
 }
