@@ -123,7 +123,7 @@ namespace ALTENIX.PL.Account
             BackgroundWorker bg = null;
             bg = new BackgroundWorker();
             bg.DoWork += new DoWorkEventHandler(worker_DoWork);
-            bg.RunWorkerAsync();
+            bg.RunWorkerAsync(new object[] { txtAccID.Text, txtAccID1.Text, txtCostID.Text, txtRemarks.Text, DtpSpFrom.Value, DtpSpTo.Value });
             // ShowDialog blocks until worker_DoWork closes the loading form, so dt is already
             // filled when this method returns. Callers read dt right after the call.
             frmLoading.get_frmLoading.ShowDialog();
@@ -136,8 +136,9 @@ namespace ALTENIX.PL.Account
         {
             try
             {
-                dt = prj.InsertPrjOutlay(txtAccID.Text, txtAccID1.Text, txtCostID.Text, 
-                    txtRemarks.Text, DtpSpFrom.Value, DtpSpTo.Value);
+                object[] inputs = (object[])e.Argument;
+                dt = prj.InsertPrjOutlay((string)inputs[0], (string)inputs[1], (string)inputs[2], 
+                    (string)inputs[3], (DateTime)inputs[4], (DateTime)inputs[5]);
             }
             catch
             {
