@@ -178,6 +178,45 @@ namespace ALTENIX.Tests
             sal.Delete_Salary(card);
         }
 
+        // Deductions posted apart, and a day's sixteen hours on a project charging more than the month's
+        // salaries: the payroll account takes only the difference, so the entry balances.
+        [Fact]
+        public void ThePayrollEntryBalancesWhenTheDeductionsArePostedApart()
+        {
+            var sal = new ALTENIX.BL.Salary();
+            int year = DateTime.Now.Year;
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sl4', 'موظف رابع', 'حساب تفصيلي'), ('sl7', 'خصومات الرواتب', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            sal.UpdateEmpTable("sl4", "10000", "", "يومي", "");
+            string card = sal.get_last_Salary_ID().Rows[0][0].ToString();
+            sal.Add_Salary_no(card);
+            sal.Add_Salary_deteles(card, "sl4", "8", "8", "", "مشروع ر", $"{year}-08-04", "", "", "2", "", "");
+            new Gen().select_books("1", 4, "قيود اختبار", 1);
+            Sql("UPDATE SalarySetting_tb SET IsSanctions = true, AccID = 'sl9'");   // the projects' lines are charged to the salaries account
+            var f = new frmInsertSalaryEntry();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Get<TextBox>(f, "txtMonth").Text = "8";
+                Get<TextBox>(f, "txtAccID").Text = "sl9";
+                Get<TextBox>(f, "txtAccName").Text = "الرواتب والأجور";
+                Get<TextBox>(f, "txtAccID1").Text = "sl7";
+                Get<TextBox>(f, "txtAccName1").Text = "خصومات الرواتب";
+                Set(f, "BookNo", "4"); Set(f, "StartNo", "1"); Set(f, "DocName", "رواتب");
+                Get<Button>(f, "txtBookNo").Text = "4";
+                Click(f, "btnGenerateEntry");
+                string doc = Get<string>(f, "Doc");
+                Assert.Equal(2500m, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}' AND AccID = 'sl7'")));
+                Assert.Equal(Convert.ToDecimal(Sql($"SELECT sum(Debit) FROM AccEntrace WHERE Doc = '{doc}'")), Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}'")));
+            }
+            finally
+            {
+                f.Close();
+                Sql("UPDATE SalarySetting_tb SET IsSanctions = false; DELETE FROM Emp_tb WHERE AccID = 'sl4'");
+                sal.Delete_Salary(card);
+            }
+        }
+
         [Fact]
         public void TheSalariesOwedAreTabledForPayment()
         {

@@ -351,18 +351,18 @@ namespace ALTENIX.PL.Salary
                     rowcount2--;
             }
 
-            total = crTotal - dbTotal;
+            total = crTotal + InsurTotal - dbTotal;
             if (total < 0) total = total * -1;
-            // The comparison subtracts InsurTotal, but the posted amount is the absolute
-            // difference plus InsurTotal. With no deductions, debits 1000 and credits 700 give a
-            // 300 credit to the payroll account. When the difference is exactly zero, no balancing
-            // row is added and Cr stays 0.
+            // The balancing row posts the absolute difference between the debits and the credits
+            // with the deductions, so the entry balances. With no deductions, debits 1000 and
+            // credits 700 give a 300 credit to the payroll account. When the difference is exactly
+            // zero, no balancing row is added and Cr stays 0.
             if (dbTotal - crTotal - InsurTotal > 0)
             {
                 Cr = 1;
                 dt.Rows.Add();
 
-                dt.Rows[rowcount2 + rowcount][1] = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", Convert.ToDecimal(total + InsurTotal)));
+                dt.Rows[rowcount2 + rowcount][1] = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", Convert.ToDecimal(total)));
                 dt.Rows[rowcount2 + rowcount][2] = txtAccID.Text;
                 dt.Rows[rowcount2 + rowcount][3] = txtAccName.Text;
                 dt.Rows[rowcount2 + rowcount][4] = txtRemarks.Text;
@@ -372,7 +372,7 @@ namespace ALTENIX.PL.Salary
                 Cr = 1;
                 dt.Rows.Add();
 
-                dt.Rows[rowcount2 + rowcount][0] = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", Convert.ToDecimal(total + InsurTotal)));
+                dt.Rows[rowcount2 + rowcount][0] = Convert.ToString(string.Format("{0:#,0." + gen.get_owner().Rows[0][18].ToString() + "}", Convert.ToDecimal(total)));
                 dt.Rows[rowcount2 + rowcount][2] = txtAccID.Text;
                 dt.Rows[rowcount2 + rowcount][3] = txtAccName.Text;
                 dt.Rows[rowcount2 + rowcount][4] = txtRemarks.Text;
