@@ -217,6 +217,39 @@ namespace ALTENIX.Tests
             }
         }
 
+        // A fill that fails (here the settings row is gone) still closes its loading dialog, and
+        // nothing is saved.
+        [Fact]
+        public void ThePayrollEntryDoesNotHangWhenItsFillFails()
+        {
+            bool hung = false;
+            var watch = new Timer { Interval = 5000 };
+            watch.Tick += delegate
+            {
+                if (frmLoading.get_frmLoading.Visible) { hung = true; frmLoading.get_frmLoading.Close(); }
+            };
+            var f = new frmInsertSalaryEntry();
+            f.Show();
+            Application.DoEvents();
+            Sql("CREATE TABLE salset_keep AS SELECT * FROM SalarySetting_tb; DELETE FROM SalarySetting_tb");
+            watch.Start();
+            try
+            {
+                Get<TextBox>(f, "txtMonth").Text = "5";
+                Get<TextBox>(f, "txtAccID").Text = "sl9";
+                Set(f, "BookNo", "4"); Set(f, "StartNo", "1"); Set(f, "DocName", "رواتب");
+                Click(f, "btnGenerateEntry");
+                Assert.False(hung);
+                Assert.Null(Get<string>(f, "Doc"));
+            }
+            finally
+            {
+                watch.Stop();
+                Sql("INSERT INTO SalarySetting_tb SELECT * FROM salset_keep; DROP TABLE salset_keep");
+                f.Close();
+            }
+        }
+
         [Fact]
         public void TheSalariesOwedAreTabledForPayment()
         {

@@ -281,8 +281,10 @@ namespace ALTENIX.PL.Salary
         }
         public void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            
-            fillData();
+            // A failed fill leaves no rows, so nothing half-built or left from an earlier run is
+            // shown or saved, and the loading form is still closed.
+            try { fillData(); }
+            catch { reversedDt.Rows.Clear(); }
             this.Invoke(new MethodInvoker(() =>
             {
                 ALTENIX.PL.frmLoading.get_frmLoading.Close();  
