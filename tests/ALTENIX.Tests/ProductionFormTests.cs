@@ -139,6 +139,24 @@ namespace ALTENIX.Tests
             f.Close();
         }
 
+        // The price calibration of the split dialog (frmProdectionPross) moves the value difference onto
+        // one product: material 1060 against products 400 + 600 raises the first price by 60 only. The
+        // dialog's OK runs callBalance, then adjustPrice (called here without showing the dialog).
+        [Fact]
+        public void ThePriceCalibrationMovesTheDifferenceOntoOneProduct()
+        {
+            var f = new frmProdectionPross();
+            typeof(frmProdectionPross).GetField("Point_DT", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new Gen().get_owner());
+            f.txtPartPrice.Text = "100"; f.txtTotal.Text = "1060";
+            f.dataGridView1.Rows.Add("A", "4", "1"); f.dataGridView1.Rows.Add("B", "6", "1"); f.dataGridView1.Rows.Add();
+            f.dataGridView1.CurrentCell = f.dataGridView1[1, 0];
+            foreach (string step in new[] { "callBalance", "adjustPrice" })
+                typeof(frmProdectionPross).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Assert.Equal(460m, Convert.ToDecimal(f.dataGridView1.Rows[0].Cells[3].FormattedValue));
+            Assert.Equal(600m, Convert.ToDecimal(f.dataGridView1.Rows[1].Cells[3].FormattedValue));
+            f.Dispose();
+        }
+
         [Fact]
         public void ACardIsSavedAndReadBack()
         {

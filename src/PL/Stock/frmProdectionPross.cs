@@ -466,11 +466,11 @@ namespace ALTENIX.PL.Stock
                         callBalance();
 
                         // amt4 is rounded to the money places, so the sums can still differ after
-                        // the change; then the method returns with this row already changed.
+                        // the change; then this row gets its old price back and the next row is tried.
                         if (Convert.ToDouble(txtTotal.Text) == Convert.ToDouble(amt4))
-                            this.dataGridView1.Rows[i].Cells[4].Value = tempPrice;                        
-                        else
                             return;
+                        else
+                            this.dataGridView1.Rows[i].Cells[3].Value = tempPrice;
                     }
                 }
             }
