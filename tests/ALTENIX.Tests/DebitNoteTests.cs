@@ -1,5 +1,6 @@
 // The debit note (frmDebitNote), driven through its own buttons: a note with its tax is saved and
-// posted, found again by moving back to it, edited and deleted.
+// posted, found again by moving back to it, edited and deleted; its cost centre button edits the
+// debit notes' own cost centre setting.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -24,6 +25,7 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f is frmCostSettingInVoucher c) { c.Controls.OfType<TextBox>().First().Text = "dn-cost"; c.Controls.OfType<Button>().First().PerformClick(); }
             };
             timer.Start();
         }
@@ -76,6 +78,28 @@ namespace ALTENIX.Tests
             Click(note, "btnDelete");
             Assert.Equal("yes", Sql($"SELECT InRecycle FROM DebitNot_tb WHERE Doc = '{doc}'"));
             note.Close();
+        }
+
+        // The cost centre button edits the debit notes' own setting, the one their save reads.
+        [Fact]
+        public void TheCostCentreButtonSetsTheDebitNotesSetting()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new DebitNot().create_new_Debit_note_book(1, "اشعارات مدينة", "1");
+            var note = new frmDebitNote();
+            note.Show();
+            Application.DoEvents();
+            try
+            {
+                ((TabControl)note.btnCostSetting.Parent.Parent).SelectedTab = (TabPage)note.btnCostSetting.Parent;
+                Click(note, "btnCostSetting");
+                Assert.Equal("DebitNot", Sql($"SELECT VocherName FROM CostSettingInVoucher_tb WHERE CostID = 'dn-cost' AND BookNo = '{note.txtBookNo.Text}'"));
+            }
+            finally
+            {
+                Sql("DELETE FROM CostSettingInVoucher_tb WHERE CostID = 'dn-cost'");
+                note.Close();
+            }
         }
     }
 }

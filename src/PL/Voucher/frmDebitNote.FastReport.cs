@@ -271,7 +271,7 @@ namespace ALTENIX.PL.Voucher {
         {
             new frmCostSettingInVoucher()
             {
-                voucher = "Sales",
+                voucher = "DebitNot",
                 book = txtBookNo.Text
             }.ShowDialog();
         }
