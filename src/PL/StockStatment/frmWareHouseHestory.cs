@@ -422,13 +422,28 @@ namespace ALTENIX.PL.StockStatment {
         }
         void updat_selected_cost()
         {
-            for (int i = 0; i < search.dataGridView3.RowCount; i++)
+            // The search form's controls are read on the UI thread; the worker only sends them.
+            List<string[]> rows = new List<string[]>();
+            this.Invoke(new MethodInvoker(() =>
             {
-                acc.update_selected_cost_list(search.dataGridView3.Rows[i].Cells[0].Value.ToString(), search.dataGridView3.Rows[i].Cells[1].Value.ToString());
+                for (int i = 0; i < search.dataGridView3.RowCount; i++)
+                    rows.Add(new[] { search.dataGridView3.Rows[i].Cells[0].Value.ToString(), search.dataGridView3.Rows[i].Cells[1].Value.ToString() });
+            }));
+            foreach (string[] r in rows)
+            {
+                acc.update_selected_cost_list(r[0], r[1]);
             }
         }
         void load_acc_statment() {
-            dt = str.WareHoseHistory(select, search.txtAccID.Text, search.DtpSpFrom.Value, search.DtpSpTo.Value, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text,search.dtpDate.Value, search.txtDebit.Text, search.txtCredit.Text,search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text);
+            string[] s = null;
+            DateTime[] d = null;
+            this.Invoke(new MethodInvoker(() =>
+            {
+                s = new[] { search.txtAccID.Text, search.txtDoc.Text, search.txtDeteles.Text, search.txtAccID1.Text, search.txtMonth.Text, search.txtPrdID.Text, search.txtAccBook.Text, search.txtPrj.Text,
+                    search.txtDebit.Text, search.txtCredit.Text, search.txtPrdID1.Text, search.txtDeteles1.Text, search.txtTel.Text, search.txtOpMin.Text, search.txtOpMax.Text, search.txtStor.Text, search.txtRak.Text, search.txtStockBook.Text };
+                d = new[] { search.DtpSpFrom.Value, search.DtpSpTo.Value, search.dtpDate.Value };
+            }));
+            dt = str.WareHoseHistory(select, s[0], d[0], d[1], s[1], s[2], s[3], s[4], s[5], s[6], s[7], d[2], s[8], s[9], s[10], s[11], s[12], s[13], s[14], s[15], s[16], s[17]);
             // This blank row is the totals row. total() stops one row short of it, CellPainting
             // draws the sums over it, and resize_dgv turns sorting off so it stays last.
             dt.Rows.Add(new object[] { });
