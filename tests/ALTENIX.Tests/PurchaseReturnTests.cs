@@ -100,24 +100,23 @@ namespace ALTENIX.Tests
             inv.Close();
         }
 
-        // An item the cached tax table lacks (its card made after the cards were read) stops its line's
-        // totals part-way: the line is named in a message.
+        // A line whose discount is not a number stops its totals part-way: the line is named in a message.
         [Fact]
         public void ALineWhoseTotalsFailIsNamedInAMessage()
         {
             ALTENIX.Properties.Settings.Default.User = "admin";
             Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('pr1', 'مورد', 'فرعي') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('PR-1', 'برغي', 'قطعة') ON CONFLICT DO NOTHING");
             new Gen().select_books("10", 4, "مرتجعات اختبار", 1);
-            new Gen().loadCard();
-            string item = "PR-" + DateTime.Now.Ticks;
-            Sql($"INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('{item}', 'جديد', 'قطعة')");
 
             var inv = new frmPrushReturn();
             inv.Show();
             for (int i = 0; i < 5; i++) Application.DoEvents();
             Click(inv, "btnNew");
             inv.txtAccID.Text = "pr1";
-            Line(Get<DataGridView>(inv, "DGV_voucher"), 0, item, "2", "5");
+            var grid = Get<DataGridView>(inv, "DGV_voucher");
+            Line(grid, 0, "PR-1", "2", "5");
+            grid.Rows[0].Cells[9].Value = "x";
             frmOK ok = frmOK.get_Ok;
             ok.lblText.Text = "";
             inv.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);

@@ -193,6 +193,7 @@ namespace ALTENIX.Tests
             new Gen().select_books("1", 4, "قيود اختبار", 1);
             Sql("UPDATE SalarySetting_tb SET IsSanctions = true, AccID = 'sl9'");   // the projects' lines are charged to the salaries account
             var f = new frmInsertSalaryEntry();
+            string doc = null;
             try
             {
                 f.Show();
@@ -205,7 +206,7 @@ namespace ALTENIX.Tests
                 Set(f, "BookNo", "4"); Set(f, "StartNo", "1"); Set(f, "DocName", "رواتب");
                 Get<Button>(f, "txtBookNo").Text = "4";
                 Click(f, "btnGenerateEntry");
-                string doc = Get<string>(f, "Doc");
+                doc = Get<string>(f, "Doc");
                 Assert.Equal(2500m, Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}' AND AccID = 'sl7'")));
                 Assert.Equal(Convert.ToDecimal(Sql($"SELECT sum(Debit) FROM AccEntrace WHERE Doc = '{doc}'")), Convert.ToDecimal(Sql($"SELECT sum(Credit) FROM AccEntrace WHERE Doc = '{doc}'")));
             }
@@ -213,6 +214,7 @@ namespace ALTENIX.Tests
             {
                 f.Close();
                 Sql("UPDATE SalarySetting_tb SET IsSanctions = false; DELETE FROM Emp_tb WHERE AccID = 'sl4'");
+                Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number freed: past 51 the trial copy refuses later tests' saves
                 sal.Delete_Salary(card);
             }
         }

@@ -247,6 +247,7 @@ namespace ALTENIX.Tests
             inv.txtAccID.Text = "sv1";
             Line(Get<DataGridView>(inv, "DGV_voucher"), 0, "svp1", 1, 10);
             Click(inv, "btnSave");
+            string doc = inv.txtDoc.Text;
             long count = Convert.ToInt64(Sql("SELECT count(*) FROM Sales_tb"));
 
             timer.Stop();
@@ -265,7 +266,11 @@ namespace ALTENIX.Tests
                 Assert.Equal(1, asked);
                 Assert.Equal(count, Convert.ToInt64(Sql("SELECT count(*) FROM Sales_tb")));
             }
-            finally { no.Stop(); inv.Close(); }
+            finally
+            {
+                no.Stop(); inv.Close();
+                Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'");   // its operation number freed: past 51 the trial copy refuses later tests' saves
+            }
         }
     }
 }
