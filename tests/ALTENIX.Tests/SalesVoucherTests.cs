@@ -1,6 +1,7 @@
 // The sales invoice (frmSalesVoucher), driven through its own buttons: an invoice made with two lines
 // is saved and posted, found again by moving back to it, edited and deleted; the customer points
-// settings (frmPointSettings, from its menu item) saved and read back; Ctrl+D asking once to duplicate an invoice.
+// settings (frmPointSettings, from its menu item) saved and read back; Ctrl+D asking once to duplicate an invoice;
+// a close cancelled at the unsaved-edits question keeping the invoice as the shared one.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -229,6 +230,33 @@ namespace ALTENIX.Tests
                 Sql("DELETE FROM Product_tb WHERE ProductCode = 'svpm'");
                 new Gen().loadCard();
             }
+        }
+
+        // Closing with unsaved edits and answering no keeps the window open, and still the shared invoice.
+        [Fact]
+        public void ACancelledCloseKeepsTheInvoiceAsTheSharedOne()
+        {
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            frmSalesVoucher.frm = null;
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            timer.Stop();
+            var no = new Timer { Interval = 100 };
+            no.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmTowBtn t) t.btnCancel.PerformClick();
+            };
+            no.Start();
+            try
+            {
+                inv.edit = 1;
+                inv.Close();
+                Assert.True(inv.Visible);
+                Assert.Same(inv, frmSalesVoucher.frm);
+            }
+            finally { no.Stop(); inv.edit = 0; inv.Close(); }
         }
 
         // Ctrl+D clicks the duplicate button once: its question comes up once, and answered no nothing is added.

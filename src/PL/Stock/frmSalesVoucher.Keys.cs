@@ -628,9 +628,9 @@ namespace ALTENIX.PL.Stock
                 if (frmTowBtn.get_TowBtn.select != 1) { e.Cancel = true; edit = 1; }
                 else edit = 0;
             }
-            // frm is cleared only on this path, after any prompt. A cancelled close still reaches
-            // this line.
-            frm = null;
+            // frm is cleared only on this path, after any prompt, and only when the close goes on:
+            // a cancelled close keeps the open invoice as the shared one.
+            if (!e.Cancel) frm = null;
         }
         /// <summary>
         /// The order of steps is: permission, then document name, then saved options, then recycle
