@@ -236,6 +236,7 @@ namespace ALTENIX.Tests
         [Fact]
         public void ACancelledCloseKeepsTheInvoiceAsTheSharedOne()
         {
+            ALTENIX.Properties.Settings.Default.User = "admin";
             new Gen().select_books("3", 5, "مبيعات اختبار", 1);
             frmSalesVoucher.frm = null;
             var inv = new frmSalesVoucher();
