@@ -564,7 +564,6 @@ namespace ALTENIX.PL.Stock
                         e.Graphics.DrawRectangle(p, y, x, w2, h2);
                         e.Handled = true;
                         brush.Dispose();
-                        ft.Dispose();
 
                     }
                 }
@@ -579,7 +578,6 @@ namespace ALTENIX.PL.Stock
 
                          e.Handled = true;
                          br.Dispose();
-                         ft.Dispose();
 
                      }
 
@@ -608,7 +606,6 @@ namespace ALTENIX.PL.Stock
                         e.Graphics.DrawRectangle(p, y, x, w2, h2);
                         e.Handled = true;
                         br.Dispose();
-                        ft.Dispose();
                     }
                 }
                 brush.Dispose();
