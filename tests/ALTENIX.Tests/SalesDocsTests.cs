@@ -250,9 +250,16 @@ namespace ALTENIX.Tests
             Sql("INSERT INTO SpecialPrice_tb(ID, AccID, project) VALUES (9301, 'sd1', 'sd-prj'), (9302, 'sdo', 'sd-prj') ON CONFLICT DO NOTHING");
             Sql("INSERT INTO SpecialPriceDet_tb(ID, PrdID, Price) SELECT * FROM (VALUES (9301, 'sdp1', 9), (9302, 'sdp1', 7)) v WHERE NOT EXISTS (SELECT 1 FROM SpecialPriceDet_tb WHERE ID IN (9301, 9302))");
             var prd = new Product();
-            Assert.Equal(9m, Convert.ToDecimal(prd.get_special_price_withPrj("sd1", "sdp1", "sd-prj").Rows[0][0]));
-            Assert.Equal(7m, Convert.ToDecimal(prd.get_special_price_withPrjAndOwner("sd1", "sdp1", "sd-prj").Rows[0][0]));
-            Assert.Equal(0, prd.get_special_price_withPrjAndOwner("sd1", "sdp1", "").Rows.Count);
+            try
+            {
+                Assert.Equal(9m, Convert.ToDecimal(prd.get_special_price_withPrj("sd1", "sdp1", "sd-prj").Rows[0][0]));
+                Assert.Equal(7m, Convert.ToDecimal(prd.get_special_price_withPrjAndOwner("sd1", "sdp1", "sd-prj").Rows[0][0]));
+                Assert.Equal(0, prd.get_special_price_withPrjAndOwner("sd1", "sdp1", "").Rows.Count);
+            }
+            finally
+            {
+                Sql("DELETE FROM Project_gen_tb WHERE ProjectName = 'sd-prj'");   // not left behind: past five projects the trial copy saves no project card
+            }
         }
     }
 }
