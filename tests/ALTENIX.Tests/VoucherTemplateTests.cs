@@ -1,7 +1,8 @@
 // Journal-voucher templates (frmVocherGenRec): a template made with the form's own buttons is saved
 // and shown again by a new window; a second template of the same name is refused; a template applied
-// in the journal voucher (its template button) on a new database's item origins and tax types; the
-// first template deleted after an edit leaves the next one shown.
+// in the journal voucher (its template button) on a new database's item origins and tax types; an
+// account ID left without Enter is not kept as typed; the first template deleted after an edit leaves
+// the next one shown.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -113,6 +114,33 @@ namespace ALTENIX.Tests
                 pick.Stop();
                 ent.edit = 0;
                 ent.Close();
+            }
+        }
+
+        // An account ID left with Tab or the mouse (not Enter) is not kept as typed: text naming two accounts
+        // is cleared, text naming one takes that account's ID and name.
+        [Fact]
+        public void APartialAccountIDLeftWithoutEnterIsNotKept()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('vgp1', 'مصروف أول', 'حساب تفصيلي'), ('vgp2', 'مصروف ثان', 'حساب تفصيلي') ON CONFLICT DO NOTHING");
+            var a = new frmVocherGenAplycs();
+            try
+            {
+                a.Show();
+                Application.DoEvents();
+                var id = Get<TextBox>(a, "txtDebitAccID");
+                var leave = a.GetType().GetMethod("txtDebitAccID_Leave", BindingFlags.NonPublic | BindingFlags.Instance);
+                id.Text = "vgp";
+                leave.Invoke(a, new object[] { id, EventArgs.Empty });
+                Assert.Equal("", id.Text);
+                id.Text = "gp2";
+                leave.Invoke(a, new object[] { id, EventArgs.Empty });
+                Assert.Equal("vgp2 مصروف ثان", id.Text + " " + Get<TextBox>(a, "txtDebitAccName").Text);
+            }
+            finally
+            {
+                a.Close();
             }
         }
 

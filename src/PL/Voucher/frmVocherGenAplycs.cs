@@ -734,22 +734,33 @@ namespace ALTENIX.PL.Voucher
         }
 
         /// <summary>
-        /// An ID with no matching account is cleared along with its name. Because Enter runs its
-        /// lookup before focus leaves, a partial ID is resolved before this check.
+        /// An ID that does not name exactly one account is cleared along with its name; one that
+        /// does takes that account's ID and name. Enter runs its lookup before focus leaves, but
+        /// Tab or the mouse come here with the text as typed.
         /// </summary>
         private void txtDebitAccID_Leave(object sender, EventArgs e)
         {
-            if (rec.Search_acc_name(txtDebitAccID.Text).Rows.Count == 0)
+            if (rec.Search_acc_name(txtDebitAccID.Text).Rows.Count != 1)
             {
                 txtDebitAccID.Clear(); txtDebitAccName.Clear();
+            }
+            else
+            {
+                txtDebitAccName.Text = rec.Search_acc_name(txtDebitAccID.Text).Rows[0][1].ToString();
+                txtDebitAccID.Text = rec.Search_acc_name(txtDebitAccID.Text).Rows[0][0].ToString();
             }
         }
 
         private void txtCreditAccID_Leave(object sender, EventArgs e)
         {
-            if (rec.Search_acc_name(txtCreditAccID.Text).Rows.Count == 0)
+            if (rec.Search_acc_name(txtCreditAccID.Text).Rows.Count != 1)
             {
                 txtCreditAccID.Clear(); txtCreditAccName.Clear();
+            }
+            else
+            {
+                txtCreditAccName.Text = rec.Search_acc_name(txtCreditAccID.Text).Rows[0][1].ToString();
+                txtCreditAccID.Text = rec.Search_acc_name(txtCreditAccID.Text).Rows[0][0].ToString();
             }
         }
 

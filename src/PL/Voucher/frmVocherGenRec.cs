@@ -901,20 +901,31 @@ namespace ALTENIX.PL.Voucher
         //************
         private void txtDebitAccID_Leave(object sender, EventArgs e)
         {
-            // An ID that matches no account clears both the ID and its name.
-            if (rec.Search_acc_name(txtDebitAccID.Text).Rows.Count == 0)
+            // An ID that does not name exactly one account clears both the ID and its name; one
+            // that does takes that account's ID and name, as Enter does.
+            if (rec.Search_acc_name(txtDebitAccID.Text).Rows.Count != 1)
             {
                 txtDebitAccID.Clear();
                 txtDebitAccName.Clear();
+            }
+            else
+            {
+                txtDebitAccName.Text = rec.Search_acc_name(txtDebitAccID.Text).Rows[0][1].ToString();
+                txtDebitAccID.Text = rec.Search_acc_name(txtDebitAccID.Text).Rows[0][0].ToString();
             }
         }
         //************
         private void txtCreditAccID_Leave(object sender, EventArgs e)
         {
-            if (rec.Search_acc_name(txtCreditAccID.Text).Rows.Count == 0)
+            if (rec.Search_acc_name(txtCreditAccID.Text).Rows.Count != 1)
             {
                 txtCreditAccID.Clear();
                 txtCreditAccName.Clear();
+            }
+            else
+            {
+                txtCreditAccName.Text = rec.Search_acc_name(txtCreditAccID.Text).Rows[0][1].ToString();
+                txtCreditAccID.Text = rec.Search_acc_name(txtCreditAccID.Text).Rows[0][0].ToString();
             }
         }
         //*************
