@@ -313,9 +313,9 @@ namespace ALTENIX.BL
             param[1].Value = Debit;
             param[2] = new SqlParameter("@Credit", SqlDbType.Money);
             param[2].Value = Credit;
-            // A size is set on this parameter, so details longer than 50 characters are cut to 50
-            // here. The add path keeps up to 200.
-            param[3] = new SqlParameter("@Deteles", SqlDbType.NVarChar, 50);
+            // A size is set on this parameter, so details longer than 200 characters are cut to
+            // 200, as on the add path.
+            param[3] = new SqlParameter("@Deteles", SqlDbType.NVarChar, 200);
             param[3].Value = Deteles;
             param[4] = new SqlParameter("@Doc", SqlDbType.NVarChar, 50);
             param[4].Value = Doc;
