@@ -252,6 +252,47 @@ namespace ALTENIX.Tests
             }
         }
 
+        // A save that fails once the entry's header is written (here the next operation number can't
+        // be read: its procedure is gone) closes the saving dialog and says so, instead of leaving
+        // the dialog open for good.
+        [Fact]
+        public void ThePayrollEntryDoesNotHangWhenItsSaveFails()
+        {
+            bool hung = false;
+            var watch = new Timer { Interval = 5000 };
+            watch.Tick += delegate
+            {
+                if (frmLoading1.get_loading.Visible) { hung = true; frmLoading1.get_loading.Close(); }
+            };
+            new ALTENIX.BL.Salary().UpdateEmpTable("sl1", "3000", "", "شهري", "200");
+            new Gen().select_books("1", 4, "قيود اختبار", 1);
+            var f = new frmInsertSalaryEntry();
+            string doc = null;
+            f.Show();
+            Application.DoEvents();
+            Sql("ALTER FUNCTION get_last_op() RENAME TO get_last_op_kept");
+            watch.Start();
+            try
+            {
+                Get<TextBox>(f, "txtMonth").Text = "5";
+                Get<TextBox>(f, "txtAccID").Text = "sl9";
+                Get<TextBox>(f, "txtAccName").Text = "الرواتب والأجور";
+                Get<TextBox>(f, "txtAccID1").Text = "";
+                Set(f, "BookNo", "4"); Set(f, "StartNo", "1"); Set(f, "DocName", "رواتب");
+                Get<Button>(f, "txtBookNo").Text = "4";
+                Click(f, "btnGenerateEntry");
+                doc = Get<string>(f, "Doc");
+                Assert.False(hung);
+            }
+            finally
+            {
+                watch.Stop();
+                Sql("ALTER FUNCTION get_last_op_kept() RENAME TO get_last_op");
+                Sql($"DELETE FROM AccEntrace WHERE Doc = '{doc}'; DELETE FROM Ent_tb WHERE Doc = '{doc}'");
+                f.Close();
+            }
+        }
+
         [Fact]
         public void TheSalariesOwedAreTabledForPayment()
         {

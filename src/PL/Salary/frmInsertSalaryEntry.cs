@@ -439,10 +439,19 @@ namespace ALTENIX.PL.Salary
         {
             // Everything runs back on the UI thread through Invoke, so save_entry is free to touch
             // controls. The Update calls repaint the modal progress form while this loop holds the
-            // thread.
+            // thread. A failed save still closes the progress form and is shown; the form stays open.
             this.Invoke(new MethodInvoker(() =>
             {
-                 save_entry();
+                try { save_entry(); }
+                catch (Exception ex)
+                {
+                    ALTENIX.PL.frmLoading1.get_loading.Close();
+                    ALTENIX.PL.frmOK.get_Ok.lblText.Text = "تعذر حفظ قيد الرواتب " + Doc + "\nThe payroll entry could not be saved\n" + ex.Message;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    ALTENIX.PL.frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    ALTENIX.PL.frmOK.get_Ok.ShowDialog();
+                    return;
+                }
                 ALTENIX.PL.frmLoading1.get_loading.Update();
                 ALTENIX.PL.frmLoading1.get_loading.Close();
                 // Closing here raises FormClosing, which stores the chosen accounts before the
