@@ -1,6 +1,7 @@
 // The accounts settings (frmAccSetting) through their own OK button: an account given to a setting, a final
 // account renamed in the grid and chosen as the profit account are saved and shown again when the form reopens;
-// an account that has no card is refused and its setting stays empty.
+// an account that has no card is refused and its setting stays empty; the final accounts' button keeps the
+// grid's key column hidden.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -74,6 +75,30 @@ namespace ALTENIX.Tests
             Assert.Equal("Fourth final", grid2.Rows[3].Cells[1].FormattedValue);
             Assert.Equal(profit, new ALTENIX.BL.records().get_porfit_acc().Rows[0][0]);
             again.Close();
+        }
+
+        // The final accounts' button saves the grid and binds it again before opening the closing
+        // order: the key column stays hidden and the columns unsortable, as the form opened them.
+        [Fact]
+        public void TheFinalAccountsButtonKeepsTheKeyColumnHidden()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            var close = new Timer { Interval = 100 };
+            close.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal && f is frmFinal) f.BeginInvoke((MethodInvoker)f.Close);
+            };
+            var frm = new frmAccSetting();
+            frm.Show();
+            Application.DoEvents();
+            close.Start();
+            try { Get<Button>(frm, "btnFinalAcc").PerformClick(); }
+            finally { close.Stop(); }
+            var grid = Get<DataGridView>(frm, "dataGridView1");
+            Assert.False(grid.Columns[2].Visible);
+            Assert.Equal(DataGridViewColumnSortMode.NotSortable, grid.Columns[0].SortMode);
+            frm.Close();
         }
     }
 }

@@ -580,6 +580,7 @@ namespace ALTENIX.PL.Account
             dataGridView1.DataSource = acc.get_acc_closingTable();
             dataGridView1.Columns[0].HeaderText = "الحساب الختامي";
             dataGridView1.Columns[1].HeaderText = "Result Account";
+            resize_dgv(dataGridView1);
             ALTENIX.PL.Account.frmFinal frm = new ALTENIX.PL.Account.frmFinal();
             frm.ShowDialog();
         }
