@@ -438,12 +438,16 @@ namespace ALTENIX.PL
                 // Attachbackup touches controls, so it is marshalled to the main window's thread.
                 frmMain.get_main.Invoke((MethodInvoker)(() => Attachbackup()));
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure only hides the loader; the error itself is not shown.
+                // Any failure hides the loader and is shown.
                 frmMain.get_main.Invoke((MethodInvoker)(() =>
                 {
                     frmMain.get_main.Load1.Visible = false;
+                    frmOK.get_Ok.lblText.Text = "تعذر اتمام النسخ الاحتياطي\nThe backup could not be completed\n" + ex.Message;
+                    frmOK.get_Ok.lblText.ForeColor = Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
                 }));
             }
             // Sits outside the try, so it runs on both success and failure.

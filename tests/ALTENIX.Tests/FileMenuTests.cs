@@ -1,6 +1,7 @@
 // The File menu and the administrator's screens, through the forms' own buttons: backup and restore
-// (BACKUP / RESTORE DATABASE carried out by the SQL Server stand-in), the start-up banner, the company
-// database picker, the new-file wizard, menu rights, administrator options, FastReport templates.
+// (BACKUP / RESTORE DATABASE carried out by the SQL Server stand-in; a failed backup said), the
+// start-up banner, the company database picker, the new-file wizard, menu rights, administrator
+// options, FastReport templates.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Collections.Generic;
@@ -125,6 +126,30 @@ namespace ALTENIX.Tests
                 Properties.Settings.Default.Save();
                 File.Delete(file);
             }
+        }
+
+        // A backup whose copy into the chosen file fails (its folder is gone, as a removed drive's)
+        // says so.
+        [Fact]
+        public void BackupThatFailsSaysSo()
+        {
+            Gen gen = new Gen();
+            var main = frmMain.get_main;
+            main.CreateControl();
+            IntPtr h = main.Handle;
+            string file = Path.Combine(Path.GetTempPath(), "altenix-gone-" + Guid.NewGuid().ToString("N"), "backup.bak");
+            foreach (System.Data.DataRow r in gen.get_current_user(Properties.Settings.Default.DB).Rows)
+                gen.user_logOff(r[0].ToString());
+            List<string> said = Answer();
+            var backup = new frmBackUP();
+            backup.Show();
+            ((TextBox)Field(backup, "txtFolder")).Text = file;
+            backup.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(backup, file);
+            string folder = Path.GetDirectoryName(gen.get_DB_name(Properties.Settings.Default.DB).Rows[0][1].ToString());
+            backup.GetType().GetField("pathTemp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(backup, folder + "\\tempBackUP.bak");
+            Click(backup, "btnOk_Click");
+            Pump(() => said.Count > 0);
+            Assert.Contains(said, s => s.StartsWith("تعذر اتمام النسخ الاحتياطي"));
         }
 
         [Fact]
