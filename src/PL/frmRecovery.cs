@@ -315,11 +315,13 @@ namespace ALTENIX.PL
                     return;
                 }
 
-                // Anything thrown here, including an unreadable backup, is swallowed and the
-                // restore still goes ahead.
+                // The access change only helps the server read the file, so its failure (Mono has
+                // no file access rules) does not skip the check of the backup's database. A backup
+                // whose header can't be read (no row, or an error) stops the restore.
                 try
                 {
-                    GrantAccess(txtFolder.Text);
+                    try { GrantAccess(txtFolder.Text); }
+                    catch { }
                     if (gen.Get_DB_name_from_Backup(txtFolder.Text).Rows.Count > 0)
                     {
                         // A name mismatch only warns. The restore continues only if the user picks
@@ -342,8 +344,21 @@ namespace ALTENIX.PL
                         }
 
                     }
+                    else
+                    {
+                        ok.lblText.Text = "الملف المحدد غير صالح";
+                        ok.ShowDialog();
+                        txtFolder.Focus();
+                        return;
+                    }
                 }
-                catch { }
+                catch
+                {
+                    ok.lblText.Text = "الملف المحدد غير صالح";
+                    ok.ShowDialog();
+                    txtFolder.Focus();
+                    return;
+                }
                 try
                 {
                     frmMain.get_main.toolStripMenuItem2_Click(this, null);

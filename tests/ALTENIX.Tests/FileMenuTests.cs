@@ -1,10 +1,11 @@
 // The File menu and the administrator's screens, through the forms' own buttons: backup and restore
-// (BACKUP / RESTORE DATABASE carried out by the SQL Server stand-in; a failed backup said), the
-// start-up banner, the company database picker, the new-file wizard, menu rights, administrator
-// options, FastReport templates.
+// (BACKUP / RESTORE DATABASE carried out by the SQL Server stand-in; a failed backup said, another
+// company's backup questioned before it is restored), the start-up banner, the company database
+// picker, the new-file wizard, menu rights, administrator options, FastReport templates.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -256,6 +257,43 @@ namespace ALTENIX.Tests
             Assert.Equal("SalesInvoice-test.frx", ((Label)Field(templates, "lblSalesInvo")).Text);
             ((Label)Field(templates, "lblSalesInvo")).Text = before;
             Click(templates, "btnOk_Click");
+        }
+
+        // This company's backup chosen to be restored over another company: the restore's access
+        // change to the file fails here (Mono has no file access rules), and the backup's database
+        // is still checked against the one chosen, so the overwrite is asked first (answered no).
+        [Fact]
+        public void RestoringABackupOverAnotherCompanyAsksFirst()
+        {
+            string db = Properties.Settings.Default.DB;
+            string other = "co" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = Path.Combine(Path.GetTempPath(), "altenix-test-" + Guid.NewGuid().ToString("N") + ".bak");
+            var dal = new ALTENIX.DAL.DataAccessLayer();
+            dal.open();
+            new SqlCommand($"CREATE DATABASE {other}", dal.sqlconnection).ExecuteNonQuery();
+            new SqlCommand($"BACKUP DATABASE [{db}] TO DISK = '{file}'", dal.sqlconnection).ExecuteNonQuery();
+            dal.close();
+            List<string> said = Answer();
+            var restore = new frmRecovery();
+            try
+            {
+                restore.Show();   // lists the databases
+                ((ListBox)Field(restore, "databases")).SelectedItem = other;
+                ((TextBox)Field(restore, "txtFolder")).Text = file;
+                Click(restore, "btnOk_Click_1");
+                Assert.Contains("ملف النسخ الاحتياطي غير تابع لقاعدة البيانات المحددة", said);
+                Assert.Null(restore.worker);   // no restore was started
+            }
+            finally
+            {
+                if (restore.worker != null) Pump(() => !restore.worker.IsBusy);
+                Properties.Settings.Default.DB = db;
+                Properties.Settings.Default.Save();
+                File.Delete(file);
+                dal.open();
+                new SqlCommand($"DROP DATABASE {other} WITH (FORCE)", dal.sqlconnection).ExecuteNonQuery();
+                dal.close();
+            }
         }
     }
 }
