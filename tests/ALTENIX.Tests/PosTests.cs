@@ -4,7 +4,8 @@
 // a point of sale's card (frmPosCard, from its menu item) saved, browsed back to, edited and deleted; the
 // sale screen (frmPOSVoucher, from its menu item) opening a shift, selling a typed item code and quantity for
 // cash and closing the shift; a card whose price index is empty: the sale screen finds no price for a typed
-// item or a product button's item, and the price check (frmPOSItemPriceing) shows an item's price as 0.
+// item or a product button's item, and the price check (frmPOSItemPriceing) shows an item's price as 0; a
+// point of sale already open when the screen starts reads a weighed barcode as its card says.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data;
@@ -281,6 +282,47 @@ namespace ALTENIX.Tests
                 ((Button)c("btnClose")).PerformClick();
             }
             finally { timer.Stop(); main.Hide(); Sql("UPDATE PosOpen_tb SET Isopend = false; UPDATE PosLog_tb SET Isopen = false"); }
+        }
+
+        // A point of sale already open here when the screen starts, whose card reads a weighed barcode's
+        // number as an amount: 10 at the item's price of 4 is a quantity of 2.5.
+        [Fact]
+        public void AWeighedBarcodeOnAnAlreadyOpenPointOfSaleIsReadAsAnAmount()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1, Unit1Price) VALUES ('PW001', 'جبن', 'كغ', '4') ON CONFLICT DO NOTHING");
+            new Gen().loadCard();
+            var pos = new POScls();
+            string id = pos.get_last_Pos_card_ID().Rows[0][0].ToString();
+            pos.Add_pos_card(id, "B" + id, "السعر 1", "", "", "", "1", "0", "", false, "1", false, false, "0", "", "", false, false, false, "", false, "");
+            pos.AddPosWardia("BW" + id, "");
+            Sql("UPDATE PosOpen_tb SET Isopend = false");
+            string log = pos.get_PosLogNo().Rows[0][0].ToString();
+            pos.SetPosOpen_close(id, true, "0", "BW" + id, "08:00", log);
+            pos.AddPosLog(id, "B" + id, DateTime.Today.ToShortDateString(), "BW" + id, "08:00", "", true, "", false, "0", log);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate { if (frmOK.frm != null && frmOK.frm.Visible) frmOK.frm.Close(); };
+            timer.Start();
+            var main = frmMain.get_main;
+            try
+            {
+                main.Show();
+                main.فواتيرالمبيعاتToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "نقطة البيع").PerformClick();
+                var screen = main.POSVoucher;
+                Func<string, object> c = name => typeof(frmPOSVoucher).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(screen);
+                for (int i = 0; i < 300 && ((Label)c("lblPosNo")).Text != "B" + id; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                ((Button)c("btnNew")).PerformClick();
+                ((TextBox)c("txtPrd")).Text = "27PW001010000";   // item PW001, amount 010.00
+                typeof(frmPOSVoucher).GetMethod("frmPOSVoucher_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, new KeyEventArgs(Keys.Return) });
+                Assert.Equal(2.5m, Convert.ToDecimal(screen.DGV_voucher.Rows[0].Cells[2].FormattedValue));
+            }
+            finally
+            {
+                timer.Stop();
+                if (main.POSVoucher != null && !main.POSVoucher.IsDisposed) { main.POSVoucher.edit = false; main.POSVoucher.Close(); }
+                main.Hide();
+                Sql("UPDATE PosOpen_tb SET Isopend = false; UPDATE PosLog_tb SET Isopen = false");
+            }
         }
 
         // The price check opened without a price index reads no price level and shows 0.

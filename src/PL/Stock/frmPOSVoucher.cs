@@ -318,8 +318,6 @@ namespace ALTENIX.PL.Stock
             }
             else
             {
-                // QtyinBarcode is not read on this path, so it keeps its current value, which is
-                // true on first show.
                 PosReport = SetDT.Rows[0][0].ToString(); PosPrinter = SetDT.Rows[0][1].ToString();
                 PosID = SetDT.Rows[0][3].ToString();
                 MerageRows = Convert.ToBoolean(SetDT.Rows[0][5].ToString());
@@ -330,6 +328,7 @@ namespace ALTENIX.PL.Stock
                 MaxDesc = SetDT.Rows[0][10].ToString(); LogNo = SetDT.Rows[0][11].ToString();
                 TaxCol = Convert.ToBoolean(SetDT.Rows[0][12].ToString());
                 DefultPrice = SetDT.Rows[0][13].ToString();
+                QtyinBarcode = Convert.ToBoolean(SetDT.Rows[0][14].ToString());
             }
 
             HoldedDT = pos.getPosVocherHeader(PosID, PosNo, true, false, "", WardiaNo, LogNo);
