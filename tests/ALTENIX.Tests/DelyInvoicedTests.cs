@@ -1,6 +1,7 @@
 // Delivery notes invoiced through frmDelyInInvoiced: a note saved as delyInVoucher saves it is listed
 // with its customer, the customer is chosen and invoiced into a posted sales invoice of the chosen book,
-// and the note's lines count as invoiced; cancelling the invoicing puts an invoiced line back to invoice.
+// and the note's lines count as invoiced; cancelling the invoicing puts an invoiced line back to invoice;
+// lines added to an open invoice whose posting then stops keep the invoice's journal operation.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -25,6 +26,7 @@ namespace ALTENIX.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f is frmTowBtn t) t.btnOK.PerformClick();
                     else if (f.Modal && f is frmOK) f.BeginInvoke((MethodInvoker)f.Close);
+                    else if (f.Modal && f is frmRoutDely d) { d.txtBookNo.Text = "1"; ((Button)d.AcceptButton).PerformClick(); }
                     else if (f.Modal && f is frmSalesBook b)
                         foreach (DataGridViewRow r in b.dataGridView1.Rows)
                             if (r.Cells[0].Value.ToString() == "16") { b.dataGridView1.CurrentCell = r.Cells[0]; b.btnOK.PerformClick(); break; }
@@ -102,6 +104,35 @@ namespace ALTENIX.Tests
             Assert.Equal(true, Sql($"SELECT Invoiced FROM Dely_tb WHERE Doc = '{note}'"));
             Assert.Equal("تم اصدار ف/مبيع رقم 1 في " + DateTime.Today.ToString("dd/MM/yyyy"), Sql($"SELECT min(Deteles) FROM DelyDetail_tb WHERE Doc = '{note}'"));
             Assert.Equal(1, lines.Rows.Count);   // nothing left to invoice
+            f.Close();
+        }
+
+        // Lines added to an open invoice rebuild its journal lines; when the posting then stops (no cash
+        // account), the rebuilt lines still take the invoice's journal operation back.
+        [Fact]
+        public void LinesAddedToAnInvoiceKeepItsJournalOperationWhenThePostingStops()
+        {
+            new Sales().update_sales_book(16, "مبيعات التسليم", "1");
+            Sql("INSERT INTO SalesSetting_tb(SalesBookNo, Document, sales_auto_discount, SelectRdb) VALUES ('16', 'فت', '0', '1') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO AccSettingInVoucher_tb VALUES ('Sales', '16', 0, 'dvc2'), ('Sales', '16', 1, 'dvc3'), ('Sales', '16', 2, 'dvc4'), ('Sales', '16', 3, 'dvc4') ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM Sales_tb WHERE BookNo = 16); DELETE FROM Sales_tb WHERE BookNo = 16");
+            SaveNote(false);
+            var f = Open(false);
+            Click(f, "btnBook");
+            var customers = Get<DataGridView>(f, "dataGridView1");
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(customers, new object[] { new DataGridViewCellEventArgs(3, 0) });
+            Click(f, "btnInvoice");
+            // The invoice open again, its journal lines under journal operation 77; a second note's lines added to it.
+            Sql("UPDATE Sales_tb SET Post = 'غير مرحل' WHERE Doc = 'فت16/1'; UPDATE AccEntrace SET post = 'غير مرحل', JournalVocherOP = 77 WHERE Doc = 'فت16/1'");
+            SaveNote(false);
+            Click(f, "btnReload");
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(customers, new object[] { new DataGridViewCellEventArgs(3, 0) });
+            Get<TextBox>(f, "txtCashID").Text = "";
+            Click(f, "btnRout");
+
+            Assert.Equal("غير مرحل", Sql("SELECT Post FROM Sales_tb WHERE Doc = 'فت16/1'"));
+            Assert.Equal(0L, Sql("SELECT count(*) FROM AccEntrace WHERE Doc = 'فت16/1' AND JournalVocherOP IS DISTINCT FROM 77"));
+            Sql("DELETE FROM AccEntrace WHERE Doc = 'فت16/1'");   // its operation number freed: past 51 the trial copy refuses later tests' saves
             f.Close();
         }
 

@@ -156,7 +156,7 @@ namespace ALTENIX.PL.Stock
                         OP = set1.get_last_op().Rows[0][0].ToString();
 
                     // Read before the journal lines are deleted and rebuilt, and handed to
-                    // updateJournalOP at the very end. If no row is found, c stays empty.
+                    // updateJournalOP once they are rebuilt. If no row is found, c stays empty.
                     if (gn.getCurrentJournalVocherOP(dt.Rows[0][3].ToString()).Rows.Count > 0)
                         c = gn.getCurrentJournalVocherOP(dt.Rows[0][3].ToString()).Rows[0][0].ToString();
 
@@ -594,6 +594,12 @@ namespace ALTENIX.PL.Stock
 
                     btnReload.PerformClick();
 
+                    // The journal lines are rebuilt by now, so the balances and the journal
+                    // operation are brought up to date whether or not the invoice is posted below.
+                    gn.update_all_balance();
+                    gn.updateJournalOP(dt.Rows[0][3].ToString(), c);
+                    gn.UpadteDueDateDelevry(dt.Rows[0][3].ToString());
+
                     //Post it imediatly 
 
 
@@ -604,8 +610,7 @@ namespace ALTENIX.PL.Stock
                     frmTowBtn.get_TowBtn.lblText.ForeColor = Color.Black;
                     frmTowBtn.get_TowBtn.ShowDialog();
 
-                    // Every return inside this block also skips the balance and journal updates
-                    // after it. Answering no to the posting question still runs them.
+                    // A return inside this block skips the posting only.
                     if (frmTowBtn.get_TowBtn.select == 1)
                     {
                         if (txtCashID.Text == string.Empty || txtSalesID.Text == string.Empty ||
@@ -676,10 +681,6 @@ namespace ALTENIX.PL.Stock
                         acc.post_sales_no(dt.Rows[0][3].ToString(), "مرحل");
                         acc.post_ent_deteles(dt.Rows[0][3].ToString(), "مرحل");
                     }
-                    
-                    gn.update_all_balance();
-                    gn.updateJournalOP(dt.Rows[0][3].ToString(), c);
-                    gn.UpadteDueDateDelevry(dt.Rows[0][3].ToString());
                     
                 }
             }
