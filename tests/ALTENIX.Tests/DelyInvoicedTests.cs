@@ -1,7 +1,8 @@
 // Delivery notes invoiced through frmDelyInInvoiced: a note saved as delyInVoucher saves it is listed
 // with its customer, the customer is chosen and invoiced into a posted sales invoice of the chosen book,
 // and the note's lines count as invoiced; cancelling the invoicing puts an invoiced line back to invoice;
-// lines added to an open invoice whose posting then stops keep the invoice's journal operation.
+// lines added to an open invoice whose posting then stops keep the invoice's journal operation, and an
+// invoice dated outside the year is not posted where the administrator allows no such date.
 // Needs scripts/db-up.sh first and an X display.
 using System;
 using System.Data.SqlClient;
@@ -132,6 +133,35 @@ namespace ALTENIX.Tests
 
             Assert.Equal("غير مرحل", Sql("SELECT Post FROM Sales_tb WHERE Doc = 'فت16/1'"));
             Assert.Equal(0L, Sql("SELECT count(*) FROM AccEntrace WHERE Doc = 'فت16/1' AND JournalVocherOP IS DISTINCT FROM 77"));
+            Sql("DELETE FROM AccEntrace WHERE Doc = 'فت16/1'");   // its operation number freed: past 51 the trial copy refuses later tests' saves
+            f.Close();
+        }
+
+        // Lines added to an open invoice dated after the financial year: where the administrator allows no
+        // document outside the year, the invoice is not posted.
+        [Fact]
+        public void AnInvoiceOutsideTheYearIsNotPostedWhereThatIsNotAllowed()
+        {
+            new Sales().update_sales_book(16, "مبيعات التسليم", "1");
+            Sql("INSERT INTO SalesSetting_tb(SalesBookNo, Document, sales_auto_discount, SelectRdb) VALUES ('16', 'فت', '0', '1') ON CONFLICT DO NOTHING");
+            Sql("INSERT INTO AccSettingInVoucher_tb VALUES ('Sales', '16', 0, 'dvc2'), ('Sales', '16', 1, 'dvc3'), ('Sales', '16', 2, 'dvc4'), ('Sales', '16', 3, 'dvc4') ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM AccEntrace WHERE Doc IN (SELECT Doc FROM Sales_tb WHERE BookNo = 16); DELETE FROM Sales_tb WHERE BookNo = 16");
+            SaveNote(false);
+            var f = Open(false);
+            Click(f, "btnBook");
+            var customers = Get<DataGridView>(f, "dataGridView1");
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(customers, new object[] { new DataGridViewCellEventArgs(3, 0) });
+            Click(f, "btnInvoice");
+            // The invoice open again and dated the day after the year ends; a second note's lines added to it.
+            Sql("UPDATE Sales_tb SET Post = 'غير مرحل', VoucherDate = (SELECT EndDate + 1 FROM CoName_tb) WHERE Doc = 'فت16/1'");
+            SaveNote(false);
+            Click(f, "btnReload");
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(customers, new object[] { new DataGridViewCellEventArgs(3, 0) });
+            Sql("UPDATE AdminOption_tb SET chkInsertDate = false");
+            try { Click(f, "btnRout"); }
+            finally { Sql("UPDATE AdminOption_tb SET chkInsertDate = true"); }
+
+            Assert.Equal("غير مرحل", Sql("SELECT Post FROM Sales_tb WHERE Doc = 'فت16/1'"));
             Sql("DELETE FROM AccEntrace WHERE Doc = 'فت16/1'");   // its operation number freed: past 51 the trial copy refuses later tests' saves
             f.Close();
         }

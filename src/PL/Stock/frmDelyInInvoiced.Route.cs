@@ -655,7 +655,7 @@ namespace ALTENIX.PL.Stock
                         // date outside it needs confirmation.
                         if (Convert.ToDateTime(dt.Rows[0][1].ToString()) < Convert.ToDateTime(gn.get_co_name().Rows[0][1].ToString()) || Convert.ToDateTime(dt.Rows[0][1].ToString()) > Convert.ToDateTime(gn.get_co_name().Rows[0][2].ToString()))
                         {
-                            outside = false;
+                            outside = true;
                             frmTowBtn.get_TowBtn.lblText.Text = "التاريخ خارج الفترة المالية ,متابعة؟" + "\n" + "Date Outside Actual Financial Period , Are You Sure";
                             frmTowBtn.get_TowBtn.lblText.BackColor = SystemColors.ButtonFace;
                             frmTowBtn.get_TowBtn.ShowDialog();
