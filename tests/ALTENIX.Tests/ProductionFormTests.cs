@@ -157,6 +157,20 @@ namespace ALTENIX.Tests
             f.Dispose();
         }
 
+        // The split dialog's parts box left holding text that is not a number is cleared, and no part
+        // price is worked out from it.
+        [Fact]
+        public void ThePartsBoxLeftHoldingTextIsCleared()
+        {
+            var f = new frmProdectionPross();
+            typeof(frmProdectionPross).GetField("Point_DT", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new Gen().get_owner());
+            f.txtPrice.Text = "120"; f.txtQty.Text = "5"; f.txtPart.Text = "abc";
+            typeof(frmProdectionPross).GetMethod("txtPart_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f.txtPart, EventArgs.Empty });
+            Assert.Equal("", f.txtPart.Text);
+            Assert.Equal("", f.txtPartPrice.Text);
+            f.Dispose();
+        }
+
         [Fact]
         public void ACardIsSavedAndReadBack()
         {

@@ -73,6 +73,12 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         private void txtPart_Leave(object sender, EventArgs e)
         {
+            // A count that does not parse as a decimal is cleared, as chk_numiric clears a cell,
+            // and so is 0, which the price is divided by.
+            Decimal d;
+            if (!Decimal.TryParse(txtPart.Text, out d) || d == 0)
+                txtPart.Clear();
+
             if (txtPrice.Text != string.Empty && txtPart.Text != string.Empty)
             {
                 txtPartPrice.Text = (Convert.ToDouble(txtPrice.Text) / Convert.ToDouble(txtPart.Text)).ToString();
