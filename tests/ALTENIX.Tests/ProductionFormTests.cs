@@ -171,6 +171,19 @@ namespace ALTENIX.Tests
             f.Dispose();
         }
 
+        // The split dialog's grid leaving its current cell before the dialog has loaded, as Mono's grid does
+        // while the production order shows the dialog with its rows: the totals are worked out then.
+        [Fact]
+        public void TheSplitDialogsGridCanLeaveACellBeforeTheDialogLoads()
+        {
+            var f = new frmProdectionPross();
+            f.dataGridView1.Rows.Add("A", "2", "3"); f.dataGridView1.Rows.Add();
+            f.dataGridView1.CurrentCell = f.dataGridView1[1, 0];
+            typeof(frmProdectionPross).GetMethod("dataGridView1_CellLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f.dataGridView1, new DataGridViewCellEventArgs(1, 0) });
+            Assert.Equal(6m, Convert.ToDecimal(f.dataGridView1.Rows[0].Cells[5].FormattedValue));   // total parts: 3 × 2
+            f.Dispose();
+        }
+
         [Fact]
         public void ACardIsSavedAndReadBack()
         {

@@ -53,8 +53,9 @@ namespace ALTENIX.PL.Stock
         /// </summary>
         public int select = 0;       
         /// <summary>
-        /// Empty until Load fills it. Every format string reads Rows[0], so any of the calculations
-        /// run before Load would throw.
+        /// Filled when the dialog is made and again by Load. Every format string reads Rows[0]; under
+        /// Mono the grid leaves its current cell while the dialog is shown, before Load, and
+        /// dataGridView1_CellLeave runs callBalance then.
         /// </summary>
         DataTable Point_DT = new DataTable();
         Gen gen = new Gen();
@@ -66,6 +67,7 @@ namespace ALTENIX.PL.Stock
             InitializeComponent();
             // Must follow InitializeComponent, which sets FullRowSelect; this replaces it.
             dataGridView1.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
+            Point_DT = gen.get_owner();
         }
         /// <summary>
         /// Example: price 120 and 4 parts give a part price of 30; quantity 5 gives 5 × 4 = 20
