@@ -157,6 +157,33 @@ namespace ALTENIX.Tests
             f.Dispose();
         }
 
+        // The split dialog's parts box left holding text that is not a number is cleared, and no part
+        // price is worked out from it.
+        [Fact]
+        public void ThePartsBoxLeftHoldingTextIsCleared()
+        {
+            var f = new frmProdectionPross();
+            typeof(frmProdectionPross).GetField("Point_DT", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new Gen().get_owner());
+            f.txtPrice.Text = "120"; f.txtQty.Text = "5"; f.txtPart.Text = "abc";
+            typeof(frmProdectionPross).GetMethod("txtPart_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f.txtPart, EventArgs.Empty });
+            Assert.Equal("", f.txtPart.Text);
+            Assert.Equal("", f.txtPartPrice.Text);
+            f.Dispose();
+        }
+
+        // The split dialog's grid leaving its current cell before the dialog has loaded, as Mono's grid does
+        // while the production order shows the dialog with its rows: the totals are worked out then.
+        [Fact]
+        public void TheSplitDialogsGridCanLeaveACellBeforeTheDialogLoads()
+        {
+            var f = new frmProdectionPross();
+            f.dataGridView1.Rows.Add("A", "2", "3"); f.dataGridView1.Rows.Add();
+            f.dataGridView1.CurrentCell = f.dataGridView1[1, 0];
+            typeof(frmProdectionPross).GetMethod("dataGridView1_CellLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f.dataGridView1, new DataGridViewCellEventArgs(1, 0) });
+            Assert.Equal(6m, Convert.ToDecimal(f.dataGridView1.Rows[0].Cells[5].FormattedValue));   // total parts: 3 × 2
+            f.Dispose();
+        }
+
         [Fact]
         public void ACardIsSavedAndReadBack()
         {
