@@ -208,5 +208,30 @@ namespace ALTENIX.Tests
                 new Gen().loadCard();
             }
         }
+
+        // A line whose discount is not a number stops its totals part-way: the line is named in a message.
+        [Fact]
+        public void ALineWhoseTotalsFailIsNamedInAMessage()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('srp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("9", 5, "مرتجعات اختبار", 1);
+            new Gen().loadCard();
+            var ret = new frmSalesReturn();
+            ret.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ret, "DGV_voucher");
+            ret.get_last_pruch_deteles();   // the lines of the return shown, blank ones for an empty book
+            ret.edit = 1;
+            grid.CurrentCell = grid.Rows[0].Cells[4];
+            Line(grid, 0, "srp1", 2, 10);
+            grid.Rows[0].Cells[9].Value = "x";
+            frmOK ok = frmOK.get_Ok;
+            ok.lblText.Text = "";
+            ret.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ret, null);
+            Assert.EndsWith("السطر رقم 1", ok.lblText.Text);
+            ret.edit = 0;
+            ret.Close();
+        }
     }
 }

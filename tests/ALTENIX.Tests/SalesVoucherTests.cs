@@ -232,6 +232,31 @@ namespace ALTENIX.Tests
             }
         }
 
+        // A line whose discount is not a number stops its totals part-way: the line is named in a message.
+        [Fact]
+        public void ALineWhoseTotalsFailIsNamedInAMessage()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO Product_tb(ProductCode, ProductName, Unit1) VALUES ('svp1', 'مادة 1', 'قطعة') ON CONFLICT DO NOTHING");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(inv, "DGV_voucher");
+            inv.get_last_pruch_deteles();   // the lines of the invoice shown, blank ones for an empty book
+            inv.edit = 1;
+            grid.CurrentCell = grid.Rows[0].Cells[4];
+            Line(grid, 0, "svp1", 2, 10);
+            grid.Rows[0].Cells[9].Value = "x";
+            frmOK ok = frmOK.get_Ok;
+            ok.lblText.Text = "";
+            inv.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, null);
+            Assert.EndsWith("السطر رقم 1", ok.lblText.Text);
+            inv.edit = 0;
+            inv.Close();
+        }
+
         // Closing with unsaved edits and answering no keeps the window open, and still the shared invoice.
         [Fact]
         public void ACancelledCloseKeepsTheInvoiceAsTheSharedOne()

@@ -98,8 +98,8 @@ namespace ALTENIX.PL.Stock
                 CostValue = 0;
                 RowMarginTax = 0;
                 // Any exception in a row, such as a bad number or a product with no row in taxDT,
-                // ends that row at that point. Whatever it had already added to the totals stays,
-                // and the loop goes on.
+                // ends that row at that point and names the row in an error message. Whatever it
+                // had already added to the totals stays, and the loop goes on.
                 try
                 {
                     if (DGV_voucher.Rows[i].Cells[RowDescount1].FormattedValue.ToString() != string.Empty)
@@ -264,7 +264,12 @@ namespace ALTENIX.PL.Stock
                         LblNetTaxAmount += Convert.ToDouble(DGV_voucher.Rows[i].Cells[NetWTax1].FormattedValue.ToString());
                 }
                 catch
-                { }
+                {
+                    frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
             }
 
 

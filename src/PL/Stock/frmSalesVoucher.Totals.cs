@@ -225,8 +225,9 @@ namespace ALTENIX.PL.Stock
                         // A false flag in column N of the product's tax row (0 to 4) means tax
                         // slot N+1 applies, provided that slot is enabled. Slot 1 also needs
                         // column 7 to be false, and column 6 switches it to margin mode. If the
-                        // product is missing from taxDT, taxRow[0] throws. The catch then abandons
-                        // the rest of that row but keeps the loop going.
+                        // product is missing from taxDT, taxRow[0] throws. The catch then names the
+                        // row in an error message and abandons the rest of that row but keeps the
+                        // loop going.
                         if (!Convert.ToBoolean(taxRow[0][0].ToString()) && tax1Enable && !Convert.ToBoolean(taxRow[0][7].ToString()))
                         {
                             if (!Convert.ToBoolean(taxRow[0][6].ToString()))
@@ -341,7 +342,13 @@ namespace ALTENIX.PL.Stock
                     if (DGV_voucher.Rows[i].Cells[NetWTax1].FormattedValue.ToString() != string.Empty)
                         NetWTax += Convert.ToDouble(DGV_voucher.Rows[i].Cells[NetWTax1].FormattedValue.ToString());
                 }
-                catch { }
+                catch
+                {
+                    frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
+                }
                 #endregion
             }
             // Columns are resized only while editing, after every row has been rewritten.
