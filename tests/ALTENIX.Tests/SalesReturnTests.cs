@@ -233,5 +233,28 @@ namespace ALTENIX.Tests
             ret.edit = 0;
             ret.Close();
         }
+
+        // The tax is taken out of the price of an item the cached tax table lacks at the general rate:
+        // 115 at 15% becomes 100.
+        [Fact]
+        public void TaxIsTakenOutOfThePriceOfAnItemTheTaxTableLacks()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("9", 5, "مرتجعات اختبار", 1);
+            new Gen().loadCard();
+            var ret = new frmSalesReturn();
+            ret.Show();
+            Application.DoEvents();
+            var grid = Get<DataGridView>(ret, "DGV_voucher");
+            ret.get_last_pruch_deteles();   // the lines of the return shown, blank ones for an empty book
+            ret.GetType().GetField("PercentValue1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ret, "15");
+            ret.edit = 1;
+            grid.CurrentCell = grid.Rows[0].Cells[7];
+            Line(grid, 0, "SR-UNCACHED", 1, 115);
+            ret.GetType().GetMethod("btnAmtIncTax_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ret, new object[] { null, EventArgs.Empty });
+            Assert.Equal(100m, Convert.ToDecimal(grid.Rows[0].Cells[7].FormattedValue.ToString()));
+            ret.edit = 0;
+            ret.Close();
+        }
     }
 }

@@ -373,13 +373,11 @@ namespace ALTENIX.PL.Stock
             if(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()== string.Empty)
                 return;
 
-            // Expects the product code to be present in taxDT, because r[0] is read with no length
-            // check.
             DataRow[] r = taxDT.Select("ProductCode = '"
                 + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "'");
-            // Column 8 of the product's tax row holds its own rate. When it is empty,
-            // PercentValue1 is used instead.
-            string tx = r[0][8].ToString();
+            // Column 8 of the product's tax row holds its own rate. When it is empty, or the
+            // product has no tax row, PercentValue1 is used instead.
+            string tx = r.Length > 0 ? r[0][8].ToString() : string.Empty;
             string Taxt = "";
             if (tx == string.Empty)
                 Taxt = PercentValue1;

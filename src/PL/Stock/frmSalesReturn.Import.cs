@@ -372,8 +372,8 @@ namespace ALTENIX.PL.Stock
 
         /// <summary>
         /// Removes tax from the amount in the current price or amount cell. The rate comes from
-        /// column 8 of the product's row in taxDT, or from PercentValue1 when that column is empty.
-        /// For example, 115 at a 15% rate becomes 115 / 1.15 = 100.
+        /// column 8 of the product's row in taxDT, or from PercentValue1 when that column is empty
+        /// or the product has no row. For example, 115 at a 15% rate becomes 115 / 1.15 = 100.
         /// </summary>
         private void btnAmtIncTax_Click(object sender, EventArgs e)
         {
@@ -381,10 +381,10 @@ namespace ALTENIX.PL.Stock
             taxDT = frmMain.get_main.taxDT;
             if (DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() == string.Empty)
                 return;
-            // rows[0] needs the product code in column 1 to match at least one row of taxDT.
+            // A product code with no row in taxDT has no rate of its own, so PercentValue1 is used.
             DataRow[] rows =
                 taxDT.Select("ProductCode = \'" + DGV_voucher.CurrentRow.Cells[1].FormattedValue + "\'");
-            string s1 = rows[0][8].ToString();
+            string s1 = rows.Length > 0 ? rows[0][8].ToString() : string.Empty;
             string str;
             if (s1 == string.Empty)
                 str = PercentValue1;
