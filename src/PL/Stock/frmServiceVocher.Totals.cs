@@ -135,8 +135,8 @@ namespace ALTENIX.PL.Stock
                 #region Calcute Value && DescValue && QTY && TotalLocal && TOTALTax && Tax Factor  حساب الكمية والقيمة وبقية عناصرالجزء السفلي
 
                 // Any parse failure in a row, such as a non-numeric cell or a missing tax product,
-                // jumps to the empty catch. The rest of that row is skipped, but sums already
-                // added for it stay in the totals.
+                // jumps to the catch, which names the row in an error message. The rest of that
+                // row is skipped, but sums already added for it stay in the totals.
                 try
                 {
                     if (DGV_voucher.Rows[i].Cells[RowDescount1].FormattedValue.ToString() != string.Empty)
@@ -362,6 +362,10 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
+                    frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
                 }
 
             }
