@@ -139,6 +139,30 @@ namespace ALTENIX.Tests
             f.Close();
         }
 
+        // A settlement line of an item the cached tax table lacks stops its totals part-way: the line is
+        // named in a message.
+        [Fact]
+        public void ASettlementLineWhoseTotalsFailIsNamedInAMessage()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("26", 1, "جرد", 1);
+            new Gen().loadCard();
+            var f = new frmInventorySettlement();
+            f.Show();
+            Application.DoEvents();
+            var g = Get<DataGridView>(f, "DGV_voucher");
+            f.edit = 1;
+            g.CurrentCell = g.Rows[0].Cells[1];
+            g.Rows[0].Cells[1].Value = "FS-UNCACHED"; g.Rows[0].Cells[3].Value = "علبة"; g.Rows[0].Cells[4].Value = "10"; g.Rows[0].Cells[5].Value = "3";
+            g.Rows[0].Cells[7].Value = "8"; g.Rows[0].Cells[8].Value = "3";
+            frmOK ok = frmOK.get_Ok;
+            ok.lblText.Text = "";
+            f.GetType().GetMethod("call_balance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Assert.EndsWith("السطر رقم 1", ok.lblText.Text);
+            f.edit = 0;
+            f.Close();
+        }
+
         // The price calibration of the split dialog (frmProdectionPross) moves the value difference onto
         // one product: material 1060 against products 400 + 600 raises the first price by 60 only. The
         // dialog's OK runs callBalance, then adjustPrice (called here without showing the dialog).

@@ -146,9 +146,9 @@ namespace ALTENIX.PL.Stock
             for (int i = 0; i < this.DGV_voucher.Rows.Count - 1; i++)
             {
                 // A failure anywhere in a row, such as a product missing from taxDT, a single
-                // quote in a filter value or unparsable cell text, is swallowed and the rest of
-                // that row is skipped. The column sums above the tax section are added first, so a
-                // tax failure does not drop the row from those totals.
+                // quote in a filter value or unparsable cell text, skips the rest of that row and
+                // names the row in an error message. The column sums above the tax section are
+                // added first, so a tax failure does not drop the row from those totals.
                 try
                 {
                     price = 0.0;
@@ -295,6 +295,10 @@ namespace ALTENIX.PL.Stock
                 }
                 catch
                 {
+                    frmOK.get_Ok.lblText.Text = " يوجد اخطاء في الادخال عند السطر رقم " + (i + 1).ToString();
+                    frmOK.get_Ok.lblText.ForeColor = System.Drawing.Color.Red;
+                    frmOK.get_Ok.lblText.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+                    frmOK.get_Ok.ShowDialog();
                 }
             }
             // Quantity columns (4, 7, 10, 11) pair with Point_DT column 19 and amount columns with
