@@ -257,6 +257,30 @@ namespace ALTENIX.Tests
             inv.Close();
         }
 
+        // An account name taken from the suggestions of the journal lines' code column becomes that
+        // account's code and name when the cell is left.
+        [Fact]
+        public void AnAccountNameInTheJournalCodeColumnBecomesItsCode()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            Sql("INSERT INTO AccountTree_tb(AccID, AccName, Type) VALUES ('sv5', 'أجور الشحن', 'فرعي') ON CONFLICT DO NOTHING");
+            new Gen().select_books("3", 5, "مبيعات اختبار", 1);
+            new Gen().loadCard();
+            var inv = new frmSalesVoucher();
+            inv.Show();
+            Application.DoEvents();
+            var lines = Get<DataGridView>(inv, "dataGridView1");
+            inv.get_last_pruch_deteles();   // the lines of the invoice shown, blank ones for an empty book
+            inv.edit = 1;
+            lines.CurrentCell = lines.Rows[0].Cells[3];
+            lines.Rows[0].Cells[3].Value = "أجور الشحن";
+            lines.CurrentCell = lines.Rows[0].Cells[5];
+            Assert.Equal("sv5", lines.Rows[0].Cells[3].FormattedValue.ToString());
+            Assert.Equal("أجور الشحن", lines.Rows[0].Cells[4].FormattedValue.ToString());
+            inv.edit = 0;
+            inv.Close();
+        }
+
         // Closing with unsaved edits and answering no keeps the window open, and still the shared invoice.
         [Fact]
         public void ACancelledCloseKeepsTheInvoiceAsTheSharedOne()

@@ -639,12 +639,14 @@ namespace ALTENIX.PL.Stock
             }
 
             // The account code is looked up in AccCard with single quotes doubled, so a quote in
-            // the code still parses as a filter literal. An unknown code clears both code and
-            // name.
+            // the code still parses as a filter literal. A text that is no code but the name of
+            // one account (the column suggests account names) becomes that account's code and
+            // name. Any other unknown code clears both code and name.
             if (frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
             {
-                dataGridView1.CurrentRow.Cells[3].Value = "";
-                dataGridView1.CurrentRow.Cells[4].Value = "";
+                DataRow[] named = frmMain.get_main.AccCard.Select("[" + frmMain.get_main.AccCard.Columns[1].ColumnName + "] = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString().Replace("'", "''") + "'");
+                dataGridView1.CurrentRow.Cells[3].Value = named.Length == 1 ? named[0][0].ToString() : "";
+                dataGridView1.CurrentRow.Cells[4].Value = named.Length == 1 ? named[0][1].ToString() : "";
             }
             chk_numiric1(1);
             chk_numiric1(2);
