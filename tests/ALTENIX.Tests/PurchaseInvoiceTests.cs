@@ -157,5 +157,28 @@ namespace ALTENIX.Tests
             Assert.Equal(37.5m, Convert.ToDecimal(Get<Control>(inv, "txtDebitTotal1").Text));
             inv.Close();
         }
+
+        // A quote typed into the additional costs' account column is cleared, as any unknown code, when the
+        // cell is left.
+        [Fact]
+        public void AQuoteInTheAdditionalCostsAccountIsClearedAsAnUnknownCode()
+        {
+            ALTENIX.Properties.Settings.Default.User = "admin";
+            new Gen().select_books("4", 3, "مشتريات اختبار", 1);
+            new Gen().loadCard();
+
+            var inv = new frmPruchVoucher();
+            inv.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            var side = Get<DataGridView>(inv, "dataGridView1");
+            inv.get_last_pruch_deteles();   // the lines of the invoice shown, blank ones for an empty book
+            inv.edit = 1;
+            side.CurrentCell = side[3, 0];
+            side.Rows[0].Cells[3].Value = "a'b";
+            side.CurrentCell = side[5, 0];
+            Assert.Equal("", side.Rows[0].Cells[3].FormattedValue.ToString());
+            inv.edit = 0;
+            inv.Close();
+        }
     }
 }

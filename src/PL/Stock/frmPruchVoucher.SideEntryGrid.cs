@@ -785,7 +785,7 @@ namespace ALTENIX.PL.Stock
             // An account code not found in the account card table clears both code and name, so
             // column 3 keeps only known accounts. A text that is the name of one account (the
             // column suggests account names) becomes that account's code and name instead.
-            if (ALTENIX.PL.frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString() + "'").Length == 0)
+            if (ALTENIX.PL.frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
             {
                 DataRow[] named = ALTENIX.PL.frmMain.get_main.AccCard.Select("[" + ALTENIX.PL.frmMain.get_main.AccCard.Columns[1].ColumnName + "] = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString().Replace("'", "''") + "'");
                 dataGridView1.CurrentRow.Cells[3].Value = named.Length == 1 ? named[0][0].ToString() : "";
