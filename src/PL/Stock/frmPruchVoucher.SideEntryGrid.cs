@@ -373,13 +373,11 @@ namespace ALTENIX.PL.Stock
             if(DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString()== string.Empty)
                 return;
 
-            // Expects the product code to be present in taxDT, because r[0] is read with no length
-            // check.
             DataRow[] r = taxDT.Select("ProductCode = '"
                 + DGV_voucher.CurrentRow.Cells[1].FormattedValue.ToString() + "'");
-            // Column 8 of the product's tax row holds its own rate. When it is empty,
-            // PercentValue1 is used instead.
-            string tx = r[0][8].ToString();
+            // Column 8 of the product's tax row holds its own rate. When it is empty, or the
+            // product has no tax row, PercentValue1 is used instead.
+            string tx = r.Length > 0 ? r[0][8].ToString() : string.Empty;
             string Taxt = "";
             if (tx == string.Empty)
                 Taxt = PercentValue1;
@@ -785,11 +783,13 @@ namespace ALTENIX.PL.Stock
             }
 
             // An account code not found in the account card table clears both code and name, so
-            // column 3 keeps only known accounts.
-            if (ALTENIX.PL.frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString() + "'").Length == 0)
+            // column 3 keeps only known accounts. A text that is the name of one account (the
+            // column suggests account names) becomes that account's code and name instead.
+            if (ALTENIX.PL.frmMain.get_main.AccCard.Select("الرمز = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString().Replace("'", "''") + "'").Length == 0)
             {
-                dataGridView1.CurrentRow.Cells[3].Value = "";
-                dataGridView1.CurrentRow.Cells[4].Value = "";
+                DataRow[] named = ALTENIX.PL.frmMain.get_main.AccCard.Select("[" + ALTENIX.PL.frmMain.get_main.AccCard.Columns[1].ColumnName + "] = '" + dataGridView1.CurrentRow.Cells[3].FormattedValue.ToString().Replace("'", "''") + "'");
+                dataGridView1.CurrentRow.Cells[3].Value = named.Length == 1 ? named[0][0].ToString() : "";
+                dataGridView1.CurrentRow.Cells[4].Value = named.Length == 1 ? named[0][1].ToString() : "";
             }
 
             // Columns 1, 2, 12 and 13 are the numeric columns, the same set the column search
